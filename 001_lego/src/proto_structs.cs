@@ -1,0 +1,208 @@
+using global::System;
+using global::System.Collections.Generic;
+using global::ProtoBuf;
+
+namespace lego
+{
+    /// <summary>
+    /// Element, class, numbered-group and rank values share one enum and one wire field. Numbers,
+    /// not names, are what protobuf-net sends, so an existing value must never be renumbered or
+    /// reused.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name = @"GROUP_PROPERTY")]
+    public enum GROUP_PROPERTY
+    {
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_NONE", Value = 0)]
+        PROPERTY_NONE = 0,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_FIRE", Value = 1)]
+        PROPERTY_FIRE = 1,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_FOREST", Value = 2)]
+        PROPERTY_FOREST = 2,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_LIGHT", Value = 3)]
+        PROPERTY_LIGHT = 3,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_WATER", Value = 4)]
+        PROPERTY_WATER = 4,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_DARK", Value = 5)]
+        PROPERTY_DARK = 5,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_MIX", Value = 6)]
+        PROPERTY_MIX = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_KNIGHT", Value = 11)]
+        PROPERTY_KNIGHT = 11,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_PRIEST", Value = 12)]
+        PROPERTY_PRIEST = 12,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_WARRIOR", Value = 13)]
+        PROPERTY_WARRIOR = 13,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_MAGICIAN", Value = 14)]
+        PROPERTY_MAGICIAN = 14,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_BEAST", Value = 15)]
+        PROPERTY_BEAST = 15,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_ARCHER", Value = 16)]
+        PROPERTY_ARCHER = 16,
+        /// <summary>
+        /// Values 21–26 are a separate numbered series; the gaps at 7–10, 17–20 and 27–30 keep each
+        /// grouping in its own decade, so a new entry belongs inside its decade rather than at the
+        /// next free integer.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_1", Value = 21)]
+        PROPERTY_1 = 21,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_2", Value = 22)]
+        PROPERTY_2 = 22,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_3", Value = 23)]
+        PROPERTY_3 = 23,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_4", Value = 24)]
+        PROPERTY_4 = 24,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_5", Value = 25)]
+        PROPERTY_5 = 25,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_6", Value = 26)]
+        PROPERTY_6 = 26,
+        /// <summary>
+        /// Ranks start at 31, so a range check such as 31–39 separates them from the other
+        /// groupings.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_S", Value = 31)]
+        PROPERTY_S = 31,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_A", Value = 32)]
+        PROPERTY_A = 32,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_B", Value = 33)]
+        PROPERTY_B = 33
+    }
+
+    /// <summary>
+    /// Both members are version constants, not alternatives. Because protobuf-net allows only one
+    /// enum member per wire value, the major and minor numbers must stay distinct while they live
+    /// in this enum.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name = @"G_VERSION")]
+    public enum G_VERSION
+    {
+        [global::ProtoBuf.ProtoEnum(Name = @"CURRENT_MAJOR_GAMEDATA", Value = 0)]
+        CURRENT_MAJOR_GAMEDATA = 0,
+        /// <summary>
+        /// Raising this number is how a game-data change is announced; both sides compile this
+        /// file, so they only agree when built from the same copy.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"CURRENT_MINOR_GAMEDATA", Value = 9)]
+        CURRENT_MINOR_GAMEDATA = 9
+    }
+
+    /// <summary>
+    /// Zero is success and every failure is negative. Callers can test "&lt; 0" for an error, so
+    /// any new failure code needs a new negative number.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name = @"GachaResult")]
+    public enum GachaResult
+    {
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_PACKET_OK", Value = 0)]
+        GACHA_PACKET_OK = 0,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_PACKET_ERROR", Value = -1)]
+        GACHA_PACKET_ERROR = -1,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_DB_ACCESS_ERROR", Value = -2)]
+        GACHA_DB_ACCESS_ERROR = -2,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_UNKNOWN_ERROR", Value = -3)]
+        GACHA_UNKNOWN_ERROR = -3,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_COST_TYPE_ERROR", Value = -4)]
+        GACHA_COST_TYPE_ERROR = -4,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_COST_NOT_ENOUGH_ERROR", Value = -5)]
+        GACHA_COST_NOT_ENOUGH_ERROR = -5,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_CHARACTER_MAXIMUM_ERROR", Value = -6)]
+        GACHA_CHARACTER_MAXIMUM_ERROR = -6,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_REWARD_SILVER_LIMIT_OVER_ERROR", Value = -7)]
+        GACHA_REWARD_SILVER_LIMIT_OVER_ERROR = -7,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_NOT_FOR_SALE_ERROR", Value = -8)]
+        GACHA_NOT_FOR_SALE_ERROR = -8,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_COST_NOT_MATCHED_ERROR", Value = -9)]
+        GACHA_COST_NOT_MATCHED_ERROR = -9,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_RECORD_NONE_EXISTENT_ERROR", Value = -10)]
+        GACHA_RECORD_NONE_EXISTENT_ERROR = -10,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_TYPE_DIFFRENT_ERROR", Value = -11)]
+        GACHA_TYPE_DIFFRENT_ERROR = -11,
+        /// <summary>
+        /// Codes -12 to -15 cover failures of the outside HTTP service a draw depends on, kept
+        /// apart from local cost and inventory checks.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_NORTATOR_HTTP_ERROR", Value = -12)]
+        GACHA_NORTATOR_HTTP_ERROR = -12,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_NORTATOR_URL_ERROR", Value = -13)]
+        GACHA_NORTATOR_URL_ERROR = -13,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_NORTATOR_API_ERROR", Value = -14)]
+        GACHA_NORTATOR_API_ERROR = -14,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_NORTATOR_CRITICAL_ERROR", Value = -15)]
+        GACHA_NORTATOR_CRITICAL_ERROR = -15,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_CASH_BLOCK_ERROR", Value = -16)]
+        GACHA_CASH_BLOCK_ERROR = -16,
+        [global::ProtoBuf.ProtoEnum(Name = @"GACHA_EQUIPMENT_MAXIMUM_ERROR", Value = -17)]
+        GACHA_EQUIPMENT_MAXIMUM_ERROR = -17
+    }
+
+    [global::ProtoBuf.ProtoContract(Name = @"GameStartResult")]
+    public enum GameStartResult
+    {
+        [global::ProtoBuf.ProtoEnum(Name = @"GAME_START_PACKET_RESULT_OK", Value = 0)]
+        GAME_START_PACKET_RESULT_OK = 0,
+        /// <summary>
+        /// -3 is the unknown-error code here as in the raid and reward results, so the shared
+        /// number stays consistent even though -1 and -2 are unused.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"GAME_START_PACKET_UNKNOWN_ERROR", Value = -3)]
+        GAME_START_PACKET_UNKNOWN_ERROR = -3
+    }
+
+    [global::ProtoBuf.ProtoContract(Name = @"GetChatServerResult")]
+    public enum GetChatServerResult
+    {
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_PACKET_RESULT_OK", Value = 0)]
+        GET_CHATSERVER_PACKET_RESULT_OK = 0,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_PACKET_ERROR", Value = -1)]
+        GET_CHATSERVER_PACKET_ERROR = -1,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_SERVER_FULL_ERROR", Value = -2)]
+        GET_CHATSERVER_SERVER_FULL_ERROR = -2,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_CHANNEL_NOT_FOUND_ERROR", Value = -3)]
+        GET_CHATSERVER_CHANNEL_NOT_FOUND_ERROR = -3,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_TURNED_OFF_ERROR", Value = -4)]
+        GET_CHATSERVER_TURNED_OFF_ERROR = -4,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_USER_BLOCKED_ERROR", Value = -5)]
+        GET_CHATSERVER_USER_BLOCKED_ERROR = -5,
+        /// <summary>
+        /// Unknown error is -6 here instead of -3 as in the other results.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_UNKNOWN_ERROR", Value = -6)]
+        GET_CHATSERVER_UNKNOWN_ERROR = -6
+    }
+
+    [global::ProtoBuf.ProtoContract(Name = @"GetRaidResult")]
+    public enum GetRaidResult
+    {
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_RAID_PACKET_RESULT_OK", Value = 0)]
+        GET_RAID_PACKET_RESULT_OK = 0,
+        /// <summary>
+        /// Negative values here start with database access at -1, unlike the other results where -1
+        /// is a packet error; compare against members, not raw numbers, across these enums.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_RAID_DBACCESS_ERROR", Value = -1)]
+        GET_RAID_DBACCESS_ERROR = -1,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_RAID_NO_RAID_SERVER_ERROR", Value = -2)]
+        GET_RAID_NO_RAID_SERVER_ERROR = -2,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_RAID_UNKNOWN_ERROR", Value = -3)]
+        GET_RAID_UNKNOWN_ERROR = -3
+    }
+
+    [global::ProtoBuf.ProtoContract(Name = @"GetRewardResult")]
+    public enum GetRewardResult
+    {
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_REWARD_RESULT_OK", Value = 0)]
+        GET_REWARD_RESULT_OK = 0,
+        /// <summary>
+        /// This is the only positive non-success code in these enums. It is an expected outcome, so
+        /// a "&lt; 0" error test treats it as non-failure, and an "== 0" success test must handle
+        /// it separately.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_REWARD_NOT_HAVE_GIFT", Value = 1)]
+        GET_REWARD_NOT_HAVE_GIFT = 1,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_REWARD_PACKET_ERROR", Value = -1)]
+        GET_REWARD_PACKET_ERROR = -1,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_REWARD_DB_ACCESS_ERROR", Value = -2)]
+        GET_REWARD_DB_ACCESS_ERROR = -2,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_REWARD_UNKNOW_ERROR", Value = -3)]
+        GET_REWARD_UNKNOW_ERROR = -3
+    }
+}

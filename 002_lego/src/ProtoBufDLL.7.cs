@@ -1,0 +1,588 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+/// <summary>
+/// Precompiled type model: the serializer for lego.BM_REWARD is written out by hand here rather
+/// than built by reflection. The field numbers and enum wire numbers below are the wire contract,
+/// so both ends must agree on them.
+/// </summary>
+public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
+	/// <summary>
+	/// Emits fields in ascending field-number order (1 to 5), then any extension data. A value of
+	/// zero is left out, so a reader gets the default for that field, and a zero cannot be told
+	/// apart from an absent field.
+	/// </summary>
+	private static void Write(lego.BM_REWARD obj, ProtoBuf.ProtoWriter writer) {
+		// Only the exact type is accepted. A derived instance would lose its extra members,
+		// because this writer knows only the five fields of BM_REWARD, so it is rejected instead.
+		if (obj.GetType() != typeof(lego.BM_REWARD)) {
+			TypeModel.ThrowUnexpectedSubtype(typeof(lego.BM_REWARD), obj.GetType());
+		}
+		int month = obj.month;
+		// Example: month 3 encodes as the bytes 08 03. 08 is the header (field 1 << 3 | wire type
+		// 0). A negative value is still written and takes ten bytes, because int32 varints are
+		// sign-extended to 64 bits.
+		if (month != 0) {
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(month, writer);
+		}
+		int shop_id = obj.shop_id;
+		if (shop_id != 0) {
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(shop_id, writer);
+		}
+		lego.GIFT_TYPE type = obj.type;
+		// This compares the enum's underlying value to zero. A member whose underlying value is
+		// zero is omitted here, just like the int fields, and never reaches the switch.
+		if (type != 0) {
+			// The header goes out before the value has been checked. If the value is unknown, the
+			// throw below happens with this header already in the writer, so the output of a
+			// failed call is incomplete.
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+			// Each member maps explicitly to its wire number, so the wire value does not follow
+			// from the enum's own numbering or its order. For example, SeassonBox writes 516 and
+			// SeassonBoxCrit writes 600. Adding a member to GIFT_TYPE needs a case here, or
+			// serializing it throws. Example: GIFT_TYPE.Funwaru_Upgrade_crit writes 841, which is
+			// the varint bytes C9 06 after header byte 18.
+			switch (type) {
+			case lego.GIFT_TYPE.Value:
+				ProtoWriter.WriteInt32(0, writer);
+				break;
+			case lego.GIFT_TYPE.Item:
+				ProtoWriter.WriteInt32(1, writer);
+				break;
+			case lego.GIFT_TYPE.Equip:
+				ProtoWriter.WriteInt32(2, writer);
+				break;
+			case lego.GIFT_TYPE.Bag:
+				ProtoWriter.WriteInt32(3, writer);
+				break;
+			case lego.GIFT_TYPE.Train:
+				ProtoWriter.WriteInt32(4, writer);
+				break;
+			case lego.GIFT_TYPE.Pet:
+				ProtoWriter.WriteInt32(5, writer);
+				break;
+			case lego.GIFT_TYPE.Furniture:
+				ProtoWriter.WriteInt32(6, writer);
+				break;
+			case lego.GIFT_TYPE.Idol:
+				ProtoWriter.WriteInt32(7, writer);
+				break;
+			case lego.GIFT_TYPE.Fashion:
+				ProtoWriter.WriteInt32(8, writer);
+				break;
+			case lego.GIFT_TYPE.Diary:
+				ProtoWriter.WriteInt32(9, writer);
+				break;
+			case lego.GIFT_TYPE.Train_Exp:
+				ProtoWriter.WriteInt32(10, writer);
+				break;
+			case lego.GIFT_TYPE.Room:
+				ProtoWriter.WriteInt32(11, writer);
+				break;
+			case lego.GIFT_TYPE.RoomInit:
+				ProtoWriter.WriteInt32(12, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsEquip:
+				ProtoWriter.WriteInt32(101, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsItem:
+				ProtoWriter.WriteInt32(102, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsExp:
+				ProtoWriter.WriteInt32(103, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritEquip:
+				ProtoWriter.WriteInt32(104, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritItem:
+				ProtoWriter.WriteInt32(105, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritExp:
+				ProtoWriter.WriteInt32(106, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsFurniture:
+				ProtoWriter.WriteInt32(107, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsPet:
+				ProtoWriter.WriteInt32(108, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritFurniture:
+				ProtoWriter.WriteInt32(109, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritPet:
+				ProtoWriter.WriteInt32(110, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsFashEquip:
+				ProtoWriter.WriteInt32(111, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritFashEquip:
+				ProtoWriter.WriteInt32(112, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsTrainEquip:
+				ProtoWriter.WriteInt32(113, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritTrainEquip:
+				ProtoWriter.WriteInt32(114, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsIdolEquip:
+				ProtoWriter.WriteInt32(115, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritIdolEquip:
+				ProtoWriter.WriteInt32(116, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsIdolEquip2:
+				ProtoWriter.WriteInt32(117, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritIdolEquip2:
+				ProtoWriter.WriteInt32(118, writer);
+				break;
+			case lego.GIFT_TYPE.GoodScore:
+				ProtoWriter.WriteInt32(119, writer);
+				break;
+			case lego.GIFT_TYPE.GoodCritScore:
+				ProtoWriter.WriteInt32(120, writer);
+				break;
+			case lego.GIFT_TYPE.GoodFatigue:
+				ProtoWriter.WriteInt32(121, writer);
+				break;
+			case lego.GIFT_TYPE.GoodCritFatigue:
+				ProtoWriter.WriteInt32(122, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsDiaryEquip:
+				ProtoWriter.WriteInt32(123, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsCritDiaryEquip:
+				ProtoWriter.WriteInt32(124, writer);
+				break;
+			case lego.GIFT_TYPE.GoodFix:
+				ProtoWriter.WriteInt32(200, writer);
+				break;
+			case lego.GIFT_TYPE.GoodItemUpgrade:
+				ProtoWriter.WriteInt32(201, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsImprint:
+				ProtoWriter.WriteInt32(202, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsRePrint:
+				ProtoWriter.WriteInt32(203, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsEnchant:
+				ProtoWriter.WriteInt32(204, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsItemCount:
+				ProtoWriter.WriteInt32(205, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsRandom:
+				ProtoWriter.WriteInt32(206, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodFix:
+				ProtoWriter.WriteInt32(300, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodItemUpgrade:
+				ProtoWriter.WriteInt32(301, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodsImprint:
+				ProtoWriter.WriteInt32(302, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodsRePrint:
+				ProtoWriter.WriteInt32(303, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodsEnchant:
+				ProtoWriter.WriteInt32(304, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodsItemCount:
+				ProtoWriter.WriteInt32(305, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodsRandom:
+				ProtoWriter.WriteInt32(306, writer);
+				break;
+			case lego.GIFT_TYPE.GoodFashFix:
+				ProtoWriter.WriteInt32(307, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodFashFix:
+				ProtoWriter.WriteInt32(308, writer);
+				break;
+			case lego.GIFT_TYPE.GoodTrainFix:
+				ProtoWriter.WriteInt32(309, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodTrainFix:
+				ProtoWriter.WriteInt32(310, writer);
+				break;
+			case lego.GIFT_TYPE.GoodIdolFix:
+				ProtoWriter.WriteInt32(311, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodIdolFix:
+				ProtoWriter.WriteInt32(312, writer);
+				break;
+			case lego.GIFT_TYPE.GoodIdolFix2:
+				ProtoWriter.WriteInt32(313, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodIdolFix2:
+				ProtoWriter.WriteInt32(314, writer);
+				break;
+			case lego.GIFT_TYPE.GoodsFashRePrint:
+				ProtoWriter.WriteInt32(315, writer);
+				break;
+			case lego.GIFT_TYPE.CritGoodsFashRePrint:
+				ProtoWriter.WriteInt32(316, writer);
+				break;
+			case lego.GIFT_TYPE.GearBoxRandom:
+				ProtoWriter.WriteInt32(400, writer);
+				break;
+			case lego.GIFT_TYPE.GearBoxRandomCrit:
+				ProtoWriter.WriteInt32(401, writer);
+				break;
+			case lego.GIFT_TYPE.GearGacha1:
+				ProtoWriter.WriteInt32(402, writer);
+				break;
+			case lego.GIFT_TYPE.GearGacha1Crit:
+				ProtoWriter.WriteInt32(403, writer);
+				break;
+			case lego.GIFT_TYPE.GearGacha2:
+				ProtoWriter.WriteInt32(404, writer);
+				break;
+			case lego.GIFT_TYPE.GearGacha2Crit:
+				ProtoWriter.WriteInt32(405, writer);
+				break;
+			case lego.GIFT_TYPE.GearGacha3:
+				ProtoWriter.WriteInt32(406, writer);
+				break;
+			case lego.GIFT_TYPE.GearGacha3Crit:
+				ProtoWriter.WriteInt32(407, writer);
+				break;
+			case lego.GIFT_TYPE.JewelryHouse:
+				ProtoWriter.WriteInt32(408, writer);
+				break;
+			case lego.GIFT_TYPE.JewelryHouseCrit:
+				ProtoWriter.WriteInt32(409, writer);
+				break;
+			case lego.GIFT_TYPE.GodStatueUpgrade:
+				ProtoWriter.WriteInt32(410, writer);
+				break;
+			case lego.GIFT_TYPE.GodStatueUpgradeCrit:
+				ProtoWriter.WriteInt32(411, writer);
+				break;
+			case lego.GIFT_TYPE.ItemCraft:
+				ProtoWriter.WriteInt32(412, writer);
+				break;
+			case lego.GIFT_TYPE.FashBoxRandom:
+				ProtoWriter.WriteInt32(413, writer);
+				break;
+			case lego.GIFT_TYPE.FashBoxRandomCrit:
+				ProtoWriter.WriteInt32(414, writer);
+				break;
+			case lego.GIFT_TYPE.TrainBoxRandom:
+				ProtoWriter.WriteInt32(415, writer);
+				break;
+			case lego.GIFT_TYPE.TrainBoxRandomCrit:
+				ProtoWriter.WriteInt32(416, writer);
+				break;
+			case lego.GIFT_TYPE.IdolUpgrade:
+				ProtoWriter.WriteInt32(500, writer);
+				break;
+			case lego.GIFT_TYPE.IdolUpgradeCrit:
+				ProtoWriter.WriteInt32(501, writer);
+				break;
+			case lego.GIFT_TYPE.QualityEquipTrade:
+				ProtoWriter.WriteInt32(502, writer);
+				break;
+			case lego.GIFT_TYPE.QualityEquipTradeCrit:
+				ProtoWriter.WriteInt32(503, writer);
+				break;
+			case lego.GIFT_TYPE.GearGacha4:
+				ProtoWriter.WriteInt32(504, writer);
+				break;
+			case lego.GIFT_TYPE.GearGacha4Crit:
+				ProtoWriter.WriteInt32(505, writer);
+				break;
+			case lego.GIFT_TYPE.IdolUpgrade2:
+				ProtoWriter.WriteInt32(506, writer);
+				break;
+			case lego.GIFT_TYPE.IdolUpgrade2Crit:
+				ProtoWriter.WriteInt32(507, writer);
+				break;
+			case lego.GIFT_TYPE.DiaryRandom:
+				ProtoWriter.WriteInt32(508, writer);
+				break;
+			case lego.GIFT_TYPE.DiaryRandomCrit:
+				ProtoWriter.WriteInt32(509, writer);
+				break;
+			case lego.GIFT_TYPE.DiaryUpgrade:
+				ProtoWriter.WriteInt32(510, writer);
+				break;
+			case lego.GIFT_TYPE.DiaryUpgradeCrit:
+				ProtoWriter.WriteInt32(511, writer);
+				break;
+			case lego.GIFT_TYPE.UnagiBox:
+				ProtoWriter.WriteInt32(512, writer);
+				break;
+			case lego.GIFT_TYPE.UnagiBoxCrit:
+				ProtoWriter.WriteInt32(513, writer);
+				break;
+			case lego.GIFT_TYPE.FertilityBox:
+				ProtoWriter.WriteInt32(514, writer);
+				break;
+			case lego.GIFT_TYPE.FertilityBoxCrit:
+				ProtoWriter.WriteInt32(515, writer);
+				break;
+			case lego.GIFT_TYPE.SeassonBox:
+				ProtoWriter.WriteInt32(516, writer);
+				break;
+			case lego.GIFT_TYPE.SeassonBoxCrit:
+				ProtoWriter.WriteInt32(600, writer);
+				break;
+			case lego.GIFT_TYPE.ApostleBoxRandom:
+				ProtoWriter.WriteInt32(601, writer);
+				break;
+			case lego.GIFT_TYPE.ApostleBoxRandomCrit:
+				ProtoWriter.WriteInt32(602, writer);
+				break;
+			case lego.GIFT_TYPE.ProspectBox:
+				ProtoWriter.WriteInt32(603, writer);
+				break;
+			case lego.GIFT_TYPE.ProspectBoxCrit:
+				ProtoWriter.WriteInt32(604, writer);
+				break;
+			case lego.GIFT_TYPE.AdventurerBox:
+				ProtoWriter.WriteInt32(605, writer);
+				break;
+			case lego.GIFT_TYPE.AdventurerBoxCrit:
+				ProtoWriter.WriteInt32(606, writer);
+				break;
+			case lego.GIFT_TYPE.ShwedandBox:
+				ProtoWriter.WriteInt32(607, writer);
+				break;
+			case lego.GIFT_TYPE.ShwedandBoxCrit:
+				ProtoWriter.WriteInt32(608, writer);
+				break;
+			case lego.GIFT_TYPE.NavigatorBox:
+				ProtoWriter.WriteInt32(609, writer);
+				break;
+			case lego.GIFT_TYPE.NavigatorBoxCrit:
+				ProtoWriter.WriteInt32(610, writer);
+				break;
+			case lego.GIFT_TYPE.SOCO1Box:
+				ProtoWriter.WriteInt32(611, writer);
+				break;
+			case lego.GIFT_TYPE.SOCO1BoxCrit:
+				ProtoWriter.WriteInt32(612, writer);
+				break;
+			case lego.GIFT_TYPE.SOCO2Box:
+				ProtoWriter.WriteInt32(613, writer);
+				break;
+			case lego.GIFT_TYPE.SOCO2BoxCrit:
+				ProtoWriter.WriteInt32(614, writer);
+				break;
+			case lego.GIFT_TYPE.SOCO3Box:
+				ProtoWriter.WriteInt32(615, writer);
+				break;
+			case lego.GIFT_TYPE.SOCO3BoxCrit:
+				ProtoWriter.WriteInt32(616, writer);
+				break;
+			case lego.GIFT_TYPE.StarGod_StatueUpgrade:
+				ProtoWriter.WriteInt32(700, writer);
+				break;
+			case lego.GIFT_TYPE.StarGod_StatueUpgrade_Crit:
+				ProtoWriter.WriteInt32(701, writer);
+				break;
+			case lego.GIFT_TYPE.GodGear_Exchange:
+				ProtoWriter.WriteInt32(702, writer);
+				break;
+			case lego.GIFT_TYPE.GodGear_Exchange_Crit:
+				ProtoWriter.WriteInt32(703, writer);
+				break;
+			case lego.GIFT_TYPE.GodGear_OneClick:
+				ProtoWriter.WriteInt32(704, writer);
+				break;
+			case lego.GIFT_TYPE.GodGear_OneClick_Crit:
+				ProtoWriter.WriteInt32(705, writer);
+				break;
+			case lego.GIFT_TYPE.GodEquip_Run_Exchange:
+				ProtoWriter.WriteInt32(706, writer);
+				break;
+			case lego.GIFT_TYPE.GodEquip_Run_Exchange_Crit:
+				ProtoWriter.WriteInt32(707, writer);
+				break;
+			case lego.GIFT_TYPE.GodEquip_Run_OneClick:
+				ProtoWriter.WriteInt32(708, writer);
+				break;
+			case lego.GIFT_TYPE.GodEquip_Run_OneClick_Crit:
+				ProtoWriter.WriteInt32(709, writer);
+				break;
+			case lego.GIFT_TYPE.Supercore_OneClick:
+				ProtoWriter.WriteInt32(710, writer);
+				break;
+			case lego.GIFT_TYPE.Supercore_OneClick_Crit:
+				ProtoWriter.WriteInt32(711, writer);
+				break;
+			case lego.GIFT_TYPE.GodStatue_Exchange:
+				ProtoWriter.WriteInt32(712, writer);
+				break;
+			case lego.GIFT_TYPE.GodStatue_Exchange_Crit:
+				ProtoWriter.WriteInt32(713, writer);
+				break;
+			case lego.GIFT_TYPE.StarItemBox:
+				ProtoWriter.WriteInt32(714, writer);
+				break;
+			case lego.GIFT_TYPE.StarItemBox_Crit:
+				ProtoWriter.WriteInt32(715, writer);
+				break;
+			case lego.GIFT_TYPE.StarItemBox_Random:
+				ProtoWriter.WriteInt32(716, writer);
+				break;
+			case lego.GIFT_TYPE.GearExpItemBox:
+				ProtoWriter.WriteInt32(800, writer);
+				break;
+			case lego.GIFT_TYPE.GearExpItemBox_Crit:
+				ProtoWriter.WriteInt32(801, writer);
+				break;
+			case lego.GIFT_TYPE.GearExpItemBox_Random:
+				ProtoWriter.WriteInt32(802, writer);
+				break;
+			case lego.GIFT_TYPE.EchoBooster_1:
+				ProtoWriter.WriteInt32(803, writer);
+				break;
+			case lego.GIFT_TYPE.PrimogemBox_1:
+				ProtoWriter.WriteInt32(804, writer);
+				break;
+			case lego.GIFT_TYPE.PrimogemBox_1_Crit:
+				ProtoWriter.WriteInt32(805, writer);
+				break;
+			case lego.GIFT_TYPE.HalfYearExchangeBox:
+				ProtoWriter.WriteInt32(806, writer);
+				break;
+			case lego.GIFT_TYPE.HalfYearExchangeBox_Crit:
+				ProtoWriter.WriteInt32(807, writer);
+				break;
+			case lego.GIFT_TYPE.EchoSweepExchangeBox:
+				ProtoWriter.WriteInt32(808, writer);
+				break;
+			case lego.GIFT_TYPE.WeeklyBonusBox:
+				ProtoWriter.WriteInt32(809, writer);
+				break;
+			case lego.GIFT_TYPE.DifficultImprint:
+				ProtoWriter.WriteInt32(810, writer);
+				break;
+			case lego.GIFT_TYPE.DifficultImprint_Crit:
+				ProtoWriter.WriteInt32(811, writer);
+				break;
+			case lego.GIFT_TYPE.DifficultImprintTw:
+				ProtoWriter.WriteInt32(812, writer);
+				break;
+			case lego.GIFT_TYPE.DifficultImprintTw_Crit:
+				ProtoWriter.WriteInt32(813, writer);
+				break;
+			case lego.GIFT_TYPE.ArmamentsBag:
+				ProtoWriter.WriteInt32(814, writer);
+				break;
+			case lego.GIFT_TYPE.ArmamentsBag_Crit:
+				ProtoWriter.WriteInt32(815, writer);
+				break;
+			case lego.GIFT_TYPE.DriverBag:
+				ProtoWriter.WriteInt32(816, writer);
+				break;
+			case lego.GIFT_TYPE.DriverBag_Crit:
+				ProtoWriter.WriteInt32(817, writer);
+				break;
+			case lego.GIFT_TYPE.DollBag:
+				ProtoWriter.WriteInt32(818, writer);
+				break;
+			case lego.GIFT_TYPE.DollBag_Crit:
+				ProtoWriter.WriteInt32(819, writer);
+				break;
+			case lego.GIFT_TYPE.ClothesBag:
+				ProtoWriter.WriteInt32(820, writer);
+				break;
+			case lego.GIFT_TYPE.ClothesBag_Crit:
+				ProtoWriter.WriteInt32(821, writer);
+				break;
+			case lego.GIFT_TYPE.PetBag:
+				ProtoWriter.WriteInt32(822, writer);
+				break;
+			case lego.GIFT_TYPE.PetBag_Crit:
+				ProtoWriter.WriteInt32(823, writer);
+				break;
+			case lego.GIFT_TYPE.FireBag:
+				ProtoWriter.WriteInt32(824, writer);
+				break;
+			case lego.GIFT_TYPE.FireBag_Crit:
+				ProtoWriter.WriteInt32(825, writer);
+				break;
+			case lego.GIFT_TYPE.WaterBag:
+				ProtoWriter.WriteInt32(826, writer);
+				break;
+			case lego.GIFT_TYPE.WaterBag_Crit:
+				ProtoWriter.WriteInt32(827, writer);
+				break;
+			case lego.GIFT_TYPE.WindBag:
+				ProtoWriter.WriteInt32(828, writer);
+				break;
+			case lego.GIFT_TYPE.WindBag_Crit:
+				ProtoWriter.WriteInt32(829, writer);
+				break;
+			case lego.GIFT_TYPE.ThunderBag:
+				ProtoWriter.WriteInt32(830, writer);
+				break;
+			case lego.GIFT_TYPE.ThunderBag_Crit:
+				ProtoWriter.WriteInt32(831, writer);
+				break;
+			case lego.GIFT_TYPE.EarthBag:
+				ProtoWriter.WriteInt32(832, writer);
+				break;
+			case lego.GIFT_TYPE.EarthBag_Crit:
+				ProtoWriter.WriteInt32(833, writer);
+				break;
+			case lego.GIFT_TYPE.Dahlia_event16_ecmber:
+				ProtoWriter.WriteInt32(834, writer);
+				break;
+			case lego.GIFT_TYPE.Dahlia_event16_ecmber_Crit:
+				ProtoWriter.WriteInt32(835, writer);
+				break;
+			case lego.GIFT_TYPE.Dahlia_event16_weapon:
+				ProtoWriter.WriteInt32(836, writer);
+				break;
+			case lego.GIFT_TYPE.Dahlia_event16_weapon_Crit:
+				ProtoWriter.WriteInt32(837, writer);
+				break;
+			case lego.GIFT_TYPE.Funwaru_Enchant:
+				ProtoWriter.WriteInt32(838, writer);
+				break;
+			case lego.GIFT_TYPE.Funwaru_Enchant_crit:
+				ProtoWriter.WriteInt32(839, writer);
+				break;
+			case lego.GIFT_TYPE.Funwaru_Upgrade:
+				ProtoWriter.WriteInt32(840, writer);
+				break;
+			case lego.GIFT_TYPE.Funwaru_Upgrade_crit:
+				ProtoWriter.WriteInt32(841, writer);
+				break;
+			// Any value without a case lands here, including integers cast to GIFT_TYPE that name
+			// no member.
+			default:
+				// This throws, so the break after it is never reached and no value follows the
+				// header.
+				ProtoWriter.ThrowEnumException(writer, type);
+				break;
+			}
+		}
+		int amount = obj.amount;
+		if (amount != 0) {
+			// Same zero rule as month, with field 4 (header byte 20).
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(amount, writer);
+		}
+		int item_id = obj.item_id;
+		if (item_id != 0) {
+			// Field 5 (header byte 28). The fields are written in number order, but protobuf
+			// readers accept them in any order.
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(item_id, writer);
+		}
+		// This writes last any fields that an earlier read kept because it did not recognize their
+		// numbers. That lets a record pass through this code without losing fields added by a
+		// newer schema. Those fields follow field 5 on the wire.
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+}

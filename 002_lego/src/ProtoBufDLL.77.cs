@@ -1,0 +1,606 @@
+using System;
+using global::ProtoBuf;
+using global::ProtoBuf.Meta;
+
+#pragma warning disable CS1591
+
+public sealed partial class ProtoBufDLL : TypeModel {
+
+	private static lego.Qtranscendence Read(lego.Qtranscendence instance, ProtoReader source)
+	{
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0)
+		{
+			switch (num)
+			{
+			case 1:
+			// The instance is made lazily on the first field, so a caller can pass an existing
+			// object to merge into; NoteObject registers it with the reader before any nested item
+			// can refer back to it.
+			if (instance == null) { instance = new lego.Qtranscendence(); ProtoReader.NoteObject(instance, source); }
+			instance.basecharacter_uid = source.ReadUInt64();
+			break;
+			case 2:
+			if (instance == null) { instance = new lego.Qtranscendence(); ProtoReader.NoteObject(instance, source); }
+			instance.offercharacter_uid = source.ReadUInt64();
+			break;
+			case 3:
+			if (instance == null) { instance = new lego.Qtranscendence(); ProtoReader.NoteObject(instance, source); }
+			// The current wallet is handed in so an existing one is merged into rather than
+			// replaced when the message repeats field 3.
+			lego.Wallet wallet = instance.wallet;
+			// The sub-item token bounds the nested message by its length prefix; EndSubItem must
+			// follow the nested Read, or the outer loop would go on reading the wallet's bytes as
+			// fields of this message.
+			SubItemToken token = ProtoReader.StartSubItem(source);
+			wallet = Read(wallet, source);
+			ProtoReader.EndSubItem(token, source);
+			// The nested Read only gives null if passed null and it reads nothing, so an empty
+			// wallet leaves the property as it was.
+			if (wallet != null)
+			{
+				instance.wallet = wallet;
+			}
+			break;
+			default:
+			if (instance == null) { instance = new lego.Qtranscendence(); ProtoReader.NoteObject(instance, source); }
+			// Unknown field numbers are kept as extension data rather than dropped, so Write can
+			// send them back out unchanged after the known fields.
+			source.AppendExtensionData(instance);
+			break;
+			}
+		}
+		// An empty message, with no field headers at all, still yields a new object with every
+		// field at its default, never null.
+		if (instance == null) { instance = new lego.Qtranscendence(); ProtoReader.NoteObject(instance, source); }
+		return instance;
+	}
+
+	private static void Write(lego.Quest obj, ProtoWriter writer)
+	{
+		// Only the exact type is accepted, since this writer knows no fields of a derived class
+		// and would quietly lose them.
+		if(((object)obj).GetType() != typeof(lego.Quest)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.Quest), ((object)obj).GetType());
+		int num = default(int);
+		
+		num = obj.quest_id;
+		// Zero is the default and is skipped to keep the message short; a reader that sees no
+		// field 1 leaves quest_id at zero, so the round trip holds.
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		num = obj.count;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		num = obj.status;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		// Extension data goes after the known fields so that fields kept from an earlier read come
+		// back in the output.
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static lego.Quest Read(lego.Quest instance, ProtoReader source)
+	{
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0)
+		{
+			switch (num)
+			{
+			case 1:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			// A repeated field overwrites the earlier value, so the last one in the stream wins.
+			instance.quest_id = source.ReadInt32();
+			break;
+			case 2:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			instance.count = source.ReadInt32();
+			break;
+			case 3:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			instance.status = source.ReadInt32();
+			break;
+			default:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			source.AppendExtensionData(instance);
+			break;
+			}
+		}
+		if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+		return instance;
+	}
+
+	/// <summary>
+	/// Fields are written in rising number order, with no field 6; null and empty strings alike are
+	/// left out, so a reader will see null or empty as the same absent field.
+	/// </summary>
+	private static void Write(lego.QUEST_INFO obj, ProtoWriter writer)
+	{
+		if(((object)obj).GetType() != typeof(lego.QUEST_INFO)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.QUEST_INFO), ((object)obj).GetType());
+		int num = default(int);
+		string text;
+		lego.QUEST_TYPE qUEST_TYPE;
+		
+		num = obj.quest_id;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		text = obj.quest_locale;
+		// An empty string is treated as absent, like null, so a string that went out empty comes
+		// back as whatever the reader's default is, not necessarily "".
+		if (text != null && text != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
+		}
+		qUEST_TYPE = obj.quest_type;
+		// The default value QUEST_TYPE_BEGINNER is never written, so a reader that finds no field
+		// 3 must treat its absence as BEGINNER; the case for BEGINNER inside the switch can
+		// therefore never run.
+		if (qUEST_TYPE != lego.QUEST_TYPE.QUEST_TYPE_BEGINNER)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			// Each enum member is mapped to a fixed wire number here rather than cast, so
+			// renumbering the C# enum leaves the wire format unchanged; adding a member without a
+			// case here makes it throw on write.
+			switch (qUEST_TYPE)
+			{
+			case lego.QUEST_TYPE.QUEST_TYPE_BEGINNER:
+				ProtoWriter.WriteInt32(1, writer);
+				break;
+			case lego.QUEST_TYPE.QUEST_TYPE_DAILY:
+				ProtoWriter.WriteInt32(2, writer);
+				break;
+			case lego.QUEST_TYPE.QUEST_TYPE_WEEKLY:
+				ProtoWriter.WriteInt32(3, writer);
+				break;
+			case lego.QUEST_TYPE.QUEST_TYPE_REPEAT:
+				ProtoWriter.WriteInt32(4, writer);
+				break;
+			case lego.QUEST_TYPE.QUEST_TYPE_MILESTONE:
+				ProtoWriter.WriteInt32(5, writer);
+				break;
+			case lego.QUEST_TYPE.QUEST_TYPE_ERSOR:
+				ProtoWriter.WriteInt32(6, writer);
+				break;
+			default:
+				// A value outside the known members, such as an integer cast to the enum, raises
+				// an error instead of writing a number the other side cannot map back.
+				ProtoWriter.ThrowEnumException(writer, qUEST_TYPE);
+				break;
+			}
+		}
+		num = obj.count_num;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		text = obj.reward_type;
+		if (text != null && text != "")
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
+		}
+		// Field 7 follows field 5 directly; number 6 is never written here, and if it is in
+		// extension data it goes at the end, out of order.
+		num = obj.appear_condition;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		lego.QUEST_SUBTYPE qUEST_SUBTYPE = obj.quest_subtype;
+		// QUEST_SUBTYPE_BIRTHDAY is the default and is left off the wire, so its case below is
+		// unreachable; a missing field 8 must be read back as BIRTHDAY.
+		if (qUEST_SUBTYPE != lego.QUEST_SUBTYPE.QUEST_SUBTYPE_BIRTHDAY)
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			// The wire numbers are not contiguous: 6, 41 and the ranges 51 to 99, 108 to 199, 209,
+			// 249, 257 to 259 and 267 to 269 have no member, and EASTER writes 7 after WHITE_DAY
+			// writes 5. A new member must reuse none of these numbers that the peer may already
+			// give another meaning.
+			switch (qUEST_SUBTYPE)
+			{
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_BIRTHDAY:
+				ProtoWriter.WriteInt32(1, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_BUDDY:
+				ProtoWriter.WriteInt32(2, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_NEW_YEARS_DAY:
+				ProtoWriter.WriteInt32(3, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VALENTINE:
+				ProtoWriter.WriteInt32(4, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WHITE_DAY:
+				ProtoWriter.WriteInt32(5, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_EASTER:
+				ProtoWriter.WriteInt32(7, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MOTHERS_DAY:
+				ProtoWriter.WriteInt32(8, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRISTMAS_EVE:
+				ProtoWriter.WriteInt32(9, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HALLOWEEN:
+				ProtoWriter.WriteInt32(10, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_FATHERS_DAY:
+				ProtoWriter.WriteInt32(11, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HALLOWEEN_EVE:
+				ProtoWriter.WriteInt32(12, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PEPERODE:
+				ProtoWriter.WriteInt32(13, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VARIANT_EVENT:
+				ProtoWriter.WriteInt32(14, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_POLIN69:
+				ProtoWriter.WriteInt32(15, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_JSKSUMMERPODE:
+				ProtoWriter.WriteInt32(16, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_COOLJAPANPODE:
+				ProtoWriter.WriteInt32(17, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TALKINBORNIEPONY:
+				ProtoWriter.WriteInt32(18, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CUPLAGOOD:
+				ProtoWriter.WriteInt32(19, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PLAYERLEVELUP:
+				ProtoWriter.WriteInt32(20, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GACHAURL:
+				ProtoWriter.WriteInt32(21, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SITUATIONURL:
+				ProtoWriter.WriteInt32(22, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_INVITEREQUEST:
+				ProtoWriter.WriteInt32(23, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_QUEST_SEND:
+				ProtoWriter.WriteInt32(24, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GOGORASVERY:
+				ProtoWriter.WriteInt32(25, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MINIVERSION:
+				ProtoWriter.WriteInt32(26, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GOGORAZYEAR:
+				ProtoWriter.WriteInt32(27, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_REQUESTSTONE:
+				ProtoWriter.WriteInt32(28, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ASIAFUNGULD:
+				ProtoWriter.WriteInt32(29, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SSD2016:
+				ProtoWriter.WriteInt32(30, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LEAFLET:
+				ProtoWriter.WriteInt32(31, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MOOVY:
+				ProtoWriter.WriteInt32(32, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_XMAS2016:
+				ProtoWriter.WriteInt32(33, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_JINREQUESTSTONE:
+				ProtoWriter.WriteInt32(34, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DJSBALL:
+				ProtoWriter.WriteInt32(35, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DRAGONNIGHT:
+				ProtoWriter.WriteInt32(36, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_BLOGWORLD:
+				ProtoWriter.WriteInt32(37, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PATTERN5:
+				ProtoWriter.WriteInt32(38, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PATTERN6:
+				ProtoWriter.WriteInt32(39, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DRAGONNIGHTNEWYEAR:
+				ProtoWriter.WriteInt32(40, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ROYALSUIT:
+				ProtoWriter.WriteInt32(42, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_JAMUVALENTINE:
+				ProtoWriter.WriteInt32(43, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PATTERN7:
+				ProtoWriter.WriteInt32(44, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VARNIAEASTER:
+				ProtoWriter.WriteInt32(45, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MOTHERSDAY:
+				ProtoWriter.WriteInt32(46, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VARNIACHOCOLATE:
+				ProtoWriter.WriteInt32(47, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LEAFSOCIAL:
+				ProtoWriter.WriteInt32(48, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_FATHERSDAY:
+				ProtoWriter.WriteInt32(49, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_JUNETEMPLE:
+				ProtoWriter.WriteInt32(50, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PURCHASE:
+				ProtoWriter.WriteInt32(100, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PLAYERLEVEL:
+				ProtoWriter.WriteInt32(101, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GUILDCHAT:
+				ProtoWriter.WriteInt32(102, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ADD_FRIEND:
+				ProtoWriter.WriteInt32(103, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LOGIN_NUM:
+				ProtoWriter.WriteInt32(104, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GACHA_COOLDOWN:
+				ProtoWriter.WriteInt32(105, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GACHA_COST:
+				ProtoWriter.WriteInt32(106, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TUTORIAL:
+				ProtoWriter.WriteInt32(107, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SKILL_SLOT_NUM:
+				ProtoWriter.WriteInt32(200, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HIT_POINT:
+				ProtoWriter.WriteInt32(201, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ATTACK_POWER:
+				ProtoWriter.WriteInt32(202, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PHYSIC_DEFENCE:
+				ProtoWriter.WriteInt32(203, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MAGIC_POWER:
+				ProtoWriter.WriteInt32(204, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MAGIC_DEFENCE:
+				ProtoWriter.WriteInt32(205, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DEXTERITY:
+				ProtoWriter.WriteInt32(206, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LATENT_CRI:
+				ProtoWriter.WriteInt32(207, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_AVOIDANCE_RATE:
+				ProtoWriter.WriteInt32(208, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HATE:
+				ProtoWriter.WriteInt32(210, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_STRENGTH:
+				ProtoWriter.WriteInt32(211, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VITALITY:
+				ProtoWriter.WriteInt32(212, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_AGILITY:
+				ProtoWriter.WriteInt32(213, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_INTELLIGENCE:
+				ProtoWriter.WriteInt32(214, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WISE:
+				ProtoWriter.WriteInt32(215, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MASTERY:
+				ProtoWriter.WriteInt32(216, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PARRY:
+				ProtoWriter.WriteInt32(217, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LUCKY:
+				ProtoWriter.WriteInt32(218, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRITICAL:
+				ProtoWriter.WriteInt32(219, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ENDURANCE:
+				ProtoWriter.WriteInt32(220, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_IMMUNITY:
+				ProtoWriter.WriteInt32(221, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRITICAL_RESISTANCE:
+				ProtoWriter.WriteInt32(222, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HIT_POINT_CUSTOM:
+				ProtoWriter.WriteInt32(223, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ATTACK_POWER_CUSTOM:
+				ProtoWriter.WriteInt32(224, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PHYSIC_DEFENCE_CUSTOM:
+				ProtoWriter.WriteInt32(225, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MAGIC_POWER_CUSTOM:
+				ProtoWriter.WriteInt32(226, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MAGIC_DEFENCE_CUSTOM:
+				ProtoWriter.WriteInt32(227, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DEXTERITY_CUSTOM:
+				ProtoWriter.WriteInt32(228, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LATENT_CRI_CUSTOM:
+				ProtoWriter.WriteInt32(229, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_AVOIDANCE_RATE_CUSTOM:
+				ProtoWriter.WriteInt32(230, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WEIGHT_PERCENT_CUSTOM:
+				ProtoWriter.WriteInt32(231, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_REFINE_PERCENT_CUSTOM:
+				ProtoWriter.WriteInt32(232, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HATE_RATE:
+				ProtoWriter.WriteInt32(233, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HATE_CUSTOM:
+				ProtoWriter.WriteInt32(234, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WEIGHT_CUSTOM:
+				ProtoWriter.WriteInt32(235, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_STRENGTH_CUSTOM:
+				ProtoWriter.WriteInt32(236, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VITALITY_CUSTOM:
+				ProtoWriter.WriteInt32(237, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_AGILITY_CUSTOM:
+				ProtoWriter.WriteInt32(238, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_INTELLIGENCE_CUSTOM:
+				ProtoWriter.WriteInt32(239, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WISE_CUSTOM:
+				ProtoWriter.WriteInt32(240, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MASTERY_CUSTOM:
+				ProtoWriter.WriteInt32(241, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PARRY_CUSTOM:
+				ProtoWriter.WriteInt32(242, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LUCKY_CUSTOM:
+				ProtoWriter.WriteInt32(243, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRITICAL_CUSTOM:
+				ProtoWriter.WriteInt32(244, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ENDURANCE_CUSTOM:
+				ProtoWriter.WriteInt32(245, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_IMMUNITY_CUSTOM:
+				ProtoWriter.WriteInt32(246, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRITICAL_RESISTANCE_CUSTOM:
+				ProtoWriter.WriteInt32(247, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HATE_CUSTOM_RATE:
+				ProtoWriter.WriteInt32(248, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_FRIENDSHIP_LEVELUP:
+				ProtoWriter.WriteInt32(250, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TRIAL_LEVELUP:
+				ProtoWriter.WriteInt32(251, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SUPPORT_LEVELUP:
+				ProtoWriter.WriteInt32(252, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TRAINING_PARTNER_SORT:
+				ProtoWriter.WriteInt32(253, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_INVITATION_COUNT:
+				ProtoWriter.WriteInt32(254, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ACHIEVEMENT:
+				ProtoWriter.WriteInt32(255, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ACHIEVEMENTTIP_COUNT:
+				ProtoWriter.WriteInt32(256, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SKILL_RESIST:
+				ProtoWriter.WriteInt32(260, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ELEMENT_ATTACK_POWER:
+				ProtoWriter.WriteInt32(261, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ELEMENT_DEFENCE:
+				ProtoWriter.WriteInt32(262, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SKILL_RESIST_CUSTOM:
+				ProtoWriter.WriteInt32(263, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ELEMENT_ATTACK_POWER_CUSTOM:
+				ProtoWriter.WriteInt32(264, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ELEMENT_DEFENCE_CUSTOM:
+				ProtoWriter.WriteInt32(265, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SKILL_RESIST_CUSTOM_RATE:
+				ProtoWriter.WriteInt32(266, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ONEHANDGRADE:
+				ProtoWriter.WriteInt32(270, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SMITHMAKE:
+				ProtoWriter.WriteInt32(271, writer);
+				break;
+			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TWOHANDGRADE:
+				ProtoWriter.WriteInt32(272, writer);
+				break;
+			default:
+				// An unmapped subtype stops the write part way, after the header for field 8 has
+				// already gone out, so the output buffer is not usable afterwards.
+				ProtoWriter.ThrowEnumException(writer, qUEST_SUBTYPE);
+				break;
+			}
+		}
+		num = obj.initial_status;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		num = obj.check_option;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		text = obj.quest_event_day;
+		if (text != null && text != "")
+		{
+			ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
+		}
+		// Unknown fields read earlier are written after field 11 regardless of their numbers.
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+}

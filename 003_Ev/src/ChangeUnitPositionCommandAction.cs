@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ChangeUnitPositionCommandAction : ICommandAction {
+	public static void OnCommand(ActionCommand actionCommand) {
+	}
+}

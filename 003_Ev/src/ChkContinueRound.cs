@@ -1,0 +1,79 @@
+using UnityEngine;
+using Ev;
+
+/// <summary>
+/// 현재 스테이지가 계속 진행되어야 하는지 체크
+/// </summary>
+public class ChkContinueRound : ExCondition
+{
+	#region Overrides
+
+	public override bool CheckCondition(ExContainer container)
+	{
+		if(null == container)
+		{
+			DebugFileLogger.LogError("null == container");
+			return false;
+		}
+
+		// Once a PVP result is set the round never continues.
+		if(PVPResult.None != GameMain.instance.pvpResult)
+		{
+			return false;
+		}
+
+		if(TeamTypes.None != GameMain.instance.deathTeamTypes)
+		{
+			bool isMeSuccess		= false;
+			bool isEnemySuccess		= false;
+			if(null == GameMain.instance.currentParty[(int)PartyIndex.Leader])
+			{
+				DebugFileLogger.LogError("GameMain.instance.currentParty[(int)PartyIndex.Leader] == null");
+			}
+			// Index access follows the null log without returning, so a missing leader still
+			// throws here.
+			if(false == GameMain.instance.currentParty[(int)PartyIndex.Leader].isAlive)
+			{
+				// A side stays in play while its leader lives, or otherwise while its pet or guest
+				// lives.
+				if(null != GameMain.instance.currentParty[(int)PartyIndex.Pet] && GameMain.instance.currentParty[(int)PartyIndex.Pet].isAlive)
+				{
+					isMeSuccess	= true;
+				}
+				if(null != GameMain.instance.currentParty[(int)PartyIndex.Guest] && GameMain.instance.currentParty[(int)PartyIndex.Guest].isAlive)
+				{
+					isMeSuccess = true;
+				}
+			}
+			else
+			{
+				isMeSuccess			= true;
+			}
+
+			if(null == GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader])
+			{
+				DebugFileLogger.LogError("GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader] == null");
+			}
+			if(false == GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader].isAlive)
+			{
+				if(null != GameMain.instance.enemyPlayerParty[(int)PartyIndex.Pet] && GameMain.instance.enemyPlayerParty[(int)PartyIndex.Pet].isAlive)
+				{
+					isEnemySuccess	= true;
+				}
+				if(null != GameMain.instance.enemyPlayerParty[(int)PartyIndex.Guest] && GameMain.instance.enemyPlayerParty[(int)PartyIndex.Guest].isAlive)
+				{
+					isEnemySuccess = true;
+				}
+			}
+			else
+			{
+				isEnemySuccess			= true;
+			}
+			// The round continues only while both sides have someone alive.
+			return (isMeSuccess && isEnemySuccess);
+		}
+
+		return true;
+	}
+	#endregion
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CreateUnitCommandAction : ICommandAction {
+	public static void OnCommand(ActionCommand actionCommand) {
+	}
+}

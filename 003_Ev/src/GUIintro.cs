@@ -1,0 +1,9 @@
+using UnityEngine;
+using lsharp;
+
+/// <summary>
+/// Root for the intro screen, with all behavior in UIRootEx.
+/// </summary>
+public class GUIintro : UIRootEx
+{
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+using DranoRix.Dalrivik.DataObjects;
+using DranoRix.Dalrivik.Request;
+using DranoRix.Dalrivik.Response;
+using DranoRix.Dalrivik.Shared;
+using DranoRix.Dalrivik.Shared.DataObjects;
+
+public class GUInotice : UIRootEx
+{
+    public GUInotice()
+    {
+
+    }
+
+    public override void Initialize()
+    {
+        base.Initialize();
+        // Entering this screen always puts the game into the waiting state.
+        GameStateMgr.instance.SetState(GameStateTypes.Waiting, true);
+    }
+
+   
+    void NortatorLaunchUI_CallBack()
+    {
+        // Sets the same waiting state again when this callback runs.
+        GameStateMgr.instance.SetState(GameStateTypes.Waiting, true);
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class GUItu_friend_24 : UITutorial
+{
+	public GUItu_friend_24()
+	{
+	}
+	
+	public override void Initialize()
+	{
+		base.Initialize();
+	}
+	
+	public void OnButton_btn_next(GameObject btnObject)
+	{
+		TutorialMgr.instance.currentTutorial.NextStep();
+	}
+}

@@ -1,0 +1,7 @@
+public enum GroupNum
+{
+	/// <summary>
+	/// Only member is Empty, value 0.
+	/// </summary>
+	Empty
+}

@@ -1,0 +1,7 @@
+public enum HTTPReceiveFailureRetryCount
+{
+	/// <summary>
+	/// Max is 3, the only member.
+	/// </summary>
+	Max = 3
+}

@@ -1,0 +1,11 @@
+public interface ISlangFilter
+{
+	/// <summary>
+	/// Each filter takes a string; only ReplaceFilter returns text.
+	/// </summary>
+	bool NickNameFilter(string input);
+
+	bool BlockFilter(string input);
+
+	string ReplaceFilter(string input);
+}

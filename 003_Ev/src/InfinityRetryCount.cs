@@ -1,0 +1,8 @@
+public enum InfinityRetryCount
+{
+	/// <summary>
+	/// Min is 0 and Max is 1.
+	/// </summary>
+	Min,
+	Max
+}

@@ -1,0 +1,8 @@
+public enum InvenType
+{
+	/// <summary>
+	/// TypeCharacter is 0, the default.
+	/// </summary>
+	TypeCharacter,
+	TypeEquipment
+}

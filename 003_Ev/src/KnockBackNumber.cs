@@ -1,0 +1,7 @@
+public enum KnockBackNumber
+{
+	/// <summary>
+	/// Max is 10.
+	/// </summary>
+	Max = 10
+}

@@ -1,0 +1,9 @@
+public enum LocaleTypes
+{
+	/// <summary>
+	/// Kor is 0, the default locale.
+	/// </summary>
+	Kor,
+	Jpn,
+	Chn
+}

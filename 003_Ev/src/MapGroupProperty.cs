@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Line type setting for a group of map elements.
+/// </summary>
+[System.Serializable]
+public class MapGroupProperty
+{
+	public LineTypes lineType;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Not registered in CommandMgr.
+/// </summary>
+public class MissionEventCommandAction : ICommandAction {
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Collections.Generic;
+using lego;
+using field;
+
+public partial class PacketReciever : UnityEngine.MonoBehaviour
+{
+	/// <summary>
+	/// Maps packet names to their handler functions; a name can hold only one handler.
+	/// </summary>
+	private System.Collections.Generic.Dictionary<string, PacketRecieveFunction> m_Recieves = new System.Collections.Generic.Dictionary<string, PacketRecieveFunction>();
+
+	public ProtoBufDLL prtbDll = new ProtoBufDLL();
+	UnitInfo m_TempUnitInfo = new UnitInfo();
+	
+	/// <summary>
+	/// True by default, so debug messages are on unless switched off.
+	/// </summary>
+	public bool DebugMessage = true;
+
+}

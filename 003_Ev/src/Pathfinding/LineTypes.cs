@@ -1,0 +1,10 @@
+namespace Pathfinding
+{
+	public enum LineTypes
+	{
+		/// <summary>
+		/// Only member, value 0.
+		/// </summary>
+		CameraPath
+	}
+}

@@ -1,0 +1,27 @@
+using Ev;
+using UnityEngine;
+using System.Linq;
+
+/// <summary>
+/// Hides object points whose decal object is named objectName.
+/// </summary>
+public class RunHideWorldObject : ExBehaviour
+{
+	public string objectName = string.Empty;
+	public override void RunBehaviour(ExContainer container)
+	{
+		if(string.IsNullOrEmpty(objectName))
+		{
+			DebugFileLogger.LogError("string.IsNullOrEmpty(objectName)");
+			return;
+		}
+
+		var worldObjects = 
+			MapMgr.instance.GetDecalObjects()
+				.Where(x => x.GetComponent<MapPoint>() != null)
+				.Where(x => x.GetComponent<MapPoint>().mapPointType == MapPointTypes.ObjectPoint)
+				.Where(x => x.GetComponent<MapPoint>().decalObject.name == objectName);
+
+		worldObjects.Each(x => x.SetActive(false));
+	}
+}

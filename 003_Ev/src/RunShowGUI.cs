@@ -1,0 +1,18 @@
+using AIInfo;
+using Ev;
+using SkillInfo;
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; running it changes nothing.
+/// </summary>
+public class RunShowGUI : ExBehaviour
+{
+	public RunShowGUI()
+	{
+	}
+
+	public override void			RunBehaviour(ExContainer container)
+	{
+	}
+}

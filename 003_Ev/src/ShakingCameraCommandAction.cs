@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Registered in CommandMgr but does nothing.
+/// </summary>
+public class ShakingCameraCommandAction : ICommandAction
+{
+	public static void OnCommand(ActionCommand actionCommand)
+	{
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component with no behavior.
+/// </summary>
+public class Stage : MonoBehaviour
+{
+
+	// Use this for initialization
+	void Start ()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+	
+}
