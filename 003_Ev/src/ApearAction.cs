@@ -1,5 +1,5 @@
 using UnityEngine;
-using FSMData;
+using static FSMData;
 
 /// <summary>
 /// Appear action: it immediately hands over to battle idle and marks the unit alive.

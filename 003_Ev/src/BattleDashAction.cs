@@ -3,8 +3,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Ev;
-using FSMData.Extension;
-using Holoville.HOTween;
+using static FSMData.Extension;
 using UnityEngine;
 
 #endregion

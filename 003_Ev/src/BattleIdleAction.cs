@@ -2,9 +2,8 @@
 
 using UnityEngine;
 using Ev;
-using JsonFx.Json;
 using System;
-using FSMData.Extension;
+using static FSMData.Extension;
 
 #endregion
 

@@ -1,5 +1,5 @@
-using FSMData;
-using FSMData.Extension;
+using static FSMData;
+using static FSMData.Extension;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using CardData;
 using Ev;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Linq;
 
-using legosprotocol;
 
 public class ChkMissionProperty : Mission
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System;
 using UnityEngine;
 using Ev;
-using legong;
 
 //
 // combine_scroll 씬을 위한 GameState입니다.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using lego;
-using GameStateData;
+using static GameStateData;
 using Ev;
 using UnityEngine;
 

@@ -2,9 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using lego;
-using security;
-using securityclient;
-using JsonFx.Json;
 using DranoRix;
 
 public class DalrivikContainer : MonoBehaviour

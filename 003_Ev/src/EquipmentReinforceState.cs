@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using lego;
 using Ev;
 using System.Linq;
-using UniExtensions;
 
 public class EquipmentReinforceState : GameState
 {

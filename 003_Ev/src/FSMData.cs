@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using XmlOperator;
+using static XmlOperator;
 
 /// <summary>
 /// Root of the behaviour data filled from XML by the attribute-driven loader; every nested type is

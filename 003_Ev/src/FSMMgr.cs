@@ -1,5 +1,4 @@
 using UnityEngine;
-using JsonFx.Json;
 using System;
 using System.Collections;
 using System.Collections.Generic;

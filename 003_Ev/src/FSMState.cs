@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using FSMData;
+using static FSMData;
 
 /// <summary>
 /// One unit state: owns its actions as child objects keyed by action type and switches between them

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using Ev;
 using System;
-using FSMData;
+using static FSMData;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,5 +1,5 @@
 using UnityEngine;
-using FSMData;
+using static FSMData;
 
 /// <summary>
 /// Holds one info entry as a child of its action so it can be read back by UpdateAction.

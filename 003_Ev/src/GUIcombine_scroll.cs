@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using lego;
 
-using enums;
 
 public class GUIcombine_scroll : UIRootEx
 {

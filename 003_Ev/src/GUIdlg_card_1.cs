@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
 using lego;
-using Lbs.Event;
 
 public class GUIdlg_card_1 : UIRootEx
 {

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Collections.Generic;
 
 using UnityEngine;
-using UnityEngine.UI;
 using lego;
-using GameStates;
 using Ev;
 
 

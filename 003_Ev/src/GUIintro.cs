@@ -1,5 +1,4 @@
 using UnityEngine;
-using lsharp;
 
 /// <summary>
 /// Root for the intro screen, with all behavior in UIRootEx.

@@ -1,4 +1,3 @@
-using JsonFx.Serialization;
 using lego;
 using UnityEngine;
 

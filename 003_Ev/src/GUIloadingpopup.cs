@@ -1,5 +1,4 @@
 using System;
-using JsonFx.Serialization;
 using lego;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using JsonFx.Json;
 using lego;
 using System.Linq;
 

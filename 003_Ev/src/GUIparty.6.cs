@@ -2,10 +2,8 @@
 
 using System;
 using System.Linq;
-using legoMob;
 using UnityEngine;
 using lego;
-using JsonFx.Json;
 
 
 public partial class GUIparty : UIRootEx

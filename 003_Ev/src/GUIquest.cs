@@ -4,7 +4,6 @@ using lego;
 
 using UnityEngine;
 
-using GameResource;
 
 
 

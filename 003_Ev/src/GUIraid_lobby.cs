@@ -2,7 +2,6 @@ using lego;
 
 using UnityEngine;
 
-using GameResource;
 
 
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using UnityEngine;
-using DORLEDEX.Android;
 using lego;
 using System;
 

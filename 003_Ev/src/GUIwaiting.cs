@@ -1,7 +1,6 @@
 #define __DEBUG__FD__
 
 using UnityEngine;
-using DORLEDEX.Android;
 using lego;
 
 // UnityPlatform : #define, using, class안에 #if문 사용 금지

@@ -4,11 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using LitJson;
-using AssetBundles;
-using AssetBundles.Util;
-using AssetBundles.Manifest;
-using AssetBundles.Loader;
-using UniqLib.Lzjb;
 
 public partial class GameMain : MonoBehaviour
 {

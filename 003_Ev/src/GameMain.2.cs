@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Ev;
 using lego;
 
-using BeldeNia;
 
 // GameMain은 하나의 플로우에서 고유하게 갖고 있는 데이터를 관리한다.
 public partial class GameMain : MonoBehaviour {

@@ -3,7 +3,6 @@ using System.Collections;
 using lego;
 using System.Linq;
 using System.Collections.Generic;
-using TNetSdk;
 using System;
 
 public partial class GameMain : MonoBehaviour

@@ -5,9 +5,7 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using Ev;
-using Ev.AsyncHttp;
 #if UNITY_EDITOR
-using UnityEditor;
 #endif
 using Random = UnityEngine.Random;
 using lego;

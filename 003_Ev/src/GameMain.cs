@@ -1,16 +1,12 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using NStepTutorial;
 using Ev;
-using JsonFx.Json;
-using JsonFx.Reflection;
 
-using FSMData;
+using static FSMData;
 using ProtoBuf;
 
 using lego;
-using lego.encrypt;
 
 public partial class GameMain : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using System.Linq;
 using UnityEngine;
 using Ev = PacketEventManager;
-using lego = JsonCSForPHP;
 
 /// <summary>
 /// Gift box row for one awakening element. Each press of the sell button sells a single unit.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using lego = JsonCSForPHP;
 
 /// <summary>
 /// Gift box row for a scroll. It holds the combine info and the player's own holding of that

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Residue.Security;
-using lego = JsonCSForPHP;
 using packet = PacketStructure;
 using Ev = PacketEventManager;
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using lego = JsonCSForPHP;
 
 /// <summary>
 /// Friend ranking row. The "$n" name suffix is the 1-based position in infinityFriendRank.

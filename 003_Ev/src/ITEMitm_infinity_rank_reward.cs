@@ -1,5 +1,4 @@
 using UnityEngine;
-using lego = JsonCSForPHP;
 
 /// <summary>
 /// Reward row that only refreshes its texture after a drag.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using lego = JsonCSForPHP;
 
 /// <summary>
 /// Row whose get button checks canAcceptEvent and does nothing else.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using lego = JsonCSForPHP;
 
 /// <summary>
 /// Combine material row. The "$n" name suffix is the 1-based position in combineEquipmentDatas.

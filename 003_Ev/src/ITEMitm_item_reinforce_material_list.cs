@@ -1,5 +1,4 @@
 using UnityEngine;
-using lego = JsonCSForPHP;
 
 public class ITEMitm_item_reinforce_material_list : UIRootEx
 {

@@ -1,7 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using Residue.Security;
-using lego = JsonCSForPHP;
 using packet = PacketStructure;
 using Ev = PacketEventManager;
 

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Residue.Security;
-using lego = JsonCSForPHP;
 
 /// <summary>
 /// Party character row. The "$n" name suffix is the 1-based position in m_UnitDatas.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using XmlOperator;
+using static XmlOperator;
 
 /// <summary>
 /// Goal definitions read from XML by path attributes and keyed by mission id.

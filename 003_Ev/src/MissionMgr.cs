@@ -1,13 +1,12 @@
 using UnityEngine;
 
-using legosprotocol;
 
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-using XmlOperator;
+using static XmlOperator;
 
 /// <summary>
 /// Singleton that owns the loaded missions, the missions active in the current dungeon and the

@@ -1,4 +1,3 @@
-using Hashtags;
 using System;
 using System.Collections;
 using System.Linq;

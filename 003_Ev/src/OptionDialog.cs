@@ -1,5 +1,3 @@
-using JsonFx.Json;
-using Dorlevio;
 using BrivoRix.Unity3d;
 using System.Collections;
 using UnityEngine;

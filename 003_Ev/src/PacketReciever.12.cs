@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
-using UI;
 using lego;
 
 public partial class PacketReciever : MonoBehaviour

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using ObnenixUtil;
 
 using lego;
 
 using UnityEngine;
-using UniLinq;
-using com.kakaogames.csa;
 
 public partial class PacketReciever : MonoBehaviour
 {

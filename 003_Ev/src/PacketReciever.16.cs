@@ -1,7 +1,6 @@
 using System.IO;
 using UnityEngine;
 using ProtoBuf;
-using JsonFx.Json;
 using System.Linq;
 
 public partial class PacketReciever : MonoBehaviour

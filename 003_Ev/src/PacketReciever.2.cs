@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using PuzzleCs;
 using System.Linq;
-using BestHTTP;
-using UnityEngine.SceneManagement;
-using SMilesStageEvent;
 using Pathfinding;
 using System;
 

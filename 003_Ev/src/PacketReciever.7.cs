@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using Ev;
 using UnityEngine;
-using Lego.Constant;
 
 public partial class PacketReciever : MonoBehaviour
 {

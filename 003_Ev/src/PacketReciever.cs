@@ -1,4 +1,3 @@
-using JsonFx.Json;
 using ProtoBuf;
 using System.IO;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using lego;
-using field;
 
 public partial class PacketReciever : UnityEngine.MonoBehaviour
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System;
-using JsonFx.Json;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;

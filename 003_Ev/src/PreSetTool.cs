@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml;
 using UnityEngine;
 using System.Linq;
-using UniExtensions;
 
 public class PreSetTool : MonoBehaviour
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using FSMData;
+using static FSMData;
 using lego;
 using UnityEngine;
 

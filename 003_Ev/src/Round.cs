@@ -1,6 +1,5 @@
 using Ev;
 using lego;
-using Shelter.Core;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
-using AIInfo;
+using static AIInfo;
 using Ev;
-using SkillInfo;
+using static SkillInfo;
 using System.Linq;
 using UnityEngine;
 

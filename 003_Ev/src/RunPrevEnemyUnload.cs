@@ -1,6 +1,6 @@
-using AIInfo;
+using static AIInfo;
 using Ev;
-using SkillInfo;
+using static SkillInfo;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using SkillInfo;
+using static SkillInfo;
 using System;
 using System.Linq;
 using Ev;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Xml.Serialization;
 using System;
 using System.Collections.Generic;
-using XmlOperator;
+using static XmlOperator;
 
 /// <summary>
 /// Root of the skill table; every nested object is created in its initializer, so a skill missing a

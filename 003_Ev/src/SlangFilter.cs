@@ -6,7 +6,6 @@ using System.Net.Security;
 
 using UnityEngine;
 
-using JsonFx.Json;
 
 
 // 로컬 config 에서 목록 읽어 들임

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UniExtensions;
-using XmlOperator;
+using static XmlOperator;
 
 /// <summary>
 /// Sound table read from XML, keyed by the integer id of each /Sounds entry.

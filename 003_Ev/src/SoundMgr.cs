@@ -5,10 +5,8 @@ using System.Linq;
 using UnityEngine;
 using System.IO;
 using System.Xml.Linq;
-using UniExtensions;
-using JsonFx.Json;
 
-using XmlOperator;
+using static XmlOperator;
 using Ev;
 
 /// <summary>

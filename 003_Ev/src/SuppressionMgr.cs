@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using Ionic.Zip;
 
 /// <summary>
 /// Keeps one Suppression component per saved entry, keyed by an id that starts at 1 and follows the

@@ -1,6 +1,3 @@
-using SBGameScene;
-using SBGameScene.SBLine;
-using SBPacket;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

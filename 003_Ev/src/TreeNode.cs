@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UniExtensions;
 
 /// <summary>
 /// Tree node whose parent link is mirrored in Transform parenting. index is the node's position

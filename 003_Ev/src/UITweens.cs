@@ -1,6 +1,5 @@
 using Ev;
 using UnityEngine;
-using UniExtensions;
 using Debug = UnityEngine.Debug;
 
 /// <summary>

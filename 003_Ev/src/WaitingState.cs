@@ -4,15 +4,9 @@ using System;
 using UnityEngine;
 using System.Linq;
 using Ev;
-using Com.E.MessageUtil;
 using lego;
 using System.Xml.Serialization;
 using System.IO;
-using UniExtensions;
-using SimpleJSON;
-using ClientCommon.PropertyLoader;
-using Ionic.Zip;
-using JsonFx.Json;
 using BrivoRix.Unity3d;
 
 public class WaitingState : GameState

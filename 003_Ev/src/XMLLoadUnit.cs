@@ -1,5 +1,4 @@
 using System.Security.Cryptography;
-using Ionic.Zlib;
 
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using Security.Protocol;
 using ProtoBuf;
 
 /// <summary>
