@@ -646,7 +646,13 @@ namespace lego {
     CHANNEL_JOIN_NOT_EXIST_CHANNEL_ERROR = -4,
             
     [global::ProtoBuf.ProtoEnum(Name=@"CHANNEL_JOIN_UNKNOWN_ERROR", Value=-5)]
-    CHANNEL_JOIN_UNKNOWN_ERROR = -5
+    CHANNEL_JOIN_UNKNOWN_ERROR = -5,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"CHANNEL_JOIN_SERVER_MAINTENANCE_ERROR", Value=-6)]
+    CHANNEL_JOIN_SERVER_MAINTENANCE_ERROR = -6,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"CHANNEL_JOIN_PLAYER_REQUEST_TIME_IS_WRONG_ERROR", Value=-7)]
+    CHANNEL_JOIN_PLAYER_REQUEST_TIME_IS_WRONG_ERROR = -7
   }
   
 }

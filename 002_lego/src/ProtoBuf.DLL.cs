@@ -70,530 +70,530 @@ public sealed partial class ProtoBufDLL : TypeModel
                         switch (fieldValue)
                         {
                             case 0:
-                                giftType = lego.GIFT_TYPE.GIFT_NONE;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_NONE;
                                 break;
                             case 1:
-                                giftType = lego.GIFT_TYPE.GIFT_EXOTIC;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_LUNA;
                                 break;
                             case 2:
-                                giftType = lego.GIFT_TYPE.GIFT_LOFI;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_SILVER;
                                 break;
                             case 3:
-                                giftType = lego.GIFT_TYPE.GIFT_HOOKAH;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_FP;
                                 break;
                             case 4:
-                                giftType = lego.GIFT_TYPE.GIFT_POUCH;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_INK;
                                 break;
                             case 5:
-                                giftType = lego.GIFT_TYPE.GIFT_PURSE;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER;
                                 break;
                             case 6:
-                                giftType = lego.GIFT_TYPE.GIFT_WALLET;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
                                 break;
                             case 7:
-                                giftType = lego.GIFT_TYPE.GIFT_NECKLACE;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ELEMENT;
                                 break;
                             case 8:
-                                giftType = lego.GIFT_TYPE.GIFT_BANK_NOTE;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION;
                                 break;
                             case 9:
-                                giftType = lego.GIFT_TYPE.GIFT_FLAVOR;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT;
                                 break;
                             case 10:
-                                giftType = lego.GIFT_TYPE.GIFT_FLAG;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ALL;
                                 break;
                             case 11:
-                                giftType = lego.GIFT_TYPE.TICKET;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_S;
                                 break;
                             case 12:
-                                giftType = lego.GIFT_TYPE.BNET_ID;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_SG;
                                 break;
                             // Hair colour starts at suffix I2 on wire number 101, so the suffix is
                             // the wire number minus 99. For example, 124 maps to I25.
                             case 101:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
                                 break;
                             case 102:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
                                 break;
                             case 103:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
                                 break;
                             case 104:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
                                 break;
                             case 105:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
                                 break;
                             case 106:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
                                 break;
                             case 107:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
                                 break;
                             case 108:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I9;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
                                 break;
                             case 109:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I10;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
                                 break;
                             case 110:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I11;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
                                 break;
                             case 111:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I12;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
                                 break;
                             case 112:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I13;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
                                 break;
                             case 113:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I14;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
                                 break;
                             case 114:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I15;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
                                 break;
                             case 115:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I16;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
                                 break;
                             case 116:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I17;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
                                 break;
                             case 117:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I18;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
                                 break;
                             case 118:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I19;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
                                 break;
                             case 119:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I20;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
                                 break;
                             case 120:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I21;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
                                 break;
                             case 121:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I22;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
                                 break;
                             case 122:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I23;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
                                 break;
                             case 123:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I24;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
                                 break;
                             case 124:
-                                giftType = lego.GIFT_TYPE.GIFT_HAIR_COLOR_I25;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
                                 break;
                             // Skin colour starts at suffix I2 on wire number 200, so the suffix is
                             // the wire number minus 198. For example, 206 maps to I8.
                             case 200:
-                                giftType = lego.GIFT_TYPE.GIFT_SKIN_COLOR_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
                                 break;
                             case 201:
-                                giftType = lego.GIFT_TYPE.GIFT_SKIN_COLOR_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
                                 break;
                             case 202:
-                                giftType = lego.GIFT_TYPE.GIFT_SKIN_COLOR_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
                                 break;
                             case 203:
-                                giftType = lego.GIFT_TYPE.GIFT_SKIN_COLOR_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
                                 break;
                             case 204:
-                                giftType = lego.GIFT_TYPE.GIFT_SKIN_COLOR_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
                                 break;
                             case 205:
-                                giftType = lego.GIFT_TYPE.GIFT_SKIN_COLOR_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
                                 break;
                             case 206:
-                                giftType = lego.GIFT_TYPE.GIFT_SKIN_COLOR_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
                                 break;
                             // Face, eyes, mouth, beard, moustache and glasses each start at suffix
                             // I2 on a round hundred. Within each block the suffix is the wire
                             // number minus its hundred, plus 2. For example, 316 maps to FACE_I18.
                             case 300:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
                                 break;
                             case 301:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
                                 break;
                             case 302:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
                                 break;
                             case 303:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
                                 break;
                             case 304:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
                                 break;
                             case 305:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
                                 break;
                             case 306:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
                                 break;
                             case 307:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I9;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
                                 break;
                             case 308:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I10;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
                                 break;
                             case 309:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I11;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
                                 break;
                             case 310:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I12;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
                                 break;
                             case 311:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I13;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
                                 break;
                             case 312:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I14;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
                                 break;
                             case 313:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I15;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
                                 break;
                             case 314:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I16;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
                                 break;
                             case 315:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I17;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
                                 break;
                             case 316:
-                                giftType = lego.GIFT_TYPE.GIFT_FACE_I18;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
                                 break;
                             case 400:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
                                 break;
                             case 401:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
                                 break;
                             case 402:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
                                 break;
                             case 403:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
                                 break;
                             case 404:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
                                 break;
                             case 405:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
                                 break;
                             case 406:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
                                 break;
                             case 407:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I9;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
                                 break;
                             case 408:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I10;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
                                 break;
                             case 409:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I11;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
                                 break;
                             case 410:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I12;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
                                 break;
                             case 411:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I13;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
                                 break;
                             case 412:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I14;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
                                 break;
                             case 413:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I15;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
                                 break;
                             case 414:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I16;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
                                 break;
                             case 415:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I17;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
                                 break;
                             case 416:
-                                giftType = lego.GIFT_TYPE.GIFT_EYES_I18;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
                                 break;
                             case 500:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
                                 break;
                             case 501:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
                                 break;
                             case 502:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
                                 break;
                             case 503:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
                                 break;
                             case 504:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
                                 break;
                             case 505:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
                                 break;
                             case 506:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
                                 break;
                             case 507:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I9;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
                                 break;
                             case 508:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I10;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
                                 break;
                             case 509:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I11;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
                                 break;
                             case 510:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I12;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
                                 break;
                             case 511:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I13;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
                                 break;
                             case 512:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I14;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
                                 break;
                             case 513:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I15;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
                                 break;
                             case 514:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I16;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
                                 break;
                             case 515:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I17;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
                                 break;
                             case 516:
-                                giftType = lego.GIFT_TYPE.GIFT_MOUTH_I18;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
                                 break;
                             case 600:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
                                 break;
                             case 601:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
                                 break;
                             case 602:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
                                 break;
                             case 603:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
                                 break;
                             case 604:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
                                 break;
                             case 605:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
                                 break;
                             case 606:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
                                 break;
                             case 607:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I9;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
                                 break;
                             case 608:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I10;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
                                 break;
                             case 609:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I11;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
                                 break;
                             case 610:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I12;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
                                 break;
                             case 611:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I13;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
                                 break;
                             case 612:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I14;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
                                 break;
                             case 613:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I15;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
                                 break;
                             case 614:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I16;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
                                 break;
                             case 615:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I17;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
                                 break;
                             case 616:
-                                giftType = lego.GIFT_TYPE.GIFT_BEARD_I18;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
                                 break;
                             case 700:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
                                 break;
                             case 701:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
                                 break;
                             case 702:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
                                 break;
                             case 703:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
                                 break;
                             case 704:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
                                 break;
                             case 705:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
                                 break;
                             case 706:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
                                 break;
                             case 707:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I9;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
                                 break;
                             case 708:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I10;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
                                 break;
                             case 709:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I11;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
                                 break;
                             case 710:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I12;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
                                 break;
                             case 711:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I13;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
                                 break;
                             case 712:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I14;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
                                 break;
                             case 713:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I15;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
                                 break;
                             case 714:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I16;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
                                 break;
                             case 715:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I17;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
                                 break;
                             case 716:
-                                giftType = lego.GIFT_TYPE.GIFT_MUSTACHE_I18;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
                                 break;
                             case 800:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
                                 break;
                             case 801:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
                                 break;
                             case 802:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
                                 break;
                             case 803:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
                                 break;
                             case 804:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
                                 break;
                             case 805:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
                                 break;
                             case 806:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
                                 break;
                             case 807:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I9;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
                                 break;
                             case 808:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I10;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
                                 break;
                             case 809:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I11;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
                                 break;
                             case 810:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I12;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
                                 break;
                             case 811:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I13;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
                                 break;
                             case 812:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I14;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
                                 break;
                             case 813:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I15;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
                                 break;
                             case 814:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I16;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
                                 break;
                             case 815:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I17;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
                                 break;
                             case 816:
-                                giftType = lego.GIFT_TYPE.GIFT_GLASSES_I18;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
                                 break;
                             // The accessories continue the 800 block right after glasses end at
                             // 816, so their suffix is no longer the offset from 800 plus 2.
                             // ACCESSORY_ONE runs from 817 (I1) to 834 (I18), and for example 830
                             // maps to I14.
                             case 817:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I1;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
                                 break;
                             case 818:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
                                 break;
                             case 819:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
                                 break;
                             case 820:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
                                 break;
                             case 821:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
                                 break;
                             case 822:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
                                 break;
                             case 823:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
                                 break;
                             case 824:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I8;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
                                 break;
                             case 825:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I9;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
                                 break;
                             case 826:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I10;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
                                 break;
                             case 827:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I11;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
                                 break;
                             case 828:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I12;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
                                 break;
                             case 829:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I13;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
                                 break;
                             case 830:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I14;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
                                 break;
                             case 831:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I15;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
                                 break;
                             case 832:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I16;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
                                 break;
                             case 833:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I17;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
                                 break;
                             case 834:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_ONE_I18;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
                                 break;
                             // ACCESSORY_TWO starts at 835 (I1) and stops at 841 (I7), so its
                             // suffix is the wire number minus 834.
                             case 835:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_TWO_I1;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
                                 break;
                             case 836:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_TWO_I2;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
                                 break;
                             case 837:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_TWO_I3;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
                                 break;
                             case 838:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_TWO_I4;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
                                 break;
                             case 839:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_TWO_I5;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
                                 break;
                             case 840:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_TWO_I6;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
                                 break;
                             case 841:
-                                giftType = lego.GIFT_TYPE.GIFT_ACCESSORY_TWO_I7;
+                                giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
                                 break;
                             // An unknown gift number throws, and the whole record fails to read
                             // rather than being stored with an undefined enum value. Adding a new
@@ -665,12 +665,12 @@ public sealed partial class ProtoBufDLL : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case lego.BMListResult.GetOk:
+            case lego.BMListResult.BM_LIST_PACKET_RESULT_OK:
                 {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-            case lego.BMListResult.InvalidBnetId:
+            case lego.BMListResult.BM_LIST_UNKNOWN_ERROR:
                 {
                     // A negative Int32 is sign-extended to 64 bits as a varint, so -1 takes ten
                     // bytes on the wire rather than one. Readers on the other side must decode it
@@ -699,12 +699,12 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             case 0:
                 {
-                    result = lego.BMListResult.GetOk;
+                    result = lego.BMListResult.BM_LIST_PACKET_RESULT_OK;
                     break;
                 }
             case -1:
                 {
-                    result = lego.BMListResult.InvalidBnetId;
+                    result = lego.BMListResult.BM_LIST_UNKNOWN_ERROR;
                     break;
                 }
             // Any number other than 0 or -1 throws instead of producing an undefined enum value. A

@@ -43,177 +43,177 @@ public sealed partial class ProtoBufDLL : TypeModel
 					num = source.ReadInt32();
 					switch (num)
 					{
-						case 0: _gift = global::lego.GiftType.None; break;
-						case 1: _gift = global::lego.GiftType.Energy; break;
-						case 2: _gift = global::lego.GiftType.HintMagic; break;
-						case 3: _gift = global::lego.GiftType.RevealMagic; break;
-						case 4: _gift = global::lego.GiftType.SahsatiMagic; break;
-						case 5: _gift = global::lego.GiftType.AzumMagic; break;
-						case 6: _gift = global::lego.GiftType.MentorsMessage; break;
-						case 7: _gift = global::lego.GiftType.EnergyX2; break;
-						case 8: _gift = global::lego.GiftType.PermanentXP; break;
-						case 9: _gift = global::lego.GiftType.BulkEnergy100; break;
-						case 10: _gift = global::lego.GiftType.TicketForSingleBattle; break;
-						case 11: _gift = global::lego.GiftType.PremiumEnergy100; break;
-						case 12: _gift = global::lego.GiftType.LiveGoldSpecial; break;
-						case 101: _gift = global::lego.GiftType.TierRating; break;
-						case 102: _gift = global::lego.GiftType.Galactica; break;
-						case 103: _gift = global::lego.GiftType.Amulet; break;
-						case 104: _gift = global::lego.GiftType.Collector; break;
-						case 105: _gift = global::lego.GiftType.Adventurer; break;
-						case 106: _gift = global::lego.GiftType.Intellectual; break;
-						case 107: _gift = global::lego.GiftType.Farmer; break;
-						case 108: _gift = global::lego.GiftType.Hunter; break;
-						case 109: _gift = global::lego.GiftType.Pirate; break;
-						case 110: _gift = global::lego.GiftType.Envoy; break;
-						case 111: _gift = global::lego.GiftType.Heir; break;
-						case 112: _gift = global::lego.GiftType.Magus; break;
-						case 113: _gift = global::lego.GiftType.Shaman; break;
-						case 114: _gift = global::lego.GiftType.Student; break;
-						case 115: _gift = global::lego.GiftType.Tradesman; break;
-						case 116: _gift = global::lego.GiftType.Viper; break;
-						case 117: _gift = global::lego.GiftType.Yeti; break;
-						case 118: _gift = global::lego.GiftType.Savage; break;
-						case 119: _gift = global::lego.GiftType.Aquaman; break;
-						case 120: _gift = global::lego.GiftType.Santa; break;
-						case 121: _gift = global::lego.GiftType.Sparky; break;
-						case 122: _gift = global::lego.GiftType.Technician; break;
-						case 123: _gift = global::lego.GiftType.Toxic; break;
-						case 124: _gift = global::lego.GiftType.Weekender; break;
-						case 200: _gift = global::lego.GiftType.Caretaker; break;
-						case 201: _gift = global::lego.GiftType.DancingLady; break;
-						case 202: _gift = global::lego.GiftType.Dentist; break;
-						case 203: _gift = global::lego.GiftType.Explorer; break;
-						case 204: _gift = global::lego.GiftType.Expeditioner; break;
-						case 205: _gift = global::lego.GiftType.Hunters; break;
-						case 206: _gift = global::lego.GiftType.Doctor; break;
-						case 300: _gift = global::lego.GiftType.Cleaner; break;
-						case 301: _gift = global::lego.GiftType.Clown; break;
-						case 302: _gift = global::lego.GiftType.Painter; break;
-						case 303: _gift = global::lego.GiftType.Monk; break;
-						case 304: _gift = global::lego.GiftType.Priest; break;
-						case 305: _gift = global::lego.GiftType.Samurai; break;
-						case 306: _gift = global::lego.GiftType.Fisherman; break;
-						case 307: _gift = global::lego.GiftType.Lost; break;
-						case 308: _gift = global::lego.GiftType.Desert; break;
-						case 309: _gift = global::lego.GiftType.Rebel; break;
-						case 310: _gift = global::lego.GiftType.Barber; break;
-						case 311: _gift = global::lego.GiftType.Chef; break;
-						case 312: _gift = global::lego.GiftType.Detective; break;
-						case 313: _gift = global::lego.GiftType.Farmhand; break;
-						case 314: _gift = global::lego.GiftType.ArcticExplorer; break;
-						case 315: _gift = global::lego.GiftType.GrandSorcerer; break;
-						case 316: _gift = global::lego.GiftType.ReconAgent; break;
-						case 400: _gift = global::lego.GiftType.Chefs; break;
-						case 401: _gift = global::lego.GiftType.Architect; break;
-						case 402: _gift = global::lego.GiftType.Castaway; break;
-						case 403: _gift = global::lego.GiftType.Explorers; break;
-						case 404: _gift = global::lego.GiftType.Gypsy; break;
-						case 405: _gift = global::lego.GiftType.Noble; break;
-						case 406: _gift = global::lego.GiftType.Stranger; break;
-						case 407: _gift = global::lego.GiftType.Vikings; break;
-						case 408: _gift = global::lego.GiftType.Wanderer; break;
-						case 409: _gift = global::lego.GiftType.Courier; break;
-						case 410: _gift = global::lego.GiftType.GamePlanner; break;
-						case 411: _gift = global::lego.GiftType.Mercenaries; break;
-						case 412: _gift = global::lego.GiftType.Monks; break;
-						case 413: _gift = global::lego.GiftType.Pirates; break;
-						case 414: _gift = global::lego.GiftType.Spaceman; break;
-						case 415: _gift = global::lego.GiftType.Tourist; break;
-						case 416: _gift = global::lego.GiftType.Wanderers; break;
-						case 500: _gift = global::lego.GiftType.Accountant; break;
-						case 501: _gift = global::lego.GiftType.Architects; break;
-						case 502: _gift = global::lego.GiftType.BallGirl; break;
-						case 503: _gift = global::lego.GiftType.Bombers; break;
-						case 504: _gift = global::lego.GiftType.Bulldog; break;
-						case 505: _gift = global::lego.GiftType.Captain; break;
-						case 506: _gift = global::lego.GiftType.Castaways; break;
-						case 507: _gift = global::lego.GiftType.Crook; break;
-						case 508: _gift = global::lego.GiftType.Dwarf; break;
-						case 509: _gift = global::lego.GiftType.Electrician; break;
-						case 510: _gift = global::lego.GiftType.Engineer; break;
-						case 511: _gift = global::lego.GiftType.ExplorerFemale; break;
-						case 512: _gift = global::lego.GiftType.ExplorerMale; break;
-						case 513: _gift = global::lego.GiftType.Firefighter; break;
-						case 514: _gift = global::lego.GiftType.Gardener; break;
-						case 515: _gift = global::lego.GiftType.Ghost; break;
-						case 516: _gift = global::lego.GiftType.Gladiator; break;
-						case 600: _gift = global::lego.GiftType.Grandfather; break;
-						case 601: _gift = global::lego.GiftType.Hippie; break;
-						case 602: _gift = global::lego.GiftType.Hiroyuki; break;
-						case 603: _gift = global::lego.GiftType.Hula; break;
-						case 604: _gift = global::lego.GiftType.Hunter0; break;
-						case 605: _gift = global::lego.GiftType.Hyena; break;
-						case 606: _gift = global::lego.GiftType.Imperial; break;
-						case 607: _gift = global::lego.GiftType.Kim; break;
-						case 608: _gift = global::lego.GiftType.Maharaja; break;
-						case 609: _gift = global::lego.GiftType.Marauders; break;
-						case 610: _gift = global::lego.GiftType.Medic; break;
-						case 611: _gift = global::lego.GiftType.Mime; break;
-						case 612: _gift = global::lego.GiftType.Monk0; break;
-						case 613: _gift = global::lego.GiftType.NavyDiver; break;
-						case 614: _gift = global::lego.GiftType.Nefrit; break;
-						case 615: _gift = global::lego.GiftType.Neighbour; break;
-						case 616: _gift = global::lego.GiftType.Niko; break;
-						case 700: _gift = global::lego.GiftType.Outlaw; break;
-						case 701: _gift = global::lego.GiftType.Painter0; break;
-						case 702: _gift = global::lego.GiftType.Photographer; break;
-						case 703: _gift = global::lego.GiftType.Pilot; break;
-						case 704: _gift = global::lego.GiftType.Pirates0; break;
-						case 705: _gift = global::lego.GiftType.Player; break;
-						case 706: _gift = global::lego.GiftType.Plumber; break;
-						case 707: _gift = global::lego.GiftType.PoliceOfficer; break;
-						case 708: _gift = global::lego.GiftType.PoliceOfficer2; break;
-						case 709: _gift = global::lego.GiftType.Pollution; break;
-						case 710: _gift = global::lego.GiftType.Postman1; break;
-						case 711: _gift = global::lego.GiftType.Postman2; break;
-						case 712: _gift = global::lego.GiftType.Police; break;
-						case 713: _gift = global::lego.GiftType.PorkRoll; break;
-						case 714: _gift = global::lego.GiftType.Priest0; break;
-						case 715: _gift = global::lego.GiftType.Racer; break;
-						case 716: _gift = global::lego.GiftType.Ranger; break;
-						case 800: _gift = global::lego.GiftType.RubyPrincess; break;
-						case 801: _gift = global::lego.GiftType.Samurai0; break;
-						case 802: _gift = global::lego.GiftType.SecretAgent; break;
-						case 803: _gift = global::lego.GiftType.Shepherd; break;
-						case 804: _gift = global::lego.GiftType.Sailor; break;
-						case 805: _gift = global::lego.GiftType.School; break;
-						case 806: _gift = global::lego.GiftType.Sherif; break;
-						case 807: _gift = global::lego.GiftType.Singer; break;
-						case 808: _gift = global::lego.GiftType.Skier; break;
-						case 809: _gift = global::lego.GiftType.SnowHunter; break;
-						case 810: _gift = global::lego.GiftType.SnowMan; break;
-						case 811: _gift = global::lego.GiftType.SnowWoman; break;
-						case 812: _gift = global::lego.GiftType.Snowqueen; break;
-						case 813: _gift = global::lego.GiftType.Spaceman0; break;
-						case 814: _gift = global::lego.GiftType.Spooky; break;
-						case 815: _gift = global::lego.GiftType.Steward; break;
-						case 816: _gift = global::lego.GiftType.Submariner; break;
-						case 817: _gift = global::lego.GiftType.Surfer; break;
-						case 818: _gift = global::lego.GiftType.Suzette; break;
-						case 819: _gift = global::lego.GiftType.Taxi; break;
-						case 820: _gift = global::lego.GiftType.TeacherFemale; break;
-						case 821: _gift = global::lego.GiftType.TeacherMale; break;
-						case 822: _gift = global::lego.GiftType.Technician0; break;
-						case 823: _gift = global::lego.GiftType.TechnicianAtWork; break;
-						case 824: _gift = global::lego.GiftType.Toxin; break;
-						case 825: _gift = global::lego.GiftType.Trucker; break;
-						case 826: _gift = global::lego.GiftType.Traffic; break;
-						case 827: _gift = global::lego.GiftType.Tribal; break;
-						case 828: _gift = global::lego.GiftType.Viking; break;
-						case 829: _gift = global::lego.GiftType.Worker; break;
-						case 830: _gift = global::lego.GiftType.WorkerTD; break;
-						case 831: _gift = global::lego.GiftType.WaterPark; break;
-						case 832: _gift = global::lego.GiftType.WestSheriff; break;
-						case 833: _gift = global::lego.GiftType.Pollution1; break;
-						case 834: _gift = global::lego.GiftType.Cleaner0; break;
-						case 835: _gift = global::lego.GiftType.Plumber2; break;
-						case 836: _gift = global::lego.GiftType.Mechanic; break;
-						case 837: _gift = global::lego.GiftType.Police1; break;
-						case 838: _gift = global::lego.GiftType.Police2; break;
-						case 839: _gift = global::lego.GiftType.Postman3; break;
-						case 840: _gift = global::lego.GiftType.Postman2_1; break;
-						case 841: _gift = global::lego.GiftType.Runner; break;
+						case 0: _gift = global::lego.GiftType.GIFT_TYPE_NONE; break;
+						case 1: _gift = global::lego.GiftType.GIFT_TYPE_LUNA; break;
+						case 2: _gift = global::lego.GiftType.GIFT_TYPE_SILVER; break;
+						case 3: _gift = global::lego.GiftType.GIFT_TYPE_FP; break;
+						case 4: _gift = global::lego.GiftType.GIFT_TYPE_INK; break;
+						case 5: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER; break;
+						case 6: _gift = global::lego.GiftType.GIFT_TYPE_EQUIPMENT; break;
+						case 7: _gift = global::lego.GiftType.GIFT_TYPE_ELEMENT; break;
+						case 8: _gift = global::lego.GiftType.GIFT_TYPE_EXP_POTION; break;
+						case 9: _gift = global::lego.GiftType.GIFT_TYPE_FAME_POINT; break;
+						case 10: _gift = global::lego.GiftType.GIFT_TYPE_ALL; break;
+						case 11: _gift = global::lego.GiftType.GIFT_TYPE_S; break;
+						case 12: _gift = global::lego.GiftType.GIFT_TYPE_SG; break;
+						case 101: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_NORMAL; break;
+						case 102: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_PREMIUM; break;
+						case 103: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_3; break;
+						case 104: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_4; break;
+						case 105: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_5; break;
+						case 106: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_6; break;
+						case 107: _gift = global::lego.GiftType.GIFT_TYPE_EQ_GACHA_NORMAL; break;
+						case 108: _gift = global::lego.GiftType.GIFT_TYPE_EQ_GACHA_PREMIUM; break;
+						case 109: _gift = global::lego.GiftType.GIFT_TYPE_EQ_GACHA_2; break;
+						case 110: _gift = global::lego.GiftType.GIFT_TYPE_EQ_GACHA_3; break;
+						case 111: _gift = global::lego.GiftType.GIFT_TYPE_EQ_GACHA_4; break;
+						case 112: _gift = global::lego.GiftType.GIFT_TYPE_EQ_GACHA_5; break;
+						case 113: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_2_4; break;
+						case 114: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_3_6; break;
+						case 115: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_1; break;
+						case 116: _gift = global::lego.GiftType.GIFT_TYPE_CHA_GACHA_2; break;
+						case 117: _gift = global::lego.GiftType.GIFT_TYPE_EQ_GACHA_1; break;
+						case 118: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5; break;
+						case 119: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_1; break;
+						case 120: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_2; break;
+						case 121: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_3; break;
+						case 122: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_4; break;
+						case 123: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_5; break;
+						case 124: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_6; break;
+						case 200: _gift = global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_1_6; break;
+						case 201: _gift = global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_2_5; break;
+						case 202: _gift = global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_3_6; break;
+						case 203: _gift = global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BAS_3_6; break;
+						case 204: _gift = global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_1_4; break;
+						case 205: _gift = global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_3_4; break;
+						case 206: _gift = global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_4_5; break;
+						case 300: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2; break;
+						case 301: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3; break;
+						case 302: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_4; break;
+						case 303: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_5; break;
+						case 304: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_6; break;
+						case 305: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_1_3; break;
+						case 306: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2_4; break;
+						case 307: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2_5; break;
+						case 308: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3_6; break;
+						case 309: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6; break;
+						case 310: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_1_4; break;
+						case 311: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3_4; break;
+						case 312: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_4_5; break;
+						case 313: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_A_5; break;
+						case 314: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_A_6; break;
+						case 315: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_S_5; break;
+						case 316: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_S_6; break;
+						case 400: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2; break;
+						case 401: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3; break;
+						case 402: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_4; break;
+						case 403: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_5; break;
+						case 404: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_6; break;
+						case 405: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_1_3; break;
+						case 406: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2_4; break;
+						case 407: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2_5; break;
+						case 408: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3_6; break;
+						case 409: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BAS_4_6; break;
+						case 410: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_1_4; break;
+						case 411: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3_4; break;
+						case 412: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_4_5; break;
+						case 413: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_S_5; break;
+						case 414: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_S_6; break;
+						case 415: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_A_5; break;
+						case 416: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_A_6; break;
+						case 500: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2; break;
+						case 501: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3; break;
+						case 502: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_4; break;
+						case 503: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_5; break;
+						case 504: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_6; break;
+						case 505: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_1_3; break;
+						case 506: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2_4; break;
+						case 507: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2_5; break;
+						case 508: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3_6; break;
+						case 509: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BAS_4_6; break;
+						case 510: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_1_4; break;
+						case 511: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3_4; break;
+						case 512: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_4_5; break;
+						case 513: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_A_5; break;
+						case 514: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_A_6; break;
+						case 515: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_S_5; break;
+						case 516: _gift = global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_S_6; break;
+						case 600: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2; break;
+						case 601: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3; break;
+						case 602: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_4; break;
+						case 603: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_5; break;
+						case 604: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_6; break;
+						case 605: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3; break;
+						case 606: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4; break;
+						case 607: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5; break;
+						case 608: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6; break;
+						case 609: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6; break;
+						case 610: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4; break;
+						case 611: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4; break;
+						case 612: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5; break;
+						case 613: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_A_5; break;
+						case 614: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_A_6; break;
+						case 615: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_S_5; break;
+						case 616: _gift = global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_S_6; break;
+						case 700: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2; break;
+						case 701: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3; break;
+						case 702: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4; break;
+						case 703: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5; break;
+						case 704: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6; break;
+						case 705: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3; break;
+						case 706: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4; break;
+						case 707: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5; break;
+						case 708: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6; break;
+						case 709: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6; break;
+						case 710: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4; break;
+						case 711: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4; break;
+						case 712: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5; break;
+						case 713: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5; break;
+						case 714: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6; break;
+						case 715: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5; break;
+						case 716: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6; break;
+						case 800: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1; break;
+						case 801: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2; break;
+						case 802: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3; break;
+						case 803: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4; break;
+						case 804: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5; break;
+						case 805: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6; break;
+						case 806: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7; break;
+						case 807: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1; break;
+						case 808: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2; break;
+						case 809: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3; break;
+						case 810: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4; break;
+						case 811: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5; break;
+						case 812: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6; break;
+						case 813: _gift = global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7; break;
+						case 814: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1; break;
+						case 815: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2; break;
+						case 816: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3; break;
+						case 817: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4; break;
+						case 818: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5; break;
+						case 819: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6; break;
+						case 820: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7; break;
+						case 821: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1; break;
+						case 822: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2; break;
+						case 823: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3; break;
+						case 824: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4; break;
+						case 825: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5; break;
+						case 826: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6; break;
+						case 827: _gift = global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7; break;
+						case 828: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_1; break;
+						case 829: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_2; break;
+						case 830: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_3; break;
+						case 831: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_4; break;
+						case 832: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_5; break;
+						case 833: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_6; break;
+						case 834: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_7; break;
+						case 835: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1; break;
+						case 836: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2; break;
+						case 837: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3; break;
+						case 838: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4; break;
+						case 839: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5; break;
+						case 840: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6; break;
+						case 841: _gift = global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7; break;
 						default:
 							// Any number outside the list aborts the whole read rather than
 							// falling back to None. A peer that adds a new gift value therefore
@@ -272,12 +272,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-			case global::lego.REWARD_FLAG.GAIN:
+			case global::lego.REWARD_FLAG.REWARD_NOT_GAIN:
 				// GAIN is sent as 0 and LOST as 1. Any other member, such as a cast integer,
 				// throws instead of being written.
 				ProtoWriter.WriteInt32(0, dest);
 				return;
-			case global::lego.REWARD_FLAG.LOST:
+			case global::lego.REWARD_FLAG.REWARD_GAIN:
 				ProtoWriter.WriteInt32(1, dest);
 				return;
 		}
@@ -296,14 +296,14 @@ public sealed partial class ProtoBufDLL : TypeModel
 		bool isGain = num == 0;
 		if (isGain)
 		{
-			result = global::lego.REWARD_FLAG.GAIN;
+			result = global::lego.REWARD_FLAG.REWARD_NOT_GAIN;
 		}
 		else
 		{
 			bool isLost = num == 1;
 			if (isLost)
 			{
-				result = global::lego.REWARD_FLAG.LOST;
+				result = global::lego.REWARD_FLAG.REWARD_GAIN;
 			}
 			else
 			{
@@ -321,22 +321,22 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-			case global::lego.REWARD_POT_TYPE.ENERGY:
+			case global::lego.REWARD_POT_TYPE.POT_SILVER:
 				ProtoWriter.WriteInt32(1, dest);
 				return;
-			case global::lego.REWARD_POT_TYPE.XP:
+			case global::lego.REWARD_POT_TYPE.POT_CHARACTER:
 				ProtoWriter.WriteInt32(2, dest);
 				return;
-			case global::lego.REWARD_POT_TYPE.COIN:
+			case global::lego.REWARD_POT_TYPE.POT_ELEMENT:
 				ProtoWriter.WriteInt32(3, dest);
 				return;
-			case global::lego.REWARD_POT_TYPE.FAIMTAIL:
+			case global::lego.REWARD_POT_TYPE.POT_EQUIPMENT:
 				ProtoWriter.WriteInt32(4, dest);
 				return;
-			case global::lego.REWARD_POT_TYPE.GEM:
+			case global::lego.REWARD_POT_TYPE.POT_S:
 				ProtoWriter.WriteInt32(5, dest);
 				return;
-			case global::lego.REWARD_POT_TYPE.HAMMER:
+			case global::lego.REWARD_POT_TYPE.POT_SG:
 				ProtoWriter.WriteInt32(6, dest);
 				return;
 		}
@@ -351,42 +351,42 @@ public sealed partial class ProtoBufDLL : TypeModel
 		bool isEnergy = num == 1;
 		if (isEnergy)
 		{
-			result = global::lego.REWARD_POT_TYPE.ENERGY;
+			result = global::lego.REWARD_POT_TYPE.POT_SILVER;
 		}
 		else
 		{
 			bool isXp = num == 2;
 			if (isXp)
 			{
-				result = global::lego.REWARD_POT_TYPE.XP;
+				result = global::lego.REWARD_POT_TYPE.POT_CHARACTER;
 			}
 			else
 			{
 				bool isCoin = num == 3;
 				if (isCoin)
 				{
-					result = global::lego.REWARD_POT_TYPE.COIN;
+					result = global::lego.REWARD_POT_TYPE.POT_ELEMENT;
 				}
 				else
 				{
 					bool isFaimtail = num == 4;
 					if (isFaimtail)
 					{
-						result = global::lego.REWARD_POT_TYPE.FAIMTAIL;
+						result = global::lego.REWARD_POT_TYPE.POT_EQUIPMENT;
 					}
 					else
 					{
 						bool isGem = num == 5;
 						if (isGem)
 						{
-							result = global::lego.REWARD_POT_TYPE.GEM;
+							result = global::lego.REWARD_POT_TYPE.POT_S;
 						}
 						else
 						{
 							bool isHammer = num == 6;
 							if (isHammer)
 							{
-								result = global::lego.REWARD_POT_TYPE.HAMMER;
+								result = global::lego.REWARD_POT_TYPE.POT_SG;
 							}
 							else
 							{
@@ -408,13 +408,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-			case global::lego.RewardPackageType.PackageOld:
+			case global::lego.RewardPackageType.VIP_TYPE:
 				ProtoWriter.WriteInt32(1, dest);
 				return;
-			case global::lego.RewardPackageType.PackageNew:
+			case global::lego.RewardPackageType.PACKAGE_TYPE:
 				ProtoWriter.WriteInt32(2, dest);
 				return;
-			case global::lego.RewardPackageType.PackageLevelup:
+			case global::lego.RewardPackageType.ATTENDANCE_TYPE:
 				ProtoWriter.WriteInt32(3, dest);
 				return;
 		}
@@ -429,21 +429,21 @@ public sealed partial class ProtoBufDLL : TypeModel
 		bool isOld = num == 1;
 		if (isOld)
 		{
-			result = global::lego.RewardPackageType.PackageOld;
+			result = global::lego.RewardPackageType.VIP_TYPE;
 		}
 		else
 		{
 			bool isNew = num == 2;
 			if (isNew)
 			{
-				result = global::lego.RewardPackageType.PackageNew;
+				result = global::lego.RewardPackageType.PACKAGE_TYPE;
 			}
 			else
 			{
 				bool isLevelup = num == 3;
 				if (isLevelup)
 				{
-					result = global::lego.RewardPackageType.PackageLevelup;
+					result = global::lego.RewardPackageType.ATTENDANCE_TYPE;
 				}
 				else
 				{
@@ -462,13 +462,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-			case global::lego.RewardType.PS:
+			case global::lego.RewardType.INFINITY_REWARD:
 				ProtoWriter.WriteInt32(1, dest);
 				return;
-			case global::lego.RewardType.Button:
+			case global::lego.RewardType.FORCE_REWARD:
 				ProtoWriter.WriteInt32(2, dest);
 				return;
-			case global::lego.RewardType.Raffle:
+			case global::lego.RewardType.CORPS_REWARD:
 				ProtoWriter.WriteInt32(3, dest);
 				return;
 		}
@@ -483,21 +483,21 @@ public sealed partial class ProtoBufDLL : TypeModel
 		bool isPs = num == 1;
 		if (isPs)
 		{
-			result = global::lego.RewardType.PS;
+			result = global::lego.RewardType.INFINITY_REWARD;
 		}
 		else
 		{
 			bool isButton = num == 2;
 			if (isButton)
 			{
-				result = global::lego.RewardType.Button;
+				result = global::lego.RewardType.FORCE_REWARD;
 			}
 			else
 			{
 				bool isRaffle = num == 3;
 				if (isRaffle)
 				{
-					result = global::lego.RewardType.Raffle;
+					result = global::lego.RewardType.CORPS_REWARD;
 				}
 				else
 				{
@@ -522,40 +522,40 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// OK is never written; the field is omitted and the reader simply does not assign res. The
 		// other results go out as negative Int32 varints, which take ten bytes each on the wire.
 		// For example, Locked is written as -2.
-		bool hasRes = _res != global::lego.FamePointShopListResult.OK;
+		bool hasRes = _res != global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_RESULT_OK;
 		if (hasRes)
 		{
 			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			FamePointShopListResult result = _res;
-			bool isOk = result == global::lego.FamePointShopListResult.OK;
+			bool isOk = result == global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_RESULT_OK;
 			if (isOk)
 			{
 				ProtoWriter.WriteInt32(0, writer);
 			}
 			else
 			{
-				bool isNotExists = result == global::lego.FamePointShopListResult.NotExists;
+				bool isNotExists = result == global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_ERROR;
 				if (isNotExists)
 				{
 					ProtoWriter.WriteInt32(-1, writer);
 				}
 				else
 				{
-					bool isLocked = result == global::lego.FamePointShopListResult.Locked;
+					bool isLocked = result == global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_DB_ACCESS_ERROR;
 					if (isLocked)
 					{
 						ProtoWriter.WriteInt32(-2, writer);
 					}
 					else
 					{
-						bool isDisabled = result == global::lego.FamePointShopListResult.Disabled;
+						bool isDisabled = result == global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_UNKNOWN_ERROR;
 						if (isDisabled)
 						{
 							ProtoWriter.WriteInt32(-3, writer);
 						}
 						else
 						{
-							bool isAlreadyBought = result == global::lego.FamePointShopListResult.AlreadyBought;
+							bool isAlreadyBought = result == global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_GAMEDATA_ERROR;
 							if (isAlreadyBought)
 							{
 								ProtoWriter.WriteInt32(-4, writer);
@@ -615,35 +615,35 @@ public sealed partial class ProtoBufDLL : TypeModel
 					bool isOk = num == 0;
 					if (isOk)
 					{
-						_res = global::lego.FamePointShopListResult.OK;
+						_res = global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_RESULT_OK;
 					}
 					else
 					{
 						bool isNotExists = num == -1;
 						if (isNotExists)
 						{
-							_res = global::lego.FamePointShopListResult.NotExists;
+							_res = global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_ERROR;
 						}
 						else
 						{
 							bool isLocked = num == -2;
 							if (isLocked)
 							{
-								_res = global::lego.FamePointShopListResult.Locked;
+								_res = global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_DB_ACCESS_ERROR;
 							}
 							else
 							{
 								bool isDisabled = num == -3;
 								if (isDisabled)
 								{
-									_res = global::lego.FamePointShopListResult.Disabled;
+									_res = global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_UNKNOWN_ERROR;
 								}
 								else
 								{
 									bool isAlreadyBought = num == -4;
 									if (isAlreadyBought)
 									{
-										_res = global::lego.FamePointShopListResult.AlreadyBought;
+										_res = global::lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_GAMEDATA_ERROR;
 									}
 									else
 									{
@@ -725,54 +725,54 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// As with the shop list, OK is omitted. The error codes are -1, -2, -3, -5, -6 and -7. -4
 		// is not assigned to any member here, so the numbers are not contiguous and must not be
 		// inferred from order.
-		bool hasRes = _res != global::lego.FightTicketBuyResult.OK;
+		bool hasRes = _res != global::lego.FightTicketBuyResult.FIGHT_TICKET_BUY_PACKET_RESULT_OK;
 		if (hasRes)
 		{
 			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			FightTicketBuyResult result = _res;
-			bool isOk = result == global::lego.FightTicketBuyResult.OK;
+			bool isOk = result == global::lego.FightTicketBuyResult.FIGHT_TICKET_BUY_PACKET_RESULT_OK;
 			if (isOk)
 			{
 				ProtoWriter.WriteInt32(0, writer);
 			}
 			else
 			{
-				bool isError = result == global::lego.FightTicketBuyResult.Error;
+				bool isError = result == global::lego.FightTicketBuyResult.FIGHT_TICKET_BUY_PACKET_ERROR;
 				if (isError)
 				{
 					ProtoWriter.WriteInt32(-1, writer);
 				}
 				else
 				{
-					bool isNotEnoughMoney = result == global::lego.FightTicketBuyResult.NotEnoughMoney;
+					bool isNotEnoughMoney = result == global::lego.FightTicketBuyResult.FIGHT_TICKET_BUY_DB_ACCESS_ERROR;
 					if (isNotEnoughMoney)
 					{
 						ProtoWriter.WriteInt32(-2, writer);
 					}
 					else
 					{
-						bool isLimitReached = result == global::lego.FightTicketBuyResult.LimitReached;
+						bool isLimitReached = result == global::lego.FightTicketBuyResult.FIGHT_TICKET_BUY_UNKNOWN_ERROR;
 						if (isLimitReached)
 						{
 							ProtoWriter.WriteInt32(-3, writer);
 						}
 						else
 						{
-							bool isLocked = result == global::lego.FightTicketBuyResult.Locked;
+							bool isLocked = result == global::lego.FightTicketBuyResult.FIGHT_TICKET_BUY_COST_NOT_ENOUGH_ERROR;
 							if (isLocked)
 							{
 								ProtoWriter.WriteInt32(-5, writer);
 							}
 							else
 							{
-								bool isDisabled = result == global::lego.FightTicketBuyResult.Disabled;
+								bool isDisabled = result == global::lego.FightTicketBuyResult.FIGHT_TICKET_BUY_COST_NOT_MATCHED_ERROR;
 								if (isDisabled)
 								{
 									ProtoWriter.WriteInt32(-6, writer);
 								}
 								else
 								{
-									bool isNotAvailable = result == global::lego.FightTicketBuyResult.NotAvailable;
+									bool isNotAvailable = result == global::lego.FightTicketBuyResult.FIGHT_TICKET_BUY_TICKET_MAX_ERROR;
 									if (isNotAvailable)
 									{
 										ProtoWriter.WriteInt32(-7, writer);

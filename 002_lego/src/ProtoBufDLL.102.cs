@@ -14,7 +14,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		// trip holds.
 		if (res != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			global::lego.friendResult value = res;
 			// Only the thirteen codes 0 through -12 are accepted. The zero branch cannot be
 			// reached here because of the check above, but it keeps the table identical to the
@@ -201,7 +201,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		// and must stay in step with the reader.
 		if (res != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			global::lego.friendResult value = res;
 			if (value == (global::lego.friendResult)0)
 			{
@@ -372,7 +372,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		// As in the other friend replies, a zero code is not written at all.
 		if (res != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			global::lego.friendResult value = res;
 			if (value == (global::lego.friendResult)0)
 			{
@@ -605,7 +605,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		global::lego.friendResult res = obj.res;
 		if (res != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			global::lego.friendResult value = res;
 			if (value == (global::lego.friendResult)0)
 			{
@@ -826,7 +826,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		global::lego.friendResult res = obj.res;
 		if (res != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			global::lego.friendResult value = res;
 			if (value == (global::lego.friendResult)0)
 			{
@@ -1046,7 +1046,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		// Zero is omitted; any code from -1 to -3 is written as a ten-byte negative varint.
 		if (res != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			global::lego.FriendSupportListResult value = res;
 			if (value == (global::lego.FriendSupportListResult)0)
 			{

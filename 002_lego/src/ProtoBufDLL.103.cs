@@ -100,7 +100,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         if((lego.GachaResult) 0 != a.res) {
             // Negative codes are written as plain int32 varints. Under standard protobuf encoding
             // each one takes ten bytes; for example, -1 becomes ten bytes, while 0 would take one.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             var check = a.res;
             switch (check) {
                 case (lego.GachaResult) 0 : global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, b); break;
@@ -378,7 +378,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(lego.RgetChatServer), a.GetType());
         }
         if((lego.GetChatServerResult) 0 != a.res) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             var check = a.res;
             switch (check) {
                 case (lego.GetChatServerResult) 0 : global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, b); break;
@@ -401,7 +401,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         // at 0.
         if(a.port != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(a.port, b);
         }
         // The token follows the same rule as ip: an empty string is never sent.
@@ -510,7 +510,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         }
         // Accepted codes here are 0 to -3. Zero is omitted from the wire as the default.
         if((lego.getorderResult) 0 != a.res) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             var check = a.res;
             switch (check) {
                 case (lego.getorderResult) 0 : global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, b); break;
@@ -608,7 +608,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(lego.RgetRaidServer), a.GetType());
         }
         if((lego.GetRaidResult) 0 != a.res) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             var check = a.res;
             switch (check) {
                 case (lego.GetRaidResult) 0 : global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, b); break;
@@ -626,7 +626,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         // Port 0 is not written, in the same way as in the chat server writer.
         if(a.port != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(a.port, b);
         }
         if((null != a.token) && (a.token != ""))

@@ -21,7 +21,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         // which is also zero. Adding a non-zero member as the default would break this round trip.
         if (c != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // Each member is written as its own signed int32. Negative codes such as -3 are
             // encoded as ten-byte varints, because int32 is sign-extended to 64 bits on the wire.
             switch ((int)c)
@@ -189,7 +189,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         lego.giftAllTakeResult c = a.res;
         if (c != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // The cases here cover codes 2 down to -3. Read accepts exactly the same set, so the
             // two lists must be changed together.
             switch (c)
@@ -380,7 +380,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         lego.giftDeleteResult c = a.res;
         if (c != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // Code 1 is not listed, so writing it throws. Read rejects it in the same way.
             switch (c)
             {
@@ -481,7 +481,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         lego.giftListResult c = a.res;
         if (c != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (c)
             {
             case (lego.giftListResult)0:
@@ -601,7 +601,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         lego.giftTakeResult c = a.res;
         if (c != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (c)
             {
             case (lego.giftTakeResult)0:
@@ -832,7 +832,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         lego.goldTreeResult c = a.res;
         if (c != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (c)
             {
             case (lego.goldTreeResult)0:

@@ -10,32 +10,32 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		lego.goldTreeRewardResult value1 = instance.res;
 		// OK is never written because it is the proto3 default. A missing field 1 must therefore
 		// mean OK, which requires the reader to treat absence as zero.
-		if (value1 != lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_OK) {
+		if (value1 != lego.goldTreeRewardResult.GOLDTREEREWARD_RESULT_OK) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			lego.goldTreeRewardResult propertyValue2 = value1;
 			switch (propertyValue2) {
-				case lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_OK:
+				case lego.goldTreeRewardResult.GOLDTREEREWARD_RESULT_OK:
 					ProtoWriter.WriteInt32((int) 0, dest);
 					break;
-				case lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_NOT_FOUND:
+				case lego.goldTreeRewardResult.GOLDTREEREWARD_UNKNOWN_ERROR:
 					// Negative codes are written as plain Int32 varints, not zigzag, so each takes
 					// ten bytes on the wire. The readers decode them with ReadInt32, and the two
 					// sides must stay paired.
 					ProtoWriter.WriteInt32((int) -1, dest);
 					break;
-				case lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_ALREADY:
+				case lego.goldTreeRewardResult.GOLDTREEREWARD_DB_ACCESS_ERROR:
 					ProtoWriter.WriteInt32((int) -2, dest);
 					break;
-				case lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_NOT_CLEARED:
+				case lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_TREEITEM_ERROR:
 					ProtoWriter.WriteInt32((int) -3, dest);
 					break;
-				case lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_USED_UP:
+				case lego.goldTreeRewardResult.GOLDTREEREWARD_PACKET_ERROR:
 					ProtoWriter.WriteInt32((int) -4, dest);
 					break;
-				case lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_NOT_EXISTS:
+				case lego.goldTreeRewardResult.GOLDTREEREWARD_NO_REWARD_VALUE_ERROR:
 					ProtoWriter.WriteInt32((int) -5, dest);
 					break;
-				case lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_FULL_ITEMBOX:
+				case lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_DATE_ERROR:
 					ProtoWriter.WriteInt32((int) -6, dest);
 					break;
 				default:
@@ -110,25 +110,25 @@ public sealed partial class ProtoBufDLL : TypeModel {
 					// code.
 					switch (field) {
 						case 0:
-							value1 = lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_OK;
+							value1 = lego.goldTreeRewardResult.GOLDTREEREWARD_RESULT_OK;
 							break;
 						case -1:
-							value1 = lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_NOT_FOUND;
+							value1 = lego.goldTreeRewardResult.GOLDTREEREWARD_UNKNOWN_ERROR;
 							break;
 						case -2:
-							value1 = lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_ALREADY;
+							value1 = lego.goldTreeRewardResult.GOLDTREEREWARD_DB_ACCESS_ERROR;
 							break;
 						case -3:
-							value1 = lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_NOT_CLEARED;
+							value1 = lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_TREEITEM_ERROR;
 							break;
 						case -4:
-							value1 = lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_USED_UP;
+							value1 = lego.goldTreeRewardResult.GOLDTREEREWARD_PACKET_ERROR;
 							break;
 						case -5:
-							value1 = lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_NOT_EXISTS;
+							value1 = lego.goldTreeRewardResult.GOLDTREEREWARD_NO_REWARD_VALUE_ERROR;
 							break;
 						case -6:
-							value1 = lego.goldTreeRewardResult.GOLD_TREE_REWARD_RESULT_NG_FULL_ITEMBOX;
+							value1 = lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_DATE_ERROR;
 							break;
 						default:
 							source.ThrowEnumException(typeof (lego.goldTreeRewardResult), field);
@@ -201,20 +201,20 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		lego.GuestBindingResult value1 = instance.res;
 		// Only result codes other than OK are written. The writer and reader code tables below
 		// must stay identical.
-		if (value1 != lego.GuestBindingResult.GUEST_BINDING_RESULT_OK) {
+		if (value1 != lego.GuestBindingResult.GUESTBINDING_RESULT_OK) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			lego.GuestBindingResult propertyValue2 = value1;
 			switch (propertyValue2) {
-				case lego.GuestBindingResult.GUEST_BINDING_RESULT_OK:
+				case lego.GuestBindingResult.GUESTBINDING_RESULT_OK:
 					ProtoWriter.WriteInt32((int) 0, dest);
 					break;
-				case lego.GuestBindingResult.GUEST_BINDING_RESULT_NO_NEW:
+				case lego.GuestBindingResult.GUESTBINDING_UNKNOWN_ERROR:
 					ProtoWriter.WriteInt32((int) -1, dest);
 					break;
-				case lego.GuestBindingResult.GUEST_BINDING_RESULT_NO_TARGET:
+				case lego.GuestBindingResult.GUESTBINDING_PACKET_ERROR:
 					ProtoWriter.WriteInt32((int) -2, dest);
 					break;
-				case lego.GuestBindingResult.GUEST_BINDING_RESULT_NG_ERROR:
+				case lego.GuestBindingResult.GUESTBINDING_NOT_GUEST_ERROR:
 					ProtoWriter.WriteInt32((int) -3, dest);
 					break;
 				default:
@@ -237,16 +237,16 @@ public sealed partial class ProtoBufDLL : TypeModel {
 					int field = source.ReadInt32();
 					switch (field) {
 						case 0:
-							value1 = lego.GuestBindingResult.GUEST_BINDING_RESULT_OK;
+							value1 = lego.GuestBindingResult.GUESTBINDING_RESULT_OK;
 							break;
 						case -1:
-							value1 = lego.GuestBindingResult.GUEST_BINDING_RESULT_NO_NEW;
+							value1 = lego.GuestBindingResult.GUESTBINDING_UNKNOWN_ERROR;
 							break;
 						case -2:
-							value1 = lego.GuestBindingResult.GUEST_BINDING_RESULT_NO_TARGET;
+							value1 = lego.GuestBindingResult.GUESTBINDING_PACKET_ERROR;
 							break;
 						case -3:
-							value1 = lego.GuestBindingResult.GUEST_BINDING_RESULT_NG_ERROR;
+							value1 = lego.GuestBindingResult.GUESTBINDING_NOT_GUEST_ERROR;
 							break;
 						default:
 							source.ThrowEnumException(typeof (lego.GuestBindingResult), field);
@@ -266,22 +266,22 @@ public sealed partial class ProtoBufDLL : TypeModel {
 	private static void Write(lego.RInfinityRanking instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof (lego.RInfinityRanking)) TypeModel.ThrowUnexpectedSubtype(typeof (lego.RInfinityRanking), instance.GetType());
 		lego.InfinityRankingResult value1 = instance.res;
-		if (value1 != lego.InfinityRankingResult.INFINITY_RANKING_RESULT_OK) {
+		if (value1 != lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			lego.InfinityRankingResult propertyValue2 = value1;
 			switch (propertyValue2) {
-				case lego.InfinityRankingResult.INFINITY_RANKING_RESULT_OK:
+				case lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK:
 					ProtoWriter.WriteInt32((int) 0, dest);
 					break;
-				case lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NO_RANKING:
+				case lego.InfinityRankingResult.INFINITY_RANKING_TEMPORARY_ERROR:
 					// NO_RANKING is encoded as positive 1, unlike the negative error codes, so it
 					// takes one byte on the wire. The reader maps 1 back to it.
 					ProtoWriter.WriteInt32((int) 1, dest);
 					break;
-				case lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NG_ERROR:
+				case lego.InfinityRankingResult.INFINITY_RANKING_DB_ACCESS_ERROR:
 					ProtoWriter.WriteInt32((int) -2, dest);
 					break;
-				case lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NG_PARAM:
+				case lego.InfinityRankingResult.INFINITY_RANKING_UNKNOWN_ERROR:
 					ProtoWriter.WriteInt32((int) -3, dest);
 					break;
 				default:
@@ -328,14 +328,14 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		lego.DoseNotReward value14 = instance.reward;
 		// DOSE_NOT_REWARD_YES maps to 0 and is the skipped default, so only NO (1) ever reaches
 		// the wire for field 6.
-		if (value14 != lego.DoseNotReward.DOSE_NOT_REWARD_YES) {
+		if (value14 != lego.DoseNotReward.NOT_REWARD) {
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			lego.DoseNotReward propertyValue15 = value14;
 			switch (propertyValue15) {
-				case lego.DoseNotReward.DOSE_NOT_REWARD_YES:
+				case lego.DoseNotReward.NOT_REWARD:
 					ProtoWriter.WriteInt32((int) 0, dest);
 					break;
-				case lego.DoseNotReward.DOSE_NOT_REWARD_NO:
+				case lego.DoseNotReward.HAVE_REWARD:
 					ProtoWriter.WriteInt32((int) 1, dest);
 					break;
 				default:
@@ -359,16 +359,16 @@ public sealed partial class ProtoBufDLL : TypeModel {
 					field = source.ReadInt32();
 					switch (field) {
 						case 0:
-							value1 = lego.InfinityRankingResult.INFINITY_RANKING_RESULT_OK;
+							value1 = lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK;
 							break;
 						case 1:
-							value1 = lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NO_RANKING;
+							value1 = lego.InfinityRankingResult.INFINITY_RANKING_TEMPORARY_ERROR;
 							break;
 						case -2:
-							value1 = lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NG_ERROR;
+							value1 = lego.InfinityRankingResult.INFINITY_RANKING_DB_ACCESS_ERROR;
 							break;
 						case -3:
-							value1 = lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NG_PARAM;
+							value1 = lego.InfinityRankingResult.INFINITY_RANKING_UNKNOWN_ERROR;
 							break;
 						default:
 							source.ThrowEnumException(typeof (lego.InfinityRankingResult), field);
@@ -424,10 +424,10 @@ public sealed partial class ProtoBufDLL : TypeModel {
 					field = source.ReadInt32();
 					switch (field) {
 						case 0:
-							value6 = lego.DoseNotReward.DOSE_NOT_REWARD_YES;
+							value6 = lego.DoseNotReward.NOT_REWARD;
 							break;
 						case 1:
-							value6 = lego.DoseNotReward.DOSE_NOT_REWARD_NO;
+							value6 = lego.DoseNotReward.HAVE_REWARD;
 							break;
 						default:
 							source.ThrowEnumException(typeof (lego.DoseNotReward), field);
@@ -447,20 +447,20 @@ public sealed partial class ProtoBufDLL : TypeModel {
 	private static void Write(lego.RInfinityRankingGeneral instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof (lego.RInfinityRankingGeneral)) TypeModel.ThrowUnexpectedSubtype(typeof (lego.RInfinityRankingGeneral), instance.GetType());
 		lego.InfinityRankingResult value1 = instance.res;
-		if (value1 != lego.InfinityRankingResult.INFINITY_RANKING_RESULT_OK) {
+		if (value1 != lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			lego.InfinityRankingResult propertyValue2 = value1;
 			switch (propertyValue2) {
-				case lego.InfinityRankingResult.INFINITY_RANKING_RESULT_OK:
+				case lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK:
 					ProtoWriter.WriteInt32((int) 0, dest);
 					break;
-				case lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NO_RANKING:
+				case lego.InfinityRankingResult.INFINITY_RANKING_TEMPORARY_ERROR:
 					ProtoWriter.WriteInt32((int) 1, dest);
 					break;
-				case lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NG_ERROR:
+				case lego.InfinityRankingResult.INFINITY_RANKING_DB_ACCESS_ERROR:
 					ProtoWriter.WriteInt32((int) -2, dest);
 					break;
-				case lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NG_PARAM:
+				case lego.InfinityRankingResult.INFINITY_RANKING_UNKNOWN_ERROR:
 					ProtoWriter.WriteInt32((int) -3, dest);
 					break;
 				default:
@@ -494,16 +494,16 @@ public sealed partial class ProtoBufDLL : TypeModel {
 					field = source.ReadInt32();
 					switch (field) {
 						case 0:
-							value1 = lego.InfinityRankingResult.INFINITY_RANKING_RESULT_OK;
+							value1 = lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK;
 							break;
 						case 1:
-							value1 = lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NO_RANKING;
+							value1 = lego.InfinityRankingResult.INFINITY_RANKING_TEMPORARY_ERROR;
 							break;
 						case -2:
-							value1 = lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NG_ERROR;
+							value1 = lego.InfinityRankingResult.INFINITY_RANKING_DB_ACCESS_ERROR;
 							break;
 						case -3:
-							value1 = lego.InfinityRankingResult.INFINITY_RANKING_RESULT_NG_PARAM;
+							value1 = lego.InfinityRankingResult.INFINITY_RANKING_UNKNOWN_ERROR;
 							break;
 						default:
 							source.ThrowEnumException(typeof (lego.InfinityRankingResult), field);
@@ -542,19 +542,19 @@ public sealed partial class ProtoBufDLL : TypeModel {
 				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_OK:
 					ProtoWriter.WriteInt32((int) 0, dest);
 					break;
-				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_DISABLE_TIME:
+				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_DENY_PUSH:
 					ProtoWriter.WriteInt32((int) -1, dest);
 					break;
-				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_FRIEND_LIMIT:
+				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_DB_ACCESS_ERROR:
 					ProtoWriter.WriteInt32((int) -2, dest);
 					break;
-				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_NO_RAID_USER:
+				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_SEND_PUSH_ERROR:
 					ProtoWriter.WriteInt32((int) -3, dest);
 					break;
-				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_NG_ERROR:
+				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_PACKET_ERROR:
 					ProtoWriter.WriteInt32((int) -4, dest);
 					break;
-				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_NG_PARAM:
+				case lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_UNKNOWN_ERROR:
 					ProtoWriter.WriteInt32((int) -5, dest);
 					break;
 				default:
@@ -577,19 +577,19 @@ public sealed partial class ProtoBufDLL : TypeModel {
 							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_OK;
 							break;
 						case -1:
-							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_DISABLE_TIME;
+							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_DENY_PUSH;
 							break;
 						case -2:
-							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_FRIEND_LIMIT;
+							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_DB_ACCESS_ERROR;
 							break;
 						case -3:
-							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_NO_RAID_USER;
+							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_SEND_PUSH_ERROR;
 							break;
 						case -4:
-							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_NG_ERROR;
+							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_PACKET_ERROR;
 							break;
 						case -5:
-							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_NG_PARAM;
+							value1 = lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_UNKNOWN_ERROR;
 							break;
 						default:
 							source.ThrowEnumException(typeof (lego.InviteRaidFriendResult), field);
@@ -609,19 +609,19 @@ public sealed partial class ProtoBufDLL : TypeModel {
 	private static void Write(lego.RItemAlbumList instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof (lego.RItemAlbumList)) TypeModel.ThrowUnexpectedSubtype(typeof (lego.RItemAlbumList), instance.GetType());
 		lego.AlbumListResult value1 = instance.res;
-		if (value1 != lego.AlbumListResult.ALBUM_LIST_RESULT_OK) {
+		if (value1 != lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			lego.AlbumListResult propertyValue2 = value1;
 			switch (propertyValue2) {
-				case lego.AlbumListResult.ALBUM_LIST_RESULT_OK:
+				case lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK:
 					ProtoWriter.WriteInt32((int) 0, dest);
 					break;
-				case lego.AlbumListResult.ALBUM_LIST_RESULT_NG_ERROR:
+				case lego.AlbumListResult.ALBUMLIST_DB_ACCESS_ERROR:
 					// AlbumListResult has no -1 code, so the values go from 0 to -2 and -3. A -1
 					// on the wire would hit the enum exception on the reading side.
 					ProtoWriter.WriteInt32((int) -2, dest);
 					break;
-				case lego.AlbumListResult.ALBUM_LIST_RESULT_NG_PARAM:
+				case lego.AlbumListResult.ALBUMLIST_UNKNOWN_ERROR:
 					ProtoWriter.WriteInt32((int) -3, dest);
 					break;
 				default:

@@ -37,13 +37,13 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (num2)
                     {
                         case 0:
-                            c = lego.AlbumListResult.ALBUM_LIST_SUCCESS;
+                            c = lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK;
                             break;
                         case -2:
-                            c = lego.AlbumListResult.ALBUM_LIST_FAIL;
+                            c = lego.AlbumListResult.ALBUMLIST_DB_ACCESS_ERROR;
                             break;
                         case -3:
-                            c = lego.AlbumListResult.ALBUM_LIST_OVERFLOW;
+                            c = lego.AlbumListResult.ALBUMLIST_UNKNOWN_ERROR;
                             break;
                         default:
                             b.ThrowEnumException(typeof(lego.AlbumListResult), num2);
@@ -119,29 +119,29 @@ public sealed partial class ProtoBufDLL : TypeModel
         // The success value is never written. A reader that finds no field 1 leaves res at its
         // default, which is expected to be success. Every other result is written as tag 1 (byte
         // 0x08) followed by its signed code.
-        if (res != lego.ChannelJoinResult.CHANNEL_JOIN_SUCCESS)
+        if (res != lego.ChannelJoinResult.CHANNEL_JOIN_RESULT_OK)
         {
             // Negative Int32 values are varint-encoded as sign-extended 64-bit values. A failure
             // code such as -1 therefore takes 10 bytes after the tag byte.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (res)
             {
-                case lego.ChannelJoinResult.CHANNEL_JOIN_SUCCESS:
+                case lego.ChannelJoinResult.CHANNEL_JOIN_RESULT_OK:
                     ProtoWriter.WriteInt32(0, b);
                     break;
-                case lego.ChannelJoinResult.CHANNEL_EXCEED_COUNT_JOIN_FAIL:
+                case lego.ChannelJoinResult.CHANNEL_JOIN_PACKET_ERROR:
                     ProtoWriter.WriteInt32(-1, b);
                     break;
-                case lego.ChannelJoinResult.CHANNEL_INVALID_CARDID_JOIN_FAIL:
+                case lego.ChannelJoinResult.CHANNEL_JOIN_FAIL_REQUIRE_LOGINED_ERROR:
                     ProtoWriter.WriteInt32(-2, b);
                     break;
-                case lego.ChannelJoinResult.CHANNEL_JOIN_FAIL:
+                case lego.ChannelJoinResult.CHANNEL_JOIN_FAIL_SERVER_IS_FULL_ERROR:
                     ProtoWriter.WriteInt32(-3, b);
                     break;
-                case lego.ChannelJoinResult.CHANNEL_ALREADY_JOIN_FAIL:
+                case lego.ChannelJoinResult.CHANNEL_JOIN_NOT_EXIST_CHANNEL_ERROR:
                     ProtoWriter.WriteInt32(-4, b);
                     break;
-                case lego.ChannelJoinResult.CHANNEL_ALREADY_JOIN_OTHERUSER_FAIL:
+                case lego.ChannelJoinResult.CHANNEL_JOIN_UNKNOWN_ERROR:
                     ProtoWriter.WriteInt32(-5, b);
                     break;
                 default:
@@ -217,22 +217,22 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (num2)
                     {
                         case 0:
-                            c = lego.ChannelJoinResult.CHANNEL_JOIN_SUCCESS;
+                            c = lego.ChannelJoinResult.CHANNEL_JOIN_RESULT_OK;
                             break;
                         case -1:
-                            c = lego.ChannelJoinResult.CHANNEL_EXCEED_COUNT_JOIN_FAIL;
+                            c = lego.ChannelJoinResult.CHANNEL_JOIN_PACKET_ERROR;
                             break;
                         case -2:
-                            c = lego.ChannelJoinResult.CHANNEL_INVALID_CARDID_JOIN_FAIL;
+                            c = lego.ChannelJoinResult.CHANNEL_JOIN_FAIL_REQUIRE_LOGINED_ERROR;
                             break;
                         case -3:
-                            c = lego.ChannelJoinResult.CHANNEL_JOIN_FAIL;
+                            c = lego.ChannelJoinResult.CHANNEL_JOIN_FAIL_SERVER_IS_FULL_ERROR;
                             break;
                         case -4:
-                            c = lego.ChannelJoinResult.CHANNEL_ALREADY_JOIN_FAIL;
+                            c = lego.ChannelJoinResult.CHANNEL_JOIN_NOT_EXIST_CHANNEL_ERROR;
                             break;
                         case -5:
-                            c = lego.ChannelJoinResult.CHANNEL_ALREADY_JOIN_OTHERUSER_FAIL;
+                            c = lego.ChannelJoinResult.CHANNEL_JOIN_UNKNOWN_ERROR;
                             break;
                         default:
                             b.ThrowEnumException(typeof(lego.ChannelJoinResult), num2);
@@ -338,24 +338,24 @@ public sealed partial class ProtoBufDLL : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(lego.RKakaoBoastFp), a.GetType());
         lego.KakaoBoastFpResult res = a.res;
         // Success is left off the wire. The codes for the failure results are -1 through -4.
-        if (res != lego.KakaoBoastFpResult.KAKAO_BOAST_SUCCESS)
+        if (res != lego.KakaoBoastFpResult.KAKAO_BOAST_FP_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (res)
             {
-                case lego.KakaoBoastFpResult.KAKAO_BOAST_SUCCESS:
+                case lego.KakaoBoastFpResult.KAKAO_BOAST_FP_RESULT_OK:
                     ProtoWriter.WriteInt32(0, b);
                     break;
-                case lego.KakaoBoastFpResult.KAKAO_BOAST_ALREADY_FP_DONE_TODAY:
+                case lego.KakaoBoastFpResult.KAKAO_BOAST_FP_PACKET_ERROR:
                     ProtoWriter.WriteInt32(-1, b);
                     break;
-                case lego.KakaoBoastFpResult.KAKAO_BOAST_RECEIPT_PUT_INVALID:
+                case lego.KakaoBoastFpResult.KAKAO_BOAST_FP_DB_ACCESS_ERROR:
                     ProtoWriter.WriteInt32(-2, b);
                     break;
-                case lego.KakaoBoastFpResult.KAKAO_BOAST_RECEIPT_PUT_EXPIRED:
+                case lego.KakaoBoastFpResult.KAKAO_BOAST_FP_TIMEOUT_OR_UNUSUAL_ERROR:
                     ProtoWriter.WriteInt32(-3, b);
                     break;
-                case lego.KakaoBoastFpResult.KAKAO_BOAST_FP_OTHER_USER:
+                case lego.KakaoBoastFpResult.KAKAO_BOAST_FP_UNKNOW_ERROR:
                     ProtoWriter.WriteInt32(-4, b);
                     break;
                 default:
@@ -398,19 +398,19 @@ public sealed partial class ProtoBufDLL : TypeModel
                 switch (num2)
                 {
                     case 0:
-                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_SUCCESS;
+                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_FP_RESULT_OK;
                         break;
                     case -1:
-                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_ALREADY_FP_DONE_TODAY;
+                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_FP_PACKET_ERROR;
                         break;
                     case -2:
-                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_RECEIPT_PUT_INVALID;
+                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_FP_DB_ACCESS_ERROR;
                         break;
                     case -3:
-                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_RECEIPT_PUT_EXPIRED;
+                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_FP_TIMEOUT_OR_UNUSUAL_ERROR;
                         break;
                     case -4:
-                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_FP_OTHER_USER;
+                        c = lego.KakaoBoastFpResult.KAKAO_BOAST_FP_UNKNOW_ERROR;
                         break;
                     default:
                         b.ThrowEnumException(typeof(lego.KakaoBoastFpResult), num2);
@@ -440,21 +440,21 @@ public sealed partial class ProtoBufDLL : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(lego.RkakaoFriendInfo), a.GetType());
         lego.KakaoFriendInfoResult res = a.res;
         // A success result is omitted, and the failure codes -1 to -3 are written as varints.
-        if (res != lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_SUCCESS)
+        if (res != lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (res)
             {
-                case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_SUCCESS:
+                case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_RESULT_OK:
                     ProtoWriter.WriteInt32(0, b);
                     break;
-                case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_NO_FRIEND_LIST_FROM_KAKAO:
+                case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_PACKET_ERROR:
                     ProtoWriter.WriteInt32(-1, b);
                     break;
-                case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_NO_FRIEND_IN_LEGO:
+                case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_DB_ACCESS_ERROR:
                     ProtoWriter.WriteInt32(-2, b);
                     break;
-                case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_FP_TIMELIMIT:
+                case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_UNKNOW_ERROR:
                     ProtoWriter.WriteInt32(-3, b);
                     break;
                 default:
@@ -503,16 +503,16 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (num2)
                     {
                         case 0:
-                            c = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_SUCCESS;
+                            c = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_RESULT_OK;
                             break;
                         case -1:
-                            c = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_NO_FRIEND_LIST_FROM_KAKAO;
+                            c = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_PACKET_ERROR;
                             break;
                         case -2:
-                            c = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_NO_FRIEND_IN_LEGO;
+                            c = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_DB_ACCESS_ERROR;
                             break;
                         case -3:
-                            c = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_FP_TIMELIMIT;
+                            c = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_UNKNOW_ERROR;
                             break;
                         default:
                             b.ThrowEnumException(typeof(lego.KakaoFriendInfoResult), num2);
@@ -575,27 +575,27 @@ public sealed partial class ProtoBufDLL : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(lego.RKakaoInvite), a.GetType());
         lego.KakaoInviteResult res = a.res;
         // A success result is not written. The failure codes run -1 through -5.
-        if (res != lego.KakaoInviteResult.KAKAO_INVITE_SUCCESS)
+        if (res != lego.KakaoInviteResult.KAKAO_INVITE_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (res)
             {
-                case lego.KakaoInviteResult.KAKAO_INVITE_SUCCESS:
+                case lego.KakaoInviteResult.KAKAO_INVITE_RESULT_OK:
                     ProtoWriter.WriteInt32(0, b);
                     break;
-                case lego.KakaoInviteResult.KAKAO_INVITE_FAIL_ALREADY_INVITED:
+                case lego.KakaoInviteResult.KAKAO_INVITE_PACKET_ERROR:
                     ProtoWriter.WriteInt32(-1, b);
                     break;
-                case lego.KakaoInviteResult.KAKAO_INVITE_FAIL_INVITE_COUNT_EXCEEDED:
+                case lego.KakaoInviteResult.KAKAO_INVITE_DB_ACCESS_ERROR:
                     ProtoWriter.WriteInt32(-2, b);
                     break;
-                case lego.KakaoInviteResult.KAKAO_INVITE_FAIL_NO_CONDITION:
+                case lego.KakaoInviteResult.KAKAO_INVITE_DAILY_INVITE_LIMIT_ERROR:
                     ProtoWriter.WriteInt32(-3, b);
                     break;
-                case lego.KakaoInviteResult.KAKAO_INVITE_FAIL_RETRY_INVITE_DELAY:
+                case lego.KakaoInviteResult.KAKAO_INVITE_RETRY_INVITE_TIME_ERROR:
                     ProtoWriter.WriteInt32(-4, b);
                     break;
-                case lego.KakaoInviteResult.KAKAO_INVITE_FAIL_USER_NOT_FOUND:
+                case lego.KakaoInviteResult.KAKAO_INVITE_UNKNOW_ERROR:
                     ProtoWriter.WriteInt32(-5, b);
                     break;
                 default:
@@ -674,22 +674,22 @@ public sealed partial class ProtoBufDLL : TypeModel
                 switch (num2)
                 {
                     case 0:
-                        c = lego.KakaoInviteResult.KAKAO_INVITE_SUCCESS;
+                        c = lego.KakaoInviteResult.KAKAO_INVITE_RESULT_OK;
                         break;
                     case -1:
-                        c = lego.KakaoInviteResult.KAKAO_INVITE_FAIL_ALREADY_INVITED;
+                        c = lego.KakaoInviteResult.KAKAO_INVITE_PACKET_ERROR;
                         break;
                     case -2:
-                        c = lego.KakaoInviteResult.KAKAO_INVITE_FAIL_INVITE_COUNT_EXCEEDED;
+                        c = lego.KakaoInviteResult.KAKAO_INVITE_DB_ACCESS_ERROR;
                         break;
                     case -3:
-                        c = lego.KakaoInviteResult.KAKAO_INVITE_FAIL_NO_CONDITION;
+                        c = lego.KakaoInviteResult.KAKAO_INVITE_DAILY_INVITE_LIMIT_ERROR;
                         break;
                     case -4:
-                        c = lego.KakaoInviteResult.KAKAO_INVITE_FAIL_RETRY_INVITE_DELAY;
+                        c = lego.KakaoInviteResult.KAKAO_INVITE_RETRY_INVITE_TIME_ERROR;
                         break;
                     case -5:
-                        c = lego.KakaoInviteResult.KAKAO_INVITE_FAIL_USER_NOT_FOUND;
+                        c = lego.KakaoInviteResult.KAKAO_INVITE_UNKNOW_ERROR;
                         break;
                     default:
                         b.ThrowEnumException(typeof(lego.KakaoInviteResult), num2);
@@ -719,18 +719,18 @@ public sealed partial class ProtoBufDLL : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(lego.RKakaoInviteDeny), a.GetType());
         lego.KakaoInviteDenyResult res = a.res;
         // Success is omitted. The failure codes are -1 and -2.
-        if (res != lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_SUCCESS)
+        if (res != lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (res)
             {
-                case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_SUCCESS:
+                case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_RESULT_OK:
                     ProtoWriter.WriteInt32(0, b);
                     break;
-                case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_FAIL_NO_INVITER_INFO:
+                case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_PACKET_ERROR:
                     ProtoWriter.WriteInt32(-1, b);
                     break;
-                case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_FAIL_NO_CONDITION:
+                case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_UNKNOW_ERROR:
                     ProtoWriter.WriteInt32(-2, b);
                     break;
                 default:
@@ -753,7 +753,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // example, 30 is written as tag byte 0x18 followed by the single byte 0x1E.
         if (retry_invite_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(retry_invite_time, b);
         }
         ProtoWriter.AppendExtensionData(a, b);
@@ -783,13 +783,13 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (num2)
                     {
                         case 0:
-                            c = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_SUCCESS;
+                            c = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_RESULT_OK;
                             break;
                         case -1:
-                            c = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_FAIL_NO_INVITER_INFO;
+                            c = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_PACKET_ERROR;
                             break;
                         case -2:
-                            c = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_FAIL_NO_CONDITION;
+                            c = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_UNKNOW_ERROR;
                             break;
                         default:
                             b.ThrowEnumException(typeof(lego.KakaoInviteDenyResult), num2);
@@ -855,24 +855,24 @@ public sealed partial class ProtoBufDLL : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(lego.Rlogerror), a.GetType());
         lego.logerrorResult res = a.res;
         // Success is omitted. The failure codes -1 to -4 each take 10 bytes as negative varints.
-        if (res != lego.logerrorResult.LOGERROR_SUCCESS)
+        if (res != lego.logerrorResult.LOG_ERROR_PACKET_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (res)
             {
-                case lego.logerrorResult.LOGERROR_SUCCESS:
+                case lego.logerrorResult.LOG_ERROR_PACKET_RESULT_OK:
                     ProtoWriter.WriteInt32(0, b);
                     break;
-                case lego.logerrorResult.LOGERROR_OPEN_DB_FAIL:
+                case lego.logerrorResult.LOG_ERROR_PACKET_ERROR:
                     ProtoWriter.WriteInt32(-1, b);
                     break;
-                case lego.logerrorResult.LOGERROR_INSERT_FAIL:
+                case lego.logerrorResult.LOG_ERROR_DB_ACCESS_ERROR:
                     ProtoWriter.WriteInt32(-2, b);
                     break;
-                case lego.logerrorResult.LOGERROR_COMMIT_FAIL:
+                case lego.logerrorResult.LOG_ERROR_UNKNOWN_ERROR:
                     ProtoWriter.WriteInt32(-3, b);
                     break;
-                case lego.logerrorResult.LOGERROR_CLOSE_DB_FAIL:
+                case lego.logerrorResult.LOG_ERROR_VERSION_DIFFRENT_ERROR:
                     ProtoWriter.WriteInt32(-4, b);
                     break;
                 default:
@@ -915,19 +915,19 @@ public sealed partial class ProtoBufDLL : TypeModel
                 switch (num2)
                 {
                     case 0:
-                        c = lego.logerrorResult.LOGERROR_SUCCESS;
+                        c = lego.logerrorResult.LOG_ERROR_PACKET_RESULT_OK;
                         break;
                     case -1:
-                        c = lego.logerrorResult.LOGERROR_OPEN_DB_FAIL;
+                        c = lego.logerrorResult.LOG_ERROR_PACKET_ERROR;
                         break;
                     case -2:
-                        c = lego.logerrorResult.LOGERROR_INSERT_FAIL;
+                        c = lego.logerrorResult.LOG_ERROR_DB_ACCESS_ERROR;
                         break;
                     case -3:
-                        c = lego.logerrorResult.LOGERROR_COMMIT_FAIL;
+                        c = lego.logerrorResult.LOG_ERROR_UNKNOWN_ERROR;
                         break;
                     case -4:
-                        c = lego.logerrorResult.LOGERROR_CLOSE_DB_FAIL;
+                        c = lego.logerrorResult.LOG_ERROR_VERSION_DIFFRENT_ERROR;
                         break;
                     default:
                         b.ThrowEnumException(typeof(lego.logerrorResult), num2);
@@ -960,33 +960,33 @@ public sealed partial class ProtoBufDLL : TypeModel
         // Success is omitted. Unlike the other results, login has a positive code, 1 for
         // LOGIN_GAMEDATA_CHANGED, which encodes in one byte. The negative codes, down to -110,
         // take 10 bytes.
-        if (res != lego.LoginResult.LOGIN_SUCCESS)
+        if (res != lego.LoginResult.LOGIN_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (res)
             {
-                case lego.LoginResult.LOGIN_SUCCESS:
+                case lego.LoginResult.LOGIN_RESULT_OK:
                     ProtoWriter.WriteInt32(0, b);
                     break;
-                case lego.LoginResult.LOGIN_GAMEDATA_CHANGED:
+                case lego.LoginResult.LOGIN_RESULT_OK_AND_ATTENDANCE:
                     ProtoWriter.WriteInt32(1, b);
                     break;
-                case lego.LoginResult.LOGIN_FAIL:
+                case lego.LoginResult.LOGIN_PACKET_ERROR:
                     ProtoWriter.WriteInt32(-1, b);
                     break;
-                case lego.LoginResult.LOGIN_UNEXPECTED_FAIL:
+                case lego.LoginResult.LOGIN_DB_ACCESS_ERROR:
                     ProtoWriter.WriteInt32(-2, b);
                     break;
-                case lego.LoginResult.LOGIN_LOADING_FAIL:
+                case lego.LoginResult.LOGIN_UNKNOWN_ERROR:
                     ProtoWriter.WriteInt32(-3, b);
                     break;
-                case lego.LoginResult.LOGIN_DATA_ERROR:
+                case lego.LoginResult.LOGIN_INVALID_LOGINID_ERROR:
                     ProtoWriter.WriteInt32(-101, b);
                     break;
-                case lego.LoginResult.LOGIN_USN_ERROR:
+                case lego.LoginResult.LOGIN_WRONG_PASSWORD_ERROR:
                     ProtoWriter.WriteInt32(-102, b);
                     break;
-                case lego.LoginResult.LOGIN_ALREADY_LOGGED_IN:
+                case lego.LoginResult.LOGIN_GAMEDATA_VERSION_ERROR:
                     ProtoWriter.WriteInt32(-110, b);
                     break;
                 default:
@@ -999,7 +999,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // varint bytes; for example, 300 encodes as 0xAC 0x02.
         if (useruid != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt64(useruid, b);
         }
         ulong server_time = a.server_time;
@@ -1007,7 +1007,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // absent one.
         if (server_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt64(server_time, b);
         }
         string gamedata_version = a.gamedata_version;
@@ -1024,7 +1024,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // A zero attendance_count is not written. A negative count would cost 10 bytes.
         if (attendance_count != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt32(attendance_count, b);
         }
         ProtoWriter.AppendExtensionData(a, b);

@@ -16,7 +16,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         lego.NextInfinityFightResult res = obj.res;
         // The success code is never written, so a message with success carries no field 1 at all.
         // A reader that finds no field 1 leaves res untouched on the object it builds or fills.
-        if (res != global::lego.NextInfinityFightResult.NextInfinitySucceed)
+        if (res != global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_RESULT_OK)
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // Each enum member maps to a fixed wire number, not to its own numeric value.
@@ -25,47 +25,47 @@ public sealed partial class ProtoBufDLL : TypeModel
             {
                 // This branch cannot be reached because the guard above already excludes success.
                 // The 0 mapping is still the one the reader uses.
-                case global::lego.NextInfinityFightResult.NextInfinitySucceed:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_RESULT_OK:
                 {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-                case global::lego.NextInfinityFightResult.NextInfinityFailOthers:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_ERROR:
                 {
                     ProtoWriter.WriteInt32(-1, writer);
                     break;
                 }
-                case global::lego.NextInfinityFightResult.NextInfinityFailCoin:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_DB_ACCESS_ERROR:
                 {
                     ProtoWriter.WriteInt32(-2, writer);
                     break;
                 }
-                case global::lego.NextInfinityFightResult.NextInfinityFailTime:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_UNKNOWN_ERROR:
                 {
                     ProtoWriter.WriteInt32(-3, writer);
                     break;
                 }
-                case global::lego.NextInfinityFightResult.NextInfinityFailNoneGame:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_SO_FAST_ERROR:
                 {
                     ProtoWriter.WriteInt32(-4, writer);
                     break;
                 }
-                case global::lego.NextInfinityFightResult.NextInfinityFailNoneServerID:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_ROUND_NUMBER_ERROR:
                 {
                     ProtoWriter.WriteInt32(-5, writer);
                     break;
                 }
-                case global::lego.NextInfinityFightResult.NextInfinityFailExist:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR:
                 {
                     ProtoWriter.WriteInt32(-6, writer);
                     break;
                 }
-                case global::lego.NextInfinityFightResult.NextInfinityFailVip:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_NOT_ONGOING_ERROR:
                 {
                     ProtoWriter.WriteInt32(-7, writer);
                     break;
                 }
-                case global::lego.NextInfinityFightResult.NextInfinityFailSame:
+                case global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_NOT_OPEN_ERROR:
                 {
                     ProtoWriter.WriteInt32(-8, writer);
                     break;
@@ -117,47 +117,47 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         case 0:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinitySucceed;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_RESULT_OK;
                             break;
                         }
                         case -1:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinityFailOthers;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_ERROR;
                             break;
                         }
                         case -2:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinityFailCoin;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_DB_ACCESS_ERROR;
                             break;
                         }
                         case -3:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinityFailTime;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_UNKNOWN_ERROR;
                             break;
                         }
                         case -4:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinityFailNoneGame;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_SO_FAST_ERROR;
                             break;
                         }
                         case -5:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinityFailNoneServerID;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_ROUND_NUMBER_ERROR;
                             break;
                         }
                         case -6:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinityFailExist;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR;
                             break;
                         }
                         case -7:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinityFailVip;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_NOT_ONGOING_ERROR;
                             break;
                         }
                         case -8:
                         {
-                            res = global::lego.NextInfinityFightResult.NextInfinityFailSame;
+                            res = global::lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_NOT_OPEN_ERROR;
                             break;
                         }
                         default:
@@ -202,39 +202,39 @@ public sealed partial class ProtoBufDLL : TypeModel
         }
         lego.nicknameSearchResult res = obj.res;
         // As with the other replies, NS_OK is implied by the field being absent.
-        if (res != global::lego.nicknameSearchResult.NS_OK)
+        if (res != global::lego.nicknameSearchResult.NICKNAME_SEARCH_PACKET_RESULT_OK)
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // Wire numbers here are both positive and negative: 1 and 2 are non-error outcomes,
             // and -1 to -3 are failures.
             switch (res)
             {
-                case global::lego.nicknameSearchResult.NS_OK:
+                case global::lego.nicknameSearchResult.NICKNAME_SEARCH_PACKET_RESULT_OK:
                 {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-                case global::lego.nicknameSearchResult.NS_Private:
+                case global::lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_INPUT_NICKNAME:
                 {
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 }
-                case global::lego.nicknameSearchResult.NS_NoFinds:
+                case global::lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_FOUND_USER:
                 {
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 }
-                case global::lego.nicknameSearchResult.NS_OwnNickname:
+                case global::lego.nicknameSearchResult.NICKNAME_SEARCH_DB_ACCESS_ERROR:
                 {
                     ProtoWriter.WriteInt32(-1, writer);
                     break;
                 }
-                case global::lego.nicknameSearchResult.NS_NickNameOamsException:
+                case global::lego.nicknameSearchResult.NICKNAME_SEARCH_UNKNOWN_ERROR:
                 {
                     ProtoWriter.WriteInt32(-2, writer);
                     break;
                 }
-                case global::lego.nicknameSearchResult.NS_NickNameException:
+                case global::lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_ONLY_TIMEOUT_ERROR:
                 {
                     ProtoWriter.WriteInt32(-3, writer);
                     break;
@@ -286,32 +286,32 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         case 0:
                         {
-                            res = global::lego.nicknameSearchResult.NS_OK;
+                            res = global::lego.nicknameSearchResult.NICKNAME_SEARCH_PACKET_RESULT_OK;
                             break;
                         }
                         case 1:
                         {
-                            res = global::lego.nicknameSearchResult.NS_Private;
+                            res = global::lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_INPUT_NICKNAME;
                             break;
                         }
                         case 2:
                         {
-                            res = global::lego.nicknameSearchResult.NS_NoFinds;
+                            res = global::lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_FOUND_USER;
                             break;
                         }
                         case -1:
                         {
-                            res = global::lego.nicknameSearchResult.NS_OwnNickname;
+                            res = global::lego.nicknameSearchResult.NICKNAME_SEARCH_DB_ACCESS_ERROR;
                             break;
                         }
                         case -2:
                         {
-                            res = global::lego.nicknameSearchResult.NS_NickNameOamsException;
+                            res = global::lego.nicknameSearchResult.NICKNAME_SEARCH_UNKNOWN_ERROR;
                             break;
                         }
                         case -3:
                         {
-                            res = global::lego.nicknameSearchResult.NS_NickNameException;
+                            res = global::lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_ONLY_TIMEOUT_ERROR;
                             break;
                         }
                         default:
@@ -378,22 +378,22 @@ public sealed partial class ProtoBufDLL : TypeModel
         lego.NPCTokenResult res = obj.res;
         // The success result is implied by omission. Only the two failure codes, -1 and -2, ever
         // reach the wire.
-        if (res != global::lego.NPCTokenResult.NPCToken_Succeessed)
+        if (res != global::lego.NPCTokenResult.NPCTOKEN_RESULT_OK)
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (res)
             {
-                case global::lego.NPCTokenResult.NPCToken_Succeessed:
+                case global::lego.NPCTokenResult.NPCTOKEN_RESULT_OK:
                 {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-                case global::lego.NPCTokenResult.NPCToken_Failed:
+                case global::lego.NPCTokenResult.NPCTOKEN_UNKOWN_ERROR:
                 {
                     ProtoWriter.WriteInt32(-1, writer);
                     break;
                 }
-                case global::lego.NPCTokenResult.NPCToken_ExcessiveValue:
+                case global::lego.NPCTokenResult.NPCTOKEN_NOT_MATCHED_PLATFORM:
                 {
                     ProtoWriter.WriteInt32(-2, writer);
                     break;
@@ -440,17 +440,17 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         case 0:
                         {
-                            res = global::lego.NPCTokenResult.NPCToken_Succeessed;
+                            res = global::lego.NPCTokenResult.NPCTOKEN_RESULT_OK;
                             break;
                         }
                         case -1:
                         {
-                            res = global::lego.NPCTokenResult.NPCToken_Failed;
+                            res = global::lego.NPCTokenResult.NPCTOKEN_UNKOWN_ERROR;
                             break;
                         }
                         case -2:
                         {
-                            res = global::lego.NPCTokenResult.NPCToken_ExcessiveValue;
+                            res = global::lego.NPCTokenResult.NPCTOKEN_NOT_MATCHED_PLATFORM;
                             break;
                         }
                         default:
@@ -506,22 +506,22 @@ public sealed partial class ProtoBufDLL : TypeModel
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::lego.rollingnoticeResult.Rolling_Hit_Succeed:
+            case global::lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK:
             {
                 ProtoWriter.WriteInt32(0, writer);
                 break;
             }
-            case global::lego.rollingnoticeResult.Rolling_Hit_Custom:
+            case global::lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_ERROR:
             {
                 ProtoWriter.WriteInt32(-1, writer);
                 break;
             }
-            case global::lego.rollingnoticeResult.Noneid:
+            case global::lego.rollingnoticeResult.ROLLINGNOTICE_DB_ACCESS_ERROR:
             {
                 ProtoWriter.WriteInt32(-2, writer);
                 break;
             }
-            case global::lego.rollingnoticeResult.OverTime:
+            case global::lego.rollingnoticeResult.ROLLINGNOTICE_UNKNOWN_ERROR:
             {
                 ProtoWriter.WriteInt32(-3, writer);
                 break;
@@ -547,22 +547,22 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             case 0:
             {
-                result = global::lego.rollingnoticeResult.Rolling_Hit_Succeed;
+                result = global::lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK;
                 break;
             }
             case -1:
             {
-                result = global::lego.rollingnoticeResult.Rolling_Hit_Custom;
+                result = global::lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_ERROR;
                 break;
             }
             case -2:
             {
-                result = global::lego.rollingnoticeResult.Noneid;
+                result = global::lego.rollingnoticeResult.ROLLINGNOTICE_DB_ACCESS_ERROR;
                 break;
             }
             case -3:
             {
-                result = global::lego.rollingnoticeResult.OverTime;
+                result = global::lego.rollingnoticeResult.ROLLINGNOTICE_UNKNOWN_ERROR;
                 break;
             }
             default:
@@ -583,47 +583,47 @@ public sealed partial class ProtoBufDLL : TypeModel
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::lego.RoomReadyResult.RRR_OK:
+            case global::lego.RoomReadyResult.ROOM_READY_PACKET_RESULT_OK:
             {
                 ProtoWriter.WriteInt32(0, writer);
                 break;
             }
-            case global::lego.RoomReadyResult.RRR_Gamestart:
+            case global::lego.RoomReadyResult.ROOM_READY_PACKET_ERROR:
             {
                 ProtoWriter.WriteInt32(-1, writer);
                 break;
             }
-            case global::lego.RoomReadyResult.RRR_Started:
+            case global::lego.RoomReadyResult.ROOM_READY_UNKNOWN_ERROR:
             {
                 ProtoWriter.WriteInt32(-2, writer);
                 break;
             }
-            case global::lego.RoomReadyResult.RRR_OffLine:
+            case global::lego.RoomReadyResult.ROOM_READY_GAME_ALREADY_STARTED_ERROR:
             {
                 ProtoWriter.WriteInt32(-3, writer);
                 break;
             }
-            case global::lego.RoomReadyResult.RRR_NoneRoom:
+            case global::lego.RoomReadyResult.ROOM_READY_CAN_NOT_FIND_ROOM_ERROR:
             {
                 ProtoWriter.WriteInt32(-4, writer);
                 break;
             }
-            case global::lego.RoomReadyResult.RRR_FullPlayer:
+            case global::lego.RoomReadyResult.ROOM_READY_CHEIF_CANNOT_READY_ERROR:
             {
                 ProtoWriter.WriteInt32(-5, writer);
                 break;
             }
-            case global::lego.RoomReadyResult.RRR_RoomException:
+            case global::lego.RoomReadyResult.ROOM_READY_ALREADY_READIED_ERROR:
             {
                 ProtoWriter.WriteInt32(-6, writer);
                 break;
             }
-            case global::lego.RoomReadyResult.RRR_WorldException:
+            case global::lego.RoomReadyResult.ROOM_READY_ALREADY_CLEARD_ERROR:
             {
                 ProtoWriter.WriteInt32(-7, writer);
                 break;
             }
-            case global::lego.RoomReadyResult.RRR_NetWorkException:
+            case global::lego.RoomReadyResult.ROOM_READY_CAN_NOT_FIND_USER_ERROR:
             {
                 ProtoWriter.WriteInt32(-8, writer);
                 break;
@@ -646,47 +646,47 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             case 0:
             {
-                result = global::lego.RoomReadyResult.RRR_OK;
+                result = global::lego.RoomReadyResult.ROOM_READY_PACKET_RESULT_OK;
                 break;
             }
             case -1:
             {
-                result = global::lego.RoomReadyResult.RRR_Gamestart;
+                result = global::lego.RoomReadyResult.ROOM_READY_PACKET_ERROR;
                 break;
             }
             case -2:
             {
-                result = global::lego.RoomReadyResult.RRR_Started;
+                result = global::lego.RoomReadyResult.ROOM_READY_UNKNOWN_ERROR;
                 break;
             }
             case -3:
             {
-                result = global::lego.RoomReadyResult.RRR_OffLine;
+                result = global::lego.RoomReadyResult.ROOM_READY_GAME_ALREADY_STARTED_ERROR;
                 break;
             }
             case -4:
             {
-                result = global::lego.RoomReadyResult.RRR_NoneRoom;
+                result = global::lego.RoomReadyResult.ROOM_READY_CAN_NOT_FIND_ROOM_ERROR;
                 break;
             }
             case -5:
             {
-                result = global::lego.RoomReadyResult.RRR_FullPlayer;
+                result = global::lego.RoomReadyResult.ROOM_READY_CHEIF_CANNOT_READY_ERROR;
                 break;
             }
             case -6:
             {
-                result = global::lego.RoomReadyResult.RRR_RoomException;
+                result = global::lego.RoomReadyResult.ROOM_READY_ALREADY_READIED_ERROR;
                 break;
             }
             case -7:
             {
-                result = global::lego.RoomReadyResult.RRR_WorldException;
+                result = global::lego.RoomReadyResult.ROOM_READY_ALREADY_CLEARD_ERROR;
                 break;
             }
             case -8:
             {
-                result = global::lego.RoomReadyResult.RRR_NetWorkException;
+                result = global::lego.RoomReadyResult.ROOM_READY_CAN_NOT_FIND_USER_ERROR;
                 break;
             }
             default:
@@ -707,52 +707,52 @@ public sealed partial class ProtoBufDLL : TypeModel
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::lego.RoomStartResult.RSR_OK:
+            case global::lego.RoomStartResult.ROOM_START_PACKET_RESULT_OK:
             {
                 ProtoWriter.WriteInt32(0, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_NotOwnerTeam:
+            case global::lego.RoomStartResult.ROOM_START_UNKNOWN_ERROR:
             {
                 ProtoWriter.WriteInt32(-1, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_Started:
+            case global::lego.RoomStartResult.ROOM_START_ALL_USER_NOT_READY_ERROR:
             {
                 ProtoWriter.WriteInt32(-2, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_UnreadyPlayer:
+            case global::lego.RoomStartResult.ROOM_START_PACKET_COST_NOT_MATCH_ERROR:
             {
                 ProtoWriter.WriteInt32(-3, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_NoneRoom:
+            case global::lego.RoomStartResult.ROOM_START_PACKET_COST_NOT_ENOUGH_ERROR:
             {
                 ProtoWriter.WriteInt32(-4, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_RoomException:
+            case global::lego.RoomStartResult.ROOM_START_CAN_NOT_FIND_USER_ERROR:
             {
                 ProtoWriter.WriteInt32(-5, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_WorldException:
+            case global::lego.RoomStartResult.ROOM_START_CAN_NOT_FIND_ROOM_ERROR:
             {
                 ProtoWriter.WriteInt32(-6, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_Need_SingleTeam:
+            case global::lego.RoomStartResult.ROOM_START_NOT_CHEIF_ERROR:
             {
                 ProtoWriter.WriteInt32(-7, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_NetWorkException:
+            case global::lego.RoomStartResult.ROOM_START_ALREADY_READIED_ERROR:
             {
                 ProtoWriter.WriteInt32(-8, writer);
                 break;
             }
-            case global::lego.RoomStartResult.RSR_AlReadyMap:
+            case global::lego.RoomStartResult.ROOM_START_NOT_ALL_USER_READIED_ERROR:
             {
                 ProtoWriter.WriteInt32(-9, writer);
                 break;
@@ -775,52 +775,52 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             case 0:
             {
-                result = global::lego.RoomStartResult.RSR_OK;
+                result = global::lego.RoomStartResult.ROOM_START_PACKET_RESULT_OK;
                 break;
             }
             case -1:
             {
-                result = global::lego.RoomStartResult.RSR_NotOwnerTeam;
+                result = global::lego.RoomStartResult.ROOM_START_UNKNOWN_ERROR;
                 break;
             }
             case -2:
             {
-                result = global::lego.RoomStartResult.RSR_Started;
+                result = global::lego.RoomStartResult.ROOM_START_ALL_USER_NOT_READY_ERROR;
                 break;
             }
             case -3:
             {
-                result = global::lego.RoomStartResult.RSR_UnreadyPlayer;
+                result = global::lego.RoomStartResult.ROOM_START_PACKET_COST_NOT_MATCH_ERROR;
                 break;
             }
             case -4:
             {
-                result = global::lego.RoomStartResult.RSR_NoneRoom;
+                result = global::lego.RoomStartResult.ROOM_START_PACKET_COST_NOT_ENOUGH_ERROR;
                 break;
             }
             case -5:
             {
-                result = global::lego.RoomStartResult.RSR_RoomException;
+                result = global::lego.RoomStartResult.ROOM_START_CAN_NOT_FIND_USER_ERROR;
                 break;
             }
             case -6:
             {
-                result = global::lego.RoomStartResult.RSR_WorldException;
+                result = global::lego.RoomStartResult.ROOM_START_CAN_NOT_FIND_ROOM_ERROR;
                 break;
             }
             case -7:
             {
-                result = global::lego.RoomStartResult.RSR_Need_SingleTeam;
+                result = global::lego.RoomStartResult.ROOM_START_NOT_CHEIF_ERROR;
                 break;
             }
             case -8:
             {
-                result = global::lego.RoomStartResult.RSR_NetWorkException;
+                result = global::lego.RoomStartResult.ROOM_START_ALREADY_READIED_ERROR;
                 break;
             }
             case -9:
             {
-                result = global::lego.RoomStartResult.RSR_AlReadyMap;
+                result = global::lego.RoomStartResult.ROOM_START_NOT_ALL_USER_READIED_ERROR;
                 break;
             }
             default:
@@ -841,12 +841,12 @@ public sealed partial class ProtoBufDLL : TypeModel
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::lego.RoomState.Ready:
+            case global::lego.RoomState.ROOM_CLOSE:
             {
                 ProtoWriter.WriteInt32(1, writer);
                 break;
             }
-            case global::lego.RoomState.Start:
+            case global::lego.RoomState.ROOM_OPEN:
             {
                 ProtoWriter.WriteInt32(2, writer);
                 break;
@@ -869,12 +869,12 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             case 1:
             {
-                result = global::lego.RoomState.Ready;
+                result = global::lego.RoomState.ROOM_CLOSE;
                 break;
             }
             case 2:
             {
-                result = global::lego.RoomState.Start;
+                result = global::lego.RoomState.ROOM_OPEN;
                 break;
             }
             default:
@@ -895,34 +895,34 @@ public sealed partial class ProtoBufDLL : TypeModel
         lego.PackageRewardResult res = obj.res;
         // PRR_OK is implied by a missing field 1. The failure codes skip -3: the mapped numbers
         // are -1, -2, -4 and -5.
-        if (res != global::lego.PackageRewardResult.PRR_OK)
+        if (res != global::lego.PackageRewardResult.PACKAGE_REWARD_RESULT_OK)
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (res)
             {
-                case global::lego.PackageRewardResult.PRR_OK:
+                case global::lego.PackageRewardResult.PACKAGE_REWARD_RESULT_OK:
                 {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-                case global::lego.PackageRewardResult.PRR_OverGame:
+                case global::lego.PackageRewardResult.PACKAGE_REWARD_ALREADY_TAKEN_ERROR:
                 {
                     ProtoWriter.WriteInt32(-1, writer);
                     break;
                 }
-                case global::lego.PackageRewardResult.PRR_NetWorkException:
+                case global::lego.PackageRewardResult.PACKAGE_REWARD_PACKET_ERROR:
                 {
                     ProtoWriter.WriteInt32(-2, writer);
                     break;
                 }
                 // The wire number jumps from -2 to -4 here, so -3 is not a valid package reward
                 // code in either direction.
-                case global::lego.PackageRewardResult.PRR_ServerIDException:
+                case global::lego.PackageRewardResult.PACKAGE_REWARD_UNKNOWN_ERROR:
                 {
                     ProtoWriter.WriteInt32(-4, writer);
                     break;
                 }
-                case global::lego.PackageRewardResult.PRR_NoneServerID:
+                case global::lego.PackageRewardResult.PACKAGE_REWARD_PACKAGE_ID_ERROR:
                 {
                     ProtoWriter.WriteInt32(-5, writer);
                     break;
@@ -971,29 +971,29 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         case 0:
                         {
-                            res = global::lego.PackageRewardResult.PRR_OK;
+                            res = global::lego.PackageRewardResult.PACKAGE_REWARD_RESULT_OK;
                             break;
                         }
                         case -1:
                         {
-                            res = global::lego.PackageRewardResult.PRR_OverGame;
+                            res = global::lego.PackageRewardResult.PACKAGE_REWARD_ALREADY_TAKEN_ERROR;
                             break;
                         }
                         case -2:
                         {
-                            res = global::lego.PackageRewardResult.PRR_NetWorkException;
+                            res = global::lego.PackageRewardResult.PACKAGE_REWARD_PACKET_ERROR;
                             break;
                         }
                         // A -3 on the wire falls through to the default branch and throws, because
                         // no member maps to it.
                         case -4:
                         {
-                            res = global::lego.PackageRewardResult.PRR_ServerIDException;
+                            res = global::lego.PackageRewardResult.PACKAGE_REWARD_UNKNOWN_ERROR;
                             break;
                         }
                         case -5:
                         {
-                            res = global::lego.PackageRewardResult.PRR_NoneServerID;
+                            res = global::lego.PackageRewardResult.PACKAGE_REWARD_PACKAGE_ID_ERROR;
                             break;
                         }
                         default:

@@ -1,4 +1,4 @@
-public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
+public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Reads one CHARACTER_MASTER record from the reader's current message. The caller may pass an
     /// existing instance, and fields then overwrite or append to it. If it passes null, the object
@@ -83,25 +83,25 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                             switch (intVariable)
                             {
                                 case 0:
-                                    value = lego.CHARACTER_PROPERTY.None;
+                                    value = lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                     break;
                                 case 1:
-                                    value = lego.CHARACTER_PROPERTY.Attacker;
+                                    value = lego.CHARACTER_PROPERTY.FOREST;
                                     break;
                                 case 2:
-                                    value = lego.CHARACTER_PROPERTY.Defender;
+                                    value = lego.CHARACTER_PROPERTY.WATER;
                                     break;
                                 case 4:
-                                    value = lego.CHARACTER_PROPERTY.Supporter;
+                                    value = lego.CHARACTER_PROPERTY.FIRE;
                                     break;
                                 case 8:
-                                    value = lego.CHARACTER_PROPERTY.Healer;
+                                    value = lego.CHARACTER_PROPERTY.LIGHT;
                                     break;
                                 case 16:
-                                    value = lego.CHARACTER_PROPERTY.Magic_Attacker;
+                                    value = lego.CHARACTER_PROPERTY.DARK;
                                     break;
                                 case 32:
-                                    value = lego.CHARACTER_PROPERTY.Del_Attacker;
+                                    value = lego.CHARACTER_PROPERTY.MIX;
                                     break;
                                 default:
                                     // This throws, so no unknown number is ever added to the list.
@@ -126,25 +126,25 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                             switch (intVariable)
                             {
                                 case 0:
-                                    value = lego.CHARACTER_PROPERTY.None;
+                                    value = lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                     break;
                                 case 1:
-                                    value = lego.CHARACTER_PROPERTY.Attacker;
+                                    value = lego.CHARACTER_PROPERTY.FOREST;
                                     break;
                                 case 2:
-                                    value = lego.CHARACTER_PROPERTY.Defender;
+                                    value = lego.CHARACTER_PROPERTY.WATER;
                                     break;
                                 case 4:
-                                    value = lego.CHARACTER_PROPERTY.Supporter;
+                                    value = lego.CHARACTER_PROPERTY.FIRE;
                                     break;
                                 case 8:
-                                    value = lego.CHARACTER_PROPERTY.Healer;
+                                    value = lego.CHARACTER_PROPERTY.LIGHT;
                                     break;
                                 case 16:
-                                    value = lego.CHARACTER_PROPERTY.Magic_Attacker;
+                                    value = lego.CHARACTER_PROPERTY.DARK;
                                     break;
                                 case 32:
-                                    value = lego.CHARACTER_PROPERTY.Del_Attacker;
+                                    value = lego.CHARACTER_PROPERTY.MIX;
                                     break;
                                 default:
                                     source.ThrowEnumException(typeof(lego.CHARACTER_PROPERTY), intVariable);
@@ -163,55 +163,55 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value3 = lego.RACE.Human;
+                            value3 = lego.RACE.HUMAN;
                             break;
                         case 2:
-                            value3 = lego.RACE.Elf;
+                            value3 = lego.RACE.KKOMA;
                             break;
                         case 3:
-                            value3 = lego.RACE.Dwarf;
+                            value3 = lego.RACE.GOLEM;
                             break;
                         case 4:
-                            value3 = lego.RACE.Fairy;
+                            value3 = lego.RACE.SLIME;
                             break;
                         case 5:
-                            value3 = lego.RACE.Beastman;
+                            value3 = lego.RACE.FAIRY;
                             break;
                         case 6:
-                            value3 = lego.RACE.Young;
+                            value3 = lego.RACE.ELF;
                             break;
                         case 7:
-                            value3 = lego.RACE.Mature;
+                            value3 = lego.RACE.CARBUNCLE;
                             break;
                         case 8:
-                            value3 = lego.RACE.Aquarian;
+                            value3 = lego.RACE.FOX;
                             break;
                         case 9:
-                            value3 = lego.RACE.Dark_Elf;
+                            value3 = lego.RACE.CAT;
                             break;
                         case 10:
-                            value3 = lego.RACE.Vampire;
+                            value3 = lego.RACE.ANGEL;
                             break;
                         case 11:
-                            value3 = lego.RACE.Old_Man;
+                            value3 = lego.RACE.DRAGON;
                             break;
                         case 12:
-                            value3 = lego.RACE.Old_Woman;
+                            value3 = lego.RACE.BEAR;
                             break;
                         case 13:
-                            value3 = lego.RACE.Angel;
+                            value3 = lego.RACE.WOLF;
                             break;
                         case 14:
-                            value3 = lego.RACE.Rabbit;
+                            value3 = lego.RACE.GNOLL;
                             break;
                         case 15:
-                            value3 = lego.RACE.Rat;
+                            value3 = lego.RACE.GHOST;
                             break;
                         case 16:
-                            value3 = lego.RACE.Fox;
+                            value3 = lego.RACE.SKELETON;
                             break;
                         case 17:
-                            value3 = lego.RACE.Balloon;
+                            value3 = lego.RACE.GOBLIN;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.RACE), intVariable);
@@ -227,10 +227,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value4 = lego.SEX_TYPE.None;
+                            value4 = lego.SEX_TYPE.MAN;
                             break;
                         case 2:
-                            value4 = lego.SEX_TYPE.Male;
+                            value4 = lego.SEX_TYPE.WOMAN;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.SEX_TYPE), intVariable);
@@ -246,16 +246,16 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 0:
-                            value5 = lego.JOB_TYPE.Attacker;
+                            value5 = lego.JOB_TYPE.JOB_NONE;
                             break;
                         case 1:
-                            value5 = lego.JOB_TYPE.Defender;
+                            value5 = lego.JOB_TYPE.MELEE;
                             break;
                         case 2:
-                            value5 = lego.JOB_TYPE.Supporter;
+                            value5 = lego.JOB_TYPE.RANGE;
                             break;
                         case 3:
-                            value5 = lego.JOB_TYPE.Healer;
+                            value5 = lego.JOB_TYPE.CASTER;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.JOB_TYPE), intVariable);
@@ -270,22 +270,22 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value6 = lego.JOB_SUBTYPE.Warrior;
+                            value6 = lego.JOB_SUBTYPE.WARRIOR;
                             break;
                         case 2:
-                            value6 = lego.JOB_SUBTYPE.Knight;
+                            value6 = lego.JOB_SUBTYPE.KNIGHT;
                             break;
                         case 3:
-                            value6 = lego.JOB_SUBTYPE.Magic_Fighter;
+                            value6 = lego.JOB_SUBTYPE.BEAST;
                             break;
                         case 4:
-                            value6 = lego.JOB_SUBTYPE.Rogue;
+                            value6 = lego.JOB_SUBTYPE.ARCHER;
                             break;
                         case 5:
-                            value6 = lego.JOB_SUBTYPE.Preserver;
+                            value6 = lego.JOB_SUBTYPE.MAGICIAN;
                             break;
                         case 6:
-                            value6 = lego.JOB_SUBTYPE.Wizard;
+                            value6 = lego.JOB_SUBTYPE.PRIEST;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.JOB_SUBTYPE), intVariable);
@@ -356,10 +356,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value7 = lego.WEAPON_ATTACH.RightArm;
+                            value7 = lego.WEAPON_ATTACH.RIGHT;
                             break;
                         case 2:
-                            value7 = lego.WEAPON_ATTACH.LeftArm;
+                            value7 = lego.WEAPON_ATTACH.LEFT;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.WEAPON_ATTACH), intVariable);
@@ -548,10 +548,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value9 = lego.ALBUM_COLLECT.none;
+                            value9 = lego.ALBUM_COLLECT.COLLECTABLE;
                             break;
                         case 2:
-                            value9 = lego.ALBUM_COLLECT.have;
+                            value9 = lego.ALBUM_COLLECT.NO_COLLECT;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.ALBUM_COLLECT), intVariable);
@@ -811,10 +811,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value11 = lego.EFFECT_enable.enable;
+                            value11 = lego.EFFECT_enable.EFFECT_ON;
                             break;
                         case 2:
-                            value11 = lego.EFFECT_enable.disable;
+                            value11 = lego.EFFECT_enable.EFFECT_OFF;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.EFFECT_enable), intVariable);
@@ -864,10 +864,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value11 = lego.EFFECT_enable.enable;
+                            value11 = lego.EFFECT_enable.EFFECT_ON;
                             break;
                         case 2:
-                            value11 = lego.EFFECT_enable.disable;
+                            value11 = lego.EFFECT_enable.EFFECT_OFF;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.EFFECT_enable), intVariable);
@@ -913,10 +913,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value11 = lego.EFFECT_enable.enable;
+                            value11 = lego.EFFECT_enable.EFFECT_ON;
                             break;
                         case 2:
-                            value11 = lego.EFFECT_enable.disable;
+                            value11 = lego.EFFECT_enable.EFFECT_OFF;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.EFFECT_enable), intVariable);
@@ -962,10 +962,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value11 = lego.EFFECT_enable.enable;
+                            value11 = lego.EFFECT_enable.EFFECT_ON;
                             break;
                         case 2:
-                            value11 = lego.EFFECT_enable.disable;
+                            value11 = lego.EFFECT_enable.EFFECT_OFF;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.EFFECT_enable), intVariable);
@@ -1011,10 +1011,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value11 = lego.EFFECT_enable.enable;
+                            value11 = lego.EFFECT_enable.EFFECT_ON;
                             break;
                         case 2:
-                            value11 = lego.EFFECT_enable.disable;
+                            value11 = lego.EFFECT_enable.EFFECT_OFF;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.EFFECT_enable), intVariable);
@@ -1061,13 +1061,13 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                     switch (intVariable)
                     {
                         case 1:
-                            value15 = lego.SPECIALITY.NONE;
+                            value15 = lego.SPECIALITY.B;
                             break;
                         case 2:
-                            value15 = lego.SPECIALITY.MAIN;
+                            value15 = lego.SPECIALITY.A;
                             break;
                         case 3:
-                            value15 = lego.SPECIALITY.FULLPOWER;
+                            value15 = lego.SPECIALITY.S;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.SPECIALITY), intVariable);

@@ -10,7 +10,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
       // that never sees field 1 leaves res as it was. Other messages here use 0 as their default
       // instead.
       if(tmp != (lego.QuestTakeResult)1) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 // Only values from -12 to 1 are written. Anything outside that range throws rather than putting an
 // unknown code on the wire.
 if((int)tmp >= -12 && (int)tmp <= 1) global::ProtoBuf.ProtoWriter.WriteInt32((int)tmp, dest);
@@ -45,16 +45,16 @@ else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp);
   private static void Write(lego.RQuitChannel value, global::ProtoBuf.ProtoWriter dest) {
     if((object)value.GetType() != (object)typeof(lego.RQuitChannel)) ThrowUnexpectedSubtype(typeof(lego.RQuitChannel), value.GetType());
     if(value.res != (lego.QuitChannelResult)0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       lego.QuitChannelResult tmp = (lego.QuitChannelResult)value.res;
 // Each named case writes its own numeric value. A new QuitChannelResult member needs a case here
 // and in the matching reader, or it will throw as unknown.
 switch((int)tmp) {
   case 0: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-  case (int)lego.QuitChannelResult.NO_CHANNEL: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.QuitChannelResult.NO_CHANNEL, dest); break;
-  case (int)lego.QuitChannelResult.NO_CHARACTER: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.QuitChannelResult.NO_CHARACTER, dest); break;
-  case (int)lego.QuitChannelResult.NO_RAID_USER: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.QuitChannelResult.NO_RAID_USER, dest); break;
-  case (int)lego.QuitChannelResult.NOT_MY_CHANNEL: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.QuitChannelResult.NOT_MY_CHANNEL, dest); break;
+  case (int)lego.QuitChannelResult.QUIT_CHANNEL_PACKET_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.QuitChannelResult.QUIT_CHANNEL_PACKET_ERROR, dest); break;
+  case (int)lego.QuitChannelResult.QUIT_CHANNEL_FAIL_REQUIRE_LOGINED_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.QuitChannelResult.QUIT_CHANNEL_FAIL_REQUIRE_LOGINED_ERROR, dest); break;
+  case (int)lego.QuitChannelResult.QUIT_CHANNEL_NOTEXIST_CHANNEL_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.QuitChannelResult.QUIT_CHANNEL_NOTEXIST_CHANNEL_ERROR, dest); break;
+  case (int)lego.QuitChannelResult.QUIT_CHANNEL_UNKNOWN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.QuitChannelResult.QUIT_CHANNEL_UNKNOWN_ERROR, dest); break;
   default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp); break;
 }
 
@@ -70,7 +70,7 @@ switch((int)tmp) {
   private static void Write(lego.RraidFriendList value, global::ProtoBuf.ProtoWriter dest) {
     if((object)value.GetType() != (object)typeof(lego.RraidFriendList)) ThrowUnexpectedSubtype(typeof(lego.RraidFriendList), value.GetType());
     if(value.res != (lego.friendResult)0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       lego.friendResult tmp = (lego.friendResult)value.res;
 // friendResult has no positive codes here. Only -12 to 0 are accepted, and a result of 0 is
 // omitted because the enclosing check skips it.
@@ -93,16 +93,16 @@ else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp);
   private static void Write(lego.RRaidLogin value, global::ProtoBuf.ProtoWriter dest) {
     if((object)value.GetType() != (object)typeof(lego.RRaidLogin)) ThrowUnexpectedSubtype(typeof(lego.RRaidLogin), value.GetType());
     if(value.res != (lego.RaidLoginResult)0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       lego.RaidLoginResult tmp = (lego.RaidLoginResult)value.res;
 // The accepted set of RaidLoginResult codes is listed explicitly. Adding a member needs a case
 // here and in the reader.
 switch((int)tmp) {
   case 0: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-  case (int)lego.RaidLoginResult.NO_USER_DATA: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.RaidLoginResult.NO_USER_DATA, dest); break;
-  case (int)lego.RaidLoginResult.INVALID_STATUS: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.RaidLoginResult.INVALID_STATUS, dest); break;
-  case (int)lego.RaidLoginResult.NO_CHARACTER: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.RaidLoginResult.NO_CHARACTER, dest); break;
-  case (int)lego.RaidLoginResult.FAIL: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.RaidLoginResult.FAIL, dest); break;
+  case (int)lego.RaidLoginResult.RAID_LOGIN_PACKET_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.RaidLoginResult.RAID_LOGIN_PACKET_ERROR, dest); break;
+  case (int)lego.RaidLoginResult.RAID_LOGIN_TOKEN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.RaidLoginResult.RAID_LOGIN_TOKEN_ERROR, dest); break;
+  case (int)lego.RaidLoginResult.RAID_LOGIN_UNKNOWN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.RaidLoginResult.RAID_LOGIN_UNKNOWN_ERROR, dest); break;
+  case (int)lego.RaidLoginResult.RAID_LOGIN_SERVER_IS_FULL_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.RaidLoginResult.RAID_LOGIN_SERVER_IS_FULL_ERROR, dest); break;
   default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp); break;
 }
 
@@ -112,7 +112,7 @@ switch((int)tmp) {
   private static void Write(lego.RrecommendFriendList value, global::ProtoBuf.ProtoWriter dest) {
     if((object)value.GetType() != (object)typeof(lego.RrecommendFriendList)) ThrowUnexpectedSubtype(typeof(lego.RrecommendFriendList), value.GetType());
     if(value.res != (lego.friendResult)0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       lego.friendResult tmp = (lego.friendResult)value.res;
 if((int)tmp >= -12 && (int)tmp <= 0) global::ProtoBuf.ProtoWriter.WriteInt32((int)tmp, dest);
 else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp);
@@ -133,13 +133,13 @@ else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp);
   private static void Write(lego.Rreport value, global::ProtoBuf.ProtoWriter dest) {
     if((object)value.GetType() != (object)typeof(lego.Rreport)) ThrowUnexpectedSubtype(typeof(lego.Rreport), value.GetType());
     if(value.res != (lego.ReportResult)0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       lego.ReportResult tmp = (lego.ReportResult)value.res;
 // Only 0, WRONG_USER_ID and NO_USER_DATA can be sent. Any other ReportResult throws.
 switch((int)tmp) {
   case 0: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-  case (int)lego.ReportResult.WRONG_USER_ID: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.ReportResult.WRONG_USER_ID, dest); break;
-  case (int)lego.ReportResult.NO_USER_DATA: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.ReportResult.NO_USER_DATA, dest); break;
+  case (int)lego.ReportResult.REPORT_PACKET_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.ReportResult.REPORT_PACKET_ERROR, dest); break;
+  case (int)lego.ReportResult.REPORT_UNKNOWN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int)lego.ReportResult.REPORT_UNKNOWN_ERROR, dest); break;
   default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp); break;
 }
 
@@ -210,10 +210,10 @@ do {
 // only assigned a known code.
 switch((int)tmp) {
   case 0: tmp = (lego.QuitChannelResult)0; break;
-  case (int)lego.QuitChannelResult.NO_CHANNEL: tmp = lego.QuitChannelResult.NO_CHANNEL; break;
-  case (int)lego.QuitChannelResult.NO_CHARACTER: tmp = lego.QuitChannelResult.NO_CHARACTER; break;
-  case (int)lego.QuitChannelResult.NO_RAID_USER: tmp = lego.QuitChannelResult.NO_RAID_USER; break;
-  case (int)lego.QuitChannelResult.NOT_MY_CHANNEL: tmp = lego.QuitChannelResult.NOT_MY_CHANNEL; break;
+  case (int)lego.QuitChannelResult.QUIT_CHANNEL_PACKET_ERROR: tmp = lego.QuitChannelResult.QUIT_CHANNEL_PACKET_ERROR; break;
+  case (int)lego.QuitChannelResult.QUIT_CHANNEL_FAIL_REQUIRE_LOGINED_ERROR: tmp = lego.QuitChannelResult.QUIT_CHANNEL_FAIL_REQUIRE_LOGINED_ERROR; break;
+  case (int)lego.QuitChannelResult.QUIT_CHANNEL_NOTEXIST_CHANNEL_ERROR: tmp = lego.QuitChannelResult.QUIT_CHANNEL_NOTEXIST_CHANNEL_ERROR; break;
+  case (int)lego.QuitChannelResult.QUIT_CHANNEL_UNKNOWN_ERROR: tmp = lego.QuitChannelResult.QUIT_CHANNEL_UNKNOWN_ERROR; break;
   default: source.ThrowEnumException(typeof(lego.QuitChannelResult), (int)tmp); break;
 }
 value.res = tmp;
@@ -280,10 +280,10 @@ do {
 // replies are valid.
 switch((int)tmp) {
   case 0: tmp = (lego.RaidLoginResult)0; break;
-  case (int)lego.RaidLoginResult.NO_USER_DATA: tmp = lego.RaidLoginResult.NO_USER_DATA; break;
-  case (int)lego.RaidLoginResult.INVALID_STATUS: tmp = lego.RaidLoginResult.INVALID_STATUS; break;
-  case (int)lego.RaidLoginResult.NO_CHARACTER: tmp = lego.RaidLoginResult.NO_CHARACTER; break;
-  case (int)lego.RaidLoginResult.FAIL: tmp = lego.RaidLoginResult.FAIL; break;
+  case (int)lego.RaidLoginResult.RAID_LOGIN_PACKET_ERROR: tmp = lego.RaidLoginResult.RAID_LOGIN_PACKET_ERROR; break;
+  case (int)lego.RaidLoginResult.RAID_LOGIN_TOKEN_ERROR: tmp = lego.RaidLoginResult.RAID_LOGIN_TOKEN_ERROR; break;
+  case (int)lego.RaidLoginResult.RAID_LOGIN_UNKNOWN_ERROR: tmp = lego.RaidLoginResult.RAID_LOGIN_UNKNOWN_ERROR; break;
+  case (int)lego.RaidLoginResult.RAID_LOGIN_SERVER_IS_FULL_ERROR: tmp = lego.RaidLoginResult.RAID_LOGIN_SERVER_IS_FULL_ERROR; break;
   default: source.ThrowEnumException(typeof(lego.RaidLoginResult), (int)tmp); break;
 }
 value.res = tmp;
@@ -340,8 +340,8 @@ do {
 // These accepted codes must match the writer's switch for ReportResult.
 switch((int)tmp) {
   case 0: tmp = (lego.ReportResult)0; break;
-  case (int)lego.ReportResult.WRONG_USER_ID: tmp = lego.ReportResult.WRONG_USER_ID; break;
-  case (int)lego.ReportResult.NO_USER_DATA: tmp = lego.ReportResult.NO_USER_DATA; break;
+  case (int)lego.ReportResult.REPORT_PACKET_ERROR: tmp = lego.ReportResult.REPORT_PACKET_ERROR; break;
+  case (int)lego.ReportResult.REPORT_UNKNOWN_ERROR: tmp = lego.ReportResult.REPORT_UNKNOWN_ERROR; break;
   default: source.ThrowEnumException(typeof(lego.ReportResult), (int)tmp); break;
 }
 value.res = tmp;

@@ -34,20 +34,20 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     int resValue = reader.ReadInt32();
                     switch (resValue)
                     {
-                        case 0: obj.res = lego.retryEntStageResult.retry_entstage_ok; break;
-                        case -1: obj.res = lego.retryEntStageResult.retry_entstage_fight_error; break;
-                        case -2: obj.res = lego.retryEntStageResult.retry_entstage_entstage_error; break;
-                        case -3: obj.res = lego.retryEntStageResult.retry_entstage_missions_error; break;
-                        case -4: obj.res = lego.retryEntStageResult.retry_lbases_reward_error; break;
-                        case -5: obj.res = lego.retryEntStageResult.retry_entstage_account_error; break;
-                        case -6: obj.res = lego.retryEntStageResult.retry_entstage_account_level_uplimit; break;
-                        case -7: obj.res = lego.retryEntStageResult.retry_entstage_cost_item_error; break;
-                        case -8: obj.res = lego.retryEntStageResult.retry_entstage_dbtemplate_error; break;
-                        case -9: obj.res = lego.retryEntStageResult.retry_entstage_account_isvip_uplimit; break;
-                        case -10: obj.res = lego.retryEntStageResult.retry_entstage_bag_is_full; break;
-                        case -11: obj.res = lego.retryEntStageResult.retry_entstage_can_not_retry; break;
-                        case -12: obj.res = lego.retryEntStageResult.retry_entstage_lord_base; break;
-                        case -13: obj.res = lego.retryEntStageResult.retryentstage_error_system; break;
+                        case 0: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_RESULT_OK; break;
+                        case -1: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_ERROR; break;
+                        case -2: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_DB_ACCESS_ERROR; break;
+                        case -3: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_UNKNOWN_ERROR; break;
+                        case -4: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_ACCESS_NOTMATCH_ERROR; break;
+                        case -5: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_LUNA_NOTMATCH_ERROR; break;
+                        case -6: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_GAMEDATA_KEY_ERROR; break;
+                        case -7: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_COST_NOT_ENOUGH_ERROR; break;
+                        case -8: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_HTTP_ERROR; break;
+                        case -9: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_URL_ERROR; break;
+                        case -10: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_API_ERROR; break;
+                        case -11: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_CRITICAL_ERROR; break;
+                        case -12: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_CASH_BLOCK_ERROR; break;
+                        case -13: obj.res = lego.retryEntStageResult.RETRY_ENTER_STAGE_NOT_FREE_PASS_ERROR; break;
                         // A code outside the table throws instead of storing an unnamed enum
                         // value.
                         default: reader.ThrowEnumException(typeof(lego.retryEntStageResult), resValue); continue;
@@ -90,7 +90,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         if (obj.GetType() != typeof(lego.RretryInfinityFight)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RretryInfinityFight), obj.GetType());
         // A successful result is not written at all. The reader then leaves res as the object was
         // constructed, so the round trip yields success only if that is the initial value of res.
-        if (obj.res != lego.RetryInfinityFightResult.retry_infinity_fight_ok)
+        if (obj.res != lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_RESULT_OK)
         {
             // Negative int32 values are varint-encoded as sign-extended 64-bit numbers. For
             // example, -1 takes 10 bytes on the wire, while 0 would take 1.
@@ -99,21 +99,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
             // -14.
             switch (obj.res)
             {
-                case lego.RetryInfinityFightResult.retry_infinity_fight_ok: ProtoWriter.WriteInt32(0, writer); break;
-                case lego.RetryInfinityFightResult.retry_infinity_fight_fight_error: ProtoWriter.WriteInt32(-1, writer); break;
-                case lego.RetryInfinityFightResult.retry_infinity_fight_pos_error: ProtoWriter.WriteInt32(-2, writer); break;
-                case lego.RetryInfinityFightResult.retry_inf_missions_error: ProtoWriter.WriteInt32(-3, writer); break;
-                case lego.RetryInfinityFightResult.retry_infinity_table_error: ProtoWriter.WriteInt32(-4, writer); break;
-                case lego.RetryInfinityFightResult.retry_infinity_powergift_error: ProtoWriter.WriteInt32(-5, writer); break;
-                case lego.RetryInfinityFightResult.retry_infinity_sweeping_error: ProtoWriter.WriteInt32(-6, writer); break;
-                case lego.RetryInfinityFightResult.retry_infinity_credits_error: ProtoWriter.WriteInt32(-7, writer); break;
-                case lego.RetryInfinityFightResult.retry_infinity_remainlose_error: ProtoWriter.WriteInt32(-8, writer); break;
-                case lego.RetryInfinityFightResult.retry_inf_drop_fixed_error: ProtoWriter.WriteInt32(-9, writer); break;
-                case lego.RetryInfinityFightResult.retry_infinity_maxyeslimit_error: ProtoWriter.WriteInt32(-10, writer); break;
-                case lego.RetryInfinityFightResult.retry_lbases_reward_error: ProtoWriter.WriteInt32(-11, writer); break;
-                case lego.RetryInfinityFightResult.retryinfinity_error_system: ProtoWriter.WriteInt32(-12, writer); break;
-                case lego.RetryInfinityFightResult.retryinfinity_error_hero: ProtoWriter.WriteInt32(-13, writer); break;
-                case lego.RetryInfinityFightResult.retryinfinity_error_cannotsweep: ProtoWriter.WriteInt32(-14, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_RESULT_OK: ProtoWriter.WriteInt32(0, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_ERROR: ProtoWriter.WriteInt32(-1, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_DB_ACCESS_ERROR: ProtoWriter.WriteInt32(-2, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_UNKNOWN_ERROR: ProtoWriter.WriteInt32(-3, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR: ProtoWriter.WriteInt32(-4, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_MATCHED_ERROR: ProtoWriter.WriteInt32(-5, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ALREADY_RETRY_ERROR: ProtoWriter.WriteInt32(-6, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ROUND_NUMBER_ERROR: ProtoWriter.WriteInt32(-7, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_OPEN_ERROR: ProtoWriter.WriteInt32(-8, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_ONGOING_ERROR: ProtoWriter.WriteInt32(-9, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_HTTP_ERROR: ProtoWriter.WriteInt32(-10, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_URL_ERROR: ProtoWriter.WriteInt32(-11, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_API_ERROR: ProtoWriter.WriteInt32(-12, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_CRITICAL_ERROR: ProtoWriter.WriteInt32(-13, writer); break;
+                case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_CASH_BLOCK_ERROR: ProtoWriter.WriteInt32(-14, writer); break;
                 // A value not in the table, such as a cast integer, throws instead of writing an
                 // arbitrary number.
                 default: ProtoWriter.ThrowEnumException(writer, obj.res); break;
@@ -153,21 +153,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     int resValue = reader.ReadInt32();
                     switch (resValue)
                     {
-                        case 0: obj.res = lego.RetryInfinityFightResult.retry_infinity_fight_ok; break;
-                        case -1: obj.res = lego.RetryInfinityFightResult.retry_infinity_fight_fight_error; break;
-                        case -2: obj.res = lego.RetryInfinityFightResult.retry_infinity_fight_pos_error; break;
-                        case -3: obj.res = lego.RetryInfinityFightResult.retry_inf_missions_error; break;
-                        case -4: obj.res = lego.RetryInfinityFightResult.retry_infinity_table_error; break;
-                        case -5: obj.res = lego.RetryInfinityFightResult.retry_infinity_powergift_error; break;
-                        case -6: obj.res = lego.RetryInfinityFightResult.retry_infinity_sweeping_error; break;
-                        case -7: obj.res = lego.RetryInfinityFightResult.retry_infinity_credits_error; break;
-                        case -8: obj.res = lego.RetryInfinityFightResult.retry_infinity_remainlose_error; break;
-                        case -9: obj.res = lego.RetryInfinityFightResult.retry_inf_drop_fixed_error; break;
-                        case -10: obj.res = lego.RetryInfinityFightResult.retry_infinity_maxyeslimit_error; break;
-                        case -11: obj.res = lego.RetryInfinityFightResult.retry_lbases_reward_error; break;
-                        case -12: obj.res = lego.RetryInfinityFightResult.retryinfinity_error_system; break;
-                        case -13: obj.res = lego.RetryInfinityFightResult.retryinfinity_error_hero; break;
-                        case -14: obj.res = lego.RetryInfinityFightResult.retryinfinity_error_cannotsweep; break;
+                        case 0: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_RESULT_OK; break;
+                        case -1: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_ERROR; break;
+                        case -2: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_DB_ACCESS_ERROR; break;
+                        case -3: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_UNKNOWN_ERROR; break;
+                        case -4: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR; break;
+                        case -5: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_MATCHED_ERROR; break;
+                        case -6: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ALREADY_RETRY_ERROR; break;
+                        case -7: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ROUND_NUMBER_ERROR; break;
+                        case -8: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_OPEN_ERROR; break;
+                        case -9: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_ONGOING_ERROR; break;
+                        case -10: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_HTTP_ERROR; break;
+                        case -11: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_URL_ERROR; break;
+                        case -12: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_API_ERROR; break;
+                        case -13: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_CRITICAL_ERROR; break;
+                        case -14: obj.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_CASH_BLOCK_ERROR; break;
                         default: reader.ThrowEnumException(typeof(lego.RetryInfinityFightResult), resValue); break;
                     }
                     break;
@@ -210,21 +210,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     {
         if (obj.GetType() != typeof(lego.RReviewReward)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RReviewReward), obj.GetType());
         // A successful result is omitted from the wire, as with every result code in this file.
-        if (obj.res != lego.ReviewRewardResult.review_reward_ok)
+        if (obj.res != lego.ReviewRewardResult.REVIEW_REWARD_RESULT_OK)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // The codes 0 to -8 must stay in step with the reader's table below.
             switch (obj.res)
             {
-                case lego.ReviewRewardResult.review_reward_ok: ProtoWriter.WriteInt32(0, writer); break;
-                case lego.ReviewRewardResult.review_reward_params_error: ProtoWriter.WriteInt32(-1, writer); break;
-                case lego.ReviewRewardResult.review_reward_code_repeated: ProtoWriter.WriteInt32(-2, writer); break;
-                case lego.ReviewRewardResult.review_reward_all_get: ProtoWriter.WriteInt32(-3, writer); break;
-                case lego.ReviewRewardResult.review_reward_received: ProtoWriter.WriteInt32(-4, writer); break;
-                case lego.ReviewRewardResult.review_reward_no_code: ProtoWriter.WriteInt32(-5, writer); break;
-                case lego.ReviewRewardResult.review_reward_code_expired: ProtoWriter.WriteInt32(-6, writer); break;
-                case lego.ReviewRewardResult.review_reward_lose_effective: ProtoWriter.WriteInt32(-7, writer); break;
-                case lego.ReviewRewardResult.review_reward_code_wrong: ProtoWriter.WriteInt32(-8, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_RESULT_OK: ProtoWriter.WriteInt32(0, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_RESULT_FAIL: ProtoWriter.WriteInt32(-1, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_DB_ACCESS_ERROR: ProtoWriter.WriteInt32(-2, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_UNKNOWN_ERROR: ProtoWriter.WriteInt32(-3, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_HTTP_ERROR: ProtoWriter.WriteInt32(-4, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_URL_ERROR: ProtoWriter.WriteInt32(-5, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_API_ERROR: ProtoWriter.WriteInt32(-6, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_CRITICAL_ERROR: ProtoWriter.WriteInt32(-7, writer); break;
+                case lego.ReviewRewardResult.REVIEW_REWARD_CASH_BLOCK_ERROR: ProtoWriter.WriteInt32(-8, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, obj.res); break;
             }
         }
@@ -257,15 +257,15 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     int resValue = reader.ReadInt32();
                     switch (resValue)
                     {
-                        case 0: obj.res = lego.ReviewRewardResult.review_reward_ok; break;
-                        case -1: obj.res = lego.ReviewRewardResult.review_reward_params_error; break;
-                        case -2: obj.res = lego.ReviewRewardResult.review_reward_code_repeated; break;
-                        case -3: obj.res = lego.ReviewRewardResult.review_reward_all_get; break;
-                        case -4: obj.res = lego.ReviewRewardResult.review_reward_received; break;
-                        case -5: obj.res = lego.ReviewRewardResult.review_reward_no_code; break;
-                        case -6: obj.res = lego.ReviewRewardResult.review_reward_code_expired; break;
-                        case -7: obj.res = lego.ReviewRewardResult.review_reward_lose_effective; break;
-                        case -8: obj.res = lego.ReviewRewardResult.review_reward_code_wrong; break;
+                        case 0: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_RESULT_OK; break;
+                        case -1: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_RESULT_FAIL; break;
+                        case -2: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_DB_ACCESS_ERROR; break;
+                        case -3: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_UNKNOWN_ERROR; break;
+                        case -4: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_HTTP_ERROR; break;
+                        case -5: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_URL_ERROR; break;
+                        case -6: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_API_ERROR; break;
+                        case -7: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_CRITICAL_ERROR; break;
+                        case -8: obj.res = lego.ReviewRewardResult.REVIEW_REWARD_CASH_BLOCK_ERROR; break;
                         default: reader.ThrowEnumException(typeof(lego.ReviewRewardResult), resValue); break;
                     }
                     break;
@@ -303,16 +303,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     private static void Write(lego.Rrollingnotice obj, ProtoWriter writer)
     {
         if (obj.GetType() != typeof(lego.Rrollingnotice)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.Rrollingnotice), obj.GetType());
-        if (obj.res != lego.rollingnoticeResult.rollingnotice_ok)
+        if (obj.res != lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK)
         {
             // The result code goes in field 11 and is omitted on success.
             ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             switch (obj.res)
             {
-                case lego.rollingnoticeResult.rollingnotice_ok: ProtoWriter.WriteInt32(0, writer); break;
-                case lego.rollingnoticeResult.rollingnotice_error_system: ProtoWriter.WriteInt32(-1, writer); break;
-                case lego.rollingnoticeResult.rollingnotice_not_notice: ProtoWriter.WriteInt32(-2, writer); break;
-                case lego.rollingnoticeResult.rollingnotice_not_alarm: ProtoWriter.WriteInt32(-3, writer); break;
+                case lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK: ProtoWriter.WriteInt32(0, writer); break;
+                case lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_ERROR: ProtoWriter.WriteInt32(-1, writer); break;
+                case lego.rollingnoticeResult.ROLLINGNOTICE_DB_ACCESS_ERROR: ProtoWriter.WriteInt32(-2, writer); break;
+                case lego.rollingnoticeResult.ROLLINGNOTICE_UNKNOWN_ERROR: ProtoWriter.WriteInt32(-3, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, obj.res); break;
             }
         }
@@ -371,10 +371,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     int resValue = reader.ReadInt32();
                     switch (resValue)
                     {
-                        case 0: obj.res = lego.rollingnoticeResult.rollingnotice_ok; break;
-                        case -1: obj.res = lego.rollingnoticeResult.rollingnotice_error_system; break;
-                        case -2: obj.res = lego.rollingnoticeResult.rollingnotice_not_notice; break;
-                        case -3: obj.res = lego.rollingnoticeResult.rollingnotice_not_alarm; break;
+                        case 0: obj.res = lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK; break;
+                        case -1: obj.res = lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_ERROR; break;
+                        case -2: obj.res = lego.rollingnoticeResult.ROLLINGNOTICE_DB_ACCESS_ERROR; break;
+                        case -3: obj.res = lego.rollingnoticeResult.ROLLINGNOTICE_UNKNOWN_ERROR; break;
                         default: reader.ThrowEnumException(typeof(lego.rollingnoticeResult), resValue); break;
                     }
                     break;
@@ -449,24 +449,24 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     private static void Write(lego.Rscrollcombine obj, ProtoWriter writer)
     {
         if (obj.GetType() != typeof(lego.Rscrollcombine)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.Rscrollcombine), obj.GetType());
-        if (obj.res != lego.scrollcombineResult.scrollcombine_ok)
+        if (obj.res != lego.scrollcombineResult.SCROLLCOMBINE_RESULT_OK)
         {
             // Codes 0 to -11 must match the reader's table. Success is not written.
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (obj.res)
             {
-                case lego.scrollcombineResult.scrollcombine_ok: ProtoWriter.WriteInt32(0, writer); break;
-                case lego.scrollcombineResult.scrollcombine_error_system: ProtoWriter.WriteInt32(-1, writer); break;
-                case lego.scrollcombineResult.scrollcombine_not_character: ProtoWriter.WriteInt32(-2, writer); break;
-                case lego.scrollcombineResult.scrollcombine_not_scroll: ProtoWriter.WriteInt32(-3, writer); break;
-                case lego.scrollcombineResult.scrollcombine_not_combine: ProtoWriter.WriteInt32(-4, writer); break;
-                case lego.scrollcombineResult.scrollcombine_not_wallet: ProtoWriter.WriteInt32(-5, writer); break;
-                case lego.scrollcombineResult.scrollcombine_not_list: ProtoWriter.WriteInt32(-6, writer); break;
-                case lego.scrollcombineResult.scrollcombine_list_size_wrong: ProtoWriter.WriteInt32(-7, writer); break;
-                case lego.scrollcombineResult.scrollcombine_len_top_limits: ProtoWriter.WriteInt32(-8, writer); break;
-                case lego.scrollcombineResult.scrollcombine_data_error: ProtoWriter.WriteInt32(-9, writer); break;
-                case lego.scrollcombineResult.scrollcombine_not_item_full: ProtoWriter.WriteInt32(-10, writer); break;
-                case lego.scrollcombineResult.scrollcombine_maps_wrong: ProtoWriter.WriteInt32(-11, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_RESULT_OK: ProtoWriter.WriteInt32(0, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_UNKNOWN_ERROR: ProtoWriter.WriteInt32(-1, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_DB_ACCESS_ERROR: ProtoWriter.WriteInt32(-2, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_PACKET_ERROR: ProtoWriter.WriteInt32(-3, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_NOT_MATCH_ERROR: ProtoWriter.WriteInt32(-4, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_LEVEL_NOT_MAX_ERROR: ProtoWriter.WriteInt32(-5, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_REINFORCE_NOT_MAX_ERROR: ProtoWriter.WriteInt32(-6, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_STATUS_NOT_NORMAL_ERROR: ProtoWriter.WriteInt32(-7, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_EQUIPMENT_ERROR: ProtoWriter.WriteInt32(-8, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_SCROLL_NOT_ENOUGH_ERROR: ProtoWriter.WriteInt32(-9, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_PRICE_NOT_MATCH_ERROR: ProtoWriter.WriteInt32(-10, writer); break;
+                case lego.scrollcombineResult.SCROLLCOMBINE_PRICE_NOT_ENOUGH_ERROR: ProtoWriter.WriteInt32(-11, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, obj.res); break;
             }
         }
@@ -524,18 +524,18 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     int resValue = reader.ReadInt32();
                     switch (resValue)
                     {
-                        case 0: obj.res = lego.scrollcombineResult.scrollcombine_ok; break;
-                        case -1: obj.res = lego.scrollcombineResult.scrollcombine_error_system; break;
-                        case -2: obj.res = lego.scrollcombineResult.scrollcombine_not_character; break;
-                        case -3: obj.res = lego.scrollcombineResult.scrollcombine_not_scroll; break;
-                        case -4: obj.res = lego.scrollcombineResult.scrollcombine_not_combine; break;
-                        case -5: obj.res = lego.scrollcombineResult.scrollcombine_not_wallet; break;
-                        case -6: obj.res = lego.scrollcombineResult.scrollcombine_not_list; break;
-                        case -7: obj.res = lego.scrollcombineResult.scrollcombine_list_size_wrong; break;
-                        case -8: obj.res = lego.scrollcombineResult.scrollcombine_len_top_limits; break;
-                        case -9: obj.res = lego.scrollcombineResult.scrollcombine_data_error; break;
-                        case -10: obj.res = lego.scrollcombineResult.scrollcombine_not_item_full; break;
-                        case -11: obj.res = lego.scrollcombineResult.scrollcombine_maps_wrong; break;
+                        case 0: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_RESULT_OK; break;
+                        case -1: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_UNKNOWN_ERROR; break;
+                        case -2: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_DB_ACCESS_ERROR; break;
+                        case -3: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_PACKET_ERROR; break;
+                        case -4: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_NOT_MATCH_ERROR; break;
+                        case -5: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_LEVEL_NOT_MAX_ERROR; break;
+                        case -6: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_REINFORCE_NOT_MAX_ERROR; break;
+                        case -7: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_STATUS_NOT_NORMAL_ERROR; break;
+                        case -8: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_EQUIPMENT_ERROR; break;
+                        case -9: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_SCROLL_NOT_ENOUGH_ERROR; break;
+                        case -10: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_PRICE_NOT_MATCH_ERROR; break;
+                        case -11: obj.res = lego.scrollcombineResult.SCROLLCOMBINE_PRICE_NOT_ENOUGH_ERROR; break;
                         default: reader.ThrowEnumException(typeof(lego.scrollcombineResult), resValue); break;
                     }
                     break;

@@ -18,62 +18,62 @@ public sealed partial class ProtoBufDLL : TypeModel {
 // default, so an absent field and an explicit zero read back the same.
 if(val != default(lego.sellResult))
 {
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 switch(val)
 {
-case lego.sellResult.OK:
+case lego.sellResult.SELL_PACKET_RESULT_OK:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.OK, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_PACKET_RESULT_OK, writer);
 break;
 }
-case lego.sellResult.INVALID_PARAMETER:
+case lego.sellResult.SELL_PACKET_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.INVALID_PARAMETER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_PACKET_ERROR, writer);
 break;
 }
-case lego.sellResult.NOT_LOGGED_IN:
+case lego.sellResult.SELL_DB_ACCESS_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NOT_LOGGED_IN, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_DB_ACCESS_ERROR, writer);
 break;
 }
-case lego.sellResult.MULTIPLE_LOGIN:
+case lego.sellResult.SELL_UNKNOWN_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.MULTIPLE_LOGIN, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_UNKNOWN_ERROR, writer);
 break;
 }
-case lego.sellResult.BAD_REQUEST:
+case lego.sellResult.SELL_COST_NOT_MATCH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.BAD_REQUEST, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_COST_NOT_MATCH_ERROR, writer);
 break;
 }
-case lego.sellResult.BAN_USER:
+case lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.BAN_USER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR, writer);
 break;
 }
-case lego.sellResult.NO_CHARACTER:
+case lego.sellResult.SELL_ITEMSTATUS_INSTALL_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NO_CHARACTER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ITEMSTATUS_INSTALL_ERROR, writer);
 break;
 }
-case lego.sellResult.NOT_HAVE_CHARACTER:
+case lego.sellResult.SELL_ITEM_EQUIPED_CHARACTER_STATUS_DISPATCHED_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NOT_HAVE_CHARACTER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ITEM_EQUIPED_CHARACTER_STATUS_DISPATCHED_ERROR, writer);
 break;
 }
-case lego.sellResult.SERVER_ERROR:
+case lego.sellResult.SELL_COST_ENOUGH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.SERVER_ERROR, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_COST_ENOUGH_ERROR, writer);
 break;
 }
-case lego.sellResult.EXIST_NAME:
+case lego.sellResult.SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.EXIST_NAME, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR, writer);
 break;
 }
-case lego.sellResult.EXIST_UID:
+case lego.sellResult.SELL_CHARACTER_CLAD_EQUIPMENT_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.EXIST_UID, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_CHARACTER_CLAD_EQUIPMENT_ERROR, writer);
 break;
 }
 // A res value outside the listed members cannot be encoded and throws instead of writing an
@@ -301,62 +301,62 @@ break;
         var val = obj.res;
 if(val != default(lego.sellResult))
 {
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 switch(val)
 {
-case lego.sellResult.OK:
+case lego.sellResult.SELL_PACKET_RESULT_OK:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.OK, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_PACKET_RESULT_OK, writer);
 break;
 }
-case lego.sellResult.INVALID_PARAMETER:
+case lego.sellResult.SELL_PACKET_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.INVALID_PARAMETER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_PACKET_ERROR, writer);
 break;
 }
-case lego.sellResult.NOT_LOGGED_IN:
+case lego.sellResult.SELL_DB_ACCESS_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NOT_LOGGED_IN, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_DB_ACCESS_ERROR, writer);
 break;
 }
-case lego.sellResult.MULTIPLE_LOGIN:
+case lego.sellResult.SELL_UNKNOWN_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.MULTIPLE_LOGIN, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_UNKNOWN_ERROR, writer);
 break;
 }
-case lego.sellResult.BAD_REQUEST:
+case lego.sellResult.SELL_COST_NOT_MATCH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.BAD_REQUEST, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_COST_NOT_MATCH_ERROR, writer);
 break;
 }
-case lego.sellResult.BAN_USER:
+case lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.BAN_USER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR, writer);
 break;
 }
-case lego.sellResult.NO_CHARACTER:
+case lego.sellResult.SELL_ITEMSTATUS_INSTALL_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NO_CHARACTER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ITEMSTATUS_INSTALL_ERROR, writer);
 break;
 }
-case lego.sellResult.NOT_HAVE_CHARACTER:
+case lego.sellResult.SELL_ITEM_EQUIPED_CHARACTER_STATUS_DISPATCHED_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NOT_HAVE_CHARACTER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ITEM_EQUIPED_CHARACTER_STATUS_DISPATCHED_ERROR, writer);
 break;
 }
-case lego.sellResult.SERVER_ERROR:
+case lego.sellResult.SELL_COST_ENOUGH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.SERVER_ERROR, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_COST_ENOUGH_ERROR, writer);
 break;
 }
-case lego.sellResult.EXIST_NAME:
+case lego.sellResult.SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.EXIST_NAME, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR, writer);
 break;
 }
-case lego.sellResult.EXIST_UID:
+case lego.sellResult.SELL_CHARACTER_CLAD_EQUIPMENT_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.EXIST_UID, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_CHARACTER_CLAD_EQUIPMENT_ERROR, writer);
 break;
 }
 default:
@@ -551,62 +551,62 @@ break;
         var val = obj.res;
 if(val != default(lego.sellResult))
 {
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 switch(val)
 {
-case lego.sellResult.OK:
+case lego.sellResult.SELL_PACKET_RESULT_OK:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.OK, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_PACKET_RESULT_OK, writer);
 break;
 }
-case lego.sellResult.INVALID_PARAMETER:
+case lego.sellResult.SELL_PACKET_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.INVALID_PARAMETER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_PACKET_ERROR, writer);
 break;
 }
-case lego.sellResult.NOT_LOGGED_IN:
+case lego.sellResult.SELL_DB_ACCESS_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NOT_LOGGED_IN, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_DB_ACCESS_ERROR, writer);
 break;
 }
-case lego.sellResult.MULTIPLE_LOGIN:
+case lego.sellResult.SELL_UNKNOWN_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.MULTIPLE_LOGIN, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_UNKNOWN_ERROR, writer);
 break;
 }
-case lego.sellResult.BAD_REQUEST:
+case lego.sellResult.SELL_COST_NOT_MATCH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.BAD_REQUEST, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_COST_NOT_MATCH_ERROR, writer);
 break;
 }
-case lego.sellResult.BAN_USER:
+case lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.BAN_USER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR, writer);
 break;
 }
-case lego.sellResult.NO_CHARACTER:
+case lego.sellResult.SELL_ITEMSTATUS_INSTALL_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NO_CHARACTER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ITEMSTATUS_INSTALL_ERROR, writer);
 break;
 }
-case lego.sellResult.NOT_HAVE_CHARACTER:
+case lego.sellResult.SELL_ITEM_EQUIPED_CHARACTER_STATUS_DISPATCHED_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.NOT_HAVE_CHARACTER, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ITEM_EQUIPED_CHARACTER_STATUS_DISPATCHED_ERROR, writer);
 break;
 }
-case lego.sellResult.SERVER_ERROR:
+case lego.sellResult.SELL_COST_ENOUGH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.SERVER_ERROR, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_COST_ENOUGH_ERROR, writer);
 break;
 }
-case lego.sellResult.EXIST_NAME:
+case lego.sellResult.SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.EXIST_NAME, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR, writer);
 break;
 }
-case lego.sellResult.EXIST_UID:
+case lego.sellResult.SELL_CHARACTER_CLAD_EQUIPMENT_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.sellResult.EXIST_UID, writer);
+ProtoWriter.WriteInt32((int) lego.sellResult.SELL_CHARACTER_CLAD_EQUIPMENT_ERROR, writer);
 break;
 }
 default:
@@ -766,32 +766,32 @@ break;
 // default.
 if(val != default(lego.SendFriendPointResult))
 {
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 switch(val)
 {
-case lego.SendFriendPointResult.SUCCESS:
+case lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_RESULT_OK:
 {
-ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.SUCCESS, writer);
+ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_RESULT_OK, writer);
 break;
 }
-case lego.SendFriendPointResult.CHARACTER_NOT_FOUND:
+case lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.CHARACTER_NOT_FOUND, writer);
+ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_ERROR, writer);
 break;
 }
-case lego.SendFriendPointResult.CANT_FIND_FRIEND:
+case lego.SendFriendPointResult.SEND_FRIENDPOINT_DB_ACCESS_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.CANT_FIND_FRIEND, writer);
+ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.SEND_FRIENDPOINT_DB_ACCESS_ERROR, writer);
 break;
 }
-case lego.SendFriendPointResult.OUT_OF_SEND_SLOT:
+case lego.SendFriendPointResult.SEND_FRIENDPOINT_NOT_BACKTIME_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.OUT_OF_SEND_SLOT, writer);
+ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.SEND_FRIENDPOINT_NOT_BACKTIME_ERROR, writer);
 break;
 }
-case lego.SendFriendPointResult.ALREADY_SENDED:
+case lego.SendFriendPointResult.SEND_FRIENDPOINT_UNKNOWN_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.ALREADY_SENDED, writer);
+ProtoWriter.WriteInt32((int) lego.SendFriendPointResult.SEND_FRIENDPOINT_UNKNOWN_ERROR, writer);
 break;
 }
 default:
@@ -806,7 +806,7 @@ break;
         var fieldValue = obj.fp_endtime;
         if(fieldValue != default(int)) 
         {
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(fieldValue, writer);
         }
         // Quests are written one sub-message per item under field 3, in list order. A null or
@@ -838,7 +838,7 @@ break;
         var fieldValue0 = obj.server_time;
         if(fieldValue0 != default(ulong)) 
         {
-            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt64(fieldValue0, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -1005,17 +1005,17 @@ break;
 // Only OK and SERVER_ERROR can be written. Any other res value throws.
 if(val != default(lego.serverinfoError))
 {
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 switch(val)
 {
-case lego.serverinfoError.OK:
+case lego.serverinfoError.RESULT_SERVERINFO_OK:
 {
-ProtoWriter.WriteInt32((int) lego.serverinfoError.OK, writer);
+ProtoWriter.WriteInt32((int) lego.serverinfoError.RESULT_SERVERINFO_OK, writer);
 break;
 }
-case lego.serverinfoError.SERVER_ERROR:
+case lego.serverinfoError.RESULT_SERVERINFO_UNKNOWN_ERROR:
 {
-ProtoWriter.WriteInt32((int) lego.serverinfoError.SERVER_ERROR, writer);
+ProtoWriter.WriteInt32((int) lego.serverinfoError.RESULT_SERVERINFO_UNKNOWN_ERROR, writer);
 break;
 }
 default:
@@ -1030,7 +1030,7 @@ break;
         var fieldValue = obj.ospid;
         if(fieldValue != default(int)) 
         {
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(fieldValue, writer);
         }
         var fieldValue0 = obj.host;
@@ -1044,7 +1044,7 @@ break;
         var fieldValue1 = obj.port;
         if(fieldValue1 != default(int)) 
         {
-            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(fieldValue1, writer);
         }
         // Version strings follow the same rule: only non-empty values are written, under fields 5

@@ -35,25 +35,25 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (value)
 				{
 				case 0:
-					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_SUCCESS;
+					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_RESULT_OK;
 					break;
 				case -1:
-					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_FAIL;
+					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_ERROR;
 					break;
 				case -2:
-					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_NOT_FOUND;
+					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DB_ACCESS_ERROR;
 					break;
 				case -3:
-					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_CLOSED;
+					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_UNKNOWN_ERROR;
 					break;
 				case -4:
-					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALREADY_TAKE;
+					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALREADY_GAIN_ERROR;
 					break;
 				case -5:
-					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_NOT_CLEAR_NORMAL;
+					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DISSATISFACTION_CONDITION_ERROR;
 					break;
 				case -6:
-					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_NOT_CLEAR_HARD;
+					specialAlbumRewardResult = SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALBUM_DATA_ERROR;
 					break;
 				default:
 					r.ThrowEnumException(typeof(SpecialAlbumRewardResult), value);
@@ -115,24 +115,24 @@ public sealed partial class ProtoBufDLL : TypeModel
 		stageListResult stageListResult;
 		// STAGE_LIST_SUCCESS is the default and is left off the wire; Read starts from
 		// default(stageListResult), so a message with no field 1 reads back as success.
-		if (res != stageListResult.STAGE_LIST_SUCCESS)
+		if (res != stageListResult.STAGE_LIST_PACKET_RESULT_OK)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			stageListResult = res;
 			// The success case here can never be reached because of the check above, but the
 			// switch keeps the full enum-to-code table in one place.
 			switch (stageListResult)
 			{
-			case stageListResult.STAGE_LIST_SUCCESS:
+			case stageListResult.STAGE_LIST_PACKET_RESULT_OK:
 				ProtoWriter.WriteInt32(0, b);
 				break;
-			case stageListResult.STAGE_LIST_ERROR:
+			case stageListResult.STAGE_LIST_PACKET_ERROR:
 				ProtoWriter.WriteInt32(-1, b);
 				break;
-			case stageListResult.STAGE_LIST_FAIL:
+			case stageListResult.STAGE_LIST_UNKNOWN_ERROR:
 				ProtoWriter.WriteInt32(-2, b);
 				break;
-			case stageListResult.STAGE_LIST_AREA_EMPTY:
+			case stageListResult.STAGE_LIST_GAMEDATA_KEY_ERROR:
 				ProtoWriter.WriteInt32(-3, b);
 				break;
 			default:
@@ -199,16 +199,16 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (value)
 				{
 				case 0:
-					stageListResult = stageListResult.STAGE_LIST_SUCCESS;
+					stageListResult = stageListResult.STAGE_LIST_PACKET_RESULT_OK;
 					break;
 				case -1:
-					stageListResult = stageListResult.STAGE_LIST_ERROR;
+					stageListResult = stageListResult.STAGE_LIST_PACKET_ERROR;
 					break;
 				case -2:
-					stageListResult = stageListResult.STAGE_LIST_FAIL;
+					stageListResult = stageListResult.STAGE_LIST_UNKNOWN_ERROR;
 					break;
 				case -3:
-					stageListResult = stageListResult.STAGE_LIST_AREA_EMPTY;
+					stageListResult = stageListResult.STAGE_LIST_GAMEDATA_KEY_ERROR;
 					break;
 				default:
 					r.ThrowEnumException(typeof(stageListResult), value);
@@ -286,27 +286,27 @@ public sealed partial class ProtoBufDLL : TypeModel
 		stageResult stageResult;
 		// STAGE_SUCCESS is the default; it is omitted here and is restored on read when field 1 is
 		// absent.
-		if (res != stageResult.STAGE_SUCCESS)
+		if (res != stageResult.STAGE_RESULT_PACKET_RESULT_OK)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			stageResult = res;
 			// Wire codes are 0 for success and -1 to -4 for the failures; these must match the
 			// reader's table for stageResult.
 			switch (stageResult)
 			{
-			case stageResult.STAGE_SUCCESS:
+			case stageResult.STAGE_RESULT_PACKET_RESULT_OK:
 				ProtoWriter.WriteInt32(0, b);
 				break;
-			case stageResult.STAGE_ERROR:
+			case stageResult.STAGE_RESULT_PACKET_ERROR:
 				ProtoWriter.WriteInt32(-1, b);
 				break;
-			case stageResult.STAGE_FAIL:
+			case stageResult.STAGE_RESULT_DB_ACCESS_ERROR:
 				ProtoWriter.WriteInt32(-2, b);
 				break;
-			case stageResult.STAGE_SCENARIO_AREA:
+			case stageResult.STAGE_RESULT_UNKNOWN_ERROR:
 				ProtoWriter.WriteInt32(-3, b);
 				break;
-			case stageResult.STAGE_ENTRY_COST:
+			case stageResult.STAGE_RESULT_MISSION_PACKET_ERROR:
 				ProtoWriter.WriteInt32(-4, b);
 				break;
 			default:
@@ -339,7 +339,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// indistinguishable on the wire; every int field below follows the same rule.
 		if (silver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32(silver, b);
 		}
 		List<Character> reward_character = a.reward_character;
@@ -425,7 +425,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int last_clear_stage_id = a.last_clear_stage_id;
 		if (last_clear_stage_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
 			ProtoWriter.WriteInt32(last_clear_stage_id, b);
 		}
 		List<Mission> mission = a.mission;
@@ -451,13 +451,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int delete_monster_silver = a.delete_monster_silver;
 		if (delete_monster_silver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
 			ProtoWriter.WriteInt32(delete_monster_silver, b);
 		}
 		int reward_silver = a.reward_silver;
 		if (reward_silver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
 			ProtoWriter.WriteInt32(reward_silver, b);
 		}
 		// Single reward objects are written only when non-null, so null and absent read back the
@@ -489,13 +489,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int pot_reward_silver = a.pot_reward_silver;
 		if (pot_reward_silver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(15, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, b);
 			ProtoWriter.WriteInt32(pot_reward_silver, b);
 		}
 		int delete_reward_silver = a.delete_reward_silver;
 		if (delete_reward_silver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, b);
 			ProtoWriter.WriteInt32(delete_reward_silver, b);
 		}
 		List<Character> delete_reward_character = a.delete_reward_character;
@@ -585,13 +585,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int delete_pot_reward_silver = a.delete_pot_reward_silver;
 		if (delete_pot_reward_silver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(23, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(23, WireType.Variant, b);
 			ProtoWriter.WriteInt32(delete_pot_reward_silver, b);
 		}
 		int clear_sum = a.clear_sum;
 		if (clear_sum != 0)
 		{
-			ProtoWriter.WriteFieldHeader(24, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(24, WireType.Variant, b);
 			ProtoWriter.WriteInt32(clear_sum, b);
 		}
 		Scroll scroll = a.scroll;
@@ -605,7 +605,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int vip_silver = a.vip_silver;
 		if (vip_silver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(26, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(26, WireType.Variant, b);
 			ProtoWriter.WriteInt32(vip_silver, b);
 		}
 		// Tutorial ids are written one varint per entry under field 27, not packed. A value of 0
@@ -620,7 +620,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 				while (enumerator.MoveNext())
 				{
 					int item = enumerator.Current;
-					ProtoWriter.WriteFieldHeader(27, WireType.Varint, b);
+					ProtoWriter.WriteFieldHeader(27, WireType.Variant, b);
 					ProtoWriter.WriteInt32(item, b);
 				}
 			}

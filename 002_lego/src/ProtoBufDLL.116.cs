@@ -25,7 +25,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		if(val != default(int))
 		{
 			// The tag is (field << 3) | wire type. Field 1 with Varint gives the single byte 0x08.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// Int32 is written as a plain varint, not zigzag. For example, 300 becomes 0xAC 0x02.
 			// A negative id is sign-extended and always takes 10 bytes.
 			ProtoWriter.WriteInt32(val, writer);
@@ -37,13 +37,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// 0. So a missing field 2 must be read back as RUNE_PROPERTY, not as wire value 0. No case
 		// below ever writes 0 for this field. Any change to the skip value or the mapping must be
 		// matched on the reading side, or category values will shift on a round trip.
-		if(enumVal != lego.RUNE_CATEGORIZE.RUNE_PROPERTY)
+		if(enumVal != lego.RUNE_CATEGORIZE.RUNE_A)
 		{
 			// The header is emitted before the switch runs. An unknown value therefore throws only
 			// after field 2's tag is already in the writer. After that exception the output is
 			// incomplete and should not be used as a message. The same order applies to fields 3,
 			// 6, 7, 8 and 9.
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			// Each member is mapped to a fixed wire number by hand instead of being cast to int.
 			// The number on the wire therefore comes from this table, not from the member's value
 			// in the C# enum. If a member is added to the enum without a case here, it falls into
@@ -55,16 +55,16 @@ public sealed partial class ProtoBufDLL : TypeModel
 				default:
 					ProtoWriter.ThrowEnumException(writer, enumVal);
 					break;
-				case lego.RUNE_CATEGORIZE.RUNE_PROPERTY:
+				case lego.RUNE_CATEGORIZE.RUNE_A:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case lego.RUNE_CATEGORIZE.RUNE_PROBLEM:
+				case lego.RUNE_CATEGORIZE.RUNE_B:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case lego.RUNE_CATEGORIZE.RUNE_ACT:
+				case lego.RUNE_CATEGORIZE.RUNE_C:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case lego.RUNE_CATEGORIZE.RUNE_GIFT:
+				case lego.RUNE_CATEGORIZE.RUNE_NONE:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
 			}
@@ -74,41 +74,41 @@ public sealed partial class ProtoBufDLL : TypeModel
 		lego.RUNE_TYPE runeTypeVal = obj.rune_type;
 		// RUNE_NONE is written as 0, so a missing field 3 matches wire value 0. This differs from
 		// field 2.
-		if(runeTypeVal != lego.RUNE_TYPE.RUNE_NONE)
+		if(runeTypeVal != lego.RUNE_TYPE.RUNE_TYPE_NONE)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			switch (runeTypeVal)
 			{
 				default:
 					ProtoWriter.ThrowEnumException(writer, runeTypeVal);
 					break;
-				case lego.RUNE_TYPE.RUNE_NONE:
+				case lego.RUNE_TYPE.RUNE_TYPE_NONE:
 					ProtoWriter.WriteInt32(0, writer);
 					break;
-				case lego.RUNE_TYPE.RUNE_REQUIRE:
+				case lego.RUNE_TYPE.RUNE_PROPERTY:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case lego.RUNE_TYPE.RUNE_RANDOM_EVENT:
+				case lego.RUNE_TYPE.RUNE_JOB:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case lego.RUNE_TYPE.RUNE_RANDOM_ACT:
+				case lego.RUNE_TYPE.RUNE_SILVER:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
 				// No member writes wire value 4, so the numbers jump from 3 to 5. A reader must
 				// not assume the RUNE_TYPE wire values are contiguous.
-				case lego.RUNE_TYPE.RUNE_ACT_PERFORM:
+				case lego.RUNE_TYPE.RUNE_INK:
 					ProtoWriter.WriteInt32(5, writer);
 					break;
-				case lego.RUNE_TYPE.RUNE_PKGIFT_TEACHER:
+				case lego.RUNE_TYPE.RUNE_REINFORCE:
 					ProtoWriter.WriteInt32(6, writer);
 					break;
-				case lego.RUNE_TYPE.RUNE_PKGIFT_BROTHER:
+				case lego.RUNE_TYPE.RUNE_GIFT:
 					ProtoWriter.WriteInt32(7, writer);
 					break;
-				case lego.RUNE_TYPE.RUNE_PK_ENEMY:
+				case lego.RUNE_TYPE.RUNE_GACHA:
 					ProtoWriter.WriteInt32(8, writer);
 					break;
-				case lego.RUNE_TYPE.RUNE_PK_RIVAL:
+				case lego.RUNE_TYPE.RUNE_LEVEL:
 					ProtoWriter.WriteInt32(9, writer);
 					break;
 			}
@@ -132,7 +132,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// wire.
 		if(val != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			// Same encoding as rune_id. A negative prob takes 10 bytes.
 			ProtoWriter.WriteInt32(val, writer);
 		}
@@ -140,9 +140,9 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// property_type
 		lego.CHARACTER_PROPERTY propertyVal = obj.property_type;
 		// PROPERTY_NONE is written as 0, so leaving the field out matches wire value 0.
-		if(propertyVal != lego.CHARACTER_PROPERTY.PROPERTY_NONE)
+		if(propertyVal != lego.CHARACTER_PROPERTY.PROPERTY_EMPTY)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			// The wire values are the single powers of two from 1 to 32. Only a value equal to one
 			// of the six members below is written. Any other value, such as a bitwise combination
 			// that is not declared as a member, falls into default and throws.
@@ -151,25 +151,25 @@ public sealed partial class ProtoBufDLL : TypeModel
 				default:
 					ProtoWriter.ThrowEnumException(writer, propertyVal);
 					break;
-				case lego.CHARACTER_PROPERTY.PROPERTY_NONE:
+				case lego.CHARACTER_PROPERTY.PROPERTY_EMPTY:
 					ProtoWriter.WriteInt32(0, writer);
 					break;
-				case lego.CHARACTER_PROPERTY.PROPERTY_WIS:
+				case lego.CHARACTER_PROPERTY.FOREST:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case lego.CHARACTER_PROPERTY.PROPERTY_SCA:
+				case lego.CHARACTER_PROPERTY.WATER:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case lego.CHARACTER_PROPERTY.PROPERTY_STA:
+				case lego.CHARACTER_PROPERTY.FIRE:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
-				case lego.CHARACTER_PROPERTY.PROPERTY_IMA:
+				case lego.CHARACTER_PROPERTY.LIGHT:
 					ProtoWriter.WriteInt32(8, writer);
 					break;
-				case lego.CHARACTER_PROPERTY.PROPERTY_ENT:
+				case lego.CHARACTER_PROPERTY.DARK:
 					ProtoWriter.WriteInt32(16, writer);
 					break;
-				case lego.CHARACTER_PROPERTY.PROPERTY_INT:
+				case lego.CHARACTER_PROPERTY.MIX:
 					ProtoWriter.WriteInt32(32, writer);
 					break;
 			}
@@ -180,7 +180,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// JOB_NONE is written as 0, so leaving the field out matches the reader's zero default.
 		if(jobVal != lego.JOB_TYPE.JOB_NONE)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			switch (jobVal)
 			{
 				default:
@@ -189,13 +189,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 				case lego.JOB_TYPE.JOB_NONE:
 					ProtoWriter.WriteInt32(0, writer);
 					break;
-				case lego.JOB_TYPE.JOB_POTTER:
+				case lego.JOB_TYPE.MELEE:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case lego.JOB_TYPE.JOB_HUNTER:
+				case lego.JOB_TYPE.RANGE:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case lego.JOB_TYPE.JOB_REAPER:
+				case lego.JOB_TYPE.CASTER:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
 			}
@@ -205,582 +205,582 @@ public sealed partial class ProtoBufDLL : TypeModel
 		lego.GACHA_TYPE gachaVal = obj.gacha_type;
 		// GACHA_DEFAULT is written as 0. For this field, a missing value and wire value 0 mean the
 		// same thing.
-		if(gachaVal != lego.GACHA_TYPE.GACHA_DEFAULT)
+		if(gachaVal != lego.GACHA_TYPE.GACHA_NONE)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			switch (gachaVal)
 			{
 				default:
 					ProtoWriter.ThrowEnumException(writer, gachaVal);
 					break;
-				case lego.GACHA_TYPE.GACHA_DEFAULT:
+				case lego.GACHA_TYPE.GACHA_NONE:
 					ProtoWriter.WriteInt32(0, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_QUEST:
+				case lego.GACHA_TYPE.NORMAL_1:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_SCA_RESCUE:
+				case lego.GACHA_TYPE.PREMIUM_1:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_FINDER_BOOK:
+				case lego.GACHA_TYPE.PREMIUM_STRAIGHT:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ELF_RESCUE:
+				case lego.GACHA_TYPE.EVENT_PRE_1:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STA_RESCUE:
+				case lego.GACHA_TYPE.EVENT_PRE_2:
 					ProtoWriter.WriteInt32(5, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_IMA_RESCUE:
+				case lego.GACHA_TYPE.NORMAL_2:
 					ProtoWriter.WriteInt32(6, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ENT_RESCUE:
+				case lego.GACHA_TYPE.PREMIUM_2:
 					ProtoWriter.WriteInt32(7, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_INT_RESCUE:
+				case lego.GACHA_TYPE.PREMIUM_3:
 					ProtoWriter.WriteInt32(8, writer);
 					break;
 				// Wire values 9 and 10 are never written. The numbers jump from 8 to 11 here.
-				case lego.GACHA_TYPE.GACHA_PIPELINE:
+				case lego.GACHA_TYPE.PREMIUM_NONE_TWO:
 					ProtoWriter.WriteInt32(11, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_LEDGE_INSCRIBING:
+				case lego.GACHA_TYPE.PREMIUM_INCREASE_HIGH:
 					ProtoWriter.WriteInt32(12, writer);
 					break;
 				// The member names in this group do not match their wire numbers. GACHA_SERVER_501
 				// to GACHA_SERVER_504 are written as 101 to 104. Use this table, not the name, to
 				// find the number.
-				case lego.GACHA_TYPE.GACHA_SERVER_501:
+				case lego.GACHA_TYPE.GIFTBOX_1:
 					ProtoWriter.WriteInt32(101, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_SERVER_502:
+				case lego.GACHA_TYPE.GIFTBOX_2:
 					ProtoWriter.WriteInt32(102, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_SERVER_503:
+				case lego.GACHA_TYPE.GIFTBOX_EQ_1:
 					ProtoWriter.WriteInt32(103, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_SERVER_504:
+				case lego.GACHA_TYPE.GIFTBOX_ELE_1:
 					ProtoWriter.WriteInt32(104, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_JOY_LEGEND:
+				case lego.GACHA_TYPE.EQ_NORMAL_1:
 					// From here on the wire numbers are larger than 127, so each value takes two
 					// varint bytes. For example, 1001 becomes 0xE9 0x07. Every value in this
 					// table, up to 8030, fits in two bytes.
 					ProtoWriter.WriteInt32(1001, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_THREE_LEGEND:
+				case lego.GACHA_TYPE.EQ_PREMIUM_1:
 					ProtoWriter.WriteInt32(1002, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_TYPICAL_LEGEND:
+				case lego.GACHA_TYPE.EQ_PREMIUM_STRAIGHT:
 					ProtoWriter.WriteInt32(1003, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_PEG_LEGEND:
+				case lego.GACHA_TYPE.EVENT_EQ_PRE_1:
 					ProtoWriter.WriteInt32(1004, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_FIVE_POINT_TO_MOON_LEGEND:
+				case lego.GACHA_TYPE.EVENT_EQ_PRE_2:
 					ProtoWriter.WriteInt32(1005, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_MAGIC_MANOR_LEGEND:
+				case lego.GACHA_TYPE.CHA_GACHA_3:
 					ProtoWriter.WriteInt32(1006, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_WORLD_BOSS:
+				case lego.GACHA_TYPE.CHA_GACHA_4:
 					ProtoWriter.WriteInt32(1007, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_PVP:
+				case lego.GACHA_TYPE.CHA_GACHA_5:
 					ProtoWriter.WriteInt32(1008, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_MONEY_ELF:
+				case lego.GACHA_TYPE.CHA_GACHA_6:
 					ProtoWriter.WriteInt32(1009, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_PIRATE:
+				case lego.GACHA_TYPE.EQU_GACHA_2:
 					ProtoWriter.WriteInt32(1010, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_EMISSARY:
+				case lego.GACHA_TYPE.EQU_GACHA_3:
 					ProtoWriter.WriteInt32(1011, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_JOY_SERISE_1:
+				case lego.GACHA_TYPE.EQU_GACHA_4:
 					ProtoWriter.WriteInt32(1012, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_JOY_SERISE_2:
+				case lego.GACHA_TYPE.EQU_GACHA_5:
 					ProtoWriter.WriteInt32(1013, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_JOY_SERISE_3:
+				case lego.GACHA_TYPE.CHA_GACHA_2_4:
 					ProtoWriter.WriteInt32(1014, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_JOY_SERISE_4:
+				case lego.GACHA_TYPE.CHA_GACHA_3_6:
 					ProtoWriter.WriteInt32(1015, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_FIVE_POINT_TO_MOON_SERISE_1:
+				case lego.GACHA_TYPE.CHA_GACHA_1:
 					ProtoWriter.WriteInt32(1016, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_FIVE_POINT_TO_MOON_SERISE_2:
+				case lego.GACHA_TYPE.CHA_GACHA_2:
 					ProtoWriter.WriteInt32(1017, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_FIVE_POINT_TO_MOON_SERISE_3:
+				case lego.GACHA_TYPE.EQU_GACHA_1:
 					ProtoWriter.WriteInt32(1018, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_FIVE_POINT_TO_MOON_SERISE_4:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_1_5:
 					ProtoWriter.WriteInt32(1019, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_TYPICAL_SERISE_1:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_1:
 					ProtoWriter.WriteInt32(1020, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_TYPICAL_SERISE_2:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_2:
 					ProtoWriter.WriteInt32(1021, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_TYPICAL_SERISE_3:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_3:
 					ProtoWriter.WriteInt32(1022, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_TYPICAL_SERISE_4:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_4:
 					ProtoWriter.WriteInt32(1023, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_TYPICAL_SERISE_5:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_5:
 					ProtoWriter.WriteInt32(1024, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_MAGIC_MANOR_SERISE_1:
+				case lego.GACHA_TYPE.EQ_NORMAL_2:
 					ProtoWriter.WriteInt32(1025, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_MAGIC_MANOR_SERISE_2:
+				case lego.GACHA_TYPE.EQ_PREMIUM_2:
 					ProtoWriter.WriteInt32(1026, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_MAGIC_MANOR_SERISE_3:
+				case lego.GACHA_TYPE.EQ_PREMIUM_3:
 					ProtoWriter.WriteInt32(1027, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_MAGIC_MANOR_SERISE_4:
+				case lego.GACHA_TYPE.EQU_GACHA_6:
 					ProtoWriter.WriteInt32(1028, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACTIVITY_MAGIC_MANOR_SERISE_5:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_6:
 					ProtoWriter.WriteInt32(1029, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACHIEVE_WIS:
+				case lego.GACHA_TYPE.UNITED_GACHA_NORMAL_1:
 					ProtoWriter.WriteInt32(2000, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACHIEVE_SCA:
+				case lego.GACHA_TYPE.UNITED_GACHA_NORMAL_2:
 					ProtoWriter.WriteInt32(2001, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACHIEVE_STA:
+				case lego.GACHA_TYPE.UNITED_GACHA_NORMAL_3:
 					ProtoWriter.WriteInt32(2002, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACHIEVE_IMA:
+				case lego.GACHA_TYPE.UNITED_GACHA_NORMAL_4:
 					ProtoWriter.WriteInt32(2003, writer);
 					break;
 				// The ACHIEVE numbers jump from 2003 to 2010. Values 2004 to 2009 are never
 				// written.
-				case lego.GACHA_TYPE.GACHA_ACHIEVE_ENT:
+				case lego.GACHA_TYPE.UNITED_GACHA_PREMIUM_1:
 					ProtoWriter.WriteInt32(2010, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACHIEVE_INT:
+				case lego.GACHA_TYPE.UNITED_GACHA_PREMIUM_2:
 					ProtoWriter.WriteInt32(2011, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACHIEVE_POTTER:
+				case lego.GACHA_TYPE.UNITED_GACHA_PREMIUM_3:
 					ProtoWriter.WriteInt32(2012, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ACHIEVE_HUNTER:
+				case lego.GACHA_TYPE.UNITED_GACHA_PREMIUM_4:
 					ProtoWriter.WriteInt32(2013, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_SMALL:
+				case lego.GACHA_TYPE.MIX_GACHA_BA_1_6:
 					ProtoWriter.WriteInt32(3000, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_POTION_A:
+				case lego.GACHA_TYPE.MIX_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(3001, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_POTION_B:
+				case lego.GACHA_TYPE.MIX_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(3002, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_POTION_C:
+				case lego.GACHA_TYPE.MIX_GACHA_BAS_3_6:
 					ProtoWriter.WriteInt32(3003, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_MEDIUM:
+				case lego.GACHA_TYPE.MIX_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(3004, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_BIG:
+				case lego.GACHA_TYPE.MIX_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(3005, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_ELITE:
+				case lego.GACHA_TYPE.MIX_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(3006, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_SPECIAL:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_1:
 					ProtoWriter.WriteInt32(3007, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_WIS_RARE:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_2:
 					ProtoWriter.WriteInt32(3008, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_SCA_RARE:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_3:
 					ProtoWriter.WriteInt32(3009, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_STA_RARE:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_4:
 					ProtoWriter.WriteInt32(3010, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_IMA_RARE:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_5:
 					ProtoWriter.WriteInt32(3011, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_ENT_RARE:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_6:
 					ProtoWriter.WriteInt32(3012, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_INT_RARE:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_7:
 					ProtoWriter.WriteInt32(3013, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_NPC_RARE:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_1:
 					ProtoWriter.WriteInt32(3014, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_ELITE_A:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_2:
 					ProtoWriter.WriteInt32(3015, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_ELITE_B:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_3:
 					ProtoWriter.WriteInt32(3016, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_WIS:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_4:
 					ProtoWriter.WriteInt32(3017, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_SCA:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_5:
 					ProtoWriter.WriteInt32(3018, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_STA:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_6:
 					ProtoWriter.WriteInt32(3019, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_STORE_RANDOM_IMA:
+				case lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_7:
 					ProtoWriter.WriteInt32(3020, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_WIS_RUNEBOX_A:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_2:
 					ProtoWriter.WriteInt32(4000, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_WIS_RUNEBOX_B:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_3:
 					ProtoWriter.WriteInt32(4001, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_WIS_RUNEBOX_C:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_4:
 					ProtoWriter.WriteInt32(4002, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_WIS_RUNEBOX_D:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_5:
 					ProtoWriter.WriteInt32(4003, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_SCA_RUNEBOX_A:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_6:
 					ProtoWriter.WriteInt32(4004, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_SCA_RUNEBOX_B:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(4005, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_SCA_RUNEBOX_C:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(4006, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_SCA_RUNEBOX_D:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(4007, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_STA_RUNEBOX_A:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(4008, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_STA_RUNEBOX_B:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(4009, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_STA_RUNEBOX_C:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(4010, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_STA_RUNEBOX_D:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(4011, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_IMA_RUNEBOX_A:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(4012, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_IMA_RUNEBOX_B:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_1:
 					ProtoWriter.WriteInt32(4013, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_IMA_RUNEBOX_C:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_2:
 					ProtoWriter.WriteInt32(4014, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_IMA_RUNEBOX_D:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_3:
 					ProtoWriter.WriteInt32(4015, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_ENT_RUNEBOX_A:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_4:
 					ProtoWriter.WriteInt32(4016, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_ENT_RUNEBOX_B:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_5:
 					ProtoWriter.WriteInt32(4017, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_ENT_RUNEBOX_C:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_6:
 					ProtoWriter.WriteInt32(4018, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_ENT_RUNEBOX_D:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_7:
 					ProtoWriter.WriteInt32(4019, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_INT_RUNEBOX_A:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_1:
 					ProtoWriter.WriteInt32(4020, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_INT_RUNEBOX_B:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_2:
 					ProtoWriter.WriteInt32(4021, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_INT_RUNEBOX_C:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_3:
 					ProtoWriter.WriteInt32(4022, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_INT_RUNEBOX_D:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_4:
 					ProtoWriter.WriteInt32(4023, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_POTTER_RUNEBOX_A:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_5:
 					ProtoWriter.WriteInt32(4024, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_POTTER_RUNEBOX_B:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_6:
 					ProtoWriter.WriteInt32(4025, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_POTTER_RUNEBOX_C:
+				case lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_7:
 					ProtoWriter.WriteInt32(4026, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_POTTER_RUNEBOX_D:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_S_5:
 					ProtoWriter.WriteInt32(4027, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_HUNTER_RUNEBOX_A:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_S_6:
 					ProtoWriter.WriteInt32(4028, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_HUNTER_RUNEBOX_B:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_A_5:
 					ProtoWriter.WriteInt32(4029, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_PRIVILEGE_HUNTER_RUNEBOX_C:
+				case lego.GACHA_TYPE.CHARACTER_GACHA_A_6:
 					ProtoWriter.WriteInt32(4030, writer);
 					break;
 				// Each GACHA_ITEM_ member is written as its name's number minus one. For example,
 				// GACHA_ITEM_5001 becomes 5000 and GACHA_ITEM_8031 becomes 8030. The 6xxx, 7xxx
 				// and 8xxx groups below keep the same offset.
-				case lego.GACHA_TYPE.GACHA_ITEM_5001:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_2:
 					ProtoWriter.WriteInt32(5000, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5002:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_3:
 					ProtoWriter.WriteInt32(5001, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5003:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_4:
 					ProtoWriter.WriteInt32(5002, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5004:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_5:
 					ProtoWriter.WriteInt32(5003, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5005:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_6:
 					ProtoWriter.WriteInt32(5004, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5006:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(5005, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5007:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(5006, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5008:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(5007, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5009:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(5008, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5010:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(5009, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5011:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(5010, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5012:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(5011, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5013:
+				case lego.GACHA_TYPE.WEAPON_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(5012, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5014:
+				case lego.GACHA_TYPE.WEAPON_GACHA_S_5:
 					ProtoWriter.WriteInt32(5013, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5015:
+				case lego.GACHA_TYPE.WEAPON_GACHA_S_6:
 					ProtoWriter.WriteInt32(5014, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5016:
+				case lego.GACHA_TYPE.WEAPON_GACHA_A_5:
 					ProtoWriter.WriteInt32(5015, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_5017:
+				case lego.GACHA_TYPE.WEAPON_GACHA_A_6:
 					ProtoWriter.WriteInt32(5016, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6001:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_2:
 					ProtoWriter.WriteInt32(6000, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6002:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_3:
 					ProtoWriter.WriteInt32(6001, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6003:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_4:
 					ProtoWriter.WriteInt32(6002, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6004:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_5:
 					ProtoWriter.WriteInt32(6003, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6005:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_6:
 					ProtoWriter.WriteInt32(6004, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6006:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(6005, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6007:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(6006, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6008:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(6007, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6009:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(6008, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6010:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(6009, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6011:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(6010, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6012:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(6011, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6013:
+				case lego.GACHA_TYPE.ARMOR_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(6012, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6014:
+				case lego.GACHA_TYPE.ARMOR_GACHA_A_5:
 					ProtoWriter.WriteInt32(6013, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6015:
+				case lego.GACHA_TYPE.ARMOR_GACHA_A_6:
 					ProtoWriter.WriteInt32(6014, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6016:
+				case lego.GACHA_TYPE.ARMOR_GACHA_S_5:
 					ProtoWriter.WriteInt32(6015, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_6017:
+				case lego.GACHA_TYPE.ARMOR_GACHA_S_6:
 					ProtoWriter.WriteInt32(6016, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7001:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_2:
 					ProtoWriter.WriteInt32(7000, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7002:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_3:
 					ProtoWriter.WriteInt32(7001, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7003:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_4:
 					ProtoWriter.WriteInt32(7002, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7004:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_5:
 					ProtoWriter.WriteInt32(7003, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7005:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_6:
 					ProtoWriter.WriteInt32(7004, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7006:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(7005, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7007:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(7006, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7008:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(7007, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7009:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(7008, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7010:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(7009, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7011:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(7010, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7012:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(7011, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7013:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(7012, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7014:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_A_5:
 					ProtoWriter.WriteInt32(7013, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7015:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_A_6:
 					ProtoWriter.WriteInt32(7014, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7016:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_S_5:
 					ProtoWriter.WriteInt32(7015, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_7017:
+				case lego.GACHA_TYPE.ACCESSORY_GACHA_S_6:
 					ProtoWriter.WriteInt32(7016, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8001:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2:
 					ProtoWriter.WriteInt32(8000, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8002:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3:
 					ProtoWriter.WriteInt32(8001, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8003:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_4:
 					ProtoWriter.WriteInt32(8002, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8004:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_5:
 					ProtoWriter.WriteInt32(8003, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8005:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_6:
 					ProtoWriter.WriteInt32(8004, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8006:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(8005, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8007:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(8006, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8008:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(8007, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8009:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(8008, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8010:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(8009, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8011:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(8010, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8012:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(8011, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8013:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(8012, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8014:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_1:
 					ProtoWriter.WriteInt32(8013, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8015:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_2:
 					ProtoWriter.WriteInt32(8014, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8016:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_3:
 					ProtoWriter.WriteInt32(8015, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8017:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_4:
 					ProtoWriter.WriteInt32(8016, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8018:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_5:
 					ProtoWriter.WriteInt32(8017, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8019:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_6:
 					ProtoWriter.WriteInt32(8018, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8020:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_7:
 					ProtoWriter.WriteInt32(8019, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8021:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_1:
 					ProtoWriter.WriteInt32(8020, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8022:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_2:
 					ProtoWriter.WriteInt32(8021, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8023:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_3:
 					ProtoWriter.WriteInt32(8022, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8024:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_4:
 					ProtoWriter.WriteInt32(8023, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8025:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_5:
 					ProtoWriter.WriteInt32(8024, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8026:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_6:
 					ProtoWriter.WriteInt32(8025, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8027:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_7:
 					ProtoWriter.WriteInt32(8026, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8028:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_A_5:
 					ProtoWriter.WriteInt32(8027, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8029:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_A_6:
 					ProtoWriter.WriteInt32(8028, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8030:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_S_5:
 					ProtoWriter.WriteInt32(8029, writer);
 					break;
-				case lego.GACHA_TYPE.GACHA_ITEM_8031:
+				case lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_S_6:
 					ProtoWriter.WriteInt32(8030, writer);
 					break;
 			}
@@ -789,532 +789,532 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// gift_type
 		lego.GIFT_TYPE giftVal = obj.gift_type;
 		// GIFT_NONE is written as 0, so leaving field 9 out has the same meaning as writing 0.
-		if(giftVal != lego.GIFT_TYPE.GIFT_NONE)
+		if(giftVal != lego.GIFT_TYPE.GIFT_TYPE_NONE)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			switch (giftVal)
 			{
 				default:
 					ProtoWriter.ThrowEnumException(writer, giftVal);
 					break;
-				case lego.GIFT_TYPE.GIFT_NONE:
+				case lego.GIFT_TYPE.GIFT_TYPE_NONE:
 					ProtoWriter.WriteInt32(0, writer);
 					break;
 				// GIFT_MON_ names map to wire numbers by subtracting 1000. GIFT_MON_1012 becomes
 				// 12, and GIFT_MON_1101 becomes 101. Wire numbers 13 to 100 are never written.
-				case lego.GIFT_TYPE.GIFT_MON_1001:
+				case lego.GIFT_TYPE.GIFT_TYPE_LUNA:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1002:
+				case lego.GIFT_TYPE.GIFT_TYPE_SILVER:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1003:
+				case lego.GIFT_TYPE.GIFT_TYPE_FP:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1004:
+				case lego.GIFT_TYPE.GIFT_TYPE_INK:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1005:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER:
 					ProtoWriter.WriteInt32(5, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1006:
+				case lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT:
 					ProtoWriter.WriteInt32(6, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1007:
+				case lego.GIFT_TYPE.GIFT_TYPE_ELEMENT:
 					ProtoWriter.WriteInt32(7, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1008:
+				case lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION:
 					ProtoWriter.WriteInt32(8, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1009:
+				case lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT:
 					ProtoWriter.WriteInt32(9, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1010:
+				case lego.GIFT_TYPE.GIFT_TYPE_ALL:
 					ProtoWriter.WriteInt32(10, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1011:
+				case lego.GIFT_TYPE.GIFT_TYPE_S:
 					ProtoWriter.WriteInt32(11, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1012:
+				case lego.GIFT_TYPE.GIFT_TYPE_SG:
 					ProtoWriter.WriteInt32(12, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1101:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL:
 					ProtoWriter.WriteInt32(101, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1102:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM:
 					ProtoWriter.WriteInt32(102, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1103:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3:
 					ProtoWriter.WriteInt32(103, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1104:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4:
 					ProtoWriter.WriteInt32(104, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1105:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5:
 					ProtoWriter.WriteInt32(105, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1106:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6:
 					ProtoWriter.WriteInt32(106, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1107:
+				case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL:
 					ProtoWriter.WriteInt32(107, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1108:
+				case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM:
 					ProtoWriter.WriteInt32(108, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1109:
+				case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2:
 					ProtoWriter.WriteInt32(109, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1110:
+				case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3:
 					ProtoWriter.WriteInt32(110, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1111:
+				case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4:
 					ProtoWriter.WriteInt32(111, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1112:
+				case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5:
 					ProtoWriter.WriteInt32(112, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1113:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4:
 					ProtoWriter.WriteInt32(113, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1114:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6:
 					ProtoWriter.WriteInt32(114, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1115:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1:
 					ProtoWriter.WriteInt32(115, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1116:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2:
 					ProtoWriter.WriteInt32(116, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1117:
+				case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1:
 					ProtoWriter.WriteInt32(117, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1118:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5:
 					ProtoWriter.WriteInt32(118, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1119:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1:
 					ProtoWriter.WriteInt32(119, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1120:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2:
 					ProtoWriter.WriteInt32(120, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1121:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3:
 					ProtoWriter.WriteInt32(121, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1122:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4:
 					ProtoWriter.WriteInt32(122, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1123:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5:
 					ProtoWriter.WriteInt32(123, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MON_1124:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6:
 					ProtoWriter.WriteInt32(124, writer);
 					break;
 				// From here on, each group starts at its leading digit times 100 and counts up
 				// from the name's last digits minus one. For example, GIFT_QUEST_2001 becomes 200
 				// and GIFT_ENV_7005 becomes 704.
-				case lego.GIFT_TYPE.GIFT_QUEST_2001:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6:
 					ProtoWriter.WriteInt32(200, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_QUEST_2002:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(201, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_QUEST_2003:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(202, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_QUEST_2004:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6:
 					ProtoWriter.WriteInt32(203, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_QUEST_2005:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(204, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_QUEST_2006:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(205, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_QUEST_2007:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(206, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3001:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2:
 					ProtoWriter.WriteInt32(300, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3002:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3:
 					ProtoWriter.WriteInt32(301, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3003:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4:
 					ProtoWriter.WriteInt32(302, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3004:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5:
 					ProtoWriter.WriteInt32(303, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3005:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6:
 					ProtoWriter.WriteInt32(304, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3006:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(305, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3007:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(306, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3008:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(307, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3009:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(308, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3010:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(309, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3011:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(310, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3012:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(311, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3013:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(312, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3014:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5:
 					ProtoWriter.WriteInt32(313, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3015:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6:
 					ProtoWriter.WriteInt32(314, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3016:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5:
 					ProtoWriter.WriteInt32(315, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_3017:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6:
 					ProtoWriter.WriteInt32(316, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4001:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2:
 					ProtoWriter.WriteInt32(400, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4002:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3:
 					ProtoWriter.WriteInt32(401, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4003:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4:
 					ProtoWriter.WriteInt32(402, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4004:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5:
 					ProtoWriter.WriteInt32(403, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4005:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6:
 					ProtoWriter.WriteInt32(404, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4006:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(405, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4007:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(406, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4008:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(407, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4009:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(408, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4010:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(409, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4011:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(410, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4012:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(411, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4013:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(412, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4014:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5:
 					ProtoWriter.WriteInt32(413, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4015:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6:
 					ProtoWriter.WriteInt32(414, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4016:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5:
 					ProtoWriter.WriteInt32(415, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_MODEL_4017:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6:
 					ProtoWriter.WriteInt32(416, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5001:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2:
 					ProtoWriter.WriteInt32(500, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5002:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3:
 					ProtoWriter.WriteInt32(501, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5003:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4:
 					ProtoWriter.WriteInt32(502, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5004:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5:
 					ProtoWriter.WriteInt32(503, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5005:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6:
 					ProtoWriter.WriteInt32(504, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5006:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(505, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5007:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(506, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5008:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(507, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5009:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(508, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5010:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(509, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5011:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(510, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5012:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(511, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5013:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(512, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5014:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5:
 					ProtoWriter.WriteInt32(513, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5015:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6:
 					ProtoWriter.WriteInt32(514, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5016:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5:
 					ProtoWriter.WriteInt32(515, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ELEMENT_5017:
+				case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6:
 					ProtoWriter.WriteInt32(516, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6001:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2:
 					ProtoWriter.WriteInt32(600, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6002:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3:
 					ProtoWriter.WriteInt32(601, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6003:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4:
 					ProtoWriter.WriteInt32(602, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6004:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5:
 					ProtoWriter.WriteInt32(603, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6005:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6:
 					ProtoWriter.WriteInt32(604, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6006:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(605, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6007:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(606, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6008:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(607, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6009:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(608, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6010:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(609, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6011:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(610, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6012:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(611, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6013:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(612, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6014:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5:
 					ProtoWriter.WriteInt32(613, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6015:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6:
 					ProtoWriter.WriteInt32(614, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6016:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5:
 					ProtoWriter.WriteInt32(615, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_FACADE_6017:
+				case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6:
 					ProtoWriter.WriteInt32(616, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7001:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2:
 					ProtoWriter.WriteInt32(700, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7002:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3:
 					ProtoWriter.WriteInt32(701, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7003:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4:
 					ProtoWriter.WriteInt32(702, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7004:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5:
 					ProtoWriter.WriteInt32(703, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7005:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6:
 					ProtoWriter.WriteInt32(704, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7006:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3:
 					ProtoWriter.WriteInt32(705, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7007:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4:
 					ProtoWriter.WriteInt32(706, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7008:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5:
 					ProtoWriter.WriteInt32(707, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7009:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6:
 					ProtoWriter.WriteInt32(708, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7010:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6:
 					ProtoWriter.WriteInt32(709, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7011:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4:
 					ProtoWriter.WriteInt32(710, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7012:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4:
 					ProtoWriter.WriteInt32(711, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7013:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5:
 					ProtoWriter.WriteInt32(712, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7014:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5:
 					ProtoWriter.WriteInt32(713, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7015:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6:
 					ProtoWriter.WriteInt32(714, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7016:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5:
 					ProtoWriter.WriteInt32(715, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_ENV_7017:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6:
 					ProtoWriter.WriteInt32(716, writer);
 					break;
 				// This is a second NPC group with its own band, 800 to 841. It is separate from
 				// GIFT_NPC_3001 to GIFT_NPC_3017, which are written as 300 to 316.
-				case lego.GIFT_TYPE.GIFT_NPC_8001:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1:
 					ProtoWriter.WriteInt32(800, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8002:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2:
 					ProtoWriter.WriteInt32(801, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8003:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3:
 					ProtoWriter.WriteInt32(802, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8004:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4:
 					ProtoWriter.WriteInt32(803, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8005:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5:
 					ProtoWriter.WriteInt32(804, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8006:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6:
 					ProtoWriter.WriteInt32(805, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8007:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7:
 					ProtoWriter.WriteInt32(806, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8008:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1:
 					ProtoWriter.WriteInt32(807, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8009:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2:
 					ProtoWriter.WriteInt32(808, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8010:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3:
 					ProtoWriter.WriteInt32(809, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8011:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4:
 					ProtoWriter.WriteInt32(810, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8012:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5:
 					ProtoWriter.WriteInt32(811, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8013:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6:
 					ProtoWriter.WriteInt32(812, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8014:
+				case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7:
 					ProtoWriter.WriteInt32(813, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8015:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1:
 					ProtoWriter.WriteInt32(814, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8016:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2:
 					ProtoWriter.WriteInt32(815, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8017:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3:
 					ProtoWriter.WriteInt32(816, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8018:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4:
 					ProtoWriter.WriteInt32(817, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8019:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5:
 					ProtoWriter.WriteInt32(818, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8020:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6:
 					ProtoWriter.WriteInt32(819, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8021:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7:
 					ProtoWriter.WriteInt32(820, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8022:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1:
 					ProtoWriter.WriteInt32(821, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8023:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2:
 					ProtoWriter.WriteInt32(822, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8024:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3:
 					ProtoWriter.WriteInt32(823, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8025:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4:
 					ProtoWriter.WriteInt32(824, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8026:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5:
 					ProtoWriter.WriteInt32(825, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8027:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6:
 					ProtoWriter.WriteInt32(826, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8028:
+				case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7:
 					ProtoWriter.WriteInt32(827, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8029:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1:
 					ProtoWriter.WriteInt32(828, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8030:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2:
 					ProtoWriter.WriteInt32(829, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8031:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3:
 					ProtoWriter.WriteInt32(830, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8032:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4:
 					ProtoWriter.WriteInt32(831, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8033:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5:
 					ProtoWriter.WriteInt32(832, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8034:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6:
 					ProtoWriter.WriteInt32(833, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8035:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7:
 					ProtoWriter.WriteInt32(834, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8036:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1:
 					ProtoWriter.WriteInt32(835, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8037:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2:
 					ProtoWriter.WriteInt32(836, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8038:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3:
 					ProtoWriter.WriteInt32(837, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8039:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4:
 					ProtoWriter.WriteInt32(838, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8040:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5:
 					ProtoWriter.WriteInt32(839, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8041:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6:
 					ProtoWriter.WriteInt32(840, writer);
 					break;
-				case lego.GIFT_TYPE.GIFT_NPC_8042:
+				case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7:
 					ProtoWriter.WriteInt32(841, writer);
 					break;
 			}
@@ -1327,7 +1327,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		{
 			// Field 10 with Varint gives the tag byte (10 << 3) | 0 = 0x50, which still fits in
 			// one byte.
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(val, writer);
 		}
 

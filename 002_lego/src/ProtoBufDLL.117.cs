@@ -71,19 +71,19 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (value)
                     {
                         case 1:
-                            categorize = RUNE_CATEGORIZE.RUNE_CATEGORIZE_001;
+                            categorize = RUNE_CATEGORIZE.RUNE_A;
                             break;
 
                         case 2:
-                            categorize = RUNE_CATEGORIZE.RUNE_CATEGORIZE_002;
+                            categorize = RUNE_CATEGORIZE.RUNE_B;
                             break;
 
                         case 3:
-                            categorize = RUNE_CATEGORIZE.RUNE_CATEGORIZE_003;
+                            categorize = RUNE_CATEGORIZE.RUNE_C;
                             break;
 
                         case 4:
-                            categorize = RUNE_CATEGORIZE.RUNE_CATEGORIZE_004;
+                            categorize = RUNE_CATEGORIZE.RUNE_NONE;
                             break;
 
                         default:
@@ -111,39 +111,39 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (value)
                     {
                         case 0:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_000;
+                            rune_type = RUNE_TYPE.RUNE_TYPE_NONE;
                             break;
 
                         case 1:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_001;
+                            rune_type = RUNE_TYPE.RUNE_PROPERTY;
                             break;
 
                         case 2:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_002;
+                            rune_type = RUNE_TYPE.RUNE_JOB;
                             break;
 
                         case 3:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_003;
+                            rune_type = RUNE_TYPE.RUNE_SILVER;
                             break;
 
                         case 5:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_005;
+                            rune_type = RUNE_TYPE.RUNE_INK;
                             break;
 
                         case 6:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_006;
+                            rune_type = RUNE_TYPE.RUNE_REINFORCE;
                             break;
 
                         case 7:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_007;
+                            rune_type = RUNE_TYPE.RUNE_GIFT;
                             break;
 
                         case 8:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_008;
+                            rune_type = RUNE_TYPE.RUNE_GACHA;
                             break;
 
                         case 9:
-                            rune_type = RUNE_TYPE.RUNE_TYPE_009;
+                            rune_type = RUNE_TYPE.RUNE_LEVEL;
                             break;
 
                         default:
@@ -203,31 +203,31 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (value)
                     {
                         case 0:
-                            character_property = CHARACTER_PROPERTY.CHARACTER_PROPERTY_000;
+                            character_property = CHARACTER_PROPERTY.PROPERTY_EMPTY;
                             break;
 
                         case 1:
-                            character_property = CHARACTER_PROPERTY.CHARACTER_PROPERTY_001;
+                            character_property = CHARACTER_PROPERTY.FOREST;
                             break;
 
                         case 2:
-                            character_property = CHARACTER_PROPERTY.CHARACTER_PROPERTY_002;
+                            character_property = CHARACTER_PROPERTY.WATER;
                             break;
 
                         case 4:
-                            character_property = CHARACTER_PROPERTY.CHARACTER_PROPERTY_004;
+                            character_property = CHARACTER_PROPERTY.FIRE;
                             break;
 
                         case 8:
-                            character_property = CHARACTER_PROPERTY.CHARACTER_PROPERTY_008;
+                            character_property = CHARACTER_PROPERTY.LIGHT;
                             break;
 
                         case 0x10:
-                            character_property = CHARACTER_PROPERTY.CHARACTER_PROPERTY_010;
+                            character_property = CHARACTER_PROPERTY.DARK;
                             break;
 
                         case 0x20:
-                            character_property = CHARACTER_PROPERTY.CHARACTER_PROPERTY_020;
+                            character_property = CHARACTER_PROPERTY.MIX;
                             break;
 
                         default:
@@ -250,19 +250,19 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (value)
                     {
                         case 0:
-                            job_type = JOB_TYPE.JOB_TYPE_000;
+                            job_type = JOB_TYPE.JOB_NONE;
                             break;
 
                         case 1:
-                            job_type = JOB_TYPE.JOB_TYPE_001;
+                            job_type = JOB_TYPE.MELEE;
                             break;
 
                         case 2:
-                            job_type = JOB_TYPE.JOB_TYPE_002;
+                            job_type = JOB_TYPE.RANGE;
                             break;
 
                         case 3:
-                            job_type = JOB_TYPE.JOB_TYPE_003;
+                            job_type = JOB_TYPE.CASTER;
                             break;
 
                         default:
@@ -292,758 +292,758 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (value)
                     {
                         case 0:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_000;
+                            gacha_type = GACHA_TYPE.GACHA_NONE;
                             break;
 
                         case 1:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_001;
+                            gacha_type = GACHA_TYPE.NORMAL_1;
                             break;
 
                         case 2:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_002;
+                            gacha_type = GACHA_TYPE.PREMIUM_1;
                             break;
 
                         case 3:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_003;
+                            gacha_type = GACHA_TYPE.PREMIUM_STRAIGHT;
                             break;
 
                         case 4:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_004;
+                            gacha_type = GACHA_TYPE.EVENT_PRE_1;
                             break;
 
                         case 5:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_005;
+                            gacha_type = GACHA_TYPE.EVENT_PRE_2;
                             break;
 
                         case 6:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_006;
+                            gacha_type = GACHA_TYPE.NORMAL_2;
                             break;
 
                         case 7:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_007;
+                            gacha_type = GACHA_TYPE.PREMIUM_2;
                             break;
 
                         case 8:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_008;
+                            gacha_type = GACHA_TYPE.PREMIUM_3;
                             break;
 
                         case 11:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_011;
+                            gacha_type = GACHA_TYPE.PREMIUM_NONE_TWO;
                             break;
 
                         case 12:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_012;
+                            gacha_type = GACHA_TYPE.PREMIUM_INCREASE_HIGH;
                             break;
 
                         case 0x65:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_101;
+                            gacha_type = GACHA_TYPE.GIFTBOX_1;
                             break;
 
                         case 0x66:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_102;
+                            gacha_type = GACHA_TYPE.GIFTBOX_2;
                             break;
 
                         case 0x67:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_103;
+                            gacha_type = GACHA_TYPE.GIFTBOX_EQ_1;
                             break;
 
                         case 0x68:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_104;
+                            gacha_type = GACHA_TYPE.GIFTBOX_ELE_1;
                             break;
 
                         // These labels are 0x3e9 to 0x405, which is decimal 1001 to 1029,
                         // contiguous in order. The member suffix equals the decimal value.
                         case 0x3e9:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1001;
+                            gacha_type = GACHA_TYPE.EQ_NORMAL_1;
                             break;
 
                         case 0x3ea:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1002;
+                            gacha_type = GACHA_TYPE.EQ_PREMIUM_1;
                             break;
 
                         case 0x3eb:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1003;
+                            gacha_type = GACHA_TYPE.EQ_PREMIUM_STRAIGHT;
                             break;
 
                         case 0x3ec:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1004;
+                            gacha_type = GACHA_TYPE.EVENT_EQ_PRE_1;
                             break;
 
                         case 0x3ed:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1005;
+                            gacha_type = GACHA_TYPE.EVENT_EQ_PRE_2;
                             break;
 
                         case 0x3ee:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1006;
+                            gacha_type = GACHA_TYPE.CHA_GACHA_3;
                             break;
 
                         case 0x3ef:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1007;
+                            gacha_type = GACHA_TYPE.CHA_GACHA_4;
                             break;
 
                         case 0x3f0:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1008;
+                            gacha_type = GACHA_TYPE.CHA_GACHA_5;
                             break;
 
                         case 0x3f1:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1009;
+                            gacha_type = GACHA_TYPE.CHA_GACHA_6;
                             break;
 
                         case 0x3f2:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1010;
+                            gacha_type = GACHA_TYPE.EQU_GACHA_2;
                             break;
 
                         case 0x3f3:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1011;
+                            gacha_type = GACHA_TYPE.EQU_GACHA_3;
                             break;
 
                         case 0x3f4:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1012;
+                            gacha_type = GACHA_TYPE.EQU_GACHA_4;
                             break;
 
                         case 0x3f5:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1013;
+                            gacha_type = GACHA_TYPE.EQU_GACHA_5;
                             break;
 
                         case 0x3f6:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1014;
+                            gacha_type = GACHA_TYPE.CHA_GACHA_2_4;
                             break;
 
                         case 0x3f7:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1015;
+                            gacha_type = GACHA_TYPE.CHA_GACHA_3_6;
                             break;
 
                         case 0x3f8:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1016;
+                            gacha_type = GACHA_TYPE.CHA_GACHA_1;
                             break;
 
                         case 0x3f9:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1017;
+                            gacha_type = GACHA_TYPE.CHA_GACHA_2;
                             break;
 
                         case 0x3fa:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1018;
+                            gacha_type = GACHA_TYPE.EQU_GACHA_1;
                             break;
 
                         case 0x3fb:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1019;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_PRE_1_5;
                             break;
 
                         case 0x3fc:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1020;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_PRE_1;
                             break;
 
                         case 0x3fd:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1021;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_PRE_2;
                             break;
 
                         case 0x3fe:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1022;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_PRE_3;
                             break;
 
                         case 0x3ff:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1023;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_PRE_4;
                             break;
 
                         case 0x400:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1024;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_PRE_5;
                             break;
 
                         case 0x401:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1025;
+                            gacha_type = GACHA_TYPE.EQ_NORMAL_2;
                             break;
 
                         case 0x402:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1026;
+                            gacha_type = GACHA_TYPE.EQ_PREMIUM_2;
                             break;
 
                         case 0x403:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1027;
+                            gacha_type = GACHA_TYPE.EQ_PREMIUM_3;
                             break;
 
                         case 0x404:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1028;
+                            gacha_type = GACHA_TYPE.EQU_GACHA_6;
                             break;
 
                         case 0x405:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_1029;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_PRE_6;
                             break;
 
                         // 0x7d0 to 0x7d3 is 2000 to 2003, and 0x7da to 0x7dd is 2010 to 2013. The
                         // values 2004 to 2009 are not listed and are rejected.
                         case 0x7d0:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_2000;
+                            gacha_type = GACHA_TYPE.UNITED_GACHA_NORMAL_1;
                             break;
 
                         case 0x7d1:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_2001;
+                            gacha_type = GACHA_TYPE.UNITED_GACHA_NORMAL_2;
                             break;
 
                         case 0x7d2:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_2002;
+                            gacha_type = GACHA_TYPE.UNITED_GACHA_NORMAL_3;
                             break;
 
                         case 0x7d3:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_2003;
+                            gacha_type = GACHA_TYPE.UNITED_GACHA_NORMAL_4;
                             break;
 
                         case 0x7da:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_2010;
+                            gacha_type = GACHA_TYPE.UNITED_GACHA_PREMIUM_1;
                             break;
 
                         case 0x7db:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_2011;
+                            gacha_type = GACHA_TYPE.UNITED_GACHA_PREMIUM_2;
                             break;
 
                         case 0x7dc:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_2012;
+                            gacha_type = GACHA_TYPE.UNITED_GACHA_PREMIUM_3;
                             break;
 
                         case 0x7dd:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_2013;
+                            gacha_type = GACHA_TYPE.UNITED_GACHA_PREMIUM_4;
                             break;
 
                         // 0xbb8 to 0xbcc is 3000 to 3020. Each 0x...x label maps to the member
                         // whose suffix is the same number in decimal.
                         case 0xbb8:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3000;
+                            gacha_type = GACHA_TYPE.MIX_GACHA_BA_1_6;
                             break;
 
                         case 0xbb9:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3001;
+                            gacha_type = GACHA_TYPE.MIX_GACHA_BA_2_5;
                             break;
 
                         case 0xbba:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3002;
+                            gacha_type = GACHA_TYPE.MIX_GACHA_BA_3_6;
                             break;
 
                         case 0xbbb:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3003;
+                            gacha_type = GACHA_TYPE.MIX_GACHA_BAS_3_6;
                             break;
 
                         case 0xbbc:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3004;
+                            gacha_type = GACHA_TYPE.MIX_GACHA_BA_1_4;
                             break;
 
                         case 0xbbd:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3005;
+                            gacha_type = GACHA_TYPE.MIX_GACHA_BA_3_4;
                             break;
 
                         case 0xbbe:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3006;
+                            gacha_type = GACHA_TYPE.MIX_GACHA_BA_4_5;
                             break;
 
                         case 0xbbf:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3007;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_LOW_1;
                             break;
 
                         case 0xbc0:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3008;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_LOW_2;
                             break;
 
                         case 0xbc1:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3009;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_LOW_3;
                             break;
 
                         case 0xbc2:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3010;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_LOW_4;
                             break;
 
                         case 0xbc3:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3011;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_LOW_5;
                             break;
 
                         case 0xbc4:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3012;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_LOW_6;
                             break;
 
                         case 0xbc5:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3013;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_LOW_7;
                             break;
 
                         case 0xbc6:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3014;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_HIGH_1;
                             break;
 
                         case 0xbc7:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3015;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_HIGH_2;
                             break;
 
                         case 0xbc8:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3016;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_HIGH_3;
                             break;
 
                         case 0xbc9:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3017;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_HIGH_4;
                             break;
 
                         case 0xbca:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3018;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_HIGH_5;
                             break;
 
                         case 0xbcb:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3019;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_HIGH_6;
                             break;
 
                         case 0xbcc:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_3020;
+                            gacha_type = GACHA_TYPE.MIX_FREE_GACHA_HIGH_7;
                             break;
 
                         // 0xfa0 to 0xfbe is 4000 to 4030.
                         case 0xfa0:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4000;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_2;
                             break;
 
                         case 0xfa1:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4001;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_3;
                             break;
 
                         case 0xfa2:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4002;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_4;
                             break;
 
                         case 0xfa3:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4003;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_5;
                             break;
 
                         case 0xfa4:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4004;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_6;
                             break;
 
                         case 0xfa5:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4005;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_1_3;
                             break;
 
                         case 0xfa6:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4006;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_2_4;
                             break;
 
                         case 0xfa7:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4007;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_2_5;
                             break;
 
                         case 0xfa8:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4008;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_3_6;
                             break;
 
                         case 0xfa9:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4009;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BAS_4_6;
                             break;
 
                         case 0xfaa:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4010;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_1_4;
                             break;
 
                         case 0xfab:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4011;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_3_4;
                             break;
 
                         case 0xfac:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4012;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_BA_4_5;
                             break;
 
                         case 0xfad:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4013;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_1;
                             break;
 
                         case 0xfae:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4014;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_2;
                             break;
 
                         case 0xfaf:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4015;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_3;
                             break;
 
                         case 0xfb0:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4016;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_4;
                             break;
 
                         case 0xfb1:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4017;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_5;
                             break;
 
                         case 0xfb2:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4018;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_6;
                             break;
 
                         case 0xfb3:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4019;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_7;
                             break;
 
                         case 0xfb4:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4020;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_1;
                             break;
 
                         case 0xfb5:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4021;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_2;
                             break;
 
                         case 0xfb6:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4022;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_3;
                             break;
 
                         case 0xfb7:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4023;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_4;
                             break;
 
                         case 0xfb8:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4024;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_5;
                             break;
 
                         case 0xfb9:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4025;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_6;
                             break;
 
                         case 0xfba:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4026;
+                            gacha_type = GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_7;
                             break;
 
                         case 0xfbb:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4027;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_S_5;
                             break;
 
                         case 0xfbc:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4028;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_S_6;
                             break;
 
                         case 0xfbd:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4029;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_A_5;
                             break;
 
                         case 0xfbe:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_4030;
+                            gacha_type = GACHA_TYPE.CHARACTER_GACHA_A_6;
                             break;
 
                         // 0x1388 to 0x1398 is 5000 to 5016, 0x1770 to 0x1780 is 6000 to 6016, and
                         // 0x1b58 to 0x1b68 is 7000 to 7016.
                         case 0x1388:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5000;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_2;
                             break;
 
                         case 0x1389:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5001;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_3;
                             break;
 
                         case 0x138a:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5002;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_4;
                             break;
 
                         case 0x138b:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5003;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_5;
                             break;
 
                         case 0x138c:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5004;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_6;
                             break;
 
                         case 0x138d:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5005;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_1_3;
                             break;
 
                         case 0x138e:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5006;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_2_4;
                             break;
 
                         case 0x138f:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5007;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_2_5;
                             break;
 
                         case 0x1390:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5008;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_3_6;
                             break;
 
                         case 0x1391:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5009;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BAS_4_6;
                             break;
 
                         case 0x1392:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5010;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_1_4;
                             break;
 
                         case 0x1393:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5011;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_3_4;
                             break;
 
                         case 0x1394:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5012;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_BA_4_5;
                             break;
 
                         case 0x1395:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5013;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_S_5;
                             break;
 
                         case 0x1396:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5014;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_S_6;
                             break;
 
                         case 0x1397:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5015;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_A_5;
                             break;
 
                         case 0x1398:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_5016;
+                            gacha_type = GACHA_TYPE.WEAPON_GACHA_A_6;
                             break;
 
                         case 0x1770:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6000;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_2;
                             break;
 
                         case 0x1771:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6001;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_3;
                             break;
 
                         case 0x1772:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6002;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_4;
                             break;
 
                         case 0x1773:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6003;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_5;
                             break;
 
                         case 0x1774:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6004;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_6;
                             break;
 
                         case 0x1775:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6005;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_1_3;
                             break;
 
                         case 0x1776:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6006;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_2_4;
                             break;
 
                         case 0x1777:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6007;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_2_5;
                             break;
 
                         case 0x1778:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6008;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_3_6;
                             break;
 
                         case 0x1779:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6009;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BAS_4_6;
                             break;
 
                         case 0x177a:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6010;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_1_4;
                             break;
 
                         case 0x177b:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6011;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_3_4;
                             break;
 
                         case 0x177c:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6012;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_BA_4_5;
                             break;
 
                         case 0x177d:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6013;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_A_5;
                             break;
 
                         case 0x177e:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6014;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_A_6;
                             break;
 
                         case 0x177f:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6015;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_S_5;
                             break;
 
                         case 0x1780:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_6016;
+                            gacha_type = GACHA_TYPE.ARMOR_GACHA_S_6;
                             break;
 
                         case 0x1b58:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7000;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_2;
                             break;
 
                         case 0x1b59:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7001;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_3;
                             break;
 
                         case 0x1b5a:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7002;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_4;
                             break;
 
                         case 0x1b5b:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7003;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_5;
                             break;
 
                         case 0x1b5c:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7004;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_6;
                             break;
 
                         case 0x1b5d:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7005;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_1_3;
                             break;
 
                         case 0x1b5e:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7006;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_2_4;
                             break;
 
                         case 0x1b5f:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7007;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_2_5;
                             break;
 
                         case 0x1b60:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7008;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_3_6;
                             break;
 
                         case 0x1b61:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7009;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BAS_4_6;
                             break;
 
                         case 0x1b62:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7010;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_1_4;
                             break;
 
                         case 0x1b63:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7011;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_3_4;
                             break;
 
                         case 0x1b64:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7012;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_BA_4_5;
                             break;
 
                         case 0x1b65:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7013;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_A_5;
                             break;
 
                         case 0x1b66:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7014;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_A_6;
                             break;
 
                         case 0x1b67:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7015;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_S_5;
                             break;
 
                         case 0x1b68:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_7016;
+                            gacha_type = GACHA_TYPE.ACCESSORY_GACHA_S_6;
                             break;
 
                         // 0x1f40 to 0x1f5e is 8000 to 8030, the last accepted band. Any value
                         // above 8030 throws.
                         case 0x1f40:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8000;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2;
                             break;
 
                         case 0x1f41:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8001;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3;
                             break;
 
                         case 0x1f42:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8002;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_4;
                             break;
 
                         case 0x1f43:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8003;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_5;
                             break;
 
                         case 0x1f44:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8004;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_6;
                             break;
 
                         case 0x1f45:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8005;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_1_3;
                             break;
 
                         case 0x1f46:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8006;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2_4;
                             break;
 
                         case 0x1f47:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8007;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2_5;
                             break;
 
                         case 0x1f48:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8008;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3_6;
                             break;
 
                         case 0x1f49:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8009;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BAS_4_6;
                             break;
 
                         case 0x1f4a:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8010;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_1_4;
                             break;
 
                         case 0x1f4b:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8011;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3_4;
                             break;
 
                         case 0x1f4c:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8012;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_4_5;
                             break;
 
                         case 0x1f4d:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8013;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_1;
                             break;
 
                         case 0x1f4e:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8014;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_2;
                             break;
 
                         case 0x1f4f:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8015;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_3;
                             break;
 
                         case 0x1f50:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8016;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_4;
                             break;
 
                         case 0x1f51:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8017;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_5;
                             break;
 
                         case 0x1f52:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8018;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_6;
                             break;
 
                         case 0x1f53:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8019;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_7;
                             break;
 
                         case 0x1f54:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8020;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_1;
                             break;
 
                         case 0x1f55:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8021;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_2;
                             break;
 
                         case 0x1f56:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8022;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_3;
                             break;
 
                         case 0x1f57:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8023;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_4;
                             break;
 
                         case 0x1f58:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8024;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_5;
                             break;
 
                         case 0x1f59:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8025;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_6;
                             break;
 
                         case 0x1f5a:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8026;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_7;
                             break;
 
                         case 0x1f5b:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8027;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_A_5;
                             break;
 
                         case 0x1f5c:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8028;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_A_6;
                             break;
 
                         case 0x1f5d:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8029;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_S_5;
                             break;
 
                         case 0x1f5e:
-                            gacha_type = GACHA_TYPE.GACHA_TYPE_8030;
+                            gacha_type = GACHA_TYPE.WEAPON_ARMOR_GACHA_S_6;
                             break;
 
                         default:
@@ -1074,696 +1074,696 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (value)
                     {
                         case 0:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_000;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_NONE;
                             break;
 
                         case 1:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_001;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_LUNA;
                             break;
 
                         case 2:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_002;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_SILVER;
                             break;
 
                         case 3:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_003;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_FP;
                             break;
 
                         case 4:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_004;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_INK;
                             break;
 
                         case 5:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_005;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER;
                             break;
 
                         case 6:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_006;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
                             break;
 
                         case 7:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_007;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ELEMENT;
                             break;
 
                         case 8:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_008;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EXP_POTION;
                             break;
 
                         case 9:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_009;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_FAME_POINT;
                             break;
 
                         case 10:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_010;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ALL;
                             break;
 
                         case 11:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_011;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_S;
                             break;
 
                         case 12:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_012;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_SG;
                             break;
 
                         // 0x65 to 0x7c is 101 to 124. The decimal labels 110 and 120 sit among the
                         // hex ones with the same meaning.
                         case 0x65:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_101;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
                             break;
 
                         case 0x66:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_102;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
                             break;
 
                         case 0x67:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_103;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
                             break;
 
                         case 0x68:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_104;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
                             break;
 
                         case 0x69:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_105;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
                             break;
 
                         case 0x6a:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_106;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
                             break;
 
                         case 0x6b:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_107;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
                             break;
 
                         case 0x6c:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_108;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
                             break;
 
                         case 0x6d:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_109;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
                             break;
 
                         case 110:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_110;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
                             break;
 
                         case 0x6f:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_111;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
                             break;
 
                         case 0x70:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_112;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
                             break;
 
                         case 0x71:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_113;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
                             break;
 
                         case 0x72:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_114;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
                             break;
 
                         case 0x73:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_115;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
                             break;
 
                         case 0x74:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_116;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
                             break;
 
                         case 0x75:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_117;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
                             break;
 
                         case 0x76:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_118;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
                             break;
 
                         case 0x77:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_119;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
                             break;
 
                         case 120:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_120;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
                             break;
 
                         case 0x79:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_121;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
                             break;
 
                         case 0x7a:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_122;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
                             break;
 
                         case 0x7b:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_123;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
                             break;
 
                         case 0x7c:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_124;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
                             break;
 
                         // 200 and 0xc9 to 0xce cover 200 to 206. From here on, each band starts at
                         // a round hundred and runs to about sixteen.
                         case 200:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_200;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
                             break;
 
                         case 0xc9:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_201;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
                             break;
 
                         case 0xca:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_202;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
                             break;
 
                         case 0xcb:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_203;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
                             break;
 
                         case 0xcc:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_204;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
                             break;
 
                         case 0xcd:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_205;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
                             break;
 
                         case 0xce:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_206;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
                             break;
 
                         case 300:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_300;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
                             break;
 
                         case 0x12d:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_301;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
                             break;
 
                         case 0x12e:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_302;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
                             break;
 
                         case 0x12f:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_303;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
                             break;
 
                         case 0x130:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_304;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
                             break;
 
                         case 0x131:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_305;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
                             break;
 
                         case 0x132:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_306;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
                             break;
 
                         case 0x133:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_307;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
                             break;
 
                         case 0x134:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_308;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
                             break;
 
                         case 0x135:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_309;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
                             break;
 
                         case 310:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_310;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
                             break;
 
                         case 0x137:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_311;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
                             break;
 
                         case 0x138:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_312;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
                             break;
 
                         case 0x139:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_313;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
                             break;
 
                         case 0x13a:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_314;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
                             break;
 
                         case 0x13b:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_315;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
                             break;
 
                         case 0x13c:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_316;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
                             break;
 
                         // 400 and 0x191 to 0x1a0 cover 400 to 416. For example, 0x1a0 is 416.
                         case 400:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_400;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
                             break;
 
                         case 0x191:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_401;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
                             break;
 
                         case 0x192:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_402;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
                             break;
 
                         case 0x193:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_403;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
                             break;
 
                         case 0x194:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_404;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
                             break;
 
                         case 0x195:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_405;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
                             break;
 
                         case 0x196:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_406;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
                             break;
 
                         case 0x197:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_407;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
                             break;
 
                         case 0x198:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_408;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
                             break;
 
                         case 0x199:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_409;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
                             break;
 
                         case 410:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_410;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
                             break;
 
                         case 0x19b:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_411;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
                             break;
 
                         case 0x19c:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_412;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
                             break;
 
                         case 0x19d:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_413;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
                             break;
 
                         case 0x19e:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_414;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
                             break;
 
                         case 0x19f:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_415;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
                             break;
 
                         case 0x1a0:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_416;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
                             break;
 
                         // 500 and 0x1f5 to 0x204 cover 500 to 516. Note that 0x200 is 512 here. It
                         // is not a round hundred.
                         case 500:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_500;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
                             break;
 
                         case 0x1f5:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_501;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
                             break;
 
                         case 0x1f6:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_502;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
                             break;
 
                         case 0x1f7:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_503;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
                             break;
 
                         case 0x1f8:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_504;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
                             break;
 
                         case 0x1f9:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_505;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
                             break;
 
                         case 0x1fa:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_506;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
                             break;
 
                         case 0x1fb:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_507;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
                             break;
 
                         case 0x1fc:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_508;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
                             break;
 
                         case 0x1fd:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_509;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
                             break;
 
                         case 510:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_510;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
                             break;
 
                         case 0x1ff:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_511;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
                             break;
 
                         case 0x200:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_512;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
                             break;
 
                         case 0x201:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_513;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
                             break;
 
                         case 0x202:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_514;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
                             break;
 
                         case 0x203:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_515;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
                             break;
 
                         case 0x204:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_516;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
                             break;
 
                         case 600:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_600;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
                             break;
 
                         case 0x259:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_601;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
                             break;
 
                         case 0x25a:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_602;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
                             break;
 
                         case 0x25b:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_603;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
                             break;
 
                         case 0x25c:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_604;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
                             break;
 
                         case 0x25d:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_605;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
                             break;
 
                         case 0x25e:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_606;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
                             break;
 
                         case 0x25f:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_607;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
                             break;
 
                         case 0x260:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_608;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
                             break;
 
                         case 0x261:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_609;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
                             break;
 
                         case 610:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_610;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
                             break;
 
                         case 0x263:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_611;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
                             break;
 
                         case 0x264:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_612;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
                             break;
 
                         case 0x265:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_613;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
                             break;
 
                         case 0x266:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_614;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
                             break;
 
                         case 0x267:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_615;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
                             break;
 
                         case 0x268:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_616;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
                             break;
 
                         case 700:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_700;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
                             break;
 
                         case 0x2bd:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_701;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
                             break;
 
                         case 0x2be:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_702;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
                             break;
 
                         case 0x2bf:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_703;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
                             break;
 
                         case 0x2c0:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_704;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
                             break;
 
                         case 0x2c1:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_705;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
                             break;
 
                         case 0x2c2:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_706;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
                             break;
 
                         case 0x2c3:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_707;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
                             break;
 
                         case 0x2c4:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_708;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
                             break;
 
                         case 0x2c5:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_709;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
                             break;
 
                         case 710:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_710;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
                             break;
 
                         case 0x2c7:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_711;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
                             break;
 
                         case 0x2c8:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_712;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
                             break;
 
                         case 0x2c9:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_713;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
                             break;
 
                         case 0x2ca:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_714;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
                             break;
 
                         case 0x2cb:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_715;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
                             break;
 
                         case 0x2cc:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_716;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
                             break;
 
                         // This band runs from 800 to 841 (0x349), which is wider than the other
                         // hundreds.
                         case 800:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_800;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
                             break;
 
                         case 0x321:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_801;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
                             break;
 
                         case 0x322:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_802;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
                             break;
 
                         case 0x323:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_803;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
                             break;
 
                         case 0x324:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_804;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
                             break;
 
                         case 0x325:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_805;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
                             break;
 
                         case 0x326:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_806;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
                             break;
 
                         case 0x327:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_807;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
                             break;
 
                         case 0x328:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_808;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
                             break;
 
                         case 0x329:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_809;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
                             break;
 
                         case 810:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_810;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
                             break;
 
                         case 0x32b:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_811;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
                             break;
 
                         case 0x32c:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_812;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
                             break;
 
                         case 0x32d:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_813;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
                             break;
 
                         case 0x32e:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_814;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
                             break;
 
                         case 0x32f:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_815;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
                             break;
 
                         case 0x330:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_816;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
                             break;
 
                         case 0x331:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_817;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
                             break;
 
                         case 0x332:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_818;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
                             break;
 
                         case 0x333:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_819;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
                             break;
 
                         case 820:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_820;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
                             break;
 
                         case 0x335:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_821;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
                             break;
 
                         case 0x336:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_822;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
                             break;
 
                         case 0x337:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_823;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
                             break;
 
                         case 0x338:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_824;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
                             break;
 
                         case 0x339:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_825;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
                             break;
 
                         case 0x33a:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_826;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
                             break;
 
                         case 0x33b:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_827;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
                             break;
 
                         case 0x33c:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_828;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
                             break;
 
                         case 0x33d:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_829;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
                             break;
 
                         case 830:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_830;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
                             break;
 
                         case 0x33f:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_831;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
                             break;
 
                         case 0x340:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_832;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
                             break;
 
                         case 0x341:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_833;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
                             break;
 
                         case 0x342:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_834;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
                             break;
 
                         case 0x343:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_835;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
                             break;
 
                         case 0x344:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_836;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
                             break;
 
                         case 0x345:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_837;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
                             break;
 
                         case 0x346:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_838;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
                             break;
 
                         case 0x347:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_839;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
                             break;
 
                         case 840:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_840;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
                             break;
 
                         case 0x349:
-                            gift_type = GIFT_TYPE.GIFT_TYPE_841;
+                            gift_type = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
                             break;
 
                         default:

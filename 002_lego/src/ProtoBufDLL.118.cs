@@ -9,80 +9,80 @@ public sealed partial class ProtoBufDLL : TypeModel {
     {
         // The header goes out before the value is checked, so an unknown enum throws after a
         // partial write. The writer should be thrown away in that case.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         lego.RUNE_TYPE runeType = value;
-        if (runeType != RUNE_TYPE.RUNE_TYPE_ALL)
+        if (runeType != RUNE_TYPE.RUNE_TYPE_NONE)
         {
-            if (runeType != RUNE_TYPE.RUNE_TYPE_LAGGUARD)
+            if (runeType != RUNE_TYPE.RUNE_PROPERTY)
             {
-                if (runeType != RUNE_TYPE.RUNE_TYPE_INFELUNA)
+                if (runeType != RUNE_TYPE.RUNE_JOB)
                 {
-                    if (runeType != RUNE_TYPE.RUNE_TYPE_NYX)
+                    if (runeType != RUNE_TYPE.RUNE_SILVER)
                     {
-                        if (runeType != RUNE_TYPE.RUNE_TYPE_XERON)
+                        if (runeType != RUNE_TYPE.RUNE_INK)
                         {
-                            if (runeType != RUNE_TYPE.RUNE_TYPE_LORA)
+                            if (runeType != RUNE_TYPE.RUNE_REINFORCE)
                             {
-                                if (runeType != RUNE_TYPE.RUNE_TYPE_NERO)
+                                if (runeType != RUNE_TYPE.RUNE_GIFT)
                                 {
-                                    if (runeType != RUNE_TYPE.RUNE_TYPE_MIRENA)
+                                    if (runeType != RUNE_TYPE.RUNE_GACHA)
                                     {
-                                        if (runeType != RUNE_TYPE.RUNE_TYPE_BARIKA)
+                                        if (runeType != RUNE_TYPE.RUNE_LEVEL)
                                         {
                                             ProtoWriter.ThrowEnumException(writer, value);
                                         }
                                         else
                                         {
                                             //Write-Enum-Const
-                                            ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_BARIKA, writer);
+                                            ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_LEVEL, writer);
                                         }
                                     }
                                     else
                                     {
                                         //Write-Enum-Const
-                                        ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_MIRENA, writer);
+                                        ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_GACHA, writer);
                                     }
                                 }
                                 else
                                 {
                                     //Write-Enum-Const
-                                    ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_NERO, writer);
+                                    ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_GIFT, writer);
                                 }
                             }
                             else
                             {
                                 //Write-Enum-Const
-                                ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_LORA, writer);
+                                ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_REINFORCE, writer);
                             }
                         }
                         else
                         {
                             //Write-Enum-Const
-                            ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_XERON, writer);
+                            ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_INK, writer);
                         }
                     }
                     else
                     {
                         //Write-Enum-Const
-                        ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_NYX, writer);
+                        ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_SILVER, writer);
                     }
                 }
                 else
                 {
                     //Write-Enum-Const
-                    ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_INFELUNA, writer);
+                    ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_JOB, writer);
                 }
             }
             else
             {
                 //Write-Enum-Const
-                ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_LAGGUARD, writer);
+                ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_PROPERTY, writer);
             }
         }
         else
         {
             //Write-Enum-Const
-            ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_ALL, writer);
+            ProtoWriter.WriteInt32((Int32)lego.RUNE_TYPE.RUNE_TYPE_NONE, writer);
         }
     }
 
@@ -97,23 +97,23 @@ public sealed partial class ProtoBufDLL : TypeModel {
         // Only the nine named values are accepted. Any other integer throws instead of being cast,
         // so a newer peer sending a new rune type fails here.
         Int32 number = reader.ReadInt32();
-        if (number != (Int32)RUNE_TYPE.RUNE_TYPE_ALL)
+        if (number != (Int32)RUNE_TYPE.RUNE_TYPE_NONE)
         {
-            if (number != (Int32)RUNE_TYPE.RUNE_TYPE_LAGGUARD)
+            if (number != (Int32)RUNE_TYPE.RUNE_PROPERTY)
             {
-                if (number != (Int32)RUNE_TYPE.RUNE_TYPE_INFELUNA)
+                if (number != (Int32)RUNE_TYPE.RUNE_JOB)
                 {
-                    if (number != (Int32)RUNE_TYPE.RUNE_TYPE_NYX)
+                    if (number != (Int32)RUNE_TYPE.RUNE_SILVER)
                     {
-                        if (number != (Int32)RUNE_TYPE.RUNE_TYPE_XERON)
+                        if (number != (Int32)RUNE_TYPE.RUNE_INK)
                         {
-                            if (number != (Int32)RUNE_TYPE.RUNE_TYPE_LORA)
+                            if (number != (Int32)RUNE_TYPE.RUNE_REINFORCE)
                             {
-                                if (number != (Int32)RUNE_TYPE.RUNE_TYPE_NERO)
+                                if (number != (Int32)RUNE_TYPE.RUNE_GIFT)
                                 {
-                                    if (number != (Int32)RUNE_TYPE.RUNE_TYPE_MIRENA)
+                                    if (number != (Int32)RUNE_TYPE.RUNE_GACHA)
                                     {
-                                        if (number != (Int32)RUNE_TYPE.RUNE_TYPE_BARIKA)
+                                        if (number != (Int32)RUNE_TYPE.RUNE_LEVEL)
                                         {
                                             //Read-Unexpected-Enum
                                             reader.ThrowEnumException(typeof(lego.RUNE_TYPE), number);
@@ -121,55 +121,55 @@ public sealed partial class ProtoBufDLL : TypeModel {
                                         else
                                         {
                                             //Read-Known-Enum
-                                            result = lego.RUNE_TYPE.RUNE_TYPE_BARIKA;
+                                            result = lego.RUNE_TYPE.RUNE_LEVEL;
                                         }
                                     }
                                     else
                                     {
                                         //Read-Known-Enum
-                                        result = lego.RUNE_TYPE.RUNE_TYPE_MIRENA;
+                                        result = lego.RUNE_TYPE.RUNE_GACHA;
                                     }
                                 }
                                 else
                                 {
                                     //Read-Known-Enum
-                                    result = lego.RUNE_TYPE.RUNE_TYPE_NERO;
+                                    result = lego.RUNE_TYPE.RUNE_GIFT;
                                 }
                             }
                             else
                             {
                                 //Read-Known-Enum
-                                result = lego.RUNE_TYPE.RUNE_TYPE_LORA;
+                                result = lego.RUNE_TYPE.RUNE_REINFORCE;
                             }
                         }
                         else
                         {
                             //Read-Known-Enum
-                            result = lego.RUNE_TYPE.RUNE_TYPE_XERON;
+                            result = lego.RUNE_TYPE.RUNE_INK;
                         }
                     }
                     else
                     {
                         //Read-Known-Enum
-                        result = lego.RUNE_TYPE.RUNE_TYPE_NYX;
+                        result = lego.RUNE_TYPE.RUNE_SILVER;
                     }
                 }
                 else
                 {
                     //Read-Known-Enum
-                    result = lego.RUNE_TYPE.RUNE_TYPE_INFELUNA;
+                    result = lego.RUNE_TYPE.RUNE_JOB;
                 }
             }
             else
             {
                 //Read-Known-Enum
-                result = lego.RUNE_TYPE.RUNE_TYPE_LAGGUARD;
+                result = lego.RUNE_TYPE.RUNE_PROPERTY;
             }
         }
         else
         {
             //Read-Known-Enum
-            result = lego.RUNE_TYPE.RUNE_TYPE_ALL;
+            result = lego.RUNE_TYPE.RUNE_TYPE_NONE;
         }
         return result;
     }
@@ -181,42 +181,42 @@ public sealed partial class ProtoBufDLL : TypeModel {
         if (value.GetType() != typeof(lego.RuserInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RuserInfo), value.GetType());
         // A res equal to UIR_SUCCESS is left off the wire. A reader that sees no field 1 keeps the
         // default value, so the two sides agree only while UIR_SUCCESS is the enum's default.
-        if (value.res != lego.UserInfoResult.UIR_SUCCESS)
+        if (value.res != lego.UserInfoResult.USERINFO_PACKET_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             lego.UserInfoResult result = value.res;
-            if (result != UserInfoResult.UIR_SUCCESS)
+            if (result != UserInfoResult.USERINFO_PACKET_RESULT_OK)
             {
-                if (result != UserInfoResult.UIR_FAIL_SOCKET)
+                if (result != UserInfoResult.USERINFO_PACKET_ERROR)
                 {
-                    if (result != UserInfoResult.UIR_FAIL_DB)
+                    if (result != UserInfoResult.USERINFO_DB_ACCESS_ERROR)
                     {
-                        if (result != UserInfoResult.UIR_UNKNOWN_USER)
+                        if (result != UserInfoResult.USERINFO_UNKNOWN_ERROR)
                         {
                             ProtoWriter.ThrowEnumException(writer, result);
                         }
                         else
                         {
                             //Write-Enum-Const
-                            ProtoWriter.WriteInt32((Int32)lego.UserInfoResult.UIR_UNKNOWN_USER, writer);
+                            ProtoWriter.WriteInt32((Int32)lego.UserInfoResult.USERINFO_UNKNOWN_ERROR, writer);
                         }
                     }
                     else
                     {
                         //Write-Enum-Const
-                        ProtoWriter.WriteInt32((Int32)lego.UserInfoResult.UIR_FAIL_DB, writer);
+                        ProtoWriter.WriteInt32((Int32)lego.UserInfoResult.USERINFO_DB_ACCESS_ERROR, writer);
                     }
                 }
                 else
                 {
                     //Write-Enum-Const
-                    ProtoWriter.WriteInt32((Int32)lego.UserInfoResult.UIR_FAIL_SOCKET, writer);
+                    ProtoWriter.WriteInt32((Int32)lego.UserInfoResult.USERINFO_PACKET_ERROR, writer);
                 }
             }
             else
             {
                 //Write-Enum-Const
-                ProtoWriter.WriteInt32((Int32)lego.UserInfoResult.UIR_SUCCESS, writer);
+                ProtoWriter.WriteInt32((Int32)lego.UserInfoResult.USERINFO_PACKET_RESULT_OK, writer);
             }
         }
         if (value.dungeon_user_info != null)
@@ -276,13 +276,13 @@ public sealed partial class ProtoBufDLL : TypeModel {
                     // is not fixed.
                     if (value == null) ProtoReader.NoteObject((value = new lego.RuserInfo()), reader);
                     Int32 number = reader.ReadInt32();
-                    if (number != (Int32)UserInfoResult.UIR_SUCCESS)
+                    if (number != (Int32)UserInfoResult.USERINFO_PACKET_RESULT_OK)
                     {
-                        if (number != (Int32)UserInfoResult.UIR_FAIL_SOCKET)
+                        if (number != (Int32)UserInfoResult.USERINFO_PACKET_ERROR)
                         {
-                            if (number != (Int32)UserInfoResult.UIR_FAIL_DB)
+                            if (number != (Int32)UserInfoResult.USERINFO_DB_ACCESS_ERROR)
                             {
-                                if (number != (Int32)UserInfoResult.UIR_UNKNOWN_USER)
+                                if (number != (Int32)UserInfoResult.USERINFO_UNKNOWN_ERROR)
                                 {
                                     //Read-Unexpected-Enum
                                     reader.ThrowEnumException(typeof(lego.UserInfoResult), number);
@@ -290,25 +290,25 @@ public sealed partial class ProtoBufDLL : TypeModel {
                                 else
                                 {
                                     //Read-Known-Enum
-                                    result = lego.UserInfoResult.UIR_UNKNOWN_USER;
+                                    result = lego.UserInfoResult.USERINFO_UNKNOWN_ERROR;
                                 }
                             }
                             else
                             {
                                 //Read-Known-Enum
-                                result = lego.UserInfoResult.UIR_FAIL_DB;
+                                result = lego.UserInfoResult.USERINFO_DB_ACCESS_ERROR;
                             }
                         }
                         else
                         {
                             //Read-Known-Enum
-                            result = lego.UserInfoResult.UIR_FAIL_SOCKET;
+                            result = lego.UserInfoResult.USERINFO_PACKET_ERROR;
                         }
                     }
                     else
                     {
                         //Read-Known-Enum
-                        result = lego.UserInfoResult.UIR_SUCCESS;
+                        result = lego.UserInfoResult.USERINFO_PACKET_RESULT_OK;
                     }
                     // The default is UIR_SUCCESS only if that is the enum's zero value. Because
                     // the throw leaves the method, an unrecognised number never reaches this
@@ -381,42 +381,42 @@ public sealed partial class ProtoBufDLL : TypeModel {
         if (value.GetType() != typeof(lego.RuserInven)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RuserInven), value.GetType());
         // Leaving out UIR_SUCCESS depends on it being the default of UserInvenResult, because the
         // reader never assigns res when field 1 is absent.
-        if (value.res != lego.UserInvenResult.UIR_SUCCESS)
+        if (value.res != lego.UserInvenResult.USERINVEN_PACKET_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             lego.UserInvenResult result = value.res;
-            if (result != UserInvenResult.UIR_SUCCESS)
+            if (result != UserInvenResult.USERINVEN_PACKET_RESULT_OK)
             {
-                if (result != UserInvenResult.UIR_FAIL_SOCKET)
+                if (result != UserInvenResult.USERINVEN_PACKET_ERROR)
                 {
-                    if (result != UserInvenResult.UIR_FAIL_DB)
+                    if (result != UserInvenResult.USERINVEN_DB_ACCESS_ERROR)
                     {
-                        if (result != UserInvenResult.UIR_UNKNOWN_USER)
+                        if (result != UserInvenResult.USERINVEN_UNKNOWN_ERROR)
                         {
                             ProtoWriter.ThrowEnumException(writer, result);
                         }
                         else
                         {
                             //Write-Enum-Const
-                            ProtoWriter.WriteInt32((Int32)lego.UserInvenResult.UIR_UNKNOWN_USER, writer);
+                            ProtoWriter.WriteInt32((Int32)lego.UserInvenResult.USERINVEN_UNKNOWN_ERROR, writer);
                         }
                     }
                     else
                     {
                         //Write-Enum-Const
-                        ProtoWriter.WriteInt32((Int32)lego.UserInvenResult.UIR_FAIL_DB, writer);
+                        ProtoWriter.WriteInt32((Int32)lego.UserInvenResult.USERINVEN_DB_ACCESS_ERROR, writer);
                     }
                 }
                 else
                 {
                     //Write-Enum-Const
-                    ProtoWriter.WriteInt32((Int32)lego.UserInvenResult.UIR_FAIL_SOCKET, writer);
+                    ProtoWriter.WriteInt32((Int32)lego.UserInvenResult.USERINVEN_PACKET_ERROR, writer);
                 }
             }
             else
             {
                 //Write-Enum-Const
-                ProtoWriter.WriteInt32((Int32)lego.UserInvenResult.UIR_SUCCESS, writer);
+                ProtoWriter.WriteInt32((Int32)lego.UserInvenResult.USERINVEN_PACKET_RESULT_OK, writer);
             }
         }
         if (value.user_inven != null)
@@ -444,13 +444,13 @@ public sealed partial class ProtoBufDLL : TypeModel {
                 case 1:
                     if (value == null) ProtoReader.NoteObject((value = new lego.RuserInven()), reader);
                     Int32 number = reader.ReadInt32();
-                    if (number != (Int32)UserInvenResult.UIR_SUCCESS)
+                    if (number != (Int32)UserInvenResult.USERINVEN_PACKET_RESULT_OK)
                     {
-                        if (number != (Int32)UserInvenResult.UIR_FAIL_SOCKET)
+                        if (number != (Int32)UserInvenResult.USERINVEN_PACKET_ERROR)
                         {
-                            if (number != (Int32)UserInvenResult.UIR_FAIL_DB)
+                            if (number != (Int32)UserInvenResult.USERINVEN_DB_ACCESS_ERROR)
                             {
-                                if (number != (Int32)UserInvenResult.UIR_UNKNOWN_USER)
+                                if (number != (Int32)UserInvenResult.USERINVEN_UNKNOWN_ERROR)
                                 {
                                     //Read-Unexpected-Enum
                                     reader.ThrowEnumException(typeof(lego.UserInvenResult), number);
@@ -458,25 +458,25 @@ public sealed partial class ProtoBufDLL : TypeModel {
                                 else
                                 {
                                     //Read-Known-Enum
-                                    result = lego.UserInvenResult.UIR_UNKNOWN_USER;
+                                    result = lego.UserInvenResult.USERINVEN_UNKNOWN_ERROR;
                                 }
                             }
                             else
                             {
                                 //Read-Known-Enum
-                                result = lego.UserInvenResult.UIR_FAIL_DB;
+                                result = lego.UserInvenResult.USERINVEN_DB_ACCESS_ERROR;
                             }
                         }
                         else
                         {
                             //Read-Known-Enum
-                            result = lego.UserInvenResult.UIR_FAIL_SOCKET;
+                            result = lego.UserInvenResult.USERINVEN_PACKET_ERROR;
                         }
                     }
                     else
                     {
                         //Read-Known-Enum
-                        result = lego.UserInvenResult.UIR_SUCCESS;
+                        result = lego.UserInvenResult.USERINVEN_PACKET_RESULT_OK;
                     }
                     value.res = result;
                     break;
@@ -515,58 +515,58 @@ public sealed partial class ProtoBufDLL : TypeModel {
         if (value.GetType() != typeof(lego.RUserWithdraw)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RUserWithdraw), value.GetType());
         // UWR_SUCCESS is left off the wire. This round-trips only if it is the default of
         // UserWithdrawResult, since an absent field 1 leaves res untouched on read.
-        if (value.res != lego.UserWithdrawResult.UWR_SUCCESS)
+        if (value.res != lego.UserWithdrawResult.USERWITHDRAW_PACKET_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             lego.UserWithdrawResult result = value.res;
-            if (result != UserWithdrawResult.UWR_SUCCESS)
+            if (result != UserWithdrawResult.USERWITHDRAW_PACKET_RESULT_OK)
             {
-                if (result != UserWithdrawResult.UWR_FAIL)
+                if (result != UserWithdrawResult.USERWITHDRAW_PACKET_ERROR)
                 {
-                    if (result != UserWithdrawResult.UWR_FAIL_ACCUMULATE)
+                    if (result != UserWithdrawResult.USERWITHDRAW_UNKNOWN_ERROR)
                     {
-                        if (result != UserWithdrawResult.UWR_DAILY)
+                        if (result != UserWithdrawResult.USERWITHDRAW_NORTATOR_HTTP_ERROR)
                         {
-                            if (result != UserWithdrawResult.UWR_MONTHLY)
+                            if (result != UserWithdrawResult.USERWITHDRAW_NORTATOR_URL_ERROR)
                             {
-                                if (result != UserWithdrawResult.UWR_ALREADY_WITHDRAW)
+                                if (result != UserWithdrawResult.USERWITHDRAW_NORTATOR_API_ERROR)
                                 {
                                     ProtoWriter.ThrowEnumException(writer, result);
                                 }
                                 else
                                 {
                                     //Write-Enum-Const
-                                    ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.UWR_ALREADY_WITHDRAW, writer);
+                                    ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.USERWITHDRAW_NORTATOR_API_ERROR, writer);
                                 }
                             }
                             else
                             {
                                 //Write-Enum-Const
-                                ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.UWR_MONTHLY, writer);
+                                ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.USERWITHDRAW_NORTATOR_URL_ERROR, writer);
                             }
                         }
                         else
                         {
                             //Write-Enum-Const
-                            ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.UWR_DAILY, writer);
+                            ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.USERWITHDRAW_NORTATOR_HTTP_ERROR, writer);
                         }
                     }
                     else
                     {
                         //Write-Enum-Const
-                        ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.UWR_FAIL_ACCUMULATE, writer);
+                        ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.USERWITHDRAW_UNKNOWN_ERROR, writer);
                     }
                 }
                 else
                 {
                     //Write-Enum-Const
-                    ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.UWR_FAIL, writer);
+                    ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.USERWITHDRAW_PACKET_ERROR, writer);
                 }
             }
             else
             {
                 //Write-Enum-Const
-                ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.UWR_SUCCESS, writer);
+                ProtoWriter.WriteInt32((Int32)lego.UserWithdrawResult.USERWITHDRAW_PACKET_RESULT_OK, writer);
             }
         }
         ProtoWriter.AppendExtensionData(value, writer);
@@ -583,17 +583,17 @@ public sealed partial class ProtoBufDLL : TypeModel {
                 case 1:
                     if (value == null) ProtoReader.NoteObject((value = new lego.RUserWithdraw()), reader);
                     Int32 number = reader.ReadInt32();
-                    if (number != (Int32)UserWithdrawResult.UWR_SUCCESS)
+                    if (number != (Int32)UserWithdrawResult.USERWITHDRAW_PACKET_RESULT_OK)
                     {
-                        if (number != (Int32)UserWithdrawResult.UWR_FAIL)
+                        if (number != (Int32)UserWithdrawResult.USERWITHDRAW_PACKET_ERROR)
                         {
-                            if (number != (Int32)UserWithdrawResult.UWR_FAIL_ACCUMULATE)
+                            if (number != (Int32)UserWithdrawResult.USERWITHDRAW_UNKNOWN_ERROR)
                             {
-                                if (number != (Int32)UserWithdrawResult.UWR_DAILY)
+                                if (number != (Int32)UserWithdrawResult.USERWITHDRAW_NORTATOR_HTTP_ERROR)
                                 {
-                                    if (number != (Int32)UserWithdrawResult.UWR_MONTHLY)
+                                    if (number != (Int32)UserWithdrawResult.USERWITHDRAW_NORTATOR_URL_ERROR)
                                     {
-                                        if (number != (Int32)UserWithdrawResult.UWR_ALREADY_WITHDRAW)
+                                        if (number != (Int32)UserWithdrawResult.USERWITHDRAW_NORTATOR_API_ERROR)
                                         {
                                             //Read-Unexpected-Enum
                                             reader.ThrowEnumException(typeof(lego.UserWithdrawResult), number);
@@ -601,37 +601,37 @@ public sealed partial class ProtoBufDLL : TypeModel {
                                         else
                                         {
                                             //Read-Known-Enum
-                                            result = lego.UserWithdrawResult.UWR_ALREADY_WITHDRAW;
+                                            result = lego.UserWithdrawResult.USERWITHDRAW_NORTATOR_API_ERROR;
                                         }
                                     }
                                     else
                                     {
                                         //Read-Known-Enum
-                                        result = lego.UserWithdrawResult.UWR_MONTHLY;
+                                        result = lego.UserWithdrawResult.USERWITHDRAW_NORTATOR_URL_ERROR;
                                     }
                                 }
                                 else
                                 {
                                     //Read-Known-Enum
-                                    result = lego.UserWithdrawResult.UWR_DAILY;
+                                    result = lego.UserWithdrawResult.USERWITHDRAW_NORTATOR_HTTP_ERROR;
                                 }
                             }
                             else
                             {
                                 //Read-Known-Enum
-                                result = lego.UserWithdrawResult.UWR_FAIL_ACCUMULATE;
+                                result = lego.UserWithdrawResult.USERWITHDRAW_UNKNOWN_ERROR;
                             }
                         }
                         else
                         {
                             //Read-Known-Enum
-                            result = lego.UserWithdrawResult.UWR_FAIL;
+                            result = lego.UserWithdrawResult.USERWITHDRAW_PACKET_ERROR;
                         }
                     }
                     else
                     {
                         //Read-Known-Enum
-                        result = lego.UserWithdrawResult.UWR_SUCCESS;
+                        result = lego.UserWithdrawResult.USERWITHDRAW_PACKET_RESULT_OK;
                     }
                     value.res = result;
                     break;
@@ -651,26 +651,26 @@ public sealed partial class ProtoBufDLL : TypeModel {
         if (value.GetType() != typeof(lego.RworldMapList)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RworldMapList), value.GetType());
         // WM_SUCCESS is left off the wire and NO_EVENT is handled the same way below. Each depends
         // on being its enum's default, because absent fields are never assigned on read.
-        if (value.res != lego.worldMapResult.WM_SUCCESS)
+        if (value.res != lego.worldMapResult.WORLD_MAP_PACKET_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             lego.worldMapResult result = value.res;
-            if (result != worldMapResult.WM_SUCCESS)
+            if (result != worldMapResult.WORLD_MAP_PACKET_RESULT_OK)
             {
-                if (result != worldMapResult.WM_FAIL)
+                if (result != worldMapResult.WORLD_MAP_UNKNOWN_ERROR)
                 {
                     ProtoWriter.ThrowEnumException(writer, result);
                 }
                 else
                 {
                     //Write-Enum-Const
-                    ProtoWriter.WriteInt32((Int32)lego.worldMapResult.WM_FAIL, writer);
+                    ProtoWriter.WriteInt32((Int32)lego.worldMapResult.WORLD_MAP_UNKNOWN_ERROR, writer);
                 }
             }
             else
             {
                 //Write-Enum-Const
-                ProtoWriter.WriteInt32((Int32)lego.worldMapResult.WM_SUCCESS, writer);
+                ProtoWriter.WriteInt32((Int32)lego.worldMapResult.WORLD_MAP_PACKET_RESULT_OK, writer);
             }
         }
         if (value.dungeon_id != null)
@@ -680,7 +680,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
             {
                 // Ids are written unpacked, each with its own Varint header, and Read accepts this
                 // form as well as the packed one.
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(ids.Current, writer);
             }
         }
@@ -695,33 +695,33 @@ public sealed partial class ProtoBufDLL : TypeModel {
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
-        if (value.sticon_event != lego.EventFlag.NO_EVENT)
+        if (value.sticon_event != lego.EventFlag.EVENT_OFF)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             lego.EventFlag eventFlag = value.sticon_event;
-            if (eventFlag != EventFlag.NO_EVENT)
+            if (eventFlag != EventFlag.EVENT_OFF)
             {
-                if (eventFlag != EventFlag.HAS_EVENT)
+                if (eventFlag != EventFlag.EVENT_ON)
                 {
                     ProtoWriter.ThrowEnumException(writer, eventFlag);
                 }
                 else
                 {
                     //Write-Enum-Const
-                    ProtoWriter.WriteInt32((Int32)lego.EventFlag.HAS_EVENT, writer);
+                    ProtoWriter.WriteInt32((Int32)lego.EventFlag.EVENT_ON, writer);
                 }
             }
             else
             {
                 //Write-Enum-Const
-                ProtoWriter.WriteInt32((Int32)lego.EventFlag.NO_EVENT, writer);
+                ProtoWriter.WriteInt32((Int32)lego.EventFlag.EVENT_OFF, writer);
             }
         }
         // Only a nonzero dungeon id is written, so 0 cannot be sent as a real id; it reads back as
         // "no main event dungeon".
         if (value.main_event_dungeon != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value.main_event_dungeon, writer);
         }
         ProtoWriter.AppendExtensionData(value, writer);
@@ -742,9 +742,9 @@ public sealed partial class ProtoBufDLL : TypeModel {
                 case 1:
                     if (value == null) ProtoReader.NoteObject((value = new lego.RworldMapList()), reader);
                     number = reader.ReadInt32();
-                    if (number != (Int32)worldMapResult.WM_SUCCESS)
+                    if (number != (Int32)worldMapResult.WORLD_MAP_PACKET_RESULT_OK)
                     {
-                        if (number != (Int32)worldMapResult.WM_FAIL)
+                        if (number != (Int32)worldMapResult.WORLD_MAP_UNKNOWN_ERROR)
                         {
                             //Read-Unexpected-Enum
                             reader.ThrowEnumException(typeof(lego.worldMapResult), number);
@@ -752,13 +752,13 @@ public sealed partial class ProtoBufDLL : TypeModel {
                         else
                         {
                             //Read-Known-Enum
-                            result = lego.worldMapResult.WM_FAIL;
+                            result = lego.worldMapResult.WORLD_MAP_UNKNOWN_ERROR;
                         }
                     }
                     else
                     {
                         //Read-Known-Enum
-                        result = lego.worldMapResult.WM_SUCCESS;
+                        result = lego.worldMapResult.WORLD_MAP_PACKET_RESULT_OK;
                     }
                     value.res = result;
                     break;
@@ -779,7 +779,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
                         token = ProtoReader.StartSubItem(reader);
                         // HasSubValue reports false once the packed block's declared length is
                         // used up, so every id inside it is read and nothing past it is.
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             ids.Add(reader.ReadInt32());
                         }
@@ -817,9 +817,9 @@ public sealed partial class ProtoBufDLL : TypeModel {
                 case 4:
                     if (value == null) ProtoReader.NoteObject((value = new lego.RworldMapList()), reader);
                     number = reader.ReadInt32();
-                    if (number != (Int32)EventFlag.NO_EVENT)
+                    if (number != (Int32)EventFlag.EVENT_OFF)
                     {
-                        if (number != (Int32)EventFlag.HAS_EVENT)
+                        if (number != (Int32)EventFlag.EVENT_ON)
                         {
                             //Read-Unexpected-Enum
                             reader.ThrowEnumException(typeof(lego.EventFlag), number);
@@ -827,13 +827,13 @@ public sealed partial class ProtoBufDLL : TypeModel {
                         else
                         {
                             //Read-Known-Enum
-                            eventFlag = lego.EventFlag.HAS_EVENT;
+                            eventFlag = lego.EventFlag.EVENT_ON;
                         }
                     }
                     else
                     {
                         //Read-Known-Enum
-                        eventFlag = lego.EventFlag.NO_EVENT;
+                        eventFlag = lego.EventFlag.EVENT_OFF;
                     }
                     // The field is assigned only after the value has been checked against the two
                     // known flags. Anything else throws before the object changes.
@@ -859,15 +859,15 @@ public sealed partial class ProtoBufDLL : TypeModel {
     {
         // Only VERSION1 can be written. Any other value throws, which makes an unsupported
         // protocol version a serialization error.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        if (value != S_VERSION.VERSION1)
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        if (value != S_VERSION.CURRENT_SLANGDATA)
         {
             ProtoWriter.ThrowEnumException(writer, value);
         }
         else
         {
             //Write-Enum-Const
-            ProtoWriter.WriteInt32((Int32)lego.S_VERSION.VERSION1, writer);
+            ProtoWriter.WriteInt32((Int32)lego.S_VERSION.CURRENT_SLANGDATA, writer);
         }
     }
 
@@ -878,7 +878,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
         // A version number other than VERSION1 throws, so a peer speaking an unknown protocol
         // version is rejected while decoding.
         Int32 number = reader.ReadInt32();
-        if (number != (Int32)S_VERSION.VERSION1)
+        if (number != (Int32)S_VERSION.CURRENT_SLANGDATA)
         {
             //Read-Unexpected-Enum
             reader.ThrowEnumException(typeof(lego.S_VERSION), number);
@@ -886,7 +886,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
         else
         {
             //Read-Known-Enum
-            result = lego.S_VERSION.VERSION1;
+            result = lego.S_VERSION.CURRENT_SLANGDATA;
         }
         return result;
     }
@@ -898,12 +898,12 @@ public sealed partial class ProtoBufDLL : TypeModel {
         // absent field decode the same way, as 0.
         if (value.scroll_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value.scroll_id, writer);
         }
         if (value.amount != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value.amount, writer);
         }
         ProtoWriter.AppendExtensionData(value, writer);
@@ -947,7 +947,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
         // Negative values are still written, as 10-byte varints.
         if (value.scroll_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value.scroll_id, writer);
         }
         // Both null and "" are skipped, so a reader that meets no field 2 cannot tell which of the
@@ -959,44 +959,44 @@ public sealed partial class ProtoBufDLL : TypeModel {
         }
         // COMBAT is treated as the default speciality and skipped. Any other known value is
         // written, and an unknown value throws even though a header has already gone out.
-        if (value.food_speciality != lego.SPECIALITY.COMBAT)
+        if (value.food_speciality != lego.SPECIALITY.B)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             lego.SPECIALITY speciality = value.food_speciality;
-            if (speciality != SPECIALITY.COMBAT)
+            if (speciality != SPECIALITY.B)
             {
-                if (speciality != SPECIALITY.CAREER)
+                if (speciality != SPECIALITY.A)
                 {
-                    if (speciality != SPECIALITY.ARRIVAL)
+                    if (speciality != SPECIALITY.S)
                     {
                         ProtoWriter.ThrowEnumException(writer, speciality);
                     }
                     else
                     {
                         //Write-Enum-Const
-                        ProtoWriter.WriteInt32((Int32)lego.SPECIALITY.ARRIVAL, writer);
+                        ProtoWriter.WriteInt32((Int32)lego.SPECIALITY.S, writer);
                     }
                 }
                 else
                 {
                     //Write-Enum-Const
-                    ProtoWriter.WriteInt32((Int32)lego.SPECIALITY.CAREER, writer);
+                    ProtoWriter.WriteInt32((Int32)lego.SPECIALITY.A, writer);
                 }
             }
             else
             {
                 //Write-Enum-Const
-                ProtoWriter.WriteInt32((Int32)lego.SPECIALITY.COMBAT, writer);
+                ProtoWriter.WriteInt32((Int32)lego.SPECIALITY.B, writer);
             }
         }
         if (value.need_scroll != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value.need_scroll, writer);
         }
         if (value.need_price != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value.need_price, writer);
         }
         ProtoWriter.AppendExtensionData(value, writer);

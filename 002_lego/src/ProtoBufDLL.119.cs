@@ -71,15 +71,15 @@ public sealed partial class ProtoBufDLL : TypeModel
                     switch (number)
                     {
                     case 1: 
-                        speciality = lego.SPECIALITY.Earth;
+                        speciality = lego.SPECIALITY.B;
                         break;
 
                     case 2: 
-                        speciality = lego.SPECIALITY.Wind;
+                        speciality = lego.SPECIALITY.A;
                         break;
 
                     case 3: 
-                        speciality = lego.SPECIALITY.Fire;
+                        speciality = lego.SPECIALITY.S;
                         break;
 
                     default: 
@@ -165,7 +165,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // field 1 and keeps its own default, which gives 0 on a new instance.
         if (rewardId != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rewardId, writer);
         }
 
@@ -180,7 +180,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                 // Each item gets its own header, which is the unpacked repeated encoding. For
                 // example, three rarities [1, 2, 3] cost 3 × (1 header byte + 1 value byte) = 6
                 // bytes.
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(item, writer);
             }
         }
@@ -191,18 +191,18 @@ public sealed partial class ProtoBufDLL : TypeModel
             List<lego.SPECIALITY> specialityList = speciality;
             foreach (lego.SPECIALITY item in specialityList)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 switch (item)
                 {
-                case lego.SPECIALITY.Earth: 
+                case lego.SPECIALITY.B: 
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case lego.SPECIALITY.Wind: 
+                case lego.SPECIALITY.A: 
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
-                case lego.SPECIALITY.Fire: 
+                case lego.SPECIALITY.S: 
                     ProtoWriter.WriteInt32(3, writer);
                     break;
 
@@ -220,37 +220,37 @@ public sealed partial class ProtoBufDLL : TypeModel
             List<lego.CHARACTER_PROPERTY> elementList = element;
             foreach (lego.CHARACTER_PROPERTY item in elementList)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 // CHARACTER_PROPERTY numbers are single bits: Earth 1, Wind 2, Water 4, Fire 8,
                 // Light 16 and Dark 32, with Dummy as 0. Only these exact values are written. A
                 // combined value such as Earth|Wind (3) has no case and throws.
                 switch (item)
                 {
-                case lego.CHARACTER_PROPERTY.Dummy: 
+                case lego.CHARACTER_PROPERTY.PROPERTY_EMPTY: 
                     ProtoWriter.WriteInt32(0, writer);
                     break;
 
-                case lego.CHARACTER_PROPERTY.Earth: 
+                case lego.CHARACTER_PROPERTY.FOREST: 
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case lego.CHARACTER_PROPERTY.Wind: 
+                case lego.CHARACTER_PROPERTY.WATER: 
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
-                case lego.CHARACTER_PROPERTY.Water: 
+                case lego.CHARACTER_PROPERTY.FIRE: 
                     ProtoWriter.WriteInt32(4, writer);
                     break;
 
-                case lego.CHARACTER_PROPERTY.Fire: 
+                case lego.CHARACTER_PROPERTY.LIGHT: 
                     ProtoWriter.WriteInt32(8, writer);
                     break;
 
-                case lego.CHARACTER_PROPERTY.Light: 
+                case lego.CHARACTER_PROPERTY.DARK: 
                     ProtoWriter.WriteInt32(16, writer);
                     break;
 
-                case lego.CHARACTER_PROPERTY.Dark: 
+                case lego.CHARACTER_PROPERTY.MIX: 
                     ProtoWriter.WriteInt32(32, writer);
                     break;
 
@@ -325,7 +325,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                         // must be called with the same token to return to the enclosing message.
                         // Skipping it would leave the reader misaligned.
                         token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             rarityList.Add(reader.ReadInt32());
                         }
@@ -359,15 +359,15 @@ public sealed partial class ProtoBufDLL : TypeModel
                             switch (raw)
                             {
                             case 1: 
-                                speciality = lego.SPECIALITY.Earth;
+                                speciality = lego.SPECIALITY.B;
                                 break;
 
                             case 2: 
-                                speciality = lego.SPECIALITY.Wind;
+                                speciality = lego.SPECIALITY.A;
                                 break;
 
                             case 3: 
-                                speciality = lego.SPECIALITY.Fire;
+                                speciality = lego.SPECIALITY.S;
                                 break;
 
                             default: 
@@ -383,21 +383,21 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         SubItemToken token;
                         token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             int raw = reader.ReadInt32();
                             switch (raw)
                             {
                             case 1: 
-                                speciality = lego.SPECIALITY.Earth;
+                                speciality = lego.SPECIALITY.B;
                                 break;
 
                             case 2: 
-                                speciality = lego.SPECIALITY.Wind;
+                                speciality = lego.SPECIALITY.A;
                                 break;
 
                             case 3: 
-                                speciality = lego.SPECIALITY.Fire;
+                                speciality = lego.SPECIALITY.S;
                                 break;
 
                             default: 
@@ -436,31 +436,31 @@ public sealed partial class ProtoBufDLL : TypeModel
                             switch (raw)
                             {
                             case 0: 
-                                property = lego.CHARACTER_PROPERTY.Dummy;
+                                property = lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                 break;
 
                             case 1: 
-                                property = lego.CHARACTER_PROPERTY.Earth;
+                                property = lego.CHARACTER_PROPERTY.FOREST;
                                 break;
 
                             case 2: 
-                                property = lego.CHARACTER_PROPERTY.Wind;
+                                property = lego.CHARACTER_PROPERTY.WATER;
                                 break;
 
                             case 4: 
-                                property = lego.CHARACTER_PROPERTY.Water;
+                                property = lego.CHARACTER_PROPERTY.FIRE;
                                 break;
 
                             case 8: 
-                                property = lego.CHARACTER_PROPERTY.Fire;
+                                property = lego.CHARACTER_PROPERTY.LIGHT;
                                 break;
 
                             case 16: 
-                                property = lego.CHARACTER_PROPERTY.Light;
+                                property = lego.CHARACTER_PROPERTY.DARK;
                                 break;
 
                             case 32: 
-                                property = lego.CHARACTER_PROPERTY.Dark;
+                                property = lego.CHARACTER_PROPERTY.MIX;
                                 break;
 
                             default: 
@@ -476,37 +476,37 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         SubItemToken token;
                         token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             int raw = reader.ReadInt32();
                             switch (raw)
                             {
                             case 0: 
-                                property = lego.CHARACTER_PROPERTY.Dummy;
+                                property = lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                 break;
 
                             case 1: 
-                                property = lego.CHARACTER_PROPERTY.Earth;
+                                property = lego.CHARACTER_PROPERTY.FOREST;
                                 break;
 
                             case 2: 
-                                property = lego.CHARACTER_PROPERTY.Wind;
+                                property = lego.CHARACTER_PROPERTY.WATER;
                                 break;
 
                             case 4: 
-                                property = lego.CHARACTER_PROPERTY.Water;
+                                property = lego.CHARACTER_PROPERTY.FIRE;
                                 break;
 
                             case 8: 
-                                property = lego.CHARACTER_PROPERTY.Fire;
+                                property = lego.CHARACTER_PROPERTY.LIGHT;
                                 break;
 
                             case 16: 
-                                property = lego.CHARACTER_PROPERTY.Light;
+                                property = lego.CHARACTER_PROPERTY.DARK;
                                 break;
 
                             case 32: 
-                                property = lego.CHARACTER_PROPERTY.Dark;
+                                property = lego.CHARACTER_PROPERTY.MIX;
                                 break;
 
                             default: 
@@ -555,54 +555,54 @@ public sealed partial class ProtoBufDLL : TypeModel
     /// </summary>
     private static void Write(lego.scrollcombineResult value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-        case lego.scrollcombineResult.Success: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_RESULT_OK: 
             ProtoWriter.WriteInt32(0, writer);
             break;
 
-        case lego.scrollcombineResult.InvalidArgument: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_UNKNOWN_ERROR: 
             ProtoWriter.WriteInt32(-1, writer);
             break;
 
-        case lego.scrollcombineResult.WrongSessionKey: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_DB_ACCESS_ERROR: 
             ProtoWriter.WriteInt32(-2, writer);
             break;
 
-        case lego.scrollcombineResult.OutOfRange: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_PACKET_ERROR: 
             ProtoWriter.WriteInt32(-3, writer);
             break;
 
-        case lego.scrollcombineResult.NotEnoughScroll: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_NOT_MATCH_ERROR: 
             ProtoWriter.WriteInt32(-4, writer);
             break;
 
-        case lego.scrollcombineResult.NotEnoughGold: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_LEVEL_NOT_MAX_ERROR: 
             ProtoWriter.WriteInt32(-5, writer);
             break;
 
-        case lego.scrollcombineResult.CoolDown: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_REINFORCE_NOT_MAX_ERROR: 
             ProtoWriter.WriteInt32(-6, writer);
             break;
 
-        case lego.scrollcombineResult.NotUnlocked: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_STATUS_NOT_NORMAL_ERROR: 
             ProtoWriter.WriteInt32(-7, writer);
             break;
 
-        case lego.scrollcombineResult.NotExist: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_EQUIPMENT_ERROR: 
             ProtoWriter.WriteInt32(-8, writer);
             break;
 
-        case lego.scrollcombineResult.EventIsNotOpen: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_SCROLL_NOT_ENOUGH_ERROR: 
             ProtoWriter.WriteInt32(-9, writer);
             break;
 
-        case lego.scrollcombineResult.DeniedByVipLevel: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_PRICE_NOT_MATCH_ERROR: 
             ProtoWriter.WriteInt32(-10, writer);
             break;
 
-        case lego.scrollcombineResult.NotEnoughItem: 
+        case lego.scrollcombineResult.SCROLLCOMBINE_PRICE_NOT_ENOUGH_ERROR: 
             ProtoWriter.WriteInt32(-11, writer);
             break;
 
@@ -626,51 +626,51 @@ public sealed partial class ProtoBufDLL : TypeModel
         switch (number)
         {
         case 0: 
-            result = lego.scrollcombineResult.Success;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_RESULT_OK;
             break;
 
         case -1: 
-            result = lego.scrollcombineResult.InvalidArgument;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_UNKNOWN_ERROR;
             break;
 
         case -2: 
-            result = lego.scrollcombineResult.WrongSessionKey;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_DB_ACCESS_ERROR;
             break;
 
         case -3: 
-            result = lego.scrollcombineResult.OutOfRange;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_PACKET_ERROR;
             break;
 
         case -4: 
-            result = lego.scrollcombineResult.NotEnoughScroll;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_NOT_MATCH_ERROR;
             break;
 
         case -5: 
-            result = lego.scrollcombineResult.NotEnoughGold;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_LEVEL_NOT_MAX_ERROR;
             break;
 
         case -6: 
-            result = lego.scrollcombineResult.CoolDown;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_REINFORCE_NOT_MAX_ERROR;
             break;
 
         case -7: 
-            result = lego.scrollcombineResult.NotUnlocked;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_STATUS_NOT_NORMAL_ERROR;
             break;
 
         case -8: 
-            result = lego.scrollcombineResult.NotExist;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_OFFERCHARACTER_EQUIPMENT_ERROR;
             break;
 
         case -9: 
-            result = lego.scrollcombineResult.EventIsNotOpen;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_SCROLL_NOT_ENOUGH_ERROR;
             break;
 
         case -10: 
-            result = lego.scrollcombineResult.DeniedByVipLevel;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_PRICE_NOT_MATCH_ERROR;
             break;
 
         case -11: 
-            result = lego.scrollcombineResult.NotEnoughItem;
+            result = lego.scrollcombineResult.SCROLLCOMBINE_PRICE_NOT_ENOUGH_ERROR;
             break;
 
         default: 
@@ -696,21 +696,21 @@ public sealed partial class ProtoBufDLL : TypeModel
         int rarity = value.rarity;
         if (rarity != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rarity, writer);
         }
 
         int reinforce = value.reinforce;
         if (reinforce != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(reinforce, writer);
         }
 
         int silver = value.silver;
         if (silver != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(silver, writer);
         }
 
@@ -799,52 +799,52 @@ public sealed partial class ProtoBufDLL : TypeModel
     /// </summary>
     private static void Write(lego.sellResult value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-        case lego.sellResult.Success: 
+        case lego.sellResult.SELL_PACKET_RESULT_OK: 
             ProtoWriter.WriteInt32(0, writer);
             break;
 
-        case lego.sellResult.InvalidArgument: 
+        case lego.sellResult.SELL_PACKET_ERROR: 
             ProtoWriter.WriteInt32(-1, writer);
             break;
 
-        case lego.sellResult.WrongSessionKey: 
+        case lego.sellResult.SELL_DB_ACCESS_ERROR: 
             ProtoWriter.WriteInt32(-2, writer);
             break;
 
-        case lego.sellResult.OutOfRange: 
+        case lego.sellResult.SELL_UNKNOWN_ERROR: 
             ProtoWriter.WriteInt32(-3, writer);
             break;
 
-        case lego.sellResult.NotEnoughItem: 
+        case lego.sellResult.SELL_COST_NOT_MATCH_ERROR: 
             ProtoWriter.WriteInt32(-4, writer);
             break;
 
-        case lego.sellResult.NotEnoughGold: 
+        case lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR: 
             ProtoWriter.WriteInt32(-5, writer);
             break;
 
-        case lego.sellResult.CoolDown: 
+        case lego.sellResult.SELL_ITEMSTATUS_INSTALL_ERROR: 
             ProtoWriter.WriteInt32(-6, writer);
             break;
 
         // These numbers differ from scrollcombineResult. For example, -4 there is NotEnoughScroll
         // but NotEnoughItem here. The same number means different things in each result type.
-        case lego.sellResult.NotSellableCharacter: 
+        case lego.sellResult.SELL_ITEM_EQUIPED_CHARACTER_STATUS_DISPATCHED_ERROR: 
             ProtoWriter.WriteInt32(-8, writer);
             break;
 
-        case lego.sellResult.StorageIsFull: 
+        case lego.sellResult.SELL_COST_ENOUGH_ERROR: 
             ProtoWriter.WriteInt32(-9, writer);
             break;
 
-        case lego.sellResult.IsLockedCharacter: 
+        case lego.sellResult.SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR: 
             ProtoWriter.WriteInt32(-10, writer);
             break;
 
-        case lego.sellResult.NotExistCharacter: 
+        case lego.sellResult.SELL_CHARACTER_CLAD_EQUIPMENT_ERROR: 
             ProtoWriter.WriteInt32(-11, writer);
             break;
 
@@ -862,49 +862,49 @@ public sealed partial class ProtoBufDLL : TypeModel
         switch (number)
         {
         case 0: 
-            result = lego.sellResult.Success;
+            result = lego.sellResult.SELL_PACKET_RESULT_OK;
             break;
 
         case -1: 
-            result = lego.sellResult.InvalidArgument;
+            result = lego.sellResult.SELL_PACKET_ERROR;
             break;
 
         case -2: 
-            result = lego.sellResult.WrongSessionKey;
+            result = lego.sellResult.SELL_DB_ACCESS_ERROR;
             break;
 
         case -3: 
-            result = lego.sellResult.OutOfRange;
+            result = lego.sellResult.SELL_UNKNOWN_ERROR;
             break;
 
         case -4: 
-            result = lego.sellResult.NotEnoughItem;
+            result = lego.sellResult.SELL_COST_NOT_MATCH_ERROR;
             break;
 
         case -5: 
-            result = lego.sellResult.NotEnoughGold;
+            result = lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR;
             break;
 
         case -6: 
-            result = lego.sellResult.CoolDown;
+            result = lego.sellResult.SELL_ITEMSTATUS_INSTALL_ERROR;
             break;
 
         // -7 has no case on purpose to keep this matching Write. Incoming -7 falls to the default
         // arm and throws.
         case -8: 
-            result = lego.sellResult.NotSellableCharacter;
+            result = lego.sellResult.SELL_ITEM_EQUIPED_CHARACTER_STATUS_DISPATCHED_ERROR;
             break;
 
         case -9: 
-            result = lego.sellResult.StorageIsFull;
+            result = lego.sellResult.SELL_COST_ENOUGH_ERROR;
             break;
 
         case -10: 
-            result = lego.sellResult.IsLockedCharacter;
+            result = lego.sellResult.SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR;
             break;
 
         case -11: 
-            result = lego.sellResult.NotExistCharacter;
+            result = lego.sellResult.SELL_CHARACTER_CLAD_EQUIPMENT_ERROR;
             break;
 
         default: 
@@ -922,26 +922,26 @@ public sealed partial class ProtoBufDLL : TypeModel
     /// </summary>
     private static void Write(lego.SendFriendPointResult value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-        case lego.SendFriendPointResult.SUCCESS: 
+        case lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_RESULT_OK: 
             ProtoWriter.WriteInt32(0, writer);
             break;
 
-        case lego.SendFriendPointResult.FAILED: 
+        case lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_ERROR: 
             ProtoWriter.WriteInt32(-1, writer);
             break;
 
-        case lego.SendFriendPointResult.WRONG_SESSION_KEY: 
+        case lego.SendFriendPointResult.SEND_FRIENDPOINT_DB_ACCESS_ERROR: 
             ProtoWriter.WriteInt32(-2, writer);
             break;
 
-        case lego.SendFriendPointResult.INVALID_ARGUMENT: 
+        case lego.SendFriendPointResult.SEND_FRIENDPOINT_NOT_BACKTIME_ERROR: 
             ProtoWriter.WriteInt32(-3, writer);
             break;
 
-        case lego.SendFriendPointResult.FRIEND_POINT_COOLDOWN: 
+        case lego.SendFriendPointResult.SEND_FRIENDPOINT_UNKNOWN_ERROR: 
             ProtoWriter.WriteInt32(-4, writer);
             break;
 
@@ -959,23 +959,23 @@ public sealed partial class ProtoBufDLL : TypeModel
         switch (number)
         {
         case 0: 
-            result = lego.SendFriendPointResult.SUCCESS;
+            result = lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_RESULT_OK;
             break;
 
         case -1: 
-            result = lego.SendFriendPointResult.FAILED;
+            result = lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_ERROR;
             break;
 
         case -2: 
-            result = lego.SendFriendPointResult.WRONG_SESSION_KEY;
+            result = lego.SendFriendPointResult.SEND_FRIENDPOINT_DB_ACCESS_ERROR;
             break;
 
         case -3: 
-            result = lego.SendFriendPointResult.INVALID_ARGUMENT;
+            result = lego.SendFriendPointResult.SEND_FRIENDPOINT_NOT_BACKTIME_ERROR;
             break;
 
         case -4: 
-            result = lego.SendFriendPointResult.FRIEND_POINT_COOLDOWN;
+            result = lego.SendFriendPointResult.SEND_FRIENDPOINT_UNKNOWN_ERROR;
             break;
 
         default: 
@@ -993,14 +993,14 @@ public sealed partial class ProtoBufDLL : TypeModel
     /// </summary>
     private static void Write(lego.serverinfoError value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-        case lego.serverinfoError.Success: 
+        case lego.serverinfoError.RESULT_SERVERINFO_OK: 
             ProtoWriter.WriteInt32(0, writer);
             break;
 
-        case lego.serverinfoError.ErrorDefaultError: 
+        case lego.serverinfoError.RESULT_SERVERINFO_UNKNOWN_ERROR: 
             ProtoWriter.WriteInt32(-101, writer);
             break;
 
@@ -1020,11 +1020,11 @@ public sealed partial class ProtoBufDLL : TypeModel
         switch (number)
         {
         case 0: 
-            result = lego.serverinfoError.Success;
+            result = lego.serverinfoError.RESULT_SERVERINFO_OK;
             break;
 
         case -101: 
-            result = lego.serverinfoError.ErrorDefaultError;
+            result = lego.serverinfoError.RESULT_SERVERINFO_UNKNOWN_ERROR;
             break;
 
         default: 

@@ -38,7 +38,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         SETITEM_TYPE setitemType = info.setitem_type;
         // STUITEM_UPAP is treated as the default and is not written, so a reader that never sees
         // field 4 keeps whatever setitem_type the object already had.
-        if (setitemType != SETITEM_TYPE.STUITEM_UPAP)
+        if (setitemType != SETITEM_TYPE.NORMAL_SETITEM)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             // The wire numbers 1 and 2 are fixed here, not taken from the C# enum values.
@@ -46,10 +46,10 @@ public sealed partial class ProtoBufDLL : TypeModel
             // does.
             switch (setitemType)
             {
-                case SETITEM_TYPE.STUITEM_UPAP:
+                case SETITEM_TYPE.NORMAL_SETITEM:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case SETITEM_TYPE.STUITEM_UPDP:
+                case SETITEM_TYPE.LEGEND_SETITEM:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -116,15 +116,15 @@ public sealed partial class ProtoBufDLL : TypeModel
         }
         EFFECT_enable effectEnable = info.effect_enable_1;
         // EFFECT_Enable_NOK is the unwritten default here, just as STUITEM_UPAP is for field 4.
-        if (effectEnable != EFFECT_enable.EFFECT_Enable_NOK)
+        if (effectEnable != EFFECT_enable.EFFECT_ON)
         {
             ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
             switch (effectEnable)
             {
-                case EFFECT_enable.EFFECT_Enable_NOK:
+                case EFFECT_enable.EFFECT_ON:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case EFFECT_enable.EFFECT_Enable_OK:
+                case EFFECT_enable.EFFECT_OFF:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -196,11 +196,11 @@ public sealed partial class ProtoBufDLL : TypeModel
                     SETITEM_TYPE setitemType;
                     if (typeValue == 1)
                     {
-                        setitemType = SETITEM_TYPE.STUITEM_UPAP;
+                        setitemType = SETITEM_TYPE.NORMAL_SETITEM;
                     }
                     else if (typeValue == 2)
                     {
-                        setitemType = SETITEM_TYPE.STUITEM_UPDP;
+                        setitemType = SETITEM_TYPE.LEGEND_SETITEM;
                     }
                     else
                     {
@@ -272,16 +272,16 @@ public sealed partial class ProtoBufDLL : TypeModel
                     EFFECT_enable effectEnable;
                     if (enableValue == 1)
                     {
-                        effectEnable = EFFECT_enable.EFFECT_Enable_NOK;
+                        effectEnable = EFFECT_enable.EFFECT_ON;
                     }
                     else if (enableValue == 2)
                     {
-                        effectEnable = EFFECT_enable.EFFECT_Enable_OK;
+                        effectEnable = EFFECT_enable.EFFECT_OFF;
                     }
                     else
                     {
                         reader.ThrowEnumException(typeof(EFFECT_enable), enableValue);
-                        effectEnable = EFFECT_enable.EFFECT_Enable_NOK;
+                        effectEnable = EFFECT_enable.EFFECT_ON;
                     }
                     info.effect_enable_1 = effectEnable;
                     break;
@@ -327,10 +327,10 @@ public sealed partial class ProtoBufDLL : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case SETITEM_TYPE.STUITEM_UPAP:
+            case SETITEM_TYPE.NORMAL_SETITEM:
                 ProtoWriter.WriteInt32(1, writer);
                 return;
-            case SETITEM_TYPE.STUITEM_UPDP:
+            case SETITEM_TYPE.LEGEND_SETITEM:
                 ProtoWriter.WriteInt32(2, writer);
                 return;
             default:
@@ -347,11 +347,11 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num = reader.ReadInt32();
         if (num == 1)
         {
-            return SETITEM_TYPE.STUITEM_UPAP;
+            return SETITEM_TYPE.NORMAL_SETITEM;
         }
         if (num == 2)
         {
-            return SETITEM_TYPE.STUITEM_UPDP;
+            return SETITEM_TYPE.LEGEND_SETITEM;
         }
         reader.ThrowEnumException(typeof(SETITEM_TYPE), num);
         return default(SETITEM_TYPE);
@@ -364,42 +364,42 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(SetpartyResult value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (value == SetpartyResult.SETPARTYRESULT_OK)
+        if (value == SetpartyResult.SETPARTY_RESULT_OK)
         {
             ProtoWriter.WriteInt32(0, writer);
             return;
         }
-        if (value == SetpartyResult.SETPARTYRESULT_ERROR_COUNT)
+        if (value == SetpartyResult.SETPARTY_PACKET_ERROR)
         {
             ProtoWriter.WriteInt32(-1, writer);
             return;
         }
-        if (value == SetpartyResult.SETPARTYRESULT_ERROR_NO_ITEM)
+        if (value == SetpartyResult.SETPARTY_DB_ACCESS_ERROR)
         {
             ProtoWriter.WriteInt32(-2, writer);
             return;
         }
-        if (value == SetpartyResult.SETPARTYRESULT_ERROR_REQUIRE_VIP)
+        if (value == SetpartyResult.SETPARTY_UNKNOWN_ERROR)
         {
             ProtoWriter.WriteInt32(-3, writer);
             return;
         }
-        if (value == SetpartyResult.SETPARTYRESULT_ERROR_CARRY_OVER)
+        if (value == SetpartyResult.SETPARTY_STATUS_ERROR)
         {
             ProtoWriter.WriteInt32(-4, writer);
             return;
         }
-        if (value == SetpartyResult.SETPARTYRESULT_ERROR_ALREADY_EXIST)
+        if (value == SetpartyResult.SETPARTY_CHARACTER_NOT_IN_DB_ERROR)
         {
             ProtoWriter.WriteInt32(-5, writer);
             return;
         }
-        if (value == SetpartyResult.SETPARTYRESULT_ERROR_NO_USER)
+        if (value == SetpartyResult.SETPARTY_CHARACTER_DUPLICATE_ERROR)
         {
             ProtoWriter.WriteInt32(-6, writer);
             return;
         }
-        if (value == SetpartyResult.SETPARTYRESULT_ERROR_TOO_MANY_CHARACTERS)
+        if (value == SetpartyResult.SETPARTY_CHARACTER_SAME_ID_ERROR)
         {
             ProtoWriter.WriteInt32(-7, writer);
             return;
@@ -413,35 +413,35 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num = reader.ReadInt32();
         if (num == 0)
         {
-            return SetpartyResult.SETPARTYRESULT_OK;
+            return SetpartyResult.SETPARTY_RESULT_OK;
         }
         if (num == -1)
         {
-            return SetpartyResult.SETPARTYRESULT_ERROR_COUNT;
+            return SetpartyResult.SETPARTY_PACKET_ERROR;
         }
         if (num == -2)
         {
-            return SetpartyResult.SETPARTYRESULT_ERROR_NO_ITEM;
+            return SetpartyResult.SETPARTY_DB_ACCESS_ERROR;
         }
         if (num == -3)
         {
-            return SetpartyResult.SETPARTYRESULT_ERROR_REQUIRE_VIP;
+            return SetpartyResult.SETPARTY_UNKNOWN_ERROR;
         }
         if (num == -4)
         {
-            return SetpartyResult.SETPARTYRESULT_ERROR_CARRY_OVER;
+            return SetpartyResult.SETPARTY_STATUS_ERROR;
         }
         if (num == -5)
         {
-            return SetpartyResult.SETPARTYRESULT_ERROR_ALREADY_EXIST;
+            return SetpartyResult.SETPARTY_CHARACTER_NOT_IN_DB_ERROR;
         }
         if (num == -6)
         {
-            return SetpartyResult.SETPARTYRESULT_ERROR_NO_USER;
+            return SetpartyResult.SETPARTY_CHARACTER_DUPLICATE_ERROR;
         }
         if (num == -7)
         {
-            return SetpartyResult.SETPARTYRESULT_ERROR_TOO_MANY_CHARACTERS;
+            return SetpartyResult.SETPARTY_CHARACTER_SAME_ID_ERROR;
         }
         reader.ThrowEnumException(typeof(SetpartyResult), num);
         return default(SetpartyResult);
@@ -452,12 +452,12 @@ public sealed partial class ProtoBufDLL : TypeModel
         // Gender uses 1 and 2 on the wire, so wire value 0 is never produced and is rejected on
         // read.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (value == SEX_TYPE.ST_MALE)
+        if (value == SEX_TYPE.MAN)
         {
             ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        if (value == SEX_TYPE.ST_FEMALE)
+        if (value == SEX_TYPE.WOMAN)
         {
             ProtoWriter.WriteInt32(2, writer);
             return;
@@ -470,11 +470,11 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num = reader.ReadInt32();
         if (num == 1)
         {
-            return SEX_TYPE.ST_MALE;
+            return SEX_TYPE.MAN;
         }
         if (num == 2)
         {
-            return SEX_TYPE.ST_FEMALE;
+            return SEX_TYPE.WOMAN;
         }
         reader.ThrowEnumException(typeof(SEX_TYPE), num);
         return default(SEX_TYPE);
@@ -487,77 +487,77 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(SHOP_CATEGORY value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (value == SHOP_CATEGORY.SHOP_NONE)
+        if (value == SHOP_CATEGORY.SHOP_GACHA)
         {
             ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_GOLD)
+        if (value == SHOP_CATEGORY.SHOP_SILVER)
         {
             ProtoWriter.WriteInt32(2, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_CASH)
+        if (value == SHOP_CATEGORY.SHOP_INK)
         {
             ProtoWriter.WriteInt32(3, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_CASH_TICKET)
+        if (value == SHOP_CATEGORY.SHOP_POTION)
         {
             ProtoWriter.WriteInt32(4, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_COUPONS)
+        if (value == SHOP_CATEGORY.SHOP_LUNA)
         {
             ProtoWriter.WriteInt32(5, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_HEART)
+        if (value == SHOP_CATEGORY.SHOP_INFINITY_TICKET)
         {
             ProtoWriter.WriteInt32(6, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_PRESENTBOX)
+        if (value == SHOP_CATEGORY.SHOP_FORCE_TICKET)
         {
             ProtoWriter.WriteInt32(7, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_ITEM)
+        if (value == SHOP_CATEGORY.SHOP_ELEMENT_STORAGE_EXTENSION)
         {
             ProtoWriter.WriteInt32(8, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_VIP)
+        if (value == SHOP_CATEGORY.SHOP_EQ_GACHA)
         {
             ProtoWriter.WriteInt32(9, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_SERIALCERT)
+        if (value == SHOP_CATEGORY.SHOP_ELEMENTAL)
         {
             ProtoWriter.WriteInt32(10, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_DIRECT)
+        if (value == SHOP_CATEGORY.SHOP_MIX_GACHA)
         {
             ProtoWriter.WriteInt32(11, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_ADSEE)
+        if (value == SHOP_CATEGORY.SHOP_SCROLL)
         {
             ProtoWriter.WriteInt32(12, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_RT_MONEY)
+        if (value == SHOP_CATEGORY.SHOP_ETC)
         {
             ProtoWriter.WriteInt32(13, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_GASH_CASH)
+        if (value == SHOP_CATEGORY.SHOP_CHARACTER)
         {
             ProtoWriter.WriteInt32(14, writer);
             return;
         }
-        if (value == SHOP_CATEGORY.SHOP_EVENTCOIN)
+        if (value == SHOP_CATEGORY.SHOP_EQUIPMENT)
         {
             ProtoWriter.WriteInt32(15, writer);
             return;
@@ -570,63 +570,63 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num = reader.ReadInt32();
         if (num == 1)
         {
-            return SHOP_CATEGORY.SHOP_NONE;
+            return SHOP_CATEGORY.SHOP_GACHA;
         }
         if (num == 2)
         {
-            return SHOP_CATEGORY.SHOP_GOLD;
+            return SHOP_CATEGORY.SHOP_SILVER;
         }
         if (num == 3)
         {
-            return SHOP_CATEGORY.SHOP_CASH;
+            return SHOP_CATEGORY.SHOP_INK;
         }
         if (num == 4)
         {
-            return SHOP_CATEGORY.SHOP_CASH_TICKET;
+            return SHOP_CATEGORY.SHOP_POTION;
         }
         if (num == 5)
         {
-            return SHOP_CATEGORY.SHOP_COUPONS;
+            return SHOP_CATEGORY.SHOP_LUNA;
         }
         if (num == 6)
         {
-            return SHOP_CATEGORY.SHOP_HEART;
+            return SHOP_CATEGORY.SHOP_INFINITY_TICKET;
         }
         if (num == 7)
         {
-            return SHOP_CATEGORY.SHOP_PRESENTBOX;
+            return SHOP_CATEGORY.SHOP_FORCE_TICKET;
         }
         if (num == 8)
         {
-            return SHOP_CATEGORY.SHOP_ITEM;
+            return SHOP_CATEGORY.SHOP_ELEMENT_STORAGE_EXTENSION;
         }
         if (num == 9)
         {
-            return SHOP_CATEGORY.SHOP_VIP;
+            return SHOP_CATEGORY.SHOP_EQ_GACHA;
         }
         if (num == 10)
         {
-            return SHOP_CATEGORY.SHOP_SERIALCERT;
+            return SHOP_CATEGORY.SHOP_ELEMENTAL;
         }
         if (num == 11)
         {
-            return SHOP_CATEGORY.SHOP_DIRECT;
+            return SHOP_CATEGORY.SHOP_MIX_GACHA;
         }
         if (num == 12)
         {
-            return SHOP_CATEGORY.SHOP_ADSEE;
+            return SHOP_CATEGORY.SHOP_SCROLL;
         }
         if (num == 13)
         {
-            return SHOP_CATEGORY.SHOP_RT_MONEY;
+            return SHOP_CATEGORY.SHOP_ETC;
         }
         if (num == 14)
         {
-            return SHOP_CATEGORY.SHOP_GASH_CASH;
+            return SHOP_CATEGORY.SHOP_CHARACTER;
         }
         if (num == 15)
         {
-            return SHOP_CATEGORY.SHOP_EVENTCOIN;
+            return SHOP_CATEGORY.SHOP_EQUIPMENT;
         }
         // Numbers outside 1 to 15 throw, so the default return is never actually handed to a
         // caller.

@@ -38,49 +38,49 @@ public sealed partial class ProtoBufDLL : TypeModel {
 				// new case here and a matching enum member.
 				switch (number = source.ReadInt32()) {
 				case 1:
-					category = lego.SHOP_CATEGORY._1;
+					category = lego.SHOP_CATEGORY.SHOP_GACHA;
 					break;
 				case 2:
-					category = lego.SHOP_CATEGORY._2;
+					category = lego.SHOP_CATEGORY.SHOP_SILVER;
 					break;
 				case 3:
-					category = lego.SHOP_CATEGORY._3;
+					category = lego.SHOP_CATEGORY.SHOP_INK;
 					break;
 				case 4:
-					category = lego.SHOP_CATEGORY._4;
+					category = lego.SHOP_CATEGORY.SHOP_POTION;
 					break;
 				case 5:
-					category = lego.SHOP_CATEGORY._5;
+					category = lego.SHOP_CATEGORY.SHOP_LUNA;
 					break;
 				case 6:
-					category = lego.SHOP_CATEGORY._6;
+					category = lego.SHOP_CATEGORY.SHOP_INFINITY_TICKET;
 					break;
 				case 7:
-					category = lego.SHOP_CATEGORY._7;
+					category = lego.SHOP_CATEGORY.SHOP_FORCE_TICKET;
 					break;
 				case 8:
-					category = lego.SHOP_CATEGORY._8;
+					category = lego.SHOP_CATEGORY.SHOP_ELEMENT_STORAGE_EXTENSION;
 					break;
 				case 9:
-					category = lego.SHOP_CATEGORY._9;
+					category = lego.SHOP_CATEGORY.SHOP_EQ_GACHA;
 					break;
 				case 10:
-					category = lego.SHOP_CATEGORY._10;
+					category = lego.SHOP_CATEGORY.SHOP_ELEMENTAL;
 					break;
 				case 11:
-					category = lego.SHOP_CATEGORY._11;
+					category = lego.SHOP_CATEGORY.SHOP_MIX_GACHA;
 					break;
 				case 12:
-					category = lego.SHOP_CATEGORY._12;
+					category = lego.SHOP_CATEGORY.SHOP_SCROLL;
 					break;
 				case 13:
-					category = lego.SHOP_CATEGORY._13;
+					category = lego.SHOP_CATEGORY.SHOP_ETC;
 					break;
 				case 14:
-					category = lego.SHOP_CATEGORY._14;
+					category = lego.SHOP_CATEGORY.SHOP_CHARACTER;
 					break;
 				case 15:
-					category = lego.SHOP_CATEGORY._15;
+					category = lego.SHOP_CATEGORY.SHOP_EQUIPMENT;
 					break;
 				default:
 					// The category is assigned only after the switch. Because the throw leaves the
@@ -111,73 +111,73 @@ public sealed partial class ProtoBufDLL : TypeModel {
 				// other unlisted value.
 				switch (number = source.ReadInt32()) {
 				case 1:
-					itemType = lego.ITEM_TYPE._1;
+					itemType = lego.ITEM_TYPE.NORMAL_GACHA;
 					break;
 				case 2:
-					itemType = lego.ITEM_TYPE._2;
+					itemType = lego.ITEM_TYPE.PREMIUM_GACHA;
 					break;
 				case 3:
-					itemType = lego.ITEM_TYPE._3;
+					itemType = lego.ITEM_TYPE.PREMIUM_GACHA_RE;
 					break;
 				case 4:
-					itemType = lego.ITEM_TYPE._4;
+					itemType = lego.ITEM_TYPE.EVENT_PREMIUM_GACHA_1;
 					break;
 				case 5:
-					itemType = lego.ITEM_TYPE._5;
+					itemType = lego.ITEM_TYPE.EVENT_PREMIUM_GACHA_2;
 					break;
 				case 6:
-					itemType = lego.ITEM_TYPE._6;
+					itemType = lego.ITEM_TYPE.SILVER;
 					break;
 				case 7:
-					itemType = lego.ITEM_TYPE._7;
+					itemType = lego.ITEM_TYPE.INK;
 					break;
 				case 8:
-					itemType = lego.ITEM_TYPE._8;
+					itemType = lego.ITEM_TYPE.EXPPOTION;
 					break;
 				case 9:
-					itemType = lego.ITEM_TYPE._9;
+					itemType = lego.ITEM_TYPE.LUNA;
 					break;
 				case 11:
-					itemType = lego.ITEM_TYPE._11;
+					itemType = lego.ITEM_TYPE.EQ_NORMAL_GACHA;
 					break;
 				case 12:
-					itemType = lego.ITEM_TYPE._12;
+					itemType = lego.ITEM_TYPE.EQ_PREMIUM_GACHA;
 					break;
 				case 13:
-					itemType = lego.ITEM_TYPE._13;
+					itemType = lego.ITEM_TYPE.EQ_PREMIUM_GACHA_RE;
 					break;
 				case 14:
-					itemType = lego.ITEM_TYPE._14;
+					itemType = lego.ITEM_TYPE.EVENT_EQ_PREMIUM_GACHA_1;
 					break;
 				case 15:
-					itemType = lego.ITEM_TYPE._15;
+					itemType = lego.ITEM_TYPE.EVENT_EQ_PREMIUM_GACHA_2;
 					break;
 				case 16:
-					itemType = lego.ITEM_TYPE._16;
+					itemType = lego.ITEM_TYPE.INFINITY_TICKET;
 					break;
 				case 17:
-					itemType = lego.ITEM_TYPE._17;
+					itemType = lego.ITEM_TYPE.FORCE_TICKET;
 					break;
 				case 18:
-					itemType = lego.ITEM_TYPE._18;
+					itemType = lego.ITEM_TYPE.ELEMENT_STORAGE_EXTENSION;
 					break;
 				case 19:
-					itemType = lego.ITEM_TYPE._19;
+					itemType = lego.ITEM_TYPE.GIFT_LUNA;
 					break;
 				case 20:
-					itemType = lego.ITEM_TYPE._20;
+					itemType = lego.ITEM_TYPE.MIX_GACHA;
 					break;
 				case 21:
-					itemType = lego.ITEM_TYPE._21;
+					itemType = lego.ITEM_TYPE.MIX_GACHA_RE;
 					break;
 				case 22:
-					itemType = lego.ITEM_TYPE._22;
+					itemType = lego.ITEM_TYPE.CHA_EQ_GACHA;
 					break;
 				case 23:
-					itemType = lego.ITEM_TYPE._23;
+					itemType = lego.ITEM_TYPE.WEEKLY_LUNA;
 					break;
 				case 24:
-					itemType = lego.ITEM_TYPE._24;
+					itemType = lego.ITEM_TYPE.PERIOD_LUNA;
 					break;
 				// An item type outside the listed numbers throws rather than falling back to a
 				// default, so older readers fail on newer data instead of misreading it.
@@ -235,562 +235,562 @@ public sealed partial class ProtoBufDLL : TypeModel {
 				// still needs its own case.
 				switch (number = source.ReadInt32()) {
 				case 0:
-					gachaType = lego.GACHA_TYPE._0;
+					gachaType = lego.GACHA_TYPE.GACHA_NONE;
 					break;
 				case 1:
-					gachaType = lego.GACHA_TYPE._1;
+					gachaType = lego.GACHA_TYPE.NORMAL_1;
 					break;
 				case 2:
-					gachaType = lego.GACHA_TYPE._2;
+					gachaType = lego.GACHA_TYPE.PREMIUM_1;
 					break;
 				case 3:
-					gachaType = lego.GACHA_TYPE._3;
+					gachaType = lego.GACHA_TYPE.PREMIUM_STRAIGHT;
 					break;
 				case 4:
-					gachaType = lego.GACHA_TYPE._4;
+					gachaType = lego.GACHA_TYPE.EVENT_PRE_1;
 					break;
 				case 5:
-					gachaType = lego.GACHA_TYPE._5;
+					gachaType = lego.GACHA_TYPE.EVENT_PRE_2;
 					break;
 				case 6:
-					gachaType = lego.GACHA_TYPE._6;
+					gachaType = lego.GACHA_TYPE.NORMAL_2;
 					break;
 				case 7:
-					gachaType = lego.GACHA_TYPE._7;
+					gachaType = lego.GACHA_TYPE.PREMIUM_2;
 					break;
 				case 8:
-					gachaType = lego.GACHA_TYPE._8;
+					gachaType = lego.GACHA_TYPE.PREMIUM_3;
 					break;
 				case 11:
-					gachaType = lego.GACHA_TYPE._11;
+					gachaType = lego.GACHA_TYPE.PREMIUM_NONE_TWO;
 					break;
 				case 12:
-					gachaType = lego.GACHA_TYPE._12;
+					gachaType = lego.GACHA_TYPE.PREMIUM_INCREASE_HIGH;
 					break;
 				case 101:
-					gachaType = lego.GACHA_TYPE._101;
+					gachaType = lego.GACHA_TYPE.GIFTBOX_1;
 					break;
 				case 102:
-					gachaType = lego.GACHA_TYPE._102;
+					gachaType = lego.GACHA_TYPE.GIFTBOX_2;
 					break;
 				case 103:
-					gachaType = lego.GACHA_TYPE._103;
+					gachaType = lego.GACHA_TYPE.GIFTBOX_EQ_1;
 					break;
 				case 104:
-					gachaType = lego.GACHA_TYPE._104;
+					gachaType = lego.GACHA_TYPE.GIFTBOX_ELE_1;
 					break;
 				case 1001:
-					gachaType = lego.GACHA_TYPE._1001;
+					gachaType = lego.GACHA_TYPE.EQ_NORMAL_1;
 					break;
 				case 1002:
-					gachaType = lego.GACHA_TYPE._1002;
+					gachaType = lego.GACHA_TYPE.EQ_PREMIUM_1;
 					break;
 				case 1003:
-					gachaType = lego.GACHA_TYPE._1003;
+					gachaType = lego.GACHA_TYPE.EQ_PREMIUM_STRAIGHT;
 					break;
 				case 1004:
-					gachaType = lego.GACHA_TYPE._1004;
+					gachaType = lego.GACHA_TYPE.EVENT_EQ_PRE_1;
 					break;
 				case 1005:
-					gachaType = lego.GACHA_TYPE._1005;
+					gachaType = lego.GACHA_TYPE.EVENT_EQ_PRE_2;
 					break;
 				case 1006:
-					gachaType = lego.GACHA_TYPE._1006;
+					gachaType = lego.GACHA_TYPE.CHA_GACHA_3;
 					break;
 				case 1007:
-					gachaType = lego.GACHA_TYPE._1007;
+					gachaType = lego.GACHA_TYPE.CHA_GACHA_4;
 					break;
 				case 1008:
-					gachaType = lego.GACHA_TYPE._1008;
+					gachaType = lego.GACHA_TYPE.CHA_GACHA_5;
 					break;
 				case 1009:
-					gachaType = lego.GACHA_TYPE._1009;
+					gachaType = lego.GACHA_TYPE.CHA_GACHA_6;
 					break;
 				case 1010:
-					gachaType = lego.GACHA_TYPE._1010;
+					gachaType = lego.GACHA_TYPE.EQU_GACHA_2;
 					break;
 				case 1011:
-					gachaType = lego.GACHA_TYPE._1011;
+					gachaType = lego.GACHA_TYPE.EQU_GACHA_3;
 					break;
 				case 1012:
-					gachaType = lego.GACHA_TYPE._1012;
+					gachaType = lego.GACHA_TYPE.EQU_GACHA_4;
 					break;
 				case 1013:
-					gachaType = lego.GACHA_TYPE._1013;
+					gachaType = lego.GACHA_TYPE.EQU_GACHA_5;
 					break;
 				case 1014:
-					gachaType = lego.GACHA_TYPE._1014;
+					gachaType = lego.GACHA_TYPE.CHA_GACHA_2_4;
 					break;
 				case 1015:
-					gachaType = lego.GACHA_TYPE._1015;
+					gachaType = lego.GACHA_TYPE.CHA_GACHA_3_6;
 					break;
 				case 1016:
-					gachaType = lego.GACHA_TYPE._1016;
+					gachaType = lego.GACHA_TYPE.CHA_GACHA_1;
 					break;
 				case 1017:
-					gachaType = lego.GACHA_TYPE._1017;
+					gachaType = lego.GACHA_TYPE.CHA_GACHA_2;
 					break;
 				case 1018:
-					gachaType = lego.GACHA_TYPE._1018;
+					gachaType = lego.GACHA_TYPE.EQU_GACHA_1;
 					break;
 				case 1019:
-					gachaType = lego.GACHA_TYPE._1019;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_1_5;
 					break;
 				case 1020:
-					gachaType = lego.GACHA_TYPE._1020;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_1;
 					break;
 				case 1021:
-					gachaType = lego.GACHA_TYPE._1021;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_2;
 					break;
 				case 1022:
-					gachaType = lego.GACHA_TYPE._1022;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_3;
 					break;
 				case 1023:
-					gachaType = lego.GACHA_TYPE._1023;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_4;
 					break;
 				case 1024:
-					gachaType = lego.GACHA_TYPE._1024;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_5;
 					break;
 				case 1025:
-					gachaType = lego.GACHA_TYPE._1025;
+					gachaType = lego.GACHA_TYPE.EQ_NORMAL_2;
 					break;
 				case 1026:
-					gachaType = lego.GACHA_TYPE._1026;
+					gachaType = lego.GACHA_TYPE.EQ_PREMIUM_2;
 					break;
 				case 1027:
-					gachaType = lego.GACHA_TYPE._1027;
+					gachaType = lego.GACHA_TYPE.EQ_PREMIUM_3;
 					break;
 				case 1028:
-					gachaType = lego.GACHA_TYPE._1028;
+					gachaType = lego.GACHA_TYPE.EQU_GACHA_6;
 					break;
 				case 1029:
-					gachaType = lego.GACHA_TYPE._1029;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_PRE_6;
 					break;
 				case 2000:
-					gachaType = lego.GACHA_TYPE._2000;
+					gachaType = lego.GACHA_TYPE.UNITED_GACHA_NORMAL_1;
 					break;
 				case 2001:
-					gachaType = lego.GACHA_TYPE._2001;
+					gachaType = lego.GACHA_TYPE.UNITED_GACHA_NORMAL_2;
 					break;
 				case 2002:
-					gachaType = lego.GACHA_TYPE._2002;
+					gachaType = lego.GACHA_TYPE.UNITED_GACHA_NORMAL_3;
 					break;
 				case 2003:
-					gachaType = lego.GACHA_TYPE._2003;
+					gachaType = lego.GACHA_TYPE.UNITED_GACHA_NORMAL_4;
 					break;
 				case 2010:
-					gachaType = lego.GACHA_TYPE._2010;
+					gachaType = lego.GACHA_TYPE.UNITED_GACHA_PREMIUM_1;
 					break;
 				case 2011:
-					gachaType = lego.GACHA_TYPE._2011;
+					gachaType = lego.GACHA_TYPE.UNITED_GACHA_PREMIUM_2;
 					break;
 				case 2012:
-					gachaType = lego.GACHA_TYPE._2012;
+					gachaType = lego.GACHA_TYPE.UNITED_GACHA_PREMIUM_3;
 					break;
 				case 2013:
-					gachaType = lego.GACHA_TYPE._2013;
+					gachaType = lego.GACHA_TYPE.UNITED_GACHA_PREMIUM_4;
 					break;
 				case 3000:
-					gachaType = lego.GACHA_TYPE._3000;
+					gachaType = lego.GACHA_TYPE.MIX_GACHA_BA_1_6;
 					break;
 				case 3001:
-					gachaType = lego.GACHA_TYPE._3001;
+					gachaType = lego.GACHA_TYPE.MIX_GACHA_BA_2_5;
 					break;
 				case 3002:
-					gachaType = lego.GACHA_TYPE._3002;
+					gachaType = lego.GACHA_TYPE.MIX_GACHA_BA_3_6;
 					break;
 				case 3003:
-					gachaType = lego.GACHA_TYPE._3003;
+					gachaType = lego.GACHA_TYPE.MIX_GACHA_BAS_3_6;
 					break;
 				case 3004:
-					gachaType = lego.GACHA_TYPE._3004;
+					gachaType = lego.GACHA_TYPE.MIX_GACHA_BA_1_4;
 					break;
 				case 3005:
-					gachaType = lego.GACHA_TYPE._3005;
+					gachaType = lego.GACHA_TYPE.MIX_GACHA_BA_3_4;
 					break;
 				case 3006:
-					gachaType = lego.GACHA_TYPE._3006;
+					gachaType = lego.GACHA_TYPE.MIX_GACHA_BA_4_5;
 					break;
 				case 3007:
-					gachaType = lego.GACHA_TYPE._3007;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_1;
 					break;
 				case 3008:
-					gachaType = lego.GACHA_TYPE._3008;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_2;
 					break;
 				case 3009:
-					gachaType = lego.GACHA_TYPE._3009;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_3;
 					break;
 				case 3010:
-					gachaType = lego.GACHA_TYPE._3010;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_4;
 					break;
 				case 3011:
-					gachaType = lego.GACHA_TYPE._3011;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_5;
 					break;
 				case 3012:
-					gachaType = lego.GACHA_TYPE._3012;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_6;
 					break;
 				case 3013:
-					gachaType = lego.GACHA_TYPE._3013;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_LOW_7;
 					break;
 				case 3014:
-					gachaType = lego.GACHA_TYPE._3014;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_1;
 					break;
 				case 3015:
-					gachaType = lego.GACHA_TYPE._3015;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_2;
 					break;
 				case 3016:
-					gachaType = lego.GACHA_TYPE._3016;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_3;
 					break;
 				case 3017:
-					gachaType = lego.GACHA_TYPE._3017;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_4;
 					break;
 				case 3018:
-					gachaType = lego.GACHA_TYPE._3018;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_5;
 					break;
 				case 3019:
-					gachaType = lego.GACHA_TYPE._3019;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_6;
 					break;
 				case 3020:
-					gachaType = lego.GACHA_TYPE._3020;
+					gachaType = lego.GACHA_TYPE.MIX_FREE_GACHA_HIGH_7;
 					break;
 				case 4000:
-					gachaType = lego.GACHA_TYPE._4000;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_2;
 					break;
 				case 4001:
-					gachaType = lego.GACHA_TYPE._4001;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_3;
 					break;
 				case 4002:
-					gachaType = lego.GACHA_TYPE._4002;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_4;
 					break;
 				case 4003:
-					gachaType = lego.GACHA_TYPE._4003;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_5;
 					break;
 				case 4004:
-					gachaType = lego.GACHA_TYPE._4004;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_6;
 					break;
 				case 4005:
-					gachaType = lego.GACHA_TYPE._4005;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_1_3;
 					break;
 				case 4006:
-					gachaType = lego.GACHA_TYPE._4006;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_2_4;
 					break;
 				case 4007:
-					gachaType = lego.GACHA_TYPE._4007;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_2_5;
 					break;
 				case 4008:
-					gachaType = lego.GACHA_TYPE._4008;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_3_6;
 					break;
 				case 4009:
-					gachaType = lego.GACHA_TYPE._4009;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BAS_4_6;
 					break;
 				case 4010:
-					gachaType = lego.GACHA_TYPE._4010;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_1_4;
 					break;
 				case 4011:
-					gachaType = lego.GACHA_TYPE._4011;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_3_4;
 					break;
 				case 4012:
-					gachaType = lego.GACHA_TYPE._4012;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_BA_4_5;
 					break;
 				case 4013:
-					gachaType = lego.GACHA_TYPE._4013;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_1;
 					break;
 				case 4014:
-					gachaType = lego.GACHA_TYPE._4014;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_2;
 					break;
 				case 4015:
-					gachaType = lego.GACHA_TYPE._4015;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_3;
 					break;
 				case 4016:
-					gachaType = lego.GACHA_TYPE._4016;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_4;
 					break;
 				case 4017:
-					gachaType = lego.GACHA_TYPE._4017;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_5;
 					break;
 				case 4018:
-					gachaType = lego.GACHA_TYPE._4018;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_6;
 					break;
 				case 4019:
-					gachaType = lego.GACHA_TYPE._4019;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_LOW_7;
 					break;
 				case 4020:
-					gachaType = lego.GACHA_TYPE._4020;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_1;
 					break;
 				case 4021:
-					gachaType = lego.GACHA_TYPE._4021;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_2;
 					break;
 				case 4022:
-					gachaType = lego.GACHA_TYPE._4022;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_3;
 					break;
 				case 4023:
-					gachaType = lego.GACHA_TYPE._4023;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_4;
 					break;
 				case 4024:
-					gachaType = lego.GACHA_TYPE._4024;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_5;
 					break;
 				case 4025:
-					gachaType = lego.GACHA_TYPE._4025;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_6;
 					break;
 				case 4026:
-					gachaType = lego.GACHA_TYPE._4026;
+					gachaType = lego.GACHA_TYPE.CHARACTER_FREE_GACHA_HIGH_7;
 					break;
 				case 4027:
-					gachaType = lego.GACHA_TYPE._4027;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_S_5;
 					break;
 				case 4028:
-					gachaType = lego.GACHA_TYPE._4028;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_S_6;
 					break;
 				case 4029:
-					gachaType = lego.GACHA_TYPE._4029;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_A_5;
 					break;
 				case 4030:
-					gachaType = lego.GACHA_TYPE._4030;
+					gachaType = lego.GACHA_TYPE.CHARACTER_GACHA_A_6;
 					break;
 				case 5000:
-					gachaType = lego.GACHA_TYPE._5000;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_2;
 					break;
 				case 5001:
-					gachaType = lego.GACHA_TYPE._5001;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_3;
 					break;
 				case 5002:
-					gachaType = lego.GACHA_TYPE._5002;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_4;
 					break;
 				case 5003:
-					gachaType = lego.GACHA_TYPE._5003;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_5;
 					break;
 				case 5004:
-					gachaType = lego.GACHA_TYPE._5004;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_6;
 					break;
 				case 5005:
-					gachaType = lego.GACHA_TYPE._5005;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_1_3;
 					break;
 				case 5006:
-					gachaType = lego.GACHA_TYPE._5006;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_2_4;
 					break;
 				case 5007:
-					gachaType = lego.GACHA_TYPE._5007;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_2_5;
 					break;
 				case 5008:
-					gachaType = lego.GACHA_TYPE._5008;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_3_6;
 					break;
 				case 5009:
-					gachaType = lego.GACHA_TYPE._5009;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BAS_4_6;
 					break;
 				case 5010:
-					gachaType = lego.GACHA_TYPE._5010;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_1_4;
 					break;
 				case 5011:
-					gachaType = lego.GACHA_TYPE._5011;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_3_4;
 					break;
 				case 5012:
-					gachaType = lego.GACHA_TYPE._5012;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_BA_4_5;
 					break;
 				case 5013:
-					gachaType = lego.GACHA_TYPE._5013;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_S_5;
 					break;
 				case 5014:
-					gachaType = lego.GACHA_TYPE._5014;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_S_6;
 					break;
 				case 5015:
-					gachaType = lego.GACHA_TYPE._5015;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_A_5;
 					break;
 				case 5016:
-					gachaType = lego.GACHA_TYPE._5016;
+					gachaType = lego.GACHA_TYPE.WEAPON_GACHA_A_6;
 					break;
 				case 6000:
-					gachaType = lego.GACHA_TYPE._6000;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_2;
 					break;
 				case 6001:
-					gachaType = lego.GACHA_TYPE._6001;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_3;
 					break;
 				case 6002:
-					gachaType = lego.GACHA_TYPE._6002;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_4;
 					break;
 				case 6003:
-					gachaType = lego.GACHA_TYPE._6003;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_5;
 					break;
 				case 6004:
-					gachaType = lego.GACHA_TYPE._6004;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_6;
 					break;
 				case 6005:
-					gachaType = lego.GACHA_TYPE._6005;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_1_3;
 					break;
 				case 6006:
-					gachaType = lego.GACHA_TYPE._6006;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_2_4;
 					break;
 				case 6007:
-					gachaType = lego.GACHA_TYPE._6007;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_2_5;
 					break;
 				case 6008:
-					gachaType = lego.GACHA_TYPE._6008;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_3_6;
 					break;
 				case 6009:
-					gachaType = lego.GACHA_TYPE._6009;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BAS_4_6;
 					break;
 				case 6010:
-					gachaType = lego.GACHA_TYPE._6010;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_1_4;
 					break;
 				case 6011:
-					gachaType = lego.GACHA_TYPE._6011;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_3_4;
 					break;
 				case 6012:
-					gachaType = lego.GACHA_TYPE._6012;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_BA_4_5;
 					break;
 				case 6013:
-					gachaType = lego.GACHA_TYPE._6013;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_A_5;
 					break;
 				case 6014:
-					gachaType = lego.GACHA_TYPE._6014;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_A_6;
 					break;
 				case 6015:
-					gachaType = lego.GACHA_TYPE._6015;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_S_5;
 					break;
 				case 6016:
-					gachaType = lego.GACHA_TYPE._6016;
+					gachaType = lego.GACHA_TYPE.ARMOR_GACHA_S_6;
 					break;
 				case 7000:
-					gachaType = lego.GACHA_TYPE._7000;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_2;
 					break;
 				case 7001:
-					gachaType = lego.GACHA_TYPE._7001;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_3;
 					break;
 				case 7002:
-					gachaType = lego.GACHA_TYPE._7002;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_4;
 					break;
 				case 7003:
-					gachaType = lego.GACHA_TYPE._7003;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_5;
 					break;
 				case 7004:
-					gachaType = lego.GACHA_TYPE._7004;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_6;
 					break;
 				case 7005:
-					gachaType = lego.GACHA_TYPE._7005;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_1_3;
 					break;
 				case 7006:
-					gachaType = lego.GACHA_TYPE._7006;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_2_4;
 					break;
 				case 7007:
-					gachaType = lego.GACHA_TYPE._7007;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_2_5;
 					break;
 				case 7008:
-					gachaType = lego.GACHA_TYPE._7008;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_3_6;
 					break;
 				case 7009:
-					gachaType = lego.GACHA_TYPE._7009;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BAS_4_6;
 					break;
 				case 7010:
-					gachaType = lego.GACHA_TYPE._7010;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_1_4;
 					break;
 				case 7011:
-					gachaType = lego.GACHA_TYPE._7011;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_3_4;
 					break;
 				case 7012:
-					gachaType = lego.GACHA_TYPE._7012;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_BA_4_5;
 					break;
 				case 7013:
-					gachaType = lego.GACHA_TYPE._7013;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_A_5;
 					break;
 				case 7014:
-					gachaType = lego.GACHA_TYPE._7014;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_A_6;
 					break;
 				case 7015:
-					gachaType = lego.GACHA_TYPE._7015;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_S_5;
 					break;
 				case 7016:
-					gachaType = lego.GACHA_TYPE._7016;
+					gachaType = lego.GACHA_TYPE.ACCESSORY_GACHA_S_6;
 					break;
 				case 8000:
-					gachaType = lego.GACHA_TYPE._8000;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2;
 					break;
 				case 8001:
-					gachaType = lego.GACHA_TYPE._8001;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3;
 					break;
 				case 8002:
-					gachaType = lego.GACHA_TYPE._8002;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_4;
 					break;
 				case 8003:
-					gachaType = lego.GACHA_TYPE._8003;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_5;
 					break;
 				case 8004:
-					gachaType = lego.GACHA_TYPE._8004;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_6;
 					break;
 				case 8005:
-					gachaType = lego.GACHA_TYPE._8005;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_1_3;
 					break;
 				case 8006:
-					gachaType = lego.GACHA_TYPE._8006;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2_4;
 					break;
 				case 8007:
-					gachaType = lego.GACHA_TYPE._8007;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_2_5;
 					break;
 				case 8008:
-					gachaType = lego.GACHA_TYPE._8008;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3_6;
 					break;
 				case 8009:
-					gachaType = lego.GACHA_TYPE._8009;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 8010:
-					gachaType = lego.GACHA_TYPE._8010;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_1_4;
 					break;
 				case 8011:
-					gachaType = lego.GACHA_TYPE._8011;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_3_4;
 					break;
 				case 8012:
-					gachaType = lego.GACHA_TYPE._8012;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_BA_4_5;
 					break;
 				case 8013:
-					gachaType = lego.GACHA_TYPE._8013;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_1;
 					break;
 				case 8014:
-					gachaType = lego.GACHA_TYPE._8014;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_2;
 					break;
 				case 8015:
-					gachaType = lego.GACHA_TYPE._8015;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_3;
 					break;
 				case 8016:
-					gachaType = lego.GACHA_TYPE._8016;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_4;
 					break;
 				case 8017:
-					gachaType = lego.GACHA_TYPE._8017;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_5;
 					break;
 				case 8018:
-					gachaType = lego.GACHA_TYPE._8018;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_6;
 					break;
 				case 8019:
-					gachaType = lego.GACHA_TYPE._8019;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_LOW_7;
 					break;
 				case 8020:
-					gachaType = lego.GACHA_TYPE._8020;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_1;
 					break;
 				case 8021:
-					gachaType = lego.GACHA_TYPE._8021;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_2;
 					break;
 				case 8022:
-					gachaType = lego.GACHA_TYPE._8022;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_3;
 					break;
 				case 8023:
-					gachaType = lego.GACHA_TYPE._8023;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_4;
 					break;
 				case 8024:
-					gachaType = lego.GACHA_TYPE._8024;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_5;
 					break;
 				case 8025:
-					gachaType = lego.GACHA_TYPE._8025;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_6;
 					break;
 				case 8026:
-					gachaType = lego.GACHA_TYPE._8026;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_FREE_GACHA_HIGH_7;
 					break;
 				case 8027:
-					gachaType = lego.GACHA_TYPE._8027;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_A_5;
 					break;
 				case 8028:
-					gachaType = lego.GACHA_TYPE._8028;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_A_6;
 					break;
 				case 8029:
-					gachaType = lego.GACHA_TYPE._8029;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_S_5;
 					break;
 				case 8030:
-					gachaType = lego.GACHA_TYPE._8030;
+					gachaType = lego.GACHA_TYPE.WEAPON_ARMOR_GACHA_S_6;
 					break;
 				default:
 					// An unlisted lottery kind aborts the read of the whole entry, not just this

@@ -11,8 +11,8 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(lego.ShopListResult value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		if (value != lego.ShopListResult.RESULT_SUCCESS)
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		if (value != lego.ShopListResult.SHOPLIST_RESULT_OK)
 		{
 			if ((int)value != -1)
 			{
@@ -48,11 +48,11 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (number)
 		{
 		case 0:
-			return lego.ShopListResult.RESULT_SUCCESS;
+			return lego.ShopListResult.SHOPLIST_RESULT_OK;
 		case -1:
-			return lego.ShopListResult.RESULT_FAILED_INVALID_VERSION;
+			return lego.ShopListResult.SHOPLIST_UNKNOWN_ERROR;
 		case -2:
-			return lego.ShopListResult.RESULT_FAILED_SAVEDB;
+			return lego.ShopListResult.SHOPLIST_PACKET_ERROR;
 		default:
 			// ThrowEnumException throws, so the return below only satisfies the compiler and never
 			// hands back the default value.
@@ -76,13 +76,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int skill_id = obj.skill_id;
 		if (skill_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(skill_id, writer);
 		}
 		int skill_xml_id = obj.skill_xml_id;
 		if (skill_xml_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(skill_xml_id, writer);
 		}
 		string skill_name_locale = obj.skill_name_locale;
@@ -227,13 +227,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int major_ver = obj.major_ver;
 		if (major_ver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(major_ver, writer);
 		}
 		int minor_ver = obj.minor_ver;
 		if (minor_ver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(minor_ver, writer);
 		}
 		List<string> common = obj.common;
@@ -436,8 +436,8 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(lego.SlangResult value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		if (value != lego.SlangResult.RESULT_SUCCESS)
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		if (value != lego.SlangResult.SLANG_PACKET_RESULT_OK)
 		{
 			if ((int)value != -1)
 			{
@@ -460,9 +460,9 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (number)
 		{
 		case 0:
-			return lego.SlangResult.RESULT_SUCCESS;
+			return lego.SlangResult.SLANG_PACKET_RESULT_OK;
 		case -1:
-			return lego.SlangResult.RESULT_FAILED_INVALID_VERSION;
+			return lego.SlangResult.SLANG_UNKNOWN_ERROR;
 		default:
 			reader.ThrowEnumException(typeof(lego.SlangResult), number);
 			return default(lego.SlangResult);
@@ -475,7 +475,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(lego.SlangType value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		if ((int)value != 1)
 		{
 			if ((int)value != 2)
@@ -513,13 +513,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (number)
 		{
 		case 1:
-			return lego.SlangType.SLANG_COMMON;
+			return lego.SlangType.COMMON;
 		case 2:
-			return lego.SlangType.SLANG_NICKNAME;
+			return lego.SlangType.NICKNAME;
 		case 3:
-			return lego.SlangType.SLANG_BLOCK;
+			return lego.SlangType.CHAT;
 		case 4:
-			return lego.SlangType.SLANG_CHAT;
+			return lego.SlangType.BLOCK;
 		default:
 			reader.ThrowEnumException(typeof(lego.SlangType), number);
 			return default(lego.SlangType);
@@ -537,9 +537,9 @@ public sealed partial class ProtoBufDLL : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(lego.SlangWord), ((object)obj).GetType());
 		}
 		lego.SlangType type = obj.type;
-		if (type != lego.SlangType.SLANG_COMMON)
+		if (type != lego.SlangType.COMMON)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			if ((int)type != 1)
 			{
 				if ((int)type != 2)
@@ -603,16 +603,16 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (number)
 				{
 				case 1:
-					type = lego.SlangType.SLANG_COMMON;
+					type = lego.SlangType.COMMON;
 					break;
 				case 2:
-					type = lego.SlangType.SLANG_NICKNAME;
+					type = lego.SlangType.NICKNAME;
 					break;
 				case 3:
-					type = lego.SlangType.SLANG_BLOCK;
+					type = lego.SlangType.CHAT;
 					break;
 				case 4:
-					type = lego.SlangType.SLANG_CHAT;
+					type = lego.SlangType.BLOCK;
 					break;
 				default:
 					// An out-of-range type throws here, so the default set above is never stored
@@ -673,25 +673,25 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int character_id = obj.character_id;
 		if (character_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_id, writer);
 		}
 		ulong characteruid = obj.characteruid;
 		if (characteruid != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(characteruid, writer);
 		}
 		int level = obj.level;
 		if (level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(level, writer);
 		}
 		int reinforce = obj.reinforce;
 		if (reinforce != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(reinforce, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -789,7 +789,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ulong useruid = obj.useruid;
 		if (useruid != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(useruid, writer);
 		}
 		string nickname = obj.nickname;
@@ -801,7 +801,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int support_endtime = obj.support_endtime;
 		if (support_endtime != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(support_endtime, writer);
 		}
 		lego.SoloRaidFriend lcharacter = obj.lcharacter;
@@ -971,8 +971,8 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(lego.SoloRaidFriendListResult value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		if (value != lego.SoloRaidFriendListResult.RESULT_SUCCESS)
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		if (value != lego.SoloRaidFriendListResult.SOLORAID_FRIEND_LIST_PACKET_RESULT_OK)
 		{
 			if ((int)value != -1)
 			{
@@ -1009,13 +1009,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (number)
 		{
 		case 0:
-			return lego.SoloRaidFriendListResult.RESULT_SUCCESS;
+			return lego.SoloRaidFriendListResult.SOLORAID_FRIEND_LIST_PACKET_RESULT_OK;
 		case -1:
-			return lego.SoloRaidFriendListResult.RESULT_COOLTIME_IN_SECONDS;
+			return lego.SoloRaidFriendListResult.SOLORAID_FRIEND_LIST_PACKET_ERROR;
 		case -2:
-			return lego.SoloRaidFriendListResult.RESULT_CLEAR_MISSION_ZERO;
+			return lego.SoloRaidFriendListResult.SOLORAID_FRIEND_LIST_DB_ACCESS_ERROR;
 		case -3:
-			return lego.SoloRaidFriendListResult.RESULT_FAILED_DB;
+			return lego.SoloRaidFriendListResult.SOLORAID_FRIEND_LIST_UNKNOWN_ERROR;
 		default:
 			reader.ThrowEnumException(typeof(lego.SoloRaidFriendListResult), number);
 			return default(lego.SoloRaidFriendListResult);
@@ -1028,8 +1028,8 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(lego.SoloRaidResult value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		if (value != lego.SoloRaidResult.RESULT_SUCCESS)
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		if (value != lego.SoloRaidResult.SOLORAID_RESULT_PACKET_OK)
 		{
 			if ((int)value != 1)
 			{
@@ -1091,19 +1091,19 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (number)
 		{
 		case 0:
-			return lego.SoloRaidResult.RESULT_SUCCESS;
+			return lego.SoloRaidResult.SOLORAID_RESULT_PACKET_OK;
 		case 1:
-			return lego.SoloRaidResult.RESULT_COOLTIME_SECONDS;
+			return lego.SoloRaidResult.SOLORAID_RESULT_LOSE;
 		case -1:
-			return lego.SoloRaidResult.RESULT_FAILED_CANT_FIND_SOLORAID;
+			return lego.SoloRaidResult.SOLORAID_RESULT_PACKET_ERROR;
 		case -2:
-			return lego.SoloRaidResult.RESULT_FAILED_CANT_FIND_STAGE;
+			return lego.SoloRaidResult.SOLORAID_RESULT_DB_ACCESS_ERROR;
 		case -3:
-			return lego.SoloRaidResult.RESULT_FAILED_CANT_FIND_SOLO_BATTLE_RECORD;
+			return lego.SoloRaidResult.SOLORAID_RESULT_UNKNOW_ERROR;
 		case -4:
-			return lego.SoloRaidResult.RESULT_FAILED_NOT_ENOUGH_FUEL;
+			return lego.SoloRaidResult.SOLORAID_RESULT_GAMEDATA_KEY_ERROR;
 		case -5:
-			return lego.SoloRaidResult.RESULT_FAILED_NOT_FOUND_HELPER;
+			return lego.SoloRaidResult.SOLORAID_RESULT_NOT_ACCESS_ERROR;
 		default:
 			reader.ThrowEnumException(typeof(lego.SoloRaidResult), number);
 			return default(lego.SoloRaidResult);

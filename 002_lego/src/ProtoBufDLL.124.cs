@@ -7,15 +7,15 @@ public sealed partial class ProtoBufDLL : TypeModel {
   /// member to SpeakChannelResult means adding a case here and in Read.
   /// </summary>
   private static void Write(global::lego.SpeakChannelResult obj, ProtoWriter writer) {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(obj) {
-      case global::lego.SpeakChannelResult.SPEAK_CHANNEL_RESULT_OK: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_RESULT_OK, writer); break;
-      case global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_IN_LIST: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_IN_LIST, writer); break;
-      case global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_CHNN: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_CHNN, writer); break;
-      case global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_IP: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_IP, writer); break;
-      case global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_IDS: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_IDS, writer); break;
-      case global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_STATUS: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_STATUS, writer); break;
-      case global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_SUM: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_SUM, writer); break;
+      case global::lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_RESULT_OK: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_RESULT_OK, writer); break;
+      case global::lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_ERROR, writer); break;
+      case global::lego.SpeakChannelResult.SPEAK_CHANNEL_NOTEXIST_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_NOTEXIST_ERROR, writer); break;
+      case global::lego.SpeakChannelResult.SPEAK_CHANNEL_NOTIN_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_NOTIN_ERROR, writer); break;
+      case global::lego.SpeakChannelResult.SPEAK_CHANNEL_CHANNEL_BLOCKED_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_CHANNEL_BLOCKED_ERROR, writer); break;
+      case global::lego.SpeakChannelResult.SPEAK_CHANNEL_USER_BLOCKED_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_USER_BLOCKED_ERROR, writer); break;
+      case global::lego.SpeakChannelResult.SPEAK_CHANNEL_UNKNOW_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_UNKNOW_ERROR, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, obj); break;
     }
   }
@@ -26,13 +26,13 @@ public sealed partial class ProtoBufDLL : TypeModel {
   private static global::lego.SpeakChannelResult Read(global::lego.SpeakChannelResult obj, ProtoReader reader) {
     int value = reader.ReadInt32();
     switch(value) {
-      case (int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_RESULT_OK: return global::lego.SpeakChannelResult.SPEAK_CHANNEL_RESULT_OK;
-      case (int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_IN_LIST: return global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_IN_LIST;
-      case (int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_CHNN: return global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_CHNN;
-      case (int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_IP: return global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_IP;
-      case (int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_IDS: return global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_IDS;
-      case (int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_STATUS: return global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_STATUS;
-      case (int) global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_SUM: return global::lego.SpeakChannelResult.CLIENT_SPEAK_CHANNEL_INVALID_SUM;
+      case (int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_RESULT_OK: return global::lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_RESULT_OK;
+      case (int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_ERROR: return global::lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_ERROR;
+      case (int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_NOTEXIST_ERROR: return global::lego.SpeakChannelResult.SPEAK_CHANNEL_NOTEXIST_ERROR;
+      case (int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_NOTIN_ERROR: return global::lego.SpeakChannelResult.SPEAK_CHANNEL_NOTIN_ERROR;
+      case (int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_CHANNEL_BLOCKED_ERROR: return global::lego.SpeakChannelResult.SPEAK_CHANNEL_CHANNEL_BLOCKED_ERROR;
+      case (int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_USER_BLOCKED_ERROR: return global::lego.SpeakChannelResult.SPEAK_CHANNEL_USER_BLOCKED_ERROR;
+      case (int) global::lego.SpeakChannelResult.SPEAK_CHANNEL_UNKNOW_ERROR: return global::lego.SpeakChannelResult.SPEAK_CHANNEL_UNKNOW_ERROR;
       // The return after the throw call only satisfies the compiler; the default value is not
       // expected to reach a caller.
       default: reader.ThrowEnumException(typeof(global::lego.SpeakChannelResult), value); return default(global::lego.SpeakChannelResult);
@@ -47,18 +47,18 @@ public sealed partial class ProtoBufDLL : TypeModel {
       // Zero is the proto3 default and is left off the wire; reading a missing field leaves
       // special_album_id at 0, so the round trip keeps the same value.
       if((num = obj.special_album_id) != 0){
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
       }
       // NOT_RECEIVED is treated as the default and never written; a reader sees the field missing
       // and keeps reward_flag at NOT_RECEIVED. That only holds if NOT_RECEIVED is the enum's zero
       // value.
-      if((num = (int) obj.reward_flag) != (int) global::lego.REWARD_FLAG.NOT_RECEIVED){
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      if((num = (int) obj.reward_flag) != (int) global::lego.REWARD_FLAG.REWARD_NOT_GAIN){
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         global::lego.REWARD_FLAG _obj = (global::lego.REWARD_FLAG) num;
         switch(_obj) {
-          case global::lego.REWARD_FLAG.NOT_RECEIVED: ProtoWriter.WriteInt32((int) global::lego.REWARD_FLAG.NOT_RECEIVED, writer); break;
-          case global::lego.REWARD_FLAG.RECEIVED: ProtoWriter.WriteInt32((int) global::lego.REWARD_FLAG.RECEIVED, writer); break;
+          case global::lego.REWARD_FLAG.REWARD_NOT_GAIN: ProtoWriter.WriteInt32((int) global::lego.REWARD_FLAG.REWARD_NOT_GAIN, writer); break;
+          case global::lego.REWARD_FLAG.REWARD_GAIN: ProtoWriter.WriteInt32((int) global::lego.REWARD_FLAG.REWARD_GAIN, writer); break;
           default: ProtoWriter.ThrowEnumException(writer, _obj); break;
         }
       }
@@ -84,8 +84,8 @@ public sealed partial class ProtoBufDLL : TypeModel {
         // only completes if ThrowEnumException returns.
         global::lego.REWARD_FLAG flag = default(global::lego.REWARD_FLAG);
         switch(value) {
-          case (int) global::lego.REWARD_FLAG.NOT_RECEIVED: flag = global::lego.REWARD_FLAG.NOT_RECEIVED; break;
-          case (int) global::lego.REWARD_FLAG.RECEIVED: flag = global::lego.REWARD_FLAG.RECEIVED; break;
+          case (int) global::lego.REWARD_FLAG.REWARD_NOT_GAIN: flag = global::lego.REWARD_FLAG.REWARD_NOT_GAIN; break;
+          case (int) global::lego.REWARD_FLAG.REWARD_GAIN: flag = global::lego.REWARD_FLAG.REWARD_GAIN; break;
           default: reader.ThrowEnumException(typeof(global::lego.REWARD_FLAG), value); break;
         }
         obj.reward_flag = flag;
@@ -102,28 +102,28 @@ public sealed partial class ProtoBufDLL : TypeModel {
   /// read.
   /// </summary>
   private static void Write(global::lego.SpecialAlbumRewardResult obj, ProtoWriter writer) {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(obj) {
-      case global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_RESULT_OK: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_RESULT_OK, writer); break;
-      case global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_SPECIAL_ALBUM_ID: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_SPECIAL_ALBUM_ID, writer); break;
-      case global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_ALREADY_RECEIVED_SPECIAL_ALBUM_ID: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_ALREADY_RECEIVED_SPECIAL_ALBUM_ID, writer); break;
-      case global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_ARGS: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_ARGS, writer); break;
-      case global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_IPADDR: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_IPADDR, writer); break;
-      case global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_IDS: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_IDS, writer); break;
-      case global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_SUM: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_SUM, writer); break;
+      case global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_RESULT_OK: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_RESULT_OK, writer); break;
+      case global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_ERROR, writer); break;
+      case global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DB_ACCESS_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DB_ACCESS_ERROR, writer); break;
+      case global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_UNKNOWN_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_UNKNOWN_ERROR, writer); break;
+      case global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALREADY_GAIN_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALREADY_GAIN_ERROR, writer); break;
+      case global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DISSATISFACTION_CONDITION_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DISSATISFACTION_CONDITION_ERROR, writer); break;
+      case global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALBUM_DATA_ERROR: ProtoWriter.WriteInt32((int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALBUM_DATA_ERROR, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, obj); break;
     }
   }
   private static global::lego.SpecialAlbumRewardResult Read(global::lego.SpecialAlbumRewardResult obj, ProtoReader reader) {
     int value = reader.ReadInt32();
     switch(value) {
-      case (int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_RESULT_OK: return global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_RESULT_OK;
-      case (int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_SPECIAL_ALBUM_ID: return global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_SPECIAL_ALBUM_ID;
-      case (int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_ALREADY_RECEIVED_SPECIAL_ALBUM_ID: return global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_ALREADY_RECEIVED_SPECIAL_ALBUM_ID;
-      case (int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_ARGS: return global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_ARGS;
-      case (int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_IPADDR: return global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_IPADDR;
-      case (int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_IDS: return global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_IDS;
-      case (int) global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_SUM: return global::lego.SpecialAlbumRewardResult.CLIENT_SPECIAL_ALBUM_REWARD_INVALID_SUM;
+      case (int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_RESULT_OK: return global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_RESULT_OK;
+      case (int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_ERROR: return global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_PACKET_ERROR;
+      case (int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DB_ACCESS_ERROR: return global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DB_ACCESS_ERROR;
+      case (int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_UNKNOWN_ERROR: return global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_UNKNOWN_ERROR;
+      case (int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALREADY_GAIN_ERROR: return global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALREADY_GAIN_ERROR;
+      case (int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DISSATISFACTION_CONDITION_ERROR: return global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_DISSATISFACTION_CONDITION_ERROR;
+      case (int) global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALBUM_DATA_ERROR: return global::lego.SpecialAlbumRewardResult.SPECIAL_ALBUM_REWARD_ALBUM_DATA_ERROR;
       default: reader.ThrowEnumException(typeof(global::lego.SpecialAlbumRewardResult), value); return default(global::lego.SpecialAlbumRewardResult);
     }
   }
@@ -133,20 +133,20 @@ public sealed partial class ProtoBufDLL : TypeModel {
   /// direction.
   /// </summary>
   private static void Write(global::lego.SPECIALITY obj, ProtoWriter writer) {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch(obj) {
-      case global::lego.SPECIALITY.CN: ProtoWriter.WriteInt32((int) global::lego.SPECIALITY.CN, writer); break;
-      case global::lego.SPECIALITY.EN: ProtoWriter.WriteInt32((int) global::lego.SPECIALITY.EN, writer); break;
-      case global::lego.SPECIALITY.JP: ProtoWriter.WriteInt32((int) global::lego.SPECIALITY.JP, writer); break;
+      case global::lego.SPECIALITY.B: ProtoWriter.WriteInt32((int) global::lego.SPECIALITY.B, writer); break;
+      case global::lego.SPECIALITY.A: ProtoWriter.WriteInt32((int) global::lego.SPECIALITY.A, writer); break;
+      case global::lego.SPECIALITY.S: ProtoWriter.WriteInt32((int) global::lego.SPECIALITY.S, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, obj); break;
     }
   }
   private static global::lego.SPECIALITY Read(global::lego.SPECIALITY obj, ProtoReader reader) {
     int value = reader.ReadInt32();
     switch(value) {
-      case (int) global::lego.SPECIALITY.CN: return global::lego.SPECIALITY.CN;
-      case (int) global::lego.SPECIALITY.EN: return global::lego.SPECIALITY.EN;
-      case (int) global::lego.SPECIALITY.JP: return global::lego.SPECIALITY.JP;
+      case (int) global::lego.SPECIALITY.B: return global::lego.SPECIALITY.B;
+      case (int) global::lego.SPECIALITY.A: return global::lego.SPECIALITY.A;
+      case (int) global::lego.SPECIALITY.S: return global::lego.SPECIALITY.S;
       default: reader.ThrowEnumException(typeof(global::lego.SPECIALITY), value); return default(global::lego.SPECIALITY);
     }
   }
@@ -159,17 +159,17 @@ public sealed partial class ProtoBufDLL : TypeModel {
     if(obj.GetType() != typeof(global::lego.Stage)) TypeModel.ThrowUnexpectedSubtype(typeof(global::lego.Stage), obj.GetType());
       int num;
       if((num = obj.stage_id) != 0){
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
       }
       // clear_date and clear_sum are plain int32 varints; a negative value takes ten bytes on the
       // wire, and 0 is not sent at all.
       if((num = obj.clear_date) != 0){
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
       }
       if((num = obj.clear_sum) != 0){
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);

@@ -21,19 +21,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         {
             // Field numbers are the wire contract; fields 1 to 4 and then 16 onward must match the
             // reader, and changing any of them breaks records already stored.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.stage_id;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.prob;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         string str = default(string);
@@ -49,35 +49,35 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_exp1;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_exp2;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_exp3;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_exp4;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.clear_exp;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
@@ -99,7 +99,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
             foreach (global::System.Int32 num0 in list1)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(21,
-                                 ProtoBuf.WireType.Varint, b);
+                                 ProtoBuf.WireType.Variant, b);
                 // Negative ints are written as ten byte varints by WriteInt32, so negative story
                 // numbers cost more space but read back intact.
                 ProtoBuf.ProtoWriter.WriteInt32(num0, b);
@@ -111,31 +111,31 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         // to wire value 1 below is never reached from here, and a reader that sees no field 22
         // gets Parameter15 back.
         if (typeenum !=
-               ((global::lego.REWARD_POT_TYPE)global::lego.REWARD_POT_TYPE.Parameter15))
+               ((global::lego.REWARD_POT_TYPE)global::lego.REWARD_POT_TYPE.POT_SILVER))
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(22,
-                             ProtoBuf.WireType.Varint, b);
+                             ProtoBuf.WireType.Variant, b);
             // The wire numbers are fixed by this table and not by the enum's underlying values;
             // reordering or renumbering REWARD_POT_TYPE leaves the stream unchanged, but adding a
             // member without a case here makes writing throw.
             switch ((int)(typeenum))
             {
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter15):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_SILVER):
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter3):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_CHARACTER):
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter1):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_ELEMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter2):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_EQUIPMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter13):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_S):
                     ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter26):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_SG):
                     ProtoBuf.ProtoWriter.WriteInt32(6, b);
                     break;
                 default:
@@ -149,21 +149,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_pot_id1;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_pot_count1;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.pot_prob1;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
@@ -171,28 +171,28 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         global::lego.REWARD_POT_TYPE typeenum0 = default(global::lego.REWARD_POT_TYPE);
         typeenum0 = a.reward_pot_type2;
         if (typeenum0 !=
-               ((global::lego.REWARD_POT_TYPE)global::lego.REWARD_POT_TYPE.Parameter15))
+               ((global::lego.REWARD_POT_TYPE)global::lego.REWARD_POT_TYPE.POT_SILVER))
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(26,
-                             ProtoBuf.WireType.Varint, b);
+                             ProtoBuf.WireType.Variant, b);
             switch ((int)(typeenum0))
             {
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter15):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_SILVER):
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter3):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_CHARACTER):
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter1):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_ELEMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter2):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_EQUIPMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter13):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_S):
                     ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter26):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_SG):
                     ProtoBuf.ProtoWriter.WriteInt32(6, b);
                     break;
                 default:
@@ -203,49 +203,49 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_pot_id2;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_pot_count2;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.pot_prob2;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         global::lego.REWARD_POT_TYPE typeenum1 = default(global::lego.REWARD_POT_TYPE);
         typeenum1 = a.reward_pot_type3;
         if (typeenum1 !=
-               ((global::lego.REWARD_POT_TYPE)global::lego.REWARD_POT_TYPE.Parameter15))
+               ((global::lego.REWARD_POT_TYPE)global::lego.REWARD_POT_TYPE.POT_SILVER))
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(30,
-                             ProtoBuf.WireType.Varint, b);
+                             ProtoBuf.WireType.Variant, b);
             switch ((int)(typeenum1))
             {
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter15):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_SILVER):
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter3):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_CHARACTER):
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter1):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_ELEMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter2):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_EQUIPMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter13):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_S):
                     ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
-                case (int)(global::lego.REWARD_POT_TYPE.Parameter26):
+                case (int)(global::lego.REWARD_POT_TYPE.POT_SG):
                     ProtoBuf.ProtoWriter.WriteInt32(6, b);
                     break;
                 default:
@@ -256,21 +256,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_pot_id3;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_pot_count3;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.pot_prob3;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
@@ -282,27 +282,27 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         // Batle is the default for every reward kind and maps to wire value 0, so a reward of kind
         // Batle is never written and is indistinguishable from an unset one on read.
         if (typeenum2 !=
-               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.Batle))
+               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE))
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(34,
-                             ProtoBuf.WireType.Varint, b);
+                             ProtoBuf.WireType.Variant, b);
             // Unlike the pot types, reward kinds map to wire values 0 to 4 in declaration order;
             // the table must stay in step with the reader's table or kinds will swap.
             switch ((int)(typeenum2))
             {
-                case (int)(global::lego.STAGE_REWARD_TYPE.Batle):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE):
                     ProtoBuf.ProtoWriter.WriteInt32(0, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Story):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER):
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Gift):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER):
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Outsorce):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Drop):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 default:
@@ -315,39 +315,39 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_id1;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_count1;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         global::lego.STAGE_REWARD_TYPE typeenum3 = default(global::lego.STAGE_REWARD_TYPE);
         typeenum3 = a.reward_type2;
         if (typeenum3 !=
-               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.Batle))
+               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE))
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(37,
-                             ProtoBuf.WireType.Varint, b);
+                             ProtoBuf.WireType.Variant, b);
             switch ((int)(typeenum3))
             {
-                case (int)(global::lego.STAGE_REWARD_TYPE.Batle):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE):
                     ProtoBuf.ProtoWriter.WriteInt32(0, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Story):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER):
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Gift):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER):
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Outsorce):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Drop):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 default:
@@ -358,39 +358,39 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_id2;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_count2;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(39, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(39, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         global::lego.STAGE_REWARD_TYPE typeenum4 = default(global::lego.STAGE_REWARD_TYPE);
         typeenum4 = a.reward_type3;
         if (typeenum4 !=
-               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.Batle))
+               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE))
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(40,
-                             ProtoBuf.WireType.Varint, b);
+                             ProtoBuf.WireType.Variant, b);
             switch ((int)(typeenum4))
             {
-                case (int)(global::lego.STAGE_REWARD_TYPE.Batle):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE):
                     ProtoBuf.ProtoWriter.WriteInt32(0, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Story):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER):
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Gift):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER):
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Outsorce):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Drop):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 default:
@@ -401,21 +401,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_id3;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(41, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(41, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_count3;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(42, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(42, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_max_silver;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(43, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(43, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
@@ -434,46 +434,46 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_prob1;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(45, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(45, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_prob2;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_prob3;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         global::lego.STAGE_REWARD_TYPE typeenum5 = default(global::lego.STAGE_REWARD_TYPE);
         typeenum5 = a.reward_type4;
         if (typeenum5 !=
-               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.Batle))
+               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE))
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(48,
-                             ProtoBuf.WireType.Varint, b);
+                             ProtoBuf.WireType.Variant, b);
             switch ((int)(typeenum5))
             {
-                case (int)(global::lego.STAGE_REWARD_TYPE.Batle):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE):
                     ProtoBuf.ProtoWriter.WriteInt32(0, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Story):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER):
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Gift):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER):
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Outsorce):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Drop):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 default:
@@ -484,46 +484,46 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_id4;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(49, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(49, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_count4;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(50, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(50, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_prob4;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(51, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(51, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         global::lego.STAGE_REWARD_TYPE typeenum6 = default(global::lego.STAGE_REWARD_TYPE);
         typeenum6 = a.reward_type5;
         if (typeenum6 !=
-               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.Batle))
+               ((global::lego.STAGE_REWARD_TYPE)global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE))
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(52,
-                             ProtoBuf.WireType.Varint, b);
+                             ProtoBuf.WireType.Variant, b);
             switch ((int)(typeenum6))
             {
-                case (int)(global::lego.STAGE_REWARD_TYPE.Batle):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE):
                     ProtoBuf.ProtoWriter.WriteInt32(0, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Story):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER):
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Gift):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER):
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Outsorce):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case (int)(global::lego.STAGE_REWARD_TYPE.Drop):
+                case (int)(global::lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT):
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 default:
@@ -534,21 +534,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         num = a.reward_id5;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(53, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(53, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_count5;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(54, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(54, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         num = a.reward_prob5;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(55, ProtoBuf.WireType.Varint,
+            ProtoBuf.ProtoWriter.WriteFieldHeader(55, ProtoBuf.WireType.Variant,
                              b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }

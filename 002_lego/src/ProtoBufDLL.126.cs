@@ -160,22 +160,22 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 1:
-                            _reward_pot_type1 = lego.REWARD_POT_TYPE.REWARD_POT_ELEM_EXP;
+                            _reward_pot_type1 = lego.REWARD_POT_TYPE.POT_SILVER;
                             break;
                         case 2:
-                            _reward_pot_type1 = lego.REWARD_POT_TYPE.REWARD_POT_STORY;
+                            _reward_pot_type1 = lego.REWARD_POT_TYPE.POT_CHARACTER;
                             break;
                         case 3:
-                            _reward_pot_type1 = lego.REWARD_POT_TYPE.REWARD_POT_EQUIP;
+                            _reward_pot_type1 = lego.REWARD_POT_TYPE.POT_ELEMENT;
                             break;
                         case 4:
-                            _reward_pot_type1 = lego.REWARD_POT_TYPE.REWARD_POT_ENHANCE_MATERIAL;
+                            _reward_pot_type1 = lego.REWARD_POT_TYPE.POT_EQUIPMENT;
                             break;
                         case 5:
-                            _reward_pot_type1 = lego.REWARD_POT_TYPE.REWARD_POT_LIMIT_BREAK_MATERIAL;
+                            _reward_pot_type1 = lego.REWARD_POT_TYPE.POT_S;
                             break;
                         case 6:
-                            _reward_pot_type1 = lego.REWARD_POT_TYPE.REWARD_POT_GEM;
+                            _reward_pot_type1 = lego.REWARD_POT_TYPE.POT_SG;
                             break;
                         default:
                             // ThrowEnumException is expected to throw. The break only satisfies
@@ -222,22 +222,22 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 1:
-                            _reward_pot_type2 = lego.REWARD_POT_TYPE.REWARD_POT_ELEM_EXP;
+                            _reward_pot_type2 = lego.REWARD_POT_TYPE.POT_SILVER;
                             break;
                         case 2:
-                            _reward_pot_type2 = lego.REWARD_POT_TYPE.REWARD_POT_STORY;
+                            _reward_pot_type2 = lego.REWARD_POT_TYPE.POT_CHARACTER;
                             break;
                         case 3:
-                            _reward_pot_type2 = lego.REWARD_POT_TYPE.REWARD_POT_EQUIP;
+                            _reward_pot_type2 = lego.REWARD_POT_TYPE.POT_ELEMENT;
                             break;
                         case 4:
-                            _reward_pot_type2 = lego.REWARD_POT_TYPE.REWARD_POT_ENHANCE_MATERIAL;
+                            _reward_pot_type2 = lego.REWARD_POT_TYPE.POT_EQUIPMENT;
                             break;
                         case 5:
-                            _reward_pot_type2 = lego.REWARD_POT_TYPE.REWARD_POT_LIMIT_BREAK_MATERIAL;
+                            _reward_pot_type2 = lego.REWARD_POT_TYPE.POT_S;
                             break;
                         case 6:
-                            _reward_pot_type2 = lego.REWARD_POT_TYPE.REWARD_POT_GEM;
+                            _reward_pot_type2 = lego.REWARD_POT_TYPE.POT_SG;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.REWARD_POT_TYPE), enumValue);
@@ -281,22 +281,22 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 1:
-                            _reward_pot_type3 = lego.REWARD_POT_TYPE.REWARD_POT_ELEM_EXP;
+                            _reward_pot_type3 = lego.REWARD_POT_TYPE.POT_SILVER;
                             break;
                         case 2:
-                            _reward_pot_type3 = lego.REWARD_POT_TYPE.REWARD_POT_STORY;
+                            _reward_pot_type3 = lego.REWARD_POT_TYPE.POT_CHARACTER;
                             break;
                         case 3:
-                            _reward_pot_type3 = lego.REWARD_POT_TYPE.REWARD_POT_EQUIP;
+                            _reward_pot_type3 = lego.REWARD_POT_TYPE.POT_ELEMENT;
                             break;
                         case 4:
-                            _reward_pot_type3 = lego.REWARD_POT_TYPE.REWARD_POT_ENHANCE_MATERIAL;
+                            _reward_pot_type3 = lego.REWARD_POT_TYPE.POT_EQUIPMENT;
                             break;
                         case 5:
-                            _reward_pot_type3 = lego.REWARD_POT_TYPE.REWARD_POT_LIMIT_BREAK_MATERIAL;
+                            _reward_pot_type3 = lego.REWARD_POT_TYPE.POT_S;
                             break;
                         case 6:
-                            _reward_pot_type3 = lego.REWARD_POT_TYPE.REWARD_POT_GEM;
+                            _reward_pot_type3 = lego.REWARD_POT_TYPE.POT_SG;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.REWARD_POT_TYPE), enumValue);
@@ -340,19 +340,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 0:
-                            _reward_type1 = lego.STAGE_REWARD_TYPE.ELEMENTAL_EXP;
+                            _reward_type1 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE;
                             break;
                         case 1:
-                            _reward_type1 = lego.STAGE_REWARD_TYPE.ITEM;
+                            _reward_type1 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER;
                             break;
                         case 2:
-                            _reward_type1 = lego.STAGE_REWARD_TYPE.STORY;
+                            _reward_type1 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER;
                             break;
                         case 3:
-                            _reward_type1 = lego.STAGE_REWARD_TYPE.ENHANCE_MATERIAL;
+                            _reward_type1 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT;
                             break;
                         case 4:
-                            _reward_type1 = lego.STAGE_REWARD_TYPE.LIMIT_BREAK_MATERIAL;
+                            _reward_type1 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.STAGE_REWARD_TYPE), enumValue);
@@ -387,19 +387,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 0:
-                            _reward_type2 = lego.STAGE_REWARD_TYPE.ELEMENTAL_EXP;
+                            _reward_type2 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE;
                             break;
                         case 1:
-                            _reward_type2 = lego.STAGE_REWARD_TYPE.ITEM;
+                            _reward_type2 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER;
                             break;
                         case 2:
-                            _reward_type2 = lego.STAGE_REWARD_TYPE.STORY;
+                            _reward_type2 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER;
                             break;
                         case 3:
-                            _reward_type2 = lego.STAGE_REWARD_TYPE.ENHANCE_MATERIAL;
+                            _reward_type2 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT;
                             break;
                         case 4:
-                            _reward_type2 = lego.STAGE_REWARD_TYPE.LIMIT_BREAK_MATERIAL;
+                            _reward_type2 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.STAGE_REWARD_TYPE), enumValue);
@@ -434,19 +434,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 0:
-                            _reward_type3 = lego.STAGE_REWARD_TYPE.ELEMENTAL_EXP;
+                            _reward_type3 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE;
                             break;
                         case 1:
-                            _reward_type3 = lego.STAGE_REWARD_TYPE.ITEM;
+                            _reward_type3 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER;
                             break;
                         case 2:
-                            _reward_type3 = lego.STAGE_REWARD_TYPE.STORY;
+                            _reward_type3 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER;
                             break;
                         case 3:
-                            _reward_type3 = lego.STAGE_REWARD_TYPE.ENHANCE_MATERIAL;
+                            _reward_type3 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT;
                             break;
                         case 4:
-                            _reward_type3 = lego.STAGE_REWARD_TYPE.LIMIT_BREAK_MATERIAL;
+                            _reward_type3 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.STAGE_REWARD_TYPE), enumValue);
@@ -526,19 +526,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 0:
-                            _reward_type4 = lego.STAGE_REWARD_TYPE.ELEMENTAL_EXP;
+                            _reward_type4 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE;
                             break;
                         case 1:
-                            _reward_type4 = lego.STAGE_REWARD_TYPE.ITEM;
+                            _reward_type4 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER;
                             break;
                         case 2:
-                            _reward_type4 = lego.STAGE_REWARD_TYPE.STORY;
+                            _reward_type4 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER;
                             break;
                         case 3:
-                            _reward_type4 = lego.STAGE_REWARD_TYPE.ENHANCE_MATERIAL;
+                            _reward_type4 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT;
                             break;
                         case 4:
-                            _reward_type4 = lego.STAGE_REWARD_TYPE.LIMIT_BREAK_MATERIAL;
+                            _reward_type4 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.STAGE_REWARD_TYPE), enumValue);
@@ -581,19 +581,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 0:
-                            _reward_type5 = lego.STAGE_REWARD_TYPE.ELEMENTAL_EXP;
+                            _reward_type5 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE;
                             break;
                         case 1:
-                            _reward_type5 = lego.STAGE_REWARD_TYPE.ITEM;
+                            _reward_type5 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER;
                             break;
                         case 2:
-                            _reward_type5 = lego.STAGE_REWARD_TYPE.STORY;
+                            _reward_type5 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER;
                             break;
                         case 3:
-                            _reward_type5 = lego.STAGE_REWARD_TYPE.ENHANCE_MATERIAL;
+                            _reward_type5 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT;
                             break;
                         case 4:
-                            _reward_type5 = lego.STAGE_REWARD_TYPE.LIMIT_BREAK_MATERIAL;
+                            _reward_type5 = lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT;
                             break;
                         default:
                             source.ThrowEnumException(typeof(lego.STAGE_REWARD_TYPE), enumValue);
@@ -656,19 +656,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case lego.STAGE_REWARD_TYPE.ELEMENTAL_EXP:
+            case lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case lego.STAGE_REWARD_TYPE.ITEM:
+            case lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case lego.STAGE_REWARD_TYPE.STORY:
+            case lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case lego.STAGE_REWARD_TYPE.ENHANCE_MATERIAL:
+            case lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case lego.STAGE_REWARD_TYPE.LIMIT_BREAK_MATERIAL:
+            case lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT:
                 ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
             // A value outside the five named members, such as one produced by a cast, is rejected
@@ -688,15 +688,15 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         switch (number)
         {
             case 0:
-                return lego.STAGE_REWARD_TYPE.ELEMENTAL_EXP;
+                return lego.STAGE_REWARD_TYPE.STAGE_REWARD_NONE;
             case 1:
-                return lego.STAGE_REWARD_TYPE.ITEM;
+                return lego.STAGE_REWARD_TYPE.STAGE_REWARD_SILVER;
             case 2:
-                return lego.STAGE_REWARD_TYPE.STORY;
+                return lego.STAGE_REWARD_TYPE.STAGE_REWARD_CHARACTER;
             case 3:
-                return lego.STAGE_REWARD_TYPE.ENHANCE_MATERIAL;
+                return lego.STAGE_REWARD_TYPE.STAGE_REWARD_ELEMENT;
             case 4:
-                return lego.STAGE_REWARD_TYPE.LIMIT_BREAK_MATERIAL;
+                return lego.STAGE_REWARD_TYPE.STAGE_REWARD_EQUIPMENT;
             default:
                 source.ThrowEnumException(typeof(lego.STAGE_REWARD_TYPE), number);
                 return default(lego.STAGE_REWARD_TYPE);
@@ -713,16 +713,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case lego.stageListResult.STAGE_LIST_SUCCESS:
+            case lego.stageListResult.STAGE_LIST_PACKET_RESULT_OK:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case lego.stageListResult.INVALID_USER_ID:
+            case lego.stageListResult.STAGE_LIST_PACKET_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
                 break;
-            case lego.stageListResult.USER_INIT_FAIL:
+            case lego.stageListResult.STAGE_LIST_UNKNOWN_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
                 break;
-            case lego.stageListResult.DB_ERROR:
+            case lego.stageListResult.STAGE_LIST_GAMEDATA_KEY_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
                 break;
             default:
@@ -740,13 +740,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         switch (number)
         {
             case 0:
-                return lego.stageListResult.STAGE_LIST_SUCCESS;
+                return lego.stageListResult.STAGE_LIST_PACKET_RESULT_OK;
             case -1:
-                return lego.stageListResult.INVALID_USER_ID;
+                return lego.stageListResult.STAGE_LIST_PACKET_ERROR;
             case -2:
-                return lego.stageListResult.USER_INIT_FAIL;
+                return lego.stageListResult.STAGE_LIST_UNKNOWN_ERROR;
             case -3:
-                return lego.stageListResult.DB_ERROR;
+                return lego.stageListResult.STAGE_LIST_GAMEDATA_KEY_ERROR;
             default:
                 source.ThrowEnumException(typeof(lego.stageListResult), number);
                 return default(lego.stageListResult);
@@ -762,19 +762,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case lego.stageResult.STAGE_SUCCESS:
+            case lego.stageResult.STAGE_RESULT_PACKET_RESULT_OK:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case lego.stageResult.INVALID_USER_ID:
+            case lego.stageResult.STAGE_RESULT_PACKET_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
                 break;
-            case lego.stageResult.USER_INIT_FAIL:
+            case lego.stageResult.STAGE_RESULT_DB_ACCESS_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
                 break;
-            case lego.stageResult.DB_ERROR:
+            case lego.stageResult.STAGE_RESULT_UNKNOWN_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
                 break;
-            case lego.stageResult.STAGE_CLOSE:
+            case lego.stageResult.STAGE_RESULT_MISSION_PACKET_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(-4, dest);
                 break;
             default:
@@ -791,15 +791,15 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         switch (number)
         {
             case 0:
-                return lego.stageResult.STAGE_SUCCESS;
+                return lego.stageResult.STAGE_RESULT_PACKET_RESULT_OK;
             case -1:
-                return lego.stageResult.INVALID_USER_ID;
+                return lego.stageResult.STAGE_RESULT_PACKET_ERROR;
             case -2:
-                return lego.stageResult.USER_INIT_FAIL;
+                return lego.stageResult.STAGE_RESULT_DB_ACCESS_ERROR;
             case -3:
-                return lego.stageResult.DB_ERROR;
+                return lego.stageResult.STAGE_RESULT_UNKNOWN_ERROR;
             case -4:
-                return lego.stageResult.STAGE_CLOSE;
+                return lego.stageResult.STAGE_RESULT_MISSION_PACKET_ERROR;
             default:
                 source.ThrowEnumException(typeof(lego.stageResult), number);
                 return default(lego.stageResult);

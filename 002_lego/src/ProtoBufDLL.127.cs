@@ -91,25 +91,25 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num = instance.combat_id;
         if (num != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         int num2 = instance.combat_season_id;
         if (num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = instance.combat_level;
         if (num3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
         int num4 = instance.combat_xyz_id;
         if (num4 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
         }
         string str = instance.combat_boss_res;
@@ -122,7 +122,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num5 = instance.combat_time;
         if (num5 != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num5, dest);
         }
         string str2 = instance.reward_join_type;
@@ -152,19 +152,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num6 = instance.boss_ap;
         if (num6 != 0)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num6, dest);
         }
         int num7 = instance.boss_dp;
         if (num7 != 0)
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num7, dest);
         }
         int num8 = instance.boss_hp;
         if (num8 != 0)
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num8, dest);
         }
         // The repeated enum is written unpacked, with one field header per element. Read accepts
@@ -178,39 +178,39 @@ public sealed partial class ProtoBufDLL : TypeModel
                 // The header is written before the value is checked. An unknown value therefore
                 // throws with a half-written field on the stream, and the output must be
                 // discarded.
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                 lego.CHARACTER_PROPERTY num9 = local;
                 // Wire values are powers of two plus 0 for BOOST_HP. For example, BOOST_CRIT is
                 // written as 0x10, which is 16 and a single varint byte. These numbers are the
                 // wire contract and must match the mapping in Read.
-                if (num9 != lego.CHARACTER_PROPERTY.BOOST_HP)
+                if (num9 != lego.CHARACTER_PROPERTY.PROPERTY_EMPTY)
                 {
-                    if (num9 == lego.CHARACTER_PROPERTY.BOOST_AP)
+                    if (num9 == lego.CHARACTER_PROPERTY.FOREST)
                     {
                         ProtoWriter.WriteInt32(1, dest);
                         continue;
                     }
-                    if (num9 == lego.CHARACTER_PROPERTY.BOOST_DP)
+                    if (num9 == lego.CHARACTER_PROPERTY.WATER)
                     {
                         ProtoWriter.WriteInt32(2, dest);
                         continue;
                     }
-                    if (num9 == lego.CHARACTER_PROPERTY.BOOST_LIFE)
+                    if (num9 == lego.CHARACTER_PROPERTY.FIRE)
                     {
                         ProtoWriter.WriteInt32(4, dest);
                         continue;
                     }
-                    if (num9 == lego.CHARACTER_PROPERTY.BOOST_ED)
+                    if (num9 == lego.CHARACTER_PROPERTY.LIGHT)
                     {
                         ProtoWriter.WriteInt32(8, dest);
                         continue;
                     }
-                    if (num9 == lego.CHARACTER_PROPERTY.BOOST_CRIT)
+                    if (num9 == lego.CHARACTER_PROPERTY.DARK)
                     {
                         ProtoWriter.WriteInt32(0x10, dest);
                         continue;
                     }
-                    if (num9 == lego.CHARACTER_PROPERTY.BOOST_MAG)
+                    if (num9 == lego.CHARACTER_PROPERTY.MIX)
                     {
                         ProtoWriter.WriteInt32(0x20, dest);
                         continue;
@@ -231,36 +231,36 @@ public sealed partial class ProtoBufDLL : TypeModel
             {
                 // This uses the same encoding as field 14. Both lists must stay in step with the
                 // mapping in Read.
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                 lego.CHARACTER_PROPERTY num10 = local3;
-                if (num10 != lego.CHARACTER_PROPERTY.BOOST_HP)
+                if (num10 != lego.CHARACTER_PROPERTY.PROPERTY_EMPTY)
                 {
-                    if (num10 == lego.CHARACTER_PROPERTY.BOOST_AP)
+                    if (num10 == lego.CHARACTER_PROPERTY.FOREST)
                     {
                         ProtoWriter.WriteInt32(1, dest);
                         continue;
                     }
-                    if (num10 == lego.CHARACTER_PROPERTY.BOOST_DP)
+                    if (num10 == lego.CHARACTER_PROPERTY.WATER)
                     {
                         ProtoWriter.WriteInt32(2, dest);
                         continue;
                     }
-                    if (num10 == lego.CHARACTER_PROPERTY.BOOST_LIFE)
+                    if (num10 == lego.CHARACTER_PROPERTY.FIRE)
                     {
                         ProtoWriter.WriteInt32(4, dest);
                         continue;
                     }
-                    if (num10 == lego.CHARACTER_PROPERTY.BOOST_ED)
+                    if (num10 == lego.CHARACTER_PROPERTY.LIGHT)
                     {
                         ProtoWriter.WriteInt32(8, dest);
                         continue;
                     }
-                    if (num10 == lego.CHARACTER_PROPERTY.BOOST_CRIT)
+                    if (num10 == lego.CHARACTER_PROPERTY.DARK)
                     {
                         ProtoWriter.WriteInt32(0x10, dest);
                         continue;
                     }
-                    if (num10 == lego.CHARACTER_PROPERTY.BOOST_MAG)
+                    if (num10 == lego.CHARACTER_PROPERTY.MIX)
                     {
                         ProtoWriter.WriteInt32(0x20, dest);
                         continue;
@@ -276,7 +276,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             // Field numbers 16 and above need a two-byte header. For field 16 with varint wire
             // type the tag is (16 << 3) | 0 = 128, encoded as 0x80 0x01.
-            ProtoWriter.WriteFieldHeader(0x10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(0x10, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num11, dest);
         }
         string str6 = instance.combat_boss_name_locale;
@@ -424,31 +424,31 @@ public sealed partial class ProtoBufDLL : TypeModel
                             switch (num2)
                             {
                                 case 0:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_HP;
+                                    character_property = lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                     break;
 
                                 case 1:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_AP;
+                                    character_property = lego.CHARACTER_PROPERTY.FOREST;
                                     break;
 
                                 case 2:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_DP;
+                                    character_property = lego.CHARACTER_PROPERTY.WATER;
                                     break;
 
                                 case 4:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_LIFE;
+                                    character_property = lego.CHARACTER_PROPERTY.FIRE;
                                     break;
 
                                 case 8:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_ED;
+                                    character_property = lego.CHARACTER_PROPERTY.LIGHT;
                                     break;
 
                                 case 0x10:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_CRIT;
+                                    character_property = lego.CHARACTER_PROPERTY.DARK;
                                     break;
 
                                 case 0x20:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_MAG;
+                                    character_property = lego.CHARACTER_PROPERTY.MIX;
                                     break;
 
                                 default:
@@ -463,37 +463,37 @@ public sealed partial class ProtoBufDLL : TypeModel
                     // Length-delimited wire type means the packed form: one length prefix, then
                     // varints read until the sub-item's end. An empty packed block adds nothing.
                     ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-                    while (ProtoReader.HasSubValue(WireType.Varint, source))
+                    while (ProtoReader.HasSubValue(WireType.Variant, source))
                     {
                         int num11 = source.ReadInt32();
                         switch (num11)
                         {
                             case 0:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_HP;
+                                character_property = lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                 break;
 
                             case 1:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_AP;
+                                character_property = lego.CHARACTER_PROPERTY.FOREST;
                                 break;
 
                             case 2:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_DP;
+                                character_property = lego.CHARACTER_PROPERTY.WATER;
                                 break;
 
                             case 4:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_LIFE;
+                                character_property = lego.CHARACTER_PROPERTY.FIRE;
                                 break;
 
                             case 8:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_ED;
+                                character_property = lego.CHARACTER_PROPERTY.LIGHT;
                                 break;
 
                             case 0x10:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_CRIT;
+                                character_property = lego.CHARACTER_PROPERTY.DARK;
                                 break;
 
                             case 0x20:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_MAG;
+                                character_property = lego.CHARACTER_PROPERTY.MIX;
                                 break;
 
                             default:
@@ -522,31 +522,31 @@ public sealed partial class ProtoBufDLL : TypeModel
                             switch (num13)
                             {
                                 case 0:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_HP;
+                                    character_property = lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                     break;
 
                                 case 1:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_AP;
+                                    character_property = lego.CHARACTER_PROPERTY.FOREST;
                                     break;
 
                                 case 2:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_DP;
+                                    character_property = lego.CHARACTER_PROPERTY.WATER;
                                     break;
 
                                 case 4:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_LIFE;
+                                    character_property = lego.CHARACTER_PROPERTY.FIRE;
                                     break;
 
                                 case 8:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_ED;
+                                    character_property = lego.CHARACTER_PROPERTY.LIGHT;
                                     break;
 
                                 case 0x10:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_CRIT;
+                                    character_property = lego.CHARACTER_PROPERTY.DARK;
                                     break;
 
                                 case 0x20:
-                                    character_property = lego.CHARACTER_PROPERTY.BOOST_MAG;
+                                    character_property = lego.CHARACTER_PROPERTY.MIX;
                                     break;
 
                                 default:
@@ -559,37 +559,37 @@ public sealed partial class ProtoBufDLL : TypeModel
                         continue;
                     }
                     ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-                    while (ProtoReader.HasSubValue(WireType.Varint, source))
+                    while (ProtoReader.HasSubValue(WireType.Variant, source))
                     {
                         int num14 = source.ReadInt32();
                         switch (num14)
                         {
                             case 0:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_HP;
+                                character_property = lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                 break;
 
                             case 1:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_AP;
+                                character_property = lego.CHARACTER_PROPERTY.FOREST;
                                 break;
 
                             case 2:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_DP;
+                                character_property = lego.CHARACTER_PROPERTY.WATER;
                                 break;
 
                             case 4:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_LIFE;
+                                character_property = lego.CHARACTER_PROPERTY.FIRE;
                                 break;
 
                             case 8:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_ED;
+                                character_property = lego.CHARACTER_PROPERTY.LIGHT;
                                 break;
 
                             case 0x10:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_CRIT;
+                                character_property = lego.CHARACTER_PROPERTY.DARK;
                                 break;
 
                             case 0x20:
-                                character_property = lego.CHARACTER_PROPERTY.BOOST_MAG;
+                                character_property = lego.CHARACTER_PROPERTY.MIX;
                                 break;
 
                             default:
@@ -644,14 +644,14 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num = instance.id;
         if (num != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         int num2 = instance.boss_hp;
         if (num2 != 0)
         {
             // The tag is 4, not 2. Tag numbers are the wire contract, independent of member order.
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -702,7 +702,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num = instance.map_id;
         if (num != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         lego.Party party = instance.party;
@@ -720,13 +720,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         int num2 = instance.start_time;
         if (num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = instance.suppression_duration;
         if (num3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
         // Each element gets its own field 5 header and length prefix. List order is the order on

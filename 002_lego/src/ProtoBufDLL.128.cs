@@ -8,8 +8,8 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 	{
 		// The header goes out before the value is checked, so when ThrowEnumException fires, field
 		// 1's header is already in the stream.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-		if (a != lego.SuppressionResult.SUPPRESSION_RESULT_SUCCESS)
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+		if (a != lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK)
 		{
 			// Negative int32 values are sign-extended to 64 bits on the wire. -1 therefore takes
 			// 10 bytes, while 0 (success) takes 1.
@@ -253,7 +253,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		}
 		else
 		{
-			result = lego.SuppressionResult.SUPPRESSION_RESULT_SUCCESS;
+			result = lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK;
 		}
 		return result;
 	}
@@ -263,8 +263,8 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(lego.SystemOptionResult a, ProtoBuf.ProtoWriter b)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-		if (a != lego.SystemOptionResult.SYSOPT_RESULT_SUCCESS)
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+		if (a != lego.SystemOptionResult.SYSTEM_OPTION_RESULT_OK)
 		{
 			if ((int)a != -1)
 			{
@@ -327,7 +327,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		}
 		else
 		{
-			result = lego.SystemOptionResult.SYSOPT_RESULT_SUCCESS;
+			result = lego.SystemOptionResult.SYSTEM_OPTION_RESULT_OK;
 		}
 		return result;
 	}
@@ -338,22 +338,22 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(lego.systxtType a, ProtoBuf.ProtoWriter b)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-		if (a != lego.systxtType.MSG_SYSTEM_NONE)
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+		if (a != lego.systxtType.MSG_TYPE_SYSTXT_ID)
 		{
-			if (a != lego.systxtType.MSG_SYSTEM_SYSTEM)
+			if (a != lego.systxtType.MSG_TYPE_CHARACTER_ID)
 			{
-				if (a != lego.systxtType.MSG_SYSTEM_TIP)
+				if (a != lego.systxtType.MSG_TYPE_EQUIPMENT_ID)
 				{
-					if (a != lego.systxtType.MSG_SYSTEM_PERSONAL)
+					if (a != lego.systxtType.MSG_TYPE_ELEMENT_ID)
 					{
-						if (a != lego.systxtType.MSG_SYSTEM_TEAM)
+						if (a != lego.systxtType.MSG_TYPE_SILVER)
 						{
-							if (a != lego.systxtType.MSG_SYSTEM_WHISPER)
+							if (a != lego.systxtType.MSG_TYPE_FP)
 							{
-								if (a != lego.systxtType.MSG_SYSTEM_REPLMESSENGER)
+								if (a != lego.systxtType.MSG_TYPE_LUNA)
 								{
-									if (a != lego.systxtType.MSG_SYSTEM_SPEED2OUTPOST)
+									if (a != lego.systxtType.MSG_TYPE_INK)
 									{
 										ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
 										return;
@@ -428,42 +428,42 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 									}
 									else
 									{
-										result = lego.systxtType.MSG_SYSTEM_SPEED2OUTPOST;
+										result = lego.systxtType.MSG_TYPE_INK;
 									}
 								}
 								else
 								{
-									result = lego.systxtType.MSG_SYSTEM_REPLMESSENGER;
+									result = lego.systxtType.MSG_TYPE_LUNA;
 								}
 							}
 							else
 							{
-								result = lego.systxtType.MSG_SYSTEM_WHISPER;
+								result = lego.systxtType.MSG_TYPE_FP;
 							}
 						}
 						else
 						{
-							result = lego.systxtType.MSG_SYSTEM_TEAM;
+							result = lego.systxtType.MSG_TYPE_SILVER;
 						}
 					}
 					else
 					{
-						result = lego.systxtType.MSG_SYSTEM_PERSONAL;
+						result = lego.systxtType.MSG_TYPE_ELEMENT_ID;
 					}
 				}
 				else
 				{
-					result = lego.systxtType.MSG_SYSTEM_TIP;
+					result = lego.systxtType.MSG_TYPE_EQUIPMENT_ID;
 				}
 			}
 			else
 			{
-				result = lego.systxtType.MSG_SYSTEM_SYSTEM;
+				result = lego.systxtType.MSG_TYPE_CHARACTER_ID;
 			}
 		}
 		else
 		{
-			result = lego.systxtType.MSG_SYSTEM_NONE;
+			result = lego.systxtType.MSG_TYPE_SYSTXT_ID;
 		}
 		return result;
 	}
@@ -484,13 +484,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		int teamrank_id = a.teamrank_id;
 		if (teamrank_id != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(teamrank_id, b);
 		}
 		int teamrank_pt = a.teamrank_pt;
 		if (teamrank_pt != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(teamrank_pt, b);
 		}
 		// Unknown fields kept from an earlier read are written back after the known ones, so data
@@ -571,19 +571,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		int transcendence_id = a.transcendence_id;
 		if (transcendence_id != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(transcendence_id, b);
 		}
 		int transcendence_add = a.transcendence_add;
 		if (transcendence_add != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(transcendence_add, b);
 		}
 		int transcendence_max_level_plus = a.transcendence_max_level_plus;
 		if (transcendence_max_level_plus != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(transcendence_max_level_plus, b);
 		}
 		// Both null and "" are left out. A reader therefore cannot tell them apart, and in both
@@ -597,7 +597,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		int transcendence_price = a.transcendence_price;
 		if (transcendence_price != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(transcendence_price, b);
 		}
 		// Extension data is appended last, after field 5, whatever its own field numbers are.
@@ -711,8 +711,8 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(lego.transcendenceResult a, ProtoBuf.ProtoWriter b)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-		if (a != lego.transcendenceResult.TRANSCENDENCE_RESULT_SUCCESS)
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+		if (a != lego.transcendenceResult.TRANSCENDENCE_RESULT_OK)
 		{
 			if ((int)a != -1)
 			{
@@ -918,7 +918,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		}
 		else
 		{
-			result = lego.transcendenceResult.TRANSCENDENCE_RESULT_SUCCESS;
+			result = lego.transcendenceResult.TRANSCENDENCE_RESULT_OK;
 		}
 		return result;
 	}
@@ -936,13 +936,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		int gold_tree_id = a.gold_tree_id;
 		if (gold_tree_id != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(gold_tree_id, b);
 		}
 		int last_update_value = a.last_update_value;
 		if (last_update_value != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(last_update_value, b);
 		}
 		// Written with WriteInt64 and read back with ReadInt64, so the full 64-bit range
@@ -950,25 +950,25 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		long last_update_time = a.last_update_time;
 		if (last_update_time != 0L)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt64(last_update_time, b);
 		}
 		int secs_per_tick = a.secs_per_tick;
 		if (secs_per_tick != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(secs_per_tick, b);
 		}
 		int replenish_amount = a.replenish_amount;
 		if (replenish_amount != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(replenish_amount, b);
 		}
 		int max_item = a.max_item;
 		if (max_item != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(max_item, b);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -1096,7 +1096,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		int tutorial_id = a.tutorial_id;
 		if (tutorial_id != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(tutorial_id, b);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);

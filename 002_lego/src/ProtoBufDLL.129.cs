@@ -122,10 +122,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         default:
         ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.push_flag);
         break;
-        case lego.PUSH_FLAG.NO:
+        case lego.PUSH_FLAG.PUSH_OFF:
         ProtoBuf.ProtoWriter.WriteInt32(0, writer);
         break;
-        case lego.PUSH_FLAG.YES:
+        case lego.PUSH_FLAG.PUSH_ON:
         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         break;
         }
@@ -197,37 +197,37 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         default:
         ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.vip_grade);
         break;
-        case lego.VIP_GRADE.NONE:
+        case lego.VIP_GRADE.NOT_VIP:
         ProtoBuf.ProtoWriter.WriteInt32(0, writer);
         break;
-        case lego.VIP_GRADE.GRADE_1:
+        case lego.VIP_GRADE.VIP1:
         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         break;
-        case lego.VIP_GRADE.GRADE_2:
+        case lego.VIP_GRADE.VIP2:
         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         break;
-        case lego.VIP_GRADE.GRADE_3:
+        case lego.VIP_GRADE.VIP3:
         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         break;
-        case lego.VIP_GRADE.GRADE_4:
+        case lego.VIP_GRADE.VIP4:
         ProtoBuf.ProtoWriter.WriteInt32(4, writer);
         break;
-        case lego.VIP_GRADE.GRADE_5:
+        case lego.VIP_GRADE.VIP5:
         ProtoBuf.ProtoWriter.WriteInt32(5, writer);
         break;
-        case lego.VIP_GRADE.GRADE_6:
+        case lego.VIP_GRADE.VIP6:
         ProtoBuf.ProtoWriter.WriteInt32(6, writer);
         break;
-        case lego.VIP_GRADE.GRADE_7:
+        case lego.VIP_GRADE.VIP7:
         ProtoBuf.ProtoWriter.WriteInt32(7, writer);
         break;
-        case lego.VIP_GRADE.GRADE_8:
+        case lego.VIP_GRADE.VIP8:
         ProtoBuf.ProtoWriter.WriteInt32(8, writer);
         break;
-        case lego.VIP_GRADE.GRADE_9:
+        case lego.VIP_GRADE.VIP9:
         ProtoBuf.ProtoWriter.WriteInt32(9, writer);
         break;
-        case lego.VIP_GRADE.GRADE_10:
+        case lego.VIP_GRADE.VIP10:
         ProtoBuf.ProtoWriter.WriteInt32(10, writer);
         break;
         }
@@ -416,8 +416,8 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                 lego.PUSH_FLAG pushFlag = default(lego.PUSH_FLAG);
                 switch (val)
                 {
-                  case 0: pushFlag = lego.PUSH_FLAG.NO; break;
-                  case 1: pushFlag = lego.PUSH_FLAG.YES; break;
+                  case 0: pushFlag = lego.PUSH_FLAG.PUSH_OFF; break;
+                  case 1: pushFlag = lego.PUSH_FLAG.PUSH_ON; break;
                   default: reader.ThrowEnumException(typeof(lego.PUSH_FLAG), val); break;
                 }
                 obj.push_flag = pushFlag;}
@@ -527,17 +527,17 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                 lego.VIP_GRADE vipGrade = default(lego.VIP_GRADE);
                 switch (val)
                 {
-                  case 0: vipGrade = lego.VIP_GRADE.NONE; break;
-                  case 1: vipGrade = lego.VIP_GRADE.GRADE_1; break;
-                  case 2: vipGrade = lego.VIP_GRADE.GRADE_2; break;
-                  case 3: vipGrade = lego.VIP_GRADE.GRADE_3; break;
-                  case 4: vipGrade = lego.VIP_GRADE.GRADE_4; break;
-                  case 5: vipGrade = lego.VIP_GRADE.GRADE_5; break;
-                  case 6: vipGrade = lego.VIP_GRADE.GRADE_6; break;
-                  case 7: vipGrade = lego.VIP_GRADE.GRADE_7; break;
-                  case 8: vipGrade = lego.VIP_GRADE.GRADE_8; break;
-                  case 9: vipGrade = lego.VIP_GRADE.GRADE_9; break;
-                  case 10: vipGrade = lego.VIP_GRADE.GRADE_10; break;
+                  case 0: vipGrade = lego.VIP_GRADE.NOT_VIP; break;
+                  case 1: vipGrade = lego.VIP_GRADE.VIP1; break;
+                  case 2: vipGrade = lego.VIP_GRADE.VIP2; break;
+                  case 3: vipGrade = lego.VIP_GRADE.VIP3; break;
+                  case 4: vipGrade = lego.VIP_GRADE.VIP4; break;
+                  case 5: vipGrade = lego.VIP_GRADE.VIP5; break;
+                  case 6: vipGrade = lego.VIP_GRADE.VIP6; break;
+                  case 7: vipGrade = lego.VIP_GRADE.VIP7; break;
+                  case 8: vipGrade = lego.VIP_GRADE.VIP8; break;
+                  case 9: vipGrade = lego.VIP_GRADE.VIP9; break;
+                  case 10: vipGrade = lego.VIP_GRADE.VIP10; break;
                   default: reader.ThrowEnumException(typeof(lego.VIP_GRADE), val); break;
                 }
                 obj.vip_grade = vipGrade;}
@@ -795,18 +795,18 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         default:
         ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
         break;
-        case lego.UserInfoResult.Success:
+        case lego.UserInfoResult.USERINFO_PACKET_RESULT_OK:
         ProtoBuf.ProtoWriter.WriteInt32(0, writer);
         break;
-        case lego.UserInfoResult.FailInvalidSession:
+        case lego.UserInfoResult.USERINFO_PACKET_ERROR:
         // A negative int32 is sign-extended to 64 bits as a varint, so each failure code takes ten
         // bytes on the wire.
         ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
         break;
-        case lego.UserInfoResult.FailDBError:
+        case lego.UserInfoResult.USERINFO_DB_ACCESS_ERROR:
         ProtoBuf.ProtoWriter.WriteInt32(-2, writer);
         break;
-        case lego.UserInfoResult.FailHandlerIsNull:
+        case lego.UserInfoResult.USERINFO_UNKNOWN_ERROR:
         ProtoBuf.ProtoWriter.WriteInt32(-3, writer);
         break;
         }
@@ -818,10 +818,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         var val = reader.ReadInt32();
         switch (val)
         {
-          case 0: return lego.UserInfoResult.Success;
-          case -1: return lego.UserInfoResult.FailInvalidSession;
-          case -2: return lego.UserInfoResult.FailDBError;
-          case -3: return lego.UserInfoResult.FailHandlerIsNull;
+          case 0: return lego.UserInfoResult.USERINFO_PACKET_RESULT_OK;
+          case -1: return lego.UserInfoResult.USERINFO_PACKET_ERROR;
+          case -2: return lego.UserInfoResult.USERINFO_DB_ACCESS_ERROR;
+          case -3: return lego.UserInfoResult.USERINFO_UNKNOWN_ERROR;
           // The default return is never used when ThrowEnumException throws; it only satisfies the
           // compiler's need for a return value.
           default: reader.ThrowEnumException(typeof(lego.UserInfoResult), val); return default(lego.UserInfoResult);

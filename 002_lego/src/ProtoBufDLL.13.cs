@@ -14,57 +14,57 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(characterreinforceResult a, ProtoWriter b)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        if (a == characterreinforceResult.NONE)
+        if (a == characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_OK)
         {
             ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == characterreinforceResult.SUCCESS)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_FAILED)
         {
             ProtoWriter.WriteInt32(1, b);
         }
-        else if (a == characterreinforceResult.ELEMENT_ALREADY_INTENSIVE)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_PACKET_ERROR)
         {
             // Error codes are negative. Protobuf encodes a negative int32 varint as ten bytes, so
             // failures cost more on the wire than NONE or SUCCESS.
             ProtoWriter.WriteInt32(-1, b);
         }
-        else if (a == characterreinforceResult.NOT_ENOUGH_REINFORCE_POINT)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_DB_ACCESS_ERROR)
         {
             ProtoWriter.WriteInt32(-2, b);
         }
-        else if (a == characterreinforceResult.NOT_ENOUGH_PACKAGE_SPACE)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_UNKNOWN_ERROR)
         {
             ProtoWriter.WriteInt32(-3, b);
         }
-        else if (a == characterreinforceResult.CHARACTER_NOT_EXIST)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_COST_NOT_ENOUGH_ERROR)
         {
             ProtoWriter.WriteInt32(-4, b);
         }
-        else if (a == characterreinforceResult.NOT_ENOUGH_INTENSIVE_AMOUNT)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_COST_NOT_MATCHED_ERROR)
         {
             ProtoWriter.WriteInt32(-5, b);
         }
-        else if (a == characterreinforceResult.BAD_PARAM)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_REINFORCE_FIGURE_MAX_ERROR)
         {
             ProtoWriter.WriteInt32(-6, b);
         }
-        else if (a == characterreinforceResult.MSGDB_ERROR)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_OFFERCHARACTER_STATUS_NOT_NORMAL_ERROR)
         {
             ProtoWriter.WriteInt32(-7, b);
         }
-        else if (a == characterreinforceResult.MSGINTERNAL_ERROR)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_BASECHARACTER_STATUS_DISPATCHED_ERROR)
         {
             ProtoWriter.WriteInt32(-8, b);
         }
-        else if (a == characterreinforceResult.UNKNOWN_ERROR)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_OFFERCHARACTER_CLAD_EQUIPMENT_ERROR)
         {
             ProtoWriter.WriteInt32(-9, b);
         }
-        else if (a == characterreinforceResult.CHARACTER_NOT_RESISTABLE)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_BASECHARACTER_REINFORCE_ERROR)
         {
             ProtoWriter.WriteInt32(-10, b);
         }
-        else if (a == characterreinforceResult.ELEMENT_NOT_RESISTABLE)
+        else if (a == characterreinforceResult.CHARACTERREINFORCE_OFFERCHARACTER_RARITY_ERROR)
         {
             ProtoWriter.WriteInt32(-11, b);
         }
@@ -86,55 +86,55 @@ public sealed partial class ProtoBufDLL : TypeModel
         characterreinforceResult result;
         if (num == 0)
         {
-            result = characterreinforceResult.NONE;
+            result = characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_OK;
         }
         else if (num == 1)
         {
-            result = characterreinforceResult.SUCCESS;
+            result = characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_FAILED;
         }
         else if (num == -1)
         {
-            result = characterreinforceResult.ELEMENT_ALREADY_INTENSIVE;
+            result = characterreinforceResult.CHARACTERREINFORCE_PACKET_ERROR;
         }
         else if (num == -2)
         {
-            result = characterreinforceResult.NOT_ENOUGH_REINFORCE_POINT;
+            result = characterreinforceResult.CHARACTERREINFORCE_DB_ACCESS_ERROR;
         }
         else if (num == -3)
         {
-            result = characterreinforceResult.NOT_ENOUGH_PACKAGE_SPACE;
+            result = characterreinforceResult.CHARACTERREINFORCE_UNKNOWN_ERROR;
         }
         else if (num == -4)
         {
-            result = characterreinforceResult.CHARACTER_NOT_EXIST;
+            result = characterreinforceResult.CHARACTERREINFORCE_COST_NOT_ENOUGH_ERROR;
         }
         else if (num == -5)
         {
-            result = characterreinforceResult.NOT_ENOUGH_INTENSIVE_AMOUNT;
+            result = characterreinforceResult.CHARACTERREINFORCE_COST_NOT_MATCHED_ERROR;
         }
         else if (num == -6)
         {
-            result = characterreinforceResult.BAD_PARAM;
+            result = characterreinforceResult.CHARACTERREINFORCE_REINFORCE_FIGURE_MAX_ERROR;
         }
         else if (num == -7)
         {
-            result = characterreinforceResult.MSGDB_ERROR;
+            result = characterreinforceResult.CHARACTERREINFORCE_OFFERCHARACTER_STATUS_NOT_NORMAL_ERROR;
         }
         else if (num == -8)
         {
-            result = characterreinforceResult.MSGINTERNAL_ERROR;
+            result = characterreinforceResult.CHARACTERREINFORCE_BASECHARACTER_STATUS_DISPATCHED_ERROR;
         }
         else if (num == -9)
         {
-            result = characterreinforceResult.UNKNOWN_ERROR;
+            result = characterreinforceResult.CHARACTERREINFORCE_OFFERCHARACTER_CLAD_EQUIPMENT_ERROR;
         }
         else if (num == -10)
         {
-            result = characterreinforceResult.CHARACTER_NOT_RESISTABLE;
+            result = characterreinforceResult.CHARACTERREINFORCE_BASECHARACTER_REINFORCE_ERROR;
         }
         else if (num == -11)
         {
-            result = characterreinforceResult.ELEMENT_NOT_RESISTABLE;
+            result = characterreinforceResult.CHARACTERREINFORCE_OFFERCHARACTER_RARITY_ERROR;
         }
         else
         {
@@ -154,19 +154,19 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(ChatLoginResult a, ProtoWriter b)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        if (a == ChatLoginResult.LOGIN_SUCCESS)
+        if (a == ChatLoginResult.CHAT_LOGIN_RESULT_OK)
         {
             ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == ChatLoginResult.ALREADY_IN_USE)
+        else if (a == ChatLoginResult.CHAT_LOGIN_PACKET_ERROR)
         {
             ProtoWriter.WriteInt32(-1, b);
         }
-        else if (a == ChatLoginResult.INTERNAL_ERROR)
+        else if (a == ChatLoginResult.CHAT_LOGIN_TOKEN_ERROR)
         {
             ProtoWriter.WriteInt32(-2, b);
         }
-        else if (a == ChatLoginResult.VERSION_ERROR)
+        else if (a == ChatLoginResult.CHAT_LOGIN_UNKNOWN_ERROR)
         {
             ProtoWriter.WriteInt32(-3, b);
         }
@@ -182,19 +182,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         ChatLoginResult result;
         if (num == 0)
         {
-            result = ChatLoginResult.LOGIN_SUCCESS;
+            result = ChatLoginResult.CHAT_LOGIN_RESULT_OK;
         }
         else if (num == -1)
         {
-            result = ChatLoginResult.ALREADY_IN_USE;
+            result = ChatLoginResult.CHAT_LOGIN_PACKET_ERROR;
         }
         else if (num == -2)
         {
-            result = ChatLoginResult.INTERNAL_ERROR;
+            result = ChatLoginResult.CHAT_LOGIN_TOKEN_ERROR;
         }
         else if (num == -3)
         {
-            result = ChatLoginResult.VERSION_ERROR;
+            result = ChatLoginResult.CHAT_LOGIN_UNKNOWN_ERROR;
         }
         else
         {
@@ -211,19 +211,19 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(ChatLogoutResult a, ProtoWriter b)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        if (a == ChatLogoutResult.SUCCESS)
+        if (a == ChatLogoutResult.CHAT_LOGOUT_RESULT_OK)
         {
             ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == ChatLogoutResult.NOT_LOGIN)
+        else if (a == ChatLogoutResult.CHAT_LOGOUT_UNKNOWN_ERROR)
         {
             ProtoWriter.WriteInt32(-1, b);
         }
-        else if (a == ChatLogoutResult.MSGDB_ERROR)
+        else if (a == ChatLogoutResult.CHAT_LOGOUT_TOO_HIGH_LATENCY)
         {
             ProtoWriter.WriteInt32(-2, b);
         }
-        else if (a == ChatLogoutResult.MSGINTERNAL_ERROR)
+        else if (a == ChatLogoutResult.CHAT_LOGOUT_USER_BLOCKED)
         {
             ProtoWriter.WriteInt32(-3, b);
         }
@@ -239,19 +239,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         ChatLogoutResult result;
         if (num == 0)
         {
-            result = ChatLogoutResult.SUCCESS;
+            result = ChatLogoutResult.CHAT_LOGOUT_RESULT_OK;
         }
         else if (num == -1)
         {
-            result = ChatLogoutResult.NOT_LOGIN;
+            result = ChatLogoutResult.CHAT_LOGOUT_UNKNOWN_ERROR;
         }
         else if (num == -2)
         {
-            result = ChatLogoutResult.MSGDB_ERROR;
+            result = ChatLogoutResult.CHAT_LOGOUT_TOO_HIGH_LATENCY;
         }
         else if (num == -3)
         {
-            result = ChatLogoutResult.MSGINTERNAL_ERROR;
+            result = ChatLogoutResult.CHAT_LOGOUT_USER_BLOCKED;
         }
         else
         {
@@ -268,23 +268,23 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(ChoiceForceResult a, ProtoWriter b)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        if (a == ChoiceForceResult.NONE)
+        if (a == ChoiceForceResult.CHOICE_FORCE_FIGHT_PACKET_RESULT_OK)
         {
             ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == ChoiceForceResult.NO_TEAM)
+        else if (a == ChoiceForceResult.CHOICE_FORCE_FIGHT_PACKET_ERROR)
         {
             ProtoWriter.WriteInt32(-1, b);
         }
-        else if (a == ChoiceForceResult.ALREADY_PICKED_FORCE)
+        else if (a == ChoiceForceResult.CHOICE_FORCE_FIGHT_DB_ACCESS_ERROR)
         {
             ProtoWriter.WriteInt32(-2, b);
         }
-        else if (a == ChoiceForceResult.ALREADY_WON_FORCE)
+        else if (a == ChoiceForceResult.CHOICE_FORCE_FIGHT_UNKNOWN_ERROR)
         {
             ProtoWriter.WriteInt32(-3, b);
         }
-        else if (a == ChoiceForceResult.SERVER_ERROR)
+        else if (a == ChoiceForceResult.CHOICE_FORCE_FIGHT_ALREADY_CHOICE_ERROR)
         {
             ProtoWriter.WriteInt32(-4, b);
         }
@@ -300,23 +300,23 @@ public sealed partial class ProtoBufDLL : TypeModel
         ChoiceForceResult result;
         if (num == 0)
         {
-            result = ChoiceForceResult.NONE;
+            result = ChoiceForceResult.CHOICE_FORCE_FIGHT_PACKET_RESULT_OK;
         }
         else if (num == -1)
         {
-            result = ChoiceForceResult.NO_TEAM;
+            result = ChoiceForceResult.CHOICE_FORCE_FIGHT_PACKET_ERROR;
         }
         else if (num == -2)
         {
-            result = ChoiceForceResult.ALREADY_PICKED_FORCE;
+            result = ChoiceForceResult.CHOICE_FORCE_FIGHT_DB_ACCESS_ERROR;
         }
         else if (num == -3)
         {
-            result = ChoiceForceResult.ALREADY_WON_FORCE;
+            result = ChoiceForceResult.CHOICE_FORCE_FIGHT_UNKNOWN_ERROR;
         }
         else if (num == -4)
         {
-            result = ChoiceForceResult.SERVER_ERROR;
+            result = ChoiceForceResult.CHOICE_FORCE_FIGHT_ALREADY_CHOICE_ERROR;
         }
         else
         {
@@ -329,23 +329,23 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(CompleteTutorialResult a, ProtoWriter b)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        if (a == CompleteTutorialResult.SUCCESS)
+        if (a == CompleteTutorialResult.COMPLETE_TUTORIAL_RESULT_OK)
         {
             ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == CompleteTutorialResult.BAD_PARAM)
+        else if (a == CompleteTutorialResult.COMPLETE_TUTORIAL_PACKET_ERROR)
         {
             ProtoWriter.WriteInt32(-1, b);
         }
-        else if (a == CompleteTutorialResult.TUTORIAL_NOT_EXIST)
+        else if (a == CompleteTutorialResult.COMPLETE_TUTORIAL_DB_ACCESS_ERROR)
         {
             ProtoWriter.WriteInt32(-2, b);
         }
-        else if (a == CompleteTutorialResult.TUTORIAL_NOT_IN_PROGRESS)
+        else if (a == CompleteTutorialResult.COMPLETE_TUTORIAL_DUPLICATE_ERROR)
         {
             ProtoWriter.WriteInt32(-3, b);
         }
-        else if (a == CompleteTutorialResult.NO_COMPLETE_CONDITION)
+        else if (a == CompleteTutorialResult.COMPLETE_TUTORIAL_UNKNOW_ERROR)
         {
             ProtoWriter.WriteInt32(-4, b);
         }
@@ -361,23 +361,23 @@ public sealed partial class ProtoBufDLL : TypeModel
         CompleteTutorialResult result;
         if (num == 0)
         {
-            result = CompleteTutorialResult.SUCCESS;
+            result = CompleteTutorialResult.COMPLETE_TUTORIAL_RESULT_OK;
         }
         else if (num == -1)
         {
-            result = CompleteTutorialResult.BAD_PARAM;
+            result = CompleteTutorialResult.COMPLETE_TUTORIAL_PACKET_ERROR;
         }
         else if (num == -2)
         {
-            result = CompleteTutorialResult.TUTORIAL_NOT_EXIST;
+            result = CompleteTutorialResult.COMPLETE_TUTORIAL_DB_ACCESS_ERROR;
         }
         else if (num == -3)
         {
-            result = CompleteTutorialResult.TUTORIAL_NOT_IN_PROGRESS;
+            result = CompleteTutorialResult.COMPLETE_TUTORIAL_DUPLICATE_ERROR;
         }
         else if (num == -4)
         {
-            result = CompleteTutorialResult.NO_COMPLETE_CONDITION;
+            result = CompleteTutorialResult.COMPLETE_TUTORIAL_UNKNOW_ERROR;
         }
         else
         {
@@ -590,11 +590,11 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(CONSUME_LUNA_ID a, ProtoWriter b)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        if (a == CONSUME_LUNA_ID.LUNA_INVENTORY)
+        if (a == CONSUME_LUNA_ID.RETRY_CONSUMELUNA_ID)
         {
             ProtoWriter.WriteInt32(1, b);
         }
-        else if (a == CONSUME_LUNA_ID.EBONY_HORN)
+        else if (a == CONSUME_LUNA_ID.ADD_POT_CONSUMELUNA_ID)
         {
             ProtoWriter.WriteInt32(100, b);
         }
@@ -613,11 +613,11 @@ public sealed partial class ProtoBufDLL : TypeModel
         CONSUME_LUNA_ID result;
         if (num == 1)
         {
-            result = CONSUME_LUNA_ID.LUNA_INVENTORY;
+            result = CONSUME_LUNA_ID.RETRY_CONSUMELUNA_ID;
         }
         else if (num == 100)
         {
-            result = CONSUME_LUNA_ID.EBONY_HORN;
+            result = CONSUME_LUNA_ID.ADD_POT_CONSUMELUNA_ID;
         }
         else
         {
@@ -634,67 +634,67 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(ContentsOff a, ProtoWriter b)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        if (a == ContentsOff.Arcade)
+        if (a == ContentsOff.OFF_BUY_CASH)
         {
             ProtoWriter.WriteInt32(1, b);
         }
-        else if (a == ContentsOff.Battle)
+        else if (a == ContentsOff.OFF_BUY_GIFT_CASH)
         {
             ProtoWriter.WriteInt32(2, b);
         }
-        else if (a == ContentsOff.Quest)
+        else if (a == ContentsOff.OFF_BUY_POTION)
         {
             ProtoWriter.WriteInt32(3, b);
         }
-        else if (a == ContentsOff.Battleteam)
+        else if (a == ContentsOff.OFF_BUY_WALLET)
         {
             ProtoWriter.WriteInt32(4, b);
         }
-        else if (a == ContentsOff.FreIndoorBattle)
+        else if (a == ContentsOff.OFF_CHARACTER_AWAKEN)
         {
             ProtoWriter.WriteInt32(5, b);
         }
-        else if (a == ContentsOff.ContinueBattle)
+        else if (a == ContentsOff.OFF_CHARACTER_COMBINE)
         {
             ProtoWriter.WriteInt32(6, b);
         }
-        else if (a == ContentsOff.AutoBath_Limit)
+        else if (a == ContentsOff.OFF_CHARACTER_GACHA)
         {
             ProtoWriter.WriteInt32(7, b);
         }
-        else if (a == ContentsOff.ConsumeLuna)
+        else if (a == ContentsOff.OFF_CHARACTER_REINFORCE)
         {
             ProtoWriter.WriteInt32(8, b);
         }
-        else if (a == ContentsOff.AutoBath)
+        else if (a == ContentsOff.OFF_ENTER_STAGE)
         {
             ProtoWriter.WriteInt32(9, b);
         }
-        else if (a == ContentsOff.SuppleShop)
+        else if (a == ContentsOff.OFF_EQUIPMENT_GACHA)
         {
             ProtoWriter.WriteInt32(10, b);
         }
-        else if (a == ContentsOff.SP_Enhance)
+        else if (a == ContentsOff.OFF_EQUIPMENT_REINFORCE)
         {
             ProtoWriter.WriteInt32(11, b);
         }
-        else if (a == ContentsOff.Weekly_Event)
+        else if (a == ContentsOff.OFF_FORCE_FIGHT)
         {
             ProtoWriter.WriteInt32(12, b);
         }
-        else if (a == ContentsOff.Shop_Unlimited_Continue)
+        else if (a == ContentsOff.OFF_GET_CHAT_SERVER)
         {
             ProtoWriter.WriteInt32(13, b);
         }
-        else if (a == ContentsOff.Shop_Unlimited_Haunted)
+        else if (a == ContentsOff.OFF_GET_RAID_SERVER)
         {
             ProtoWriter.WriteInt32(14, b);
         }
-        else if (a == ContentsOff.Arcade_Unlimited_Continue)
+        else if (a == ContentsOff.OFF_INFINITY_FIGHT)
         {
             ProtoWriter.WriteInt32(15, b);
         }
-        else if (a == ContentsOff.Arcade_Ranking)
+        else if (a == ContentsOff.OFF_CORPS_FIGHT)
         {
             ProtoWriter.WriteInt32(16, b);
         }
@@ -714,67 +714,67 @@ public sealed partial class ProtoBufDLL : TypeModel
         ContentsOff result;
         if (num == 1)
         {
-            result = ContentsOff.Arcade;
+            result = ContentsOff.OFF_BUY_CASH;
         }
         else if (num == 2)
         {
-            result = ContentsOff.Battle;
+            result = ContentsOff.OFF_BUY_GIFT_CASH;
         }
         else if (num == 3)
         {
-            result = ContentsOff.Quest;
+            result = ContentsOff.OFF_BUY_POTION;
         }
         else if (num == 4)
         {
-            result = ContentsOff.Battleteam;
+            result = ContentsOff.OFF_BUY_WALLET;
         }
         else if (num == 5)
         {
-            result = ContentsOff.FreIndoorBattle;
+            result = ContentsOff.OFF_CHARACTER_AWAKEN;
         }
         else if (num == 6)
         {
-            result = ContentsOff.ContinueBattle;
+            result = ContentsOff.OFF_CHARACTER_COMBINE;
         }
         else if (num == 7)
         {
-            result = ContentsOff.AutoBath_Limit;
+            result = ContentsOff.OFF_CHARACTER_GACHA;
         }
         else if (num == 8)
         {
-            result = ContentsOff.ConsumeLuna;
+            result = ContentsOff.OFF_CHARACTER_REINFORCE;
         }
         else if (num == 9)
         {
-            result = ContentsOff.AutoBath;
+            result = ContentsOff.OFF_ENTER_STAGE;
         }
         else if (num == 10)
         {
-            result = ContentsOff.SuppleShop;
+            result = ContentsOff.OFF_EQUIPMENT_GACHA;
         }
         else if (num == 11)
         {
-            result = ContentsOff.SP_Enhance;
+            result = ContentsOff.OFF_EQUIPMENT_REINFORCE;
         }
         else if (num == 12)
         {
-            result = ContentsOff.Weekly_Event;
+            result = ContentsOff.OFF_FORCE_FIGHT;
         }
         else if (num == 13)
         {
-            result = ContentsOff.Shop_Unlimited_Continue;
+            result = ContentsOff.OFF_GET_CHAT_SERVER;
         }
         else if (num == 14)
         {
-            result = ContentsOff.Shop_Unlimited_Haunted;
+            result = ContentsOff.OFF_GET_RAID_SERVER;
         }
         else if (num == 15)
         {
-            result = ContentsOff.Arcade_Unlimited_Continue;
+            result = ContentsOff.OFF_INFINITY_FIGHT;
         }
         else if (num == 16)
         {
-            result = ContentsOff.Arcade_Ranking;
+            result = ContentsOff.OFF_CORPS_FIGHT;
         }
         else
         {
@@ -790,11 +790,11 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(ContinueFlag a, ProtoWriter b)
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        if (a == ContinueFlag.CO_BATTLE_COIN)
+        if (a == ContinueFlag.ContinueON)
         {
             ProtoWriter.WriteInt32(1, b);
         }
-        else if (a == ContinueFlag.CO_BATTLE_LUNA)
+        else if (a == ContinueFlag.ContinueOFF)
         {
             ProtoWriter.WriteInt32(2, b);
         }
@@ -813,11 +813,11 @@ public sealed partial class ProtoBufDLL : TypeModel
         ContinueFlag result;
         if (num == 1)
         {
-            result = ContinueFlag.CO_BATTLE_COIN;
+            result = ContinueFlag.ContinueON;
         }
         else if (num == 2)
         {
-            result = ContinueFlag.CO_BATTLE_LUNA;
+            result = ContinueFlag.ContinueOFF;
         }
         else
         {

@@ -10,11 +10,11 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int raw = reader.ReadInt32();
         if (raw == 1)
         {
-            result = lego.WEAPON_ATTACH.WEAPON_ATTACH_CENTER;
+            result = lego.WEAPON_ATTACH.RIGHT;
         }
         else if (raw == 2)
         {
-            result = lego.WEAPON_ATTACH.WEAPON_ATTACH_TOP;
+            result = lego.WEAPON_ATTACH.LEFT;
         }
         else
         {
@@ -37,13 +37,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int shopId = item.shop_id;
         if (shopId != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(shopId, writer);
         }
         int daysLeft = item.days_left;
         if (daysLeft != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(daysLeft, writer);
         }
         // Unknown fields kept from an earlier read are written back, so data from a newer schema
@@ -89,13 +89,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     {
         // The header goes out before the value is checked, so an unmapped value throws after the
         // header is already written.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-        if (value == lego.WinFlag.TRUE)
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        if (value == lego.WinFlag.WIN)
         {
             // TRUE is 1 and FALSE is 2; zero is never a valid wire value for this enum.
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == lego.WinFlag.FALSE)
+        else if (value == lego.WinFlag.LOSE)
         {
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         }
@@ -110,11 +110,11 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int raw = reader.ReadInt32();
         if (raw == 1)
         {
-            result = lego.WinFlag.TRUE;
+            result = lego.WinFlag.WIN;
         }
         else if (raw == 2)
         {
-            result = lego.WinFlag.FALSE;
+            result = lego.WinFlag.LOSE;
         }
         else
         {
@@ -131,7 +131,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int dungeonId = info.dungeon_id;
         if (dungeonId != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(dungeonId, writer);
         }
         string dungeonLocale = info.dungeon_locale;
@@ -145,7 +145,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int mapPage = info.map_page;
         if (mapPage != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(mapPage, writer);
         }
         string iconName = info.icon_name;
@@ -157,44 +157,44 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int iconX = info.icon_x;
         if (iconX != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(iconX, writer);
         }
         int iconY = info.icon_y;
         if (iconY != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(iconY, writer);
         }
         int isEvent = info.is_event;
         if (isEvent != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(isEvent, writer);
         }
         int bossId = info.boss_id;
         if (bossId != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(bossId, writer);
         }
         lego.DUNGEON_TYPE dungeonType = info.dungeon_type;
         // MAIN is never written, so it acts as the default. A message without field 9 leaves
         // dungeon_type as constructed, while an explicit 1 still reads back as MAIN.
-        if (dungeonType != lego.DUNGEON_TYPE.MAIN)
+        if (dungeonType != lego.DUNGEON_TYPE.NORMAL_DUNGEON)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
             // Wire numbers are THOUSAND 2, TREASURE 3 and THREE_CROSS 4; changing them breaks
             // messages already stored or sent.
-            if (dungeonType == lego.DUNGEON_TYPE.THOUSAND)
+            if (dungeonType == lego.DUNGEON_TYPE.WEEK_DUNGEON)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             }
-            else if (dungeonType == lego.DUNGEON_TYPE.TREASURE)
+            else if (dungeonType == lego.DUNGEON_TYPE.EVENT_DUNGEON)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             }
-            else if (dungeonType == lego.DUNGEON_TYPE.THREE_CROSS)
+            else if (dungeonType == lego.DUNGEON_TYPE.SUPPRESSION_DUNGEON)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             }
@@ -259,19 +259,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     raw = reader.ReadInt32();
                     if (raw == 1)
                     {
-                        dungeonType = lego.DUNGEON_TYPE.MAIN;
+                        dungeonType = lego.DUNGEON_TYPE.NORMAL_DUNGEON;
                     }
                     else if (raw == 2)
                     {
-                        dungeonType = lego.DUNGEON_TYPE.THOUSAND;
+                        dungeonType = lego.DUNGEON_TYPE.WEEK_DUNGEON;
                     }
                     else if (raw == 3)
                     {
-                        dungeonType = lego.DUNGEON_TYPE.TREASURE;
+                        dungeonType = lego.DUNGEON_TYPE.EVENT_DUNGEON;
                     }
                     else if (raw == 4)
                     {
-                        dungeonType = lego.DUNGEON_TYPE.THREE_CROSS;
+                        dungeonType = lego.DUNGEON_TYPE.SUPPRESSION_DUNGEON;
                     }
                     else
                     {
@@ -295,14 +295,14 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     }
     private static void Write(lego.worldMapResult value, ProtoBuf.ProtoWriter writer)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-        if (value == lego.worldMapResult.OK)
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        if (value == lego.worldMapResult.WORLD_MAP_PACKET_RESULT_OK)
         {
             // OK is 0 and ROUND_NOT_END is -1. A negative int32 is sign-extended and takes 10
             // bytes as a varint, against 1 byte for 0.
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == lego.worldMapResult.ROUND_NOT_END)
+        else if (value == lego.worldMapResult.WORLD_MAP_UNKNOWN_ERROR)
         {
             ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
         }
@@ -317,11 +317,11 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int raw = reader.ReadInt32();
         if (raw == 0)
         {
-            result = lego.worldMapResult.OK;
+            result = lego.worldMapResult.WORLD_MAP_PACKET_RESULT_OK;
         }
         else if (raw == -1)
         {
-            result = lego.worldMapResult.ROUND_NOT_END;
+            result = lego.worldMapResult.WORLD_MAP_UNKNOWN_ERROR;
         }
         else
         {
@@ -329,7 +329,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         }
         return result;
     }
-    protected int GetKeyImpl(System.Type type)
+    protected override int GetKeyImpl(System.Type type)
     {
         int key;
         // Returns the index assigned to the type in knownTypes, or -1 when this model does not

@@ -8,7 +8,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
 /// before anything is written to dest. A key outside 0 to 634 matches no case, so the call returns
 /// and nothing is written to dest. The caller gets no signal that the value was skipped.
 /// </summary>
-protected internal void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
     {
         // Keys are dense, running 0 to 634 with no gaps, so the compiler can emit this switch as a
         // jump table. The cost of a lookup stays flat however many message types are listed. Keys

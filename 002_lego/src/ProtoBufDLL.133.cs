@@ -10,7 +10,7 @@ public sealed partial class ProtoBufDLL : TypeModel
     /// a case shifts which reader a key reaches, so data stored under an old key would be read as
     /// the wrong type.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
         // Every case returns at once, so nothing falls through and no key reaches two readers.
         // When adding a type, give it the next unused key; do not reuse or move an existing one.

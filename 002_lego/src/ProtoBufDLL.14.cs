@@ -25,7 +25,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			if (val2 != default(int))
 			{
 				// Field 1 with the varint wire type encodes as the single tag byte 08.
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val2, dest);
 			}
 		}
@@ -80,122 +80,122 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			{
 				// The header goes out before the value is checked, so when the default branch
 				// throws, dest already holds this field's tag with no value after it.
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 				// Each accepted value is written as its own number, so the wire carries the enum's
 				// numeric value and renumbering a member changes what readers get. Values up to
 				// 127 take one varint byte and larger ones take two: 200 is C8 01, and 841 is C9
 				// 06.
 				switch (val2)
 				{
-						case global::lego.GIFT_TYPE.GIFT_NULL: // 0
+						case global::lego.GIFT_TYPE.GIFT_TYPE_NONE: // 0
 						ProtoWriter.WriteInt32(0, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_COIN: // 1
+						case global::lego.GIFT_TYPE.GIFT_TYPE_LUNA: // 1
 						ProtoWriter.WriteInt32(1, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_GOLD: // 2
+						case global::lego.GIFT_TYPE.GIFT_TYPE_SILVER: // 2
 						ProtoWriter.WriteInt32(2, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_TAG: // 3
+						case global::lego.GIFT_TYPE.GIFT_TYPE_FP: // 3
 						ProtoWriter.WriteInt32(3, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_EXP: // 4
+						case global::lego.GIFT_TYPE.GIFT_TYPE_INK: // 4
 						ProtoWriter.WriteInt32(4, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_TOAST: // 5
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER: // 5
 						ProtoWriter.WriteInt32(5, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_POWER: // 6
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT: // 6
 						ProtoWriter.WriteInt32(6, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_ITEM: // 7
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ELEMENT: // 7
 						ProtoWriter.WriteInt32(7, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_PIECE: // 8
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION: // 8
 						ProtoWriter.WriteInt32(8, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_CHIP: // 9
+						case global::lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT: // 9
 						ProtoWriter.WriteInt32(9, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_CORPS_MORALE: // 10
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ALL: // 10
 						ProtoWriter.WriteInt32(10, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_LED0111_COIN: // 11
+						case global::lego.GIFT_TYPE.GIFT_TYPE_S: // 11
 						ProtoWriter.WriteInt32(11, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIFT_CORPS_EXP: // 12
+						case global::lego.GIFT_TYPE.GIFT_TYPE_SG: // 12
 						ProtoWriter.WriteInt32(12, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_0: // 101
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL: // 101
 						ProtoWriter.WriteInt32(101, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_1: // 102
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM: // 102
 						ProtoWriter.WriteInt32(102, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_2: // 103
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3: // 103
 						ProtoWriter.WriteInt32(103, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_3: // 104
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4: // 104
 						ProtoWriter.WriteInt32(104, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_4: // 105
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5: // 105
 						ProtoWriter.WriteInt32(105, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_5: // 106
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6: // 106
 						ProtoWriter.WriteInt32(106, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_6: // 107
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL: // 107
 						ProtoWriter.WriteInt32(107, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_7: // 108
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM: // 108
 						ProtoWriter.WriteInt32(108, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_8: // 109
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2: // 109
 						ProtoWriter.WriteInt32(109, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_9: // 110
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3: // 110
 						ProtoWriter.WriteInt32(110, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_10: // 111
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4: // 111
 						ProtoWriter.WriteInt32(111, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_11: // 112
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5: // 112
 						ProtoWriter.WriteInt32(112, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_12: // 113
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4: // 113
 						ProtoWriter.WriteInt32(113, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_13: // 114
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6: // 114
 						ProtoWriter.WriteInt32(114, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_14: // 115
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1: // 115
 						ProtoWriter.WriteInt32(115, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_15: // 116
+						case global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2: // 116
 						ProtoWriter.WriteInt32(116, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_16: // 117
+						case global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1: // 117
 						ProtoWriter.WriteInt32(117, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_17: // 118
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5: // 118
 						ProtoWriter.WriteInt32(118, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_18: // 119
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1: // 119
 						ProtoWriter.WriteInt32(119, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_19: // 120
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2: // 120
 						ProtoWriter.WriteInt32(120, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_20: // 121
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3: // 121
 						ProtoWriter.WriteInt32(121, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_21: // 122
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4: // 122
 						ProtoWriter.WriteInt32(122, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_22: // 123
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5: // 123
 						ProtoWriter.WriteInt32(123, dest);
 						break;
-						case global::lego.GIFT_TYPE.GIT_TNEW_REGION_23: // 124
+						case global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6: // 124
 						ProtoWriter.WriteInt32(124, dest);
 						break;
 						// Values with no named member are accepted only as listed here: 200–206,
@@ -629,7 +629,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			int val2 = obj.gift_object_id;
 			if (val2 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val2, dest);
 			}
 		}
@@ -639,7 +639,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			int val2 = obj.gift_amount;
 			if (val2 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val2, dest);
 			}
 		}
@@ -649,7 +649,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			int val2 = obj.gift_level;
 			if (val2 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val2, dest);
 			}
 		}
@@ -659,7 +659,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			int val2 = obj.gift_reinforce;
 			if (val2 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val2, dest);
 			}
 		}
@@ -669,7 +669,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			int val2 = obj.gift_awaken;
 			if (val2 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val2, dest);
 			}
 		}
@@ -679,7 +679,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			int val2 = obj.reward_type;
 			if (val2 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val2, dest);
 			}
 		}

@@ -774,43 +774,43 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// sign-extended to 64 bits.
 		if (current_score != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(current_score, dest);
 		}
 		int enter_count = instance.enter_count;
 		if (enter_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(enter_count, dest);
 		}
 		int today_enter_count = instance.today_enter_count;
 		if (today_enter_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(today_enter_count, dest);
 		}
 		int win_count = instance.win_count;
 		if (win_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(win_count, dest);
 		}
 		int current_continue_win_count = instance.current_continue_win_count;
 		if (current_continue_win_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(current_continue_win_count, dest);
 		}
 		int today_medal = instance.today_medal;
 		if (today_medal != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(today_medal, dest);
 		}
 		int yesterday_medal = instance.yesterday_medal;
 		if (yesterday_medal != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(yesterday_medal, dest);
 		}
 		// Extension data goes after the known fields, which keeps unknown fields that Read

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
 
-sealed public class ProtoBufDLL : ProtoBuf.Meta.TypeModel
+sealed public partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Writes the result code as field 1. Only the listed codes, 1 down to -17, are encoded; any

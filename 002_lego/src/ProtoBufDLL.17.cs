@@ -34,15 +34,15 @@ public sealed partial class ProtoBufDLL : TypeModel
             // the enum does not change the wire format. A new member must get a branch here and in
             // Read, or writing it throws.
             EventDungeonType value__ = obj.event_dungeon_type;
-            if (value__ == EventDungeonType.EVENT_DUNGEON_FIXED_ENERGY)
+            if (value__ == EventDungeonType.EVENT_DUNGEON_TYPE_NONE)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
             }
-            else if (value__ == EventDungeonType.EVENT_DUNGEON_RESOURCE_ENERGY)
+            else if (value__ == EventDungeonType.EVENT_DUNGEON_TYPE_SILVER)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
             }
-            else if (value__ == EventDungeonType.EVENT_DUNGEON_NO_ENERGY)
+            else if (value__ == EventDungeonType.EVENT_DUNGEON_TYPE_EXP)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
             }
@@ -132,11 +132,11 @@ public sealed partial class ProtoBufDLL : TypeModel
                     // so an unknown type never reaches event_dungeon_type.
                     EventDungeonType value_ = default(EventDungeonType);
                     if (num == (int)0)
-                        value_ = EventDungeonType.EVENT_DUNGEON_FIXED_ENERGY;
+                        value_ = EventDungeonType.EVENT_DUNGEON_TYPE_NONE;
                     else if (num == (int)1)
-                        value_ = EventDungeonType.EVENT_DUNGEON_RESOURCE_ENERGY;
+                        value_ = EventDungeonType.EVENT_DUNGEON_TYPE_SILVER;
                     else if (num == (int)2)
-                        value_ = EventDungeonType.EVENT_DUNGEON_NO_ENERGY;
+                        value_ = EventDungeonType.EVENT_DUNGEON_TYPE_EXP;
                     else
                         reader.ThrowEnumException(typeof(EventDungeonType), num);
                     obj.event_dungeon_type = value_;
@@ -169,13 +169,13 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(DispatchResult value, ProtoWriter writer)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == DispatchResult.SUCCESS)
+        if (value == DispatchResult.DISPATCH_PACKET_RESULT_OK)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
-        else if (value == DispatchResult.FAIL_DB)
+        else if (value == DispatchResult.DISPATCH_PACKET_ERROR)
             global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
-        else if (value == DispatchResult.FAIL_DB_START_DISPATCH)
+        else if (value == DispatchResult.DISPATCH_INIT_ERROR)
             global::ProtoBuf.ProtoWriter.WriteInt32(-2, writer);
-        else if (value == DispatchResult.FAIL_DB_UPDATE_TROOP)
+        else if (value == DispatchResult.DISPATCH_UNKNOWN_ERROR)
             global::ProtoBuf.ProtoWriter.WriteInt32(-3, writer);
         else
             global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -190,13 +190,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         DispatchResult result = default(DispatchResult);
         int num = reader.ReadInt32();
         if (num == (int)0)
-            result = DispatchResult.SUCCESS;
+            result = DispatchResult.DISPATCH_PACKET_RESULT_OK;
         else if (num == -1)
-            result = DispatchResult.FAIL_DB;
+            result = DispatchResult.DISPATCH_PACKET_ERROR;
         else if (num == -2)
-            result = DispatchResult.FAIL_DB_START_DISPATCH;
+            result = DispatchResult.DISPATCH_INIT_ERROR;
         else if (num == -3)
-            result = DispatchResult.FAIL_DB_UPDATE_TROOP;
+            result = DispatchResult.DISPATCH_UNKNOWN_ERROR;
         else
             reader.ThrowEnumException(typeof(DispatchResult), num);
         return result;
@@ -211,17 +211,17 @@ public sealed partial class ProtoBufDLL : TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         if (value == DISPLAY_TYPE.DISPLAY_NONE)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
-        else if (value == DISPLAY_TYPE.DISPLAY_1_STAR)
+        else if (value == DISPLAY_TYPE.DISPLAY_AP)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
-        else if (value == DISPLAY_TYPE.DISPLAY_2_STAR)
+        else if (value == DISPLAY_TYPE.DISPLAY_DP)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
-        else if (value == DISPLAY_TYPE.DISPLAY_3_STAR)
+        else if (value == DISPLAY_TYPE.DISPLAY_HP)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
-        else if (value == DISPLAY_TYPE.DISPLAY_ACTIVE_BAD)
+        else if (value == DISPLAY_TYPE.DISPLAY_AS)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
-        else if (value == DISPLAY_TYPE.DISPLAY_ACTIVE_GOOD)
+        else if (value == DISPLAY_TYPE.DISPLAY_CR)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
-        else if (value == DISPLAY_TYPE.DISPLAY_1_STAR_WITH_GRADE)
+        else if (value == DISPLAY_TYPE.DISPLAY_MS)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
         else
             global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -238,17 +238,17 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (num == (int)0)
             result = DISPLAY_TYPE.DISPLAY_NONE;
         else if (num == (int)1)
-            result = DISPLAY_TYPE.DISPLAY_1_STAR;
+            result = DISPLAY_TYPE.DISPLAY_AP;
         else if (num == (int)2)
-            result = DISPLAY_TYPE.DISPLAY_2_STAR;
+            result = DISPLAY_TYPE.DISPLAY_DP;
         else if (num == (int)3)
-            result = DISPLAY_TYPE.DISPLAY_3_STAR;
+            result = DISPLAY_TYPE.DISPLAY_HP;
         else if (num == (int)4)
-            result = DISPLAY_TYPE.DISPLAY_ACTIVE_BAD;
+            result = DISPLAY_TYPE.DISPLAY_AS;
         else if (num == (int)5)
-            result = DISPLAY_TYPE.DISPLAY_ACTIVE_GOOD;
+            result = DISPLAY_TYPE.DISPLAY_CR;
         else if (num == (int)6)
-            result = DISPLAY_TYPE.DISPLAY_1_STAR_WITH_GRADE;
+            result = DISPLAY_TYPE.DISPLAY_MS;
         else
             reader.ThrowEnumException(typeof(DISPLAY_TYPE), num);
         return result;
@@ -528,171 +528,171 @@ public sealed partial class ProtoBufDLL : TypeModel
                             // deriving a member from its number.
                             GACHA_ID value_ = default(GACHA_ID);
                             if (num == (int)1)
-                                value_ = GACHA_ID.SUMMON_GACHA_1;
+                                value_ = GACHA_ID.CHARACTER_GACHA_1_B;
                             else if (num == (int)2)
-                                value_ = GACHA_ID.SUMMON_GACHA_2;
+                                value_ = GACHA_ID.CHARACTER_GACHA_1_A;
                             else if (num == (int)3)
-                                value_ = GACHA_ID.SUMMON_GACHA_3;
+                                value_ = GACHA_ID.CHARACTER_GACHA_1_S;
                             else if (num == (int)5)
-                                value_ = GACHA_ID.SUMMON_GACHA_5;
+                                value_ = GACHA_ID.CHARACTER_GACHA_2_B;
                             else if (num == (int)6)
-                                value_ = GACHA_ID.SUMMON_GACHA_6;
+                                value_ = GACHA_ID.CHARACTER_GACHA_2_A;
                             else if (num == (int)7)
-                                value_ = GACHA_ID.SUMMON_GACHA_7;
+                                value_ = GACHA_ID.CHARACTER_GACHA_2_S;
                             else if (num == (int)10)
-                                value_ = GACHA_ID.SUMMON_GACHA_10;
+                                value_ = GACHA_ID.CHARACTER_GACHA_3_B;
                             else if (num == (int)11)
-                                value_ = GACHA_ID.SUMMON_GACHA_11;
+                                value_ = GACHA_ID.CHARACTER_GACHA_3_A;
                             else if (num == (int)12)
-                                value_ = GACHA_ID.SUMMON_GACHA_12;
+                                value_ = GACHA_ID.CHARACTER_GACHA_3_S;
                             else if (num == (int)15)
-                                value_ = GACHA_ID.SUMMON_GACHA_15;
+                                value_ = GACHA_ID.CHARACTER_GACHA_4_B;
                             else if (num == (int)16)
-                                value_ = GACHA_ID.SUMMON_GACHA_16;
+                                value_ = GACHA_ID.CHARACTER_GACHA_4_A;
                             else if (num == (int)17)
-                                value_ = GACHA_ID.SUMMON_GACHA_17;
+                                value_ = GACHA_ID.CHARACTER_GACHA_4_S;
                             else if (num == (int)20)
-                                value_ = GACHA_ID.SUMMON_GACHA_20;
+                                value_ = GACHA_ID.CHARACTER_GACHA_5_B;
                             else if (num == (int)21)
-                                value_ = GACHA_ID.SUMMON_GACHA_21;
+                                value_ = GACHA_ID.CHARACTER_GACHA_5_A;
                             else if (num == (int)22)
-                                value_ = GACHA_ID.SUMMON_GACHA_22;
+                                value_ = GACHA_ID.CHARACTER_GACHA_5_S;
                             else if (num == (int)25)
-                                value_ = GACHA_ID.SUMMON_GACHA_25;
+                                value_ = GACHA_ID.CHARACTER_GACHA_6_B;
                             else if (num == (int)26)
-                                value_ = GACHA_ID.SUMMON_GACHA_26;
+                                value_ = GACHA_ID.CHARACTER_GACHA_6_A;
                             else if (num == (int)27)
-                                value_ = GACHA_ID.SUMMON_GACHA_27;
+                                value_ = GACHA_ID.CHARACTER_GACHA_6_S;
                             else if (num == (int)30)
-                                value_ = GACHA_ID.SUMMON_GACHA_30;
+                                value_ = GACHA_ID.WEAPON_GACHA_1_B;
                             else if (num == (int)31)
-                                value_ = GACHA_ID.SUMMON_GACHA_31;
+                                value_ = GACHA_ID.WEAPON_GACHA_1_A;
                             else if (num == (int)32)
-                                value_ = GACHA_ID.SUMMON_GACHA_32;
+                                value_ = GACHA_ID.WEAPON_GACHA_1_S;
                             else if (num == (int)35)
-                                value_ = GACHA_ID.SUMMON_GACHA_35;
+                                value_ = GACHA_ID.ARMOR_GACHA_1_B;
                             else if (num == (int)36)
-                                value_ = GACHA_ID.SUMMON_GACHA_36;
+                                value_ = GACHA_ID.ARMOR_GACHA_1_A;
                             else if (num == (int)37)
-                                value_ = GACHA_ID.SUMMON_GACHA_37;
+                                value_ = GACHA_ID.ARMOR_GACHA_1_S;
                             else if (num == (int)40)
-                                value_ = GACHA_ID.SUMMON_GACHA_40;
+                                value_ = GACHA_ID.WEAPON_GACHA_2_B;
                             else if (num == (int)41)
-                                value_ = GACHA_ID.SUMMON_GACHA_41;
+                                value_ = GACHA_ID.WEAPON_GACHA_2_A;
                             else if (num == (int)42)
-                                value_ = GACHA_ID.SUMMON_GACHA_42;
+                                value_ = GACHA_ID.WEAPON_GACHA_2_S;
                             else if (num == (int)45)
-                                value_ = GACHA_ID.SUMMON_GACHA_45;
+                                value_ = GACHA_ID.ARMOR_GACHA_2_B;
                             else if (num == (int)46)
-                                value_ = GACHA_ID.SUMMON_GACHA_46;
+                                value_ = GACHA_ID.ARMOR_GACHA_2_A;
                             else if (num == (int)47)
-                                value_ = GACHA_ID.SUMMON_GACHA_47;
+                                value_ = GACHA_ID.ARMOR_GACHA_2_S;
                             else if (num == (int)50)
-                                value_ = GACHA_ID.SUMMON_GACHA_50;
+                                value_ = GACHA_ID.WEAPON_GACHA_3_B;
                             else if (num == (int)51)
-                                value_ = GACHA_ID.SUMMON_GACHA_51;
+                                value_ = GACHA_ID.WEAPON_GACHA_3_A;
                             else if (num == (int)52)
-                                value_ = GACHA_ID.SUMMON_GACHA_52;
+                                value_ = GACHA_ID.WEAPON_GACHA_3_S;
                             else if (num == (int)55)
-                                value_ = GACHA_ID.SUMMON_GACHA_55;
+                                value_ = GACHA_ID.ARMOR_GACHA_3_B;
                             else if (num == (int)56)
-                                value_ = GACHA_ID.SUMMON_GACHA_56;
+                                value_ = GACHA_ID.ARMOR_GACHA_3_A;
                             else if (num == (int)57)
-                                value_ = GACHA_ID.SUMMON_GACHA_57;
+                                value_ = GACHA_ID.ARMOR_GACHA_3_S;
                             else if (num == (int)60)
-                                value_ = GACHA_ID.SUMMON_GACHA_60;
+                                value_ = GACHA_ID.WEAPON_GACHA_4_B;
                             else if (num == (int)61)
-                                value_ = GACHA_ID.SUMMON_GACHA_61;
+                                value_ = GACHA_ID.WEAPON_GACHA_4_A;
                             else if (num == (int)62)
-                                value_ = GACHA_ID.SUMMON_GACHA_62;
+                                value_ = GACHA_ID.WEAPON_GACHA_4_S;
                             else if (num == (int)75)
-                                value_ = GACHA_ID.SUMMON_GACHA_75;
+                                value_ = GACHA_ID.ARMOR_GACHA_4_B;
                             else if (num == (int)76)
-                                value_ = GACHA_ID.SUMMON_GACHA_76;
+                                value_ = GACHA_ID.ARMOR_GACHA_4_A;
                             else if (num == (int)77)
-                                value_ = GACHA_ID.SUMMON_GACHA_77;
+                                value_ = GACHA_ID.ARMOR_GACHA_4_S;
                             else if (num == (int)80)
-                                value_ = GACHA_ID.SUMMON_GACHA_80;
+                                value_ = GACHA_ID.WEAPON_GACHA_5_B;
                             else if (num == (int)81)
-                                value_ = GACHA_ID.SUMMON_GACHA_81;
+                                value_ = GACHA_ID.WEAPON_GACHA_5_A;
                             else if (num == (int)82)
-                                value_ = GACHA_ID.SUMMON_GACHA_82;
+                                value_ = GACHA_ID.WEAPON_GACHA_5_S;
                             else if (num == (int)85)
-                                value_ = GACHA_ID.SUMMON_GACHA_85;
+                                value_ = GACHA_ID.ARMOR_GACHA_5_B;
                             else if (num == (int)86)
-                                value_ = GACHA_ID.SUMMON_GACHA_86;
+                                value_ = GACHA_ID.ARMOR_GACHA_5_A;
                             else if (num == (int)87)
-                                value_ = GACHA_ID.SUMMON_GACHA_87;
+                                value_ = GACHA_ID.ARMOR_GACHA_5_S;
                             else if (num == (int)90)
-                                value_ = GACHA_ID.SUMMON_GACHA_90;
+                                value_ = GACHA_ID.WEAPON_GACHA_6_B;
                             else if (num == (int)91)
-                                value_ = GACHA_ID.SUMMON_GACHA_91;
+                                value_ = GACHA_ID.WEAPON_GACHA_6_A;
                             else if (num == (int)92)
-                                value_ = GACHA_ID.SUMMON_GACHA_92;
+                                value_ = GACHA_ID.WEAPON_GACHA_6_S;
                             else if (num == (int)95)
-                                value_ = GACHA_ID.SUMMON_GACHA_95;
+                                value_ = GACHA_ID.ARMOR_GACHA_6_B;
                             else if (num == (int)96)
-                                value_ = GACHA_ID.SUMMON_GACHA_96;
+                                value_ = GACHA_ID.ARMOR_GACHA_6_A;
                             else if (num == (int)97)
-                                value_ = GACHA_ID.SUMMON_GACHA_97;
+                                value_ = GACHA_ID.ARMOR_GACHA_6_S;
                             else if (num == (int)100)
-                                value_ = GACHA_ID.SUMMON_GACHA_100;
+                                value_ = GACHA_ID.ELE_GACHA_1;
                             else if (num == (int)101)
-                                value_ = GACHA_ID.SUMMON_GACHA_101;
+                                value_ = GACHA_ID.ELE_GACHA_2;
                             else if (num == (int)102)
-                                value_ = GACHA_ID.SUMMON_GACHA_102;
+                                value_ = GACHA_ID.ELE_GACHA_3;
                             else if (num == (int)200)
-                                value_ = GACHA_ID.SUMMON_GACHA_200;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_1_B;
                             else if (num == (int)201)
-                                value_ = GACHA_ID.SUMMON_GACHA_201;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_1_A;
                             else if (num == (int)202)
-                                value_ = GACHA_ID.SUMMON_GACHA_202;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_1_S;
                             else if (num == (int)210)
-                                value_ = GACHA_ID.SUMMON_GACHA_210;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_2_B;
                             else if (num == (int)211)
-                                value_ = GACHA_ID.SUMMON_GACHA_211;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_2_A;
                             else if (num == (int)212)
-                                value_ = GACHA_ID.SUMMON_GACHA_212;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_2_S;
                             else if (num == (int)220)
-                                value_ = GACHA_ID.SUMMON_GACHA_220;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_3_B;
                             else if (num == (int)221)
-                                value_ = GACHA_ID.SUMMON_GACHA_221;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_3_A;
                             else if (num == (int)222)
-                                value_ = GACHA_ID.SUMMON_GACHA_222;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_3_S;
                             else if (num == (int)230)
-                                value_ = GACHA_ID.SUMMON_GACHA_230;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_4_B;
                             else if (num == (int)231)
-                                value_ = GACHA_ID.SUMMON_GACHA_231;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_4_A;
                             else if (num == (int)232)
-                                value_ = GACHA_ID.SUMMON_GACHA_232;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_4_S;
                             else if (num == (int)240)
-                                value_ = GACHA_ID.SUMMON_GACHA_240;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_5_B;
                             else if (num == (int)241)
-                                value_ = GACHA_ID.SUMMON_GACHA_241;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_5_A;
                             else if (num == (int)242)
-                                value_ = GACHA_ID.SUMMON_GACHA_242;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_5_S;
                             else if (num == (int)250)
-                                value_ = GACHA_ID.SUMMON_GACHA_250;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_6_B;
                             else if (num == (int)251)
-                                value_ = GACHA_ID.SUMMON_GACHA_251;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_6_A;
                             else if (num == (int)252)
-                                value_ = GACHA_ID.SUMMON_GACHA_252;
+                                value_ = GACHA_ID.ACCESSORY_GACHA_6_S;
                             else if (num == (int)1000)
-                                value_ = GACHA_ID.SUMMON_MEMORY_GACHA_1;
+                                value_ = GACHA_ID.EVENT_CHARACTER_GACHA_1;
                             else if (num == (int)1001)
-                                value_ = GACHA_ID.SUMMON_MEMORY_GACHA_2;
+                                value_ = GACHA_ID.EVENT_CHARACTER_GACHA_2;
                             else if (num == (int)1010)
-                                value_ = GACHA_ID.SUMMON_MEMORY_GACHA_11;
+                                value_ = GACHA_ID.EVENT_ARMOR_GACHA_1;
                             else if (num == (int)1011)
-                                value_ = GACHA_ID.SUMMON_MEMORY_GACHA_12;
+                                value_ = GACHA_ID.EVENT_ARMOR_GACHA_2;
                             else if (num == (int)1020)
-                                value_ = GACHA_ID.SUMMON_MEMORY_GACHA_21;
+                                value_ = GACHA_ID.EVENT_WEAPON_GACHA_1;
                             else if (num == (int)1021)
-                                value_ = GACHA_ID.SUMMON_MEMORY_GACHA_22;
+                                value_ = GACHA_ID.EVENT_WEAPON_GACHA_2;
                             else if (num == (int)1030)
-                                value_ = GACHA_ID.SUMMON_MEMORY_GACHA_31;
+                                value_ = GACHA_ID.EVENT_ACCESSORY_GACHA_1;
                             else if (num == (int)1031)
-                                value_ = GACHA_ID.SUMMON_MEMORY_GACHA_32;
+                                value_ = GACHA_ID.EVENT_ACCESSORY_GACHA_2;
                             else
                                 reader.ThrowEnumException(typeof(GACHA_ID), num);
                             // Field 4 is decoded as a GACHA_ID and stored in reward_rarity.
@@ -711,11 +711,11 @@ public sealed partial class ProtoBufDLL : TypeModel
                         // in the enums that start at 0.
                         DISPATCH_REWARD_ITEM_TYPE value_ = default(DISPATCH_REWARD_ITEM_TYPE);
                         if (num == (int)1)
-                            value_ = DISPATCH_REWARD_ITEM_TYPE.DISPATCH_REWARD_DEVELOPING_PT;
+                            value_ = DISPATCH_REWARD_ITEM_TYPE.CHARACTER_GACHA;
                         else if (num == (int)2)
-                            value_ = DISPATCH_REWARD_ITEM_TYPE.DISPATCH_REWARD_ITEM;
+                            value_ = DISPATCH_REWARD_ITEM_TYPE.EQUIPMENT_GACHA;
                         else if (num == (int)3)
-                            value_ = DISPATCH_REWARD_ITEM_TYPE.DISPATCH_REWARD_GACHA;
+                            value_ = DISPATCH_REWARD_ITEM_TYPE.ELEMENT_GACHA;
                         else
                             reader.ThrowEnumException(typeof(DISPATCH_REWARD_ITEM_TYPE), num);
                         obj.reward_item_type = value_;
@@ -759,9 +759,9 @@ public sealed partial class ProtoBufDLL : TypeModel
     private static void Write(DoseNotReward value, ProtoWriter writer)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == DoseNotReward.DoseNotReward_NO)
+        if (value == DoseNotReward.NOT_REWARD)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
-        else if (value == DoseNotReward.DoseNotReward_YES)
+        else if (value == DoseNotReward.HAVE_REWARD)
             global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
         else
             global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -776,9 +776,9 @@ public sealed partial class ProtoBufDLL : TypeModel
         DoseNotReward result = default(DoseNotReward);
         int num = reader.ReadInt32();
         if (num == (int)0)
-            result = DoseNotReward.DoseNotReward_NO;
+            result = DoseNotReward.NOT_REWARD;
         else if (num == (int)1)
-            result = DoseNotReward.DoseNotReward_YES;
+            result = DoseNotReward.HAVE_REWARD;
         else
             reader.ThrowEnumException(typeof(DoseNotReward), num);
         return result;

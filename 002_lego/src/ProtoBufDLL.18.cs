@@ -20,7 +20,7 @@ using System.Collections.Generic;
             // both leave the reader's value untouched.
             if(num1 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 on a Varint field sign-extends negatives, so -1 takes ten bytes on
                 // the wire while 1 takes one; costs are expected to be non-negative for compact
                 // output.
@@ -29,7 +29,7 @@ using System.Collections.Generic;
             int num2 = obj.stage_id;
             if(num2 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             }
             string str1 = obj.stage_locale;
@@ -43,43 +43,43 @@ using System.Collections.Generic;
             int num3 = obj.entry_ink;
             if(num3 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
             }
             int num4 = obj.entry_silver;
             if(num4 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
             }
             int num5 = obj.entry_fp;
             if(num5 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num5, writer);
             }
             int num6 = obj.entry_luna;
             if(num6 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num6, writer);
             }
             int num7 = obj.entry_element_id;
             if(num7 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num7, writer);
             }
             int num8 = obj.entry_element_cnt;
             if(num8 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num8, writer);
             }
             int num9 = obj.boss_id;
             if(num9 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num9, writer);
             }
             string str2 = obj.stage_header_locale;
@@ -91,22 +91,22 @@ using System.Collections.Generic;
             lego.ENTER_DAY item_day = obj.enter_day;
             // EVERY_DAY is the default and is never written; only a specific weekday reaches the
             // wire.
-            if(item_day != lego.ENTER_DAY.EVERY_DAY)
+            if(item_day != lego.ENTER_DAY.ALL)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
                 // Wire values differ from a plain day index: SUNDAY is 0 through SATURDAY 6, and
                 // EVERY_DAY is 999. The read side uses the same table, so both must change
                 // together.
                 switch(item_day)
                 {
-                    case lego.ENTER_DAY.EVERY_DAY: global::ProtoBuf.ProtoWriter.WriteInt32(999, writer); break;
-                    case lego.ENTER_DAY.SUNDAY: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                    case lego.ENTER_DAY.MONDAY: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                    case lego.ENTER_DAY.THEDAY: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                    case lego.ENTER_DAY.WEDNESDAY: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-                    case lego.ENTER_DAY.THURSDAY: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
-                    case lego.ENTER_DAY.FRIDAY: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
-                    case lego.ENTER_DAY.SATURDAY: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+                    case lego.ENTER_DAY.ALL: global::ProtoBuf.ProtoWriter.WriteInt32(999, writer); break;
+                    case lego.ENTER_DAY.MON: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                    case lego.ENTER_DAY.TUE: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                    case lego.ENTER_DAY.WED: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                    case lego.ENTER_DAY.THU: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                    case lego.ENTER_DAY.FRI: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+                    case lego.ENTER_DAY.SAT: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+                    case lego.ENTER_DAY.SUN: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
                     // An enum value outside the mapped members throws instead of writing a number
                     // the reader would reject.
                     default: ProtoWriter.ThrowEnumException(writer, item_day); break;
@@ -115,7 +115,7 @@ using System.Collections.Generic;
             int num10 = obj.boss_level;
             if(num10 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num10, writer);
             }
             List<int> reward_icon_character = obj.reward_icon_character;
@@ -127,7 +127,7 @@ using System.Collections.Generic;
                 // three field-14 entries, in list order.
                 foreach(int item in reward_icon_character)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -136,7 +136,7 @@ using System.Collections.Generic;
             {
                 foreach(int item in reward_icon_equipment)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -145,41 +145,41 @@ using System.Collections.Generic;
             {
                 foreach(int item in reward_icon_element)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
             int num11 = obj.mission_uid1;
             if(num11 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num11, writer);
             }
             int num12 = obj.mission_uid2;
             if(num12 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num12, writer);
             }
             int num13 = obj.mission_uid3;
             if(num13 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num13, writer);
             }
             lego.OPEN_TYPE item_state = obj.open_type;
             // DEFAULT is skipped the same way EVERY_DAY is; its wire value is 1, not 0, so an
             // object whose open_type was never set still writes nothing only while DEFAULT is that
             // type's default member.
-            if(item_state != lego.OPEN_TYPE.DEFAULT)
+            if(item_state != lego.OPEN_TYPE.OPEN)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
                 // Wire values: DEFAULT 1, SPACIAL 2, EVENT 3, matched one to one by the read side.
                 switch(item_state)
                 {
-                    case lego.OPEN_TYPE.DEFAULT: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                    case lego.OPEN_TYPE.SPACIAL: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                    case lego.OPEN_TYPE.EVENT: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                    case lego.OPEN_TYPE.OPEN: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                    case lego.OPEN_TYPE.CLOSED: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                    case lego.OPEN_TYPE.TIMEOPEN: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
                     default: ProtoWriter.ThrowEnumException(writer, item_state); break;
                 }
             }
@@ -188,7 +188,7 @@ using System.Collections.Generic;
             {
                 foreach(int item in reward_icon_scroll)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -284,14 +284,14 @@ using System.Collections.Generic;
                     // EVERY_DAY. Any other number, for example 7, throws.
                     switch(ev_day1)
                     {
-                        case 999: item_day = lego.ENTER_DAY.EVERY_DAY; break;
-                        case 0: item_day = lego.ENTER_DAY.SUNDAY; break;
-                        case 1: item_day = lego.ENTER_DAY.MONDAY; break;
-                        case 2: item_day = lego.ENTER_DAY.THEDAY; break;
-                        case 3: item_day = lego.ENTER_DAY.WEDNESDAY; break;
-                        case 4: item_day = lego.ENTER_DAY.THURSDAY; break;
-                        case 5: item_day = lego.ENTER_DAY.FRIDAY; break;
-                        case 6: item_day = lego.ENTER_DAY.SATURDAY; break;
+                        case 999: item_day = lego.ENTER_DAY.ALL; break;
+                        case 0: item_day = lego.ENTER_DAY.MON; break;
+                        case 1: item_day = lego.ENTER_DAY.TUE; break;
+                        case 2: item_day = lego.ENTER_DAY.WED; break;
+                        case 3: item_day = lego.ENTER_DAY.THU; break;
+                        case 4: item_day = lego.ENTER_DAY.FRI; break;
+                        case 5: item_day = lego.ENTER_DAY.SAT; break;
+                        case 6: item_day = lego.ENTER_DAY.SUN; break;
                         default: reader.ThrowEnumException(typeof(lego.ENTER_DAY), ev_day1); break;
                     }
                     obj.enter_day = item_day;
@@ -325,7 +325,7 @@ using System.Collections.Generic;
                         // exhausted, and EndSubItem checks the reader ended exactly at its
                         // boundary.
                         ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while(ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) list1.Add((int)reader.ReadInt32());
+                        while(ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) list1.Add((int)reader.ReadInt32());
                         ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -344,7 +344,7 @@ using System.Collections.Generic;
                     else
                     {
                         ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while(ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) list2.Add((int)reader.ReadInt32());
+                        while(ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) list2.Add((int)reader.ReadInt32());
                         ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -363,7 +363,7 @@ using System.Collections.Generic;
                     else
                     {
                         ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while(ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) list3.Add((int)reader.ReadInt32());
+                        while(ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) list3.Add((int)reader.ReadInt32());
                         ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -389,9 +389,9 @@ using System.Collections.Generic;
                     // else throws.
                     switch(ev_day2)
                     {
-                        case 1: item_state = lego.OPEN_TYPE.DEFAULT; break;
-                        case 2: item_state = lego.OPEN_TYPE.SPACIAL; break;
-                        case 3: item_state = lego.OPEN_TYPE.EVENT; break;
+                        case 1: item_state = lego.OPEN_TYPE.OPEN; break;
+                        case 2: item_state = lego.OPEN_TYPE.CLOSED; break;
+                        case 3: item_state = lego.OPEN_TYPE.TIMEOPEN; break;
                         default: reader.ThrowEnumException(typeof(lego.OPEN_TYPE), ev_day2); break;
                     }
                     obj.open_type = item_state;
@@ -411,7 +411,7 @@ using System.Collections.Generic;
                     else
                     {
                         ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while(ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) list4.Add((int)reader.ReadInt32());
+                        while(ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) list4.Add((int)reader.ReadInt32());
                         ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -435,13 +435,13 @@ using System.Collections.Generic;
         private static void Write(lego.DUNGEON_TYPE obj, ProtoBuf.ProtoWriter writer)
         {
             // Wire values: NORMAL 1, HARD 2, LUNATIC 3, EVENT 4; Read uses the same numbers.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch(obj)
             {
-                case lego.DUNGEON_TYPE.NORMAL: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                case lego.DUNGEON_TYPE.HARD: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                case lego.DUNGEON_TYPE.LUNATIC: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-                case lego.DUNGEON_TYPE.EVENT: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+                case lego.DUNGEON_TYPE.NORMAL_DUNGEON: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case lego.DUNGEON_TYPE.WEEK_DUNGEON: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case lego.DUNGEON_TYPE.EVENT_DUNGEON: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                case lego.DUNGEON_TYPE.SUPPRESSION_DUNGEON: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, obj); break;
             }
         }
@@ -456,10 +456,10 @@ using System.Collections.Generic;
             int num1 = (int)(reader.ReadInt32());
             switch(num1)
             {
-                case 1: result = lego.DUNGEON_TYPE.NORMAL; break;
-                case 2: result = lego.DUNGEON_TYPE.HARD; break;
-                case 3: result = lego.DUNGEON_TYPE.LUNATIC; break;
-                case 4: result = lego.DUNGEON_TYPE.EVENT; break;
+                case 1: result = lego.DUNGEON_TYPE.NORMAL_DUNGEON; break;
+                case 2: result = lego.DUNGEON_TYPE.WEEK_DUNGEON; break;
+                case 3: result = lego.DUNGEON_TYPE.EVENT_DUNGEON; break;
+                case 4: result = lego.DUNGEON_TYPE.SUPPRESSION_DUNGEON; break;
                 // A number outside 1 to 4 throws, so a newer member added only on the writing side
                 // breaks older readers.
                 default: reader.ThrowEnumException(typeof(lego.DUNGEON_TYPE), num1); break;
@@ -473,11 +473,11 @@ using System.Collections.Generic;
         /// </summary>
         private static void Write(lego.EFFECT_enable obj, ProtoBuf.ProtoWriter writer)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch(obj)
             {
-                case lego.EFFECT_enable.ENABLE: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                case lego.EFFECT_enable.DISABLE: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case lego.EFFECT_enable.EFFECT_ON: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case lego.EFFECT_enable.EFFECT_OFF: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, obj); break;
             }
         }
@@ -492,8 +492,8 @@ using System.Collections.Generic;
             int num1 = (int)(reader.ReadInt32());
             switch(num1)
             {
-                case 1: result = lego.EFFECT_enable.ENABLE; break;
-                case 2: result = lego.EFFECT_enable.DISABLE; break;
+                case 1: result = lego.EFFECT_enable.EFFECT_ON; break;
+                case 2: result = lego.EFFECT_enable.EFFECT_OFF; break;
                 default: reader.ThrowEnumException(typeof(lego.EFFECT_enable), num1); break;
             }
             return result;
@@ -509,13 +509,13 @@ using System.Collections.Generic;
             int num1 = obj.element_id;
             if(num1 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             }
             int num2 = obj.count;
             if(num2 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -559,7 +559,7 @@ using System.Collections.Generic;
             int num1 = obj.element_id;
             if(num1 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             }
             string str1 = obj.element_locale;
@@ -571,7 +571,7 @@ using System.Collections.Generic;
             int num2 = obj.sell_price;
             if(num2 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             }
             string str2 = obj.element_icon_name;
@@ -652,7 +652,7 @@ using System.Collections.Generic;
             int num1 = obj.enchant_id;
             if(num1 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             }
             string str1 = obj.enchant_name_locale;
@@ -676,13 +676,13 @@ using System.Collections.Generic;
             int num2 = obj.price;
             if(num2 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             }
             int num3 = obj.skill;
             if(num3 != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
             }
             // Unknown fields go last, after field 6, so preserved data follows the known fields.

@@ -1,7 +1,7 @@
 /// <summary>
 /// 靜態型多型持久類
 /// </summary>
-public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel
+public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 {
 
     static void Write(lego.ALBUM_INFO a, ProtoBuf.ProtoWriter b)

@@ -20,7 +20,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             // start at 0.
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -39,24 +39,24 @@ public sealed partial class ProtoBufDLL : TypeModel
 
         {
             var field = a.equipment_type;
-            // The skip compares against ARMOR, not against the enum's zero value. A record whose
-            // type is ARMOR writes no field 3, and a reader then keeps whatever equipment_type its
+            // The skip compares against WEAPON, not against the enum's zero value. A record whose
+            // type is WEAPON writes no field 3, and a reader then keeps whatever equipment_type its
             // target object already holds.
-            if (field != EQUIPMENT_TYPE.ARMOR)
+            if (field != EQUIPMENT_TYPE.WEAPON)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 // Wire numbers are mapped explicitly per member instead of cast from the enum.
                 // Renumbering the C# enum leaves the format unchanged, but adding a member needs a
                 // case here and in Read.
                 switch (field)
                 {
-                    case EQUIPMENT_TYPE.ARMOR:
+                    case EQUIPMENT_TYPE.WEAPON:
                         ProtoWriter.WriteInt32((int)1, b);
                         break;
-                    case EQUIPMENT_TYPE.WEAPON:
+                    case EQUIPMENT_TYPE.ARMOR:
                         ProtoWriter.WriteInt32((int)2, b);
                         break;
-                    case EQUIPMENT_TYPE.RIDE:
+                    case EQUIPMENT_TYPE.ACCESSORY:
                         ProtoWriter.WriteInt32((int)3, b);
                         break;
                     default:
@@ -81,25 +81,25 @@ public sealed partial class ProtoBufDLL : TypeModel
                     // the packed form, so either can be produced without breaking it.
                     foreach (JOB_SUBTYPE fieldItem in list)
                     {
-                        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                         switch (fieldItem)
                         {
-                            case JOB_SUBTYPE.JOB_FIGHTER:
+                            case JOB_SUBTYPE.WARRIOR:
                                 ProtoWriter.WriteInt32((int)1, b);
                                 break;
-                            case JOB_SUBTYPE.JOB_WORRIOR:
+                            case JOB_SUBTYPE.KNIGHT:
                                 ProtoWriter.WriteInt32((int)2, b);
                                 break;
-                            case JOB_SUBTYPE.JOB_RANGER:
+                            case JOB_SUBTYPE.BEAST:
                                 ProtoWriter.WriteInt32((int)3, b);
                                 break;
-                            case JOB_SUBTYPE.JOB_MAGE:
+                            case JOB_SUBTYPE.ARCHER:
                                 ProtoWriter.WriteInt32((int)4, b);
                                 break;
-                            case JOB_SUBTYPE.JOB_DARKLORD:
+                            case JOB_SUBTYPE.MAGICIAN:
                                 ProtoWriter.WriteInt32((int)5, b);
                                 break;
-                            case JOB_SUBTYPE.JOB_DEFENDER:
+                            case JOB_SUBTYPE.PRIEST:
                                 ProtoWriter.WriteInt32((int)6, b);
                                 break;
                             default:
@@ -119,34 +119,34 @@ public sealed partial class ProtoBufDLL : TypeModel
                 {
                     foreach (CHARACTER_PROPERTY fieldItem in list)
                     {
-                        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+                        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                         switch (fieldItem)
                         {
                             // PROP_VERSATILE maps to wire value 0 and is still written. Repeated
                             // items are never default-filtered, so a list of [VERSATILE, DEXERITY]
                             // becomes two entries with values 0 and 32.
-                            case CHARACTER_PROPERTY.PROP_VERSATILE:
+                            case CHARACTER_PROPERTY.PROPERTY_EMPTY:
                                 ProtoWriter.WriteInt32((int)0, b);
                                 break;
-                            case CHARACTER_PROPERTY.PROP_POWER:
+                            case CHARACTER_PROPERTY.FOREST:
                                 ProtoWriter.WriteInt32((int)1, b);
                                 break;
-                            case CHARACTER_PROPERTY.PROP_INTENT:
+                            case CHARACTER_PROPERTY.WATER:
                                 ProtoWriter.WriteInt32((int)2, b);
                                 break;
-                            case CHARACTER_PROPERTY.PROP_VIVACITY:
+                            case CHARACTER_PROPERTY.FIRE:
                                 // From here the wire values double (4, 8, 16, 32). They must stay
                                 // in step with the matching cases in Read, which reject any other
                                 // number.
                                 ProtoWriter.WriteInt32((int)4, b);
                                 break;
-                            case CHARACTER_PROPERTY.PROP_INTELLIGENCE:
+                            case CHARACTER_PROPERTY.LIGHT:
                                 ProtoWriter.WriteInt32((int)8, b);
                                 break;
-                            case CHARACTER_PROPERTY.PROP_CONSTITUTION:
+                            case CHARACTER_PROPERTY.DARK:
                                 ProtoWriter.WriteInt32((int)16, b);
                                 break;
-                            case CHARACTER_PROPERTY.PROP_DEXERITY:
+                            case CHARACTER_PROPERTY.MIX:
                                 ProtoWriter.WriteInt32((int)32, b);
                                 break;
                             default:
@@ -169,7 +169,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                     // the wire.
                     foreach (int fieldItem in list)
                     {
-                        ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+                        ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
                         ProtoWriter.WriteInt32(fieldItem, b);
                     }
                 }
@@ -180,7 +180,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.rarity;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -198,7 +198,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.equipment_xml_id;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -207,7 +207,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.reinforce_pattern;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -216,7 +216,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.ap;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -225,7 +225,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.dp;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -234,7 +234,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.hp;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -243,7 +243,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.critpower;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -252,7 +252,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.critical_rate;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -275,7 +275,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.sell_price;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(17, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(17, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -284,7 +284,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.special_ap;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(18, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(18, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -293,7 +293,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.special_dp;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(19, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(19, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -302,7 +302,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.special_hp;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(20, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(20, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -311,7 +311,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.special_critpower;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(21, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(21, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -320,7 +320,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.special_critical_rate;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(22, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(22, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -365,7 +365,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.combine_prob;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(27, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(27, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -374,7 +374,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.setitem_id;
             if (field != (default(int)))
             {
-                ProtoWriter.WriteFieldHeader(28, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(28, WireType.Variant, b);
                 ProtoWriter.WriteInt32(field, b);
             }
         }
@@ -392,18 +392,18 @@ public sealed partial class ProtoBufDLL : TypeModel
             var field = a.speciality;
             // As with equipment_type, the omitted value is SPEC_PROTECTOR (wire 1), not the enum's
             // zero value. An absent field 30 leaves the reader's existing speciality untouched.
-            if (field != SPECIALITY.SPEC_PROTECTOR)
+            if (field != SPECIALITY.B)
             {
-                ProtoWriter.WriteFieldHeader(30, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(30, WireType.Variant, b);
                 switch (field)
                 {
-                    case SPECIALITY.SPEC_PROTECTOR:
+                    case SPECIALITY.B:
                         ProtoWriter.WriteInt32((int)1, b);
                         break;
-                    case SPECIALITY.SPEC_RIDER:
+                    case SPECIALITY.A:
                         ProtoWriter.WriteInt32((int)2, b);
                         break;
-                    case SPECIALITY.SPEC_RIFLEMAN:
+                    case SPECIALITY.S:
                         ProtoWriter.WriteInt32((int)3, b);
                         break;
                     default:
@@ -485,13 +485,13 @@ public sealed partial class ProtoBufDLL : TypeModel
                         switch (field)
                         {
                             case 1:
-                                value = EQUIPMENT_TYPE.ARMOR;
-                                break;
-                            case 2:
                                 value = EQUIPMENT_TYPE.WEAPON;
                                 break;
+                            case 2:
+                                value = EQUIPMENT_TYPE.ARMOR;
+                                break;
                             case 3:
-                                value = EQUIPMENT_TYPE.RIDE;
+                                value = EQUIPMENT_TYPE.ACCESSORY;
                                 break;
                             default:
                                 // This throws, so the break that follows is only reached when it
@@ -532,22 +532,22 @@ public sealed partial class ProtoBufDLL : TypeModel
                                 switch (field)
                                 {
                                     case 1:
-                                        tmpItem = JOB_SUBTYPE.JOB_FIGHTER;
+                                        tmpItem = JOB_SUBTYPE.WARRIOR;
                                         break;
                                     case 2:
-                                        tmpItem = JOB_SUBTYPE.JOB_WORRIOR;
+                                        tmpItem = JOB_SUBTYPE.KNIGHT;
                                         break;
                                     case 3:
-                                        tmpItem = JOB_SUBTYPE.JOB_RANGER;
+                                        tmpItem = JOB_SUBTYPE.BEAST;
                                         break;
                                     case 4:
-                                        tmpItem = JOB_SUBTYPE.JOB_MAGE;
+                                        tmpItem = JOB_SUBTYPE.ARCHER;
                                         break;
                                     case 5:
-                                        tmpItem = JOB_SUBTYPE.JOB_DARKLORD;
+                                        tmpItem = JOB_SUBTYPE.MAGICIAN;
                                         break;
                                     case 6:
-                                        tmpItem = JOB_SUBTYPE.JOB_DEFENDER;
+                                        tmpItem = JOB_SUBTYPE.PRIEST;
                                         break;
                                     default:
                                         b.ThrowEnumException(typeof(JOB_SUBTYPE), field);
@@ -562,29 +562,29 @@ public sealed partial class ProtoBufDLL : TypeModel
                             // Packed form: every varint inside the length-delimited block is one
                             // item. EndSubItem checks that the block was consumed exactly.
                             var tmpToken = ProtoReader.StartSubItem(b);
-                            while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+                            while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
                             {
                                 JOB_SUBTYPE tmpItem = default(JOB_SUBTYPE);
                                 field = b.ReadInt32();
                                 switch (field)
                                 {
                                     case 1:
-                                        tmpItem = JOB_SUBTYPE.JOB_FIGHTER;
+                                        tmpItem = JOB_SUBTYPE.WARRIOR;
                                         break;
                                     case 2:
-                                        tmpItem = JOB_SUBTYPE.JOB_WORRIOR;
+                                        tmpItem = JOB_SUBTYPE.KNIGHT;
                                         break;
                                     case 3:
-                                        tmpItem = JOB_SUBTYPE.JOB_RANGER;
+                                        tmpItem = JOB_SUBTYPE.BEAST;
                                         break;
                                     case 4:
-                                        tmpItem = JOB_SUBTYPE.JOB_MAGE;
+                                        tmpItem = JOB_SUBTYPE.ARCHER;
                                         break;
                                     case 5:
-                                        tmpItem = JOB_SUBTYPE.JOB_DARKLORD;
+                                        tmpItem = JOB_SUBTYPE.MAGICIAN;
                                         break;
                                     case 6:
-                                        tmpItem = JOB_SUBTYPE.JOB_DEFENDER;
+                                        tmpItem = JOB_SUBTYPE.PRIEST;
                                         break;
                                     default:
                                         b.ThrowEnumException(typeof(JOB_SUBTYPE), field);
@@ -624,25 +624,25 @@ public sealed partial class ProtoBufDLL : TypeModel
                                     // Zero is a valid property (PROP_VERSATILE) here. Unlike the
                                     // job and speciality mappings, 0 must not be rejected.
                                     case 0:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_VERSATILE;
+                                        tmpItem = CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                         break;
                                     case 1:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_POWER;
+                                        tmpItem = CHARACTER_PROPERTY.FOREST;
                                         break;
                                     case 2:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_INTENT;
+                                        tmpItem = CHARACTER_PROPERTY.WATER;
                                         break;
                                     case 4:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_VIVACITY;
+                                        tmpItem = CHARACTER_PROPERTY.FIRE;
                                         break;
                                     case 8:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_INTELLIGENCE;
+                                        tmpItem = CHARACTER_PROPERTY.LIGHT;
                                         break;
                                     case 16:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_CONSTITUTION;
+                                        tmpItem = CHARACTER_PROPERTY.DARK;
                                         break;
                                     case 32:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_DEXERITY;
+                                        tmpItem = CHARACTER_PROPERTY.MIX;
                                         break;
                                     // Values between the powers of two, such as 3 or 6, are not
                                     // members and throw, so combined flags cannot travel in this
@@ -658,32 +658,32 @@ public sealed partial class ProtoBufDLL : TypeModel
                         else
                         {
                             var tmpToken = ProtoReader.StartSubItem(b);
-                            while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+                            while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
                             {
                                 CHARACTER_PROPERTY tmpItem = default(CHARACTER_PROPERTY);
                                 field = b.ReadInt32();
                                 switch (field)
                                 {
                                     case 0:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_VERSATILE;
+                                        tmpItem = CHARACTER_PROPERTY.PROPERTY_EMPTY;
                                         break;
                                     case 1:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_POWER;
+                                        tmpItem = CHARACTER_PROPERTY.FOREST;
                                         break;
                                     case 2:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_INTENT;
+                                        tmpItem = CHARACTER_PROPERTY.WATER;
                                         break;
                                     case 4:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_VIVACITY;
+                                        tmpItem = CHARACTER_PROPERTY.FIRE;
                                         break;
                                     case 8:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_INTELLIGENCE;
+                                        tmpItem = CHARACTER_PROPERTY.LIGHT;
                                         break;
                                     case 16:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_CONSTITUTION;
+                                        tmpItem = CHARACTER_PROPERTY.DARK;
                                         break;
                                     case 32:
-                                        tmpItem = CHARACTER_PROPERTY.PROP_DEXERITY;
+                                        tmpItem = CHARACTER_PROPERTY.MIX;
                                         break;
                                     default:
                                         b.ThrowEnumException(typeof(CHARACTER_PROPERTY), field);
@@ -724,7 +724,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                         else
                         {
                             var tmpToken = ProtoReader.StartSubItem(b);
-                            while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+                            while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
                             {
                                 list.Add(b.ReadInt32());
                             }
@@ -1072,13 +1072,13 @@ public sealed partial class ProtoBufDLL : TypeModel
                         switch (field)
                         {
                             case 1:
-                                value = SPECIALITY.SPEC_PROTECTOR;
+                                value = SPECIALITY.B;
                                 break;
                             case 2:
-                                value = SPECIALITY.SPEC_RIDER;
+                                value = SPECIALITY.A;
                                 break;
                             case 3:
-                                value = SPECIALITY.SPEC_RIFLEMAN;
+                                value = SPECIALITY.S;
                                 break;
                             default:
                                 b.ThrowEnumException(typeof(SPECIALITY), field);

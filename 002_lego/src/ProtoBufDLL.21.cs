@@ -15,47 +15,47 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		{
 		// Wire numbers here are negative and skip -3. Protocol buffers encode a negative int32 as
 		// a ten-byte sign-extended varint, so every failure code costs ten bytes on the wire.
-		case lego.equipment_recombineResult.equipment_recombineResult_kSuccess:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_PACKET_RESULT_OK:
 			ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailCantRecombine:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_PACKET_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-1, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailRecombineCostTooLess:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_DB_ACCESS_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-2, b);
 			break;
 		// This jumps from -2 to -4. Nothing maps to -3, so reading -3 for this type throws.
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailTidNotExist:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_COST_NOT_MATCH_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-4, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailTidTypeInvalid:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_COST_NOT_ENOUGH_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-5, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailMaterialTidInvalid:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NOT_EXIST_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-6, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailItemEuiInvalid:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_MAX_COUNT_OVER_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-7, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailNotEquip:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_GAMEDATA_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-8, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailRareMatchesMaterialNeeded:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NORTATOR_HTTP_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-9, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailMatchFailed:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NORTATOR_URL_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-10, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailConsumePoolInvalid:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NORTATOR_API_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-11, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailHeroQualityInvalid:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NORTATOR_CRITICAL_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-12, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailHeroNotExist:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_CASH_BLOCK_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-13, b);
 			break;
-		case lego.equipment_recombineResult.equipment_recombineResult_kFailOtherReason:
+		case lego.equipment_recombineResult.EQUIPMENTRECOMBINE_UNKNOWN_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-100, b);
 			break;
 		// Rejects any value outside the listed members, such as a cast integer, rather than
@@ -76,48 +76,48 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		switch(num)
 		{
 		case 0:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kSuccess;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_PACKET_RESULT_OK;
 			break;
 		case -1:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailCantRecombine;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_PACKET_ERROR;
 			break;
 		case -2:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailRecombineCostTooLess;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_DB_ACCESS_ERROR;
 			break;
 		// This must stay in step with the writer's -4. The same-named member of
 		// equipmentcombineResult uses -3 instead.
 		case -4:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailTidNotExist;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_COST_NOT_MATCH_ERROR;
 			break;
 		case -5:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailTidTypeInvalid;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_COST_NOT_ENOUGH_ERROR;
 			break;
 		case -6:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailMaterialTidInvalid;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NOT_EXIST_ERROR;
 			break;
 		case -7:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailItemEuiInvalid;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_MAX_COUNT_OVER_ERROR;
 			break;
 		case -8:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailNotEquip;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_GAMEDATA_ERROR;
 			break;
 		case -9:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailRareMatchesMaterialNeeded;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NORTATOR_HTTP_ERROR;
 			break;
 		case -10:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailMatchFailed;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NORTATOR_URL_ERROR;
 			break;
 		case -11:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailConsumePoolInvalid;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NORTATOR_API_ERROR;
 			break;
 		case -12:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailHeroQualityInvalid;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_NORTATOR_CRITICAL_ERROR;
 			break;
 		case -13:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailHeroNotExist;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_CASH_BLOCK_ERROR;
 			break;
 		case -100:
-			a = lego.equipment_recombineResult.equipment_recombineResult_kFailOtherReason;
+			a = lego.equipment_recombineResult.EQUIPMENTRECOMBINE_UNKNOWN_ERROR;
 			break;
 		default:
 			b.ThrowEnumException(typeof(lego.equipment_recombineResult), num);
@@ -135,13 +135,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		switch(a)
 		{
-		case lego.EQUIPMENT_TYPE.ET_ARMOUR:
+		case lego.EQUIPMENT_TYPE.WEAPON:
 			ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case lego.EQUIPMENT_TYPE.ET_WEAPON:
+		case lego.EQUIPMENT_TYPE.ARMOR:
 			ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case lego.EQUIPMENT_TYPE.ET_SHOET:
+		case lego.EQUIPMENT_TYPE.ACCESSORY:
 			ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			break;
 		default:
@@ -156,13 +156,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		switch(num)
 		{
 		case 1:
-			a = lego.EQUIPMENT_TYPE.ET_ARMOUR;
+			a = lego.EQUIPMENT_TYPE.WEAPON;
 			break;
 		case 2:
-			a = lego.EQUIPMENT_TYPE.ET_WEAPON;
+			a = lego.EQUIPMENT_TYPE.ARMOR;
 			break;
 		case 3:
-			a = lego.EQUIPMENT_TYPE.ET_SHOET;
+			a = lego.EQUIPMENT_TYPE.ACCESSORY;
 			break;
 		default:
 			b.ThrowEnumException(typeof(lego.EQUIPMENT_TYPE), num);
@@ -181,35 +181,35 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		switch(a)
 		{
-		case lego.equipmentcombineResult.equipmentcombineResult_kSuccess:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_PACKET_RESULT_OK:
 			ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailCantRecombine:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_PACKET_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-1, b);
 			break;
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailRecombineCostTooLess:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_DB_ACCESS_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-2, b);
 			break;
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailTidNotExist:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_REINFORCE_NOT_MAX_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-3, b);
 			break;
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailTidTypeInvalid:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_RARITY_DIFFRENT_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-4, b);
 			break;
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailMaterialTidInvalid:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_CLAD_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-5, b);
 			break;
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailItemEuiInvalid:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_UNKNOWN_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-6, b);
 			break;
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailNotEquip:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_MISS_TYPE_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-7, b);
 			break;
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailTooManyEquip:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_SPECIALITY_DIFFERENT_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-8, b);
 			break;
 		// kFailOtherReason is -9 here but -100 in equipment_recombineResult.
-		case lego.equipmentcombineResult.equipmentcombineResult_kFailOtherReason:
+		case lego.equipmentcombineResult.EQUIPMENTCOMBINE_EQUIPMENT_INSTALLED_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(-9, b);
 			break;
 		default:
@@ -227,34 +227,34 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		switch(num)
 		{
 		case 0:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kSuccess;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_PACKET_RESULT_OK;
 			break;
 		case -1:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailCantRecombine;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_PACKET_ERROR;
 			break;
 		case -2:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailRecombineCostTooLess;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_DB_ACCESS_ERROR;
 			break;
 		case -3:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailTidNotExist;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_REINFORCE_NOT_MAX_ERROR;
 			break;
 		case -4:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailTidTypeInvalid;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_RARITY_DIFFRENT_ERROR;
 			break;
 		case -5:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailMaterialTidInvalid;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_CLAD_ERROR;
 			break;
 		case -6:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailItemEuiInvalid;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_UNKNOWN_ERROR;
 			break;
 		case -7:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailNotEquip;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_MISS_TYPE_ERROR;
 			break;
 		case -8:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailTooManyEquip;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_SPECIALITY_DIFFERENT_ERROR;
 			break;
 		case -9:
-			a = lego.equipmentcombineResult.equipmentcombineResult_kFailOtherReason;
+			a = lego.equipmentcombineResult.EQUIPMENTCOMBINE_EQUIPMENT_INSTALLED_ERROR;
 			break;
 		default:
 			b.ThrowEnumException(typeof(lego.equipmentcombineResult), num);
@@ -271,13 +271,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		switch(a)
 		{
-		case lego.EventDungeonType.EDT_EMPTY:
+		case lego.EventDungeonType.EVENT_DUNGEON_TYPE_NONE:
 			ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case lego.EventDungeonType.EDT_CO_OP:
+		case lego.EventDungeonType.EVENT_DUNGEON_TYPE_SILVER:
 			ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case lego.EventDungeonType.EDT_FREE_FIGHT:
+		case lego.EventDungeonType.EVENT_DUNGEON_TYPE_EXP:
 			ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
 		default:
@@ -295,13 +295,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		switch(num)
 		{
 		case 0:
-			a = lego.EventDungeonType.EDT_EMPTY;
+			a = lego.EventDungeonType.EVENT_DUNGEON_TYPE_NONE;
 			break;
 		case 1:
-			a = lego.EventDungeonType.EDT_CO_OP;
+			a = lego.EventDungeonType.EVENT_DUNGEON_TYPE_SILVER;
 			break;
 		case 2:
-			a = lego.EventDungeonType.EDT_FREE_FIGHT;
+			a = lego.EventDungeonType.EVENT_DUNGEON_TYPE_EXP;
 			break;
 		default:
 			b.ThrowEnumException(typeof(lego.EventDungeonType), num);
@@ -319,10 +319,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		switch(a)
 		{
-		case lego.EventFlag.EF_NORMAL:
+		case lego.EventFlag.EVENT_OFF:
 			ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case lego.EventFlag.EF_ONE_TIME:
+		case lego.EventFlag.EVENT_ON:
 			ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
 		default:
@@ -340,10 +340,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		switch(num)
 		{
 		case 0:
-			a = lego.EventFlag.EF_NORMAL;
+			a = lego.EventFlag.EVENT_OFF;
 			break;
 		case 1:
-			a = lego.EventFlag.EF_ONE_TIME;
+			a = lego.EventFlag.EVENT_ON;
 			break;
 		default:
 			b.ThrowEnumException(typeof(lego.EventFlag), num);
@@ -360,10 +360,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		switch(a)
 		{
-		case lego.EXT_INVEN_TYPE.EIT_HERO:
+		case lego.EXT_INVEN_TYPE.CHARACTER:
 			ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case lego.EXT_INVEN_TYPE.EIT_EQUIP:
+		case lego.EXT_INVEN_TYPE.ITEM:
 			ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
 		default:
@@ -381,10 +381,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		switch(num)
 		{
 		case 1:
-			a = lego.EXT_INVEN_TYPE.EIT_HERO;
+			a = lego.EXT_INVEN_TYPE.CHARACTER;
 			break;
 		case 2:
-			a = lego.EXT_INVEN_TYPE.EIT_EQUIP;
+			a = lego.EXT_INVEN_TYPE.ITEM;
 			break;
 		default:
 			b.ThrowEnumException(typeof(lego.EXT_INVEN_TYPE), num);

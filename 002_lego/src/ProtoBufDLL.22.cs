@@ -33,7 +33,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			// treats as the field default. That default must match the one the reader assumes, or
 			// a skipped category would read back as a different value.
 			lego.SHOP_CATEGORY tmp2 = obj.point_shop_category;
-			if(tmp2 != lego.SHOP_CATEGORY.SHOP_CAT_WILL_APPEND)
+			if(tmp2 != lego.SHOP_CATEGORY.SHOP_GACHA)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				// The switch maps each enum member to an explicit wire number instead of casting,
@@ -45,49 +45,49 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 					// Unreachable, because the enclosing if already excludes this member; it is
 					// kept so that the table lists every wire value, and the default category
 					// corresponds to wire value 1, not 0.
-					case lego.SHOP_CATEGORY.SHOP_CAT_WILL_APPEND:
+					case lego.SHOP_CATEGORY.SHOP_GACHA:
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 						break;
-					case lego.SHOP_CATEGORY.CARD_R:
+					case lego.SHOP_CATEGORY.SHOP_SILVER:
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 						break;
-					case lego.SHOP_CATEGORY.CARD_SR:
+					case lego.SHOP_CATEGORY.SHOP_INK:
 						global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 						break;
-					case lego.SHOP_CATEGORY.CARD_SSR:
+					case lego.SHOP_CATEGORY.SHOP_POTION:
 						global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 						break;
-					case lego.SHOP_CATEGORY.CARD_UR:
+					case lego.SHOP_CATEGORY.SHOP_LUNA:
 						global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 						break;
-					case lego.SHOP_CATEGORY.CARD_CHIP_ST_UR:
+					case lego.SHOP_CATEGORY.SHOP_INFINITY_TICKET:
 						global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 						break;
-					case lego.SHOP_CATEGORY.CARD_CHIP_NG_UR:
+					case lego.SHOP_CATEGORY.SHOP_FORCE_TICKET:
 						global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 						break;
-					case lego.SHOP_CATEGORY.CONSUMABLE:
+					case lego.SHOP_CATEGORY.SHOP_ELEMENT_STORAGE_EXTENSION:
 						global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 						break;
-					case lego.SHOP_CATEGORY.TOHA:
+					case lego.SHOP_CATEGORY.SHOP_EQ_GACHA:
 						global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 						break;
-					case lego.SHOP_CATEGORY.COUPON:
+					case lego.SHOP_CATEGORY.SHOP_ELEMENTAL:
 						global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 						break;
-					case lego.SHOP_CATEGORY.GEM:
+					case lego.SHOP_CATEGORY.SHOP_MIX_GACHA:
 						global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 						break;
-					case lego.SHOP_CATEGORY.MONEY:
+					case lego.SHOP_CATEGORY.SHOP_SCROLL:
 						global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 						break;
-					case lego.SHOP_CATEGORY.CONSUME_GEM:
+					case lego.SHOP_CATEGORY.SHOP_ETC:
 						global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
 						break;
-					case lego.SHOP_CATEGORY.CRI_ITEM:
+					case lego.SHOP_CATEGORY.SHOP_CHARACTER:
 						global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 						break;
-					case lego.SHOP_CATEGORY.POINT:
+					case lego.SHOP_CATEGORY.SHOP_EQUIPMENT:
 						global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
 						break;
 					// Any category value with no case here, such as a number cast into the enum
@@ -102,7 +102,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			// The reward type is skipped when it equals POINT_SHOP_WILL_BACE, which maps to wire
 			// value 0, the usual protocol-buffer default for an enum.
 			lego.GIFT_TYPE tmp3 = obj.point_shop_type;
-			if(tmp3 != lego.GIFT_TYPE.POINT_SHOP_WILL_BACE)
+			if(tmp3 != lego.GIFT_TYPE.GIFT_TYPE_NONE)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				// Wire values fall into numbered blocks with gaps between them: 0 to 12, then 101
@@ -113,520 +113,520 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 				{
 					// Unreachable, because the enclosing if already excludes this member; it is
 					// kept so that the table lists every wire value.
-					case lego.GIFT_TYPE.POINT_SHOP_WILL_BACE:
+					case lego.GIFT_TYPE.GIFT_TYPE_NONE:
 						global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_CHARACTER:
+					case lego.GIFT_TYPE.GIFT_TYPE_LUNA:
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_SKILL_CARD:
+					case lego.GIFT_TYPE.GIFT_TYPE_SILVER:
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_CONSUME:
+					case lego.GIFT_TYPE.GIFT_TYPE_FP:
 						global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_GEM:
+					case lego.GIFT_TYPE.GIFT_TYPE_INK:
 						global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_MONEY:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER:
 						global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_EQUIP:
+					case lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT:
 						global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_MEISEKI:
+					case lego.GIFT_TYPE.GIFT_TYPE_ELEMENT:
 						global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_EVENT_GACHA:
+					case lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION:
 						global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_APPEND:
+					case lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT:
 						global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_CRI_ITEM:
+					case lego.GIFT_TYPE.GIFT_TYPE_ALL:
 						global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_POINT:
+					case lego.GIFT_TYPE.GIFT_TYPE_S:
 						global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_ITP:
+					case lego.GIFT_TYPE.GIFT_TYPE_SG:
 						global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER1:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL:
 						global::ProtoBuf.ProtoWriter.WriteInt32(101, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER2:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM:
 						global::ProtoBuf.ProtoWriter.WriteInt32(102, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER3:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(103, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER4:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(104, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER5:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(105, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER6:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(106, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER7:
+					case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL:
 						global::ProtoBuf.ProtoWriter.WriteInt32(107, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER8:
+					case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM:
 						global::ProtoBuf.ProtoWriter.WriteInt32(108, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER9:
+					case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(109, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER10:
+					case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(110, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER11:
+					case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(111, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER12:
+					case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(112, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER13:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(113, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER14:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(114, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER15:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(115, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER16:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(116, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER17:
+					case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(117, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER18:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(118, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER19:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(119, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER20:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(120, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER21:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(121, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER22:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(122, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER23:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(123, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_OTHER24:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(124, writer);
 						break;
-					case lego.GIFT_TYPE.EXECUTE_CP:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(200, writer);
 						break;
-					case lego.GIFT_TYPE.EXECUTE_COUPON:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(201, writer);
 						break;
-					case lego.GIFT_TYPE.EXECUTE_GEM:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(202, writer);
 						break;
-					case lego.GIFT_TYPE.EXECUTE_MONEY:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(203, writer);
 						break;
-					case lego.GIFT_TYPE.EXECUTE_TOHA:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(204, writer);
 						break;
-					case lego.GIFT_TYPE.EXECUTE_CP_SP_POINT:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(205, writer);
 						break;
-					case lego.GIFT_TYPE.EXECUTE_CD_SP_POINT:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(206, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE1:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(300, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE2:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(301, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE3:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(302, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE4:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(303, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE5:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(304, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE6:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(305, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE7:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(306, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE8:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(307, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE9:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(308, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE10:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(309, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE11:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(310, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE12:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(311, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE13:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(312, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE14:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(313, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE15:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(314, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE16:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(315, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE17:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(316, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0001:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(400, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0002:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(401, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0003:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(402, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0004:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(403, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0005:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(404, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0006:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(405, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0007:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(406, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0008:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(407, writer);
 						break;
-					case lego.GIFT_TYPE.JEWEL_OF_FAME_0009:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(408, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_JEWEL_JEWEL:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(409, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_JEWEL_TI:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(410, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_JEWEL_MATERIAL:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(411, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_JEWEL_ROOM:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(412, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_JEWEL_AMIBLANK:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(413, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_JEWEL_FURNITURE:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(414, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_JEWEL_VOICE_MESSAGE:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(415, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_JEWEL_CHARACTER:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(416, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_COSTUME_JEWEL:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(500, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_COSTUME_JEWEL:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(501, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_COSTUME_SET_1:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(502, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_COSTUME_SET_2:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(503, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_COSTUME_SET_3:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(504, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_COSTUME_SET_4:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(505, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_COSTUME_SET_3:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(506, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_COSTUME_SET_4:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(507, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_COSTUME_SET_5:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(508, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_COSTUME_SET_6:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(509, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_TOKEN:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(510, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_TOKEN:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(511, writer);
 						break;
 					// Wire numbers are not ordered by member name. For example,
 					// EXISTING_COSTUME_SET_5 is 512 while NEW_COSTUME_SET_3 is 506, so each value
 					// has to be looked up here rather than inferred from the pattern of names.
-					case lego.GIFT_TYPE.EXISTING_COSTUME_SET_5:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(512, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_COSTUME_SET_6:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(513, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_COSTUME_SET_7:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(514, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_COSTUME_SET_7:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(515, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_COSTUME_SET_8:
+					case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(516, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE500:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(600, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE501:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(601, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE502:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(602, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE503:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(603, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE504:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(604, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE505:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(605, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE506:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(606, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE507:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(607, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE508:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(608, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE509:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(609, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE510:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(610, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE511:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(611, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE512:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(612, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE513:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(613, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE514:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(614, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE515:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(615, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE516:
+					case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(616, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE700:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(700, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE701:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(701, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE702:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(702, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE703:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(703, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE704:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(704, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE705:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(705, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE706:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(706, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE707:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(707, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE708:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(708, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE709:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(709, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE710:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(710, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE711:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(711, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE712:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(712, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE713:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(713, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE714:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(714, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE715:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(715, writer);
 						break;
-					case lego.GIFT_TYPE.GIFT_EXE716:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(716, writer);
 						break;
-					case lego.GIFT_TYPE.AMI_BLANKMAP:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(800, writer);
 						break;
-					case lego.GIFT_TYPE.HOMELIFE_FURNITURE:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(801, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_AFTER:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(802, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_ME:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(803, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_NORMAL:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(804, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_DANGER:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(805, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_SP:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7:
 						global::ProtoBuf.ProtoWriter.WriteInt32(806, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_WIPE_OUT:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(807, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_TURN_BATTLE:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(808, writer);
 						break;
-					case lego.GIFT_TYPE.PLANET_BOOST:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(809, writer);
 						break;
-					case lego.GIFT_TYPE.AMI_REFUGEE:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(810, writer);
 						break;
-					case lego.GIFT_TYPE.HOME_ICON:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(811, writer);
 						break;
-					case lego.GIFT_TYPE.UI_ICON_TEMPLATE:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(812, writer);
 						break;
-					case lego.GIFT_TYPE.HOME_BACKGROUND:
+					case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7:
 						global::ProtoBuf.ProtoWriter.WriteInt32(813, writer);
 						break;
-					case lego.GIFT_TYPE.MULTI_REALTIME_ICON:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(814, writer);
 						break;
-					case lego.GIFT_TYPE.MULTI_RAID_BOSS_ICON:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(815, writer);
 						break;
-					case lego.GIFT_TYPE.POINT_SHOP_EVERY_20_YEAR_ANNIVERSARY:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(816, writer);
 						break;
-					case lego.GIFT_TYPE.MULTI_RAID_BOSS_ICON_BIG:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(817, writer);
 						break;
-					case lego.GIFT_TYPE.SKILL_CARD_PIECE:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(818, writer);
 						break;
-					case lego.GIFT_TYPE.MONSTER_PIECE_R:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(819, writer);
 						break;
-					case lego.GIFT_TYPE.MONSTER_PIECE_SR:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7:
 						global::ProtoBuf.ProtoWriter.WriteInt32(820, writer);
 						break;
-					case lego.GIFT_TYPE.MONSTER_PIECE_SSR:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(821, writer);
 						break;
-					case lego.GIFT_TYPE.MONSTER_PIECE_UR:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(822, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_BASED:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(823, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_LINK_SKILL:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(824, writer);
 						break;
-					case lego.GIFT_TYPE.VIEW_OP_MOVIE_MOMENTARY_POWER:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(825, writer);
 						break;
-					case lego.GIFT_TYPE.EXISTING_APP_ICON:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(826, writer);
 						break;
-					case lego.GIFT_TYPE.NEW_APP_ICON:
+					case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7:
 						global::ProtoBuf.ProtoWriter.WriteInt32(827, writer);
 						break;
-					case lego.GIFT_TYPE.MEISEKI_ONLY:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(828, writer);
 						break;
-					case lego.GIFT_TYPE.TOUKABAKO_PASSPORT_2019:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(829, writer);
 						break;
-					case lego.GIFT_TYPE.TOUKABAKO_PASSPORT_2019_MEISEKI:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(830, writer);
 						break;
-					case lego.GIFT_TYPE.NO_STOCK:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(831, writer);
 						break;
-					case lego.GIFT_TYPE.UP_CONTENT:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(832, writer);
 						break;
-					case lego.GIFT_TYPE.FAME_SET_UP:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(833, writer);
 						break;
-					case lego.GIFT_TYPE.SUPRECA_PASS_01:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7:
 						global::ProtoBuf.ProtoWriter.WriteInt32(834, writer);
 						break;
-					case lego.GIFT_TYPE.SUPRECA_PASS_CONTENT:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1:
 						global::ProtoBuf.ProtoWriter.WriteInt32(835, writer);
 						break;
-					case lego.GIFT_TYPE.COMEBACK_SUPPORT_JEWEL_COMPLETE:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2:
 						global::ProtoBuf.ProtoWriter.WriteInt32(836, writer);
 						break;
-					case lego.GIFT_TYPE.COMEBACK_SUPPORT_JEWEL_AD_PLAY:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3:
 						global::ProtoBuf.ProtoWriter.WriteInt32(837, writer);
 						break;
-					case lego.GIFT_TYPE.COMEBACK_SUPPORT_JEWEL_GOAL_POINT:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4:
 						global::ProtoBuf.ProtoWriter.WriteInt32(838, writer);
 						break;
-					case lego.GIFT_TYPE.COMEBACK_SUPPORT_JEWEL_LOGIN:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5:
 						global::ProtoBuf.ProtoWriter.WriteInt32(839, writer);
 						break;
-					case lego.GIFT_TYPE.COMEBACK_SUPPORT_JEWEL_ESTORE_OPENED:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6:
 						global::ProtoBuf.ProtoWriter.WriteInt32(840, writer);
 						break;
-					case lego.GIFT_TYPE.COMEBACK_SUPPORT_JEWEL_DOWNLOAD:
+					case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7:
 						global::ProtoBuf.ProtoWriter.WriteInt32(841, writer);
 						break;
 					// Any reward-type value with no case here throws, as for the category. By this

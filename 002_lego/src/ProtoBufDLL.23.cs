@@ -54,49 +54,49 @@ public sealed partial class ProtoBufDLL : TypeModel
 					protoReader.ThrowEnumException(typeof(lego.SHOP_CATEGORY), num);
 					break;
 				case 1:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_EMOTICON;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_GACHA;
 					break;
 				case 2:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_POTION;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_SILVER;
 					break;
 				case 3:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_ITEM;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_INK;
 					break;
 				case 4:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_FRAME;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_POTION;
 					break;
 				case 5:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_RANDOMBOX;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_LUNA;
 					break;
 				case 6:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_CHAT;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_INFINITY_TICKET;
 					break;
 				case 7:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_NICKNAME;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_FORCE_TICKET;
 					break;
 				case 8:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_SENDITEM;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_ELEMENT_STORAGE_EXTENSION;
 					break;
 				case 9:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_PASS;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_EQ_GACHA;
 					break;
 				case 10:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_REWARD;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_ELEMENTAL;
 					break;
 				case 11:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_CHEST;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_MIX_GACHA;
 					break;
 				case 12:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_WORLD;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_SCROLL;
 					break;
 				case 13:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_CLASS;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_ETC;
 					break;
 				case 14:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_TALENT;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_CHARACTER;
 					break;
 				case 15:
-					shopCategory = lego.SHOP_CATEGORY.SHOP_CATEGORY_FAMEPOINT;
+					shopCategory = lego.SHOP_CATEGORY.SHOP_EQUIPMENT;
 					break;
 				}
 				i.point_shop_category = shopCategory;
@@ -125,514 +125,514 @@ public sealed partial class ProtoBufDLL : TypeModel
 					giftType = lego.GIFT_TYPE.GIFT_TYPE_NONE;
 					break;
 				case 1:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_1;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_LUNA;
 					break;
 				case 2:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_2;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_SILVER;
 					break;
 				case 3:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_3;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_FP;
 					break;
 				case 4:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_4;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_INK;
 					break;
 				case 5:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_5;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER;
 					break;
 				case 6:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_6;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
 					break;
 				case 7:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_7;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ELEMENT;
 					break;
 				case 8:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_8;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION;
 					break;
 				case 9:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_9;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT;
 					break;
 				case 10:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_10;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ALL;
 					break;
 				case 11:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_11;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_S;
 					break;
 				case 12:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRIENDSHIP_MAXVALUE;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_SG;
 					break;
 				case 101:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_1;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
 					break;
 				case 102:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_2;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
 					break;
 				case 103:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_3;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
 					break;
 				case 104:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_4;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
 					break;
 				case 105:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_5;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
 					break;
 				case 106:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_6;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
 					break;
 				case 107:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_7;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
 					break;
 				case 108:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_8;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
 					break;
 				case 109:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_9;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
 					break;
 				case 110:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_10;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
 					break;
 				case 111:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_11;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
 					break;
 				case 112:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_12;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
 					break;
 				case 113:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_13;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
 					break;
 				case 114:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_14;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
 					break;
 				case 115:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_15;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
 					break;
 				case 116:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_16;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
 					break;
 				case 117:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_17;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
 					break;
 				case 118:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_18;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
 					break;
 				case 119:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_19;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
 					break;
 				case 120:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_20;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
 					break;
 				case 121:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_21;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
 					break;
 				case 122:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_22;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
 					break;
 				case 123:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_23;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
 					break;
 				case 124:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_UNITCHECKER_24;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
 					break;
 				case 200:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TALENT_1;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
 					break;
 				case 201:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TALENT_2;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
 					break;
 				case 202:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TALENT_3;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
 					break;
 				case 203:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TALENT_4;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
 					break;
 				case 204:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TALENT_5;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
 					break;
 				case 205:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TALENT_6;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
 					break;
 				case 206:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TALENT_9;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
 					break;
 				case 300:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_000000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
 					break;
 				case 301:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_000001;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
 					break;
 				case 302:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_000002;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
 					break;
 				case 303:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_000003;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
 					break;
 				case 304:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_100002;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
 					break;
 				case 305:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_100005;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
 					break;
 				case 306:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_110010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
 					break;
 				case 307:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_120012;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
 					break;
 				case 308:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_120013;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
 					break;
 				case 309:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_120014;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
 					break;
 				case 310:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_210000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
 					break;
 				case 311:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_210006;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
 					break;
 				case 312:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_210008;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
 					break;
 				case 313:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_230019;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
 					break;
 				case 314:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_340028;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
 					break;
 				case 315:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_460038;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
 					break;
 				case 316:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_TITLE_100007;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
 					break;
 				case 400:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_001;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
 					break;
 				case 401:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_002;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
 					break;
 				case 402:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_003;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
 					break;
 				case 403:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_004;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
 					break;
 				case 404:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_005;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
 					break;
 				case 405:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_006;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
 					break;
 				case 406:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_007;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
 					break;
 				case 407:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_008;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
 					break;
 				case 408:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_009;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
 					break;
 				case 409:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
 					break;
 				case 410:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_011;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
 					break;
 				case 411:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_000000_012;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
 					break;
 				case 412:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_100000_001;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
 					break;
 				case 413:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_100000_002;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
 					break;
 				case 414:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_100000_003;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
 					break;
 				case 415:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_100000_004;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
 					break;
 				case 416:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_EMOTICON_100000_005;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
 					break;
 				case 500:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
 					break;
 				case 501:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000001;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
 					break;
 				case 502:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000002;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
 					break;
 				case 503:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000003;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
 					break;
 				case 504:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000004;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
 					break;
 				case 505:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000005;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
 					break;
 				case 506:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000006;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
 					break;
 				case 507:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000007;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
 					break;
 				case 508:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000008;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
 					break;
 				case 509:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000009;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 510:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
 					break;
 				case 511:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000011;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
 					break;
 				case 512:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000012;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
 					break;
 				case 513:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_000013;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
 					break;
 				case 514:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_100000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
 					break;
 				case 515:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_110000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
 					break;
 				case 516:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_FRAME_130000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
 					break;
 				case 600:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_000000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
 					break;
 				case 601:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_100000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
 					break;
 				case 602:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_110000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
 					break;
 				case 603:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_120000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
 					break;
 				case 604:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_130000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
 					break;
 				case 605:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_140000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
 					break;
 				case 606:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_150000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
 					break;
 				case 607:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_160000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
 					break;
 				case 608:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_170000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
 					break;
 				case 609:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_110010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
 					break;
 				case 610:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_120010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
 					break;
 				case 611:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_120012;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
 					break;
 				case 612:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_120013;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
 					break;
 				case 613:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_120014;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
 					break;
 				case 614:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_210000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
 					break;
 				case 615:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_210006;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
 					break;
 				case 616:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_LOCALE_210008;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
 					break;
 				case 700:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_000000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
 					break;
 				case 701:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_010000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
 					break;
 				case 702:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_040000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
 					break;
 				case 703:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_100000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
 					break;
 				case 704:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_110000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
 					break;
 				case 705:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_120000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
 					break;
 				case 706:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_130000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
 					break;
 				case 707:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_140000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
 					break;
 				case 708:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_150000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
 					break;
 				case 709:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_160000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 710:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_170000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
 					break;
 				case 711:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_180000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
 					break;
 				case 712:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_190000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
 					break;
 				case 713:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_200000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
 					break;
 				case 714:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_510000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
 					break;
 				case 715:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_210000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
 					break;
 				case 716:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMCATEGORY_110010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
 					break;
 				case 800:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_000000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
 					break;
 				case 801:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_010000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
 					break;
 				case 802:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_040000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
 					break;
 				case 803:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_100000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
 					break;
 				case 804:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_110000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
 					break;
 				case 805:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_120000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
 					break;
 				case 806:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_130000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
 					break;
 				case 807:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_140000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
 					break;
 				case 808:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_150000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
 					break;
 				case 809:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_160000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
 					break;
 				case 810:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_170000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
 					break;
 				case 811:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_180000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
 					break;
 				case 812:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_190000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
 					break;
 				case 813:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_200000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
 					break;
 				case 814:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_520000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
 					break;
 				case 815:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210000;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
 					break;
 				case 816:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_110010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
 					break;
 				case 817:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_150010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
 					break;
 				case 818:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_150016;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
 					break;
 				case 819:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_510008;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
 					break;
 				case 820:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210004;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
 					break;
 				case 821:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210006;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
 					break;
 				case 822:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210007;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
 					break;
 				case 823:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210008;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
 					break;
 				case 824:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210009;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
 					break;
 				case 825:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210010;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
 					break;
 				case 826:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210011;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
 					break;
 				case 827:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210012;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
 					break;
 				case 828:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210014;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
 					break;
 				case 829:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210025;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
 					break;
 				case 830:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210013;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
 					break;
 				case 831:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210015;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
 					break;
 				case 832:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210016;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
 					break;
 				case 833:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210017;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
 					break;
 				case 834:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210018;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
 					break;
 				case 835:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210019;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
 					break;
 				case 836:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210020;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
 					break;
 				case 837:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210021;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
 					break;
 				case 838:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210022;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
 					break;
 				case 839:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_210023;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
 					break;
 				case 840:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_230018;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
 					break;
 				case 841:
-					giftType = lego.GIFT_TYPE.GIFT_TYPE_ITEMSUBCATEGORY_230019;
+					giftType = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
 					break;
 				}
 				i.point_shop_type = giftType;
@@ -761,31 +761,31 @@ public sealed partial class ProtoBufDLL : TypeModel
 	{
 		// The header is written before the value is validated, so an unknown enum value throws
 		// after the header is already in the stream.
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
 		switch (i)
 		{
-		case lego.FamePointResult.FamePointResult_Success:
+		case lego.FamePointResult.FAMEPOINT_SHOP_PACKET_RESULT_OK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, protoWriter);
 			break;
-		case lego.FamePointResult.FamePointResult_Dupelicate:
+		case lego.FamePointResult.FAMEPOINT_SHOP_PACKET_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-1, protoWriter);
 			break;
-		case lego.FamePointResult.FamePointResult_Ineffective_Receiver:
+		case lego.FamePointResult.FAMEPOINT_SHOP_DB_ACCESS_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-2, protoWriter);
 			break;
-		case lego.FamePointResult.FamePointResult_NotEnoughItem:
+		case lego.FamePointResult.FAMEPOINT_SHOP_UNKNOWN_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-3, protoWriter);
 			break;
-		case lego.FamePointResult.FamePointResult_InvalidShopCategory:
+		case lego.FamePointResult.FAMEPOINT_SHOP_GAMEDATA_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-4, protoWriter);
 			break;
-		case lego.FamePointResult.FamePointResult_ServerError:
+		case lego.FamePointResult.FAMEPOINT_SHOP_COST_NOT_MATCH_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-5, protoWriter);
 			break;
-		case lego.FamePointResult.FamePointResult_InvalidTick:
+		case lego.FamePointResult.FAMEPOINT_SHOP_COST_NOT_ENOUGH_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-6, protoWriter);
 			break;
-		case lego.FamePointResult.FamePointResult_GiftBox_Fullness:
+		case lego.FamePointResult.FAMEPOINT_SHOP_LIMITOVER_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-7, protoWriter);
 			break;
 		default:
@@ -808,28 +808,28 @@ public sealed partial class ProtoBufDLL : TypeModel
 			protoReader.ThrowEnumException(typeof(lego.FamePointResult), num);
 			break;
 		case 0:
-			result = lego.FamePointResult.FamePointResult_Success;
+			result = lego.FamePointResult.FAMEPOINT_SHOP_PACKET_RESULT_OK;
 			break;
 		case -1:
-			result = lego.FamePointResult.FamePointResult_Dupelicate;
+			result = lego.FamePointResult.FAMEPOINT_SHOP_PACKET_ERROR;
 			break;
 		case -2:
-			result = lego.FamePointResult.FamePointResult_Ineffective_Receiver;
+			result = lego.FamePointResult.FAMEPOINT_SHOP_DB_ACCESS_ERROR;
 			break;
 		case -3:
-			result = lego.FamePointResult.FamePointResult_NotEnoughItem;
+			result = lego.FamePointResult.FAMEPOINT_SHOP_UNKNOWN_ERROR;
 			break;
 		case -4:
-			result = lego.FamePointResult.FamePointResult_InvalidShopCategory;
+			result = lego.FamePointResult.FAMEPOINT_SHOP_GAMEDATA_ERROR;
 			break;
 		case -5:
-			result = lego.FamePointResult.FamePointResult_ServerError;
+			result = lego.FamePointResult.FAMEPOINT_SHOP_COST_NOT_MATCH_ERROR;
 			break;
 		case -6:
-			result = lego.FamePointResult.FamePointResult_InvalidTick;
+			result = lego.FamePointResult.FAMEPOINT_SHOP_COST_NOT_ENOUGH_ERROR;
 			break;
 		case -7:
-			result = lego.FamePointResult.FamePointResult_GiftBox_Fullness;
+			result = lego.FamePointResult.FAMEPOINT_SHOP_LIMITOVER_ERROR;
 			break;
 		}
 		return result;
@@ -849,13 +849,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int shop_id = i.shop_id;
 		if (shop_id != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
 			global::ProtoBuf.ProtoWriter.WriteInt32(shop_id, protoWriter);
 		}
 		int remain_count = i.remain_count;
 		if (remain_count != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
 			global::ProtoBuf.ProtoWriter.WriteInt32(remain_count, protoWriter);
 		}
 		// Writes back any unknown fields kept from an earlier read, so data from a newer schema
@@ -923,22 +923,22 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(lego.FamePointShopListResult i, ProtoWriter protoWriter)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
 		switch (i)
 		{
-		case lego.FamePointShopListResult.FamePointShopListResult_InIsNoError:
+		case lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_RESULT_OK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, protoWriter);
 			break;
-		case lego.FamePointShopListResult.FamePointShopListResult_InIsInvalidCategory:
+		case lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-1, protoWriter);
 			break;
-		case lego.FamePointShopListResult.FamePointShopListResult_InIsServerError:
+		case lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_DB_ACCESS_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-2, protoWriter);
 			break;
-		case lego.FamePointShopListResult.FamePointShopListResult_InIsInvalidTick:
+		case lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_UNKNOWN_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-3, protoWriter);
 			break;
-		case lego.FamePointShopListResult.FamePointShopListResult_InIsNoShopInfo:
+		case lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_GAMEDATA_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-4, protoWriter);
 			break;
 		default:

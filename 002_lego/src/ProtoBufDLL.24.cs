@@ -20,22 +20,22 @@ public sealed partial class ProtoBufDLL : TypeModel {
 			}
 			case (-1):
 			{	// USER_ALREADY_EXIST_DATA:
-				result = lego.FamePointShopListResult.USER_ALREADY_EXIST_DATA;
+				result = lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_ERROR;
 				break;
 			}
 			case (-2):
 			{	// FAME_POINT_SHOP_NOT_FOUND:
-				result = lego.FamePointShopListResult.FAME_POINT_SHOP_NOT_FOUND;
+				result = lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_DB_ACCESS_ERROR;
 				break;
 			}
 			case (-3):
 			{	// FAME_POINT_INIT_ERROR:
-				result = lego.FamePointShopListResult.FAME_POINT_INIT_ERROR;
+				result = lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_UNKNOWN_ERROR;
 				break;
 			}
 			case (-4):
 			{	// DATA_ERROR:
-				result = lego.FamePointShopListResult.DATA_ERROR;
+				result = lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_GAMEDATA_ERROR;
 				break;
 			}
 			default:
@@ -55,17 +55,17 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		if (value.GetType() != typeof(lego.Fever)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.Fever), value.GetType());
 		// FALSE is the default and is left off the wire. The reader then keeps whatever is_fever
 		// already holds, so a FALSE sent into an existing TRUE object does not reset it.
-		if (value.is_fever != lego.IS_FEVER.FALSE)
+		if (value.is_fever != lego.IS_FEVER.FEVER_OFF)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch(value.is_fever)
 			{
-				case lego.IS_FEVER.FALSE:
+				case lego.IS_FEVER.FEVER_OFF:
 				{
 					global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
 				}
-				case lego.IS_FEVER.TRUE:
+				case lego.IS_FEVER.FEVER_ON:
 				{
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
@@ -124,12 +124,12 @@ public sealed partial class ProtoBufDLL : TypeModel {
 					{
 						case 0:
 						{	// FALSE:
-							field1 = lego.IS_FEVER.FALSE;
+							field1 = lego.IS_FEVER.FEVER_OFF;
 							break;
 						}
 						case 1:
 						{	// TRUE:
-							field1 = lego.IS_FEVER.TRUE;
+							field1 = lego.IS_FEVER.FEVER_ON;
 							break;
 						}
 						default:
@@ -194,12 +194,12 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(value)
 		{
-			case lego.FightResult.FIGHT_RESULT_WIN:
+			case lego.FightResult.FIGHT_WIN:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			}
-			case lego.FightResult.FIGHT_RESULT_LOSE:
+			case lego.FightResult.FIGHT_LOSE:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
@@ -221,12 +221,12 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		{
 			case 1:
 			{	// FIGHT_RESULT_WIN:
-				result = lego.FightResult.FIGHT_RESULT_WIN;
+				result = lego.FightResult.FIGHT_WIN;
 				break;
 			}
 			case 2:
 			{	// FIGHT_RESULT_LOSE:
-				result = lego.FightResult.FIGHT_RESULT_LOSE;
+				result = lego.FightResult.FIGHT_LOSE;
 				break;
 			}
 			default:
@@ -247,39 +247,39 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(value)
 		{
-			case lego.FightTicketBuyResult.NotLogined:
+			case lego.FightTicketBuyResult.FIGHT_TICKET_BUY_PACKET_RESULT_OK:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
 			}
-			case lego.FightTicketBuyResult.InvalidPacket:
+			case lego.FightTicketBuyResult.FIGHT_TICKET_BUY_PACKET_ERROR:
 			{
 				// Negative values are sent as 64-bit varints. For example, -1 takes ten bytes on
 				// the wire, not one.
 				global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 				break;
 			}
-			case lego.FightTicketBuyResult.InternalError:
+			case lego.FightTicketBuyResult.FIGHT_TICKET_BUY_DB_ACCESS_ERROR:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 				break;
 			}
-			case lego.FightTicketBuyResult.InternalDBError:
+			case lego.FightTicketBuyResult.FIGHT_TICKET_BUY_UNKNOWN_ERROR:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
 				break;
 			}
-			case lego.FightTicketBuyResult.InvalidCash:
+			case lego.FightTicketBuyResult.FIGHT_TICKET_BUY_COST_NOT_ENOUGH_ERROR:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest);
 				break;
 			}
-			case lego.FightTicketBuyResult.InvalidProduct:
+			case lego.FightTicketBuyResult.FIGHT_TICKET_BUY_COST_NOT_MATCHED_ERROR:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest);
 				break;
 			}
-			case lego.FightTicketBuyResult.InvalidGold:
+			case lego.FightTicketBuyResult.FIGHT_TICKET_BUY_TICKET_MAX_ERROR:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest);
 				break;
@@ -299,37 +299,37 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		{
 			case 0:
 			{	// NotLogined:
-				result = lego.FightTicketBuyResult.NotLogined;
+				result = lego.FightTicketBuyResult.FIGHT_TICKET_BUY_PACKET_RESULT_OK;
 				break;
 			}
 			case (-1):
 			{	// InvalidPacket:
-				result = lego.FightTicketBuyResult.InvalidPacket;
+				result = lego.FightTicketBuyResult.FIGHT_TICKET_BUY_PACKET_ERROR;
 				break;
 			}
 			case (-2):
 			{	// InternalError:
-				result = lego.FightTicketBuyResult.InternalError;
+				result = lego.FightTicketBuyResult.FIGHT_TICKET_BUY_DB_ACCESS_ERROR;
 				break;
 			}
 			case (-3):
 			{	// InternalDBError:
-				result = lego.FightTicketBuyResult.InternalDBError;
+				result = lego.FightTicketBuyResult.FIGHT_TICKET_BUY_UNKNOWN_ERROR;
 				break;
 			}
 			case (-5):
 			{	// InvalidCash:
-				result = lego.FightTicketBuyResult.InvalidCash;
+				result = lego.FightTicketBuyResult.FIGHT_TICKET_BUY_COST_NOT_ENOUGH_ERROR;
 				break;
 			}
 			case (-6):
 			{	// InvalidProduct:
-				result = lego.FightTicketBuyResult.InvalidProduct;
+				result = lego.FightTicketBuyResult.FIGHT_TICKET_BUY_COST_NOT_MATCHED_ERROR;
 				break;
 			}
 			case (-7):
 			{	// InvalidGold:
-				result = lego.FightTicketBuyResult.InvalidGold;
+				result = lego.FightTicketBuyResult.FIGHT_TICKET_BUY_TICKET_MAX_ERROR;
 				break;
 			}
 			default:
@@ -346,12 +346,12 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(value)
 		{
-			case lego.FightType.NORMAL_FIGHT:
+			case lego.FightType.FIGHT_TYPE_INFINITY_FIGHT:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			}
-			case lego.FightType.DIRECT_OPEN_FIGHT:
+			case lego.FightType.FIGHT_TYPE_FORCE_FIGHT:
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
@@ -372,12 +372,12 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		{
 			case 1:
 			{	// NORMAL_FIGHT:
-				result = lego.FightType.NORMAL_FIGHT;
+				result = lego.FightType.FIGHT_TYPE_INFINITY_FIGHT;
 				break;
 			}
 			case 2:
 			{	// DIRECT_OPEN_FIGHT:
-				result = lego.FightType.DIRECT_OPEN_FIGHT;
+				result = lego.FightType.FIGHT_TYPE_FORCE_FIGHT;
 				break;
 			}
 			default:
@@ -406,22 +406,22 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		}
 		// OPEN_TYPE_MAPPER is the default and is omitted. Only SYSTEM and NEWBIE reach the wire,
 		// as 2 and 3.
-		if (value.open_type != lego.OPEN_TYPE.OPEN_TYPE_MAPPER)
+		if (value.open_type != lego.OPEN_TYPE.OPEN)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			switch(value.open_type)
 			{
-				case lego.OPEN_TYPE.OPEN_TYPE_MAPPER:
+				case lego.OPEN_TYPE.OPEN:
 				{
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
 				}
-				case lego.OPEN_TYPE.OPEN_TYPE_SYSTEM:
+				case lego.OPEN_TYPE.CLOSED:
 				{
 					global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 				}
-				case lego.OPEN_TYPE.OPEN_TYPE_NEWBIE:
+				case lego.OPEN_TYPE.TIMEOPEN:
 				{
 					global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 					break;
@@ -487,17 +487,17 @@ public sealed partial class ProtoBufDLL : TypeModel {
 					{
 						case 1:
 						{	// OPEN_TYPE_MAPPER:
-							field3 = lego.OPEN_TYPE.OPEN_TYPE_MAPPER;
+							field3 = lego.OPEN_TYPE.OPEN;
 							break;
 						}
 						case 2:
 						{	// OPEN_TYPE_SYSTEM:
-							field3 = lego.OPEN_TYPE.OPEN_TYPE_SYSTEM;
+							field3 = lego.OPEN_TYPE.CLOSED;
 							break;
 						}
 						case 3:
 						{	// OPEN_TYPE_NEWBIE:
-							field3 = lego.OPEN_TYPE.OPEN_TYPE_NEWBIE;
+							field3 = lego.OPEN_TYPE.TIMEOPEN;
 							break;
 						}
 						default:

@@ -108,517 +108,517 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
           // case here, or it will be rejected when read.
           switch(giftValue) {
             case 0:
-              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_NONE;
               break;
             case 1:
-              giftType = GIFT_TYPE.GIFT_TYPE_SOULBOOK;
+              giftType = GIFT_TYPE.GIFT_TYPE_LUNA;
               break;
             case 2:
-              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_SILVER;
               break;
             case 3:
-              giftType = GIFT_TYPE.GIFT_TYPE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_FP;
               break;
             case 4:
-              giftType = GIFT_TYPE.GIFT_TYPE_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_INK;
               break;
             case 5:
-              giftType = GIFT_TYPE.GIFT_TYPE_ENCHANT;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER;
               break;
             case 6:
-              giftType = GIFT_TYPE.GIFT_TYPE_UNIQUE;
-              break;
-            case 7:
-              giftType = GIFT_TYPE.GIFT_TYPE_SPAM;
-              break;
-            case 8:
-              giftType = GIFT_TYPE.GIFT_TYPE_STAR;
-              break;
-            case 9:
-              giftType = GIFT_TYPE.GIFT_TYPE_ROUND_STAR;
-              break;
-            case 10:
-              giftType = GIFT_TYPE.GIFT_TYPE_SUPPORT;
-              break;
-            case 11:
-              giftType = GIFT_TYPE.GIFT_TYPE_ITEM;
-              break;
-            case 12:
               giftType = GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
               break;
+            case 7:
+              giftType = GIFT_TYPE.GIFT_TYPE_ELEMENT;
+              break;
+            case 8:
+              giftType = GIFT_TYPE.GIFT_TYPE_EXP_POTION;
+              break;
+            case 9:
+              giftType = GIFT_TYPE.GIFT_TYPE_FAME_POINT;
+              break;
+            case 10:
+              giftType = GIFT_TYPE.GIFT_TYPE_ALL;
+              break;
+            case 11:
+              giftType = GIFT_TYPE.GIFT_TYPE_S;
+              break;
+            case 12:
+              giftType = GIFT_TYPE.GIFT_TYPE_SG;
+              break;
             case 101:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
               break;
             case 102:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
               break;
             case 103:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_SPAM;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
               break;
             case 104:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
               break;
             case 105:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
               break;
             case 106:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
               break;
             case 107:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_COSTUME;
+              giftType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
               break;
             case 108:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
               break;
             case 109:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
               break;
             case 110:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_RARE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
               break;
             case 111:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_CHARACTER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
               break;
             case 112:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_COSTUME_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
               break;
             case 113:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_WILDCARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
               break;
             case 114:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_GUILD_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
               break;
             case 115:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_CHARACTER_SEARCH;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
               break;
             case 116:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_JOSHI_FULLPOWER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
               break;
             case 117:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_WEAPON_SEARCH;
+              giftType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
               break;
             case 118:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_JOSHI_FULLPOWER_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
               break;
             case 119:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
               break;
             case 120:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_PURIKENSHA;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
               break;
             case 121:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_TENSHEET;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
               break;
             case 122:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_STATUS;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
               break;
             case 123:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_JOSHI_FULLPOWER_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
               break;
             case 124:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_SUPPORT_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
               break;
             case 200:
-              giftType = GIFT_TYPE.GIFT_TYPE_FG_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
               break;
             case 201:
-              giftType = GIFT_TYPE.GIFT_TYPE_FG_SOULBOOK;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
               break;
             case 202:
-              giftType = GIFT_TYPE.GIFT_TYPE_FG_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
               break;
             case 203:
-              giftType = GIFT_TYPE.GIFT_TYPE_FG_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
               break;
             case 204:
-              giftType = GIFT_TYPE.GIFT_TYPE_FG_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
               break;
             case 205:
-              giftType = GIFT_TYPE.GIFT_TYPE_FG_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
               break;
             case 206:
-              giftType = GIFT_TYPE.GIFT_TYPE_FG_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
               break;
             case 300:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
               break;
             case 301:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
               break;
             case 302:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_SPAM;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
               break;
             case 303:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
               break;
             case 304:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_SEA_BATTLE;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
               break;
             case 305:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_GUILD_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
               break;
             case 306:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_CHARACTER_SEARCH;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
               break;
             case 307:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_JOSHI_FULLPOWER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
               break;
             case 308:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_WEAPON_SEARCH;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
               break;
             case 309:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_JOSHI_FULLPOWER_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
               break;
             case 310:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
               break;
             case 311:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
               break;
             case 312:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_SOULBOOK;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
               break;
             case 313:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
               break;
             case 314:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
               break;
             case 315:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
               break;
             case 316:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_RARE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
               break;
             case 400:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
               break;
             case 401:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_SOULBOOK;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
               break;
             case 402:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
               break;
             case 403:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
               break;
             case 404:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
               break;
             case 405:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_SUPPORT;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
               break;
             case 406:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
               break;
             case 407:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
               break;
             case 408:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
               break;
             case 409:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
               break;
             case 410:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_RARE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
               break;
             case 411:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_COSTUME;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
               break;
             case 412:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_EVENT_POINT;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
               break;
             case 413:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
               break;
             case 414:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
               break;
             case 415:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_WEAPON_SEARCH_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
               break;
             case 416:
-              giftType = GIFT_TYPE.GIFT_TYPE_M3_CHARACTER_SEARCH_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
               break;
             case 500:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
               break;
             case 501:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
               break;
             case 502:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_SPAM;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
               break;
             case 503:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
               break;
             case 504:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
               break;
             case 505:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
               break;
             case 506:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_COSTUME;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
               break;
             case 507:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
               break;
             case 508:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
               break;
             case 509:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_RARE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
               break;
             case 510:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_DEVELOPMENT_FULLPOWER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
               break;
             case 511:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_EVENT_POINT_UP_FULLPOWER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
               break;
             case 512:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_DEVELOPMENT_FULLPOWER_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
               break;
             case 513:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_EVENT_POINT_UP_FULLPOWER_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
               break;
             case 514:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
               break;
             case 515:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
               break;
             case 516:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_WEAPON_SEARCH_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
               break;
             case 600:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
               break;
             case 601:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
               break;
             case 602:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_SPAM;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
               break;
             case 603:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
               break;
             case 604:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
               break;
             case 605:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
               break;
             case 606:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_SOULBOOK;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
               break;
             case 607:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
               break;
             case 608:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
               break;
             case 609:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
               break;
             case 610:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_RARE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
               break;
             case 611:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_COSTUME;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
               break;
             case 612:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_DEVESIOPMENT_FULLPOWER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
               break;
             case 613:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_DEVESIOPMENT_FULLPOWER_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
               break;
             case 614:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
               break;
             case 615:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_M3_WEAPON_SEARCH_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
               break;
             case 616:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_M3_MULTIPLE_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
               break;
             case 700:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
               break;
             case 701:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
               break;
             case 702:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_SPAM;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
               break;
             case 703:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
               break;
             case 704:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
               break;
             case 705:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
               break;
             case 706:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
               break;
             case 707:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
               break;
             case 708:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_RARE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
               break;
             case 709:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
               break;
             case 710:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_COSTUME;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
               break;
             case 711:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_EVENT_POINT;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
               break;
             case 712:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
               break;
             case 713:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
               break;
             case 714:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_WEAPON_SEARCH_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
               break;
             case 715:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_CHARACTER_SEARCH_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
               break;
             case 716:
-              giftType = GIFT_TYPE.GIFT_TYPE_KISEKI_M3_HARD_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
               break;
             case 800:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
               break;
             case 801:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
               break;
             case 802:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_SPAM;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
               break;
             case 803:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
               break;
             case 804:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
               break;
             case 805:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
               break;
             case 806:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_COSTUME;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
               break;
             case 807:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
               break;
             case 808:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
               break;
             case 809:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_RARE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
               break;
             case 810:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVELOPMENT_FULLPOWER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
               break;
             case 811:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_EVENT_POINT_UP_FULLPOWER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
               break;
             case 812:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVELOPMENT_FULLPOWER_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
               break;
             case 813:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_EVENT_POINT_UP_FULLPOWER_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
               break;
             case 814:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
               break;
             case 815:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
               break;
             case 816:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_WEAPON_SEARCH_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
               break;
             case 817:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_HARD_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
               break;
             case 818:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_EQUIPMENT;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
               break;
             case 819:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_ITEM;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
               break;
             case 820:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_SPAM;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
               break;
             case 821:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_CHARACTER;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
               break;
             case 822:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
               break;
             case 823:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
               break;
             case 824:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_SOULBOOK;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
               break;
             case 825:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
               break;
             case 826:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
               break;
             case 827:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_UNLIMITED_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
               break;
             case 828:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_RARE_CARD;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
               break;
             case 829:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_COSTUME;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
               break;
             case 830:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVESIOPMENT_FULLPOWER_WEAPON;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
               break;
             case 831:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVESIOPMENT_FULLPOWER_AWAKENING;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
               break;
             case 832:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
               break;
             case 833:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_WEAPON_SEARCH_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
               break;
             case 834:
-              giftType = GIFT_TYPE.GIFT_TYPE_FAME_KISEKI_M3_HARD_CHARACTER_STONE;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
               break;
             case 835:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVESIOPMENT_FULLPOWER_AWAKENING_NO_SUPPORT;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
               break;
             case 836:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVELOPMENT_FULLPOWER_AWAKENING_NO_SUPPORT;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
               break;
             case 837:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_EVENT_POINT_UP_FULLPOWER_AWAKENING_NO_SUPPORT;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
               break;
             case 838:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVELOPMENT_FULLPOWER_AWAKENING_SET;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
               break;
             case 839:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVELOPMENT_FULLPOWER_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
               break;
             case 840:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_EVENT_POINT_UP_FULLPOWER_MEMORY;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
               break;
             case 841:
-              giftType = GIFT_TYPE.GIFT_TYPE_F_KISEKI_M3_DEVELOPMENT_FULLPOWER_MEMORY_SET;
+              giftType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
               break;
             default:
               // An undefined number throws here, so the break and the assignment below are never

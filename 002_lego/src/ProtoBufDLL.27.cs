@@ -13,29 +13,29 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         // "absent" cannot be told apart.
         int writeOpen;
         while((writeOpen = obj.force_id) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(writeOpen, writer);
             break;
         }
         while((writeOpen = obj.current_score) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(writeOpen, writer);
             break;
         }
         while((writeOpen = obj.enter_count) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(writeOpen, writer);
             break;
         }
         while((writeOpen = obj.win_count) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(writeOpen, writer);
             break;
         }
         // Field number 5 is never written or read for this message. The numbers are the wire
         // contract and must not be shifted to close the gap.
         while((writeOpen = obj.current_continue_win_count) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(writeOpen, writer);
             break;
         }
@@ -94,12 +94,12 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(global::lego.ForceFightWinLoseResult value, global::ProtoBuf.ProtoWriter dest)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case global::lego.ForceFightWinLoseResult.FFWLR_WIN:
+            case global::lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case global::lego.ForceFightWinLoseResult.FFWLR_LOSE:
+            case global::lego.ForceFightWinLoseResult.FORCE_FIGHT_LOSE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
@@ -114,8 +114,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         int num;
         switch (num = source.ReadInt32())
         {
-            case 1: value = global::lego.ForceFightWinLoseResult.FFWLR_WIN; break;
-            case 2: value = global::lego.ForceFightWinLoseResult.FFWLR_LOSE; break;
+            case 1: value = global::lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN; break;
+            case 2: value = global::lego.ForceFightWinLoseResult.FORCE_FIGHT_LOSE; break;
             default: source.ThrowEnumException(typeof(global::lego.ForceFightWinLoseResult), num); break;
         }
         return value;
@@ -128,7 +128,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         // useruid is unsigned and written as a plain varint, so large ids need no sign handling.
         ulong writeOpen;
         while((writeOpen = obj.useruid) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt64(writeOpen, writer);
             break;
         }
@@ -142,22 +142,22 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         }
         int description;
         while((description = obj.lcharacter_id) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((description = obj.score) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((description = obj.force_id) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((description = obj.rank) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
@@ -222,20 +222,20 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(global::lego.ForceRankingForceResult value, global::ProtoBuf.ProtoWriter dest)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case global::lego.ForceRankingForceResult.FRFR_OK:
+            case global::lego.ForceRankingForceResult.FORCE_RANKING_FORCE_PACKET_RESULT_OK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case global::lego.ForceRankingForceResult.FRFR_FAILED:
+            case global::lego.ForceRankingForceResult.FORCE_RNAKING_FORCE_TEMPORARY_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case global::lego.ForceRankingForceResult.FRFR_FORCE_INVALID:
+            case global::lego.ForceRankingForceResult.FORCE_RANKING_FORCE_PACKET_ERROR:
                 // These negative values are the wire contract shared with the other side and must
                 // stay identical in Write and Read.
                 global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case global::lego.ForceRankingForceResult.FRFR_LEVEL:
+            case global::lego.ForceRankingForceResult.FORCE_RANKING_FORCE_DB_ACCESS_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case global::lego.ForceRankingForceResult.FRFR_UNION_LIMIT:
+            case global::lego.ForceRankingForceResult.FORCE_RANKING_FORCE_UNKNOWN_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
@@ -246,29 +246,29 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         int num;
         switch (num = source.ReadInt32())
         {
-            case 0: value = global::lego.ForceRankingForceResult.FRFR_OK; break;
-            case 1: value = global::lego.ForceRankingForceResult.FRFR_FAILED; break;
-            case -1: value = global::lego.ForceRankingForceResult.FRFR_FORCE_INVALID; break;
-            case -2: value = global::lego.ForceRankingForceResult.FRFR_LEVEL; break;
-            case -3: value = global::lego.ForceRankingForceResult.FRFR_UNION_LIMIT; break;
+            case 0: value = global::lego.ForceRankingForceResult.FORCE_RANKING_FORCE_PACKET_RESULT_OK; break;
+            case 1: value = global::lego.ForceRankingForceResult.FORCE_RNAKING_FORCE_TEMPORARY_ERROR; break;
+            case -1: value = global::lego.ForceRankingForceResult.FORCE_RANKING_FORCE_PACKET_ERROR; break;
+            case -2: value = global::lego.ForceRankingForceResult.FORCE_RANKING_FORCE_DB_ACCESS_ERROR; break;
+            case -3: value = global::lego.ForceRankingForceResult.FORCE_RANKING_FORCE_UNKNOWN_ERROR; break;
             default: source.ThrowEnumException(typeof(global::lego.ForceRankingForceResult), num); break;
         }
         return value;
     }
     private static void Write(global::lego.ForceRankingGeneralResult value, global::ProtoBuf.ProtoWriter dest)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case global::lego.ForceRankingGeneralResult.FRGR_OK:
+            case global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_PACKET_RESULT_OK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case global::lego.ForceRankingGeneralResult.FRGR_FAILED:
+            case global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_TEMPORARY_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case global::lego.ForceRankingGeneralResult.FRGR_UNION_NOT_FOUND:
+            case global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_PACKET_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case global::lego.ForceRankingGeneralResult.FRGR_FRIEND_NOT_FOUND:
+            case global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_DB_ACCESS_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case global::lego.ForceRankingGeneralResult.FRGR_NEITHER_FRIEND_NOR_UNION:
+            case global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_UNKNOWN_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
@@ -279,11 +279,11 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         int num;
         switch (num = source.ReadInt32())
         {
-            case 0: value = global::lego.ForceRankingGeneralResult.FRGR_OK; break;
-            case 1: value = global::lego.ForceRankingGeneralResult.FRGR_FAILED; break;
-            case -1: value = global::lego.ForceRankingGeneralResult.FRGR_UNION_NOT_FOUND; break;
-            case -2: value = global::lego.ForceRankingGeneralResult.FRGR_FRIEND_NOT_FOUND; break;
-            case -3: value = global::lego.ForceRankingGeneralResult.FRGR_NEITHER_FRIEND_NOR_UNION; break;
+            case 0: value = global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_PACKET_RESULT_OK; break;
+            case 1: value = global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_TEMPORARY_ERROR; break;
+            case -1: value = global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_PACKET_ERROR; break;
+            case -2: value = global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_DB_ACCESS_ERROR; break;
+            case -3: value = global::lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_UNKNOWN_ERROR; break;
             default: source.ThrowEnumException(typeof(global::lego.ForceRankingGeneralResult), num); break;
         }
         return value;
@@ -294,14 +294,14 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(global::lego.ForceRankingResult value, global::ProtoBuf.ProtoWriter dest)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case global::lego.ForceRankingResult.FRR_OK:
+            case global::lego.ForceRankingResult.FORCE_RANKING_PACKET_RESULT_OK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case global::lego.ForceRankingResult.FRR_UNION_LIMIT:
+            case global::lego.ForceRankingResult.FORCE_RANKING_DB_ACCESS_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case global::lego.ForceRankingResult.FRR_LEVEL:
+            case global::lego.ForceRankingResult.FORCE_RANKING_UNKNOWN_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
@@ -312,9 +312,9 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         int num;
         switch (num = source.ReadInt32())
         {
-            case 0: value = global::lego.ForceRankingResult.FRR_OK; break;
-            case -2: value = global::lego.ForceRankingResult.FRR_UNION_LIMIT; break;
-            case -3: value = global::lego.ForceRankingResult.FRR_LEVEL; break;
+            case 0: value = global::lego.ForceRankingResult.FORCE_RANKING_PACKET_RESULT_OK; break;
+            case -2: value = global::lego.ForceRankingResult.FORCE_RANKING_DB_ACCESS_ERROR; break;
+            case -3: value = global::lego.ForceRankingResult.FORCE_RANKING_UNKNOWN_ERROR; break;
             default: source.ThrowEnumException(typeof(global::lego.ForceRankingResult), num); break;
         }
         return value;
@@ -326,7 +326,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::lego.Friend), obj.GetType());
         ulong writeOpen;
         while((writeOpen = obj.useruid) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt64(writeOpen, writer);
             break;
         }
@@ -340,7 +340,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         // ForceRanker and FriendSupport the same name is an int, so the types must not be copied
         // between them.
         while((writeOpen = obj.lcharacter_id) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt64(writeOpen, writer);
             break;
         }
@@ -348,17 +348,17 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         // cost 10 bytes.
         int description;
         while((description = obj.lastlogin) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((writeOpen = obj.lcharacteruid) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt64(writeOpen, writer);
             break;
         }
         while((description = obj.level) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
@@ -366,16 +366,16 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         // is zero is never written. A reader then falls back to its default.
         global::lego.NewCheck position;
         while((position = obj.new_check) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             // The wire number is mapped explicitly per member, not cast, so the wire numbers stay
             // fixed even if the enum's underlying values change.
             switch(position)
             {
-                case global::lego.NewCheck.NC_NORMAL:
+                case global::lego.NewCheck.NEW_CHECK_NORMAL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                case global::lego.NewCheck.NC_REQUEST:
+                case global::lego.NewCheck.NEW_CHECK_NEW:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                case global::lego.NewCheck.NC_FRIEND:
+                case global::lego.NewCheck.NEW_CHECK_NONE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, position); break;
@@ -383,17 +383,17 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
             break;
         }
         while((description = obj.fp_endtime) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((description = obj.reinforce) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((description = obj.awaken) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
@@ -438,9 +438,9 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
                     int raw;
                     switch (raw = source.ReadInt32())
                     {
-                        case 0: one = global::lego.NewCheck.NC_NORMAL; break;
-                        case 1: one = global::lego.NewCheck.NC_REQUEST; break;
-                        case 2: one = global::lego.NewCheck.NC_FRIEND; break;
+                        case 0: one = global::lego.NewCheck.NEW_CHECK_NORMAL; break;
+                        case 1: one = global::lego.NewCheck.NEW_CHECK_NEW; break;
+                        case 2: one = global::lego.NewCheck.NEW_CHECK_NONE; break;
                         default: source.ThrowEnumException(typeof(global::lego.NewCheck), raw); break;
                     }
                     // new_check is assigned after the mapping, so an undefined number throws
@@ -473,34 +473,34 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(global::lego.friendResult value, global::ProtoBuf.ProtoWriter dest)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case global::lego.friendResult.FRET_SUCESS:
+            case global::lego.friendResult.FRIEND_PACKET_RESULT_OK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case global::lego.friendResult.FRET_OWNER_NOT_FOUND:
+            case global::lego.friendResult.FRIEND_PACKET_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case global::lego.friendResult.FRET_TARGET_NOT_FOUND:
+            case global::lego.friendResult.FRIEND_PACKET_DB_ACCESS_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case global::lego.friendResult.FRET_INVALID_REQUEST:
+            case global::lego.friendResult.FRIEND_UNKNOWN_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-            case global::lego.friendResult.FRET_OWNER_PENDING_REQUEST_FULL:
+            case global::lego.friendResult.FRIEND_INVITE_FRIENDLIST_MAX_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-            case global::lego.friendResult.FRET_OWNER_FRIENDS_FULL:
+            case global::lego.friendResult.FRIEND_ACCEPT_FRIENDLIST_MAX_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
-            case global::lego.friendResult.FRET_TARGET_PENDING_REQUEST_FULL:
+            case global::lego.friendResult.FRIEND_INVITELIST_MAX_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
-            case global::lego.friendResult.FRET_TARGET_FRIENDS_FULL:
+            case global::lego.friendResult.FRIEND_ALREADY_FRIEND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
-            case global::lego.friendResult.FRET_WAIT_TO_ADD_FRIEND:
+            case global::lego.friendResult.FRIEND_ALREADY_INVITEFRIEND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
-            case global::lego.friendResult.FRET_ALREADY_IS_FRIEND:
+            case global::lego.friendResult.FRIEND_BREAKING_NOT_FRIEND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
-            case global::lego.friendResult.FRET_IS_SELF:
+            case global::lego.friendResult.FRIEND_DECLINE_NOT_INVITE_FRIEND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
-            case global::lego.friendResult.FRET_IN_BLACKLIST:
+            case global::lego.friendResult.FRIEND_DELETE_COUNT_OVER_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
-            case global::lego.friendResult.FRET_NOT_IN_BLACKLIST:
+            case global::lego.friendResult.FRIEND_USER_NOT_FOUND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
@@ -511,19 +511,19 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         int num;
         switch (num = source.ReadInt32())
         {
-            case 0: value = global::lego.friendResult.FRET_SUCESS; break;
-            case -1: value = global::lego.friendResult.FRET_OWNER_NOT_FOUND; break;
-            case -2: value = global::lego.friendResult.FRET_TARGET_NOT_FOUND; break;
-            case -3: value = global::lego.friendResult.FRET_INVALID_REQUEST; break;
-            case -4: value = global::lego.friendResult.FRET_OWNER_PENDING_REQUEST_FULL; break;
-            case -5: value = global::lego.friendResult.FRET_OWNER_FRIENDS_FULL; break;
-            case -6: value = global::lego.friendResult.FRET_TARGET_PENDING_REQUEST_FULL; break;
-            case -7: value = global::lego.friendResult.FRET_TARGET_FRIENDS_FULL; break;
-            case -8: value = global::lego.friendResult.FRET_WAIT_TO_ADD_FRIEND; break;
-            case -9: value = global::lego.friendResult.FRET_ALREADY_IS_FRIEND; break;
-            case -10: value = global::lego.friendResult.FRET_IS_SELF; break;
-            case -11: value = global::lego.friendResult.FRET_IN_BLACKLIST; break;
-            case -12: value = global::lego.friendResult.FRET_NOT_IN_BLACKLIST; break;
+            case 0: value = global::lego.friendResult.FRIEND_PACKET_RESULT_OK; break;
+            case -1: value = global::lego.friendResult.FRIEND_PACKET_ERROR; break;
+            case -2: value = global::lego.friendResult.FRIEND_PACKET_DB_ACCESS_ERROR; break;
+            case -3: value = global::lego.friendResult.FRIEND_UNKNOWN_ERROR; break;
+            case -4: value = global::lego.friendResult.FRIEND_INVITE_FRIENDLIST_MAX_ERROR; break;
+            case -5: value = global::lego.friendResult.FRIEND_ACCEPT_FRIENDLIST_MAX_ERROR; break;
+            case -6: value = global::lego.friendResult.FRIEND_INVITELIST_MAX_ERROR; break;
+            case -7: value = global::lego.friendResult.FRIEND_ALREADY_FRIEND_ERROR; break;
+            case -8: value = global::lego.friendResult.FRIEND_ALREADY_INVITEFRIEND_ERROR; break;
+            case -9: value = global::lego.friendResult.FRIEND_BREAKING_NOT_FRIEND_ERROR; break;
+            case -10: value = global::lego.friendResult.FRIEND_DECLINE_NOT_INVITE_FRIEND_ERROR; break;
+            case -11: value = global::lego.friendResult.FRIEND_DELETE_COUNT_OVER_ERROR; break;
+            case -12: value = global::lego.friendResult.FRIEND_USER_NOT_FOUND_ERROR; break;
             default: source.ThrowEnumException(typeof(global::lego.friendResult), num); break;
         }
         return value;
@@ -539,7 +539,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::lego.FriendSupport), obj.GetType());
         ulong writeOpen;
         while((writeOpen = obj.useruid) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt64(writeOpen, writer);
             break;
         }
@@ -553,32 +553,32 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         // lcharacter_id is an int here and is written through description. Meanwhile writeOpen is
         // reused below for the ulong lcharacteruid.
         while((description = obj.lcharacter_id) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((writeOpen = obj.lcharacteruid) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt64(writeOpen, writer);
             break;
         }
         while((description = obj.support_endtime) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((description = obj.level) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((description = obj.reinforce) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }
         while((description = obj.awaken) != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(description, writer);
             break;
         }

@@ -170,7 +170,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
   private static void Write(lego.FriendSupportListResult value, ProtoBuf.ProtoWriter dest)
   {
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-    if (value == lego.FriendSupportListResult.NO_ERROR)
+    if (value == lego.FriendSupportListResult.FRIEND_SUPPORT_PACKET_RESULT_OK)
     {
       ProtoBuf.ProtoWriter.WriteInt32(0, dest);
     }
@@ -206,7 +206,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     int wireValue = source.ReadInt32();
     if (wireValue == 0)
     {
-      result = lego.FriendSupportListResult.NO_ERROR;
+      result = lego.FriendSupportListResult.FRIEND_SUPPORT_PACKET_RESULT_OK;
     }
     else if (wireValue == -1)
     {
@@ -235,11 +235,11 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
   private static void Write(lego.G_VERSION value, ProtoBuf.ProtoWriter dest)
   {
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-    if (value == lego.G_VERSION.EN)
+    if (value == lego.G_VERSION.CURRENT_MAJOR_GAMEDATA)
     {
       ProtoBuf.ProtoWriter.WriteInt32(0, dest);
     }
-    else if (value == lego.G_VERSION.CHN)
+    else if (value == lego.G_VERSION.CURRENT_MINOR_GAMEDATA)
     {
       ProtoBuf.ProtoWriter.WriteInt32(9, dest);
     }
@@ -259,11 +259,11 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     int wireValue = source.ReadInt32();
     if (wireValue == 0)
     {
-      result = lego.G_VERSION.EN;
+      result = lego.G_VERSION.CURRENT_MAJOR_GAMEDATA;
     }
     else if (wireValue == 9)
     {
-      result = lego.G_VERSION.CHN;
+      result = lego.G_VERSION.CURRENT_MINOR_GAMEDATA;
     }
     else
     {
@@ -287,237 +287,237 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     lego.GACHA_ID gachaId = value.gacha_id;
     // GACHA_NR_EN is treated as the default and is never written, so a missing field 1 has to read
     // back as GACHA_NR_EN for the value to survive a round trip.
-    if (gachaId != lego.GACHA_ID.GACHA_NR_EN)
+    if (gachaId != lego.GACHA_ID.CHARACTER_GACHA_1_B)
     {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-      if (gachaId == lego.GACHA_ID.GACHA_NR_EN)
+      if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_1_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(1, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_1_A)
       {
         // Each named id has a fixed wire number. The EN, STORY_CHN and PVP_CHN variants of one
         // group take consecutive numbers; for example, GACHA_RB_RED_EN, GACHA_RB_RED_STORY_CHN and
         // GACHA_RB_RED_PVP_CHN go out as 95, 96 and 97.
         ProtoBuf.ProtoWriter.WriteInt32(2, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_1_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(3, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RC_EN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_2_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(5, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RC_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_2_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(6, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RC_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_2_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(7, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_EN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_3_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(10, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_3_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(11, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_3_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(12, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_EN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_4_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(15, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_4_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(16, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_4_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(17, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_BLUE_EN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_5_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(20, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_BLUE_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_5_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(21, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_BLUE_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_5_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(22, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_EN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_6_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(25, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_6_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(26, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.CHARACTER_GACHA_6_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(27, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_BLUE_EN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_1_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(30, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_BLUE_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_1_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(31, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_BLUE_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_1_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(32, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_BLUE_EN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_1_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(35, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_BLUE_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_1_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(36, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_BLUE_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_1_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(37, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_BLACK_EN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_2_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(40, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_BLACK_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_2_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(41, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_BLACK_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_2_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(42, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_BLACK_EN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_2_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(45, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_BLACK_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_2_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(46, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_BLACK_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_2_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(47, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_BLACK_EN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_3_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(50, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_BLACK_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_3_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(51, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_BLACK_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_3_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(52, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_BLACK_EN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_3_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(55, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_BLACK_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_3_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(56, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_BLACK_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_3_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(57, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_WHITE_EN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_4_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(60, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_WHITE_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_4_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(61, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_WHITE_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_4_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(62, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_WHITE_EN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_4_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(75, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_WHITE_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_4_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(76, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_WHITE_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_4_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(77, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_WHITE_EN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_5_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(80, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_WHITE_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_5_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(81, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_WHITE_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_5_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(82, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_WHITE_EN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_5_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(85, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_WHITE_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_5_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(86, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RH_WHITE_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_5_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(87, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_RED_EN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_6_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(90, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_RED_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_6_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(91, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NR_RED_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.WEAPON_GACHA_6_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(92, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_RED_EN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_6_B)
       {
         ProtoBuf.ProtoWriter.WriteInt32(95, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_RED_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_6_A)
       {
         ProtoBuf.ProtoWriter.WriteInt32(96, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_RB_RED_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.ARMOR_GACHA_6_S)
       {
         ProtoBuf.ProtoWriter.WriteInt32(97, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_RED_EN)
+      else if (gachaId == lego.GACHA_ID.ELE_GACHA_1)
       {
         ProtoBuf.ProtoWriter.WriteInt32(100, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_RED_STORY_CHN)
+      else if (gachaId == lego.GACHA_ID.ELE_GACHA_2)
       {
         ProtoBuf.ProtoWriter.WriteInt32(101, dest);
       }
-      else if (gachaId == lego.GACHA_ID.GACHA_NH_RED_PVP_CHN)
+      else if (gachaId == lego.GACHA_ID.ELE_GACHA_3)
       {
         ProtoBuf.ProtoWriter.WriteInt32(102, dest);
       }

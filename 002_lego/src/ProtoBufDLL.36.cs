@@ -11,11 +11,11 @@ public sealed partial class ProtoBufDLL : TypeModel
   /// </summary>
   private static void Write(global::lego.GameStartResult value, ProtoWriter writer)
   {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (value)
     {
-      case global::lego.GameStartResult.Result_Success: ProtoWriter.WriteInt32((int)global::lego.GameStartResult.Result_Success, writer); break;
-      case global::lego.GameStartResult.Result_Fail: ProtoWriter.WriteInt32((int)global::lego.GameStartResult.Result_Fail, writer); break;
+      case global::lego.GameStartResult.GAME_START_PACKET_RESULT_OK: ProtoWriter.WriteInt32((int)global::lego.GameStartResult.GAME_START_PACKET_RESULT_OK, writer); break;
+      case global::lego.GameStartResult.GAME_START_PACKET_UNKNOWN_ERROR: ProtoWriter.WriteInt32((int)global::lego.GameStartResult.GAME_START_PACKET_UNKNOWN_ERROR, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, value); break;
     }
   }
@@ -23,45 +23,45 @@ public sealed partial class ProtoBufDLL : TypeModel
   {
     // The initial value is never returned for an unknown number, because the default branch
     // throws; it only satisfies definite assignment.
-    global::lego.GameStartResult result = global::lego.GameStartResult.Result_Success;
+    global::lego.GameStartResult result = global::lego.GameStartResult.GAME_START_PACKET_RESULT_OK;
     // The incoming value parameter is not used; the result depends only on the number read.
     var actual = reader.ReadInt32();
     switch (actual)
     {
-      case (int)global::lego.GameStartResult.Result_Success: result = global::lego.GameStartResult.Result_Success; break;
-      case (int)global::lego.GameStartResult.Result_Fail: result = global::lego.GameStartResult.Result_Fail; break;
+      case (int)global::lego.GameStartResult.GAME_START_PACKET_RESULT_OK: result = global::lego.GameStartResult.GAME_START_PACKET_RESULT_OK; break;
+      case (int)global::lego.GameStartResult.GAME_START_PACKET_UNKNOWN_ERROR: result = global::lego.GameStartResult.GAME_START_PACKET_UNKNOWN_ERROR; break;
       default: reader.ThrowEnumException(typeof(global::lego.GameStartResult), actual); break;
     }
     return result;
   }
   private static void Write(global::lego.GetChatServerResult value, ProtoWriter writer)
   {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (value)
     {
-      case global::lego.GetChatServerResult.Result_Success: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.Result_Success, writer); break;
-      case global::lego.GetChatServerResult.Result_Maintenance: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.Result_Maintenance, writer); break;
-      case global::lego.GetChatServerResult.Result_Time: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.Result_Time, writer); break;
-      case global::lego.GetChatServerResult.Result_Service: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.Result_Service, writer); break;
-      case global::lego.GetChatServerResult.Result_Tick: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.Result_Tick, writer); break;
-      case global::lego.GetChatServerResult.Result_DeviceInterlock: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.Result_DeviceInterlock, writer); break;
-      case global::lego.GetChatServerResult.Result_Fail: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.Result_Fail, writer); break;
+      case global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_RESULT_OK: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_RESULT_OK, writer); break;
+      case global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_ERROR, writer); break;
+      case global::lego.GetChatServerResult.GET_CHATSERVER_SERVER_FULL_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.GET_CHATSERVER_SERVER_FULL_ERROR, writer); break;
+      case global::lego.GetChatServerResult.GET_CHATSERVER_CHANNEL_NOT_FOUND_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.GET_CHATSERVER_CHANNEL_NOT_FOUND_ERROR, writer); break;
+      case global::lego.GetChatServerResult.GET_CHATSERVER_TURNED_OFF_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.GET_CHATSERVER_TURNED_OFF_ERROR, writer); break;
+      case global::lego.GetChatServerResult.GET_CHATSERVER_USER_BLOCKED_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.GET_CHATSERVER_USER_BLOCKED_ERROR, writer); break;
+      case global::lego.GetChatServerResult.GET_CHATSERVER_UNKNOWN_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetChatServerResult.GET_CHATSERVER_UNKNOWN_ERROR, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, value); break;
     }
   }
   private static global::lego.GetChatServerResult Read(global::lego.GetChatServerResult value, ProtoReader reader)
   {
-    global::lego.GetChatServerResult result = global::lego.GetChatServerResult.Result_Success;
+    global::lego.GetChatServerResult result = global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_RESULT_OK;
     var actual = reader.ReadInt32();
     switch (actual)
     {
-      case (int)global::lego.GetChatServerResult.Result_Success: result = global::lego.GetChatServerResult.Result_Success; break;
-      case (int)global::lego.GetChatServerResult.Result_Maintenance: result = global::lego.GetChatServerResult.Result_Maintenance; break;
-      case (int)global::lego.GetChatServerResult.Result_Time: result = global::lego.GetChatServerResult.Result_Time; break;
-      case (int)global::lego.GetChatServerResult.Result_Service: result = global::lego.GetChatServerResult.Result_Service; break;
-      case (int)global::lego.GetChatServerResult.Result_Tick: result = global::lego.GetChatServerResult.Result_Tick; break;
-      case (int)global::lego.GetChatServerResult.Result_DeviceInterlock: result = global::lego.GetChatServerResult.Result_DeviceInterlock; break;
-      case (int)global::lego.GetChatServerResult.Result_Fail: result = global::lego.GetChatServerResult.Result_Fail; break;
+      case (int)global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_RESULT_OK: result = global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_RESULT_OK; break;
+      case (int)global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_ERROR: result = global::lego.GetChatServerResult.GET_CHATSERVER_PACKET_ERROR; break;
+      case (int)global::lego.GetChatServerResult.GET_CHATSERVER_SERVER_FULL_ERROR: result = global::lego.GetChatServerResult.GET_CHATSERVER_SERVER_FULL_ERROR; break;
+      case (int)global::lego.GetChatServerResult.GET_CHATSERVER_CHANNEL_NOT_FOUND_ERROR: result = global::lego.GetChatServerResult.GET_CHATSERVER_CHANNEL_NOT_FOUND_ERROR; break;
+      case (int)global::lego.GetChatServerResult.GET_CHATSERVER_TURNED_OFF_ERROR: result = global::lego.GetChatServerResult.GET_CHATSERVER_TURNED_OFF_ERROR; break;
+      case (int)global::lego.GetChatServerResult.GET_CHATSERVER_USER_BLOCKED_ERROR: result = global::lego.GetChatServerResult.GET_CHATSERVER_USER_BLOCKED_ERROR; break;
+      case (int)global::lego.GetChatServerResult.GET_CHATSERVER_UNKNOWN_ERROR: result = global::lego.GetChatServerResult.GET_CHATSERVER_UNKNOWN_ERROR; break;
       default: reader.ThrowEnumException(typeof(global::lego.GetChatServerResult), actual); break;
     }
     return result;
@@ -78,13 +78,13 @@ public sealed partial class ProtoBufDLL : TypeModel
     global::lego.BeginOrderType val1 = value.order_type;
     // Type_KTO is treated as the default and skipped, so the Type_KTO case in the switch below is
     // never reached from here; only Type_Monthly produces field 2.
-    if (val1 != global::lego.BeginOrderType.Type_KTO)
+    if (val1 != global::lego.BeginOrderType.BEGINORDER_BUYCASH)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       switch (val1)
       {
-        case global::lego.BeginOrderType.Type_KTO: ProtoWriter.WriteInt32((int)global::lego.BeginOrderType.Type_KTO, writer); break;
-        case global::lego.BeginOrderType.Type_Monthly: ProtoWriter.WriteInt32((int)global::lego.BeginOrderType.Type_Monthly, writer); break;
+        case global::lego.BeginOrderType.BEGINORDER_BUYCASH: ProtoWriter.WriteInt32((int)global::lego.BeginOrderType.BEGINORDER_BUYCASH, writer); break;
+        case global::lego.BeginOrderType.BEGINORDER_BUYBM: ProtoWriter.WriteInt32((int)global::lego.BeginOrderType.BEGINORDER_BUYBM, writer); break;
         // Any value outside the two known members throws instead of writing a raw number the
         // reader would later reject.
         default: ProtoWriter.ThrowEnumException(writer, val1); break;
@@ -92,7 +92,7 @@ public sealed partial class ProtoBufDLL : TypeModel
     }
     int val2 = value.data_id;
     // Zero is omitted, so a data_id of 0 and a missing field 3 read back the same way.
-    if (val2 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer); ProtoWriter.WriteInt32(val2, writer); }
+    if (val2 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer); ProtoWriter.WriteInt32(val2, writer); }
     // Fields that an earlier read did not recognise are written back after the known ones, so a
     // round trip keeps them.
     ProtoWriter.AppendExtensionData(value, writer);
@@ -124,8 +124,8 @@ public sealed partial class ProtoBufDLL : TypeModel
           global::lego.BeginOrderType val = default(global::lego.BeginOrderType);
           switch (actual)
           {
-            case (int)global::lego.BeginOrderType.Type_KTO: val = global::lego.BeginOrderType.Type_KTO; break;
-            case (int)global::lego.BeginOrderType.Type_Monthly: val = global::lego.BeginOrderType.Type_Monthly; break;
+            case (int)global::lego.BeginOrderType.BEGINORDER_BUYCASH: val = global::lego.BeginOrderType.BEGINORDER_BUYCASH; break;
+            case (int)global::lego.BeginOrderType.BEGINORDER_BUYBM: val = global::lego.BeginOrderType.BEGINORDER_BUYBM; break;
             default: reader.ThrowEnumException(typeof(global::lego.BeginOrderType), actual); break;
           }
           value.order_type = val;
@@ -147,80 +147,80 @@ public sealed partial class ProtoBufDLL : TypeModel
   }
   private static void Write(global::lego.getorderResult value, ProtoWriter writer)
   {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (value)
     {
-      case global::lego.getorderResult.Result_Success: ProtoWriter.WriteInt32((int)global::lego.getorderResult.Result_Success, writer); break;
-      case global::lego.getorderResult.Result_NoOrder: ProtoWriter.WriteInt32((int)global::lego.getorderResult.Result_NoOrder, writer); break;
-      case global::lego.getorderResult.Result_Protocol: ProtoWriter.WriteInt32((int)global::lego.getorderResult.Result_Protocol, writer); break;
-      case global::lego.getorderResult.Result_Fail: ProtoWriter.WriteInt32((int)global::lego.getorderResult.Result_Fail, writer); break;
+      case global::lego.getorderResult.GETORDER_RESULT_OK: ProtoWriter.WriteInt32((int)global::lego.getorderResult.GETORDER_RESULT_OK, writer); break;
+      case global::lego.getorderResult.GETORDER_UNKNOWN_ERROR: ProtoWriter.WriteInt32((int)global::lego.getorderResult.GETORDER_UNKNOWN_ERROR, writer); break;
+      case global::lego.getorderResult.GETORDER_PACKET_ERROR: ProtoWriter.WriteInt32((int)global::lego.getorderResult.GETORDER_PACKET_ERROR, writer); break;
+      case global::lego.getorderResult.GETORDER_DB_ACCESS_ERROR: ProtoWriter.WriteInt32((int)global::lego.getorderResult.GETORDER_DB_ACCESS_ERROR, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, value); break;
     }
   }
   private static global::lego.getorderResult Read(global::lego.getorderResult value, ProtoReader reader)
   {
-    global::lego.getorderResult result = global::lego.getorderResult.Result_Success;
+    global::lego.getorderResult result = global::lego.getorderResult.GETORDER_RESULT_OK;
     var actual = reader.ReadInt32();
     switch (actual)
     {
-      case (int)global::lego.getorderResult.Result_Success: result = global::lego.getorderResult.Result_Success; break;
-      case (int)global::lego.getorderResult.Result_NoOrder: result = global::lego.getorderResult.Result_NoOrder; break;
-      case (int)global::lego.getorderResult.Result_Protocol: result = global::lego.getorderResult.Result_Protocol; break;
-      case (int)global::lego.getorderResult.Result_Fail: result = global::lego.getorderResult.Result_Fail; break;
+      case (int)global::lego.getorderResult.GETORDER_RESULT_OK: result = global::lego.getorderResult.GETORDER_RESULT_OK; break;
+      case (int)global::lego.getorderResult.GETORDER_UNKNOWN_ERROR: result = global::lego.getorderResult.GETORDER_UNKNOWN_ERROR; break;
+      case (int)global::lego.getorderResult.GETORDER_PACKET_ERROR: result = global::lego.getorderResult.GETORDER_PACKET_ERROR; break;
+      case (int)global::lego.getorderResult.GETORDER_DB_ACCESS_ERROR: result = global::lego.getorderResult.GETORDER_DB_ACCESS_ERROR; break;
       default: reader.ThrowEnumException(typeof(global::lego.getorderResult), actual); break;
     }
     return result;
   }
   private static void Write(global::lego.GetRaidResult value, ProtoWriter writer)
   {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (value)
     {
-      case global::lego.GetRaidResult.Result_Success: ProtoWriter.WriteInt32((int)global::lego.GetRaidResult.Result_Success, writer); break;
-      case global::lego.GetRaidResult.Result_InvalidDifficulty: ProtoWriter.WriteInt32((int)global::lego.GetRaidResult.Result_InvalidDifficulty, writer); break;
-      case global::lego.GetRaidResult.Result_InvalidRaidState: ProtoWriter.WriteInt32((int)global::lego.GetRaidResult.Result_InvalidRaidState, writer); break;
-      case global::lego.GetRaidResult.Result_Fail: ProtoWriter.WriteInt32((int)global::lego.GetRaidResult.Result_Fail, writer); break;
+      case global::lego.GetRaidResult.GET_RAID_PACKET_RESULT_OK: ProtoWriter.WriteInt32((int)global::lego.GetRaidResult.GET_RAID_PACKET_RESULT_OK, writer); break;
+      case global::lego.GetRaidResult.GET_RAID_DBACCESS_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetRaidResult.GET_RAID_DBACCESS_ERROR, writer); break;
+      case global::lego.GetRaidResult.GET_RAID_NO_RAID_SERVER_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetRaidResult.GET_RAID_NO_RAID_SERVER_ERROR, writer); break;
+      case global::lego.GetRaidResult.GET_RAID_UNKNOWN_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetRaidResult.GET_RAID_UNKNOWN_ERROR, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, value); break;
     }
   }
   private static global::lego.GetRaidResult Read(global::lego.GetRaidResult value, ProtoReader reader)
   {
-    global::lego.GetRaidResult result = global::lego.GetRaidResult.Result_Success;
+    global::lego.GetRaidResult result = global::lego.GetRaidResult.GET_RAID_PACKET_RESULT_OK;
     var actual = reader.ReadInt32();
     switch (actual)
     {
-      case (int)global::lego.GetRaidResult.Result_Success: result = global::lego.GetRaidResult.Result_Success; break;
-      case (int)global::lego.GetRaidResult.Result_InvalidDifficulty: result = global::lego.GetRaidResult.Result_InvalidDifficulty; break;
-      case (int)global::lego.GetRaidResult.Result_InvalidRaidState: result = global::lego.GetRaidResult.Result_InvalidRaidState; break;
-      case (int)global::lego.GetRaidResult.Result_Fail: result = global::lego.GetRaidResult.Result_Fail; break;
+      case (int)global::lego.GetRaidResult.GET_RAID_PACKET_RESULT_OK: result = global::lego.GetRaidResult.GET_RAID_PACKET_RESULT_OK; break;
+      case (int)global::lego.GetRaidResult.GET_RAID_DBACCESS_ERROR: result = global::lego.GetRaidResult.GET_RAID_DBACCESS_ERROR; break;
+      case (int)global::lego.GetRaidResult.GET_RAID_NO_RAID_SERVER_ERROR: result = global::lego.GetRaidResult.GET_RAID_NO_RAID_SERVER_ERROR; break;
+      case (int)global::lego.GetRaidResult.GET_RAID_UNKNOWN_ERROR: result = global::lego.GetRaidResult.GET_RAID_UNKNOWN_ERROR; break;
       default: reader.ThrowEnumException(typeof(global::lego.GetRaidResult), actual); break;
     }
     return result;
   }
   private static void Write(global::lego.GetRewardResult value, ProtoWriter writer)
   {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (value)
     {
-      case global::lego.GetRewardResult.Result_Success: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.Result_Success, writer); break;
-      case global::lego.GetRewardResult.Result_DontHaveGift: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.Result_DontHaveGift, writer); break;
-      case global::lego.GetRewardResult.Result_BagFull: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.Result_BagFull, writer); break;
-      case global::lego.GetRewardResult.Result_Protocol: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.Result_Protocol, writer); break;
-      case global::lego.GetRewardResult.Result_Fail: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.Result_Fail, writer); break;
+      case global::lego.GetRewardResult.GET_REWARD_RESULT_OK: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.GET_REWARD_RESULT_OK, writer); break;
+      case global::lego.GetRewardResult.GET_REWARD_NOT_HAVE_GIFT: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.GET_REWARD_NOT_HAVE_GIFT, writer); break;
+      case global::lego.GetRewardResult.GET_REWARD_PACKET_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.GET_REWARD_PACKET_ERROR, writer); break;
+      case global::lego.GetRewardResult.GET_REWARD_DB_ACCESS_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.GET_REWARD_DB_ACCESS_ERROR, writer); break;
+      case global::lego.GetRewardResult.GET_REWARD_UNKNOW_ERROR: ProtoWriter.WriteInt32((int)global::lego.GetRewardResult.GET_REWARD_UNKNOW_ERROR, writer); break;
       default: ProtoWriter.ThrowEnumException(writer, value); break;
     }
   }
   private static global::lego.GetRewardResult Read(global::lego.GetRewardResult value, ProtoReader reader)
   {
-    global::lego.GetRewardResult result = global::lego.GetRewardResult.Result_Success;
+    global::lego.GetRewardResult result = global::lego.GetRewardResult.GET_REWARD_RESULT_OK;
     var actual = reader.ReadInt32();
     switch (actual)
     {
-      case (int)global::lego.GetRewardResult.Result_Success: result = global::lego.GetRewardResult.Result_Success; break;
-      case (int)global::lego.GetRewardResult.Result_DontHaveGift: result = global::lego.GetRewardResult.Result_DontHaveGift; break;
-      case (int)global::lego.GetRewardResult.Result_BagFull: result = global::lego.GetRewardResult.Result_BagFull; break;
-      case (int)global::lego.GetRewardResult.Result_Protocol: result = global::lego.GetRewardResult.Result_Protocol; break;
-      case (int)global::lego.GetRewardResult.Result_Fail: result = global::lego.GetRewardResult.Result_Fail; break;
+      case (int)global::lego.GetRewardResult.GET_REWARD_RESULT_OK: result = global::lego.GetRewardResult.GET_REWARD_RESULT_OK; break;
+      case (int)global::lego.GetRewardResult.GET_REWARD_NOT_HAVE_GIFT: result = global::lego.GetRewardResult.GET_REWARD_NOT_HAVE_GIFT; break;
+      case (int)global::lego.GetRewardResult.GET_REWARD_PACKET_ERROR: result = global::lego.GetRewardResult.GET_REWARD_PACKET_ERROR; break;
+      case (int)global::lego.GetRewardResult.GET_REWARD_DB_ACCESS_ERROR: result = global::lego.GetRewardResult.GET_REWARD_DB_ACCESS_ERROR; break;
+      case (int)global::lego.GetRewardResult.GET_REWARD_UNKNOW_ERROR: result = global::lego.GetRewardResult.GET_REWARD_UNKNOW_ERROR; break;
       default: reader.ThrowEnumException(typeof(global::lego.GetRewardResult), actual); break;
     }
     return result;
@@ -231,34 +231,34 @@ public sealed partial class ProtoBufDLL : TypeModel
     ulong val = value.giftboxuid;
     // Both ids are unsigned 64-bit; 0 is the skipped default, so a giftboxuid of 0 cannot be told
     // apart from an absent one after a round trip.
-    if (val != default(ulong)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteUInt64(val, writer); }
+    if (val != default(ulong)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteUInt64(val, writer); }
     ulong val1 = value.wuseruid;
-    if (val1 != default(ulong)) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteUInt64(val1, writer); }
+    if (val1 != default(ulong)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer); ProtoWriter.WriteUInt64(val1, writer); }
     string val2 = value.wnickname;
     if (val2 != null && val2 != "") { ProtoWriter.WriteFieldHeader(3, WireType.String, writer); ProtoWriter.WriteString(val2, writer); }
     int val3 = value.wpartyleader;
     // Every int field here follows the same rule: 0 is not written and reads back as the
     // constructor value. Negative values are written as 32-bit ints, which on the varint wire take
     // ten bytes each.
-    if (val3 != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer); ProtoWriter.WriteInt32(val3, writer); }
+    if (val3 != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer); ProtoWriter.WriteInt32(val3, writer); }
     string val4 = value.title;
     if (val4 != null && val4 != "") { ProtoWriter.WriteFieldHeader(5, WireType.String, writer); ProtoWriter.WriteString(val4, writer); }
     int val5 = value.atype;
-    if (val5 != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer); ProtoWriter.WriteInt32(val5, writer); }
+    if (val5 != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer); ProtoWriter.WriteInt32(val5, writer); }
     int val6 = value.aqty;
-    if (val6 != default(int)) { ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer); ProtoWriter.WriteInt32(val6, writer); }
+    if (val6 != default(int)) { ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer); ProtoWriter.WriteInt32(val6, writer); }
     int val7 = value.id;
-    if (val7 != default(int)) { ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer); ProtoWriter.WriteInt32(val7, writer); }
+    if (val7 != default(int)) { ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer); ProtoWriter.WriteInt32(val7, writer); }
     int val8 = value.level;
-    if (val8 != default(int)) { ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer); ProtoWriter.WriteInt32(val8, writer); }
+    if (val8 != default(int)) { ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer); ProtoWriter.WriteInt32(val8, writer); }
     int val9 = value.reinforce;
-    if (val9 != default(int)) { ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer); ProtoWriter.WriteInt32(val9, writer); }
+    if (val9 != default(int)) { ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer); ProtoWriter.WriteInt32(val9, writer); }
     int val10 = value.awaken;
-    if (val10 != default(int)) { ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer); ProtoWriter.WriteInt32(val10, writer); }
+    if (val10 != default(int)) { ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer); ProtoWriter.WriteInt32(val10, writer); }
     int val11 = value.gettime;
     // gettime uses field number 100, not 12; the gap from 12 to 99 is unused in this writer, so
     // any such field only survives through the extension data.
-    if (val11 != default(int)) { ProtoWriter.WriteFieldHeader(100, WireType.Varint, writer); ProtoWriter.WriteInt32(val11, writer); }
+    if (val11 != default(int)) { ProtoWriter.WriteFieldHeader(100, WireType.Variant, writer); ProtoWriter.WriteInt32(val11, writer); }
     ProtoWriter.AppendExtensionData(value, writer);
   }
   /// <summary>

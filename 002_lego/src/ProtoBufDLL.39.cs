@@ -39,859 +39,859 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     // and the whole record fails to read.
                     switch(enumValue = source.ReadInt32())
                     {
-                        case ((int)global::lego.GIFT_TYPE.JOYTAKE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_NONE):
                         {
-                            val = global::lego.GIFT_TYPE.JOYTAKE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_NONE;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.THANKS):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_LUNA):
                         {
-                            val = global::lego.GIFT_TYPE.THANKS;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_LUNA;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.FEED):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_SILVER):
                         {
-                            val = global::lego.GIFT_TYPE.FEED;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_SILVER;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ANNIVERSARY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_FP):
                         {
-                            val = global::lego.GIFT_TYPE.ANNIVERSARY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_FP;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.UNLOCK_OVERWATCH):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_INK):
                         {
-                            val = global::lego.GIFT_TYPE.UNLOCK_OVERWATCH;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_INK;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.UNLOCK_LOL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER):
                         {
-                            val = global::lego.GIFT_TYPE.UNLOCK_LOL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.UNLOCK_DNF):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT):
                         {
-                            val = global::lego.GIFT_TYPE.UNLOCK_DNF;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.UNLOCK_QZONE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ELEMENT):
                         {
-                            val = global::lego.GIFT_TYPE.UNLOCK_QZONE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ELEMENT;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.UNLOCK_LEGO_WALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION):
                         {
-                            val = global::lego.GIFT_TYPE.UNLOCK_LEGO_WALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.LOTTERY_BULLET1):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT):
                         {
-                            val = global::lego.GIFT_TYPE.LOTTERY_BULLET1;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.LOTTERY_BULLET2):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ALL):
                         {
-                            val = global::lego.GIFT_TYPE.LOTTERY_BULLET2;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ALL;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.LOTTERY_BULLET3):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_S):
                         {
-                            val = global::lego.GIFT_TYPE.LOTTERY_BULLET3;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_S;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.LOTTERY_TERMOED):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_SG):
                         {
-                            val = global::lego.GIFT_TYPE.LOTTERY_TERMOED;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_SG;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_INSTALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_INSTALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_COMMENT):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_COMMENT;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_USE_BALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_USE_BALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_BALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_BALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_1PLAYBALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_1PLAYBALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_2PLAYBALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_2PLAYBALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_3PLAYBALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_3PLAYBALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_4PLAYBALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_4PLAYBALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_5PLAYBALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_5PLAYBALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_9PLAYBALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_9PLAYBALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_THE8BALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_THE8BALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_DOUBLECUSH):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_DOUBLECUSH;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_BOWLING):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_BOWLING;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_LOOTING):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_LOOTING;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_WHITEHOUSE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_WHITEHOUSE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_SNAKE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_SNAKE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_SPACEDUEL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_SPACEDUEL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_WOLFMACHINE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_WOLFMACHINE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_BIRD):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_BIRD;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_CALABASH):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_CALABASH;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_XTRIKE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_XTRIKE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_CHINESECHESS):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_CHINESECHESS;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_PIGPIG):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_PIGPIG;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PROMOTER_WIN_FOUR_HORSE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6):
                         {
-                            val = global::lego.GIFT_TYPE.PROMOTER_WIN_FOUR_HORSE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.INTERACT_LEVEL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6):
                         {
-                            val = global::lego.GIFT_TYPE.INTERACT_LEVEL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.INTERACT_THROWEGGS):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5):
                         {
-                            val = global::lego.GIFT_TYPE.INTERACT_THROWEGGS;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.INTERACT_RECEIVEGIFTS):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6):
                         {
-                            val = global::lego.GIFT_TYPE.INTERACT_RECEIVEGIFTS;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.INTERACT_PICKFLOWERS):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6):
                         {
-                            val = global::lego.GIFT_TYPE.INTERACT_PICKFLOWERS;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.INTERACT_CHANGEFACE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4):
                         {
-                            val = global::lego.GIFT_TYPE.INTERACT_CHANGEFACE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.INTERACT_INSTALLTOYS):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4):
                         {
-                            val = global::lego.GIFT_TYPE.INTERACT_INSTALLTOYS;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.INTERACT_SHAKE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5):
                         {
-                            val = global::lego.GIFT_TYPE.INTERACT_SHAKE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.SYS_OPERATION):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2):
                         {
-                            val = global::lego.GIFT_TYPE.SYS_OPERATION;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_SIGN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_SIGN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_HELPINSTALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_HELPINSTALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_GOOGLEWALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_GOOGLEWALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_ROYALVIP):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_ROYALVIP;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_LIGHTBLUE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_LIGHTBLUE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_WEB):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_WEB;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_SHOPPING):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_SHOPPING;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_MAKETOY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_MAKETOY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_LOGIN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_LOGIN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_APPSKIN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_APPSKIN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_ONCECMP):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_ONCECMP;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_MSG):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_MSG;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_QQMAGIC):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_QQMAGIC;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_INSTAGRAM):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_INSTAGRAM;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_IPHONE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_IPHONE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GSYS_CLOSEALARM):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6):
                         {
-                            val = global::lego.GIFT_TYPE.GSYS_CLOSEALARM;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_USECOIN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_USECOIN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_DIAMOND):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_DIAMOND;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYDIAMOND):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYDIAMOND;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYCOIN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYCOIN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYEGG):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYEGG;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYLEGO):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYLEGO;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYSHOP):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYSHOP;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYFLOWER):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYFLOWER;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYROBOT):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYROBOT;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYCHARM):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYCHARM;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYCHARM_TOY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYCHARM_TOY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYCHARM_TRUST):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYCHARM_TRUST;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYCHARM_FEED):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYCHARM_FEED;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYCHARM_WARD):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYCHARM_WARD;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYSKIN_UPTOWN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYSKIN_UPTOWN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_BUYSKIN_FANCY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_BUYSKIN_FANCY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.MONEY_SPEND):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6):
                         {
-                            val = global::lego.GIFT_TYPE.MONEY_SPEND;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TASK_RELATION):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2):
                         {
-                            val = global::lego.GIFT_TYPE.TASK_RELATION;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TASK_INVITE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3):
                         {
-                            val = global::lego.GIFT_TYPE.TASK_INVITE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TASK_CIRCLE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4):
                         {
-                            val = global::lego.GIFT_TYPE.TASK_CIRCLE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TASK_FASSTHAN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5):
                         {
-                            val = global::lego.GIFT_TYPE.TASK_FASSTHAN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TASK_PLAY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6):
                         {
-                            val = global::lego.GIFT_TYPE.TASK_PLAY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TASK_PET):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3):
                         {
-                            val = global::lego.GIFT_TYPE.TASK_PET;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_DRAGONIMG):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4):
                         {
-                            val = global::lego.GIFT_TYPE.PET_DRAGONIMG;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_DRAGONTOY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5):
                         {
-                            val = global::lego.GIFT_TYPE.PET_DRAGONTOY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_DRAGONFASSTHAN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6):
                         {
-                            val = global::lego.GIFT_TYPE.PET_DRAGONFASSTHAN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_DRAGONPLAY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6):
                         {
-                            val = global::lego.GIFT_TYPE.PET_DRAGONPLAY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_LADYBIRDIMG):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4):
                         {
-                            val = global::lego.GIFT_TYPE.PET_LADYBIRDIMG;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_LADYBIRDTOY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4):
                         {
-                            val = global::lego.GIFT_TYPE.PET_LADYBIRDTOY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_LADYBIRDPLAY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5):
                         {
-                            val = global::lego.GIFT_TYPE.PET_LADYBIRDPLAY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_LADYBIRDASSTHAN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5):
                         {
-                            val = global::lego.GIFT_TYPE.PET_LADYBIRDASSTHAN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_OCTOPUSIMG):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6):
                         {
-                            val = global::lego.GIFT_TYPE.PET_OCTOPUSIMG;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_PETFASSTHAN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5):
                         {
-                            val = global::lego.GIFT_TYPE.PET_PETFASSTHAN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PET_PETPLAY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6):
                         {
-                            val = global::lego.GIFT_TYPE.PET_PETPLAY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_TU):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_TU;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_VIP):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_VIP;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_MAKETOY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_MAKETOY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_RELATION):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_RELATION;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_SYSBOARD):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_SYSBOARD;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_INVITEIMG):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_INVITEIMG;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_INSTSLL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_INSTSLL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_VOTE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_VOTE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_ICON_1):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_ICON_1;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_ICON_2):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_ICON_2;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_ZONE_1):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_ZONE_1;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_QBALL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_QBALL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_PLAY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_PLAY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_TIREBOARD):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_TIREBOARD;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_TIREPET):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_TIREPET;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_BACKGROUND):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_BACKGROUND;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BUY_OLDYEAR):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6):
                         {
-                            val = global::lego.GIFT_TYPE.BUY_OLDYEAR;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GIFTBAR):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2):
                         {
-                            val = global::lego.GIFT_TYPE.GIFTBAR;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GIFTPET):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3):
                         {
-                            val = global::lego.GIFT_TYPE.GIFTPET;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GIFTASSIT):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4):
                         {
-                            val = global::lego.GIFT_TYPE.GIFTASSIT;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GIFTTOY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5):
                         {
-                            val = global::lego.GIFT_TYPE.GIFTTOY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GIFTOTHERPET):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6):
                         {
-                            val = global::lego.GIFT_TYPE.GIFTOTHERPET;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GIFTPERSION):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3):
                         {
-                            val = global::lego.GIFT_TYPE.GIFTPERSION;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PIGGY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4):
                         {
-                            val = global::lego.GIFT_TYPE.PIGGY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.GETGIFT):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5):
                         {
-                            val = global::lego.GIFT_TYPE.GETGIFT;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_SHARE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_SHARE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_DIARY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_DIARY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_BLOG):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_BLOG;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_GAMEREPLY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_GAMEREPLY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_GAMEFRIENDREPLY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_GAMEFRIENDREPLY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_XIAO7QI):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_XIAO7QI;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_BLOCK):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_BLOCK;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_GAMEDICE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_GAMEDICE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ACTION_GAMEBLOKC):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6):
                         {
-                            val = global::lego.GIFT_TYPE.ACTION_GAMEBLOKC;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_TIREBOARD):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_TIREBOARD;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_TIREPET):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_TIREPET;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_FANS):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_FANS;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_SIGN):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_SIGN;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_DEADLINE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_DEADLINE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_NEWYEAR):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_NEWYEAR;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_SCORE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_SCORE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_VOTE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_VOTE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE1):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE1;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE2):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE2;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE3):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE3;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE4):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE4;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE5):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_BEAUTYSTAR_PRIZE5;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_ORANGE_VIP):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_ORANGE_VIP;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_STAR):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_STAR;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_WEDDING):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_WEDDING;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_LOTTERY):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_LOTTERY;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_NEWYEAR_NIAN_DAMAGE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_NEWYEAR_NIAN_DAMAGE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_NEWYEAR_NIAN_RANK):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_NEWYEAR_NIAN_RANK;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_NEWYEAR_NIAN_LIGHT):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_NEWYEAR_NIAN_LIGHT;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_NEWYEAR_NIAN_TEAM):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_NEWYEAR_NIAN_TEAM;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.DAZZLING_SINA_WEIBO):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1):
                         {
-                            val = global::lego.GIFT_TYPE.DAZZLING_SINA_WEIBO;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TIYAN_DREAM_TIREBOARD):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2):
                         {
-                            val = global::lego.GIFT_TYPE.TIYAN_DREAM_TIREBOARD;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TIYAN_DREAM_TIREPET):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3):
                         {
-                            val = global::lego.GIFT_TYPE.TIYAN_DREAM_TIREPET;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.COMPETE_TIREBOARD):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4):
                         {
-                            val = global::lego.GIFT_TYPE.COMPETE_TIREBOARD;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.COMPETE_TIREPET):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5):
                         {
-                            val = global::lego.GIFT_TYPE.COMPETE_TIREPET;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TIYAN_MIND_TIREBOARD):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6):
                         {
-                            val = global::lego.GIFT_TYPE.TIYAN_MIND_TIREBOARD;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.TIYAN_MIND_TIREPET):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7):
                         {
-                            val = global::lego.GIFT_TYPE.TIYAN_MIND_TIREPET;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.CITIZEN_ACTIVE_NATIONAL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1):
                         {
-                            val = global::lego.GIFT_TYPE.CITIZEN_ACTIVE_NATIONAL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.CITIZEN_ACTIVE_LIVE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2):
                         {
-                            val = global::lego.GIFT_TYPE.CITIZEN_ACTIVE_LIVE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.BIG_TALENT_SHOW):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3):
                         {
-                            val = global::lego.GIFT_TYPE.BIG_TALENT_SHOW;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PENTALPHA_WORLD_CUP_1):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4):
                         {
-                            val = global::lego.GIFT_TYPE.PENTALPHA_WORLD_CUP_1;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PENTALPHA_WORLD_CUP_2):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5):
                         {
-                            val = global::lego.GIFT_TYPE.PENTALPHA_WORLD_CUP_2;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.PENTALPHA_WORLD_CUP_3):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6):
                         {
-                            val = global::lego.GIFT_TYPE.PENTALPHA_WORLD_CUP_3;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ZETA_SCHEDULE):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7):
                         {
-                            val = global::lego.GIFT_TYPE.ZETA_SCHEDULE;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.HS_CONCERT_NORMAL):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1):
                         {
-                            val = global::lego.GIFT_TYPE.HS_CONCERT_NORMAL;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.HS_CONCERT_VIP):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2):
                         {
-                            val = global::lego.GIFT_TYPE.HS_CONCERT_VIP;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ROADMAP_BRON_LABREXPLORER):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3):
                         {
-                            val = global::lego.GIFT_TYPE.ROADMAP_BRON_LABREXPLORER;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ROADMAP_INVENTOR):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4):
                         {
-                            val = global::lego.GIFT_TYPE.ROADMAP_INVENTOR;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ROADMAP_HUNTER):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5):
                         {
-                            val = global::lego.GIFT_TYPE.ROADMAP_HUNTER;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ROADMAP_WORLD_DESIGNER):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6):
                         {
-                            val = global::lego.GIFT_TYPE.ROADMAP_WORLD_DESIGNER;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
                             break;
                         }
-                        case ((int)global::lego.GIFT_TYPE.ICON_CARNIVAL_2014):
+                        case ((int)global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7):
                         {
-                            val = global::lego.GIFT_TYPE.ICON_CARNIVAL_2014;
+                            val = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
                             break;
                         }
                         default:
@@ -961,34 +961,34 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case lego.giftAllTakeResult.GIFT_ALL_TAKE_SUCCESS:
+            case lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_OK:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
                 break;
             }
-            case lego.giftAllTakeResult.GIFT_ALL_TAKE_PART_SUCCESS:
+            case lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_PART_OK:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(1), dest);
                 break;
             }
-            case lego.giftAllTakeResult.GIFT_ALL_TAKE_PART_SUCCESS_PART_FULL:
+            case lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_ZERO_OK:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(2), dest);
                 break;
             }
-            case lego.giftAllTakeResult.GIFT_ALL_TAKE_FAIL:
+            case lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_ERROR:
             {
                 // A negative int32 is sign-extended to 64 bits on the wire. -1 therefore takes ten
                 // varint bytes, while 0, 1 and 2 take one byte each.
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-1), dest);
                 break;
             }
-            case lego.giftAllTakeResult.GIFT_ALL_TAKE_ALREADY:
+            case lego.giftAllTakeResult.GIFT_ALL_TAKE_DB_ACCESS_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-2), dest);
                 break;
             }
-            case lego.giftAllTakeResult.GIFT_ALL_TAKE_REACH:
+            case lego.giftAllTakeResult.GIFT_ALL_TAKE_UNKNOWN_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-3), dest);
                 break;
@@ -1019,34 +1019,34 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         // with it.
         switch(num = source.ReadInt32())
         {
-            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_SUCCESS):
+            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_OK):
             {
-                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_SUCCESS;
+                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_OK;
                 break;
             }
-            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PART_SUCCESS):
+            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_PART_OK):
             {
-                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PART_SUCCESS;
+                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_PART_OK;
                 break;
             }
-            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PART_SUCCESS_PART_FULL):
+            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_ZERO_OK):
             {
-                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PART_SUCCESS_PART_FULL;
+                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_ZERO_OK;
                 break;
             }
-            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_FAIL):
+            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_ERROR):
             {
-                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_FAIL;
+                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_ERROR;
                 break;
             }
-            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_ALREADY):
+            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_DB_ACCESS_ERROR):
             {
-                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_ALREADY;
+                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_DB_ACCESS_ERROR;
                 break;
             }
-            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_REACH):
+            case ((int)global::lego.giftAllTakeResult.GIFT_ALL_TAKE_UNKNOWN_ERROR):
             {
-                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_REACH;
+                result = global::lego.giftAllTakeResult.GIFT_ALL_TAKE_UNKNOWN_ERROR;
                 break;
             }
             default:
@@ -1074,22 +1074,22 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case lego.giftDeleteResult.GIFT_DELETE_SUCCESS:
+            case lego.giftDeleteResult.GIFT_DELETE_PACKET_RESULT_OK:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
                 break;
             }
-            case lego.giftDeleteResult.GIFT_DELETE_FAIL:
+            case lego.giftDeleteResult.GIFT_DELETE_PACKET_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-1), dest);
                 break;
             }
-            case lego.giftDeleteResult.GIFT_DELETE_ALREADY:
+            case lego.giftDeleteResult.GIFT_DELETE_DB_ACCESS_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-2), dest);
                 break;
             }
-            case lego.giftDeleteResult.GIFT_DELETE_TOOGREAT:
+            case lego.giftDeleteResult.GIFT_DELETE_UNKNOWN_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-3), dest);
                 break;
@@ -1116,24 +1116,24 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         // two must stay in agreement.
         switch(num = source.ReadInt32())
         {
-            case ((int)global::lego.giftDeleteResult.GIFT_DELETE_SUCCESS):
+            case ((int)global::lego.giftDeleteResult.GIFT_DELETE_PACKET_RESULT_OK):
             {
-                result = global::lego.giftDeleteResult.GIFT_DELETE_SUCCESS;
+                result = global::lego.giftDeleteResult.GIFT_DELETE_PACKET_RESULT_OK;
                 break;
             }
-            case ((int)global::lego.giftDeleteResult.GIFT_DELETE_FAIL):
+            case ((int)global::lego.giftDeleteResult.GIFT_DELETE_PACKET_ERROR):
             {
-                result = global::lego.giftDeleteResult.GIFT_DELETE_FAIL;
+                result = global::lego.giftDeleteResult.GIFT_DELETE_PACKET_ERROR;
                 break;
             }
-            case ((int)global::lego.giftDeleteResult.GIFT_DELETE_ALREADY):
+            case ((int)global::lego.giftDeleteResult.GIFT_DELETE_DB_ACCESS_ERROR):
             {
-                result = global::lego.giftDeleteResult.GIFT_DELETE_ALREADY;
+                result = global::lego.giftDeleteResult.GIFT_DELETE_DB_ACCESS_ERROR;
                 break;
             }
-            case ((int)global::lego.giftDeleteResult.GIFT_DELETE_TOOGREAT):
+            case ((int)global::lego.giftDeleteResult.GIFT_DELETE_UNKNOWN_ERROR):
             {
-                result = global::lego.giftDeleteResult.GIFT_DELETE_TOOGREAT;
+                result = global::lego.giftDeleteResult.GIFT_DELETE_UNKNOWN_ERROR;
                 break;
             }
             default:
@@ -1156,12 +1156,12 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case lego.giftListResult.GIFT_LIST_SUCCESS:
+            case lego.giftListResult.GIFT_LIST_PACKET_RESULT_OK:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
                 break;
             }
-            case lego.giftListResult.GIFT_LIST_FAIL:
+            case lego.giftListResult.GIFT_LIST_UNKNOWN_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-1), dest);
                 break;
@@ -1186,14 +1186,14 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         // Write.
         switch(num = source.ReadInt32())
         {
-            case ((int)global::lego.giftListResult.GIFT_LIST_SUCCESS):
+            case ((int)global::lego.giftListResult.GIFT_LIST_PACKET_RESULT_OK):
             {
-                result = global::lego.giftListResult.GIFT_LIST_SUCCESS;
+                result = global::lego.giftListResult.GIFT_LIST_PACKET_RESULT_OK;
                 break;
             }
-            case ((int)global::lego.giftListResult.GIFT_LIST_FAIL):
+            case ((int)global::lego.giftListResult.GIFT_LIST_UNKNOWN_ERROR):
             {
-                result = global::lego.giftListResult.GIFT_LIST_FAIL;
+                result = global::lego.giftListResult.GIFT_LIST_UNKNOWN_ERROR;
                 break;
             }
             default:
@@ -1218,62 +1218,62 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
         switch(value)
         {
-            case lego.giftTakeResult.GIFT_TAKE_SUCCESS:
+            case lego.giftTakeResult.GIFT_TAKE_PACKET_RESULT_OK:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(0), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_FAIL:
+            case lego.giftTakeResult.GIFT_TAKE_PACKET_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-1), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_ALREADY:
+            case lego.giftTakeResult.GIFT_TAKE_DB_ACCESS_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-2), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_OVERFLOW_BAR_LIMIT:
+            case lego.giftTakeResult.GIFT_TAKE_UNKNOWN_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-3), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_NOT_FINISHED:
+            case lego.giftTakeResult.GIFT_TAKE_ENOUGH_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-4), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_TOOLATE:
+            case lego.giftTakeResult.GIFT_TAKE_NORTATOR_HTTP_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-5), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_SERVER_FASSTHAN_LIMIT:
+            case lego.giftTakeResult.GIFT_TAKE_NORTATOR_URL_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-6), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2:
+            case lego.giftTakeResult.GIFT_TAKE_NORTATOR_API_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-7), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2_ALREADY:
+            case lego.giftTakeResult.GIFT_TAKE_NORTATOR_CRITICAL_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-8), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2_UNFINISH:
+            case lego.giftTakeResult.GIFT_TAKE_CASH_BLOCK_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-9), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_CLOSED:
+            case lego.giftTakeResult.GIFT_TAKE_ALREADY_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-10), dest);
                 break;
             }
-            case lego.giftTakeResult.GIFT_TAKE_NOT_OPEN:
+            case lego.giftTakeResult.GIFT_TAKE_DATA_ERROR:
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)(-11), dest);
                 break;
@@ -1299,64 +1299,64 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         // Write. Inserting a member in the middle without updating both sides would shift codes.
         switch(num = source.ReadInt32())
         {
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_SUCCESS):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_PACKET_RESULT_OK):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_SUCCESS;
+                result = global::lego.giftTakeResult.GIFT_TAKE_PACKET_RESULT_OK;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_FAIL):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_PACKET_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_FAIL;
+                result = global::lego.giftTakeResult.GIFT_TAKE_PACKET_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_ALREADY):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_DB_ACCESS_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_ALREADY;
+                result = global::lego.giftTakeResult.GIFT_TAKE_DB_ACCESS_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_OVERFLOW_BAR_LIMIT):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_UNKNOWN_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_OVERFLOW_BAR_LIMIT;
+                result = global::lego.giftTakeResult.GIFT_TAKE_UNKNOWN_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_NOT_FINISHED):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_ENOUGH_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_NOT_FINISHED;
+                result = global::lego.giftTakeResult.GIFT_TAKE_ENOUGH_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_TOOLATE):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_NORTATOR_HTTP_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_TOOLATE;
+                result = global::lego.giftTakeResult.GIFT_TAKE_NORTATOR_HTTP_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_SERVER_FASSTHAN_LIMIT):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_NORTATOR_URL_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_SERVER_FASSTHAN_LIMIT;
+                result = global::lego.giftTakeResult.GIFT_TAKE_NORTATOR_URL_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_NORTATOR_API_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2;
+                result = global::lego.giftTakeResult.GIFT_TAKE_NORTATOR_API_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2_ALREADY):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_NORTATOR_CRITICAL_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2_ALREADY;
+                result = global::lego.giftTakeResult.GIFT_TAKE_NORTATOR_CRITICAL_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2_UNFINISH):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_CASH_BLOCK_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_UNLOCK_ICON2_UNFINISH;
+                result = global::lego.giftTakeResult.GIFT_TAKE_CASH_BLOCK_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_CLOSED):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_ALREADY_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_CLOSED;
+                result = global::lego.giftTakeResult.GIFT_TAKE_ALREADY_ERROR;
                 break;
             }
-            case ((int)global::lego.giftTakeResult.GIFT_TAKE_NOT_OPEN):
+            case ((int)global::lego.giftTakeResult.GIFT_TAKE_DATA_ERROR):
             {
-                result = global::lego.giftTakeResult.GIFT_TAKE_NOT_OPEN;
+                result = global::lego.giftTakeResult.GIFT_TAKE_DATA_ERROR;
                 break;
             }
             default:

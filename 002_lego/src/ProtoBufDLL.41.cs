@@ -63,517 +63,517 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 				switch (number)
 				{
 				case 0:
-					value = global::lego.GIFT_TYPE.GiftLevel1Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_NONE;
 					break;
 				case 1:
-					value = global::lego.GIFT_TYPE.GiftLevel2Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_LUNA;
 					break;
 				case 2:
-					value = global::lego.GIFT_TYPE.GiftLevel3Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_SILVER;
 					break;
 				case 3:
-					value = global::lego.GIFT_TYPE.GiftLevel4Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_FP;
 					break;
 				case 4:
-					value = global::lego.GIFT_TYPE.GiftLevel5Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_INK;
 					break;
 				case 5:
-					value = global::lego.GIFT_TYPE.GiftLevel6Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER;
 					break;
 				case 6:
-					value = global::lego.GIFT_TYPE.GiftLevel7Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
 					break;
 				case 7:
-					value = global::lego.GIFT_TYPE.GiftLevel8Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ELEMENT;
 					break;
 				case 8:
-					value = global::lego.GIFT_TYPE.GiftLevel9Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION;
 					break;
 				case 9:
-					value = global::lego.GIFT_TYPE.GiftLevel10Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT;
 					break;
 				case 10:
-					value = global::lego.GIFT_TYPE.GiftLevel11Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ALL;
 					break;
 				case 11:
-					value = global::lego.GIFT_TYPE.GiftLevel12Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_S;
 					break;
 				case 12:
-					value = global::lego.GIFT_TYPE.GiftLevel13Silver;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_SG;
 					break;
 				case 101:
-					value = global::lego.GIFT_TYPE.GiftLevel1Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
 					break;
 				case 102:
-					value = global::lego.GIFT_TYPE.GiftLevel2Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
 					break;
 				case 103:
-					value = global::lego.GIFT_TYPE.GiftLevel3Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
 					break;
 				case 104:
-					value = global::lego.GIFT_TYPE.GiftLevel4Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
 					break;
 				case 105:
-					value = global::lego.GIFT_TYPE.GiftLevel5Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
 					break;
 				case 106:
-					value = global::lego.GIFT_TYPE.GiftLevel6Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
 					break;
 				case 107:
-					value = global::lego.GIFT_TYPE.GiftLevel7Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
 					break;
 				case 108:
-					value = global::lego.GIFT_TYPE.GiftLevel8Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
 					break;
 				case 109:
-					value = global::lego.GIFT_TYPE.GiftLevel9Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
 					break;
 				case 110:
-					value = global::lego.GIFT_TYPE.GiftLevel10Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
 					break;
 				case 111:
-					value = global::lego.GIFT_TYPE.GiftLevel11Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
 					break;
 				case 112:
-					value = global::lego.GIFT_TYPE.GiftLevel12Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
 					break;
 				case 113:
-					value = global::lego.GIFT_TYPE.GiftLevel13Gold;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
 					break;
 				case 114:
-					value = global::lego.GIFT_TYPE.GiftLevel1SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
 					break;
 				case 115:
-					value = global::lego.GIFT_TYPE.GiftLevel2SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
 					break;
 				case 116:
-					value = global::lego.GIFT_TYPE.GiftLevel3SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
 					break;
 				case 117:
-					value = global::lego.GIFT_TYPE.GiftLevel4SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
 					break;
 				case 118:
-					value = global::lego.GIFT_TYPE.GiftLevel5SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
 					break;
 				case 119:
-					value = global::lego.GIFT_TYPE.GiftLevel6SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
 					break;
 				case 120:
-					value = global::lego.GIFT_TYPE.GiftLevel7SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
 					break;
 				case 121:
-					value = global::lego.GIFT_TYPE.GiftLevel8SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
 					break;
 				case 122:
-					value = global::lego.GIFT_TYPE.GiftLevel9SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
 					break;
 				case 123:
-					value = global::lego.GIFT_TYPE.GiftLevel10SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
 					break;
 				case 124:
-					value = global::lego.GIFT_TYPE.GiftLevel11SilverPlus;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
 					break;
 				case 200:
-					value = global::lego.GIFT_TYPE.GiftCoupon1;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
 					break;
 				case 201:
-					value = global::lego.GIFT_TYPE.GiftCoupon2;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
 					break;
 				case 202:
-					value = global::lego.GIFT_TYPE.GiftCoupon3;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
 					break;
 				case 203:
-					value = global::lego.GIFT_TYPE.GiftCouponPeriod1;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
 					break;
 				case 204:
-					value = global::lego.GIFT_TYPE.GiftCouponPeriod2;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
 					break;
 				case 205:
-					value = global::lego.GIFT_TYPE.GiftCouponPeriod3;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
 					break;
 				case 206:
-					value = global::lego.GIFT_TYPE.GiftCouponPeriod4;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
 					break;
 				case 300:
-					value = global::lego.GIFT_TYPE.GiftExp1;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
 					break;
 				case 301:
-					value = global::lego.GIFT_TYPE.GiftExp2;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
 					break;
 				case 302:
-					value = global::lego.GIFT_TYPE.GiftExp3;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
 					break;
 				case 303:
-					value = global::lego.GIFT_TYPE.GiftExp4;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
 					break;
 				case 304:
-					value = global::lego.GIFT_TYPE.GiftExp5;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
 					break;
 				case 305:
-					value = global::lego.GIFT_TYPE.GiftExp6;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
 					break;
 				case 306:
-					value = global::lego.GIFT_TYPE.GiftExp7;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
 					break;
 				case 307:
-					value = global::lego.GIFT_TYPE.GiftExp8;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
 					break;
 				case 308:
-					value = global::lego.GIFT_TYPE.GiftExp9;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
 					break;
 				case 309:
-					value = global::lego.GIFT_TYPE.GiftExp10;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
 					break;
 				case 310:
-					value = global::lego.GIFT_TYPE.GiftExp11;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
 					break;
 				case 311:
-					value = global::lego.GIFT_TYPE.GiftExp12;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
 					break;
 				case 312:
-					value = global::lego.GIFT_TYPE.GiftExp13;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
 					break;
 				case 313:
-					value = global::lego.GIFT_TYPE.GiftExp14;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
 					break;
 				case 314:
-					value = global::lego.GIFT_TYPE.GiftExp15;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
 					break;
 				case 315:
-					value = global::lego.GIFT_TYPE.GiftExp16;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
 					break;
 				case 316:
-					value = global::lego.GIFT_TYPE.GiftExp17;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
 					break;
 				case 400:
-					value = global::lego.GIFT_TYPE.GiftBinding1;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
 					break;
 				case 401:
-					value = global::lego.GIFT_TYPE.GiftBinding2;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
 					break;
 				case 402:
-					value = global::lego.GIFT_TYPE.GiftBinding3;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
 					break;
 				case 403:
-					value = global::lego.GIFT_TYPE.GiftBinding4;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
 					break;
 				case 404:
-					value = global::lego.GIFT_TYPE.GiftBinding5;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
 					break;
 				case 405:
-					value = global::lego.GIFT_TYPE.GiftBinding6;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
 					break;
 				case 406:
-					value = global::lego.GIFT_TYPE.GiftBinding7;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
 					break;
 				case 407:
-					value = global::lego.GIFT_TYPE.GiftBinding8;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
 					break;
 				case 408:
-					value = global::lego.GIFT_TYPE.GiftBinding9;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
 					break;
 				case 409:
-					value = global::lego.GIFT_TYPE.GiftBinding10;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
 					break;
 				case 410:
-					value = global::lego.GIFT_TYPE.GiftBinding11;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
 					break;
 				case 411:
-					value = global::lego.GIFT_TYPE.GiftBinding12;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
 					break;
 				case 412:
-					value = global::lego.GIFT_TYPE.GiftBinding13;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
 					break;
 				case 413:
-					value = global::lego.GIFT_TYPE.GiftBinding14;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
 					break;
 				case 414:
-					value = global::lego.GIFT_TYPE.GiftBinding15;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
 					break;
 				case 415:
-					value = global::lego.GIFT_TYPE.GiftBinding16;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
 					break;
 				case 416:
-					value = global::lego.GIFT_TYPE.GiftBinding17;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
 					break;
 				case 500:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb001;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
 					break;
 				case 501:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb002;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
 					break;
 				case 502:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb003;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
 					break;
 				case 503:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb004;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
 					break;
 				case 504:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb005;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
 					break;
 				case 505:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb006;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
 					break;
 				case 506:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb007;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
 					break;
 				case 507:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb008;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
 					break;
 				case 508:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb009;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
 					break;
 				case 509:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb010;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 510:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb011;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
 					break;
 				case 511:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb012;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
 					break;
 				case 512:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb013;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
 					break;
 				case 513:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb014;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
 					break;
 				case 514:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb015;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
 					break;
 				case 515:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb016;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
 					break;
 				case 516:
-					value = global::lego.GIFT_TYPE.GiftLevClanEmb017;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
 					break;
 				case 600:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp001;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
 					break;
 				case 601:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp002;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
 					break;
 				case 602:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp003;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
 					break;
 				case 603:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp004;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
 					break;
 				case 604:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp005;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
 					break;
 				case 605:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp006;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
 					break;
 				case 606:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp007;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
 					break;
 				case 607:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp008;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
 					break;
 				case 608:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp009;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
 					break;
 				case 609:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp010;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
 					break;
 				case 610:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp011;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
 					break;
 				case 611:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp012;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
 					break;
 				case 612:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp013;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
 					break;
 				case 613:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp014;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
 					break;
 				case 614:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp015;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
 					break;
 				case 615:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp016;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
 					break;
 				case 616:
-					value = global::lego.GIFT_TYPE.GiftLevClanExp017;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
 					break;
 				case 700:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney001;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
 					break;
 				case 701:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney002;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
 					break;
 				case 702:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney003;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
 					break;
 				case 703:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney004;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
 					break;
 				case 704:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney005;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
 					break;
 				case 705:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney006;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
 					break;
 				case 706:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney007;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
 					break;
 				case 707:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney008;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
 					break;
 				case 708:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney009;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
 					break;
 				case 709:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney010;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 710:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney011;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
 					break;
 				case 711:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney012;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
 					break;
 				case 712:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney013;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
 					break;
 				case 713:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney014;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
 					break;
 				case 714:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney015;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
 					break;
 				case 715:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney016;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
 					break;
 				case 716:
-					value = global::lego.GIFT_TYPE.GiftLevClanMoney017;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
 					break;
 				case 800:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey001;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
 					break;
 				case 801:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey002;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
 					break;
 				case 802:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey003;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
 					break;
 				case 803:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey004;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
 					break;
 				case 804:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey005;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
 					break;
 				case 805:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey006;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
 					break;
 				case 806:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey007;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
 					break;
 				case 807:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey008;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
 					break;
 				case 808:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey009;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
 					break;
 				case 809:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey010;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
 					break;
 				case 810:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey011;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
 					break;
 				case 811:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey012;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
 					break;
 				case 812:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey013;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
 					break;
 				case 813:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey014;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
 					break;
 				case 814:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey015;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
 					break;
 				case 815:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey016;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
 					break;
 				case 816:
-					value = global::lego.GIFT_TYPE.GiftLevClanKey017;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
 					break;
 				case 817:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon001;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
 					break;
 				case 818:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon002;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
 					break;
 				case 819:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon003;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
 					break;
 				case 820:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon004;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
 					break;
 				case 821:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon005;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
 					break;
 				case 822:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon006;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
 					break;
 				case 823:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon007;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
 					break;
 				case 824:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon008;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
 					break;
 				case 825:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon009;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
 					break;
 				case 826:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon010;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
 					break;
 				case 827:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon011;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
 					break;
 				case 828:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon012;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
 					break;
 				case 829:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon013;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
 					break;
 				case 830:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon014;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
 					break;
 				case 831:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon015;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
 					break;
 				case 832:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon016;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
 					break;
 				case 833:
-					value = global::lego.GIFT_TYPE.GiftLevClanCoupon017;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
 					break;
 				case 834:
-					value = global::lego.GIFT_TYPE.GiftLevClanCouponPeriod001;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
 					break;
 				case 835:
-					value = global::lego.GIFT_TYPE.GiftLevClanCouponPeriod002;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
 					break;
 				case 836:
-					value = global::lego.GIFT_TYPE.GiftLevClanCouponPeriod003;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
 					break;
 				case 837:
-					value = global::lego.GIFT_TYPE.GiftLevClanCouponPeriod004;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
 					break;
 				case 838:
-					value = global::lego.GIFT_TYPE.GiftLevClanCouponPeriod005;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
 					break;
 				case 839:
-					value = global::lego.GIFT_TYPE.GiftLevClanCouponPeriod006;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
 					break;
 				case 840:
-					value = global::lego.GIFT_TYPE.GiftLevClanCouponPeriod007;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
 					break;
 				case 841:
-					value = global::lego.GIFT_TYPE.GiftLevClanCouponPeriod008;
+					value = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
 					break;
 				default:
 					// Any number missing from the table throws, for example 13, 125 or 207. One
@@ -740,15 +740,15 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case global::lego.goldTreeResult.kGoldTreeSuc:
+		case global::lego.goldTreeResult.GOLDTREELIST_RESULT_OK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case global::lego.goldTreeResult.kGoldTreeFail:
+		case global::lego.goldTreeResult.GOLDTREELIST_UNKNOWN_ERROR:
 			// Negative Int32 values are encoded as a ten-byte varint, because the sign is extended
 			// to 64 bits. For example, -1 takes ten bytes on the wire, not one.
 			global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 			break;
-		case global::lego.goldTreeResult.kGoldTreeNotFound:
+		case global::lego.goldTreeResult.GOLDTREELIST_DB_ACCESS_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 			break;
 		default:
@@ -771,13 +771,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		switch (number)
 		{
 		case 0:
-			result = global::lego.goldTreeResult.kGoldTreeSuc;
+			result = global::lego.goldTreeResult.GOLDTREELIST_RESULT_OK;
 			break;
 		case -1:
-			result = global::lego.goldTreeResult.kGoldTreeFail;
+			result = global::lego.goldTreeResult.GOLDTREELIST_UNKNOWN_ERROR;
 			break;
 		case -2:
-			result = global::lego.goldTreeResult.kGoldTreeNotFound;
+			result = global::lego.goldTreeResult.GOLDTREELIST_DB_ACCESS_ERROR;
 			break;
 		default:
 			source.ThrowEnumException(typeof(global::lego.goldTreeResult), number);
@@ -796,25 +796,25 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case global::lego.goldTreeRewardResult.kGoldTreeRewardSuc:
+		case global::lego.goldTreeRewardResult.GOLDTREEREWARD_RESULT_OK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case global::lego.goldTreeRewardResult.kGoldTreeRewardFail:
+		case global::lego.goldTreeRewardResult.GOLDTREEREWARD_UNKNOWN_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 			break;
-		case global::lego.goldTreeRewardResult.kGoldTreeRewardNotReady:
+		case global::lego.goldTreeRewardResult.GOLDTREEREWARD_DB_ACCESS_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 			break;
-		case global::lego.goldTreeRewardResult.kGoldTreeRewardEmpty:
+		case global::lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_TREEITEM_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
 			break;
-		case global::lego.goldTreeRewardResult.kGoldTreeRewardBagFull:
+		case global::lego.goldTreeRewardResult.GOLDTREEREWARD_PACKET_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest);
 			break;
-		case global::lego.goldTreeRewardResult.kGoldTreeRewardNoTree:
+		case global::lego.goldTreeRewardResult.GOLDTREEREWARD_NO_REWARD_VALUE_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest);
 			break;
-		case global::lego.goldTreeRewardResult.kGoldTreeRewardDbError:
+		case global::lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_DATE_ERROR:
 			global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest);
 			break;
 		default:
@@ -834,25 +834,25 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		switch (number)
 		{
 		case 0:
-			result = global::lego.goldTreeRewardResult.kGoldTreeRewardSuc;
+			result = global::lego.goldTreeRewardResult.GOLDTREEREWARD_RESULT_OK;
 			break;
 		case -1:
-			result = global::lego.goldTreeRewardResult.kGoldTreeRewardFail;
+			result = global::lego.goldTreeRewardResult.GOLDTREEREWARD_UNKNOWN_ERROR;
 			break;
 		case -2:
-			result = global::lego.goldTreeRewardResult.kGoldTreeRewardNotReady;
+			result = global::lego.goldTreeRewardResult.GOLDTREEREWARD_DB_ACCESS_ERROR;
 			break;
 		case -3:
-			result = global::lego.goldTreeRewardResult.kGoldTreeRewardEmpty;
+			result = global::lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_TREEITEM_ERROR;
 			break;
 		case -4:
-			result = global::lego.goldTreeRewardResult.kGoldTreeRewardBagFull;
+			result = global::lego.goldTreeRewardResult.GOLDTREEREWARD_PACKET_ERROR;
 			break;
 		case -5:
-			result = global::lego.goldTreeRewardResult.kGoldTreeRewardNoTree;
+			result = global::lego.goldTreeRewardResult.GOLDTREEREWARD_NO_REWARD_VALUE_ERROR;
 			break;
 		case -6:
-			result = global::lego.goldTreeRewardResult.kGoldTreeRewardDbError;
+			result = global::lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_DATE_ERROR;
 			break;
 		default:
 			source.ThrowEnumException(typeof(global::lego.goldTreeRewardResult), number);

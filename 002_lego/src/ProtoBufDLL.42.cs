@@ -22,7 +22,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
                 // not five, because the int32 protobuf encoding sign-extends it to 64 bits. For
                 // example, -1 becomes nine 0xFF bytes followed by 0x01, while 300 takes two bytes,
                 // 0xAC 0x02.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // Null and the empty string are treated the same: neither writes field 2. After a
@@ -52,14 +52,14 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
                 // modified during the write. In that case the field-3 entries already emitted stay
                 // in the writer.
                 foreach(int i3 in list3) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(i3, writer);
                 }
             }
             // Same default rule as field 1: a group_num of 0 is not written.
             int val4 = obj.group_num;
             if(val4 != default(int)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val4, writer);
             }
             global::lego.GROUP_PROPERTY val5 = obj.property;
@@ -67,7 +67,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
             // the switch, so if the value is unknown, a field-5 header is already in the writer
             // when the exception is raised, and the output must not be used.
             if(val5 != ((global::lego.GROUP_PROPERTY)(0))) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 switch(val5) {
                     // This case can never run, because the guard above already excludes 0. It
                     // still keeps the list of accepted values complete.
@@ -114,12 +114,12 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
             // as a real skill or passive id that needs to be transmitted.
             int val7 = obj.teamskill_id;
             if(val7 != default(int)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val7, writer);
             }
             int val8 = obj.passive_id;
             if(val8 != default(int)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val8, writer);
             }
             // Field 9 obeys the same null-or-empty skip as fields 2 and 6.
@@ -133,14 +133,14 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
             // A priority of 0 is not written. A negative priority is written as a ten-byte varint.
             int val10 = obj.priority;
             if(val10 != default(int)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val10, writer);
             }
             global::lego.GIFT_TYPE val11 = obj.reward_type;
             // Values from the GIFT_TYPE enum work like field 5: 0 is skipped, the header comes
             // before the switch, and an unlisted value throws after the header is already out.
             if(val11 != ((global::lego.GIFT_TYPE)(0))) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                 switch(val11) {
                     case ((global::lego.GIFT_TYPE)(0)): global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
                     case ((global::lego.GIFT_TYPE)(1)): global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
@@ -325,13 +325,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
             // A reward_price of 0 is not written, the same as the other int fields.
             int val12 = obj.reward_price;
             if(val12 != default(int)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val12, writer);
             }
             global::lego.ALBUM_CATEGORY val13 = obj.album_category;
             // The accepted ALBUM_CATEGORY values are 0–4, and 0 is skipped as the default.
             if(val13 != ((global::lego.ALBUM_CATEGORY)(0))) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                 switch(val13) {
                     case ((global::lego.ALBUM_CATEGORY)(0)): global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
                     case ((global::lego.ALBUM_CATEGORY)(1)): global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
@@ -346,7 +346,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
             // has its header written, matches no case and throws. A reader must therefore treat a
             // missing field 14 as 1, or records with sub-category 1 will decode differently.
             if(val14 != ((global::lego.ALBUM_SUB_CATEGORY)(1))) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
                 switch(val14) {
                     case ((global::lego.ALBUM_SUB_CATEGORY)(1)): global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
                     case ((global::lego.ALBUM_SUB_CATEGORY)(2)): global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;

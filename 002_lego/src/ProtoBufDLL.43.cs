@@ -133,70 +133,70 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (value = source.ReadInt32())
 				{
 				case 0:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_NONE;
+					property = GROUP_PROPERTY.PROPERTY_NONE;
 					break;
 				case 1:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_STRENGTH;
+					property = GROUP_PROPERTY.PROPERTY_FIRE;
 					break;
 				case 2:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_DEXTERITY;
+					property = GROUP_PROPERTY.PROPERTY_FOREST;
 					break;
 				case 3:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_INTELLIGENCE;
+					property = GROUP_PROPERTY.PROPERTY_LIGHT;
 					break;
 				case 4:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_TROUBLESOME;
+					property = GROUP_PROPERTY.PROPERTY_WATER;
 					break;
 				case 5:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_ADVENTURE;
+					property = GROUP_PROPERTY.PROPERTY_DARK;
 					break;
 				case 6:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_WIT;
+					property = GROUP_PROPERTY.PROPERTY_MIX;
 					break;
 				case 11:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_BUSTER;
+					property = GROUP_PROPERTY.PROPERTY_KNIGHT;
 					break;
 				case 12:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_MERRY;
+					property = GROUP_PROPERTY.PROPERTY_PRIEST;
 					break;
 				case 13:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_FRIEND;
+					property = GROUP_PROPERTY.PROPERTY_WARRIOR;
 					break;
 				case 14:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_MASTER;
+					property = GROUP_PROPERTY.PROPERTY_MAGICIAN;
 					break;
 				case 15:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_STAR;
+					property = GROUP_PROPERTY.PROPERTY_BEAST;
 					break;
 				case 16:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_SWEETS;
+					property = GROUP_PROPERTY.PROPERTY_ARCHER;
 					break;
 				case 21:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_BRAVE;
+					property = GROUP_PROPERTY.PROPERTY_1;
 					break;
 				case 22:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_GAMBLER;
+					property = GROUP_PROPERTY.PROPERTY_2;
 					break;
 				case 23:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_GENIUS;
+					property = GROUP_PROPERTY.PROPERTY_3;
 					break;
 				case 24:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_MUSE;
+					property = GROUP_PROPERTY.PROPERTY_4;
 					break;
 				case 25:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_TEAM;
+					property = GROUP_PROPERTY.PROPERTY_5;
 					break;
 				case 26:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_CINDERELLA;
+					property = GROUP_PROPERTY.PROPERTY_6;
 					break;
 				case 31:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_STAMP;
+					property = GROUP_PROPERTY.PROPERTY_S;
 					break;
 				case 32:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_PUZZLE;
+					property = GROUP_PROPERTY.PROPERTY_A;
 					break;
 				case 33:
-					property = GROUP_PROPERTY.GROUP_PROPERTY_MAKER;
+					property = GROUP_PROPERTY.PROPERTY_B;
 					break;
 				default:
 					source.ThrowEnumException(typeof(GROUP_PROPERTY), value);
@@ -283,519 +283,519 @@ public sealed partial class ProtoBufDLL : TypeModel
 				// Code 0 maps to GIFT_TYPE_RP. An explicit 0 on the wire is therefore a valid
 				// value here and is not treated as unset.
 				case 0:
-					rewardType = GIFT_TYPE.GIFT_TYPE_RP;
+					rewardType = GIFT_TYPE.GIFT_TYPE_NONE;
 					break;
 				case 1:
-					rewardType = GIFT_TYPE.GIFT_TYPE_JEWEL;
+					rewardType = GIFT_TYPE.GIFT_TYPE_LUNA;
 					break;
 				case 2:
-					rewardType = GIFT_TYPE.GIFT_TYPE_COIN;
+					rewardType = GIFT_TYPE.GIFT_TYPE_SILVER;
 					break;
 				case 3:
-					rewardType = GIFT_TYPE.GIFT_TYPE_BP;
+					rewardType = GIFT_TYPE.GIFT_TYPE_FP;
 					break;
 				case 4:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAMP;
+					rewardType = GIFT_TYPE.GIFT_TYPE_INK;
 					break;
 				case 5:
-					rewardType = GIFT_TYPE.GIFT_TYPE_KEY;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER;
 					break;
 				case 6:
-					rewardType = GIFT_TYPE.GIFT_TYPE_GROUP;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
 					break;
 				case 7:
-					rewardType = GIFT_TYPE.GIFT_TYPE_MEDAL;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ELEMENT;
 					break;
 				case 8:
-					rewardType = GIFT_TYPE.GIFT_TYPE_MEDALFULL;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EXP_POTION;
 					break;
 				case 9:
-					rewardType = GIFT_TYPE.GIFT_TYPE_TESTER;
+					rewardType = GIFT_TYPE.GIFT_TYPE_FAME_POINT;
 					break;
 				case 10:
-					rewardType = GIFT_TYPE.GIFT_TYPE_CHOCOMEDAL;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ALL;
 					break;
 				case 11:
-					rewardType = GIFT_TYPE.GIFT_TYPE_CHOCOMEDALFULL;
+					rewardType = GIFT_TYPE.GIFT_TYPE_S;
 					break;
 				case 12:
-					rewardType = GIFT_TYPE.GIFT_TYPE_CHOCO_COIN;
+					rewardType = GIFT_TYPE.GIFT_TYPE_SG;
 					break;
 				case 101:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_037;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
 					break;
 				case 102:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_038;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
 					break;
 				case 103:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_039;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
 					break;
 				case 104:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_040;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
 					break;
 				case 105:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_041;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
 					break;
 				case 106:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_042;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
 					break;
 				case 107:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_043;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
 					break;
 				case 108:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_044;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
 					break;
 				case 109:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_045;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
 					break;
 				case 110:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_046;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
 					break;
 				case 111:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_047;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
 					break;
 				case 112:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_048;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
 					break;
 				case 113:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_049;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
 					break;
 				case 114:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_050;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
 					break;
 				case 115:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_051;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
 					break;
 				case 116:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_052;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
 					break;
 				case 117:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_053;
+					rewardType = GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
 					break;
 				case 118:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_054;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
 					break;
 				case 119:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_055;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
 					break;
 				case 120:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_056;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
 					break;
 				case 121:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_057;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
 					break;
 				case 122:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_058;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
 					break;
 				case 123:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_059;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
 					break;
 				case 124:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_060;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
 					break;
 				case 200:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PUZZLE_301;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
 					break;
 				case 201:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PUZZLE_302;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
 					break;
 				case 202:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PUZZLE_303;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
 					break;
 				case 203:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PUZZLE_304;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
 					break;
 				case 204:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PUZZLE_305;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
 					break;
 				case 205:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PUZZLE_306;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
 					break;
 				case 206:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PUZZLE_307;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
 					break;
 				case 300:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_101;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
 					break;
 				case 301:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_102;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
 					break;
 				case 302:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_103;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
 					break;
 				case 303:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_104;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
 					break;
 				case 304:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_105;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
 					break;
 				case 305:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_106;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
 					break;
 				case 306:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_107;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
 					break;
 				case 307:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_108;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
 					break;
 				case 308:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_109;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
 					break;
 				case 309:
 					// Each STAGENO block has 17 entries. It starts at a multiple of 100, so its
 					// last code is start plus 16, for example 416 for STAGENO_1_17.
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_110;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
 					break;
 				case 310:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_111;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
 					break;
 				case 311:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_112;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
 					break;
 				case 312:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_113;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
 					break;
 				case 313:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_114;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
 					break;
 				case 314:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_115;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
 					break;
 				case 315:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_116;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
 					break;
 				case 316:
-					rewardType = GIFT_TYPE.GIFT_TYPE_PIECE_117;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
 					break;
 				case 400:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_1;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
 					break;
 				case 401:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_2;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
 					break;
 				case 402:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_3;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
 					break;
 				case 403:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_4;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
 					break;
 				case 404:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_5;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
 					break;
 				case 405:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_6;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
 					break;
 				case 406:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_7;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
 					break;
 				case 407:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_8;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
 					break;
 				case 408:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_9;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
 					break;
 				case 409:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_10;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
 					break;
 				case 410:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_11;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
 					break;
 				case 411:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_12;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
 					break;
 				case 412:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_13;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
 					break;
 				case 413:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_14;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
 					break;
 				case 414:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_15;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
 					break;
 				case 415:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_16;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
 					break;
 				case 416:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_1_17;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
 					break;
 				case 500:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_1;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
 					break;
 				case 501:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_2;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
 					break;
 				case 502:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_3;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
 					break;
 				case 503:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_4;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
 					break;
 				case 504:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_5;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
 					break;
 				case 505:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_6;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
 					break;
 				case 506:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_7;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
 					break;
 				case 507:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_8;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
 					break;
 				case 508:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_9;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
 					break;
 				case 509:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_10;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 510:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_11;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
 					break;
 				case 511:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_12;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
 					break;
 				case 512:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_13;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
 					break;
 				case 513:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_14;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
 					break;
 				case 514:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_15;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
 					break;
 				case 515:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_16;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
 					break;
 				case 516:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_2_17;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
 					break;
 				case 600:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_1;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
 					break;
 				case 601:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_2;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
 					break;
 				case 602:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_3;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
 					break;
 				case 603:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_4;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
 					break;
 				case 604:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_5;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
 					break;
 				case 605:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_6;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
 					break;
 				case 606:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_7;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
 					break;
 				case 607:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_8;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
 					break;
 				case 608:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_9;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
 					break;
 				case 609:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_10;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
 					break;
 				case 610:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_11;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
 					break;
 				case 611:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_12;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
 					break;
 				case 612:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_13;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
 					break;
 				case 613:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_14;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
 					break;
 				case 614:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_15;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
 					break;
 				case 615:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_16;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
 					break;
 				case 616:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_3_17;
+					rewardType = GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
 					break;
 				case 700:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_1;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
 					break;
 				case 701:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_2;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
 					break;
 				case 702:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_3;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
 					break;
 				case 703:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_4;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
 					break;
 				case 704:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_5;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
 					break;
 				case 705:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_6;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
 					break;
 				case 706:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_7;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
 					break;
 				case 707:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_8;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
 					break;
 				case 708:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_9;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
 					break;
 				case 709:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_10;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 710:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_11;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
 					break;
 				case 711:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_12;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
 					break;
 				case 712:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_13;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
 					break;
 				case 713:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_14;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
 					break;
 				case 714:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_15;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
 					break;
 				case 715:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_16;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
 					break;
 				case 716:
-					rewardType = GIFT_TYPE.GIFT_TYPE_STAGENO_4_17;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
 					break;
 				case 800:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q074;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
 					break;
 				case 801:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q075;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
 					break;
 				case 802:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q076;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
 					break;
 				case 803:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q077;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
 					break;
 				case 804:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q078;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
 					break;
 				case 805:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q079;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
 					break;
 				case 806:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q080;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
 					break;
 				case 807:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q081;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
 					break;
 				case 808:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q082;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
 					break;
 				case 809:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q083;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
 					break;
 				case 810:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q084;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
 					break;
 				case 811:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q085;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
 					break;
 				case 812:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q086;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
 					break;
 				case 813:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q087;
+					rewardType = GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
 					break;
 				case 814:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q088;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
 					break;
 				case 815:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q089;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
 					break;
 				case 816:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q090;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
 					break;
 				case 817:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q091;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
 					break;
 				case 818:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q092;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
 					break;
 				case 819:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q093;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
 					break;
 				case 820:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q094;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
 					break;
 				case 821:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q095;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
 					break;
 				case 822:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q096;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
 					break;
 				case 823:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q097;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
 					break;
 				case 824:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q098;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
 					break;
 				case 825:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q099;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
 					break;
 				case 826:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q100;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
 					break;
 				case 827:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q101;
+					rewardType = GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
 					break;
 				case 828:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q102;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
 					break;
 				case 829:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q103;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
 					break;
 				case 830:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q104;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
 					break;
 				case 831:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q105;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
 					break;
 				case 832:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q106;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
 					break;
 				case 833:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q107;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
 					break;
 				case 834:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q108;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
 					break;
 				case 835:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q109;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
 					break;
 				case 836:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q110;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
 					break;
 				case 837:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q111;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
 					break;
 				case 838:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q112;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
 					break;
 				case 839:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q113;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
 					break;
 				case 840:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q114;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
 					break;
 				case 841:
-					rewardType = GIFT_TYPE.GIFT_TYPE_ALBUM_Q115;
+					rewardType = GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
 					break;
 				// ThrowEnumException reports both the enum type and the raw number, and it ends
 				// the whole read. There is no fallback value for reward_type.
@@ -829,19 +829,19 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (value = source.ReadInt32())
 				{
 				case 0:
-					albumCategory = ALBUM_CATEGORY.ALBUM_CATEGORY_NORMAL;
+					albumCategory = ALBUM_CATEGORY.BASE;
 					break;
 				case 1:
-					albumCategory = ALBUM_CATEGORY.ALBUM_CATEGORY_HEROINE;
+					albumCategory = ALBUM_CATEGORY.UNIQUE;
 					break;
 				case 2:
-					albumCategory = ALBUM_CATEGORY.ALBUM_CATEGORY_QUEST;
+					albumCategory = ALBUM_CATEGORY.TEMPLAR;
 					break;
 				case 3:
-					albumCategory = ALBUM_CATEGORY.ALBUM_CATEGORY_PUZZLE;
+					albumCategory = ALBUM_CATEGORY.NORMAL_ALBUM;
 					break;
 				case 4:
-					albumCategory = ALBUM_CATEGORY.ALBUM_CATEGORY_PUZZLE_HERO;
+					albumCategory = ALBUM_CATEGORY.COUPLE;
 					break;
 				default:
 					source.ThrowEnumException(typeof(ALBUM_CATEGORY), value);
@@ -862,34 +862,34 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (value = source.ReadInt32())
 				{
 				case 1:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_SAINT_GRAPH;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_SPECIALITY;
 					break;
 				case 2:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_GIANT_TREE;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_JOB;
 					break;
 				case 3:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_QUEEN_CEPHONIA_KINGDOM;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_PROPERTY;
 					break;
 				case 4:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_PIRATE_KING;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_RARITY;
 					break;
 				case 11:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_LEGO;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_FIRE;
 					break;
 				case 12:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_WEDDING;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_FOREST;
 					break;
 				case 13:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_CHRISTMAS;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_LIGHT;
 					break;
 				case 14:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_SHOW_BIZ;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_WATER;
 					break;
 				case 15:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_GHIBLI;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_DARK;
 					break;
 				case 16:
-					albumSubCategory = ALBUM_SUB_CATEGORY.ALBUM_SUB_CATEGORY_COCONUT;
+					albumSubCategory = ALBUM_SUB_CATEGORY.SUB_MIX;
 					break;
 				default:
 					source.ThrowEnumException(typeof(ALBUM_SUB_CATEGORY), value);

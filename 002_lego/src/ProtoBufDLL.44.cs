@@ -17,28 +17,28 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         {
             // Each case writes the member's own integer value, so the numbers on the wire follow
             // the enum declaration; renumbering a member changes what earlier data decodes to.
-            case GROUP_PROPERTY.PROPERTY_VALUE: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_VALUE, dest); break;
-            case GROUP_PROPERTY.PROPERTY_CX: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_CX, dest); break;
-            case GROUP_PROPERTY.PROPERTY_CY: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_CY, dest); break;
-            case GROUP_PROPERTY.PROPERTY_XPOS: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_XPOS, dest); break;
-            case GROUP_PROPERTY.PROPERTY_YPOS: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_YPOS, dest); break;
-            case GROUP_PROPERTY.PROPERTY_XOFF: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_XOFF, dest); break;
-            case GROUP_PROPERTY.PROPERTY_YOFF: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_YOFF, dest); break;
-            case GROUP_PROPERTY.PROPERTY_TRACE: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_TRACE, dest); break;
-            case GROUP_PROPERTY.PROPERTY_COLOR: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_COLOR, dest); break;
-            case GROUP_PROPERTY.PROPERTY_FILL: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_FILL, dest); break;
-            case GROUP_PROPERTY.PROPERTY_OPACITY: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_OPACITY, dest); break;
-            case GROUP_PROPERTY.PROPERTY_TEXT: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_TEXT, dest); break;
-            case GROUP_PROPERTY.PROPERTY_TEXTSIZE: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_TEXTSIZE, dest); break;
-            case GROUP_PROPERTY.PROPERTY_ROTATION: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_ROTATION, dest); break;
-            case GROUP_PROPERTY.PROPERTY_SYMBOL: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_SYMBOL, dest); break;
-            case GROUP_PROPERTY.PROPERTY_URL: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_URL, dest); break;
-            case GROUP_PROPERTY.PROPERTY_TARGET: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_TARGET, dest); break;
-            case GROUP_PROPERTY.PROPERTY_GUEST: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_GUEST, dest); break;
-            case GROUP_PROPERTY.PROPERTY_TOOLTIP: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_TOOLTIP, dest); break;
-            case GROUP_PROPERTY.PROPERTY_PATH: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_PATH, dest); break;
-            case GROUP_PROPERTY.PROPERTY_SVG: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_SVG, dest); break;
-            case GROUP_PROPERTY.PROPERTY_ANIMATE: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_ANIMATE, dest); break;
+            case GROUP_PROPERTY.PROPERTY_NONE: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_NONE, dest); break;
+            case GROUP_PROPERTY.PROPERTY_FIRE: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_FIRE, dest); break;
+            case GROUP_PROPERTY.PROPERTY_FOREST: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_FOREST, dest); break;
+            case GROUP_PROPERTY.PROPERTY_LIGHT: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_LIGHT, dest); break;
+            case GROUP_PROPERTY.PROPERTY_WATER: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_WATER, dest); break;
+            case GROUP_PROPERTY.PROPERTY_DARK: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_DARK, dest); break;
+            case GROUP_PROPERTY.PROPERTY_MIX: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_MIX, dest); break;
+            case GROUP_PROPERTY.PROPERTY_KNIGHT: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_KNIGHT, dest); break;
+            case GROUP_PROPERTY.PROPERTY_PRIEST: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_PRIEST, dest); break;
+            case GROUP_PROPERTY.PROPERTY_WARRIOR: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_WARRIOR, dest); break;
+            case GROUP_PROPERTY.PROPERTY_MAGICIAN: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_MAGICIAN, dest); break;
+            case GROUP_PROPERTY.PROPERTY_BEAST: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_BEAST, dest); break;
+            case GROUP_PROPERTY.PROPERTY_ARCHER: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_ARCHER, dest); break;
+            case GROUP_PROPERTY.PROPERTY_1: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_1, dest); break;
+            case GROUP_PROPERTY.PROPERTY_2: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_2, dest); break;
+            case GROUP_PROPERTY.PROPERTY_3: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_3, dest); break;
+            case GROUP_PROPERTY.PROPERTY_4: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_4, dest); break;
+            case GROUP_PROPERTY.PROPERTY_5: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_5, dest); break;
+            case GROUP_PROPERTY.PROPERTY_6: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_6, dest); break;
+            case GROUP_PROPERTY.PROPERTY_S: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_S, dest); break;
+            case GROUP_PROPERTY.PROPERTY_A: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_A, dest); break;
+            case GROUP_PROPERTY.PROPERTY_B: ProtoBuf.ProtoWriter.WriteInt32((int)GROUP_PROPERTY.PROPERTY_B, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
         }
     }
@@ -56,28 +56,28 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         // can be written can also be read back.
         switch (num)
         {
-            case (int)GROUP_PROPERTY.PROPERTY_VALUE: newValue = GROUP_PROPERTY.PROPERTY_VALUE; break;
-            case (int)GROUP_PROPERTY.PROPERTY_CX: newValue = GROUP_PROPERTY.PROPERTY_CX; break;
-            case (int)GROUP_PROPERTY.PROPERTY_CY: newValue = GROUP_PROPERTY.PROPERTY_CY; break;
-            case (int)GROUP_PROPERTY.PROPERTY_XPOS: newValue = GROUP_PROPERTY.PROPERTY_XPOS; break;
-            case (int)GROUP_PROPERTY.PROPERTY_YPOS: newValue = GROUP_PROPERTY.PROPERTY_YPOS; break;
-            case (int)GROUP_PROPERTY.PROPERTY_XOFF: newValue = GROUP_PROPERTY.PROPERTY_XOFF; break;
-            case (int)GROUP_PROPERTY.PROPERTY_YOFF: newValue = GROUP_PROPERTY.PROPERTY_YOFF; break;
-            case (int)GROUP_PROPERTY.PROPERTY_TRACE: newValue = GROUP_PROPERTY.PROPERTY_TRACE; break;
-            case (int)GROUP_PROPERTY.PROPERTY_COLOR: newValue = GROUP_PROPERTY.PROPERTY_COLOR; break;
-            case (int)GROUP_PROPERTY.PROPERTY_FILL: newValue = GROUP_PROPERTY.PROPERTY_FILL; break;
-            case (int)GROUP_PROPERTY.PROPERTY_OPACITY: newValue = GROUP_PROPERTY.PROPERTY_OPACITY; break;
-            case (int)GROUP_PROPERTY.PROPERTY_TEXT: newValue = GROUP_PROPERTY.PROPERTY_TEXT; break;
-            case (int)GROUP_PROPERTY.PROPERTY_TEXTSIZE: newValue = GROUP_PROPERTY.PROPERTY_TEXTSIZE; break;
-            case (int)GROUP_PROPERTY.PROPERTY_ROTATION: newValue = GROUP_PROPERTY.PROPERTY_ROTATION; break;
-            case (int)GROUP_PROPERTY.PROPERTY_SYMBOL: newValue = GROUP_PROPERTY.PROPERTY_SYMBOL; break;
-            case (int)GROUP_PROPERTY.PROPERTY_URL: newValue = GROUP_PROPERTY.PROPERTY_URL; break;
-            case (int)GROUP_PROPERTY.PROPERTY_TARGET: newValue = GROUP_PROPERTY.PROPERTY_TARGET; break;
-            case (int)GROUP_PROPERTY.PROPERTY_GUEST: newValue = GROUP_PROPERTY.PROPERTY_GUEST; break;
-            case (int)GROUP_PROPERTY.PROPERTY_TOOLTIP: newValue = GROUP_PROPERTY.PROPERTY_TOOLTIP; break;
-            case (int)GROUP_PROPERTY.PROPERTY_PATH: newValue = GROUP_PROPERTY.PROPERTY_PATH; break;
-            case (int)GROUP_PROPERTY.PROPERTY_SVG: newValue = GROUP_PROPERTY.PROPERTY_SVG; break;
-            case (int)GROUP_PROPERTY.PROPERTY_ANIMATE: newValue = GROUP_PROPERTY.PROPERTY_ANIMATE; break;
+            case (int)GROUP_PROPERTY.PROPERTY_NONE: newValue = GROUP_PROPERTY.PROPERTY_NONE; break;
+            case (int)GROUP_PROPERTY.PROPERTY_FIRE: newValue = GROUP_PROPERTY.PROPERTY_FIRE; break;
+            case (int)GROUP_PROPERTY.PROPERTY_FOREST: newValue = GROUP_PROPERTY.PROPERTY_FOREST; break;
+            case (int)GROUP_PROPERTY.PROPERTY_LIGHT: newValue = GROUP_PROPERTY.PROPERTY_LIGHT; break;
+            case (int)GROUP_PROPERTY.PROPERTY_WATER: newValue = GROUP_PROPERTY.PROPERTY_WATER; break;
+            case (int)GROUP_PROPERTY.PROPERTY_DARK: newValue = GROUP_PROPERTY.PROPERTY_DARK; break;
+            case (int)GROUP_PROPERTY.PROPERTY_MIX: newValue = GROUP_PROPERTY.PROPERTY_MIX; break;
+            case (int)GROUP_PROPERTY.PROPERTY_KNIGHT: newValue = GROUP_PROPERTY.PROPERTY_KNIGHT; break;
+            case (int)GROUP_PROPERTY.PROPERTY_PRIEST: newValue = GROUP_PROPERTY.PROPERTY_PRIEST; break;
+            case (int)GROUP_PROPERTY.PROPERTY_WARRIOR: newValue = GROUP_PROPERTY.PROPERTY_WARRIOR; break;
+            case (int)GROUP_PROPERTY.PROPERTY_MAGICIAN: newValue = GROUP_PROPERTY.PROPERTY_MAGICIAN; break;
+            case (int)GROUP_PROPERTY.PROPERTY_BEAST: newValue = GROUP_PROPERTY.PROPERTY_BEAST; break;
+            case (int)GROUP_PROPERTY.PROPERTY_ARCHER: newValue = GROUP_PROPERTY.PROPERTY_ARCHER; break;
+            case (int)GROUP_PROPERTY.PROPERTY_1: newValue = GROUP_PROPERTY.PROPERTY_1; break;
+            case (int)GROUP_PROPERTY.PROPERTY_2: newValue = GROUP_PROPERTY.PROPERTY_2; break;
+            case (int)GROUP_PROPERTY.PROPERTY_3: newValue = GROUP_PROPERTY.PROPERTY_3; break;
+            case (int)GROUP_PROPERTY.PROPERTY_4: newValue = GROUP_PROPERTY.PROPERTY_4; break;
+            case (int)GROUP_PROPERTY.PROPERTY_5: newValue = GROUP_PROPERTY.PROPERTY_5; break;
+            case (int)GROUP_PROPERTY.PROPERTY_6: newValue = GROUP_PROPERTY.PROPERTY_6; break;
+            case (int)GROUP_PROPERTY.PROPERTY_S: newValue = GROUP_PROPERTY.PROPERTY_S; break;
+            case (int)GROUP_PROPERTY.PROPERTY_A: newValue = GROUP_PROPERTY.PROPERTY_A; break;
+            case (int)GROUP_PROPERTY.PROPERTY_B: newValue = GROUP_PROPERTY.PROPERTY_B; break;
             // An out-of-range number, such as one written by a newer enum member, fails here
             // instead of turning into a silent default value.
             default: source.ThrowEnumException(typeof (GROUP_PROPERTY), num); break;
@@ -94,10 +94,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case GuestBindingResult.BINDING_GOOD: ProtoBuf.ProtoWriter.WriteInt32((int)GuestBindingResult.BINDING_GOOD, dest); break;
-            case GuestBindingResult.BINDING_INCOMPLETE: ProtoBuf.ProtoWriter.WriteInt32((int)GuestBindingResult.BINDING_INCOMPLETE, dest); break;
-            case GuestBindingResult.BINDING_BROKEN: ProtoBuf.ProtoWriter.WriteInt32((int)GuestBindingResult.BINDING_BROKEN, dest); break;
-            case GuestBindingResult.BINDING_REFRESH: ProtoBuf.ProtoWriter.WriteInt32((int)GuestBindingResult.BINDING_REFRESH, dest); break;
+            case GuestBindingResult.GUESTBINDING_RESULT_OK: ProtoBuf.ProtoWriter.WriteInt32((int)GuestBindingResult.GUESTBINDING_RESULT_OK, dest); break;
+            case GuestBindingResult.GUESTBINDING_UNKNOWN_ERROR: ProtoBuf.ProtoWriter.WriteInt32((int)GuestBindingResult.GUESTBINDING_UNKNOWN_ERROR, dest); break;
+            case GuestBindingResult.GUESTBINDING_PACKET_ERROR: ProtoBuf.ProtoWriter.WriteInt32((int)GuestBindingResult.GUESTBINDING_PACKET_ERROR, dest); break;
+            case GuestBindingResult.GUESTBINDING_NOT_GUEST_ERROR: ProtoBuf.ProtoWriter.WriteInt32((int)GuestBindingResult.GUESTBINDING_NOT_GUEST_ERROR, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
         }
     }
@@ -111,10 +111,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch (num)
         {
-            case (int)GuestBindingResult.BINDING_GOOD: newValue = GuestBindingResult.BINDING_GOOD; break;
-            case (int)GuestBindingResult.BINDING_INCOMPLETE: newValue = GuestBindingResult.BINDING_INCOMPLETE; break;
-            case (int)GuestBindingResult.BINDING_BROKEN: newValue = GuestBindingResult.BINDING_BROKEN; break;
-            case (int)GuestBindingResult.BINDING_REFRESH: newValue = GuestBindingResult.BINDING_REFRESH; break;
+            case (int)GuestBindingResult.GUESTBINDING_RESULT_OK: newValue = GuestBindingResult.GUESTBINDING_RESULT_OK; break;
+            case (int)GuestBindingResult.GUESTBINDING_UNKNOWN_ERROR: newValue = GuestBindingResult.GUESTBINDING_UNKNOWN_ERROR; break;
+            case (int)GuestBindingResult.GUESTBINDING_PACKET_ERROR: newValue = GuestBindingResult.GUESTBINDING_PACKET_ERROR; break;
+            case (int)GuestBindingResult.GUESTBINDING_NOT_GUEST_ERROR: newValue = GuestBindingResult.GUESTBINDING_NOT_GUEST_ERROR; break;
             // Rejecting unknown numbers here keeps a reader from treating an unrecognized outcome
             // as the enum's default member.
             default: source.ThrowEnumException(typeof (GuestBindingResult), num); break;

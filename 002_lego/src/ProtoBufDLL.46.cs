@@ -741,7 +741,7 @@ public sealed partial class ProtoBufDLL: TypeModel {
 		// constructor gives.
 		if (num != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num, dest);
 		}
 		string text = instance.xml_name;
@@ -755,20 +755,20 @@ public sealed partial class ProtoBufDLL: TypeModel {
 		OPEN_TYPE openType = instance.open_type;
 		// NONE is omitted like a default value. Any other value is written using its wire code:
 		// CLEARCONE is written as 2 and BUY as 3.
-		if (openType != OPEN_TYPE.NONE)
+		if (openType != OPEN_TYPE.OPEN)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			// The wire codes start at 1 and are what Read expects. Changing them breaks
 			// compatibility with data already stored.
 			switch (openType)
 			{
-			case OPEN_TYPE.NONE:
+			case OPEN_TYPE.OPEN:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case OPEN_TYPE.CLEARCONE:
+			case OPEN_TYPE.CLOSED:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case OPEN_TYPE.BUY:
+			case OPEN_TYPE.TIMEOPEN:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
 			default:
@@ -865,13 +865,13 @@ public sealed partial class ProtoBufDLL: TypeModel {
 						switch (num2)
 						{
 						case 1:
-							value3 = OPEN_TYPE.NONE;
+							value3 = OPEN_TYPE.OPEN;
 							break;
 						case 2:
-							value3 = OPEN_TYPE.CLEARCONE;
+							value3 = OPEN_TYPE.CLOSED;
 							break;
 						case 3:
-							value3 = OPEN_TYPE.BUY;
+							value3 = OPEN_TYPE.TIMEOPEN;
 							break;
 						default:
 							// The throw stops the read here, so an unknown code never leaves

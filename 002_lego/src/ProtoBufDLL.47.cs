@@ -83,522 +83,522 @@ public sealed partial class ProtoBufDLL : TypeModel
             // here, or writing it reaches the default branch and fails.
             switch (infinity_gift_type)
             {
-                case GIFT_TYPE.UNDEFINED:
+                case GIFT_TYPE.GIFT_TYPE_NONE:
                     ProtoBuf.ProtoWriter.WriteInt32((int)0, dest2);
                     break;
-                case GIFT_TYPE.HEIST_CHIP:
+                case GIFT_TYPE.GIFT_TYPE_LUNA:
                     ProtoBuf.ProtoWriter.WriteInt32((int)1, dest2);
                     break;
-                case GIFT_TYPE.REAL_MONEY:
+                case GIFT_TYPE.GIFT_TYPE_SILVER:
                     ProtoBuf.ProtoWriter.WriteInt32((int)2, dest2);
                     break;
-                case GIFT_TYPE.PACHINKO_BALL:
+                case GIFT_TYPE.GIFT_TYPE_FP:
                     ProtoBuf.ProtoWriter.WriteInt32((int)3, dest2);
                     break;
-                case GIFT_TYPE.PACHINKO_CHIP:
+                case GIFT_TYPE.GIFT_TYPE_INK:
                     ProtoBuf.ProtoWriter.WriteInt32((int)4, dest2);
                     break;
-                case GIFT_TYPE.FACEBOOK_POINT:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER:
                     ProtoBuf.ProtoWriter.WriteInt32((int)5, dest2);
                     break;
-                case GIFT_TYPE.TROPHY:
+                case GIFT_TYPE.GIFT_TYPE_EQUIPMENT:
                     // For this kind the whole field is 28 06: tag 28 for field 5 as a varint, then
                     // the code. Codes up to 127 take one byte.
                     ProtoBuf.ProtoWriter.WriteInt32((int)6, dest2);
                     break;
-                case GIFT_TYPE.EX_GAUGE:
+                case GIFT_TYPE.GIFT_TYPE_ELEMENT:
                     ProtoBuf.ProtoWriter.WriteInt32((int)7, dest2);
                     break;
-                case GIFT_TYPE.FCZ_POINT:
+                case GIFT_TYPE.GIFT_TYPE_EXP_POTION:
                     ProtoBuf.ProtoWriter.WriteInt32((int)8, dest2);
                     break;
-                case GIFT_TYPE.FCZ_COIN:
+                case GIFT_TYPE.GIFT_TYPE_FAME_POINT:
                     ProtoBuf.ProtoWriter.WriteInt32((int)9, dest2);
                     break;
-                case GIFT_TYPE.GIWT_CHANCE_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ALL:
                     ProtoBuf.ProtoWriter.WriteInt32((int)10, dest2);
                     break;
-                case GIFT_TYPE.GIWT_CHIP_COIN:
+                case GIFT_TYPE.GIFT_TYPE_S:
                     ProtoBuf.ProtoWriter.WriteInt32((int)11, dest2);
                     break;
-                case GIFT_TYPE.GIWT_POINT_COIN:
+                case GIFT_TYPE.GIFT_TYPE_SG:
                     ProtoBuf.ProtoWriter.WriteInt32((int)12, dest2);
                     break;
-                case GIFT_TYPE.SLOT_OBJECT:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL:
                     ProtoBuf.ProtoWriter.WriteInt32((int)101, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_CARD:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM:
                     ProtoBuf.ProtoWriter.WriteInt32((int)102, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_KIRA:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)103, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_BOOSTER:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)104, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_MEDIA:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)105, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_SCORE_COIN:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)106, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_MEDIA_POINT:
+                case GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL:
                     ProtoBuf.ProtoWriter.WriteInt32((int)107, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_JACKPOT_ICON:
+                case GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM:
                     ProtoBuf.ProtoWriter.WriteInt32((int)108, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_BOOSTER_COIN:
+                case GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)109, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FACEBOOK_POINT:
+                case GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)110, dest2);
                     break;
-                case GIFT_TYPE.SUPER_JACKPOT_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)111, dest2);
                     break;
-                case GIFT_TYPE.SUPER_JACKPOT_COIN:
+                case GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)112, dest2);
                     break;
-                case GIFT_TYPE.SHADOW_LEAD_EVENT_MEDAL:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)113, dest2);
                     break;
-                case GIFT_TYPE.SHADOW_LEAD_EVENT_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)114, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_TRUMP_MILES:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)115, dest2);
                     break;
-                case GIFT_TYPE.CLIFF_DOOR_KEY_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)116, dest2);
                     break;
-                case GIFT_TYPE.CLIFF_DOOR_KEY:
+                case GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)117, dest2);
                     break;
-                case GIFT_TYPE.BMP_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)118, dest2);
                     break;
-                case GIFT_TYPE.BMP_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)119, dest2);
                     break;
-                case GIFT_TYPE.LUCKY_PRIZE_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)120, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_PIGGY_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)121, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_LUCKY_EVENT_LANTERN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)122, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_LUCKY_EVENT_FRUIT:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)123, dest2);
                     break;
-                case GIFT_TYPE.GAME_SLOT_HIGH_LOW_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)124, dest2);
                     break;
-                case GIFT_TYPE.JUNGLE_RESCUE_RESCUE_POINT:
+                case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6:
                     // From 128 upward, codes take two varint bytes, so 200 is written as C8 01.
                     ProtoBuf.ProtoWriter.WriteInt32((int)200, dest2);
                     break;
-                case GIFT_TYPE.JUNGLE_RESCUE_BOAT_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)201, dest2);
                     break;
-                case GIFT_TYPE.JUNGLE_RESCUE_GOLD_COIN:
+                case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)202, dest2);
                     break;
-                case GIFT_TYPE.JUNGLE_RESCUE_BOOSTER:
+                case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)203, dest2);
                     break;
-                case GIFT_TYPE.JUNGLE_RESCUE_CAPTAIN_SKILL:
+                case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)204, dest2);
                     break;
-                case GIFT_TYPE.JUNGLE_RESCUE_BINGO_CHANCE:
+                case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)205, dest2);
                     break;
-                case GIFT_TYPE.JUNGLE_RESCUE_INFINITY_PIECE:
+                case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)206, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_KEYWORD:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)300, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_KEYWORD_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)301, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_SEED:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)302, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_GOLD_COIN:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)303, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_OBJECT_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)304, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_BOOSTER_GROW:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)305, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_BOOSTER_XP:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)306, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_BOOSTER_FAILURE:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)307, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_BOOSTER_LICENSE:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)308, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_BEE_ITEM_01:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)309, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_BEE_ITEM_02:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)310, dest2);
                     break;
-                case GIFT_TYPE.INFINITY_BINGO_RIBBON:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)311, dest2);
                     break;
-                case GIFT_TYPE.INFINITY_BINGO_AIRPORTCONTROLTOWER:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)312, dest2);
                     break;
-                case GIFT_TYPE.INFINITY_BINGO_CHANCE:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)313, dest2);
                     break;
-                case GIFT_TYPE.INFINITY_BINGO_TRUMP_MILES:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)314, dest2);
                     break;
-                case GIFT_TYPE.INFINITY_BINGO_FB_POINT:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)315, dest2);
                     break;
-                case GIFT_TYPE.DRAGON_HORDE_DRAGON_COIN:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6:
                     // 316 is written as BC 02: the low seven bits 3C with the continuation bit
                     // set, then 02 for the remaining 256.
                     ProtoBuf.ProtoWriter.WriteInt32((int)316, dest2);
                     break;
-                case GIFT_TYPE.TRAVEL_QUEST_MAP_COIN:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)400, dest2);
                     break;
-                case GIFT_TYPE.TRAVEL_QUEST_TICKET:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)401, dest2);
                     break;
-                case GIFT_TYPE.TRAVEL_QUEST_KEY:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)402, dest2);
                     break;
-                case GIFT_TYPE.TRAVEL_QUEST_CAMERA:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)403, dest2);
                     break;
-                case GIFT_TYPE.INFINITY_JOIN_ICON:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)404, dest2);
                     break;
-                case GIFT_TYPE.INFINITY_BINGO_ICON:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)405, dest2);
                     break;
-                case GIFT_TYPE.DRAGON_DUEL_DRAGON_COIN:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)406, dest2);
                     break;
-                case GIFT_TYPE.DRAGON_DUEL_ICON_COIN:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)407, dest2);
                     break;
-                case GIFT_TYPE.CLIFF_DOOR_PARTS_ICON:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)408, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_ET_FULITIZER:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)409, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_ET_FAILED_START:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)410, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_ET_FAILED_RANDOM:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)411, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_ET_WINTER_OBJECT:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)412, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_REWARD_ITEM_01:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)413, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_REWARD_ITEM_02:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)414, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_SAKURA_VIDEO:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)415, dest2);
                     break;
-                case GIFT_TYPE.SLOT_FARM_SAKURA_TRADE:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)416, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_MAP_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)500, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_ITEM_01:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)501, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_ITEM_02:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)502, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_ITEM_03:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)503, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_ITEM_04:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)504, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_ITEM_05:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)505, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_ITEM_06:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)506, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_PHONE_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)507, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_INFINITY_BINGO_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)508, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_DRAGON_DUEL_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)509, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_SAMURAI_SHOWDOWN_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)510, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_SCOOP_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)511, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_DRAGON_HORDE_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)512, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_FARMTOWN_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)513, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_SLOT_FACTOR_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)514, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_BMP_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)515, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_TRAVEL_QUEST_ICON:
+                case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)516, dest2);
                     break;
-                case GIFT_TYPE.SKY_POP_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)600, dest2);
                     break;
-                case GIFT_TYPE.GIFT_POP_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)601, dest2);
                     break;
-                case GIFT_TYPE.ADD_CHIP_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)602, dest2);
                     break;
-                case GIFT_TYPE.ADD_STAMINA_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)603, dest2);
                     break;
-                case GIFT_TYPE.DAILY_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)604, dest2);
                     break;
-                case GIFT_TYPE.BRING_BROOM:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)605, dest2);
                     break;
-                case GIFT_TYPE.RIBBON_ITEM_01:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)606, dest2);
                     break;
-                case GIFT_TYPE.RIBBON_ITEM_02:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)607, dest2);
                     break;
-                case GIFT_TYPE.RIBBON_ITEM_03:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)608, dest2);
                     break;
-                case GIFT_TYPE.MANNEQUIN_ITEM:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)609, dest2);
                     break;
-                case GIFT_TYPE.HANGING_ITEM:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)610, dest2);
                     break;
-                case GIFT_TYPE.IMOVABLE_FURNITURE:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)611, dest2);
                     break;
-                case GIFT_TYPE.IMOVABLE_WALL_PAPER:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)612, dest2);
                     break;
-                case GIFT_TYPE.IMOVABLE_FLOOR_PAPER:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)613, dest2);
                     break;
-                case GIFT_TYPE.IMOVABLE_FENCE:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)614, dest2);
                     break;
-                case GIFT_TYPE.IMOVABLE_GATE:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)615, dest2);
                     break;
-                case GIFT_TYPE.BROOMSTICK_COIN:
+                case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)616, dest2);
                     break;
-                case GIFT_TYPE.BEE_ITEM_COIN_01:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)700, dest2);
                     break;
-                case GIFT_TYPE.BEE_ITEM_COIN_02:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)701, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)702, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_RIRON_FRAME:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)703, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_RIVET:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)704, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_STEEL_FRAME:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)705, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_TIGHTEN_BOLT:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)706, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_IRON_PLATE:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)707, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_OIL_TANK:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)708, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_ASSORT_BOLT:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)709, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_FIRE_RESIST_GRAFT:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)710, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_BASE_RESISTING_GRAFT:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)711, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_GEAR_MYGEAR_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)712, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_GEAR_YUTA_PARTS:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)713, dest2);
                     break;
-                case GIFT_TYPE.LOOT_BATTLE_GEAR_CORE:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)714, dest2);
                     break;
-                case GIFT_TYPE.INFINITY_YUTA_ICON:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)715, dest2);
                     break;
-                case GIFT_TYPE.DETAIL_PAGE_INFINITY_YUTA_ICON:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)716, dest2);
                     break;
-                case GIFT_TYPE.SD_CHALLENGE_BINGO_ICON:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)800, dest2);
                     break;
-                case GIFT_TYPE.SD_CHALLENGE_TICKET:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)801, dest2);
                     break;
-                case GIFT_TYPE.SD_CHALLENGE_RIBBON:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)802, dest2);
                     break;
-                case GIFT_TYPE.SD_CHALLENGE_PARTS_01:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)803, dest2);
                     break;
-                case GIFT_TYPE.SD_CHALLENGE_PARTS_02:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)804, dest2);
                     break;
-                case GIFT_TYPE.SD_CHALLENGE_OBJECT:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)805, dest2);
                     break;
-                case GIFT_TYPE.SD_EVENT_COIN:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int)806, dest2);
                     break;
-                case GIFT_TYPE.SD_EVENT_PARTS_01:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)807, dest2);
                     break;
-                case GIFT_TYPE.SD_EVENT_PARTS_02:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)808, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_1:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)809, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_2:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)810, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_3:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)811, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_4:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)812, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_5:
+                case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int)813, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_6:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)814, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_7:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)815, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_8:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)816, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_9:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)817, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_10:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)818, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_11:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)819, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_12:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int)820, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_13:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)821, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_14:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)822, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_15:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)823, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_16:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)824, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_17:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)825, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_18:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)826, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_19:
+                case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int)827, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_20:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)828, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_21:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)829, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_22:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)830, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_23:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)831, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_24:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)832, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_25:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)833, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_26:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int)834, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_27:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int)835, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_28:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int)836, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_29:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int)837, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_ITEM_30:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int)838, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_APP_1:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int)839, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_APP_2:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int)840, dest2);
                     break;
-                case GIFT_TYPE.LEGENDARY_QUEST_APP_3:
+                case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7:
                     // 841, the highest code in this table, is written as C9 06. Every code here
                     // fits in at most two varint bytes.
                     ProtoBuf.ProtoWriter.WriteInt32((int)841, dest2);

@@ -92,517 +92,517 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     switch (value)
                     {
                         case 0:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_POINT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_NONE;
                             break;
                         case 1:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_PIECE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_LUNA;
                             break;
                         case 2:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_MAX_APS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_SILVER;
                             break;
                         case 3:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_COOKIE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_FP;
                             break;
                         case 4:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_CURRENCY_FOR_DECK_SWAP;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_INK;
                             break;
                         case 5:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_MIXSALE_RUBY;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER;
                             break;
                         case 6:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_MIXSALE_GOLD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
                             break;
                         case 7:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_MIXSALE_ACTIVE_STONE_SMALL;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ELEMENT;
                             break;
                         case 8:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_MIXSALE_ACTIVE_STONE_LARGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION;
                             break;
                         case 9:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_TRAVIS_TOKEN_SMALL;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT;
                             break;
                         case 10:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_TRAVIS_TOKEN_MIDDLE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ALL;
                             break;
                         case 11:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_TRAVIS_TOKEN_LARGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_S;
                             break;
                         case 12:
-                            iscratch = global::lego.GIFT_TYPE.PUBLIC_COIN_EARTH_TICKET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_SG;
                             break;
                         case 101:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_CARD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
                             break;
                         case 102:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_REVIVAL_CARD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
                             break;
                         case 103:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_STONE_CARD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
                             break;
                         case 104:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_GROWTH_CARD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
                             break;
                         case 105:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_INVITATION_CARD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
                             break;
                         case 106:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_GIFT_CARD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
                             break;
                         case 107:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_RANGE_BATTLE_TICKET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
                             break;
                         case 108:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_SOLO_BATTLE_TICKET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
                             break;
                         case 109:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_UNIDILITIES_CARD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
                             break;
                         case 110:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_STRENGTH_SILVER_KEY;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
                             break;
                         case 111:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_STRENGTH_GOLD_KEY;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
                             break;
                         case 112:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_LEGEND_SILVER_KEY;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
                             break;
                         case 113:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_LEGEND_GOLD_KEY;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
                             break;
                         case 114:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_REUNION_TICKET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
                             break;
                         case 115:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_REUNION_COIN_SILVER;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
                             break;
                         case 116:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_REUNION_COIN_GOLD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
                             break;
                         case 117:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_RECOLLECTION_AREA_TICKET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
                             break;
                         case 118:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_RECOLLECTION_AREA_TICKET_5;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
                             break;
                         case 119:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_RECOLLECTION_AREA_TICKET_10;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
                             break;
                         case 120:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_RECOLLECTION_AREA_TICKET_15;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
                             break;
                         case 121:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_RECOLLECTION_AREA_TICKET_20;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
                             break;
                         case 122:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_RECOLLECTION_AREA_TICKET_25;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
                             break;
                         case 123:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_RECOLLECTION_AREA_TICKET_30;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
                             break;
                         case 124:
-                            iscratch = global::lego.GIFT_TYPE.ASSIST_PERSONAL_BOSS_BATTLE_TICKET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
                             break;
                         case 200:
-                            iscratch = global::lego.GIFT_TYPE.PIECE_REDEEM;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
                             break;
                         case 201:
-                            iscratch = global::lego.GIFT_TYPE.PIECE_REDEEM_GOLD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
                             break;
                         case 202:
-                            iscratch = global::lego.GIFT_TYPE.PIECE_EVENT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
                             break;
                         case 203:
-                            iscratch = global::lego.GIFT_TYPE.PIECE_PASSAGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
                             break;
                         case 204:
-                            iscratch = global::lego.GIFT_TYPE.PIECE_POINT_RESET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
                             break;
                         case 205:
-                            iscratch = global::lego.GIFT_TYPE.PIECE_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
                             break;
                         case 206:
-                            iscratch = global::lego.GIFT_TYPE.PIECE_PICKUP_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
                             break;
                         case 300:
-                            iscratch = global::lego.GIFT_TYPE.STONE_ACTIVE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
                             break;
                         case 301:
-                            iscratch = global::lego.GIFT_TYPE.STONE_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
                             break;
                         case 302:
-                            iscratch = global::lego.GIFT_TYPE.STONE_STACK;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
                             break;
                         case 303:
-                            iscratch = global::lego.GIFT_TYPE.STONE_EVENT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
                             break;
                         case 304:
-                            iscratch = global::lego.GIFT_TYPE.STONE_FRIEND_SHIP;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
                             break;
                         case 305:
-                            iscratch = global::lego.GIFT_TYPE.STONE_ACTIVE_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
                             break;
                         case 306:
-                            iscratch = global::lego.GIFT_TYPE.STONE_SET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
                             break;
                         case 307:
-                            iscratch = global::lego.GIFT_TYPE.STONE_GACHA_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
                             break;
                         case 308:
-                            iscratch = global::lego.GIFT_TYPE.STONE_EVENT_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
                             break;
                         case 309:
-                            iscratch = global::lego.GIFT_TYPE.STONE_PASSAGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
                             break;
                         case 310:
-                            iscratch = global::lego.GIFT_TYPE.STONE_KONSENSUS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
                             break;
                         case 311:
-                            iscratch = global::lego.GIFT_TYPE.STONE_RECOLLECTION;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
                             break;
                         case 312:
-                            iscratch = global::lego.GIFT_TYPE.STONE_RISING;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
                             break;
                         case 313:
-                            iscratch = global::lego.GIFT_TYPE.STONE_STAGE_CAMPAIGN;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
                             break;
                         case 314:
-                            iscratch = global::lego.GIFT_TYPE.STONE_PICKUP_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
                             break;
                         case 315:
-                            iscratch = global::lego.GIFT_TYPE.STONE_SURPRISE_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
                             break;
                         case 316:
-                            iscratch = global::lego.GIFT_TYPE.STONE_SPOT_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
                             break;
                         case 400:
-                            iscratch = global::lego.GIFT_TYPE.G_ACTIVE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
                             break;
                         case 401:
-                            iscratch = global::lego.GIFT_TYPE.G_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
                             break;
                         case 402:
-                            iscratch = global::lego.GIFT_TYPE.G_STACK;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
                             break;
                         case 403:
-                            iscratch = global::lego.GIFT_TYPE.G_EVENT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
                             break;
                         case 404:
-                            iscratch = global::lego.GIFT_TYPE.G_FRIEND_SHIP;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
                             break;
                         case 405:
-                            iscratch = global::lego.GIFT_TYPE.G_ACTIVE_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
                             break;
                         case 406:
-                            iscratch = global::lego.GIFT_TYPE.G_SET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
                             break;
                         case 407:
-                            iscratch = global::lego.GIFT_TYPE.G_GACHA_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
                             break;
                         case 408:
-                            iscratch = global::lego.GIFT_TYPE.G_EVENT_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
                             break;
                         case 409:
-                            iscratch = global::lego.GIFT_TYPE.G_PASSAGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
                             break;
                         case 410:
-                            iscratch = global::lego.GIFT_TYPE.G_KONSENSUS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
                             break;
                         case 411:
-                            iscratch = global::lego.GIFT_TYPE.G_RECOLLECTION;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
                             break;
                         case 412:
-                            iscratch = global::lego.GIFT_TYPE.G_RISING;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
                             break;
                         case 413:
-                            iscratch = global::lego.GIFT_TYPE.G_STAGE_CAMPAIGN;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
                             break;
                         case 414:
-                            iscratch = global::lego.GIFT_TYPE.G_PICKUP_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
                             break;
                         case 415:
-                            iscratch = global::lego.GIFT_TYPE.G_SURPRISE_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
                             break;
                         case 416:
-                            iscratch = global::lego.GIFT_TYPE.G_SPOT_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
                             break;
                         case 500:
-                            iscratch = global::lego.GIFT_TYPE.E_ACTIVE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
                             break;
                         case 501:
-                            iscratch = global::lego.GIFT_TYPE.E_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
                             break;
                         case 502:
-                            iscratch = global::lego.GIFT_TYPE.E_STACK;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
                             break;
                         case 503:
-                            iscratch = global::lego.GIFT_TYPE.E_EVENT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
                             break;
                         case 504:
-                            iscratch = global::lego.GIFT_TYPE.E_FRIEND_SHIP;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
                             break;
                         case 505:
-                            iscratch = global::lego.GIFT_TYPE.E_ACTIVE_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
                             break;
                         case 506:
-                            iscratch = global::lego.GIFT_TYPE.E_SET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
                             break;
                         case 507:
-                            iscratch = global::lego.GIFT_TYPE.E_GACHA_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
                             break;
                         case 508:
-                            iscratch = global::lego.GIFT_TYPE.E_EVENT_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
                             break;
                         case 509:
-                            iscratch = global::lego.GIFT_TYPE.E_PASSAGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
                             break;
                         case 510:
-                            iscratch = global::lego.GIFT_TYPE.E_KONSENSUS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
                             break;
                         case 511:
-                            iscratch = global::lego.GIFT_TYPE.E_RECOLLECTION;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
                             break;
                         case 512:
-                            iscratch = global::lego.GIFT_TYPE.E_RISING;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
                             break;
                         case 513:
-                            iscratch = global::lego.GIFT_TYPE.E_STAGE_CAMPAIGN;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
                             break;
                         case 514:
-                            iscratch = global::lego.GIFT_TYPE.E_PICKUP_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
                             break;
                         case 515:
-                            iscratch = global::lego.GIFT_TYPE.E_SURPRISE_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
                             break;
                         case 516:
-                            iscratch = global::lego.GIFT_TYPE.E_SPOT_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
                             break;
                         case 600:
-                            iscratch = global::lego.GIFT_TYPE.L_ACTIVE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
                             break;
                         case 601:
-                            iscratch = global::lego.GIFT_TYPE.L_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
                             break;
                         case 602:
-                            iscratch = global::lego.GIFT_TYPE.L_STACK;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
                             break;
                         case 603:
-                            iscratch = global::lego.GIFT_TYPE.L_EVENT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
                             break;
                         case 604:
-                            iscratch = global::lego.GIFT_TYPE.L_FRIEND_SHIP;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
                             break;
                         case 605:
-                            iscratch = global::lego.GIFT_TYPE.L_ACTIVE_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
                             break;
                         case 606:
-                            iscratch = global::lego.GIFT_TYPE.L_SET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
                             break;
                         case 607:
-                            iscratch = global::lego.GIFT_TYPE.L_GACHA_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
                             break;
                         case 608:
-                            iscratch = global::lego.GIFT_TYPE.L_EVENT_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
                             break;
                         case 609:
-                            iscratch = global::lego.GIFT_TYPE.L_PASSAGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
                             break;
                         case 610:
-                            iscratch = global::lego.GIFT_TYPE.L_KONSENSUS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
                             break;
                         case 611:
-                            iscratch = global::lego.GIFT_TYPE.L_RECOLLECTION;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
                             break;
                         case 612:
-                            iscratch = global::lego.GIFT_TYPE.L_RISING;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
                             break;
                         case 613:
-                            iscratch = global::lego.GIFT_TYPE.L_STAGE_CAMPAIGN;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
                             break;
                         case 614:
-                            iscratch = global::lego.GIFT_TYPE.L_PICKUP_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
                             break;
                         case 615:
-                            iscratch = global::lego.GIFT_TYPE.L_SURPRISE_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
                             break;
                         case 616:
-                            iscratch = global::lego.GIFT_TYPE.L_SPOT_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
                             break;
                         case 700:
-                            iscratch = global::lego.GIFT_TYPE.S_ACTIVE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
                             break;
                         case 701:
-                            iscratch = global::lego.GIFT_TYPE.S_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
                             break;
                         case 702:
-                            iscratch = global::lego.GIFT_TYPE.S_STACK;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
                             break;
                         case 703:
-                            iscratch = global::lego.GIFT_TYPE.S_EVENT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
                             break;
                         case 704:
-                            iscratch = global::lego.GIFT_TYPE.S_FRIEND_SHIP;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
                             break;
                         case 705:
-                            iscratch = global::lego.GIFT_TYPE.S_ACTIVE_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
                             break;
                         case 706:
-                            iscratch = global::lego.GIFT_TYPE.S_SET;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
                             break;
                         case 707:
-                            iscratch = global::lego.GIFT_TYPE.S_GACHA_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
                             break;
                         case 708:
-                            iscratch = global::lego.GIFT_TYPE.S_EVENT_2;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
                             break;
                         case 709:
-                            iscratch = global::lego.GIFT_TYPE.S_PASSAGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
                             break;
                         case 710:
-                            iscratch = global::lego.GIFT_TYPE.S_KONSENSUS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
                             break;
                         case 711:
-                            iscratch = global::lego.GIFT_TYPE.S_RECOLLECTION;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
                             break;
                         case 712:
-                            iscratch = global::lego.GIFT_TYPE.S_RISING;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
                             break;
                         case 713:
-                            iscratch = global::lego.GIFT_TYPE.S_STAGE_CAMPAIGN;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
                             break;
                         case 714:
-                            iscratch = global::lego.GIFT_TYPE.S_PICKUP_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
                             break;
                         case 715:
-                            iscratch = global::lego.GIFT_TYPE.S_SURPRISE_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
                             break;
                         case 716:
-                            iscratch = global::lego.GIFT_TYPE.S_SPOT_GACHA;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
                             break;
                         case 800:
-                            iscratch = global::lego.GIFT_TYPE.POINT_PIECE_EXCHANGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
                             break;
                         case 801:
-                            iscratch = global::lego.GIFT_TYPE.POINT_PIECE_EXCHANGE_GOLD;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
                             break;
                         case 802:
-                            iscratch = global::lego.GIFT_TYPE.POINT_EVENT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
                             break;
                         case 803:
-                            iscratch = global::lego.GIFT_TYPE.POINT_STAGE_CAMPAIGN;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
                             break;
                         case 804:
-                            iscratch = global::lego.GIFT_TYPE.POINT_CHALLENGE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
                             break;
                         case 805:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_A_TRAVIS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
                             break;
                         case 806:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_A_GAROTH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
                             break;
                         case 807:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_B_DELIAH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
                             break;
                         case 808:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_B_GAROTH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
                             break;
                         case 809:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_C_DELIAH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
                             break;
                         case 810:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_C_TRAVIS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
                             break;
                         case 811:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_D_TRAVIS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
                             break;
                         case 812:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_D_GAROTH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
                             break;
                         case 813:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_E_DELIAH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
                             break;
                         case 814:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_E_GAROTH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
                             break;
                         case 815:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_F_DELIAH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
                             break;
                         case 816:
-                            iscratch = global::lego.GIFT_TYPE.LEGENDARY_KEY_F_TRAVIS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
                             break;
                         case 817:
-                            iscratch = global::lego.GIFT_TYPE.STAGE_CAMPAIGN;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
                             break;
                         case 818:
-                            iscratch = global::lego.GIFT_TYPE.STRENGTH_KEY_TRAVIS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
                             break;
                         case 819:
-                            iscratch = global::lego.GIFT_TYPE.STRENGTH_KEY_GAROTH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
                             break;
                         case 820:
-                            iscratch = global::lego.GIFT_TYPE.STRENGTH_KEY_DELIAH;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
                             break;
                         case 821:
-                            iscratch = global::lego.GIFT_TYPE.STRENGTH_KEY_CURSE;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
                             break;
                         case 822:
-                            iscratch = global::lego.GIFT_TYPE.STRENGTH_KEY_EVENT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
                             break;
                         case 823:
-                            iscratch = global::lego.GIFT_TYPE.RAID_RUBY;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
                             break;
                         case 824:
-                            iscratch = global::lego.GIFT_TYPE.RAID_BOSS;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
                             break;
                         case 825:
-                            iscratch = global::lego.GIFT_TYPE.ANTI_ORDINARY_CARD_SUMMON_A;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
                             break;
                         case 826:
-                            iscratch = global::lego.GIFT_TYPE.ANTI_ORDINARY_CARD_SUMMON_B;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
                             break;
                         case 827:
-                            iscratch = global::lego.GIFT_TYPE.ANTI_ORDINARY_CARD_SUMMON_C;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
                             break;
                         case 828:
-                            iscratch = global::lego.GIFT_TYPE.ANTI_ORDINARY_CARD_SUMMON_D;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
                             break;
                         case 829:
-                            iscratch = global::lego.GIFT_TYPE.ANTI_ORDINARY_CARD_SUMMON_E;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
                             break;
                         case 830:
-                            iscratch = global::lego.GIFT_TYPE.ANTI_ORDINARY_CARD_SUMMON_F;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
                             break;
                         case 831:
-                            iscratch = global::lego.GIFT_TYPE.CARROT_CLIP_CHANCE_A;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
                             break;
                         case 832:
-                            iscratch = global::lego.GIFT_TYPE.CARROT_CLIP_CHANCE_B;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
                             break;
                         case 833:
-                            iscratch = global::lego.GIFT_TYPE.CARROT_CLIP_CHANCE_C;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
                             break;
                         case 834:
-                            iscratch = global::lego.GIFT_TYPE.CARROT_CLIP_CHANCE_D;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
                             break;
                         case 835:
-                            iscratch = global::lego.GIFT_TYPE.CARROT_CLIP_CHANCE_E;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
                             break;
                         case 836:
-                            iscratch = global::lego.GIFT_TYPE.CARROT_CLIP_CHANCE_F;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
                             break;
                         case 837:
-                            iscratch = global::lego.GIFT_TYPE.CARROT_CLIP_CHANCE_TICKET_A;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
                             break;
                         case 838:
-                            iscratch = global::lego.GIFT_TYPE.CARROT_CLIP_CHANCE_TICKET_B;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
                             break;
                         case 839:
-                            iscratch = global::lego.GIFT_TYPE.RASPBERRY_BATTLE_CHANCE_TICKET_A;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
                             break;
                         case 840:
-                            iscratch = global::lego.GIFT_TYPE.RASPBERRY_BATTLE_CHANCE_TICKET_B;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
                             break;
                         case 841:
-                            iscratch = global::lego.GIFT_TYPE.CLIP_EVENT_CHALLENGE_POINT;
+                            iscratch = global::lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
                             break;
                         default:
                             // ThrowEnumException throws, so an unknown value aborts the whole read

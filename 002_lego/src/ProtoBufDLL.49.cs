@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-public sealed class ProtoBufDLL : TypeModel 
+public sealed partial class ProtoBufDLL : TypeModel 
 {
     /// <summary>
     /// Writes fields in ascending field number order, 1 to 12, followed by any preserved extension

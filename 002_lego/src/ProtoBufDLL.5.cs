@@ -712,7 +712,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // The header is written before the value is checked. An undefined value throws after the
         // header is already in the stream, so the writer's output is unusable after that
         // exception.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
             case (global::lego.AttendanceResult)0:
@@ -723,13 +723,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                 break;
             // Only 0, 1, -2 and -3 are writable. Any other AttendanceResult, including -1, throws
             // instead of reaching the stream.
-            case global::lego.AttendanceResult.FAIL_TOO_EARLY:
+            case global::lego.AttendanceResult.ATTENDANCE_DB_ACCESS_ERROR:
                 // A negative int32 is written as a sign-extended 64-bit varint, so -2 and -3 each
                 // take 10 bytes on the wire. The reader must decode them with ReadInt32 to get
                 // them back.
                 ProtoWriter.WriteInt32(-2, dest);
                 break;
-            case global::lego.AttendanceResult.FAIL_TOO_LATE:
+            case global::lego.AttendanceResult.ATTENDANCE_UNKNOWN_ERROR:
                 ProtoWriter.WriteInt32(-3, dest);
                 break;
             default:
@@ -758,10 +758,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             // accepted. An unlisted number such as -1 or 2 throws, so an older client rejects a
             // result it does not know.
             case -2:
-                result = global::lego.AttendanceResult.FAIL_TOO_EARLY;
+                result = global::lego.AttendanceResult.ATTENDANCE_DB_ACCESS_ERROR;
                 break;
             case -3:
-                result = global::lego.AttendanceResult.FAIL_TOO_LATE;
+                result = global::lego.AttendanceResult.ATTENDANCE_UNKNOWN_ERROR;
                 break;
             default:
                 source.ThrowEnumException(typeof(global::lego.AttendanceResult), num);
@@ -775,15 +775,15 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void Write(lego.AutoFlag value, ProtoBuf.ProtoWriter dest)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
             // ON is sent as 1 and OFF as 2. Zero is not a valid wire value here, so
             // default(AutoFlag) cannot be serialized unless it equals ON or OFF.
-            case global::lego.AutoFlag.ON:
+            case global::lego.AutoFlag.AutoON:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::lego.AutoFlag.OFF:
+            case global::lego.AutoFlag.AutoOFF:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
@@ -806,10 +806,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             // The accepted set is the same as in Write. A wire 0, which an absent proto field
             // would normally mean, throws here instead of falling back to a default.
             case 1:
-                result = global::lego.AutoFlag.ON;
+                result = global::lego.AutoFlag.AutoON;
                 break;
             case 2:
-                result = global::lego.AutoFlag.OFF;
+                result = global::lego.AutoFlag.AutoOFF;
                 break;
             default:
                 source.ThrowEnumException(typeof(global::lego.AutoFlag), num);
@@ -838,19 +838,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // created object ends up with 0.
         if (char_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(char_id, dest);
         }
         int element_type = instance.element_type;
         if (element_type != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(element_type, dest);
         }
         int need_num = instance.need_num;
         if (need_num != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(need_num, dest);
         }
         // Extension data goes after the known fields. Fields 1 to 3 are emitted in ascending order
@@ -946,7 +946,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         int balance_type = instance.balance_type;
         if (balance_type != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(balance_type, dest);
         }
         float ap_factor = instance.ap_factor;

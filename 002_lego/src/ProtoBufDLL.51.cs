@@ -58,7 +58,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			// the zero already in the new object.
 			if (item_id != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(item_id, writer);
 			}
 			lego.NewCheck new_check = value.new_check;
@@ -66,7 +66,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 			// from this branch.
 			if ((int)new_check != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				switch ((int)new_check)
 				{
 					case 0:
@@ -143,7 +143,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		}
 		private static void Write(lego.ItemResult value, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch ((int)value)
 			{
 				case 0:
@@ -205,7 +205,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		}
 		private static void Write(lego.JOB_SUBTYPE value, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch ((int)value)
 			{
 				// Zero is rejected here, so a default-initialised value cannot be written.
@@ -244,7 +244,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		}
 		private static void Write(lego.JOB_TYPE value, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch ((int)value)
 			{
 				case 0:
@@ -278,7 +278,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		}
 		private static void Write(lego.JoinChannelNoticeResult value, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			// Zero is the only accepted code; every other value throws before anything follows the
 			// field header.
 			if ((int)value == 0)
@@ -306,7 +306,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		}
 		private static void Write(lego.JoinState value, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch ((int)value)
 			{
 				// Zero is not accepted here, so a default-initialised value throws when written.
@@ -337,7 +337,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
 		}
 		private static void Write(lego.KAKAO_FLAG value, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch ((int)value)
 			{
 				case 0:

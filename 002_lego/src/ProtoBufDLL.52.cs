@@ -6,7 +6,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         lego.KAKAO_INVITE_TYPE invite_type = (lego.KAKAO_INVITE_TYPE)a.invite_type;
         if (invite_type != ((lego.KAKAO_INVITE_TYPE)1))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(((int)1), global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(((int)1), global::ProtoBuf.WireType.Variant, b);
             switch (invite_type)
             {
                 case (lego.KAKAO_INVITE_TYPE)(1):
@@ -32,7 +32,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int invite_count = a.invite_count;
         if (invite_count != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(invite_count, b);
         }
         string kakao_invite_reward_locale = a.kakao_invite_reward_locale;
@@ -44,7 +44,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         lego.GIFT_TYPE kakao_invite_gift_type = (lego.GIFT_TYPE)a.kakao_invite_gift_type;
         if (kakao_invite_gift_type != ((lego.GIFT_TYPE)0))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             switch (kakao_invite_gift_type)
             {
                 case (lego.GIFT_TYPE)(0):
@@ -568,13 +568,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         int kakao_invite_reward_count = a.kakao_invite_reward_count;
         if (kakao_invite_reward_count != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(kakao_invite_reward_count, b);
         }
         int kakao_invite_reward_id = a.kakao_invite_reward_id;
         if (kakao_invite_reward_id != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(kakao_invite_reward_id, b);
         }
         string icon_name = a.icon_name;

@@ -56,7 +56,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 			lego.KAKAO_FLAG pushFlag = push_flag;
 			if (pushFlag != 0)
 			{
-				if (pushFlag != lego.KAKAO_FLAG.KAKAO_PUSH)
+				if (pushFlag != lego.KAKAO_FLAG.FLAG_ON)
 				{
 					ProtoWriter.ThrowEnumException(writer, pushFlag);
 				}
@@ -85,7 +85,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 			lego.KAKAO_FLAG profileFlag = profile_flag;
 			if (profileFlag != 0)
 			{
-				if (profileFlag != lego.KAKAO_FLAG.KAKAO_PUSH)
+				if (profileFlag != lego.KAKAO_FLAG.FLAG_ON)
 				{
 					ProtoWriter.ThrowEnumException(writer, profileFlag);
 				}
@@ -126,7 +126,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 			{
 				// PUSH_FLAG has the same two-value rule: P_ON is written as 1, and any other
 				// non-zero value throws.
-				if (gamePushFlag != lego.PUSH_FLAG.P_ON)
+				if (gamePushFlag != lego.PUSH_FLAG.PUSH_ON)
 				{
 					ProtoWriter.ThrowEnumException(writer, gamePushFlag);
 				}
@@ -277,10 +277,10 @@ public sealed partial class ProtoBufDLL : TypeModel
 					reader.ThrowEnumException(typeof(lego.KAKAO_FLAG), enumValue);
 					continue;
 				case 0:
-					kakaoFlag = lego.KAKAO_FLAG.KAKAO_NONE;
+					kakaoFlag = lego.KAKAO_FLAG.FLAG_OFF;
 					break;
 				case 1:
-					kakaoFlag = lego.KAKAO_FLAG.KAKAO_PUSH;
+					kakaoFlag = lego.KAKAO_FLAG.FLAG_ON;
 					break;
 				}
 				obj.push_flag = kakaoFlag;
@@ -316,10 +316,10 @@ public sealed partial class ProtoBufDLL : TypeModel
 					reader.ThrowEnumException(typeof(lego.KAKAO_FLAG), enumValue);
 					continue;
 				case 0:
-					kakaoFlag = lego.KAKAO_FLAG.KAKAO_NONE;
+					kakaoFlag = lego.KAKAO_FLAG.FLAG_OFF;
 					break;
 				case 1:
-					kakaoFlag = lego.KAKAO_FLAG.KAKAO_PUSH;
+					kakaoFlag = lego.KAKAO_FLAG.FLAG_ON;
 					break;
 				}
 				obj.profile_flag = kakaoFlag;
@@ -376,10 +376,10 @@ public sealed partial class ProtoBufDLL : TypeModel
 					reader.ThrowEnumException(typeof(lego.PUSH_FLAG), enumValue);
 					continue;
 				case 0:
-					pushFlag = lego.PUSH_FLAG.P_OFF;
+					pushFlag = lego.PUSH_FLAG.PUSH_OFF;
 					break;
 				case 1:
-					pushFlag = lego.PUSH_FLAG.P_ON;
+					pushFlag = lego.PUSH_FLAG.PUSH_ON;
 					break;
 				}
 				obj.game_push_flag = pushFlag;
@@ -424,20 +424,20 @@ public sealed partial class ProtoBufDLL : TypeModel
 			// silently written as some other code.
 			ProtoWriter.ThrowEnumException(writer, obj);
 			break;
-		case lego.KakaoFriendInfoResult.LGS_KAKAO_RESULT_NONE:
+		case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case lego.KakaoFriendInfoResult.LGS_KAKAO_RESULT_SUCCESS:
+		case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_PACKET_ERROR:
 			// Result codes other than NONE go on the wire as negative int32 values. As a plain
 			// varint, a negative int32 is sign-extended to 64 bits and always takes 10 bytes. For
 			// example, -1 is encoded as nine 0xFF bytes followed by 0x01, while 0 takes a single
 			// byte. Both ends must use this same mapping.
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case lego.KakaoFriendInfoResult.LGS_KAKAO_RESULT_FAIL_TOKEN:
+		case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_DB_ACCESS_ERROR:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
-		case lego.KakaoFriendInfoResult.LGS_KAKAO_RESULT_FAIL_ETC:
+		case lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_UNKNOW_ERROR:
 			ProtoWriter.WriteInt32(-3, writer);
 			break;
 		}
@@ -456,16 +456,16 @@ public sealed partial class ProtoBufDLL : TypeModel
 			reader.ThrowEnumException(typeof(lego.KakaoFriendInfoResult), value);
 			break;
 		case 0:
-			result = lego.KakaoFriendInfoResult.LGS_KAKAO_RESULT_NONE;
+			result = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_RESULT_OK;
 			break;
 		case -1:
-			result = lego.KakaoFriendInfoResult.LGS_KAKAO_RESULT_SUCCESS;
+			result = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_PACKET_ERROR;
 			break;
 		case -2:
-			result = lego.KakaoFriendInfoResult.LGS_KAKAO_RESULT_FAIL_TOKEN;
+			result = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_DB_ACCESS_ERROR;
 			break;
 		case -3:
-			result = lego.KakaoFriendInfoResult.LGS_KAKAO_RESULT_FAIL_ETC;
+			result = lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_UNKNOW_ERROR;
 			break;
 		}
 		return result;
@@ -597,13 +597,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		default:
 			ProtoWriter.ThrowEnumException(writer, obj);
 			break;
-		case lego.KakaoInviteDenyResult.LGS_KAKAO_DENY_NONE:
+		case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case lego.KakaoInviteDenyResult.LGS_KAKAO_DENY_SUCCESS:
+		case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_PACKET_ERROR:
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case lego.KakaoInviteDenyResult.LGS_KAKAO_DENY_FAIL_TOKEN:
+		case lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_UNKNOW_ERROR:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
 		}
@@ -619,13 +619,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 			reader.ThrowEnumException(typeof(lego.KakaoInviteDenyResult), value);
 			break;
 		case 0:
-			result = lego.KakaoInviteDenyResult.LGS_KAKAO_DENY_NONE;
+			result = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_RESULT_OK;
 			break;
 		case -1:
-			result = lego.KakaoInviteDenyResult.LGS_KAKAO_DENY_SUCCESS;
+			result = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_PACKET_ERROR;
 			break;
 		case -2:
-			result = lego.KakaoInviteDenyResult.LGS_KAKAO_DENY_FAIL_TOKEN;
+			result = lego.KakaoInviteDenyResult.KAKAO_INVITE_DENY_UNKNOW_ERROR;
 			break;
 		}
 		return result;
@@ -641,22 +641,22 @@ public sealed partial class ProtoBufDLL : TypeModel
 		default:
 			ProtoWriter.ThrowEnumException(writer, obj);
 			break;
-		case lego.KakaoInviteResult.LGS_KAKAO_INVITE_NONE:
+		case lego.KakaoInviteResult.KAKAO_INVITE_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case lego.KakaoInviteResult.LGS_KAKAO_INVITE_SUCCESS:
+		case lego.KakaoInviteResult.KAKAO_INVITE_PACKET_ERROR:
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case lego.KakaoInviteResult.LGS_KAKAO_INVITE_FAIL_TOKEN:
+		case lego.KakaoInviteResult.KAKAO_INVITE_DB_ACCESS_ERROR:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
-		case lego.KakaoInviteResult.LGS_KAKAO_INVITE_FAIL_NOT_INVITEABLE:
+		case lego.KakaoInviteResult.KAKAO_INVITE_DAILY_INVITE_LIMIT_ERROR:
 			ProtoWriter.WriteInt32(-3, writer);
 			break;
-		case lego.KakaoInviteResult.LGS_KAKAO_INVITE_FAIL_COUNT_LIMIT:
+		case lego.KakaoInviteResult.KAKAO_INVITE_RETRY_INVITE_TIME_ERROR:
 			ProtoWriter.WriteInt32(-4, writer);
 			break;
-		case lego.KakaoInviteResult.LGS_KAKAO_INVITE_FAIL_ETC:
+		case lego.KakaoInviteResult.KAKAO_INVITE_UNKNOW_ERROR:
 			ProtoWriter.WriteInt32(-5, writer);
 			break;
 		}
@@ -672,22 +672,22 @@ public sealed partial class ProtoBufDLL : TypeModel
 			reader.ThrowEnumException(typeof(lego.KakaoInviteResult), value);
 			break;
 		case 0:
-			result = lego.KakaoInviteResult.LGS_KAKAO_INVITE_NONE;
+			result = lego.KakaoInviteResult.KAKAO_INVITE_RESULT_OK;
 			break;
 		case -1:
-			result = lego.KakaoInviteResult.LGS_KAKAO_INVITE_SUCCESS;
+			result = lego.KakaoInviteResult.KAKAO_INVITE_PACKET_ERROR;
 			break;
 		case -2:
-			result = lego.KakaoInviteResult.LGS_KAKAO_INVITE_FAIL_TOKEN;
+			result = lego.KakaoInviteResult.KAKAO_INVITE_DB_ACCESS_ERROR;
 			break;
 		case -3:
-			result = lego.KakaoInviteResult.LGS_KAKAO_INVITE_FAIL_NOT_INVITEABLE;
+			result = lego.KakaoInviteResult.KAKAO_INVITE_DAILY_INVITE_LIMIT_ERROR;
 			break;
 		case -4:
-			result = lego.KakaoInviteResult.LGS_KAKAO_INVITE_FAIL_COUNT_LIMIT;
+			result = lego.KakaoInviteResult.KAKAO_INVITE_RETRY_INVITE_TIME_ERROR;
 			break;
 		case -5:
-			result = lego.KakaoInviteResult.LGS_KAKAO_INVITE_FAIL_ETC;
+			result = lego.KakaoInviteResult.KAKAO_INVITE_UNKNOW_ERROR;
 			break;
 		}
 		return result;
@@ -701,13 +701,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		default:
 			ProtoWriter.ThrowEnumException(writer, obj);
 			break;
-		case lego.KickUserResult.LEGO_KICK_USER_NONE:
+		case lego.KickUserResult.KICK_USER_PACKET_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case lego.KickUserResult.LEGO_KICK_USER_SUCCESS:
+		case lego.KickUserResult.KICK_USER_PACKET_ERROR:
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case lego.KickUserResult.LEGO_KICK_USER_FAIL_PERMISSION_DENIED:
+		case lego.KickUserResult.KICK_USER_UNKNOWN_ERROR:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
 		}
@@ -723,13 +723,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 			reader.ThrowEnumException(typeof(lego.KickUserResult), value);
 			break;
 		case 0:
-			result = lego.KickUserResult.LEGO_KICK_USER_NONE;
+			result = lego.KickUserResult.KICK_USER_PACKET_RESULT_OK;
 			break;
 		case -1:
-			result = lego.KickUserResult.LEGO_KICK_USER_SUCCESS;
+			result = lego.KickUserResult.KICK_USER_PACKET_ERROR;
 			break;
 		case -2:
-			result = lego.KickUserResult.LEGO_KICK_USER_FAIL_PERMISSION_DENIED;
+			result = lego.KickUserResult.KICK_USER_UNKNOWN_ERROR;
 			break;
 		}
 		return result;
@@ -740,7 +740,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// VERSION_1 is the only value that can be encoded, and it maps to 1. Any other version
 		// throws on both sides until it is added to both tables.
-		if (obj != lego.L_VERSION.VERSION_1)
+		if (obj != lego.L_VERSION.CURRENT_GAMEDATA)
 		{
 			ProtoWriter.ThrowEnumException(writer, obj);
 		}
@@ -762,7 +762,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		}
 		else
 		{
-			result = lego.L_VERSION.VERSION_1;
+			result = lego.L_VERSION.CURRENT_GAMEDATA;
 		}
 		return result;
 	}

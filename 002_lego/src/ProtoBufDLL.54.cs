@@ -70,19 +70,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
   			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case lego.logerrorResult.logerrorResult_Ok:
+            case lego.logerrorResult.LOG_ERROR_PACKET_RESULT_OK:
                 ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                 break;
-            case lego.logerrorResult.logerrorResult_Error:
+            case lego.logerrorResult.LOG_ERROR_PACKET_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -1, dest);
                 break;
-            case lego.logerrorResult.logerrorResult_Update:
+            case lego.logerrorResult.LOG_ERROR_DB_ACCESS_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -2, dest);
                 break;
-            case lego.logerrorResult.logerrorResult_InvalidParam:
+            case lego.logerrorResult.LOG_ERROR_UNKNOWN_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -3, dest);
                 break;
-            case lego.logerrorResult.logerrorResult_LanguageNotFound:
+            case lego.logerrorResult.LOG_ERROR_VERSION_DIFFRENT_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -4, dest);
                 break;
             default:
@@ -102,11 +102,11 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         int wireValue = source.ReadInt32();
         switch (wireValue)
         {
-            case (int) 0: value = lego.logerrorResult.logerrorResult_Ok; break;
-            case (int) -1: value = lego.logerrorResult.logerrorResult_Error; break;
-            case (int) -2: value = lego.logerrorResult.logerrorResult_Update; break;
-            case (int) -3: value = lego.logerrorResult.logerrorResult_InvalidParam; break;
-            case (int) -4: value = lego.logerrorResult.logerrorResult_LanguageNotFound; break;
+            case (int) 0: value = lego.logerrorResult.LOG_ERROR_PACKET_RESULT_OK; break;
+            case (int) -1: value = lego.logerrorResult.LOG_ERROR_PACKET_ERROR; break;
+            case (int) -2: value = lego.logerrorResult.LOG_ERROR_DB_ACCESS_ERROR; break;
+            case (int) -3: value = lego.logerrorResult.LOG_ERROR_UNKNOWN_ERROR; break;
+            case (int) -4: value = lego.logerrorResult.LOG_ERROR_VERSION_DIFFRENT_ERROR; break;
             default:
                 source.ThrowEnumException(typeof(lego.logerrorResult), wireValue);
                 break;
@@ -126,28 +126,28 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
   			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case lego.LoginResult.LoginResult_Ok:
+            case lego.LoginResult.LOGIN_RESULT_OK:
                 ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                 break;
-            case lego.LoginResult.LoginResult_OkButNewChar:
+            case lego.LoginResult.LOGIN_RESULT_OK_AND_ATTENDANCE:
                 ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
                 break;
-            case lego.LoginResult.LoginResult_InvalidUser:
+            case lego.LoginResult.LOGIN_PACKET_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -1, dest);
                 break;
-            case lego.LoginResult.LoginResult_InvalidPassword:
+            case lego.LoginResult.LOGIN_DB_ACCESS_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -2, dest);
                 break;
-            case lego.LoginResult.LoginResult_NotExist:
+            case lego.LoginResult.LOGIN_UNKNOWN_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -3, dest);
                 break;
-            case lego.LoginResult.LoginResult_ServerMaintenance:
+            case lego.LoginResult.LOGIN_INVALID_LOGINID_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -101, dest);
                 break;
-            case lego.LoginResult.LoginResult_AnotherDevLogin:
+            case lego.LoginResult.LOGIN_WRONG_PASSWORD_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -102, dest);
                 break;
-            case lego.LoginResult.LoginResult_Withdrawal:
+            case lego.LoginResult.LOGIN_GAMEDATA_VERSION_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32((int) -110, dest);
                 break;
             default:
@@ -167,14 +167,14 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         int wireValue = source.ReadInt32();
         switch (wireValue)
         {
-            case (int) 0: value = lego.LoginResult.LoginResult_Ok; break;
-            case (int) 1: value = lego.LoginResult.LoginResult_OkButNewChar; break;
-            case (int) -1: value = lego.LoginResult.LoginResult_InvalidUser; break;
-            case (int) -2: value = lego.LoginResult.LoginResult_InvalidPassword; break;
-            case (int) -3: value = lego.LoginResult.LoginResult_NotExist; break;
-            case (int) -101: value = lego.LoginResult.LoginResult_ServerMaintenance; break;
-            case (int) -102: value = lego.LoginResult.LoginResult_AnotherDevLogin; break;
-            case (int) -110: value = lego.LoginResult.LoginResult_Withdrawal; break;
+            case (int) 0: value = lego.LoginResult.LOGIN_RESULT_OK; break;
+            case (int) 1: value = lego.LoginResult.LOGIN_RESULT_OK_AND_ATTENDANCE; break;
+            case (int) -1: value = lego.LoginResult.LOGIN_PACKET_ERROR; break;
+            case (int) -2: value = lego.LoginResult.LOGIN_DB_ACCESS_ERROR; break;
+            case (int) -3: value = lego.LoginResult.LOGIN_UNKNOWN_ERROR; break;
+            case (int) -101: value = lego.LoginResult.LOGIN_INVALID_LOGINID_ERROR; break;
+            case (int) -102: value = lego.LoginResult.LOGIN_WRONG_PASSWORD_ERROR; break;
+            case (int) -110: value = lego.LoginResult.LOGIN_GAMEDATA_VERSION_ERROR; break;
             default:
                 source.ThrowEnumException(typeof(lego.LoginResult), wireValue);
                 break;
@@ -195,7 +195,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // gifttype_successful (wire value 0) is treated as the default and is not written at all;
         // a reader that finds no field 1 must treat the gift type as gifttype_successful, so
         // changing that enum member's number would change what an absent field means.
-        if (__gift_type != lego.GiftType.gifttype_successful)
+        if (__gift_type != lego.GiftType.GIFT_TYPE_NONE)
         {
         			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             // Each enum member is mapped to an explicit wire number rather than cast, so the
@@ -207,519 +207,519 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             {
                 // This case is unreachable because gifttype_successful is filtered out by the
                 // check above, but it keeps the mapping table complete.
-                case lego.GiftType.gifttype_successful:
+                case lego.GiftType.GIFT_TYPE_NONE:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                     break;
-                case lego.GiftType.gifttype_quest:
+                case lego.GiftType.GIFT_TYPE_LUNA:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
                     break;
-                case lego.GiftType.gifttype_skill:
+                case lego.GiftType.GIFT_TYPE_SILVER:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 2, dest);
                     break;
-                case lego.GiftType.gifttype_raid_hapier_time:
+                case lego.GiftType.GIFT_TYPE_FP:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 3, dest);
                     break;
-                case lego.GiftType.gifttype_condition:
+                case lego.GiftType.GIFT_TYPE_INK:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 4, dest);
                     break;
-                case lego.GiftType.gifttype_world_protect_time:
+                case lego.GiftType.GIFT_TYPE_CHARACTER:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 5, dest);
                     break;
-                case lego.GiftType.gifttype_training:
+                case lego.GiftType.GIFT_TYPE_EQUIPMENT:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 6, dest);
                     break;
-                case lego.GiftType.gifttype_grade:
+                case lego.GiftType.GIFT_TYPE_ELEMENT:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 7, dest);
                     break;
-                case lego.GiftType.gifttype_waveskip:
+                case lego.GiftType.GIFT_TYPE_EXP_POTION:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 8, dest);
                     break;
-                case lego.GiftType.gifttype_gameeventcheck:
+                case lego.GiftType.GIFT_TYPE_FAME_POINT:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 9, dest);
                     break;
-                case lego.GiftType.gifttype_localpcbang:
+                case lego.GiftType.GIFT_TYPE_ALL:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 10, dest);
                     break;
-                case lego.GiftType.gifttype_gamenpc:
+                case lego.GiftType.GIFT_TYPE_S:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 11, dest);
                     break;
-                case lego.GiftType.gifttype_collection:
+                case lego.GiftType.GIFT_TYPE_SG:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 12, dest);
                     break;
-                case lego.GiftType.gifttype_challenge_reward:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_NORMAL:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 101, dest);
                     break;
-                case lego.GiftType.gifttype_partyfinding_bonus:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_PREMIUM:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 102, dest);
                     break;
-                case lego.GiftType.gifttype_contentcheckreward:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 103, dest);
                     break;
-                case lego.GiftType.gifttype_presenttype:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 104, dest);
                     break;
-                case lego.GiftType.gifttype_localpcbang_option:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 105, dest);
                     break;
-                case lego.GiftType.gifttype_daily_quest_reward:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 106, dest);
                     break;
-                case lego.GiftType.gifttype_save_trigger_option:
+                case lego.GiftType.GIFT_TYPE_EQ_GACHA_NORMAL:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 107, dest);
                     break;
-                case lego.GiftType.gifttype_daily_quest_reroll:
+                case lego.GiftType.GIFT_TYPE_EQ_GACHA_PREMIUM:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 108, dest);
                     break;
-                case lego.GiftType.gifttype_daily_quest_reward_item_random:
+                case lego.GiftType.GIFT_TYPE_EQ_GACHA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 109, dest);
                     break;
-                case lego.GiftType.gifttype_buymekill_amplify:
+                case lego.GiftType.GIFT_TYPE_EQ_GACHA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 110, dest);
                     break;
-                case lego.GiftType.gifttype_daily_quest_complete_option:
+                case lego.GiftType.GIFT_TYPE_EQ_GACHA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 111, dest);
                     break;
-                case lego.GiftType.gifttype_daily_quest_useall_etc_option:
+                case lego.GiftType.GIFT_TYPE_EQ_GACHA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 112, dest);
                     break;
-                case lego.GiftType.gifttype_pvp_buymekill:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 113, dest);
                     break;
-                case lego.GiftType.gifttype_set_challenge:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 114, dest);
                     break;
-                case lego.GiftType.gifttype_set_challenge_reward2:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 115, dest);
                     break;
-                case lego.GiftType.gifttype_daily_dungeon:
+                case lego.GiftType.GIFT_TYPE_CHA_GACHA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 116, dest);
                     break;
-                case lego.GiftType.gifttype_ride_info:
+                case lego.GiftType.GIFT_TYPE_EQ_GACHA_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 117, dest);
                     break;
-                case lego.GiftType.gifttype_chaos_gate:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 118, dest);
                     break;
-                case lego.GiftType.gifttype_msg_speech_bubble:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 119, dest);
                     break;
-                case lego.GiftType.gifttype_increase_exp_limit:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 120, dest);
                     break;
-                case lego.GiftType.gifttype_premium_pass:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 121, dest);
                     break;
-                case lego.GiftType.gifttype_bug_reward:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 122, dest);
                     break;
-                case lego.GiftType.gifttype_champion_init_reward:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 123, dest);
                     break;
-                case lego.GiftType.gifttype_camelia_fortune_number:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 124, dest);
                     break;
-                case lego.GiftType.gifttype_ignore_accept_party:
+                case lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_1_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 200, dest);
                     break;
-                case lego.GiftType.gifttype_pvp_penalty_prob:
+                case lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 201, dest);
                     break;
-                case lego.GiftType.gifttype_skill_improve_time:
+                case lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 202, dest);
                     break;
-                case lego.GiftType.gifttype_gradable_goods:
+                case lego.GiftType.GIFT_TYPE_MIX_GACHA_BAS_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 203, dest);
                     break;
-                case lego.GiftType.gifttype_attendance:
+                case lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 204, dest);
                     break;
-                case lego.GiftType.gifttype_jeweled_gun_info:
+                case lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 205, dest);
                     break;
-                case lego.GiftType.gifttype_sell_ele_holic_point:
+                case lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 206, dest);
                     break;
-                case lego.GiftType.gifttype_sell_party_wait_condition:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 300, dest);
                     break;
-                case lego.GiftType.gifttype_quest_bonus:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 301, dest);
                     break;
-                case lego.GiftType.gifttype_rune_forge_info:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 302, dest);
                     break;
-                case lego.GiftType.gifttype_skill_special_effect:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 303, dest);
                     break;
-                case lego.GiftType.gifttype_recruitment_skill_up:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 304, dest);
                     break;
-                case lego.GiftType.gifttype_recruitment_skill_up_2:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 305, dest);
                     break;
-                case lego.GiftType.gifttype_myhome:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 306, dest);
                     break;
-                case lego.GiftType.gifttype_memorial_notice:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 307, dest);
                     break;
-                case lego.GiftType.gifttype_guild_skill_reward:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 308, dest);
                     break;
-                case lego.GiftType.gifttype_huh:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 309, dest);
                     break;
-                case lego.GiftType.gifttype_pvp_provincial_tournament_get_reward:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 310, dest);
                     break;
-                case lego.GiftType.gifttype_giftbox_open_reserv_cond:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 311, dest);
                     break;
-                case lego.GiftType.gifttype_coop_dungeon_success_info:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 312, dest);
                     break;
-                case lego.GiftType.gifttype_coop_dungeon_joined_info:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 313, dest);
                     break;
-                case lego.GiftType.gifttype_pvp_template_info:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 314, dest);
                     break;
-                case lego.GiftType.gifttype_set_dungeon_list:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 315, dest);
                     break;
-                case lego.GiftType.gifttype_registerential_foundation:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 316, dest);
                     break;
-                case lego.GiftType.gifttype_markingcheck:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 400, dest);
                     break;
-                case lego.GiftType.gifttype_autoexplaycheck:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 401, dest);
                     break;
-                case lego.GiftType.gifttype_gacha_pickup_limit_count:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 402, dest);
                     break;
-                case lego.GiftType.gifttype_gacha_friends_point_limit_count:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 403, dest);
                     break;
-                case lego.GiftType.gifttype_chaos_gate_enter_count:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 404, dest);
                     break;
-                case lego.GiftType.gifttype_tactics_order_cs_effect:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 405, dest);
                     break;
-                case lego.GiftType.gifttype_destiny_log_change:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 406, dest);
                     break;
-                case lego.GiftType.gifttype_present_bundle_count:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 407, dest);
                     break;
-                case lego.GiftType.gifttype_ignore_accept_dungeon_type:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 408, dest);
                     break;
-                case lego.GiftType.gifttype_set_dungeon_tier_show_hide_type:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 409, dest);
                     break;
-                case lego.GiftType.gifttype_dungeon_matching_expire_time:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 410, dest);
                     break;
-                case lego.GiftType.gifttype_dungeon_matching_toggle:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 411, dest);
                     break;
-                case lego.GiftType.gifttype_tactics_order_sound2:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 412, dest);
                     break;
-                case lego.GiftType.gifttype_use_rstone_from_daily:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 413, dest);
                     break;
-                case lego.GiftType.gifttype_raid_extra_reward_info:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 414, dest);
                     break;
-                case lego.GiftType.gifttype_loudspeaker_unlimited_count:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 415, dest);
                     break;
-                case lego.GiftType.gifttype_utility_skill_set:
+                case lego.GiftType.GIFT_TYPE_WEAPON_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 416, dest);
                     break;
-                case lego.GiftType.gifttype_avatar_voice_change:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 500, dest);
                     break;
-                case lego.GiftType.gifttype_avatar_colorslot_change:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 501, dest);
                     break;
-                case lego.GiftType.gifttype_clearperfection_weight:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 502, dest);
                     break;
-                case lego.GiftType.gifttype_inventory_interval_time:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 503, dest);
                     break;
-                case lego.GiftType.gifttype_only_reward_limit_count:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 504, dest);
                     break;
-                case lego.GiftType.gifttype_exchange_password:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 505, dest);
                     break;
-                case lego.GiftType.gifttype_premium_pass_pause:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 506, dest);
                     break;
-                case lego.GiftType.gifttype_set_view_level:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 507, dest);
                     break;
-                case lego.GiftType.gifttype_trade_penalty_stop_time:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 508, dest);
                     break;
-                case lego.GiftType.gifttype_msg_speech_bubble_set_time:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 509, dest);
                     break;
-                case lego.GiftType.gifttype_contentcheckreward2:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 510, dest);
                     break;
-                case lego.GiftType.gifttype_custom:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 511, dest);
                     break;
-                case lego.GiftType.gifttype_custom_progress:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 512, dest);
                     break;
-                case lego.GiftType.gifttype_gachaguaranteed_pickup:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 513, dest);
                     break;
-                case lego.GiftType.gifttype_gachaguaranteed_pickup2:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 514, dest);
                     break;
-                case lego.GiftType.gifttype_unfriend_time:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 515, dest);
                     break;
-                case lego.GiftType.gifttype_clearperfection_max_rank:
+                case lego.GiftType.GIFT_TYPE_ARMOR_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 516, dest);
                     break;
-                case lego.GiftType.gifttype_scroll_page:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 600, dest);
                     break;
-                case lego.GiftType.gifttype_autoplay_stop:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 601, dest);
                     break;
-                case lego.GiftType.gifttype_launcher:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 602, dest);
                     break;
-                case lego.GiftType.gifttype_change_poringseat:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 603, dest);
                     break;
-                case lego.GiftType.gifttype_rift_cyletix:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 604, dest);
                     break;
-                case lego.GiftType.gifttype_democount:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 605, dest);
                     break;
-                case lego.GiftType.gifttype_lopt_seal:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 606, dest);
                     break;
-                case lego.GiftType.gifttype_home_cleanning_time:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 607, dest);
                     break;
-                case lego.GiftType.gifttype_gacha_ticket:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 608, dest);
                     break;
-                case lego.GiftType.gifttype_change_star_alarm:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 609, dest);
                     break;
-                case lego.GiftType.gifttype_heart_grow:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 610, dest);
                     break;
-                case lego.GiftType.gifttype_cyletix_event_count:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 611, dest);
                     break;
-                case lego.GiftType.gifttype_domain_reward_list:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 612, dest);
                     break;
-                case lego.GiftType.gifttype_msg_sticker:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 613, dest);
                     break;
-                case lego.GiftType.gifttype_domain_batch:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 614, dest);
                     break;
-                case lego.GiftType.gifttype_online_reward_item_skip_confirm:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 615, dest);
                     break;
-                case lego.GiftType.gifttype_domain1_info_id_list:
+                case lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 616, dest);
                     break;
-                case lego.GiftType.gifttype_todo_add_tier_info_list:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 700, dest);
                     break;
-                case lego.GiftType.gifttype_rc2_info:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 701, dest);
                     break;
-                case lego.GiftType.gifttype_meidal_box_id_list:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 702, dest);
                     break;
-                case lego.GiftType.gifttype_online_reward_total_play_time:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 703, dest);
                     break;
-                case lego.GiftType.gifttype_exposure_info:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 704, dest);
                     break;
-                case lego.GiftType.gifttype_regression_tutorial:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 705, dest);
                     break;
-                case lego.GiftType.gifttype_skip_genderselect:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 706, dest);
                     break;
-                case lego.GiftType.gifttype_tutorial_skip:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 707, dest);
                     break;
-                case lego.GiftType.gifttype_tutorial_patch:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 708, dest);
                     break;
-                case lego.GiftType.gifttype_cinematic_skip:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 709, dest);
                     break;
-                case lego.GiftType.gifttype_autocapture_battle:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 710, dest);
                     break;
-                case lego.GiftType.gifttype_session_expire_time:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 711, dest);
                     break;
-                case lego.GiftType.gifttype_nextlevel:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 712, dest);
                     break;
-                case lego.GiftType.gifttype_banner_open:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 713, dest);
                     break;
-                case lego.GiftType.gifttype_clear_perfection_alarm:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 714, dest);
                     break;
-                case lego.GiftType.gifttype_tactics_order_v2:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 715, dest);
                     break;
-                case lego.GiftType.gifttype_autoexplay_cool_time:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 716, dest);
                     break;
-                case lego.GiftType.gifttype_title_holic_level:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 800, dest);
                     break;
-                case lego.GiftType.gifttype_entercount:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 801, dest);
                     break;
-                case lego.GiftType.gifttype_dungeon_rule:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 802, dest);
                     break;
-                case lego.GiftType.gifttype_exchange:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 803, dest);
                     break;
-                case lego.GiftType.gifttype_fatigue_cond:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 804, dest);
                     break;
-                case lego.GiftType.gifttype_occupation_set:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 805, dest);
                     break;
-                case lego.GiftType.gifttype_occupation_set_2:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 806, dest);
                     break;
-                case lego.GiftType.gifttype_occupation_cooldown:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 807, dest);
                     break;
-                case lego.GiftType.gifttype_borrow_status:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 808, dest);
                     break;
-                case lego.GiftType.gifttype_promotion:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 809, dest);
                     break;
-                case lego.GiftType.gifttype_promotion2:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 810, dest);
                     break;
-                case lego.GiftType.gifttype_pvp_tournament_get_reward:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 811, dest);
                     break;
-                case lego.GiftType.gifttype_attendance_message:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 812, dest);
                     break;
-                case lego.GiftType.gifttype_fatigue_penalty:
+                case lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 813, dest);
                     break;
                 // The member name begins with "bifttype" rather than "gifttype"; it must be used
                 // exactly as declared in the enum, and it maps to 814.
-                case lego.GiftType.bifttype_bubble_tutorial:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 814, dest);
                     break;
-                case lego.GiftType.gifttype_slots_start_date:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 815, dest);
                     break;
-                case lego.GiftType.gifttype_target_url:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 816, dest);
                     break;
-                case lego.GiftType.gifttype_online_reward:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 817, dest);
                     break;
-                case lego.GiftType.gifttype_event_url:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 818, dest);
                     break;
-                case lego.GiftType.gifttype_other_server_claim:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 819, dest);
                     break;
-                case lego.GiftType.gifttype_dunegon_clear_rule:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 820, dest);
                     break;
-                case lego.GiftType.gifttype_dunegon_clear_rule_buff:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 821, dest);
                     break;
-                case lego.GiftType.gifttype_dunegon_clear_rule_specific:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 822, dest);
                     break;
-                case lego.GiftType.gifttype_dunegon_clear_rule_specific_buff:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 823, dest);
                     break;
-                case lego.GiftType.gifttype_quest_not_get_it:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 824, dest);
                     break;
-                case lego.GiftType.gifttype_wakening_item_blocked_dungeon_id:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 825, dest);
                     break;
-                case lego.GiftType.gifttype_bless_dungeon_bonus_reward_url:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 826, dest);
                     break;
-                case lego.GiftType.gifttype_dungeon_wavecheck_exception_id:
+                case lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 827, dest);
                     break;
-                case lego.GiftType.gifttype_contentcheckreward3:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 828, dest);
                     break;
-                case lego.GiftType.gifttype_contentcheckreward4:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 829, dest);
                     break;
-                case lego.GiftType.gifttype_regression_tutorial_v2:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 830, dest);
                     break;
-                case lego.GiftType.gifttype_ruleset:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 831, dest);
                     break;
-                case lego.GiftType.gifttype_ruleset_v2:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 832, dest);
                     break;
-                case lego.GiftType.gifttype_ruleset_revive:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 833, dest);
                     break;
-                case lego.GiftType.gifttype_daily_quest_square_dim:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 834, dest);
                     break;
-                case lego.GiftType.gifttype_daily_quest_square_effect:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 835, dest);
                     break;
-                case lego.GiftType.gifttype_camelio_wing_basic_action:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 836, dest);
                     break;
-                case lego.GiftType.gifttype_mystic_echo_weapons:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 837, dest);
                     break;
-                case lego.GiftType.gifttype_pass_pause_noti:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 838, dest);
                     break;
-                case lego.GiftType.gifttype_special_day_offset:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 839, dest);
                     break;
-                case lego.GiftType.gifttype_tactics_order_v2_limit_time:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 840, dest);
                     break;
-                case lego.GiftType.gifttype_disable_kr_new_user_view_usagetimer:
+                case lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 841, dest);
                     break;
                 // An enum value with no wire mapping throws instead of writing a guessed number,

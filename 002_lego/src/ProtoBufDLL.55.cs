@@ -6,7 +6,7 @@ using lego;
 /// the tag numbers and wire types below are fixed in code. Changing any of them changes the bytes
 /// produced.
 /// </summary>
-public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel
+public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Writes one MISSION_INFO as protobuf fields in ascending tag order: 1, 3, 4, 5, 6, 7, then
@@ -168,406 +168,406 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                     // Renumbering a member in the enum therefore does not change the output, while
                     // editing a literal here does. A new GIFT_TYPE member needs its own case, or
                     // serializing it throws.
-                    case GIFT_TYPE.GT_FEND:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6:
                         ProtoBuf.ProtoWriter.WriteInt32(200, writer);
                         break;
-                    case GIFT_TYPE.GT_FIGRENEU:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5:
                         ProtoBuf.ProtoWriter.WriteInt32(201, writer);
                         break;
-                    case GIFT_TYPE.GT_FIGPOLI:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6:
                         ProtoBuf.ProtoWriter.WriteInt32(202, writer);
                         break;
-                    case GIFT_TYPE.GT_FIGSHAM:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6:
                         ProtoBuf.ProtoWriter.WriteInt32(203, writer);
                         break;
-                    case GIFT_TYPE.GT_FIGDOCT:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4:
                         ProtoBuf.ProtoWriter.WriteInt32(204, writer);
                         break;
-                    case GIFT_TYPE.GT_FIGCNSL:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4:
                         ProtoBuf.ProtoWriter.WriteInt32(205, writer);
                         break;
-                    case GIFT_TYPE.GT_FIGTHEA:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5:
                         ProtoBuf.ProtoWriter.WriteInt32(206, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWCFL:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2:
                         ProtoBuf.ProtoWriter.WriteInt32(300, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWBUH:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3:
                         ProtoBuf.ProtoWriter.WriteInt32(301, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWIVS:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4:
                         ProtoBuf.ProtoWriter.WriteInt32(302, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWROW:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5:
                         ProtoBuf.ProtoWriter.WriteInt32(303, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWBTH:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6:
                         ProtoBuf.ProtoWriter.WriteInt32(304, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWPUP:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3:
                         ProtoBuf.ProtoWriter.WriteInt32(305, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWBRK:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4:
                         ProtoBuf.ProtoWriter.WriteInt32(306, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWSKL:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5:
                         ProtoBuf.ProtoWriter.WriteInt32(307, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWMTS:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6:
                         ProtoBuf.ProtoWriter.WriteInt32(308, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWRCV:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6:
                         ProtoBuf.ProtoWriter.WriteInt32(309, writer);
                         break;
-                    case GIFT_TYPE.GT_TINARMD:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4:
                         ProtoBuf.ProtoWriter.WriteInt32(310, writer);
                         break;
-                    case GIFT_TYPE.GT_TCARREB:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4:
                         ProtoBuf.ProtoWriter.WriteInt32(311, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWATC:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5:
                         ProtoBuf.ProtoWriter.WriteInt32(312, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWENGH:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5:
                         ProtoBuf.ProtoWriter.WriteInt32(313, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWMCH:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6:
                         ProtoBuf.ProtoWriter.WriteInt32(314, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWGLD:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5:
                         ProtoBuf.ProtoWriter.WriteInt32(315, writer);
                         break;
-                    case GIFT_TYPE.GT_TINWUPK:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6:
                         ProtoBuf.ProtoWriter.WriteInt32(316, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORSSV:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2:
                         ProtoBuf.ProtoWriter.WriteInt32(400, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORPWC:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3:
                         ProtoBuf.ProtoWriter.WriteInt32(401, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORNPL:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4:
                         ProtoBuf.ProtoWriter.WriteInt32(402, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORDDH:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5:
                         ProtoBuf.ProtoWriter.WriteInt32(403, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORPFH:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6:
                         ProtoBuf.ProtoWriter.WriteInt32(404, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORNGH:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3:
                         ProtoBuf.ProtoWriter.WriteInt32(405, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORHGB:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4:
                         ProtoBuf.ProtoWriter.WriteInt32(406, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORFNT:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5:
                         ProtoBuf.ProtoWriter.WriteInt32(407, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORNGR:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6:
                         ProtoBuf.ProtoWriter.WriteInt32(408, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORTRL:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6:
                         ProtoBuf.ProtoWriter.WriteInt32(409, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORPDG:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4:
                         ProtoBuf.ProtoWriter.WriteInt32(410, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORHHO:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4:
                         ProtoBuf.ProtoWriter.WriteInt32(411, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORHGL:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5:
                         ProtoBuf.ProtoWriter.WriteInt32(412, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORBG3:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5:
                         ProtoBuf.ProtoWriter.WriteInt32(413, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORPPA:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6:
                         ProtoBuf.ProtoWriter.WriteInt32(414, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORSID:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5:
                         ProtoBuf.ProtoWriter.WriteInt32(415, writer);
                         break;
-                    case GIFT_TYPE.GT_DOORDRM:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6:
                         ProtoBuf.ProtoWriter.WriteInt32(416, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSKMH:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2:
                         ProtoBuf.ProtoWriter.WriteInt32(500, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSCTH:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3:
                         ProtoBuf.ProtoWriter.WriteInt32(501, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSPOP:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4:
                         ProtoBuf.ProtoWriter.WriteInt32(502, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSHOM:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5:
                         ProtoBuf.ProtoWriter.WriteInt32(503, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSTHA:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6:
                         ProtoBuf.ProtoWriter.WriteInt32(504, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSCHN:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3:
                         ProtoBuf.ProtoWriter.WriteInt32(505, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSICH:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4:
                         ProtoBuf.ProtoWriter.WriteInt32(506, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSFRO:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5:
                         ProtoBuf.ProtoWriter.WriteInt32(507, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSFGH:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6:
                         ProtoBuf.ProtoWriter.WriteInt32(508, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSFRH:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6:
                         ProtoBuf.ProtoWriter.WriteInt32(509, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSTAX:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4:
                         ProtoBuf.ProtoWriter.WriteInt32(510, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSZHK:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4:
                         ProtoBuf.ProtoWriter.WriteInt32(511, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSDUL:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5:
                         ProtoBuf.ProtoWriter.WriteInt32(512, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSTZL:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5:
                         ProtoBuf.ProtoWriter.WriteInt32(513, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSSVH:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6:
                         ProtoBuf.ProtoWriter.WriteInt32(514, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSASH:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5:
                         ProtoBuf.ProtoWriter.WriteInt32(515, writer);
                         break;
-                    case GIFT_TYPE.GT_CARSARH:
+                    case GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6:
                         ProtoBuf.ProtoWriter.WriteInt32(516, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPSPOI:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2:
                         ProtoBuf.ProtoWriter.WriteInt32(600, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPGER:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3:
                         ProtoBuf.ProtoWriter.WriteInt32(601, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPBUL:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4:
                         ProtoBuf.ProtoWriter.WriteInt32(602, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPFRA:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5:
                         ProtoBuf.ProtoWriter.WriteInt32(603, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPBRG:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6:
                         ProtoBuf.ProtoWriter.WriteInt32(604, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPHUN:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3:
                         ProtoBuf.ProtoWriter.WriteInt32(605, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPBHC:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4:
                         ProtoBuf.ProtoWriter.WriteInt32(606, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPBRH:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5:
                         ProtoBuf.ProtoWriter.WriteInt32(607, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPNYH:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6:
                         ProtoBuf.ProtoWriter.WriteInt32(608, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPNYP:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6:
                         ProtoBuf.ProtoWriter.WriteInt32(609, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPJNH:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4:
                         ProtoBuf.ProtoWriter.WriteInt32(610, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPJLB:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4:
                         ProtoBuf.ProtoWriter.WriteInt32(611, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPJLM:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5:
                         ProtoBuf.ProtoWriter.WriteInt32(612, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPNYS:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5:
                         ProtoBuf.ProtoWriter.WriteInt32(613, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPJLS:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6:
                         ProtoBuf.ProtoWriter.WriteInt32(614, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPBRF:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5:
                         ProtoBuf.ProtoWriter.WriteInt32(615, writer);
                         break;
-                    case GIFT_TYPE.GT_MAPNYE:
+                    case GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6:
                         ProtoBuf.ProtoWriter.WriteInt32(616, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCBIO1:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2:
                         ProtoBuf.ProtoWriter.WriteInt32(700, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCBIO2:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3:
                         ProtoBuf.ProtoWriter.WriteInt32(701, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCMAG1:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4:
                         ProtoBuf.ProtoWriter.WriteInt32(702, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCMAG2:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5:
                         ProtoBuf.ProtoWriter.WriteInt32(703, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCRAD1:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6:
                         ProtoBuf.ProtoWriter.WriteInt32(704, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCRAD2:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3:
                         ProtoBuf.ProtoWriter.WriteInt32(705, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCFIP:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4:
                         ProtoBuf.ProtoWriter.WriteInt32(706, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCTTI:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5:
                         ProtoBuf.ProtoWriter.WriteInt32(707, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCPAR:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6:
                         ProtoBuf.ProtoWriter.WriteInt32(708, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCTWT:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6:
                         ProtoBuf.ProtoWriter.WriteInt32(709, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCSTR:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4:
                         ProtoBuf.ProtoWriter.WriteInt32(710, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCCTV1:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4:
                         ProtoBuf.ProtoWriter.WriteInt32(711, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCCTV2:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5:
                         ProtoBuf.ProtoWriter.WriteInt32(712, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCEMI1:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5:
                         ProtoBuf.ProtoWriter.WriteInt32(713, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCEMI2:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6:
                         ProtoBuf.ProtoWriter.WriteInt32(714, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCEMI3:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5:
                         ProtoBuf.ProtoWriter.WriteInt32(715, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCEMI4:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6:
                         ProtoBuf.ProtoWriter.WriteInt32(716, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHCAR:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1:
                         ProtoBuf.ProtoWriter.WriteInt32(800, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHWEP:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2:
                         ProtoBuf.ProtoWriter.WriteInt32(801, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHMOB:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3:
                         ProtoBuf.ProtoWriter.WriteInt32(802, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHEQP:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4:
                         ProtoBuf.ProtoWriter.WriteInt32(803, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHSTR:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5:
                         ProtoBuf.ProtoWriter.WriteInt32(804, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHLIB:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6:
                         ProtoBuf.ProtoWriter.WriteInt32(805, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHREF:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7:
                         ProtoBuf.ProtoWriter.WriteInt32(806, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHCAN:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1:
                         ProtoBuf.ProtoWriter.WriteInt32(807, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHOVL:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2:
                         ProtoBuf.ProtoWriter.WriteInt32(808, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHATC:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3:
                         ProtoBuf.ProtoWriter.WriteInt32(809, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHDIN:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4:
                         ProtoBuf.ProtoWriter.WriteInt32(810, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHPOR:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5:
                         ProtoBuf.ProtoWriter.WriteInt32(811, writer);
                         break;
-                    case GIFT_TYPE.GT_MNHELV:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6:
                         ProtoBuf.ProtoWriter.WriteInt32(812, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNBUS:
+                    case GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7:
                         ProtoBuf.ProtoWriter.WriteInt32(813, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNSPA:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1:
                         ProtoBuf.ProtoWriter.WriteInt32(814, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNBRI:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2:
                         ProtoBuf.ProtoWriter.WriteInt32(815, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNPOW:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3:
                         ProtoBuf.ProtoWriter.WriteInt32(816, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNTRA:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4:
                         ProtoBuf.ProtoWriter.WriteInt32(817, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNLAD:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5:
                         ProtoBuf.ProtoWriter.WriteInt32(818, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNTOW:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6:
                         ProtoBuf.ProtoWriter.WriteInt32(819, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNTRS:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7:
                         ProtoBuf.ProtoWriter.WriteInt32(820, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNPOB:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1:
                         ProtoBuf.ProtoWriter.WriteInt32(821, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNPOS:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2:
                         ProtoBuf.ProtoWriter.WriteInt32(822, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNHHS:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3:
                         ProtoBuf.ProtoWriter.WriteInt32(823, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNHCH:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4:
                         ProtoBuf.ProtoWriter.WriteInt32(824, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNBUF:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5:
                         ProtoBuf.ProtoWriter.WriteInt32(825, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNSCA:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6:
                         ProtoBuf.ProtoWriter.WriteInt32(826, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNHIB:
+                    case GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7:
                         ProtoBuf.ProtoWriter.WriteInt32(827, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNHAB:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1:
                         ProtoBuf.ProtoWriter.WriteInt32(828, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNCLB:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2:
                         ProtoBuf.ProtoWriter.WriteInt32(829, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNTWM:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3:
                         ProtoBuf.ProtoWriter.WriteInt32(830, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNBRA:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4:
                         ProtoBuf.ProtoWriter.WriteInt32(831, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNBRC:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5:
                         ProtoBuf.ProtoWriter.WriteInt32(832, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNZOO:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6:
                         ProtoBuf.ProtoWriter.WriteInt32(833, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNNBH:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7:
                         ProtoBuf.ProtoWriter.WriteInt32(834, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNGOB:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1:
                         ProtoBuf.ProtoWriter.WriteInt32(835, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNCEN:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2:
                         ProtoBuf.ProtoWriter.WriteInt32(836, writer);
                         break;
-                    case GIFT_TYPE.GT_MNJCRT:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3:
                         ProtoBuf.ProtoWriter.WriteInt32(837, writer);
                         break;
-                    case GIFT_TYPE.GT_MNJCON:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4:
                         ProtoBuf.ProtoWriter.WriteInt32(838, writer);
                         break;
-                    case GIFT_TYPE.GT_MNJLAG:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5:
                         ProtoBuf.ProtoWriter.WriteInt32(839, writer);
                         break;
-                    case GIFT_TYPE.GT_MNCZWB:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6:
                         ProtoBuf.ProtoWriter.WriteInt32(840, writer);
                         break;
-                    case GIFT_TYPE.GT_MNNWNR:
+                    case GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7:
                         ProtoBuf.ProtoWriter.WriteInt32(841, writer);
                         break;
                     // Any value not listed above, such as an undefined number cast to GIFT_TYPE,

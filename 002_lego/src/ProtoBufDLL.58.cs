@@ -22,19 +22,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
 					break;
-				case lego.RaidInGameResult.SUCCESS:
+				case lego.RaidInGameResult.RAID_INGAME_RESULT_OK:
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
-				case lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_YET_COOL_TIME:
+				case lego.RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR:
 					// Negative numbers are written as Int32 varints, which protobuf encodes
 					// sign-extended in ten bytes. For example, -1 takes ten bytes, while 0 would
 					// take one.
 					ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 					break;
-				case lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_HAVE_MP:
+				case lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 					break;
-				case lego.RaidInGameResult.ERR_INVALID_USER_ID:
+				case lego.RaidInGameResult.RAID_INGAME_UNKNOWN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
 					break;
 				}
@@ -166,16 +166,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					source.ThrowEnumException(typeof(lego.RaidInGameResult), num);
 					break;
 				case 0:
-					val = lego.RaidInGameResult.SUCCESS;
+					val = lego.RaidInGameResult.RAID_INGAME_RESULT_OK;
 					break;
 				case -1:
-					val = lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_YET_COOL_TIME;
+					val = lego.RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR;
 					break;
 				case -2:
-					val = lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_HAVE_MP;
+					val = lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR;
 					break;
 				case -3:
-					val = lego.RaidInGameResult.ERR_INVALID_USER_ID;
+					val = lego.RaidInGameResult.RAID_INGAME_UNKNOWN_ERROR;
 					break;
 				}
 				instance.res = val;
@@ -202,22 +202,22 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
 				break;
-			case lego.nicknameSearchResult.SUCCESS:
+			case lego.nicknameSearchResult.NICKNAME_SEARCH_PACKET_RESULT_OK:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case lego.nicknameSearchResult.ERR_ALREADY_REGISTERED_USE_OTHER_NICKNAME:
+			case lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_INPUT_NICKNAME:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case lego.nicknameSearchResult.ERR_CANT_USE_FORBIDDEN_NICKNAME:
+			case lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_FOUND_USER:
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case lego.nicknameSearchResult.ERR_BAD_HACKING_USERID:
+			case lego.nicknameSearchResult.NICKNAME_SEARCH_DB_ACCESS_ERROR:
 				ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 				break;
-			case lego.nicknameSearchResult.ERR_ALREADY_REGISTERED_NICKNAME:
+			case lego.nicknameSearchResult.NICKNAME_SEARCH_UNKNOWN_ERROR:
 				ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 				break;
-			case lego.nicknameSearchResult.ERR_INVALID_NICKNAME:
+			case lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_ONLY_TIMEOUT_ERROR:
 				ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
 				break;
 			}
@@ -239,22 +239,22 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 				source.ThrowEnumException(typeof(lego.nicknameSearchResult), num);
 				break;
 			case 0:
-				val = lego.nicknameSearchResult.SUCCESS;
+				val = lego.nicknameSearchResult.NICKNAME_SEARCH_PACKET_RESULT_OK;
 				break;
 			case 1:
-				val = lego.nicknameSearchResult.ERR_ALREADY_REGISTERED_USE_OTHER_NICKNAME;
+				val = lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_INPUT_NICKNAME;
 				break;
 			case 2:
-				val = lego.nicknameSearchResult.ERR_CANT_USE_FORBIDDEN_NICKNAME;
+				val = lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_FOUND_USER;
 				break;
 			case -1:
-				val = lego.nicknameSearchResult.ERR_BAD_HACKING_USERID;
+				val = lego.nicknameSearchResult.NICKNAME_SEARCH_DB_ACCESS_ERROR;
 				break;
 			case -2:
-				val = lego.nicknameSearchResult.ERR_ALREADY_REGISTERED_NICKNAME;
+				val = lego.nicknameSearchResult.NICKNAME_SEARCH_UNKNOWN_ERROR;
 				break;
 			case -3:
-				val = lego.nicknameSearchResult.ERR_INVALID_NICKNAME;
+				val = lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_ONLY_TIMEOUT_ERROR;
 				break;
 			}
 			return val;
@@ -275,7 +275,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
 					break;
-				case lego.JoinChannelNoticeResult.SUCCESS:
+				case lego.JoinChannelNoticeResult.JOIN_CHANNEL_NOTICE_RESULT_OK:
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
 				}
@@ -373,7 +373,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					source.ThrowEnumException(typeof(lego.JoinChannelNoticeResult), num);
 					break;
 				case 0:
-					val = lego.JoinChannelNoticeResult.SUCCESS;
+					val = lego.JoinChannelNoticeResult.JOIN_CHANNEL_NOTICE_RESULT_OK;
 					break;
 				}
 				instance.res = val;
@@ -402,13 +402,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
 					break;
-				case lego.KickUserResult.SUCCESS:
+				case lego.KickUserResult.KICK_USER_PACKET_RESULT_OK:
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
-				case lego.KickUserResult.ERR_USER_NOT_JOIN_CHANNEL:
+				case lego.KickUserResult.KICK_USER_PACKET_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 					break;
-				case lego.KickUserResult.ERR_NOT_CHANNEL_KING:
+				case lego.KickUserResult.KICK_USER_UNKNOWN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 					break;
 				}
@@ -476,13 +476,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					source.ThrowEnumException(typeof(lego.KickUserResult), num);
 					break;
 				case 0:
-					val = lego.KickUserResult.SUCCESS;
+					val = lego.KickUserResult.KICK_USER_PACKET_RESULT_OK;
 					break;
 				case -1:
-					val = lego.KickUserResult.ERR_USER_NOT_JOIN_CHANNEL;
+					val = lego.KickUserResult.KICK_USER_PACKET_ERROR;
 					break;
 				case -2:
-					val = lego.KickUserResult.ERR_NOT_CHANNEL_KING;
+					val = lego.KickUserResult.KICK_USER_UNKNOWN_ERROR;
 					break;
 				}
 				instance.res = val;
@@ -510,16 +510,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
 					break;
-				case lego.RaidInGameResult.SUCCESS:
+				case lego.RaidInGameResult.RAID_INGAME_RESULT_OK:
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
-				case lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_YET_COOL_TIME:
+				case lego.RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 					break;
-				case lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_HAVE_MP:
+				case lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 					break;
-				case lego.RaidInGameResult.ERR_INVALID_USER_ID:
+				case lego.RaidInGameResult.RAID_INGAME_UNKNOWN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
 					break;
 				}
@@ -640,16 +640,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					source.ThrowEnumException(typeof(lego.RaidInGameResult), num);
 					break;
 				case 0:
-					val = lego.RaidInGameResult.SUCCESS;
+					val = lego.RaidInGameResult.RAID_INGAME_RESULT_OK;
 					break;
 				case -1:
-					val = lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_YET_COOL_TIME;
+					val = lego.RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR;
 					break;
 				case -2:
-					val = lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_HAVE_MP;
+					val = lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR;
 					break;
 				case -3:
-					val = lego.RaidInGameResult.ERR_INVALID_USER_ID;
+					val = lego.RaidInGameResult.RAID_INGAME_UNKNOWN_ERROR;
 					break;
 				}
 				instance.res = val;
@@ -677,16 +677,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
 					break;
-				case lego.RaidInGameResult.SUCCESS:
+				case lego.RaidInGameResult.RAID_INGAME_RESULT_OK:
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
-				case lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_YET_COOL_TIME:
+				case lego.RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 					break;
-				case lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_HAVE_MP:
+				case lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 					break;
-				case lego.RaidInGameResult.ERR_INVALID_USER_ID:
+				case lego.RaidInGameResult.RAID_INGAME_UNKNOWN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
 					break;
 				}
@@ -796,16 +796,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					source.ThrowEnumException(typeof(lego.RaidInGameResult), num);
 					break;
 				case 0:
-					val = lego.RaidInGameResult.SUCCESS;
+					val = lego.RaidInGameResult.RAID_INGAME_RESULT_OK;
 					break;
 				case -1:
-					val = lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_YET_COOL_TIME;
+					val = lego.RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR;
 					break;
 				case -2:
-					val = lego.RaidInGameResult.PARTY_MONSTER_SKILL_NOT_HAVE_MP;
+					val = lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR;
 					break;
 				case -3:
-					val = lego.RaidInGameResult.ERR_INVALID_USER_ID;
+					val = lego.RaidInGameResult.RAID_INGAME_UNKNOWN_ERROR;
 					break;
 				}
 				instance.res = val;
@@ -833,19 +833,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
 					break;
-				case lego.OpenRaidRoomResult.SUCCESS:
+				case lego.OpenRaidRoomResult.RAID_OPEN_ROOM_RESULT_OK:
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
-				case lego.OpenRaidRoomResult.CANTOPEN_NOWROOM:
+				case lego.OpenRaidRoomResult.RAID_OPEN_ROOM_PACKET_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
 					break;
-				case lego.OpenRaidRoomResult.CANTOPEN_NOT_PARTY_LEADER:
+				case lego.OpenRaidRoomResult.RAID_OPEN_ROOM_NO_ROOM_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
 					break;
-				case lego.OpenRaidRoomResult.CANTOPEN_NOT_EXIST_INFO:
+				case lego.OpenRaidRoomResult.RAID_OPEN_ROOM_ALREADY_OPENED_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
 					break;
-				case lego.OpenRaidRoomResult.CANTOPEN_COMPLETED:
+				case lego.OpenRaidRoomResult.RAID_OPEN_ROOM_UNKNOWN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-4, dest);
 					break;
 				}
@@ -853,7 +853,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 			lego.RoomState state = instance.state;
 			// The state field is skipped for open rather than for zero. A state of open is never
 			// on the wire, so the reader relies on the object's initial state to represent it.
-			if (state != lego.RoomState.open)
+			if (state != lego.RoomState.ROOM_CLOSE)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				// Both states use positive wire numbers: open is 1 and closed is 2. The open case
@@ -863,10 +863,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(dest, state);
 					break;
-				case lego.RoomState.open:
+				case lego.RoomState.ROOM_CLOSE:
 					ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
-				case lego.RoomState.closed:
+				case lego.RoomState.ROOM_OPEN:
 					ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 				}
@@ -910,10 +910,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 							source.ThrowEnumException(typeof(lego.RoomState), num3);
 							break;
 						case 1:
-							val2 = lego.RoomState.open;
+							val2 = lego.RoomState.ROOM_CLOSE;
 							break;
 						case 2:
-							val2 = lego.RoomState.closed;
+							val2 = lego.RoomState.ROOM_OPEN;
 							break;
 						}
 						// state is assigned only when field 2 is present. Otherwise it keeps
@@ -936,19 +936,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					source.ThrowEnumException(typeof(lego.OpenRaidRoomResult), num);
 					break;
 				case 0:
-					val = lego.OpenRaidRoomResult.SUCCESS;
+					val = lego.OpenRaidRoomResult.RAID_OPEN_ROOM_RESULT_OK;
 					break;
 				case -1:
-					val = lego.OpenRaidRoomResult.CANTOPEN_NOWROOM;
+					val = lego.OpenRaidRoomResult.RAID_OPEN_ROOM_PACKET_ERROR;
 					break;
 				case -2:
-					val = lego.OpenRaidRoomResult.CANTOPEN_NOT_PARTY_LEADER;
+					val = lego.OpenRaidRoomResult.RAID_OPEN_ROOM_NO_ROOM_ERROR;
 					break;
 				case -3:
-					val = lego.OpenRaidRoomResult.CANTOPEN_NOT_EXIST_INFO;
+					val = lego.OpenRaidRoomResult.RAID_OPEN_ROOM_ALREADY_OPENED_ERROR;
 					break;
 				case -4:
-					val = lego.OpenRaidRoomResult.CANTOPEN_COMPLETED;
+					val = lego.OpenRaidRoomResult.RAID_OPEN_ROOM_UNKNOWN_ERROR;
 					break;
 				}
 				instance.res = val;

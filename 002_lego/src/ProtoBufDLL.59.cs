@@ -54,18 +54,18 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     lego.NOTICETYPE noticeType = obj.notice_type;
     // NOTICE_RAID is the default and is skipped, so only RAID_START and RAID_END reach the wire.
     // The header for field 6 as a varint is the byte 0x30.
-    if (noticeType != lego.NOTICETYPE.NOTICE_RAID)
+    if (noticeType != lego.NOTICETYPE.NOTICETYPE_NONE_NOTICE)
     {
       ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
       switch (noticeType)
       {
-        case lego.NOTICETYPE.NOTICE_RAID:
+        case lego.NOTICETYPE.NOTICETYPE_NONE_NOTICE:
           ProtoWriter.WriteInt32(0, writer);
           break;
-        case lego.NOTICETYPE.NOTICE_RAID_START:
+        case lego.NOTICETYPE.NOTICETYPE_ROLLING_NOTICE:
           ProtoWriter.WriteInt32(1, writer);
           break;
-        case lego.NOTICETYPE.NOTICE_RAID_END:
+        case lego.NOTICETYPE.NOTICETYPE_INGAME_NOTICE:
           ProtoWriter.WriteInt32(2, writer);
           break;
         // A value with no member in NOTICETYPE (for example a cast integer) has no wire mapping
@@ -159,13 +159,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
           switch (num1)
           {
             case 0:
-              noticetype = lego.NOTICETYPE.NOTICE_RAID;
+              noticetype = lego.NOTICETYPE.NOTICETYPE_NONE_NOTICE;
               break;
             case 1:
-              noticetype = lego.NOTICETYPE.NOTICE_RAID_START;
+              noticetype = lego.NOTICETYPE.NOTICETYPE_ROLLING_NOTICE;
               break;
             case 2:
-              noticetype = lego.NOTICETYPE.NOTICE_RAID_END;
+              noticetype = lego.NOTICETYPE.NOTICETYPE_INGAME_NOTICE;
               break;
             default:
               // An out-of-range number raises an enum exception instead of storing a value that
@@ -204,10 +204,10 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (obj)
     {
-      case lego.NOTICE_STATUS.NOTICE_ST_OPEN:
+      case lego.NOTICE_STATUS.NOTICE_STATUS_ON:
         ProtoWriter.WriteInt32(1, writer);
         break;
-      case lego.NOTICE_STATUS.NOTICE_ST_CLOSE:
+      case lego.NOTICE_STATUS.NOTICE_STATUS_OFF:
         ProtoWriter.WriteInt32(2, writer);
         break;
       default:
@@ -226,9 +226,9 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     switch (num)
     {
       case 1:
-        return lego.NOTICE_STATUS.NOTICE_ST_OPEN;
+        return lego.NOTICE_STATUS.NOTICE_STATUS_ON;
       case 2:
-        return lego.NOTICE_STATUS.NOTICE_ST_CLOSE;
+        return lego.NOTICE_STATUS.NOTICE_STATUS_OFF;
       default:
         reader.ThrowEnumException(typeof (global::lego.NOTICE_STATUS), num);
         break;
@@ -241,13 +241,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (obj)
     {
-      case lego.NOTICETYPE.NOTICE_RAID:
+      case lego.NOTICETYPE.NOTICETYPE_NONE_NOTICE:
         ProtoWriter.WriteInt32(0, writer);
         break;
-      case lego.NOTICETYPE.NOTICE_RAID_START:
+      case lego.NOTICETYPE.NOTICETYPE_ROLLING_NOTICE:
         ProtoWriter.WriteInt32(1, writer);
         break;
-      case lego.NOTICETYPE.NOTICE_RAID_END:
+      case lego.NOTICETYPE.NOTICETYPE_INGAME_NOTICE:
         ProtoWriter.WriteInt32(2, writer);
         break;
       default:
@@ -262,11 +262,11 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     switch (num)
     {
       case 0:
-        return lego.NOTICETYPE.NOTICE_RAID;
+        return lego.NOTICETYPE.NOTICETYPE_NONE_NOTICE;
       case 1:
-        return lego.NOTICETYPE.NOTICE_RAID_START;
+        return lego.NOTICETYPE.NOTICETYPE_ROLLING_NOTICE;
       case 2:
-        return lego.NOTICETYPE.NOTICE_RAID_END;
+        return lego.NOTICETYPE.NOTICETYPE_INGAME_NOTICE;
       default:
         reader.ThrowEnumException(typeof (global::lego.NOTICETYPE), num);
         break;
@@ -283,13 +283,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (obj)
     {
-      case lego.NPCTokenResult.NpcTokenResSucc:
+      case lego.NPCTokenResult.NPCTOKEN_RESULT_OK:
         ProtoWriter.WriteInt32(0, writer);
         break;
-      case lego.NPCTokenResult.NpcTokenResError:
+      case lego.NPCTokenResult.NPCTOKEN_UNKOWN_ERROR:
         ProtoWriter.WriteInt32(-1, writer);
         break;
-      case lego.NPCTokenResult.NpcTokenResPermissionDenied:
+      case lego.NPCTokenResult.NPCTOKEN_NOT_MATCHED_PLATFORM:
         ProtoWriter.WriteInt32(-2, writer);
         break;
       default:
@@ -304,11 +304,11 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     switch (num)
     {
       case 0:
-        return lego.NPCTokenResult.NpcTokenResSucc;
+        return lego.NPCTokenResult.NPCTOKEN_RESULT_OK;
       case -1:
-        return lego.NPCTokenResult.NpcTokenResError;
+        return lego.NPCTokenResult.NPCTOKEN_UNKOWN_ERROR;
       case -2:
-        return lego.NPCTokenResult.NpcTokenResPermissionDenied;
+        return lego.NPCTokenResult.NPCTOKEN_NOT_MATCHED_PLATFORM;
       default:
         reader.ThrowEnumException(typeof (global::lego.NPCTokenResult), num);
         break;
@@ -323,12 +323,12 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     lego.QuitChannelNoticeResult noticeResult = obj.res;
     // Succ is both the default and the only value with a mapping. It is therefore never written,
     // and any other value throws once the header for field 1 is out.
-    if (noticeResult != lego.QuitChannelNoticeResult.QuitChannelNoticeResultSucc)
+    if (noticeResult != lego.QuitChannelNoticeResult.QUIT_CHANNEL_NOTICE_RESULT_OK)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       switch (noticeResult)
       {
-        case lego.QuitChannelNoticeResult.QuitChannelNoticeResultSucc:
+        case lego.QuitChannelNoticeResult.QUIT_CHANNEL_NOTICE_RESULT_OK:
           ProtoWriter.WriteInt32(0, writer);
           break;
         default:
@@ -373,7 +373,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
           switch (num1)
           {
             case 0:
-              noticeResult = lego.QuitChannelNoticeResult.QuitChannelNoticeResultSucc;
+              noticeResult = lego.QuitChannelNoticeResult.QUIT_CHANNEL_NOTICE_RESULT_OK;
               break;
             default:
               reader.ThrowEnumException(typeof (lego.QuitChannelNoticeResult), num1);
@@ -515,27 +515,27 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     if ((object) ((object) obj).GetType() != (object) typeof (global::lego.NRaidIn))
       TypeModel.ThrowUnexpectedSubtype(typeof (global::lego.NRaidIn), ((object) obj).GetType());
     lego.RaidInResult raidInResult = obj.res;
-    if (raidInResult != lego.RaidInResult.RaidInResSucc)
+    if (raidInResult != lego.RaidInResult.RAID_IN_PACKET_RESULT_OK)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       switch (raidInResult)
       {
-        case lego.RaidInResult.RaidInResSucc:
+        case lego.RaidInResult.RAID_IN_PACKET_RESULT_OK:
           ProtoWriter.WriteInt32(0, writer);
           break;
-        case lego.RaidInResult.RaidInResErrorNFound:
+        case lego.RaidInResult.RAID_IN_PACKET_ERROR:
           ProtoWriter.WriteInt32(-1, writer);
           break;
-        case lego.RaidInResult.RaidInResErrorClosed:
+        case lego.RaidInResult.RAID_IN_HOST_ROOM_IS_FULL:
           ProtoWriter.WriteInt32(-2, writer);
           break;
-        case lego.RaidInResult.RaidInResErrorRepeat:
+        case lego.RaidInResult.RAID_IN_HOST_ROOM_IS_STARTED:
           ProtoWriter.WriteInt32(-3, writer);
           break;
-        case lego.RaidInResult.RaidInResErrorFull:
+        case lego.RaidInResult.RAID_IN_NO_HOST_USER_ERROR:
           ProtoWriter.WriteInt32(-4, writer);
           break;
-        case lego.RaidInResult.RaidInResErrorWrongAcc:
+        case lego.RaidInResult.RAID_IN_UNKNOWN_ERROR:
           ProtoWriter.WriteInt32(-5, writer);
           break;
         default:
@@ -595,22 +595,22 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
           switch (num1)
           {
             case 0:
-              raidInResult = lego.RaidInResult.RaidInResSucc;
+              raidInResult = lego.RaidInResult.RAID_IN_PACKET_RESULT_OK;
               break;
             case -1:
-              raidInResult = lego.RaidInResult.RaidInResErrorNFound;
+              raidInResult = lego.RaidInResult.RAID_IN_PACKET_ERROR;
               break;
             case -2:
-              raidInResult = lego.RaidInResult.RaidInResErrorClosed;
+              raidInResult = lego.RaidInResult.RAID_IN_HOST_ROOM_IS_FULL;
               break;
             case -3:
-              raidInResult = lego.RaidInResult.RaidInResErrorRepeat;
+              raidInResult = lego.RaidInResult.RAID_IN_HOST_ROOM_IS_STARTED;
               break;
             case -4:
-              raidInResult = lego.RaidInResult.RaidInResErrorFull;
+              raidInResult = lego.RaidInResult.RAID_IN_NO_HOST_USER_ERROR;
               break;
             case -5:
-              raidInResult = lego.RaidInResult.RaidInResErrorWrongAcc;
+              raidInResult = lego.RaidInResult.RAID_IN_UNKNOWN_ERROR;
               break;
             default:
               reader.ThrowEnumException(typeof (lego.RaidInResult), num1);
@@ -695,36 +695,36 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     // Success (0) is omitted. The error codes run from -1 to -8, and each of them costs 10 bytes
     // as a negative int32 varint.
     lego.RaidOutResult raidOutResult = obj.res;
-    if (raidOutResult != lego.RaidOutResult.RaidOutResSucc)
+    if (raidOutResult != lego.RaidOutResult.RAID_OUT_PACKET_RESULT_OK)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       switch (raidOutResult)
       {
-        case lego.RaidOutResult.RaidOutResSucc:
+        case lego.RaidOutResult.RAID_OUT_PACKET_RESULT_OK:
           ProtoWriter.WriteInt32(0, writer);
           break;
-        case lego.RaidOutResult.RaidOutResErrorError:
+        case lego.RaidOutResult.RAID_OUT_NOT_ENOUGHT_INK:
           ProtoWriter.WriteInt32(-1, writer);
           break;
-        case lego.RaidOutResult.RaidOutResErrorNFound:
+        case lego.RaidOutResult.RAID_OUT_TOO_HIGH_LATENCY:
           ProtoWriter.WriteInt32(-2, writer);
           break;
-        case lego.RaidOutResult.RaidOutResErrorClosed:
+        case lego.RaidOutResult.RAID_OUT_DUPLICATED_CONNECTION:
           ProtoWriter.WriteInt32(-3, writer);
           break;
-        case lego.RaidOutResult.RaidOutResErrorRepeat:
+        case lego.RaidOutResult.RAID_OUT_UNKNOWN_ERROR:
           ProtoWriter.WriteInt32(-4, writer);
           break;
-        case lego.RaidOutResult.RaidOutResErrorSysError:
+        case lego.RaidOutResult.RAID_OUT_COST_NOT_MATCH:
           ProtoWriter.WriteInt32(-5, writer);
           break;
-        case lego.RaidOutResult.RaidOutResErrorPermission:
+        case lego.RaidOutResult.RAID_OUT_CASH_BLOCK_ERROR:
           ProtoWriter.WriteInt32(-6, writer);
           break;
-        case lego.RaidOutResult.RaidOutResErrorNoUser:
+        case lego.RaidOutResult.RAID_OUT_NORTATOR_API_ERROR:
           ProtoWriter.WriteInt32(-7, writer);
           break;
-        case lego.RaidOutResult.RaidOutResErrorFenghao:
+        case lego.RaidOutResult.RAID_OUT_NORTATOR_API_CRITICAL_ERROR:
           ProtoWriter.WriteInt32(-8, writer);
           break;
         default:
@@ -770,31 +770,31 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
           switch (num1)
           {
             case 0:
-              raidOutResult = lego.RaidOutResult.RaidOutResSucc;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_PACKET_RESULT_OK;
               break;
             case -1:
-              raidOutResult = lego.RaidOutResult.RaidOutResErrorError;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_NOT_ENOUGHT_INK;
               break;
             case -2:
-              raidOutResult = lego.RaidOutResult.RaidOutResErrorNFound;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_TOO_HIGH_LATENCY;
               break;
             case -3:
-              raidOutResult = lego.RaidOutResult.RaidOutResErrorClosed;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_DUPLICATED_CONNECTION;
               break;
             case -4:
-              raidOutResult = lego.RaidOutResult.RaidOutResErrorRepeat;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_UNKNOWN_ERROR;
               break;
             case -5:
-              raidOutResult = lego.RaidOutResult.RaidOutResErrorSysError;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_COST_NOT_MATCH;
               break;
             case -6:
-              raidOutResult = lego.RaidOutResult.RaidOutResErrorPermission;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_CASH_BLOCK_ERROR;
               break;
             case -7:
-              raidOutResult = lego.RaidOutResult.RaidOutResErrorNoUser;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_NORTATOR_API_ERROR;
               break;
             case -8:
-              raidOutResult = lego.RaidOutResult.RaidOutResErrorFenghao;
+              raidOutResult = lego.RaidOutResult.RAID_OUT_NORTATOR_API_CRITICAL_ERROR;
               break;
             default:
               reader.ThrowEnumException(typeof (lego.RaidOutResult), num1);
@@ -862,21 +862,21 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     lego.PingResult pingResult = obj.res;
     // PingResSucc is the default and is not sent. Only the three negative error codes reach the
     // wire.
-    if (pingResult != lego.PingResult.PingResSucc)
+    if (pingResult != lego.PingResult.RAID_PING_RESULT_OK)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       switch (pingResult)
       {
-        case lego.PingResult.PingResSucc:
+        case lego.PingResult.RAID_PING_RESULT_OK:
           ProtoWriter.WriteInt32(0, writer);
           break;
-        case lego.PingResult.PingResErrorNFound:
+        case lego.PingResult.RAID_PING_PACKET_ERROR:
           ProtoWriter.WriteInt32(-1, writer);
           break;
-        case lego.PingResult.PingResErrorClosed:
+        case lego.PingResult.RAID_PING_NO_ROOM_ERROR:
           ProtoWriter.WriteInt32(-2, writer);
           break;
-        case lego.PingResult.PingResErrorRepeat:
+        case lego.PingResult.RAID_PING_UNKNOWN_ERROR:
           ProtoWriter.WriteInt32(-3, writer);
           break;
         default:

@@ -70,7 +70,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
             {
                 // Each list element is written with its own varint header. The reader side accepts
                 // this form as well as the packed one.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
             }
         }
@@ -80,73 +80,73 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         num = obj.ap_count;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.ap_damage;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.max_ap;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.sk_count;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.sk_damage;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.max_sk;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.cure;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.suffer_ap_count;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.suffer_ap_damage;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.suffer_sk_count;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.suffer_sk_damage;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.monster_killed;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         // start_time and end_time are 64-bit and use WriteInt64. Narrowing them to the int path
@@ -155,19 +155,19 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         lNum = obj.start_time;
         if (lNum != default(long))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(lNum, writer);
         }
         lNum = obj.end_time;
         if (lNum != default(long))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(lNum, writer);
         }
         num = obj.cure_other;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         if (obj.characters != null)
@@ -187,81 +187,81 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         {
             foreach (var item in obj.enchant_id)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
             }
         }
         num = obj.bless_id;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.combo;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.pause_count;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.pause_time;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.supporter;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.change_initiative;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.give_up;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.give_up_round;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.give_up_time;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.team_fighting;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         num = obj.enemy_fighting;
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         if (obj.addition_ap != null)
         {
             foreach (var item in obj.addition_ap)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
             }
         }
@@ -269,7 +269,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         {
             foreach (var item in obj.addition_dp)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(31, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(31, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
             }
         }
@@ -277,7 +277,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         {
             foreach (var item in obj.addition_hp)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(32, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(32, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
             }
         }
@@ -317,7 +317,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                         // the block end, and EndSubItem checks that exactly the declared length
                         // was consumed.
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) charactersDie.Add(reader.ReadInt32());
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) charactersDie.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -406,7 +406,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     else
                     {
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) enchantIds.Add(reader.ReadInt32());
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) enchantIds.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -466,7 +466,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     else
                     {
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) additionAp.Add(reader.ReadInt32());
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) additionAp.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -482,7 +482,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     else
                     {
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) additionDp.Add(reader.ReadInt32());
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) additionDp.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -498,7 +498,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     else
                     {
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) additionHp.Add(reader.ReadInt32());
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) additionHp.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
                     break;
@@ -521,16 +521,16 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(lego.beginorderResult value, global::ProtoBuf.ProtoWriter writer)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case lego.beginorderResult.ok:
+            case lego.beginorderResult.BEGINORDER_RESULT_OK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case lego.beginorderResult.err:
+            case lego.beginorderResult.BEGINORDER_UNKNOWN_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
                 break;
-            case lego.beginorderResult.nothing:
+            case lego.beginorderResult.BEGINORDER_BUY_LUNA_CONTENT_OFF_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-2, writer);
                 break;
             default:
@@ -553,13 +553,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         switch (num)
         {
             case 0:
-                result = lego.beginorderResult.ok;
+                result = lego.beginorderResult.BEGINORDER_RESULT_OK;
                 break;
             case -1:
-                result = lego.beginorderResult.err;
+                result = lego.beginorderResult.BEGINORDER_UNKNOWN_ERROR;
                 break;
             case -2:
-                result = lego.beginorderResult.nothing;
+                result = lego.beginorderResult.BEGINORDER_BUY_LUNA_CONTENT_OFF_ERROR;
                 break;
             default:
                 reader.ThrowEnumException(typeof(lego.beginorderResult), num);
@@ -574,13 +574,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(lego.BeginOrderType value, global::ProtoBuf.ProtoWriter writer)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case lego.BeginOrderType.BOT_SKILL_BULLET:
+            case lego.BeginOrderType.BEGINORDER_BUYCASH:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case lego.BeginOrderType.BOT_ENDBEGIN:
+            case lego.BeginOrderType.BEGINORDER_BUYBM:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
             default:
@@ -598,10 +598,10 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         switch (num)
         {
             case 1:
-                result = lego.BeginOrderType.BOT_SKILL_BULLET;
+                result = lego.BeginOrderType.BEGINORDER_BUYCASH;
                 break;
             case 2:
-                result = lego.BeginOrderType.BOT_ENDBEGIN;
+                result = lego.BeginOrderType.BEGINORDER_BUYBM;
                 break;
             default:
                 reader.ThrowEnumException(typeof(lego.BeginOrderType), num);
@@ -623,18 +623,18 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         var val_bless_id = obj.bless_id;
         if (val_bless_id != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val_bless_id, writer);
         }
         var val_bless_type = obj.bless_type;
         // BLESSTYPE_NORMAL is treated as the default here and is not written, so a reader falls
         // back to its own default for field 2.
-        if (val_bless_type != lego.BLESS_TYPE.BLESSTYPE_NORMAL)
+        if (val_bless_type != lego.BLESS_TYPE.NORMAL_BLESS)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             switch (val_bless_type)
             {
-                case lego.BLESS_TYPE.BLESSTYPE_NORMAL:
+                case lego.BLESS_TYPE.NORMAL_BLESS:
                     // On the wire, BLESSTYPE_NORMAL maps to 1.
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
@@ -661,7 +661,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         var val_prob = obj.prob;
         if (val_prob != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val_prob, writer);
         }
         var val_sell_type = obj.sell_type;
@@ -673,13 +673,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         var val_price = obj.price;
         if (val_price != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val_price, writer);
         }
         var val_skill = obj.skill;
         if (val_skill != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val_skill, writer);
         }
         // Preserved unknown fields are emitted after the known ones, which keeps data from newer

@@ -18,295 +18,295 @@ public sealed partial class ProtoBufDLL : TypeModel
 		{
 		case 1:
 		{
-			return OPCODE.WaitingListReq;
+			return OPCODE.E_QRaidLogin;
 		}
 		case 2:
 		{
-			return OPCODE.WaitingListRes;
+			return OPCODE.E_RRaidLogin;
 		}
 		case 3:
 		{
-			return OPCODE.WaitingListPacketAnnounceReq;
+			return OPCODE.E_QRaidIn;
 		}
 		case 4:
 		{
-			return OPCODE.WaitingListPacketAnnounceRes;
+			return OPCODE.E_NRaidIn;
 		}
 		case 5:
 		{
-			return OPCODE.WaitingListCancelReq;
+			return OPCODE.E_QRaidOut;
 		}
 		case 6:
 		{
-			return OPCODE.WaitingListCancelRes;
+			return OPCODE.E_NRaidOut;
 		}
 		case 7:
 		{
-			return OPCODE.WaitingListInviteReq;
+			return OPCODE.E_NChangeChief;
 		}
 		case 8:
 		{
-			return OPCODE.WaitingListInviteRes;
+			return OPCODE.E_QKickUser;
 		}
 		case 9:
 		{
-			return OPCODE.WaitingListAcceptInviteReq;
+			return OPCODE.E_NKickUser;
 		}
 		case 10:
 		{
-			return OPCODE.WaitingListAcceptInviteRes;
+			return OPCODE.E_QChangeRaidBoss;
 		}
 		case 11:
 		{
-			return OPCODE.WaitingListRejectInviteReq;
+			return OPCODE.E_NChangeRaidBoss;
 		}
 		case 12:
 		{
-			return OPCODE.WaitingListRejectInviteRes;
+			return OPCODE.E_QRaidChat;
 		}
 		case 13:
 		{
-			return OPCODE.WaitingListInviteReceiveNotify;
+			return OPCODE.E_NRaidChat;
 		}
 		case 19:
 		{
-			return OPCODE.WaitingListStartedReq;
+			return OPCODE.E_QRaidInvite;
 		}
 		case 20:
 		{
-			return OPCODE.WaitingListStartedRes;
+			return OPCODE.E_NRaidInvite;
 		}
 		case 21:
 		{
-			return OPCODE.RaidCreateReq;
+			return OPCODE.E_QOpenRaidRoom;
 		}
 		case 22:
 		{
-			return OPCODE.RaidCreateRes;
+			return OPCODE.E_NOpenRaidRoom;
 		}
 		case 23:
 		{
-			return OPCODE.RaidJoinReq;
+			return OPCODE.E_QRaidPing;
 		}
 		case 24:
 		{
-			return OPCODE.RaidJoinRes;
+			return OPCODE.E_NRaidPing;
 		}
 		case 25:
 		{
-			return OPCODE.RaidAnswerNotify;
+			return OPCODE.E_QChangeRaidMap;
 		}
 		case 26:
 		{
-			return OPCODE.RaidBossStartReq;
+			return OPCODE.E_NChangeRaidMap;
 		}
 		case 50:
 		{
-			return OPCODE.RaidBossStartRes;
+			return OPCODE.E_QRoomReady;
 		}
 		case 51:
 		{
-			return OPCODE.RaidLeaveReq;
+			return OPCODE.E_NRoomReady;
 		}
 		case 52:
 		{
-			return OPCODE.RaidLeaveRes;
+			return OPCODE.E_QRoomStart;
 		}
 		case 53:
 		{
-			return OPCODE.RaidListReq;
+			return OPCODE.E_NRoomStart;
 		}
 		case 54:
 		{
-			return OPCODE.RaidListRes;
+			return OPCODE.E_QGameReady;
 		}
 		case 56:
 		{
-			return OPCODE.RaidGreetingReq;
+			return OPCODE.E_NGameStart;
 		}
 		case 100:
 		{
-			return OPCODE.RaidGreetingRes;
+			return OPCODE.E_QAttack;
 		}
 		case 101:
 		{
-			return OPCODE.RaidTelepathyNotify;
+			return OPCODE.E_NAttack;
 		}
 		case 102:
 		{
-			return OPCODE.RaidBeforeBossStartReq;
+			return OPCODE.E_QDamageChar;
 		}
 		case 103:
 		{
-			return OPCODE.RaidBeforeBossStartRes;
+			return OPCODE.E_NDamageChar;
 		}
 		case 104:
 		{
-			return OPCODE.RaidLapsCheckNotify;
+			return OPCODE.E_QDamageMob;
 		}
 		case 105:
 		{
-			return OPCODE.RaidMemberAddedNotify;
+			return OPCODE.E_NDamageMob;
 		}
 		case 106:
 		{
-			return OPCODE.RaidMemberRemovedNotify;
+			return OPCODE.E_QMobAI;
 		}
 		case 107:
 		{
-			return OPCODE.RaidMemberMovedNotify;
+			return OPCODE.E_NMobAI;
 		}
 		case 108:
 		{
-			return OPCODE.RaidRoomCreateReq;
+			return OPCODE.E_QMove;
 		}
 		case 109:
 		{
-			return OPCODE.RaidRoomCreateRes;
+			return OPCODE.E_NMove;
 		}
 		case 110:
 		{
-			return OPCODE.RaidRoomOpenReq;
+			return OPCODE.E_QSkill;
 		}
 		case 111:
 		{
-			return OPCODE.RaidRoomOpenRes;
+			return OPCODE.E_NSkill;
 		}
 		case 112:
 		{
-			return OPCODE.RaidRoomCloseReq;
+			return OPCODE.E_QSpawnMob;
 		}
 		case 113:
 		{
-			return OPCODE.RaidRoomCloseRes;
+			return OPCODE.E_NSpawnMob;
 		}
 		case 116:
 		{
-			return OPCODE.RaidPromotionSettingReq;
+			return OPCODE.E_NGameClear;
 		}
 		case 117:
 		{
-			return OPCODE.RaidPromotionSettingRes;
+			return OPCODE.E_QChasing;
 		}
 		case 118:
 		{
-			return OPCODE.RaidPromotionMyMemberReq;
+			return OPCODE.E_NChasing;
 		}
 		case 119:
 		{
-			return OPCODE.RaidPromotionMyMemberRes;
+			return OPCODE.E_NGameFail;
 		}
 		case 120:
 		{
-			return OPCODE.RaidPromotionJoinReq;
+			return OPCODE.E_NTarget;
 		}
 		case 121:
 		{
-			return OPCODE.RaidPromotionJoinRes;
+			return OPCODE.E_QTarget;
 		}
 		case 122:
 		{
-			return OPCODE.RaidPromotionMemberStatusNotify;
+			return OPCODE.E_QReturnToBase;
 		}
 		case 123:
 		{
-			return OPCODE.RaidPromotionLeaveNotify;
+			return OPCODE.E_NReturnToBase;
 		}
 		case 124:
 		{
-			return OPCODE.RaidPromotionChangeLeaderNotify;
+			return OPCODE.E_QSwapCharacter;
 		}
 		case 125:
 		{
-			return OPCODE.RaidBossMeetPointSettingReq;
+			return OPCODE.E_NSwapCharacter;
 		}
 		case 126:
 		{
-			return OPCODE.RaidBossMeetPointSettingRes;
+			return OPCODE.E_NDie;
 		}
 		case 127:
 		{
-			return OPCODE.RaidMemberTutorialReq;
+			return OPCODE.E_QHealChar;
 		}
 		case 128:
 		{
-			return OPCODE.RaidMemberTutorialRes;
+			return OPCODE.E_NHealChar;
 		}
 		case 129:
 		{
-			return OPCODE.RaidMemberPlayingReq;
+			return OPCODE.E_QStartMes;
 		}
 		case 130:
 		{
-			return OPCODE.RaidMemberPlayingRes;
+			return OPCODE.E_NStartMes;
 		}
 		case 131:
 		{
-			return OPCODE.RaidPromotionAutoSettingReq;
+			return OPCODE.E_QEndMes;
 		}
 		case 132:
 		{
-			return OPCODE.RaidPromotionAutoSettingRes;
+			return OPCODE.E_NEndMes;
 		}
 		case 10100:
 		{
-			return OPCODE.CafeRankingListReq;
+			return OPCODE.E_QChatLogin;
 		}
 		case 10101:
 		{
-			return OPCODE.CafeRankingListRes;
+			return OPCODE.E_RChatLogin;
 		}
 		case 10102:
 		{
-			return OPCODE.CafeVisitListReq;
+			return OPCODE.E_QJoinChannel;
 		}
 		case 10103:
 		{
-			return OPCODE.CafeVisitListRes;
+			return OPCODE.E_RJoinChannel;
 		}
 		case 10104:
 		{
-			return OPCODE.CafeRewardGetReq;
+			return OPCODE.E_NJoinChannelNotice;
 		}
 		case 10105:
 		{
-			return OPCODE.CafeRewardGetRes;
+			return OPCODE.E_NQuitChannelNotice;
 		}
 		case 10106:
 		{
-			return OPCODE.CafePackageRewardReq;
+			return OPCODE.E_QQuitChannel;
 		}
 		case 10107:
 		{
-			return OPCODE.CafePackageRewardRes;
+			return OPCODE.E_RQuitChannel;
 		}
 		case 10108:
 		{
-			return OPCODE.CafeVisitListCntReq;
+			return OPCODE.E_QSpeakChannel;
 		}
 		case 10109:
 		{
-			return OPCODE.CafeVisitListCntRes;
+			return OPCODE.E_NSpeakChannel;
 		}
 		case 10111:
 		{
-			return OPCODE.CafeSetIncomeOfflineRewardRatioReq;
+			return OPCODE.E_QChatLogout;
 		}
 		case 10112:
 		{
-			return OPCODE.CafeSetIncomeOfflineRewardRatioRes;
+			return OPCODE.E_NChatLogout;
 		}
 		case 10200:
 		{
-			return OPCODE.OnigiriContentsOpenReq;
+			return OPCODE.E_QChatPing;
 		}
 		case 10201:
 		{
-			return OPCODE.OnigiriContentsOpenRes;
+			return OPCODE.E_RChatPing;
 		}
 		case 10300:
 		{
-			return OPCODE.GachaCashChangeReq;
+			return OPCODE.E_NAdminSpeak;
 		}
 		}
 		// Reached only when no case matched; ThrowEnumException raises, so the default return
@@ -322,17 +322,17 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case OPEN_TYPE.INHERITANCE:
+		case OPEN_TYPE.OPEN:
 		{
 			ProtoWriter.WriteInt32(1, dest);
 			break;
 		}
-		case OPEN_TYPE.BEAST:
+		case OPEN_TYPE.CLOSED:
 		{
 			ProtoWriter.WriteInt32(2, dest);
 			break;
 		}
-		case OPEN_TYPE.SECOND_DECK:
+		case OPEN_TYPE.TIMEOPEN:
 		{
 			ProtoWriter.WriteInt32(3, dest);
 			break;
@@ -354,15 +354,15 @@ public sealed partial class ProtoBufDLL : TypeModel
 		{
 		case 1:
 		{
-			return OPEN_TYPE.INHERITANCE;
+			return OPEN_TYPE.OPEN;
 		}
 		case 2:
 		{
-			return OPEN_TYPE.BEAST;
+			return OPEN_TYPE.CLOSED;
 		}
 		case 3:
 		{
-			return OPEN_TYPE.SECOND_DECK;
+			return OPEN_TYPE.TIMEOPEN;
 		}
 		default:
 		{
@@ -379,27 +379,27 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case OpenRaidRoomResult.RESULT_OK:
+		case OpenRaidRoomResult.RAID_OPEN_ROOM_RESULT_OK:
 		{
 			ProtoWriter.WriteInt32(0, dest);
 			break;
 		}
-		case OpenRaidRoomResult.RESULT_EXCEPTION_ERROR:
+		case OpenRaidRoomResult.RAID_OPEN_ROOM_PACKET_ERROR:
 		{
 			ProtoWriter.WriteInt32(-1, dest);
 			break;
 		}
-		case OpenRaidRoomResult.RESULT_INVALIDLY_OPERATION:
+		case OpenRaidRoomResult.RAID_OPEN_ROOM_NO_ROOM_ERROR:
 		{
 			ProtoWriter.WriteInt32(-2, dest);
 			break;
 		}
-		case OpenRaidRoomResult.RESULT_NON_PARTY_LEADER:
+		case OpenRaidRoomResult.RAID_OPEN_ROOM_ALREADY_OPENED_ERROR:
 		{
 			ProtoWriter.WriteInt32(-3, dest);
 			break;
 		}
-		case OpenRaidRoomResult.RESULT_DUPLICATED_JOIN_ROOM:
+		case OpenRaidRoomResult.RAID_OPEN_ROOM_UNKNOWN_ERROR:
 		{
 			ProtoWriter.WriteInt32(-4, dest);
 			break;
@@ -419,23 +419,23 @@ public sealed partial class ProtoBufDLL : TypeModel
 		{
 		case 0:
 		{
-			return OpenRaidRoomResult.RESULT_OK;
+			return OpenRaidRoomResult.RAID_OPEN_ROOM_RESULT_OK;
 		}
 		case -1:
 		{
-			return OpenRaidRoomResult.RESULT_EXCEPTION_ERROR;
+			return OpenRaidRoomResult.RAID_OPEN_ROOM_PACKET_ERROR;
 		}
 		case -2:
 		{
-			return OpenRaidRoomResult.RESULT_INVALIDLY_OPERATION;
+			return OpenRaidRoomResult.RAID_OPEN_ROOM_NO_ROOM_ERROR;
 		}
 		case -3:
 		{
-			return OpenRaidRoomResult.RESULT_NON_PARTY_LEADER;
+			return OpenRaidRoomResult.RAID_OPEN_ROOM_ALREADY_OPENED_ERROR;
 		}
 		case -4:
 		{
-			return OpenRaidRoomResult.RESULT_DUPLICATED_JOIN_ROOM;
+			return OpenRaidRoomResult.RAID_OPEN_ROOM_UNKNOWN_ERROR;
 		}
 		default:
 		{
@@ -452,12 +452,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case P_VERSION.CBT1:
+		case P_VERSION.CURRENT_MAJOR_GAMEDATA:
 		{
 			ProtoWriter.WriteInt32(0, dest);
 			break;
 		}
-		case P_VERSION.OBT1:
+		case P_VERSION.CURRENT_MINOR_GAMEDATA:
 		{
 			ProtoWriter.WriteInt32(21, dest);
 			break;
@@ -477,11 +477,11 @@ public sealed partial class ProtoBufDLL : TypeModel
 		{
 		case 0:
 		{
-			return P_VERSION.CBT1;
+			return P_VERSION.CURRENT_MAJOR_GAMEDATA;
 		}
 		case 21:
 		{
-			return P_VERSION.OBT1;
+			return P_VERSION.CURRENT_MINOR_GAMEDATA;
 		}
 		default:
 		{
@@ -511,39 +511,39 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// NEW is treated as the default and never written, so a reader that finds field 2 absent
 		// must end up with NEW. That holds only while NEW is the enum's zero value on a new
 		// PACKAGE_REWARD.
-		if (packageType != PACKAGE_TYPE.NEW)
+		if (packageType != PACKAGE_TYPE.VIP)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			switch (packageType)
 			{
 			// With the guard above, this NEW branch cannot run from this method; it keeps the
 			// mapping identical to the standalone PACKAGE_TYPE writer.
-			case PACKAGE_TYPE.NEW:
+			case PACKAGE_TYPE.VIP:
 			{
 				ProtoWriter.WriteInt32(1, dest);
 				break;
 			}
-			case PACKAGE_TYPE.CATEGORY:
+			case PACKAGE_TYPE.PACK_WEEKLY:
 			{
 				ProtoWriter.WriteInt32(2, dest);
 				break;
 			}
-			case PACKAGE_TYPE.TOP:
+			case PACKAGE_TYPE.PACK_MONEY:
 			{
 				ProtoWriter.WriteInt32(3, dest);
 				break;
 			}
-			case PACKAGE_TYPE.ITEM:
+			case PACKAGE_TYPE.PACK_CONTI_LOGIN:
 			{
 				ProtoWriter.WriteInt32(4, dest);
 				break;
 			}
-			case PACKAGE_TYPE.LIMITED_TIME:
+			case PACKAGE_TYPE.TIME_LOGIN:
 			{
 				ProtoWriter.WriteInt32(5, dest);
 				break;
 			}
-			case PACKAGE_TYPE.SHOP:
+			case PACKAGE_TYPE.NONE:
 			{
 				ProtoWriter.WriteInt32(6, dest);
 				break;
@@ -632,32 +632,32 @@ public sealed partial class ProtoBufDLL : TypeModel
 				{
 				case 1:
 				{
-					package_type = PACKAGE_TYPE.NEW;
+					package_type = PACKAGE_TYPE.VIP;
 					break;
 				}
 				case 2:
 				{
-					package_type = PACKAGE_TYPE.CATEGORY;
+					package_type = PACKAGE_TYPE.PACK_WEEKLY;
 					break;
 				}
 				case 3:
 				{
-					package_type = PACKAGE_TYPE.TOP;
+					package_type = PACKAGE_TYPE.PACK_MONEY;
 					break;
 				}
 				case 4:
 				{
-					package_type = PACKAGE_TYPE.ITEM;
+					package_type = PACKAGE_TYPE.PACK_CONTI_LOGIN;
 					break;
 				}
 				case 5:
 				{
-					package_type = PACKAGE_TYPE.LIMITED_TIME;
+					package_type = PACKAGE_TYPE.TIME_LOGIN;
 					break;
 				}
 				case 6:
 				{
-					package_type = PACKAGE_TYPE.SHOP;
+					package_type = PACKAGE_TYPE.NONE;
 					break;
 				}
 				default:
@@ -764,32 +764,32 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case PACKAGE_TYPE.NEW:
+		case PACKAGE_TYPE.VIP:
 		{
 			ProtoWriter.WriteInt32(1, dest);
 			break;
 		}
-		case PACKAGE_TYPE.CATEGORY:
+		case PACKAGE_TYPE.PACK_WEEKLY:
 		{
 			ProtoWriter.WriteInt32(2, dest);
 			break;
 		}
-		case PACKAGE_TYPE.TOP:
+		case PACKAGE_TYPE.PACK_MONEY:
 		{
 			ProtoWriter.WriteInt32(3, dest);
 			break;
 		}
-		case PACKAGE_TYPE.ITEM:
+		case PACKAGE_TYPE.PACK_CONTI_LOGIN:
 		{
 			ProtoWriter.WriteInt32(4, dest);
 			break;
 		}
-		case PACKAGE_TYPE.LIMITED_TIME:
+		case PACKAGE_TYPE.TIME_LOGIN:
 		{
 			ProtoWriter.WriteInt32(5, dest);
 			break;
 		}
-		case PACKAGE_TYPE.SHOP:
+		case PACKAGE_TYPE.NONE:
 		{
 			ProtoWriter.WriteInt32(6, dest);
 			break;
@@ -809,27 +809,27 @@ public sealed partial class ProtoBufDLL : TypeModel
 		{
 		case 1:
 		{
-			return PACKAGE_TYPE.NEW;
+			return PACKAGE_TYPE.VIP;
 		}
 		case 2:
 		{
-			return PACKAGE_TYPE.CATEGORY;
+			return PACKAGE_TYPE.PACK_WEEKLY;
 		}
 		case 3:
 		{
-			return PACKAGE_TYPE.TOP;
+			return PACKAGE_TYPE.PACK_MONEY;
 		}
 		case 4:
 		{
-			return PACKAGE_TYPE.ITEM;
+			return PACKAGE_TYPE.PACK_CONTI_LOGIN;
 		}
 		case 5:
 		{
-			return PACKAGE_TYPE.LIMITED_TIME;
+			return PACKAGE_TYPE.TIME_LOGIN;
 		}
 		case 6:
 		{
-			return PACKAGE_TYPE.SHOP;
+			return PACKAGE_TYPE.NONE;
 		}
 		default:
 		{
@@ -928,22 +928,22 @@ public sealed partial class ProtoBufDLL : TypeModel
 			ProtoWriter.WriteInt32(0, dest);
 			break;
 		}
-		case PackageRewardResult.PACKAGE_REWARD_RESULT_ERROR:
+		case PackageRewardResult.PACKAGE_REWARD_ALREADY_TAKEN_ERROR:
 		{
 			ProtoWriter.WriteInt32(-1, dest);
 			break;
 		}
-		case PackageRewardResult.PACKAGE_REWARD_RESULT_INVALID_TYPE:
+		case PackageRewardResult.PACKAGE_REWARD_PACKET_ERROR:
 		{
 			ProtoWriter.WriteInt32(-2, dest);
 			break;
 		}
-		case PackageRewardResult.PACKAGE_REWARD_RESULT_TIME_OVER:
+		case PackageRewardResult.PACKAGE_REWARD_UNKNOWN_ERROR:
 		{
 			ProtoWriter.WriteInt32(-4, dest);
 			break;
 		}
-		case PackageRewardResult.PACKAGE_REWARD_RESULT_INVALID_REWARD:
+		case PackageRewardResult.PACKAGE_REWARD_PACKAGE_ID_ERROR:
 		{
 			ProtoWriter.WriteInt32(-5, dest);
 			break;
@@ -967,19 +967,19 @@ public sealed partial class ProtoBufDLL : TypeModel
 		}
 		case -1:
 		{
-			return PackageRewardResult.PACKAGE_REWARD_RESULT_ERROR;
+			return PackageRewardResult.PACKAGE_REWARD_ALREADY_TAKEN_ERROR;
 		}
 		case -2:
 		{
-			return PackageRewardResult.PACKAGE_REWARD_RESULT_INVALID_TYPE;
+			return PackageRewardResult.PACKAGE_REWARD_PACKET_ERROR;
 		}
 		case -4:
 		{
-			return PackageRewardResult.PACKAGE_REWARD_RESULT_TIME_OVER;
+			return PackageRewardResult.PACKAGE_REWARD_UNKNOWN_ERROR;
 		}
 		case -5:
 		{
-			return PackageRewardResult.PACKAGE_REWARD_RESULT_INVALID_REWARD;
+			return PackageRewardResult.PACKAGE_REWARD_PACKAGE_ID_ERROR;
 		}
 		default:
 		{
@@ -1000,142 +1000,142 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case nortatorloginError.RESULT_OK:
+		case nortatorloginError.NORTATORLOGIN_RESULT_OK:
 		{
 			ProtoWriter.WriteInt32(0, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_NEW_VERSION_EXIST:
+		case nortatorloginError.NORTATORLOGIN_RESULT_OK_AND_ATTENDANCE:
 		{
 			ProtoWriter.WriteInt32(1, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_MAINTENANCE:
+		case nortatorloginError.NORTATORLOGIN_RESULT_CREATE_NICKNAME:
 		{
 			ProtoWriter.WriteInt32(2, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_EXCEPTION_ERROR:
+		case nortatorloginError.NORTATORLOGIN_PACKET_ERROR:
 		{
 			ProtoWriter.WriteInt32(-1, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_BAN_USER:
+		case nortatorloginError.NORTATORLOGIN_INVALID_LOGINID_ERROR:
 		{
 			ProtoWriter.WriteInt32(-101, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_CAN_NOT_TRANS_DATA:
+		case nortatorloginError.NORTATORLOGIN_DUPLICATE_NICKNAME_ERROR:
 		{
 			ProtoWriter.WriteInt32(-102, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_INVALID_PARTNER_CD:
+		case nortatorloginError.NORTATORLOGIN_SECURETICKET_ERROR:
 		{
 			ProtoWriter.WriteInt32(-103, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_NOT_EXIST_ACCOUNT:
+		case nortatorloginError.NORTATORLOGIN_INVALID_NICKNAME_ERROR:
 		{
 			ProtoWriter.WriteInt32(-104, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_TOKEN_BROKEN:
+		case nortatorloginError.NORTATORLOGIN_WITHDRAW_USER_ERROR:
 		{
 			ProtoWriter.WriteInt32(-105, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_TOKEN_NOT_EXIST:
+		case nortatorloginError.NORTATORLOGIN_BAN_USER_ERROR:
 		{
 			ProtoWriter.WriteInt32(-106, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_TOKEN_OVER_EXPIRE:
+		case nortatorloginError.NORTATORLOGIN_NOTMATCH_NICKNAME_ERROR:
 		{
 			ProtoWriter.WriteInt32(-107, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_WRONG_PROFILE:
+		case nortatorloginError.NORTATORLOGIN_SLANG_NICKNAME_ERROR:
 		{
 			ProtoWriter.WriteInt32(-108, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_WRONG_REFRESH_TOKEN:
+		case nortatorloginError.NORTATORLOGIN_TIME_NOT_REJOIN_ERROR:
 		{
 			ProtoWriter.WriteInt32(-109, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_WRONG_USER_DATA:
+		case nortatorloginError.NORTATORLOGIN_GAMEDATA_VERSION_ERROR:
 		{
 			ProtoWriter.WriteInt32(-110, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_INVALID_OPERATION:
+		case nortatorloginError.NORTATORLOGIN_UNKNOWN_ERROR:
 		{
 			ProtoWriter.WriteInt32(-2, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_INVALID_PARAM:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_API_ERROR:
 		{
 			ProtoWriter.WriteInt32(-3, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_NO_OWNER:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_HTTP_ERROR:
 		{
 			ProtoWriter.WriteInt32(-4, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_NOT_EXIST:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_URL_ERROR:
 		{
 			ProtoWriter.WriteInt32(-5, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_BAN_REGIST_USER:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_IS_NULL:
 		{
 			ProtoWriter.WriteInt32(-11210, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_EXCEPTION_PLATFORM_NOTIFY:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_TIMEOUT:
 		{
 			ProtoWriter.WriteInt32(-11212, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_GOOGLE_LOGIN_LIMIT:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DECRYPT_ERROR:
 		{
 			ProtoWriter.WriteInt32(-11213, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_BD_TURN_LIMIT:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_ITEM_COUNT_WRONG:
 		{
 			ProtoWriter.WriteInt32(-11214, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_INVALID_AGREEMENT:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DIFF_MEMBERNO:
 		{
 			ProtoWriter.WriteInt32(-11220, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_NOT_EXIST_PLATFORM:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_UNKNOWN:
 		{
 			ProtoWriter.WriteInt32(-11231, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_EXIST_PLATFORM:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_ALREADY_USED:
 		{
 			ProtoWriter.WriteInt32(-11232, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_NOT_PERMITTED_WITHDRAWAL:
+		case nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DIFF:
 		{
 			ProtoWriter.WriteInt32(-11233, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_USER_LOGIN_BLOCKED:
+		case nortatorloginError.NORTATOR_ERR_SST_EXCEPTION:
 		{
 			ProtoWriter.WriteInt32(-11211, dest);
 			break;
 		}
-		case nortatorloginError.RESULT_COMMON_STOP:
+		case nortatorloginError.NORTATOR_ERR_SST_CREATE_FAIL:
 		{
 			ProtoWriter.WriteInt32(-11230, dest);
 			break;

@@ -66,43 +66,43 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
     int num = value.slot;
     if (num != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
     ulong num2 = value.lcharacteruid;
     if (num2 != 0uL)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(num2, dest);
       }
     ulong num3 = value.p1characteruid;
     if (num3 != 0uL)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(num3, dest);
       }
     ulong num4 = value.p2characteruid;
     if (num4 != 0uL)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(num4, dest);
       }
     int num5 = value.status;
     if (num5 != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
       }
     int num6 = value.dispatch_etime;
     if (num6 != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
       }
     int num7 = value.dispatch_stage_id;
     if (num7 != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num7, dest);
       }
     // Extension data is written after the known fields, so unknown fields captured by Read are
@@ -178,13 +178,13 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
     ulong num = value.characteruid;
     if (num != 0uL)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(num, dest);
       }
     int num2 = value.ap;
     if (num2 != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
       }
     // A float that is exactly 0 is skipped. Negative zero also compares equal to 0f, so it is
@@ -200,7 +200,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
     int num4 = value.hp;
     if (num4 != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
       }
     ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
@@ -251,7 +251,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
   /// </summary>
   private static void Write(lego.PingResult value, ProtoBuf.ProtoWriter dest)
   {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     switch ((int)value)
       {
       case 0:
@@ -354,7 +354,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
 
   private static void Write(lego.PopupResult value, ProtoBuf.ProtoWriter dest)
   {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     switch ((int)value)
       {
       case 0:
@@ -470,7 +470,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
 
   private static void Write(lego.Promotion value, ProtoBuf.ProtoWriter dest)
   {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     switch ((int)value)
       {
       case 0:
@@ -502,7 +502,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
 
   private static void Write(lego.PROTO_GACHA_TYPE value, ProtoBuf.ProtoWriter dest)
   {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     switch ((int)value)
       {
       case 0:
@@ -558,7 +558,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
 
   private static void Write(lego.PUSH_FLAG value, ProtoBuf.ProtoWriter dest)
   {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     switch ((int)value)
       {
       case 0:
@@ -597,7 +597,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
     int num = value.push_id;
     if (num != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
     string text = value.kor;
@@ -692,7 +692,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
     int num = value.stage_uid;
     if (num != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
     lego.VIP_PASS vipPass = value.vip_pass;
@@ -700,7 +700,7 @@ public sealed partial class ProtoBufDLL: ProtoBuf.Meta.TypeModel {
     // check below.
     if (vipPass != (lego.VIP_PASS)0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         // The field header has already been written before this check. If the value is invalid the
         // throw aborts the whole write, so no partial output is used.
         switch ((int)vipPass)

@@ -42,7 +42,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 							val = new global::lego.QaddRewardPot();
 							ProtoReader.NoteObject(val, source);
 						}
-						// On the wire VIP_PASS_USE is 0 and VIP_PASS_UPGRADE is 1. Any other
+						// On the wire NOT_FREE is 0 and FREE_PASS is 1. Any other
 						// number throws rather than storing an undefined enum value.
 						num2 = source.ReadInt32();
 						if (num2 != 0)
@@ -53,12 +53,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 							}
 							else
 							{
-								vipPass = global::lego.VIP_PASS.VIP_PASS_UPGRADE;
+								vipPass = global::lego.VIP_PASS.FREE_PASS;
 							}
 						}
 						else
 						{
-							vipPass = global::lego.VIP_PASS.VIP_PASS_USE;
+							vipPass = global::lego.VIP_PASS.NOT_FREE;
 						}
 						val.vip_pass = vipPass;
 					}
@@ -177,17 +177,17 @@ public sealed partial class ProtoBufDLL : TypeModel
 		global::lego.BeginOrderType beginOrderType = val.order_type;
 		// NORMAL is never written, so the case below for it cannot run from here. A reader that
 		// finds no field 1 leaves order_type at whatever the constructor set.
-		if (beginOrderType != global::lego.BeginOrderType.NORMAL)
+		if (beginOrderType != global::lego.BeginOrderType.BEGINORDER_BUYCASH)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			// Wire numbers are NORMAL = 1 and STAGE_RETRY = 2, not the CLR enum values. Read maps
 			// them back the same way, and any other member throws here.
 			switch (beginOrderType)
 			{
-			case global::lego.BeginOrderType.NORMAL:
+			case global::lego.BeginOrderType.BEGINORDER_BUYCASH:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::lego.BeginOrderType.STAGE_RETRY:
+			case global::lego.BeginOrderType.BEGINORDER_BUYBM:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
@@ -254,12 +254,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 					}
 					else
 					{
-						orderType = global::lego.BeginOrderType.STAGE_RETRY;
+						orderType = global::lego.BeginOrderType.BEGINORDER_BUYBM;
 					}
 				}
 				else
 				{
-					orderType = global::lego.BeginOrderType.NORMAL;
+					orderType = global::lego.BeginOrderType.BEGINORDER_BUYCASH;
 				}
 				val.order_type = orderType;
 			}

@@ -403,7 +403,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         global::lego.ReinforceType reinforce_type = instance.reinforce_type;
         // Recombine is treated as the default and never written. A reader of a message without
         // field 5 keeps whatever default the target already has for reinforce_type.
-        if (reinforce_type != global::lego.ReinforceType.Recombine)
+        if (reinforce_type != global::lego.ReinforceType.REINFORCE_TYPE_NORMAL)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             // Enum members are mapped to explicit wire numbers, Recombine to 1 and Combine to 2.
@@ -411,10 +411,10 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
             // requires a new case here and in the reader.
             switch (reinforce_type)
             {
-                case global::lego.ReinforceType.Recombine:
+                case global::lego.ReinforceType.REINFORCE_TYPE_NORMAL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::lego.ReinforceType.Combine:
+                case global::lego.ReinforceType.REINFORCE_TYPE_UPPER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -535,10 +535,10 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     switch (enumValue)
                     {
                         case 1:
-                            reinforceType = global::lego.ReinforceType.Recombine;
+                            reinforceType = global::lego.ReinforceType.REINFORCE_TYPE_NORMAL;
                             break;
                         case 2:
-                            reinforceType = global::lego.ReinforceType.Combine;
+                            reinforceType = global::lego.ReinforceType.REINFORCE_TYPE_UPPER;
                             break;
                         default:
                             // An unknown wire number throws, so the reinforce type is only ever
@@ -776,21 +776,21 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         global::lego.ChatLogoutResult res = instance.res;
         // Using is the default and is not written. The reader leaves res at its existing value
         // when field 1 is missing.
-        if (res != global::lego.ChatLogoutResult.Using)
+        if (res != global::lego.ChatLogoutResult.CHAT_LOGOUT_RESULT_OK)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (res)
             {
-                case global::lego.ChatLogoutResult.Using:
+                case global::lego.ChatLogoutResult.CHAT_LOGOUT_RESULT_OK:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::lego.ChatLogoutResult.Banned:
+                case global::lego.ChatLogoutResult.CHAT_LOGOUT_UNKNOWN_ERROR:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
                     break;
-                case global::lego.ChatLogoutResult.BannedTermless:
+                case global::lego.ChatLogoutResult.CHAT_LOGOUT_TOO_HIGH_LATENCY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
                     break;
-                case global::lego.ChatLogoutResult.BannedPermanent:
+                case global::lego.ChatLogoutResult.CHAT_LOGOUT_USER_BLOCKED:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
                     break;
                 default:
@@ -833,16 +833,16 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                 switch (enumValue)
                 {
                     case 0:
-                        res = global::lego.ChatLogoutResult.Using;
+                        res = global::lego.ChatLogoutResult.CHAT_LOGOUT_RESULT_OK;
                         break;
                     case -1:
-                        res = global::lego.ChatLogoutResult.Banned;
+                        res = global::lego.ChatLogoutResult.CHAT_LOGOUT_UNKNOWN_ERROR;
                         break;
                     case -2:
-                        res = global::lego.ChatLogoutResult.BannedTermless;
+                        res = global::lego.ChatLogoutResult.CHAT_LOGOUT_TOO_HIGH_LATENCY;
                         break;
                     case -3:
-                        res = global::lego.ChatLogoutResult.BannedPermanent;
+                        res = global::lego.ChatLogoutResult.CHAT_LOGOUT_USER_BLOCKED;
                         break;
                     default:
                         // A wire value outside 0 to -3 throws instead of producing an undefined

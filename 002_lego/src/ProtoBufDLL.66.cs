@@ -740,18 +740,18 @@ public sealed partial class ProtoBufDLL : TypeModel
         // VIP_PASS_NORMAL is the default and is never written. A reader that sees no field 4
         // leaves vip_pass at its initialised value, which must stay NORMAL for a round trip to
         // preserve it.
-        if (vip_pass != VIP_PASS.VIP_PASS_NORMAL)
+        if (vip_pass != VIP_PASS.NOT_FREE)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             VIP_PASS vip_pass2 = vip_pass;
             // Unreachable in practice, because the outer check already skips VIP_PASS_NORMAL. If
             // the outer default check is changed, this branch keeps the enum-to-wire mapping
             // complete, with NORMAL written as 0.
-            if (vip_pass2 != VIP_PASS.VIP_PASS_NORMAL)
+            if (vip_pass2 != VIP_PASS.NOT_FREE)
             {
                 // Any VIP_PASS value other than NORMAL or ONLY_VIP throws after the field header
                 // has already been written, so a partial field is left in dest.
-                if (vip_pass2 != VIP_PASS.VIP_PASS_ONLY_VIP)
+                if (vip_pass2 != VIP_PASS.FREE_PASS)
                     ProtoWriter.ThrowEnumException(dest, vip_pass2);
                 else
                     ProtoWriter.WriteInt32(1, dest);
@@ -837,15 +837,15 @@ public sealed partial class ProtoBufDLL : TypeModel
                             __transientInstance = result4;
                         }
                         int value = source.ReadInt32();
-                        VIP_PASS vip_pass = VIP_PASS.VIP_PASS_NORMAL;
+                        VIP_PASS vip_pass = VIP_PASS.NOT_FREE;
                         // Only wire values 0 and 1 are accepted. For any other value
                         // ThrowEnumException fails the whole read instead of keeping it as
                         // extension data, so a newer VIP_PASS member sent by the peer breaks older
                         // readers.
                         if (value == 0)
-                            vip_pass = VIP_PASS.VIP_PASS_NORMAL;
+                            vip_pass = VIP_PASS.NOT_FREE;
                         else if (value == 1)
-                            vip_pass = VIP_PASS.VIP_PASS_ONLY_VIP;
+                            vip_pass = VIP_PASS.FREE_PASS;
                         else
                             source.ThrowEnumException(typeof(VIP_PASS), value);
                         __transientInstance.vip_pass = vip_pass;
@@ -921,13 +921,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         Bless_type bless_type = _this.bless_type;
         // BLESS_TYPE_COMMON is treated as the default and omitted. Only COMMON (0) and LOCAL (1)
         // have wire values, and anything else throws once header 5 is written.
-        if (bless_type != Bless_type.BLESS_TYPE_COMMON)
+        if (bless_type != Bless_type.NONE_BLESS)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             Bless_type bless_type2 = bless_type;
-            if (bless_type2 != Bless_type.BLESS_TYPE_COMMON)
+            if (bless_type2 != Bless_type.NONE_BLESS)
             {
-                if (bless_type2 != Bless_type.BLESS_TYPE_LOCAL)
+                if (bless_type2 != Bless_type.NORMAL_BLESS)
                     ProtoWriter.ThrowEnumException(dest, bless_type2);
                 else
                     ProtoWriter.WriteInt32(1, dest);
@@ -954,19 +954,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         ENTER_WALLET_TYPE enter_force_type = _this.enter_force_type;
         // DEFAULT is skipped even though its wire value is 1, not 0. A reader must therefore treat
         // an absent field 8 as DEFAULT, not as whatever member has value 0.
-        if (enter_force_type != ENTER_WALLET_TYPE.ENTER_WALLET_TYPE_DEFAULT)
+        if (enter_force_type != ENTER_WALLET_TYPE.ENTER_TICKET)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ENTER_WALLET_TYPE enter_wallet_type = enter_force_type;
             // ENTER_WALLET_TYPE maps to wire values that do not start at zero. DEFAULT is written
             // as 1 and WITH_WAR2 as 2, so the on-wire number is not the enum's position. Any new
             // member needs an explicit wire value here and in the matching reader.
-            if (enter_wallet_type != ENTER_WALLET_TYPE.ENTER_WALLET_TYPE_DEFAULT)
+            if (enter_wallet_type != ENTER_WALLET_TYPE.ENTER_TICKET)
             {
                 // Any ENTER_WALLET_TYPE member other than DEFAULT or WITH_WAR2 throws, and the
                 // exception comes after the field header has already gone to dest. The writer's
                 // output is therefore unusable once this throws.
-                if (enter_wallet_type != ENTER_WALLET_TYPE.ENTER_WALLET_TYPE_WITH_WAR2)
+                if (enter_wallet_type != ENTER_WALLET_TYPE.ENTER_LUNA)
                     ProtoWriter.ThrowEnumException(dest, enter_wallet_type);
                 else
                     ProtoWriter.WriteInt32(2, dest);
@@ -979,13 +979,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         // Field 9 repeats the VIP_PASS mapping used by QEntCorpsFight field 4 (NORMAL is 0,
         // ONLY_VIP is 1). The two must change together or the messages disagree.
         VIP_PASS vip_pass = _this.vip_pass;
-        if (vip_pass != VIP_PASS.VIP_PASS_NORMAL)
+        if (vip_pass != VIP_PASS.NOT_FREE)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             VIP_PASS vip_pass2 = vip_pass;
-            if (vip_pass2 != VIP_PASS.VIP_PASS_NORMAL)
+            if (vip_pass2 != VIP_PASS.NOT_FREE)
             {
-                if (vip_pass2 != VIP_PASS.VIP_PASS_ONLY_VIP)
+                if (vip_pass2 != VIP_PASS.FREE_PASS)
                     ProtoWriter.ThrowEnumException(dest, vip_pass2);
                 else
                     ProtoWriter.WriteInt32(1, dest);

@@ -94,8 +94,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     num = b.ReadInt32();
                     switch (num)
                     {
-                        case 0: valueBless_Type = lego.Bless_type.NO_OP; break;
-                        case 1: valueBless_Type = lego.Bless_type.BLESS_UP; break;
+                        case 0: valueBless_Type = lego.Bless_type.NONE_BLESS; break;
+                        case 1: valueBless_Type = lego.Bless_type.NORMAL_BLESS; break;
                         // Values outside 0 and 1 throw instead of being stored as unnamed enum
                         // values.
                         default: b.ThrowEnumException(typeof(lego.Bless_type), num); break;
@@ -131,8 +131,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     // though 0 is the default for a C# enum.
                     switch (num)
                     {
-                        case 1: valueEnter_Force_Type = lego.ENTER_WALLET_TYPE.TICKET; break;
-                        case 2: valueEnter_Force_Type = lego.ENTER_WALLET_TYPE.DIAMOND; break;
+                        case 1: valueEnter_Force_Type = lego.ENTER_WALLET_TYPE.ENTER_TICKET; break;
+                        case 2: valueEnter_Force_Type = lego.ENTER_WALLET_TYPE.ENTER_LUNA; break;
                         default: b.ThrowEnumException(typeof(lego.ENTER_WALLET_TYPE), num); break;
                     }
                     a.enter_force_type = valueEnter_Force_Type;
@@ -144,8 +144,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     num = b.ReadInt32();
                     switch (num)
                     {
-                        case 0: valueVip_Pass = lego.VIP_PASS.vip_target_foward; break;
-                        case 1: valueVip_Pass = lego.VIP_PASS.vip_target_reverse; break;
+                        case 0: valueVip_Pass = lego.VIP_PASS.NOT_FREE; break;
+                        case 1: valueVip_Pass = lego.VIP_PASS.FREE_PASS; break;
                         default: b.ThrowEnumException(typeof(lego.VIP_PASS), num); break;
                     }
                     a.vip_pass = valueVip_Pass;
@@ -217,10 +217,10 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
                 switch (valueBless_Type)
                 {
-                    case global::lego.Bless_type.NO_OP:
+                    case global::lego.Bless_type.NONE_BLESS:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)0, b);
                         break;
-                    case global::lego.Bless_type.BLESS_UP:
+                    case global::lego.Bless_type.NORMAL_BLESS:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
                         break;
                     default:
@@ -253,15 +253,15 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
             // TICKET, which is 1 on the wire, is treated as the default and omitted. Only DIAMOND
             // is actually written, as 2. The TICKET case inside the switch is not reached from
             // here.
-            if (((int)valueEnter_Infinity_Type) != ((int)lego.ENTER_WALLET_TYPE.TICKET))
+            if (((int)valueEnter_Infinity_Type) != ((int)lego.ENTER_WALLET_TYPE.ENTER_TICKET))
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
                 switch (valueEnter_Infinity_Type)
                 {
-                    case global::lego.ENTER_WALLET_TYPE.TICKET:
+                    case global::lego.ENTER_WALLET_TYPE.ENTER_TICKET:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
                         break;
-                    case global::lego.ENTER_WALLET_TYPE.DIAMOND:
+                    case global::lego.ENTER_WALLET_TYPE.ENTER_LUNA:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
                         break;
                     default:
@@ -277,10 +277,10 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
                 switch (valueVip_Pass)
                 {
-                    case global::lego.VIP_PASS.vip_target_foward:
+                    case global::lego.VIP_PASS.NOT_FREE:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)0, b);
                         break;
-                    case global::lego.VIP_PASS.vip_target_reverse:
+                    case global::lego.VIP_PASS.FREE_PASS:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
                         break;
                     default:
@@ -372,8 +372,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     num = b.ReadInt32();
                     switch (num)
                     {
-                        case 0: valueBless_Type = lego.Bless_type.NO_OP; break;
-                        case 1: valueBless_Type = lego.Bless_type.BLESS_UP; break;
+                        case 0: valueBless_Type = lego.Bless_type.NONE_BLESS; break;
+                        case 1: valueBless_Type = lego.Bless_type.NORMAL_BLESS; break;
                         default: b.ThrowEnumException(typeof(lego.Bless_type), num); break;
                     }
                     a.bless_type = valueBless_Type;
@@ -405,8 +405,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     // out, so on a round trip it arrives only as an absent field.
                     switch (num)
                     {
-                        case 1: valueEnter_Infinity_Type = lego.ENTER_WALLET_TYPE.TICKET; break;
-                        case 2: valueEnter_Infinity_Type = lego.ENTER_WALLET_TYPE.DIAMOND; break;
+                        case 1: valueEnter_Infinity_Type = lego.ENTER_WALLET_TYPE.ENTER_TICKET; break;
+                        case 2: valueEnter_Infinity_Type = lego.ENTER_WALLET_TYPE.ENTER_LUNA; break;
                         default: b.ThrowEnumException(typeof(lego.ENTER_WALLET_TYPE), num); break;
                     }
                     a.enter_infinity_type = valueEnter_Infinity_Type;
@@ -418,8 +418,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     num = b.ReadInt32();
                     switch (num)
                     {
-                        case 0: valueVip_Pass = lego.VIP_PASS.vip_target_foward; break;
-                        case 1: valueVip_Pass = lego.VIP_PASS.vip_target_reverse; break;
+                        case 0: valueVip_Pass = lego.VIP_PASS.NOT_FREE; break;
+                        case 1: valueVip_Pass = lego.VIP_PASS.FREE_PASS; break;
                         default: b.ThrowEnumException(typeof(lego.VIP_PASS), num); break;
                     }
                     a.vip_pass = valueVip_Pass;
@@ -468,10 +468,10 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                 switch (valueBless_Type)
                 {
-                    case global::lego.Bless_type.NO_OP:
+                    case global::lego.Bless_type.NONE_BLESS:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)0, b);
                         break;
-                    case global::lego.Bless_type.BLESS_UP:
+                    case global::lego.Bless_type.NORMAL_BLESS:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
                         break;
                     default:
@@ -498,15 +498,15 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         {
             global::lego.ENTER_WALLET_TYPE valueEnter_Type = a.enter_type;
             // As with the other requests, TICKET is omitted and DIAMOND is written as 2.
-            if (((int)valueEnter_Type) != ((int)lego.ENTER_WALLET_TYPE.TICKET))
+            if (((int)valueEnter_Type) != ((int)lego.ENTER_WALLET_TYPE.ENTER_TICKET))
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
                 switch (valueEnter_Type)
                 {
-                    case global::lego.ENTER_WALLET_TYPE.TICKET:
+                    case global::lego.ENTER_WALLET_TYPE.ENTER_TICKET:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
                         break;
-                    case global::lego.ENTER_WALLET_TYPE.DIAMOND:
+                    case global::lego.ENTER_WALLET_TYPE.ENTER_LUNA:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
                         break;
                     default:
@@ -596,8 +596,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     num = b.ReadInt32();
                     switch (num)
                     {
-                        case 0: valueBless_Type = lego.Bless_type.NO_OP; break;
-                        case 1: valueBless_Type = lego.Bless_type.BLESS_UP; break;
+                        case 0: valueBless_Type = lego.Bless_type.NONE_BLESS; break;
+                        case 1: valueBless_Type = lego.Bless_type.NORMAL_BLESS; break;
                         default: b.ThrowEnumException(typeof(lego.Bless_type), num); break;
                     }
                     a.bless_type = valueBless_Type;
@@ -632,8 +632,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     // Only 1 and 2 are valid here. Any other value, including 0, throws.
                     switch (num)
                     {
-                        case 1: valueEnter_Type = lego.ENTER_WALLET_TYPE.TICKET; break;
-                        case 2: valueEnter_Type = lego.ENTER_WALLET_TYPE.DIAMOND; break;
+                        case 1: valueEnter_Type = lego.ENTER_WALLET_TYPE.ENTER_TICKET; break;
+                        case 2: valueEnter_Type = lego.ENTER_WALLET_TYPE.ENTER_LUNA; break;
                         default: b.ThrowEnumException(typeof(lego.ENTER_WALLET_TYPE), num); break;
                     }
                     a.enter_type = valueEnter_Type;

@@ -24,13 +24,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             // The field header combines the field number and the wire type. Here (1 << 3) | 0
             // gives the single byte 0x08.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(dungeon_id_0, writer);
         }
         int stage_id_0 = obj.stage_id;
         if (stage_id_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(stage_id_0, writer);
         }
         lego.Party party_0 = obj.party;
@@ -67,13 +67,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         ulong supportuseruid_0 = obj.supportuseruid;
         if (supportuseruid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(supportuseruid_0, writer);
         }
         ulong supportcharacteruid_0 = obj.supportcharacteruid;
         if (supportcharacteruid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(supportcharacteruid_0, writer);
         }
         // An empty list and a null list both produce nothing on the wire.
@@ -85,7 +85,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             // kept. For example, [3, 5] becomes 0x40 0x03 0x40 0x05.
             foreach (int item in list)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 // Negative ids are sign-extended to 64 bits, so each one takes 10 bytes.
                 ProtoWriter.WriteInt32(item, writer);
             }
@@ -105,7 +105,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // wire.
         if (bless_type_0 != ((global::lego.Bless_type)0))
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             switch (bless_type_0)
             {
                 case (global::lego.Bless_type)0:
@@ -288,7 +288,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                         var token = ProtoReader.StartSubItem(reader);
                         // Varints are read until the packed block's length is used up. An empty
                         // block adds nothing.
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             var item = reader.ReadInt32();
                             list.Add(item);
@@ -400,7 +400,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int shop_id_0 = obj.shop_id;
         if (shop_id_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(shop_id_0, writer);
         }
         lego.Wallet wallet_0 = obj.wallet;
@@ -560,31 +560,31 @@ public sealed partial class ProtoBufDLL : TypeModel
         ulong characteruid_0 = obj.characteruid;
         if (characteruid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(characteruid_0, writer);
         }
         ulong weaponuid_0 = obj.weaponuid;
         if (weaponuid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(weaponuid_0, writer);
         }
         ulong armoruid_0 = obj.armoruid;
         if (armoruid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(armoruid_0, writer);
         }
         ulong accessoryuid1_0 = obj.accessoryuid1;
         if (accessoryuid1_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(accessoryuid1_0, writer);
         }
         ulong accessoryuid2_0 = obj.accessoryuid2;
         if (accessoryuid2_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(accessoryuid2_0, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -696,19 +696,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         ulong equipmentuid_0 = obj.equipmentuid;
         if (equipmentuid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(equipmentuid_0, writer);
         }
         ulong characteruid_0 = obj.characteruid;
         if (characteruid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(characteruid_0, writer);
         }
         global::lego.AccessorySlot accessory_slot_0 = obj.accessory_slot;
         if (accessory_slot_0 != ((global::lego.AccessorySlot)0))
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (accessory_slot_0)
             {
                 case (global::lego.AccessorySlot)0:
@@ -827,13 +827,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         ulong offer_equipment1_uid_0 = obj.offer_equipment1_uid;
         if (offer_equipment1_uid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(offer_equipment1_uid_0, writer);
         }
         ulong offer_equipment2_uid_0 = obj.offer_equipment2_uid;
         if (offer_equipment2_uid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(offer_equipment2_uid_0, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -905,19 +905,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         ulong equipmentuid_0 = obj.equipmentuid;
         if (equipmentuid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(equipmentuid_0, writer);
         }
         ulong characteruid_0 = obj.characteruid;
         if (characteruid_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(characteruid_0, writer);
         }
         global::lego.AccessorySlot accessory_slot_0 = obj.accessory_slot;
         if (accessory_slot_0 != ((global::lego.AccessorySlot)0))
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (accessory_slot_0)
             {
                 case (global::lego.AccessorySlot)0:
@@ -937,7 +937,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int complete_tutorial_id_0 = obj.complete_tutorial_id;
         if (complete_tutorial_id_0 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(complete_tutorial_id_0, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);

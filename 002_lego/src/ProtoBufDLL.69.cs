@@ -17,7 +17,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// initial value.
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt64(num, writer);
 		}
 		global::System.Collections.Generic.List<ulong> offerequipmentuid = obj.offerequipmentuid;
@@ -33,7 +33,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 					// Each element gets its own header (unpacked), and an empty list writes
 					// nothing, the same as null. Example: element 300 becomes 0x10 0xAC 0x02,
 					// where 0x10 = (2 << 3) | 0 is the header and 0xAC 0x02 is the varint.
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteUInt64(current, writer);
 				}
 			}
@@ -114,7 +114,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 					// Packed block: the length prefix bounds the subitem and HasSubValue stops at
 					// its end. An empty block adds no elements.
 					SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						list.Add(reader.ReadUInt64());
 					}
@@ -219,7 +219,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int num = obj.shop_id;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			// shop_id is written as an int32 varint. Negative values are sign-extended to 64 bits,
 			// so -1 takes 10 bytes after the header while 5 takes one.
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
@@ -356,13 +356,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int num = obj.page_num;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		}
 		int num2 = obj.force_id;
 		if (num2 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -428,7 +428,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int num = obj.page_num;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -480,7 +480,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ulong num = obj.invite_useruid;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt64(num, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -532,7 +532,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ulong num = obj.break_useruid;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt64(num, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -584,7 +584,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ulong num = obj.invite_useruid;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt64(num, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -636,7 +636,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ulong num = obj.accept_useruid;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt64(num, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -783,7 +783,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int num = obj.shop_id;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		}
 		global::lego.Wallet wallet = obj.wallet;
@@ -928,15 +928,15 @@ public sealed partial class ProtoBufDLL : TypeModel
 		global::lego.RANDOM_CHANNEL random_channel = obj.random_channel;
 		// RANDOM_CHANNEL_NORMAL is treated as the default and omitted, so a message holding NORMAL
 		// has no field 1 on the wire.
-		if (random_channel != global::lego.RANDOM_CHANNEL.RANDOM_CHANNEL_NORMAL)
+		if (random_channel != global::lego.RANDOM_CHANNEL.RANDOM_JOIN)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::lego.RANDOM_CHANNEL random_CHANNEL = random_channel;
 			// Wire values are mapped member by member rather than cast, with NORMAL = 1 and HIGH =
 			// 2, matching Read. The enum's own numeric values never reach the wire.
-			if (random_CHANNEL != global::lego.RANDOM_CHANNEL.RANDOM_CHANNEL_NORMAL)
+			if (random_CHANNEL != global::lego.RANDOM_CHANNEL.RANDOM_JOIN)
 			{
-				if (random_CHANNEL != global::lego.RANDOM_CHANNEL.RANDOM_CHANNEL_HIGH)
+				if (random_CHANNEL != global::lego.RANDOM_CHANNEL.NOTRANDOM_JOIN)
 				{
 					// Any value other than the two named members is rejected here. The exception
 					// comes after the field header is already in the buffer.
@@ -957,7 +957,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		{
 			// channel_uid is omitted when zero. It is written as an int32 varint, so -1 would take
 			// 10 bytes.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -988,10 +988,10 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (num2)
 				{
 				case 1:
-					random_channel = global::lego.RANDOM_CHANNEL.RANDOM_CHANNEL_NORMAL;
+					random_channel = global::lego.RANDOM_CHANNEL.RANDOM_JOIN;
 					break;
 				case 2:
-					random_channel = global::lego.RANDOM_CHANNEL.RANDOM_CHANNEL_HIGH;
+					random_channel = global::lego.RANDOM_CHANNEL.NOTRANDOM_JOIN;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(global::lego.RANDOM_CHANNEL), num2);

@@ -6,7 +6,7 @@ using ProtoBuf.Meta;
 /// than built by reflection. The field numbers and enum wire numbers below are the wire contract,
 /// so both ends must agree on them.
 /// </summary>
-public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
+public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
 	/// <summary>
 	/// Emits fields in ascending field-number order (1 to 5), then any extension data. A value of
 	/// zero is left out, so a reader gets the default for that field, and a zero cannot be told
@@ -45,517 +45,517 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
 			// serializing it throws. Example: GIFT_TYPE.Funwaru_Upgrade_crit writes 841, which is
 			// the varint bytes C9 06 after header byte 18.
 			switch (type) {
-			case lego.GIFT_TYPE.Value:
+			case lego.GIFT_TYPE.GIFT_TYPE_NONE:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
-			case lego.GIFT_TYPE.Item:
+			case lego.GIFT_TYPE.GIFT_TYPE_LUNA:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case lego.GIFT_TYPE.Equip:
+			case lego.GIFT_TYPE.GIFT_TYPE_SILVER:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case lego.GIFT_TYPE.Bag:
+			case lego.GIFT_TYPE.GIFT_TYPE_FP:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case lego.GIFT_TYPE.Train:
+			case lego.GIFT_TYPE.GIFT_TYPE_INK:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-			case lego.GIFT_TYPE.Pet:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
-			case lego.GIFT_TYPE.Furniture:
+			case lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT:
 				ProtoWriter.WriteInt32(6, writer);
 				break;
-			case lego.GIFT_TYPE.Idol:
+			case lego.GIFT_TYPE.GIFT_TYPE_ELEMENT:
 				ProtoWriter.WriteInt32(7, writer);
 				break;
-			case lego.GIFT_TYPE.Fashion:
+			case lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION:
 				ProtoWriter.WriteInt32(8, writer);
 				break;
-			case lego.GIFT_TYPE.Diary:
+			case lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT:
 				ProtoWriter.WriteInt32(9, writer);
 				break;
-			case lego.GIFT_TYPE.Train_Exp:
+			case lego.GIFT_TYPE.GIFT_TYPE_ALL:
 				ProtoWriter.WriteInt32(10, writer);
 				break;
-			case lego.GIFT_TYPE.Room:
+			case lego.GIFT_TYPE.GIFT_TYPE_S:
 				ProtoWriter.WriteInt32(11, writer);
 				break;
-			case lego.GIFT_TYPE.RoomInit:
+			case lego.GIFT_TYPE.GIFT_TYPE_SG:
 				ProtoWriter.WriteInt32(12, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL:
 				ProtoWriter.WriteInt32(101, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsItem:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM:
 				ProtoWriter.WriteInt32(102, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsExp:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3:
 				ProtoWriter.WriteInt32(103, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4:
 				ProtoWriter.WriteInt32(104, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritItem:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5:
 				ProtoWriter.WriteInt32(105, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritExp:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6:
 				ProtoWriter.WriteInt32(106, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsFurniture:
+			case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL:
 				ProtoWriter.WriteInt32(107, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsPet:
+			case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM:
 				ProtoWriter.WriteInt32(108, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritFurniture:
+			case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2:
 				ProtoWriter.WriteInt32(109, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritPet:
+			case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3:
 				ProtoWriter.WriteInt32(110, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsFashEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4:
 				ProtoWriter.WriteInt32(111, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritFashEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5:
 				ProtoWriter.WriteInt32(112, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsTrainEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4:
 				ProtoWriter.WriteInt32(113, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritTrainEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6:
 				ProtoWriter.WriteInt32(114, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsIdolEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1:
 				ProtoWriter.WriteInt32(115, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritIdolEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2:
 				ProtoWriter.WriteInt32(116, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsIdolEquip2:
+			case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1:
 				ProtoWriter.WriteInt32(117, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritIdolEquip2:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5:
 				ProtoWriter.WriteInt32(118, writer);
 				break;
-			case lego.GIFT_TYPE.GoodScore:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1:
 				ProtoWriter.WriteInt32(119, writer);
 				break;
-			case lego.GIFT_TYPE.GoodCritScore:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2:
 				ProtoWriter.WriteInt32(120, writer);
 				break;
-			case lego.GIFT_TYPE.GoodFatigue:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3:
 				ProtoWriter.WriteInt32(121, writer);
 				break;
-			case lego.GIFT_TYPE.GoodCritFatigue:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4:
 				ProtoWriter.WriteInt32(122, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsDiaryEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5:
 				ProtoWriter.WriteInt32(123, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsCritDiaryEquip:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6:
 				ProtoWriter.WriteInt32(124, writer);
 				break;
-			case lego.GIFT_TYPE.GoodFix:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6:
 				ProtoWriter.WriteInt32(200, writer);
 				break;
-			case lego.GIFT_TYPE.GoodItemUpgrade:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5:
 				ProtoWriter.WriteInt32(201, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsImprint:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6:
 				ProtoWriter.WriteInt32(202, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsRePrint:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6:
 				ProtoWriter.WriteInt32(203, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsEnchant:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4:
 				ProtoWriter.WriteInt32(204, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsItemCount:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4:
 				ProtoWriter.WriteInt32(205, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsRandom:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5:
 				ProtoWriter.WriteInt32(206, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodFix:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2:
 				ProtoWriter.WriteInt32(300, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodItemUpgrade:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3:
 				ProtoWriter.WriteInt32(301, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodsImprint:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4:
 				ProtoWriter.WriteInt32(302, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodsRePrint:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5:
 				ProtoWriter.WriteInt32(303, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodsEnchant:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6:
 				ProtoWriter.WriteInt32(304, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodsItemCount:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3:
 				ProtoWriter.WriteInt32(305, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodsRandom:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4:
 				ProtoWriter.WriteInt32(306, writer);
 				break;
-			case lego.GIFT_TYPE.GoodFashFix:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5:
 				ProtoWriter.WriteInt32(307, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodFashFix:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6:
 				ProtoWriter.WriteInt32(308, writer);
 				break;
-			case lego.GIFT_TYPE.GoodTrainFix:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6:
 				ProtoWriter.WriteInt32(309, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodTrainFix:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4:
 				ProtoWriter.WriteInt32(310, writer);
 				break;
-			case lego.GIFT_TYPE.GoodIdolFix:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4:
 				ProtoWriter.WriteInt32(311, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodIdolFix:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5:
 				ProtoWriter.WriteInt32(312, writer);
 				break;
-			case lego.GIFT_TYPE.GoodIdolFix2:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5:
 				ProtoWriter.WriteInt32(313, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodIdolFix2:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6:
 				ProtoWriter.WriteInt32(314, writer);
 				break;
-			case lego.GIFT_TYPE.GoodsFashRePrint:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5:
 				ProtoWriter.WriteInt32(315, writer);
 				break;
-			case lego.GIFT_TYPE.CritGoodsFashRePrint:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6:
 				ProtoWriter.WriteInt32(316, writer);
 				break;
-			case lego.GIFT_TYPE.GearBoxRandom:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2:
 				ProtoWriter.WriteInt32(400, writer);
 				break;
-			case lego.GIFT_TYPE.GearBoxRandomCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3:
 				ProtoWriter.WriteInt32(401, writer);
 				break;
-			case lego.GIFT_TYPE.GearGacha1:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4:
 				ProtoWriter.WriteInt32(402, writer);
 				break;
-			case lego.GIFT_TYPE.GearGacha1Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5:
 				ProtoWriter.WriteInt32(403, writer);
 				break;
-			case lego.GIFT_TYPE.GearGacha2:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6:
 				ProtoWriter.WriteInt32(404, writer);
 				break;
-			case lego.GIFT_TYPE.GearGacha2Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3:
 				ProtoWriter.WriteInt32(405, writer);
 				break;
-			case lego.GIFT_TYPE.GearGacha3:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4:
 				ProtoWriter.WriteInt32(406, writer);
 				break;
-			case lego.GIFT_TYPE.GearGacha3Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5:
 				ProtoWriter.WriteInt32(407, writer);
 				break;
-			case lego.GIFT_TYPE.JewelryHouse:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6:
 				ProtoWriter.WriteInt32(408, writer);
 				break;
-			case lego.GIFT_TYPE.JewelryHouseCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6:
 				ProtoWriter.WriteInt32(409, writer);
 				break;
-			case lego.GIFT_TYPE.GodStatueUpgrade:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4:
 				ProtoWriter.WriteInt32(410, writer);
 				break;
-			case lego.GIFT_TYPE.GodStatueUpgradeCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4:
 				ProtoWriter.WriteInt32(411, writer);
 				break;
-			case lego.GIFT_TYPE.ItemCraft:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5:
 				ProtoWriter.WriteInt32(412, writer);
 				break;
-			case lego.GIFT_TYPE.FashBoxRandom:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5:
 				ProtoWriter.WriteInt32(413, writer);
 				break;
-			case lego.GIFT_TYPE.FashBoxRandomCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6:
 				ProtoWriter.WriteInt32(414, writer);
 				break;
-			case lego.GIFT_TYPE.TrainBoxRandom:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5:
 				ProtoWriter.WriteInt32(415, writer);
 				break;
-			case lego.GIFT_TYPE.TrainBoxRandomCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6:
 				ProtoWriter.WriteInt32(416, writer);
 				break;
-			case lego.GIFT_TYPE.IdolUpgrade:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2:
 				ProtoWriter.WriteInt32(500, writer);
 				break;
-			case lego.GIFT_TYPE.IdolUpgradeCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3:
 				ProtoWriter.WriteInt32(501, writer);
 				break;
-			case lego.GIFT_TYPE.QualityEquipTrade:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4:
 				ProtoWriter.WriteInt32(502, writer);
 				break;
-			case lego.GIFT_TYPE.QualityEquipTradeCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5:
 				ProtoWriter.WriteInt32(503, writer);
 				break;
-			case lego.GIFT_TYPE.GearGacha4:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6:
 				ProtoWriter.WriteInt32(504, writer);
 				break;
-			case lego.GIFT_TYPE.GearGacha4Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3:
 				ProtoWriter.WriteInt32(505, writer);
 				break;
-			case lego.GIFT_TYPE.IdolUpgrade2:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4:
 				ProtoWriter.WriteInt32(506, writer);
 				break;
-			case lego.GIFT_TYPE.IdolUpgrade2Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5:
 				ProtoWriter.WriteInt32(507, writer);
 				break;
-			case lego.GIFT_TYPE.DiaryRandom:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6:
 				ProtoWriter.WriteInt32(508, writer);
 				break;
-			case lego.GIFT_TYPE.DiaryRandomCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6:
 				ProtoWriter.WriteInt32(509, writer);
 				break;
-			case lego.GIFT_TYPE.DiaryUpgrade:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4:
 				ProtoWriter.WriteInt32(510, writer);
 				break;
-			case lego.GIFT_TYPE.DiaryUpgradeCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4:
 				ProtoWriter.WriteInt32(511, writer);
 				break;
-			case lego.GIFT_TYPE.UnagiBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5:
 				ProtoWriter.WriteInt32(512, writer);
 				break;
-			case lego.GIFT_TYPE.UnagiBoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5:
 				ProtoWriter.WriteInt32(513, writer);
 				break;
-			case lego.GIFT_TYPE.FertilityBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6:
 				ProtoWriter.WriteInt32(514, writer);
 				break;
-			case lego.GIFT_TYPE.FertilityBoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5:
 				ProtoWriter.WriteInt32(515, writer);
 				break;
-			case lego.GIFT_TYPE.SeassonBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6:
 				ProtoWriter.WriteInt32(516, writer);
 				break;
-			case lego.GIFT_TYPE.SeassonBoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2:
 				ProtoWriter.WriteInt32(600, writer);
 				break;
-			case lego.GIFT_TYPE.ApostleBoxRandom:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3:
 				ProtoWriter.WriteInt32(601, writer);
 				break;
-			case lego.GIFT_TYPE.ApostleBoxRandomCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4:
 				ProtoWriter.WriteInt32(602, writer);
 				break;
-			case lego.GIFT_TYPE.ProspectBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5:
 				ProtoWriter.WriteInt32(603, writer);
 				break;
-			case lego.GIFT_TYPE.ProspectBoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6:
 				ProtoWriter.WriteInt32(604, writer);
 				break;
-			case lego.GIFT_TYPE.AdventurerBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3:
 				ProtoWriter.WriteInt32(605, writer);
 				break;
-			case lego.GIFT_TYPE.AdventurerBoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4:
 				ProtoWriter.WriteInt32(606, writer);
 				break;
-			case lego.GIFT_TYPE.ShwedandBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5:
 				ProtoWriter.WriteInt32(607, writer);
 				break;
-			case lego.GIFT_TYPE.ShwedandBoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6:
 				ProtoWriter.WriteInt32(608, writer);
 				break;
-			case lego.GIFT_TYPE.NavigatorBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6:
 				ProtoWriter.WriteInt32(609, writer);
 				break;
-			case lego.GIFT_TYPE.NavigatorBoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4:
 				ProtoWriter.WriteInt32(610, writer);
 				break;
-			case lego.GIFT_TYPE.SOCO1Box:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4:
 				ProtoWriter.WriteInt32(611, writer);
 				break;
-			case lego.GIFT_TYPE.SOCO1BoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5:
 				ProtoWriter.WriteInt32(612, writer);
 				break;
-			case lego.GIFT_TYPE.SOCO2Box:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5:
 				ProtoWriter.WriteInt32(613, writer);
 				break;
-			case lego.GIFT_TYPE.SOCO2BoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6:
 				ProtoWriter.WriteInt32(614, writer);
 				break;
-			case lego.GIFT_TYPE.SOCO3Box:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5:
 				ProtoWriter.WriteInt32(615, writer);
 				break;
-			case lego.GIFT_TYPE.SOCO3BoxCrit:
+			case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6:
 				ProtoWriter.WriteInt32(616, writer);
 				break;
-			case lego.GIFT_TYPE.StarGod_StatueUpgrade:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2:
 				ProtoWriter.WriteInt32(700, writer);
 				break;
-			case lego.GIFT_TYPE.StarGod_StatueUpgrade_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3:
 				ProtoWriter.WriteInt32(701, writer);
 				break;
-			case lego.GIFT_TYPE.GodGear_Exchange:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4:
 				ProtoWriter.WriteInt32(702, writer);
 				break;
-			case lego.GIFT_TYPE.GodGear_Exchange_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5:
 				ProtoWriter.WriteInt32(703, writer);
 				break;
-			case lego.GIFT_TYPE.GodGear_OneClick:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6:
 				ProtoWriter.WriteInt32(704, writer);
 				break;
-			case lego.GIFT_TYPE.GodGear_OneClick_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3:
 				ProtoWriter.WriteInt32(705, writer);
 				break;
-			case lego.GIFT_TYPE.GodEquip_Run_Exchange:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4:
 				ProtoWriter.WriteInt32(706, writer);
 				break;
-			case lego.GIFT_TYPE.GodEquip_Run_Exchange_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5:
 				ProtoWriter.WriteInt32(707, writer);
 				break;
-			case lego.GIFT_TYPE.GodEquip_Run_OneClick:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6:
 				ProtoWriter.WriteInt32(708, writer);
 				break;
-			case lego.GIFT_TYPE.GodEquip_Run_OneClick_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6:
 				ProtoWriter.WriteInt32(709, writer);
 				break;
-			case lego.GIFT_TYPE.Supercore_OneClick:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4:
 				ProtoWriter.WriteInt32(710, writer);
 				break;
-			case lego.GIFT_TYPE.Supercore_OneClick_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4:
 				ProtoWriter.WriteInt32(711, writer);
 				break;
-			case lego.GIFT_TYPE.GodStatue_Exchange:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5:
 				ProtoWriter.WriteInt32(712, writer);
 				break;
-			case lego.GIFT_TYPE.GodStatue_Exchange_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5:
 				ProtoWriter.WriteInt32(713, writer);
 				break;
-			case lego.GIFT_TYPE.StarItemBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6:
 				ProtoWriter.WriteInt32(714, writer);
 				break;
-			case lego.GIFT_TYPE.StarItemBox_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5:
 				ProtoWriter.WriteInt32(715, writer);
 				break;
-			case lego.GIFT_TYPE.StarItemBox_Random:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6:
 				ProtoWriter.WriteInt32(716, writer);
 				break;
-			case lego.GIFT_TYPE.GearExpItemBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1:
 				ProtoWriter.WriteInt32(800, writer);
 				break;
-			case lego.GIFT_TYPE.GearExpItemBox_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2:
 				ProtoWriter.WriteInt32(801, writer);
 				break;
-			case lego.GIFT_TYPE.GearExpItemBox_Random:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3:
 				ProtoWriter.WriteInt32(802, writer);
 				break;
-			case lego.GIFT_TYPE.EchoBooster_1:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4:
 				ProtoWriter.WriteInt32(803, writer);
 				break;
-			case lego.GIFT_TYPE.PrimogemBox_1:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5:
 				ProtoWriter.WriteInt32(804, writer);
 				break;
-			case lego.GIFT_TYPE.PrimogemBox_1_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6:
 				ProtoWriter.WriteInt32(805, writer);
 				break;
-			case lego.GIFT_TYPE.HalfYearExchangeBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7:
 				ProtoWriter.WriteInt32(806, writer);
 				break;
-			case lego.GIFT_TYPE.HalfYearExchangeBox_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1:
 				ProtoWriter.WriteInt32(807, writer);
 				break;
-			case lego.GIFT_TYPE.EchoSweepExchangeBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2:
 				ProtoWriter.WriteInt32(808, writer);
 				break;
-			case lego.GIFT_TYPE.WeeklyBonusBox:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3:
 				ProtoWriter.WriteInt32(809, writer);
 				break;
-			case lego.GIFT_TYPE.DifficultImprint:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4:
 				ProtoWriter.WriteInt32(810, writer);
 				break;
-			case lego.GIFT_TYPE.DifficultImprint_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5:
 				ProtoWriter.WriteInt32(811, writer);
 				break;
-			case lego.GIFT_TYPE.DifficultImprintTw:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6:
 				ProtoWriter.WriteInt32(812, writer);
 				break;
-			case lego.GIFT_TYPE.DifficultImprintTw_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7:
 				ProtoWriter.WriteInt32(813, writer);
 				break;
-			case lego.GIFT_TYPE.ArmamentsBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1:
 				ProtoWriter.WriteInt32(814, writer);
 				break;
-			case lego.GIFT_TYPE.ArmamentsBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2:
 				ProtoWriter.WriteInt32(815, writer);
 				break;
-			case lego.GIFT_TYPE.DriverBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3:
 				ProtoWriter.WriteInt32(816, writer);
 				break;
-			case lego.GIFT_TYPE.DriverBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4:
 				ProtoWriter.WriteInt32(817, writer);
 				break;
-			case lego.GIFT_TYPE.DollBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5:
 				ProtoWriter.WriteInt32(818, writer);
 				break;
-			case lego.GIFT_TYPE.DollBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6:
 				ProtoWriter.WriteInt32(819, writer);
 				break;
-			case lego.GIFT_TYPE.ClothesBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7:
 				ProtoWriter.WriteInt32(820, writer);
 				break;
-			case lego.GIFT_TYPE.ClothesBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1:
 				ProtoWriter.WriteInt32(821, writer);
 				break;
-			case lego.GIFT_TYPE.PetBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2:
 				ProtoWriter.WriteInt32(822, writer);
 				break;
-			case lego.GIFT_TYPE.PetBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3:
 				ProtoWriter.WriteInt32(823, writer);
 				break;
-			case lego.GIFT_TYPE.FireBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4:
 				ProtoWriter.WriteInt32(824, writer);
 				break;
-			case lego.GIFT_TYPE.FireBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5:
 				ProtoWriter.WriteInt32(825, writer);
 				break;
-			case lego.GIFT_TYPE.WaterBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6:
 				ProtoWriter.WriteInt32(826, writer);
 				break;
-			case lego.GIFT_TYPE.WaterBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7:
 				ProtoWriter.WriteInt32(827, writer);
 				break;
-			case lego.GIFT_TYPE.WindBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1:
 				ProtoWriter.WriteInt32(828, writer);
 				break;
-			case lego.GIFT_TYPE.WindBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2:
 				ProtoWriter.WriteInt32(829, writer);
 				break;
-			case lego.GIFT_TYPE.ThunderBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3:
 				ProtoWriter.WriteInt32(830, writer);
 				break;
-			case lego.GIFT_TYPE.ThunderBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4:
 				ProtoWriter.WriteInt32(831, writer);
 				break;
-			case lego.GIFT_TYPE.EarthBag:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5:
 				ProtoWriter.WriteInt32(832, writer);
 				break;
-			case lego.GIFT_TYPE.EarthBag_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6:
 				ProtoWriter.WriteInt32(833, writer);
 				break;
-			case lego.GIFT_TYPE.Dahlia_event16_ecmber:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7:
 				ProtoWriter.WriteInt32(834, writer);
 				break;
-			case lego.GIFT_TYPE.Dahlia_event16_ecmber_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1:
 				ProtoWriter.WriteInt32(835, writer);
 				break;
-			case lego.GIFT_TYPE.Dahlia_event16_weapon:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2:
 				ProtoWriter.WriteInt32(836, writer);
 				break;
-			case lego.GIFT_TYPE.Dahlia_event16_weapon_Crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3:
 				ProtoWriter.WriteInt32(837, writer);
 				break;
-			case lego.GIFT_TYPE.Funwaru_Enchant:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4:
 				ProtoWriter.WriteInt32(838, writer);
 				break;
-			case lego.GIFT_TYPE.Funwaru_Enchant_crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5:
 				ProtoWriter.WriteInt32(839, writer);
 				break;
-			case lego.GIFT_TYPE.Funwaru_Upgrade:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6:
 				ProtoWriter.WriteInt32(840, writer);
 				break;
-			case lego.GIFT_TYPE.Funwaru_Upgrade_crit:
+			case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7:
 				ProtoWriter.WriteInt32(841, writer);
 				break;
 			// Any value without a case lands here, including integers cast to GIFT_TYPE that name

@@ -6,13 +6,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         // Field 1 is omitted when it holds the member tested here. A reader that sees no field 1
         // keeps whatever the object already holds, so this member must stay the reader's starting
         // value or a round trip will change it.
-        if(obj.random_channel != global::lego.RANDOM_CHANNEL.KAKAO_INVITE_CHANNEL) {
+        if(obj.random_channel != global::lego.RANDOM_CHANNEL.RANDOM_JOIN) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // The switch writes each named member as its numeric value. Any other value cast into
             // the enum throws, so an undefined value never reaches the stream.
             switch(obj.random_channel) {
-                case global::lego.RANDOM_CHANNEL.KAKAO_INVITE_CHANNEL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.RANDOM_CHANNEL.KAKAO_INVITE_CHANNEL, writer); break;
-                case global::lego.RANDOM_CHANNEL.MK8_CHANNEL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.RANDOM_CHANNEL.MK8_CHANNEL, writer); break;
+                case global::lego.RANDOM_CHANNEL.RANDOM_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.RANDOM_CHANNEL.RANDOM_JOIN, writer); break;
+                case global::lego.RANDOM_CHANNEL.NOTRANDOM_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.RANDOM_CHANNEL.NOTRANDOM_JOIN, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.random_channel); break;
             }
         }
@@ -24,20 +24,20 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
         }
         // This is the same rule as field 1: the tested member is never written, and readers keep
         // their current value for it.
-        if(obj.want_history != global::lego.WANT_HISTORY.YES) {
+        if(obj.want_history != global::lego.WANT_HISTORY.WANT_HISTORY_ON) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             switch(obj.want_history) {
-                case global::lego.WANT_HISTORY.YES: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.WANT_HISTORY.YES, writer); break;
-                case global::lego.WANT_HISTORY.NO: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.WANT_HISTORY.NO, writer); break;
+                case global::lego.WANT_HISTORY.WANT_HISTORY_ON: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.WANT_HISTORY.WANT_HISTORY_ON, writer); break;
+                case global::lego.WANT_HISTORY.WANT_HISTORY_OFF: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.WANT_HISTORY.WANT_HISTORY_OFF, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.want_history); break;
             }
         }
         // Field 4 follows the same skip-if-tested-member rule as fields 1 and 3.
-        if(obj.notice_status != global::lego.NOTICE_STATUS.NOTICE_NORMAL) {
+        if(obj.notice_status != global::lego.NOTICE_STATUS.NOTICE_STATUS_ON) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             switch(obj.notice_status) {
-                case global::lego.NOTICE_STATUS.NOTICE_NORMAL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.NOTICE_STATUS.NOTICE_NORMAL, writer); break;
-                case global::lego.NOTICE_STATUS.NOTICE_ALL_MESSAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.NOTICE_STATUS.NOTICE_ALL_MESSAGE, writer); break;
+                case global::lego.NOTICE_STATUS.NOTICE_STATUS_ON: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.NOTICE_STATUS.NOTICE_STATUS_ON, writer); break;
+                case global::lego.NOTICE_STATUS.NOTICE_STATUS_OFF: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.NOTICE_STATUS.NOTICE_STATUS_OFF, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.notice_status); break;
             }
         }
@@ -79,8 +79,8 @@ Write(obj.user_info, writer);
                     // extension data.
                     int raw = reader.ReadInt32();
                     switch (raw) {
-                        case (int)global::lego.RANDOM_CHANNEL.KAKAO_INVITE_CHANNEL: val = global::lego.RANDOM_CHANNEL.KAKAO_INVITE_CHANNEL; break;
-                        case (int)global::lego.RANDOM_CHANNEL.MK8_CHANNEL: val = global::lego.RANDOM_CHANNEL.MK8_CHANNEL; break;
+                        case (int)global::lego.RANDOM_CHANNEL.RANDOM_JOIN: val = global::lego.RANDOM_CHANNEL.RANDOM_JOIN; break;
+                        case (int)global::lego.RANDOM_CHANNEL.NOTRANDOM_JOIN: val = global::lego.RANDOM_CHANNEL.NOTRANDOM_JOIN; break;
                         default: reader.ThrowEnumException(typeof(global::lego.RANDOM_CHANNEL), raw); break;
                     }
                     val = (global::lego.RANDOM_CHANNEL)val;
@@ -109,8 +109,8 @@ Write(obj.user_info, writer);
                     global::lego.WANT_HISTORY val = default(global::lego.WANT_HISTORY);
                     int raw = reader.ReadInt32();
                     switch (raw) {
-                        case (int)global::lego.WANT_HISTORY.YES: val = global::lego.WANT_HISTORY.YES; break;
-                        case (int)global::lego.WANT_HISTORY.NO: val = global::lego.WANT_HISTORY.NO; break;
+                        case (int)global::lego.WANT_HISTORY.WANT_HISTORY_ON: val = global::lego.WANT_HISTORY.WANT_HISTORY_ON; break;
+                        case (int)global::lego.WANT_HISTORY.WANT_HISTORY_OFF: val = global::lego.WANT_HISTORY.WANT_HISTORY_OFF; break;
                         default: reader.ThrowEnumException(typeof(global::lego.WANT_HISTORY), raw); break;
                     }
                     val = (global::lego.WANT_HISTORY)val;
@@ -127,8 +127,8 @@ Write(obj.user_info, writer);
                     global::lego.NOTICE_STATUS val = default(global::lego.NOTICE_STATUS);
                     int raw = reader.ReadInt32();
                     switch (raw) {
-                        case (int)global::lego.NOTICE_STATUS.NOTICE_NORMAL: val = global::lego.NOTICE_STATUS.NOTICE_NORMAL; break;
-                        case (int)global::lego.NOTICE_STATUS.NOTICE_ALL_MESSAGE: val = global::lego.NOTICE_STATUS.NOTICE_ALL_MESSAGE; break;
+                        case (int)global::lego.NOTICE_STATUS.NOTICE_STATUS_ON: val = global::lego.NOTICE_STATUS.NOTICE_STATUS_ON; break;
+                        case (int)global::lego.NOTICE_STATUS.NOTICE_STATUS_OFF: val = global::lego.NOTICE_STATUS.NOTICE_STATUS_OFF; break;
                         default: reader.ThrowEnumException(typeof(global::lego.NOTICE_STATUS), raw); break;
                     }
                     val = (global::lego.NOTICE_STATUS)val;
@@ -460,11 +460,11 @@ Write(obj.user_info, writer);
         }
         // Field 4 is skipped for the member tested here, so that member must stay the reader's
         // starting value.
-        if(obj.platform != global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_APPL) {
+        if(obj.platform != global::lego.DEVICE_PLATFORM.PLATFORM_IOS) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             switch(obj.platform) {
-                case global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_APPL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_APPL, writer); break;
-                case global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_ANDROID: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_ANDROID, writer); break;
+                case global::lego.DEVICE_PLATFORM.PLATFORM_IOS: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.DEVICE_PLATFORM.PLATFORM_IOS, writer); break;
+                case global::lego.DEVICE_PLATFORM.PLATFORM_ANDROID: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::lego.DEVICE_PLATFORM.PLATFORM_ANDROID, writer); break;
                 // A platform value outside the two listed members throws, which stops the rest of
                 // the message from being written.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.platform); break;
@@ -523,8 +523,8 @@ Write(obj.user_info, writer);
                     // The raw number must match one of the two listed members, or reading fails.
                     int raw = reader.ReadInt32();
                     switch (raw) {
-                        case (int)global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_APPL: val = global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_APPL; break;
-                        case (int)global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_ANDROID: val = global::lego.DEVICE_PLATFORM.DEVICE_PLATFORM_ANDROID; break;
+                        case (int)global::lego.DEVICE_PLATFORM.PLATFORM_IOS: val = global::lego.DEVICE_PLATFORM.PLATFORM_IOS; break;
+                        case (int)global::lego.DEVICE_PLATFORM.PLATFORM_ANDROID: val = global::lego.DEVICE_PLATFORM.PLATFORM_ANDROID; break;
                         default: reader.ThrowEnumException(typeof(global::lego.DEVICE_PLATFORM), raw); break;
                     }
                     val = (global::lego.DEVICE_PLATFORM)val;

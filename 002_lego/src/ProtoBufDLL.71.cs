@@ -74,9 +74,9 @@ public sealed partial class ProtoBufDLL: TypeModel
 		// ANDROID is the default and is never written, so a reader that sees no field 6 keeps the
 		// type's default platform. Only ANDROID and IOS are accepted here; any other enum value
 		// makes the write throw instead of emitting a raw number.
-		if (tmpRef6 != lego.DEVICE_PLATFORM.ANDROID) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest); switch (tmpRef6) {
-		case lego.DEVICE_PLATFORM.ANDROID: ProtoWriter.WriteInt32((int) lego.DEVICE_PLATFORM.ANDROID, dest); break; 
-		case lego.DEVICE_PLATFORM.IOS: ProtoWriter.WriteInt32((int) lego.DEVICE_PLATFORM.IOS, dest); break; 
+		if (tmpRef6 != lego.DEVICE_PLATFORM.PLATFORM_IOS) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest); switch (tmpRef6) {
+		case lego.DEVICE_PLATFORM.PLATFORM_IOS: ProtoWriter.WriteInt32((int) lego.DEVICE_PLATFORM.PLATFORM_IOS, dest); break; 
+		case lego.DEVICE_PLATFORM.PLATFORM_ANDROID: ProtoWriter.WriteInt32((int) lego.DEVICE_PLATFORM.PLATFORM_ANDROID, dest); break; 
 		default: ProtoWriter.ThrowEnumException(dest, tmpRef6); break; 
 		} }
 		String tmpRef7 = obj.gamedata_version;
@@ -247,8 +247,8 @@ public sealed partial class ProtoBufDLL: TypeModel
 						// The wire values are fixed: 1 is ANDROID and 2 is IOS. Any other number
 						// throws, so an unknown platform sent by a newer peer fails the whole read
 						// rather than being kept as unknown data.
-						case 1: tmpRef6 = lego.DEVICE_PLATFORM.ANDROID; break;
-						case 2: tmpRef6 = lego.DEVICE_PLATFORM.IOS; break; 
+						case 1: tmpRef6 = lego.DEVICE_PLATFORM.PLATFORM_IOS; break;
+						case 2: tmpRef6 = lego.DEVICE_PLATFORM.PLATFORM_ANDROID; break; 
 						default: source.ThrowEnumException(typeof(lego.DEVICE_PLATFORM), platformValue); break; 
 					 }
 					// Assigned only after the switch, so a thrown enum error leaves the existing
@@ -568,9 +568,9 @@ public sealed partial class ProtoBufDLL: TypeModel
 		lego.DEVICE_PLATFORM tmpRef5 = obj.platform;
 		// Same platform rule as the other login: ANDROID is left off the wire, anything outside
 		// ANDROID and IOS throws.
-		if (tmpRef5 != lego.DEVICE_PLATFORM.ANDROID) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest); switch (tmpRef5) {
-		case lego.DEVICE_PLATFORM.ANDROID: ProtoWriter.WriteInt32((int) lego.DEVICE_PLATFORM.ANDROID, dest); break; 
-		case lego.DEVICE_PLATFORM.IOS: ProtoWriter.WriteInt32((int) lego.DEVICE_PLATFORM.IOS, dest); break; 
+		if (tmpRef5 != lego.DEVICE_PLATFORM.PLATFORM_IOS) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest); switch (tmpRef5) {
+		case lego.DEVICE_PLATFORM.PLATFORM_IOS: ProtoWriter.WriteInt32((int) lego.DEVICE_PLATFORM.PLATFORM_IOS, dest); break; 
+		case lego.DEVICE_PLATFORM.PLATFORM_ANDROID: ProtoWriter.WriteInt32((int) lego.DEVICE_PLATFORM.PLATFORM_ANDROID, dest); break; 
 		default: ProtoWriter.ThrowEnumException(dest, tmpRef5); break; 
 		} }
 		// kakao_id goes out as field 7 and version as field 8; field 6 is skipped, so these

@@ -59,8 +59,8 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
 					// 5 repeats, the last one wins.
 					int platformValue = source.ReadInt32();
 					switch (platformValue) {
-						case 1: value = lego.DEVICE_PLATFORM.ANDROID; break;
-						case 2: value = lego.DEVICE_PLATFORM.IOS; break;
+						case 1: value = lego.DEVICE_PLATFORM.PLATFORM_IOS; break;
+						case 2: value = lego.DEVICE_PLATFORM.PLATFORM_ANDROID; break;
 
 						default: source.ThrowEnumException(typeof (lego.DEVICE_PLATFORM), platformValue); break;
 					}
@@ -366,14 +366,14 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
 		lego.JoinState state = obj.state;
 		// JOIN is treated as the default and omitted, so only REJOIN (wire 2) is ever written. Any
 		// other enum value throws instead of writing an unmapped number.
-		if (state != lego.JoinState.JOIN)
+		if (state != lego.JoinState.MAKE_ROOM)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch(state) {
-				case lego.JoinState.JOIN:
+				case lego.JoinState.MAKE_ROOM:
 					ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
-				case lego.JoinState.REJOIN:
+				case lego.JoinState.JOIN_ROOM:
 					ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 
@@ -412,8 +412,8 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
 					}
 					int stateValue = source.ReadInt32();
 					switch (stateValue) {
-						case 1: state = lego.JoinState.JOIN; break;
-						case 2: state = lego.JoinState.REJOIN; break;
+						case 1: state = lego.JoinState.MAKE_ROOM; break;
+						case 2: state = lego.JoinState.JOIN_ROOM; break;
 
 						default: source.ThrowEnumException(typeof (lego.JoinState), stateValue); break;
 					}
@@ -732,14 +732,14 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
 		lego.FightResult result = obj.result;
 		// WIN is omitted like a default, so only LOSE (wire 2) is written. A reader that starts
 		// from a fresh object sees whatever the type initialises result to.
-		if (result != lego.FightResult.WIN)
+		if (result != lego.FightResult.FIGHT_WIN)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch(result) {
-				case lego.FightResult.WIN:
+				case lego.FightResult.FIGHT_WIN:
 					ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
-				case lego.FightResult.LOSE:
+				case lego.FightResult.FIGHT_LOSE:
 					ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 
@@ -778,8 +778,8 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
 					// Only 1 and 2 are accepted. Anything else throws, so an unknown result from a
 					// newer peer fails the whole message instead of landing in extension data.
 					switch (resultValue) {
-						case 1: result = lego.FightResult.WIN; break;
-						case 2: result = lego.FightResult.LOSE; break;
+						case 1: result = lego.FightResult.FIGHT_WIN; break;
+						case 2: result = lego.FightResult.FIGHT_LOSE; break;
 
 						default: source.ThrowEnumException(typeof (lego.FightResult), resultValue); break;
 					}
@@ -824,14 +824,14 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
 		lego.ForceFightWinLoseResult winlose = obj.winlose;
 		// WIN is skipped as the default, so field 1 appears only for LOSE. Any unmapped enum value
 		// throws.
-		if (winlose != lego.ForceFightWinLoseResult.WIN)
+		if (winlose != lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			switch(winlose) {
-				case lego.ForceFightWinLoseResult.WIN:
+				case lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN:
 					ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
-				case lego.ForceFightWinLoseResult.LOSE:
+				case lego.ForceFightWinLoseResult.FORCE_FIGHT_LOSE:
 					ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 

@@ -25,9 +25,9 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     // kept as extension data.
                     switch (value)
                     {
-                        case 1: winlose = global::lego.ForceFightWinLoseResult.WIN;
+                        case 1: winlose = global::lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN;
                             break;
-                        case 2: winlose = global::lego.ForceFightWinLoseResult.LOSE;
+                        case 2: winlose = global::lego.ForceFightWinLoseResult.FORCE_FIGHT_LOSE;
                             break;
                         default: source.ThrowEnumException(typeof(global::lego.ForceFightWinLoseResult), value); break;
                     }
@@ -229,14 +229,14 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         global::lego.VIP_PASS vip_pass = instance.vip_pass;
         // NORMAL is the default and is not sent. VIP goes out as 1, and any other enum value
         // throws while writing.
-        if (vip_pass != global::lego.VIP_PASS.NORMAL)
+        if (vip_pass != global::lego.VIP_PASS.NOT_FREE)
         {
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             switch (vip_pass)
             {
-                case global::lego.VIP_PASS.NORMAL: ProtoWriter.WriteInt32(0, dest);
+                case global::lego.VIP_PASS.NOT_FREE: ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::lego.VIP_PASS.VIP: ProtoWriter.WriteInt32(1, dest);
+                case global::lego.VIP_PASS.FREE_PASS: ProtoWriter.WriteInt32(1, dest);
                     break;
                 default: ProtoWriter.ThrowEnumException(dest, vip_pass); break;
             }
@@ -265,9 +265,9 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     // 0 maps to NORMAL and 1 to VIP, the same numbers the writer uses.
                     switch (value)
                     {
-                        case 0: vip_pass = global::lego.VIP_PASS.NORMAL;
+                        case 0: vip_pass = global::lego.VIP_PASS.NOT_FREE;
                             break;
-                        case 1: vip_pass = global::lego.VIP_PASS.VIP;
+                        case 1: vip_pass = global::lego.VIP_PASS.FREE_PASS;
                             break;
                         default: source.ThrowEnumException(typeof(global::lego.VIP_PASS), value); break;
                     }
@@ -447,20 +447,20 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         // WAIT is never written, so a reader never sees the value 1 for it. A reader that gets no
         // field 1 leaves state as the instance already had it. The enum is mapped by explicit
         // number: WAIT 1, READY 2, START 3, LOADED 4, AVAILABLE 5. Any other value throws.
-        if (state != global::lego.UserState.WAIT)
+        if (state != global::lego.UserState.ROOM_CLEAR)
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (state)
             {
-                case global::lego.UserState.WAIT: ProtoWriter.WriteInt32(1, dest);
+                case global::lego.UserState.ROOM_CLEAR: ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::lego.UserState.READY: ProtoWriter.WriteInt32(2, dest);
+                case global::lego.UserState.ROOM_READY: ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::lego.UserState.START: ProtoWriter.WriteInt32(3, dest);
+                case global::lego.UserState.ROOM_START: ProtoWriter.WriteInt32(3, dest);
                     break;
-                case global::lego.UserState.LOADED: ProtoWriter.WriteInt32(4, dest);
+                case global::lego.UserState.GAME_READY: ProtoWriter.WriteInt32(4, dest);
                     break;
-                case global::lego.UserState.AVAILABLE: ProtoWriter.WriteInt32(5, dest);
+                case global::lego.UserState.GAME_START: ProtoWriter.WriteInt32(5, dest);
                     break;
                 default: ProtoWriter.ThrowEnumException(dest, state); break;
             }
@@ -489,14 +489,14 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         global::lego.Bless_type bless_type = instance.bless_type;
         // ATTACK is the default and is skipped. COOP is sent as 1, and an enum value outside these
         // two throws.
-        if (bless_type != global::lego.Bless_type.ATTACK)
+        if (bless_type != global::lego.Bless_type.NONE_BLESS)
         {
             ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             switch (bless_type)
             {
-                case global::lego.Bless_type.ATTACK: ProtoWriter.WriteInt32(0, dest);
+                case global::lego.Bless_type.NONE_BLESS: ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::lego.Bless_type.COOP: ProtoWriter.WriteInt32(1, dest);
+                case global::lego.Bless_type.NORMAL_BLESS: ProtoWriter.WriteInt32(1, dest);
                     break;
                 default: ProtoWriter.ThrowEnumException(dest, bless_type); break;
             }
@@ -542,15 +542,15 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     // writer. An unknown number throws instead of storing an undefined enum value.
                     switch (stateValue)
                     {
-                        case 1: state = global::lego.UserState.WAIT;
+                        case 1: state = global::lego.UserState.ROOM_CLEAR;
                             break;
-                        case 2: state = global::lego.UserState.READY;
+                        case 2: state = global::lego.UserState.ROOM_READY;
                             break;
-                        case 3: state = global::lego.UserState.START;
+                        case 3: state = global::lego.UserState.ROOM_START;
                             break;
-                        case 4: state = global::lego.UserState.LOADED;
+                        case 4: state = global::lego.UserState.GAME_READY;
                             break;
-                        case 5: state = global::lego.UserState.AVAILABLE;
+                        case 5: state = global::lego.UserState.GAME_START;
                             break;
                         default: source.ThrowEnumException(typeof(global::lego.UserState), stateValue); break;
                     }
@@ -608,9 +608,9 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     // 0 maps to ATTACK and 1 to COOP. Any other number throws.
                     switch (blessValue)
                     {
-                        case 0: bless_type = global::lego.Bless_type.ATTACK;
+                        case 0: bless_type = global::lego.Bless_type.NONE_BLESS;
                             break;
-                        case 1: bless_type = global::lego.Bless_type.COOP;
+                        case 1: bless_type = global::lego.Bless_type.NORMAL_BLESS;
                             break;
                         default: source.ThrowEnumException(typeof(global::lego.Bless_type), blessValue); break;
                     }

@@ -36,15 +36,15 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// Field 3 is written only when bless_type is not BSTYPE_ZERO, so the zero value is never
 		// on the wire and a reader falls back to BSTYPE_ZERO when the field is absent.
 		Bless_type bless_type = a.bless_type;
-		if (bless_type != Bless_type.BSTYPE_ZERO)
+		if (bless_type != Bless_type.NONE_BLESS)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			// Inside the outer check this test is always true, so the else branch writing 0 is
 			// never reached; only BSTYPE_FREE maps to wire value 1, and any other enum value
 			// throws.
-			if (bless_type != Bless_type.BSTYPE_ZERO)
+			if (bless_type != Bless_type.NONE_BLESS)
 			{
-				if (bless_type != Bless_type.BSTYPE_FREE)
+				if (bless_type != Bless_type.NORMAL_BLESS)
 				{
 					ProtoWriter.ThrowEnumException(b, bless_type);
 				}
@@ -86,7 +86,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static QRoomStart Read(QRoomStart a, ProtoReader b)
 	{
-		Bless_type bless_type = Bless_type.BSTYPE_ZERO;
+		Bless_type bless_type = Bless_type.NONE_BLESS;
 		int fieldNumber;
 		while ((fieldNumber = b.ReadFieldHeader()) > 0)
 		{
@@ -191,12 +191,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 							}
 							else
 							{
-								bless_type2 = Bless_type.BSTYPE_FREE;
+								bless_type2 = Bless_type.NORMAL_BLESS;
 							}
 						}
 						else
 						{
-							bless_type2 = Bless_type.BSTYPE_ZERO;
+							bless_type2 = Bless_type.NONE_BLESS;
 						}
 						// The local keeps the last decoded value so the fallback after a thrown
 						// enum exception has something to assign.

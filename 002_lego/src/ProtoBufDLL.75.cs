@@ -45,7 +45,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Each Party is read as a fresh object with null and is not merged into an
                         // existing entry.
-                        Party party = Read(null, reader);
+                        Party party = Read((Party)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         list4.Add(party);
                     }
@@ -69,7 +69,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         List<Party> list2 = list5;
                         SubItemToken token2 = ProtoReader.StartSubItem(reader);
-                        Party party2 = Read(null, reader);
+                        Party party2 = Read((Party)null, reader);
                         ProtoReader.EndSubItem(token2, reader);
                         list2.Add(party2);
                     }
@@ -93,7 +93,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         List<Party> list3 = list5;
                         SubItemToken local3 = ProtoReader.StartSubItem(reader);
-                        Party local4 = Read(null, reader);
+                        Party local4 = Read((Party)null, reader);
                         ProtoReader.EndSubItem(local3, reader);
                         list3.Add(local4);
                     }
@@ -117,7 +117,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                     {
                         List<Party> list6 = list5;
                         SubItemToken local5 = ProtoReader.StartSubItem(reader);
-                        Party local6 = Read(null, reader);
+                        Party local6 = Read((Party)null, reader);
                         ProtoReader.EndSubItem(local5, reader);
                         list6.Add(local6);
                     }
@@ -206,19 +206,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         // absent. The same rule applies to every int and ulong field below.
         if (unitId != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(unitId, writer);
         }
         int privateSkillIndex = instance.privateSkillidx;
         if (privateSkillIndex != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(privateSkillIndex, writer);
         }
         ulong useruid = instance.useruid;
         if (useruid != 0L)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             // useruid is a ulong sent as an unsigned varint, so values above long.MaxValue are
             // still kept.
             ProtoWriter.WriteUInt64(useruid, writer);
@@ -362,7 +362,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // this check; it only keeps the mapping complete.
         if (winflag != WinFlag.WIN)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // The wire numbers are 1 and 2, not the enum's own values, so Read must keep the same
             // mapping: WIN becomes 1 and LOSE becomes 2.
             switch (winflag)
@@ -385,7 +385,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int mapId = instance.map_id;
         if (mapId != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(mapId, writer);
         }
         BattleInfo battleinfo = instance.battleinfo;
@@ -499,7 +499,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int mobUid = instance.mobuid;
         if (mobUid != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(mobUid, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);
@@ -634,7 +634,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int albumId = instance.album_id;
         if (albumId != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(albumId, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);
@@ -685,7 +685,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int dungeonId = instance.dungeon_id;
         if (dungeonId != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(dungeonId, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);
@@ -738,7 +738,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int stageUid = instance.stage_uid;
         if (stageUid != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(stageUid, writer);
         }
         // win is sent as a plain int and not through an enum mapping, so any value, including
@@ -746,13 +746,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         int win = instance.win;
         if (win != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(win, writer);
         }
         int currentHp = instance.current_hp;
         if (currentHp != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             // A negative current_hp is written as a 10-byte varint because WriteInt32 sign-extends
             // it; for example, -1 takes 10 bytes while 1 takes a single byte.
             ProtoWriter.WriteInt32(currentHp, writer);
@@ -760,19 +760,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         int clearTime = instance.clear_time;
         if (clearTime != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(clearTime, writer);
         }
         int roundCnt = instance.round_cnt;
         if (roundCnt != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(roundCnt, writer);
         }
         int dungeonId = instance.dungeon_id;
         if (dungeonId != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(dungeonId, writer);
         }
         // A null list writes nothing. Each element gets its own header and is not packed, so an
@@ -784,41 +784,41 @@ public sealed partial class ProtoBufDLL : TypeModel
             // zero.
             foreach (int num9 in missions)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num9, writer);
             }
         }
         int getSilver = instance.get_silver;
         if (getSilver != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt32(getSilver, writer);
         }
         int mobKillCount = instance.mob_kill_count;
         if (mobKillCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(mobKillCount, writer);
         }
         int completeTutorialId = instance.complete_tutorial_id;
         if (completeTutorialId != 0)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             ProtoWriter.WriteInt32(completeTutorialId, writer);
         }
         AutoFlag autoFlag = instance.autoflag;
         // OFF is the default and is not written, so an absent field 100 stands for OFF. OFF maps
         // to wire 1 and ON to wire 2.
-        if (autoFlag != AutoFlag.OFF)
+        if (autoFlag != AutoFlag.AutoON)
         {
-            ProtoWriter.WriteFieldHeader(100, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(100, WireType.Variant, writer);
             switch (autoFlag)
             {
-                case AutoFlag.OFF:
+                case AutoFlag.AutoON:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case AutoFlag.ON:
+                case AutoFlag.AutoOFF:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
@@ -830,17 +830,17 @@ public sealed partial class ProtoBufDLL : TypeModel
         continueflag = instance.continueflag;
         // NON is the default and is not written, so an absent field 101 stands for NON. NON maps
         // to wire 1 and STAND to wire 2.
-        if (continueflag != ContinueFlag.NON)
+        if (continueflag != ContinueFlag.ContinueON)
         {
             // 0x65 is field 101 and 0x66 below is field 102; both follow field 100 for autoflag.
-            ProtoWriter.WriteFieldHeader(0x65, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(0x65, WireType.Variant, writer);
             switch (continueflag)
             {
-                case ContinueFlag.NON:
+                case ContinueFlag.ContinueON:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case ContinueFlag.STAND:
+                case ContinueFlag.ContinueOFF:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 

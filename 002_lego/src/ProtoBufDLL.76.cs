@@ -164,10 +164,10 @@ public sealed partial class ProtoBufDLL : TypeModel
           switch (fieldNumber3)
           {
             case 1:
-              autoFlag1 = AutoFlag.AUTO_OFF;
+              autoFlag1 = AutoFlag.AutoON;
               break;
             case 2:
-              autoFlag1 = AutoFlag.AUTO_ON;
+              autoFlag1 = AutoFlag.AutoOFF;
               break;
             default:
               source.ThrowEnumException(typeof (AutoFlag), fieldNumber3);
@@ -187,10 +187,10 @@ public sealed partial class ProtoBufDLL : TypeModel
           switch (fieldNumber4)
           {
             case 1:
-              continueFlag1 = ContinueFlag.CONTINUE_OFF;
+              continueFlag1 = ContinueFlag.ContinueON;
               break;
             case 2:
-              continueFlag1 = ContinueFlag.CONTINUE_ON;
+              continueFlag1 = ContinueFlag.ContinueOFF;
               break;
             default:
               source.ThrowEnumException(typeof (ContinueFlag), fieldNumber4);
@@ -713,15 +713,15 @@ public sealed partial class ProtoBufDLL : TypeModel
     // KAKAO_FLAG_OFF counts as the default and is not written. A reader with a fresh object gets
     // the enum's zero value back.
     KAKAO_FLAG kakaoPushFlag = instance.kakao_push_flag;
-    if (kakaoPushFlag != KAKAO_FLAG.KAKAO_FLAG_OFF)
+    if (kakaoPushFlag != KAKAO_FLAG.FLAG_OFF)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (kakaoPushFlag)
       {
-        case KAKAO_FLAG.KAKAO_FLAG_OFF:
+        case KAKAO_FLAG.FLAG_OFF:
           ProtoWriter.WriteInt32(0, dest);
           break;
-        case KAKAO_FLAG.KAKAO_FLAG_ON:
+        case KAKAO_FLAG.FLAG_ON:
           ProtoWriter.WriteInt32(1, dest);
           break;
         default:
@@ -732,15 +732,15 @@ public sealed partial class ProtoBufDLL : TypeModel
       }
     }
     KAKAO_FLAG kakaoProfileFlag = instance.kakao_profile_flag;
-    if (kakaoProfileFlag != KAKAO_FLAG.KAKAO_FLAG_OFF)
+    if (kakaoProfileFlag != KAKAO_FLAG.FLAG_OFF)
     {
       ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       switch (kakaoProfileFlag)
       {
-        case KAKAO_FLAG.KAKAO_FLAG_OFF:
+        case KAKAO_FLAG.FLAG_OFF:
           ProtoWriter.WriteInt32(0, dest);
           break;
-        case KAKAO_FLAG.KAKAO_FLAG_ON:
+        case KAKAO_FLAG.FLAG_ON:
           ProtoWriter.WriteInt32(1, dest);
           break;
         default:
@@ -750,15 +750,15 @@ public sealed partial class ProtoBufDLL : TypeModel
     }
     PUSH_FLAG gamePushFlag = instance.game_push_flag;
     // BATTLE_LOG maps to wire 0 and is omitted as the default, even though it is a named state.
-    if (gamePushFlag != PUSH_FLAG.BATTLE_LOG)
+    if (gamePushFlag != PUSH_FLAG.PUSH_OFF)
     {
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       switch (gamePushFlag)
       {
-        case PUSH_FLAG.BATTLE_LOG:
+        case PUSH_FLAG.PUSH_OFF:
           ProtoWriter.WriteInt32(0, dest);
           break;
-        case PUSH_FLAG.QUEST_LOG:
+        case PUSH_FLAG.PUSH_ON:
           ProtoWriter.WriteInt32(1, dest);
           break;
         default:
@@ -792,10 +792,10 @@ public sealed partial class ProtoBufDLL : TypeModel
           switch (num1)
           {
             case 0:
-              kakaoFlag = KAKAO_FLAG.KAKAO_FLAG_OFF;
+              kakaoFlag = KAKAO_FLAG.FLAG_OFF;
               break;
             case 1:
-              kakaoFlag = KAKAO_FLAG.KAKAO_FLAG_ON;
+              kakaoFlag = KAKAO_FLAG.FLAG_ON;
               break;
             default:
               source.ThrowEnumException(typeof (KAKAO_FLAG), num1);
@@ -814,10 +814,10 @@ public sealed partial class ProtoBufDLL : TypeModel
           switch (num2)
           {
             case 0:
-              kakaoFlag = KAKAO_FLAG.KAKAO_FLAG_OFF;
+              kakaoFlag = KAKAO_FLAG.FLAG_OFF;
               break;
             case 1:
-              kakaoFlag = KAKAO_FLAG.KAKAO_FLAG_ON;
+              kakaoFlag = KAKAO_FLAG.FLAG_ON;
               break;
             default:
               source.ThrowEnumException(typeof (KAKAO_FLAG), num2);
@@ -836,10 +836,10 @@ public sealed partial class ProtoBufDLL : TypeModel
           switch (num3)
           {
             case 0:
-              pushFlag = PUSH_FLAG.BATTLE_LOG;
+              pushFlag = PUSH_FLAG.PUSH_OFF;
               break;
             case 1:
-              pushFlag = PUSH_FLAG.QUEST_LOG;
+              pushFlag = PUSH_FLAG.PUSH_ON;
               break;
             default:
               source.ThrowEnumException(typeof (PUSH_FLAG), num3);

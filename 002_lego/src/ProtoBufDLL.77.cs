@@ -68,19 +68,19 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		// field 1 leaves quest_id at zero, so the round trip holds.
 		if (num != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		num = obj.count;
 		if (num != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		num = obj.status;
 		if (num != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		// Extension data goes after the known fields so that fields kept from an earlier read come
@@ -132,7 +132,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		num = obj.quest_id;
 		if (num != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		text = obj.quest_locale;
@@ -147,30 +147,30 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		// The default value QUEST_TYPE_BEGINNER is never written, so a reader that finds no field
 		// 3 must treat its absence as BEGINNER; the case for BEGINNER inside the switch can
 		// therefore never run.
-		if (qUEST_TYPE != lego.QUEST_TYPE.QUEST_TYPE_BEGINNER)
+		if (qUEST_TYPE != lego.QUEST_TYPE.DAILY)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			// Each enum member is mapped to a fixed wire number here rather than cast, so
 			// renumbering the C# enum leaves the wire format unchanged; adding a member without a
 			// case here makes it throw on write.
 			switch (qUEST_TYPE)
 			{
-			case lego.QUEST_TYPE.QUEST_TYPE_BEGINNER:
+			case lego.QUEST_TYPE.DAILY:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case lego.QUEST_TYPE.QUEST_TYPE_DAILY:
+			case lego.QUEST_TYPE.WEEKLY:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case lego.QUEST_TYPE.QUEST_TYPE_WEEKLY:
+			case lego.QUEST_TYPE.ACHIEVE:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case lego.QUEST_TYPE.QUEST_TYPE_REPEAT:
+			case lego.QUEST_TYPE.EVENT:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-			case lego.QUEST_TYPE.QUEST_TYPE_MILESTONE:
+			case lego.QUEST_TYPE.TUTORIAL:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
-			case lego.QUEST_TYPE.QUEST_TYPE_ERSOR:
+			case lego.QUEST_TYPE.REVIEW:
 				ProtoWriter.WriteInt32(6, writer);
 				break;
 			default:
@@ -183,7 +183,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		num = obj.count_num;
 		if (num != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		text = obj.reward_type;
@@ -197,382 +197,382 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		num = obj.appear_condition;
 		if (num != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		lego.QUEST_SUBTYPE qUEST_SUBTYPE = obj.quest_subtype;
 		// QUEST_SUBTYPE_BIRTHDAY is the default and is left off the wire, so its case below is
 		// unreachable; a missing field 8 must be read back as BIRTHDAY.
-		if (qUEST_SUBTYPE != lego.QUEST_SUBTYPE.QUEST_SUBTYPE_BIRTHDAY)
+		if (qUEST_SUBTYPE != lego.QUEST_SUBTYPE.QUEST_DUNGEON_CLEAR)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			// The wire numbers are not contiguous: 6, 41 and the ranges 51 to 99, 108 to 199, 209,
 			// 249, 257 to 259 and 267 to 269 have no member, and EASTER writes 7 after WHITE_DAY
 			// writes 5. A new member must reuse none of these numbers that the peer may already
 			// give another meaning.
 			switch (qUEST_SUBTYPE)
 			{
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_BIRTHDAY:
+			case lego.QUEST_SUBTYPE.QUEST_DUNGEON_CLEAR:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_BUDDY:
+			case lego.QUEST_SUBTYPE.QUEST_DAILY_DUNGEON_CLEAR:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_NEW_YEARS_DAY:
+			case lego.QUEST_SUBTYPE.QUEST_FORCE_FIGHT_ENTER:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VALENTINE:
+			case lego.QUEST_SUBTYPE.QUEST_INFINITY_FIGHT_ENTER:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WHITE_DAY:
+			case lego.QUEST_SUBTYPE.QUEST_FRIENDSHIP_POINT:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_EASTER:
+			case lego.QUEST_SUBTYPE.QUEST_FORCE_FIGHT_WIN:
 				ProtoWriter.WriteInt32(7, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MOTHERS_DAY:
+			case lego.QUEST_SUBTYPE.QUEST_FRIEND_SUPPORT:
 				ProtoWriter.WriteInt32(8, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRISTMAS_EVE:
+			case lego.QUEST_SUBTYPE.QUEST_DISPATCH:
 				ProtoWriter.WriteInt32(9, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HALLOWEEN:
+			case lego.QUEST_SUBTYPE.QUEST_CHARACTER_REINFORCE:
 				ProtoWriter.WriteInt32(10, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_FATHERS_DAY:
+			case lego.QUEST_SUBTYPE.QUEST_CHARACTER_COMBINE:
 				ProtoWriter.WriteInt32(11, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HALLOWEEN_EVE:
+			case lego.QUEST_SUBTYPE.QUEST_CHARACTER_AWAKEN:
 				ProtoWriter.WriteInt32(12, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PEPERODE:
+			case lego.QUEST_SUBTYPE.QUEST_EQUIPMENT_REINFORCE:
 				ProtoWriter.WriteInt32(13, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VARIANT_EVENT:
+			case lego.QUEST_SUBTYPE.QUEST_LIGHT_CLEAR:
 				ProtoWriter.WriteInt32(14, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_POLIN69:
+			case lego.QUEST_SUBTYPE.QUEST_FOREST_CLEAR:
 				ProtoWriter.WriteInt32(15, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_JSKSUMMERPODE:
+			case lego.QUEST_SUBTYPE.QUEST_FIRE_CLEAR:
 				ProtoWriter.WriteInt32(16, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_COOLJAPANPODE:
+			case lego.QUEST_SUBTYPE.QUEST_WATER_CLEAR:
 				ProtoWriter.WriteInt32(17, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TALKINBORNIEPONY:
+			case lego.QUEST_SUBTYPE.QUEST_DARK_CLEAR:
 				ProtoWriter.WriteInt32(18, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CUPLAGOOD:
+			case lego.QUEST_SUBTYPE.QUEST_CHAOS_CLEAR:
 				ProtoWriter.WriteInt32(19, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PLAYERLEVELUP:
+			case lego.QUEST_SUBTYPE.QUEST_FIRST_BUY_ENCHANT:
 				ProtoWriter.WriteInt32(20, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GACHAURL:
+			case lego.QUEST_SUBTYPE.QUEST_INFINITY_FIGHT_ROUND:
 				ProtoWriter.WriteInt32(21, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SITUATIONURL:
+			case lego.QUEST_SUBTYPE.QUEST_LIGHT_CLEAR_S:
 				ProtoWriter.WriteInt32(22, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_INVITEREQUEST:
+			case lego.QUEST_SUBTYPE.QUEST_FOREST_CLEAR_S:
 				ProtoWriter.WriteInt32(23, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_QUEST_SEND:
+			case lego.QUEST_SUBTYPE.QUEST_FIRE_CLEAR_S:
 				ProtoWriter.WriteInt32(24, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GOGORASVERY:
+			case lego.QUEST_SUBTYPE.QUEST_WATER_CLEAR_S:
 				ProtoWriter.WriteInt32(25, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MINIVERSION:
+			case lego.QUEST_SUBTYPE.QUEST_DARK_CLEAR_S:
 				ProtoWriter.WriteInt32(26, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GOGORAZYEAR:
+			case lego.QUEST_SUBTYPE.QUEST_CHAOS_CLEAR_S:
 				ProtoWriter.WriteInt32(27, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_REQUESTSTONE:
+			case lego.QUEST_SUBTYPE.QUEST_FIRST_CHARACTER_4:
 				ProtoWriter.WriteInt32(28, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ASIAFUNGULD:
+			case lego.QUEST_SUBTYPE.QUEST_FIRST_CHARACTER_5:
 				ProtoWriter.WriteInt32(29, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SSD2016:
+			case lego.QUEST_SUBTYPE.QUEST_FIRST_CHARACTER_6:
 				ProtoWriter.WriteInt32(30, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LEAFLET:
+			case lego.QUEST_SUBTYPE.QUEST_FIRST_EQUIPMENT_5:
 				ProtoWriter.WriteInt32(31, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MOOVY:
+			case lego.QUEST_SUBTYPE.QUEST_EQUIPMENT_REINFORCE_5:
 				ProtoWriter.WriteInt32(32, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_XMAS2016:
+			case lego.QUEST_SUBTYPE.QUEST_ELEMENT_BOX_INCREASE:
 				ProtoWriter.WriteInt32(33, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_JINREQUESTSTONE:
+			case lego.QUEST_SUBTYPE.QUEST_ELEMENT_BOX_INCREASE_MAX:
 				ProtoWriter.WriteInt32(34, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DJSBALL:
+			case lego.QUEST_SUBTYPE.QUEST_HAVE_CHARACTER_5:
 				ProtoWriter.WriteInt32(35, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DRAGONNIGHT:
+			case lego.QUEST_SUBTYPE.QUEST_HAVE_CHARACTER_6:
 				ProtoWriter.WriteInt32(36, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_BLOGWORLD:
+			case lego.QUEST_SUBTYPE.QUEST_EVENT_DUNGEON:
 				ProtoWriter.WriteInt32(37, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PATTERN5:
+			case lego.QUEST_SUBTYPE.QUEST_WRITE_GAME_REVIEW:
 				ProtoWriter.WriteInt32(38, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PATTERN6:
+			case lego.QUEST_SUBTYPE.QUEST_WANTED_STORY_CLEAR:
 				ProtoWriter.WriteInt32(39, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DRAGONNIGHTNEWYEAR:
+			case lego.QUEST_SUBTYPE.QUEST_SET_PARTY_THREE_CHARACTER:
 				ProtoWriter.WriteInt32(40, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ROYALSUIT:
+			case lego.QUEST_SUBTYPE.QUEST_SET_PARTY_SLOT_2:
 				ProtoWriter.WriteInt32(42, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_JAMUVALENTINE:
+			case lego.QUEST_SUBTYPE.QUEST_SET_PARTY_SLOT_3:
 				ProtoWriter.WriteInt32(43, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PATTERN7:
+			case lego.QUEST_SUBTYPE.QUEST_INVITE_FRIEND:
 				ProtoWriter.WriteInt32(44, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VARNIAEASTER:
+			case lego.QUEST_SUBTYPE.QUEST_TRY_GACHA:
 				ProtoWriter.WriteInt32(45, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MOTHERSDAY:
+			case lego.QUEST_SUBTYPE.QUEST_EQUIPMENT_INSTALL:
 				ProtoWriter.WriteInt32(46, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VARNIACHOCOLATE:
+			case lego.QUEST_SUBTYPE.QUEST_CHARACTER_REINFORCE_5:
 				ProtoWriter.WriteInt32(47, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LEAFSOCIAL:
+			case lego.QUEST_SUBTYPE.QUEST_DUNGEON_ENTER:
 				ProtoWriter.WriteInt32(48, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_FATHERSDAY:
+			case lego.QUEST_SUBTYPE.QUEST_DAILY_DUNGEON_ENTER:
 				ProtoWriter.WriteInt32(49, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_JUNETEMPLE:
+			case lego.QUEST_SUBTYPE.QUEST_CHARACTER_AWAKEN_3:
 				ProtoWriter.WriteInt32(50, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PURCHASE:
+			case lego.QUEST_SUBTYPE.QUEST_D_DUNGEON_CLEAR:
 				ProtoWriter.WriteInt32(100, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PLAYERLEVEL:
+			case lego.QUEST_SUBTYPE.QUEST_D_DAILY_DUNGEON_CLEAR:
 				ProtoWriter.WriteInt32(101, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GUILDCHAT:
+			case lego.QUEST_SUBTYPE.QUEST_D_FORCE_FIGHT_ENTER:
 				ProtoWriter.WriteInt32(102, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ADD_FRIEND:
+			case lego.QUEST_SUBTYPE.QUEST_D_FRIENDSHIP_POINT:
 				ProtoWriter.WriteInt32(103, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LOGIN_NUM:
+			case lego.QUEST_SUBTYPE.QUEST_D_ACCESS:
 				ProtoWriter.WriteInt32(104, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GACHA_COOLDOWN:
+			case lego.QUEST_SUBTYPE.QUEST_D_FORCE_FIGHT_WIN:
 				ProtoWriter.WriteInt32(105, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_GACHA_COST:
+			case lego.QUEST_SUBTYPE.QUEST_D_FRIEND_SUPPORT:
 				ProtoWriter.WriteInt32(106, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TUTORIAL:
+			case lego.QUEST_SUBTYPE.QUEST_D_INFINITY_FIGHT_ENTER:
 				ProtoWriter.WriteInt32(107, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SKILL_SLOT_NUM:
+			case lego.QUEST_SUBTYPE.QUEST_W_ACCESS:
 				ProtoWriter.WriteInt32(200, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HIT_POINT:
+			case lego.QUEST_SUBTYPE.QUEST_W_DUNGEON_CLEAR:
 				ProtoWriter.WriteInt32(201, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ATTACK_POWER:
+			case lego.QUEST_SUBTYPE.QUEST_W_FORCE_FIGHT_ENTER:
 				ProtoWriter.WriteInt32(202, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PHYSIC_DEFENCE:
+			case lego.QUEST_SUBTYPE.QUEST_W_INFINITY_FIGHT_ENTER:
 				ProtoWriter.WriteInt32(203, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MAGIC_POWER:
+			case lego.QUEST_SUBTYPE.QUEST_W_FRIEND_SUPPORT:
 				ProtoWriter.WriteInt32(204, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MAGIC_DEFENCE:
+			case lego.QUEST_SUBTYPE.QUEST_W_INFINITY_FIGHT_ROUND:
 				ProtoWriter.WriteInt32(205, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DEXTERITY:
+			case lego.QUEST_SUBTYPE.QUEST_A_DUNGEON_CLEAR:
 				ProtoWriter.WriteInt32(206, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LATENT_CRI:
+			case lego.QUEST_SUBTYPE.QUEST_SPECIAL_DUNGEON_CLEAR:
 				ProtoWriter.WriteInt32(207, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_AVOIDANCE_RATE:
+			case lego.QUEST_SUBTYPE.QUEST_SPECIAL_DUNGEON_ENTER:
 				ProtoWriter.WriteInt32(208, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HATE:
+			case lego.QUEST_SUBTYPE.QUEST_HAVE_CHARACTER_4:
 				ProtoWriter.WriteInt32(210, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_STRENGTH:
+			case lego.QUEST_SUBTYPE.QUEST_FORCE_FIGHT_CONTINUE_WIN:
 				ProtoWriter.WriteInt32(211, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VITALITY:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_VE_PLAY:
 				ProtoWriter.WriteInt32(212, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_AGILITY:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_VE_CLEAR:
 				ProtoWriter.WriteInt32(213, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_INTELLIGENCE:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_E_PLAY:
 				ProtoWriter.WriteInt32(214, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WISE:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_E_CLEAR:
 				ProtoWriter.WriteInt32(215, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MASTERY:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_N_PLAY:
 				ProtoWriter.WriteInt32(216, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PARRY:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_N_CLEAR:
 				ProtoWriter.WriteInt32(217, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LUCKY:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_H_PLAY:
 				ProtoWriter.WriteInt32(218, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRITICAL:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_H_CLEAR:
 				ProtoWriter.WriteInt32(219, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ENDURANCE:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_PLAY:
 				ProtoWriter.WriteInt32(220, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_IMMUNITY:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_CLEAR:
 				ProtoWriter.WriteInt32(221, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRITICAL_RESISTANCE:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_1P_PLAY:
 				ProtoWriter.WriteInt32(222, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HIT_POINT_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_RAID_1P_CLEAR:
 				ProtoWriter.WriteInt32(223, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ATTACK_POWER_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_SUPPRESSION_PLAY:
 				ProtoWriter.WriteInt32(224, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PHYSIC_DEFENCE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_SUPPRESSION_CLEAR:
 				ProtoWriter.WriteInt32(225, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MAGIC_POWER_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_CORPS_PLAY:
 				ProtoWriter.WriteInt32(226, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MAGIC_DEFENCE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_CORPS_WIN:
 				ProtoWriter.WriteInt32(227, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_DEXTERITY_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_GACHA_P_HERO:
 				ProtoWriter.WriteInt32(228, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LATENT_CRI_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_GACHA_N_HERO:
 				ProtoWriter.WriteInt32(229, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_AVOIDANCE_RATE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_TRANSCENDENCE:
 				ProtoWriter.WriteInt32(230, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WEIGHT_PERCENT_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_GET_HERO:
 				ProtoWriter.WriteInt32(231, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_REFINE_PERCENT_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_GACHA_N_EQUIP:
 				ProtoWriter.WriteInt32(232, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HATE_RATE:
+			case lego.QUEST_SUBTYPE.QUEST_GACHA_H_EQUIP:
 				ProtoWriter.WriteInt32(233, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HATE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_EQUIP_REINFORCE:
 				ProtoWriter.WriteInt32(234, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WEIGHT_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_EQUIP_COMBINE:
 				ProtoWriter.WriteInt32(235, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_STRENGTH_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_MONSTER_KILL:
 				ProtoWriter.WriteInt32(236, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_VITALITY_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_GET_GOLD:
 				ProtoWriter.WriteInt32(237, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_AGILITY_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_GOLD_TREE:
 				ProtoWriter.WriteInt32(238, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_INTELLIGENCE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_FAME_POINT_GET:
 				ProtoWriter.WriteInt32(239, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_WISE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_GOLD_TREASURE_CHEST_BUY:
 				ProtoWriter.WriteInt32(240, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_MASTERY_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_LUNA_TREASURE_CHEST_BUY:
 				ProtoWriter.WriteInt32(241, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_PARRY_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_WEEKLY_LUNA:
 				ProtoWriter.WriteInt32(242, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_LUCKY_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_BUY_LUNA:
 				ProtoWriter.WriteInt32(243, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRITICAL_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_HAVE_FRIEND:
 				ProtoWriter.WriteInt32(244, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ENDURANCE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_MAKE_CHARACTER_LV_30:
 				ProtoWriter.WriteInt32(245, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_IMMUNITY_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_SUPPRESSION_CLEAR_BOSS:
 				ProtoWriter.WriteInt32(246, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_CRITICAL_RESISTANCE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_MAINTAIN_CONNECTION:
 				ProtoWriter.WriteInt32(247, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_HATE_CUSTOM_RATE:
+			case lego.QUEST_SUBTYPE.QUEST_PERIOD_LUNA:
 				ProtoWriter.WriteInt32(248, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_FRIENDSHIP_LEVELUP:
+			case lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_1:
 				ProtoWriter.WriteInt32(250, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TRIAL_LEVELUP:
+			case lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_2:
 				ProtoWriter.WriteInt32(251, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SUPPORT_LEVELUP:
+			case lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_3:
 				ProtoWriter.WriteInt32(252, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TRAINING_PARTNER_SORT:
+			case lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_4:
 				ProtoWriter.WriteInt32(253, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_INVITATION_COUNT:
+			case lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_5:
 				ProtoWriter.WriteInt32(254, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ACHIEVEMENT:
+			case lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_6:
 				ProtoWriter.WriteInt32(255, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ACHIEVEMENTTIP_COUNT:
+			case lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_7:
 				ProtoWriter.WriteInt32(256, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SKILL_RESIST:
+			case lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_1:
 				ProtoWriter.WriteInt32(260, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ELEMENT_ATTACK_POWER:
+			case lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_2:
 				ProtoWriter.WriteInt32(261, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ELEMENT_DEFENCE:
+			case lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_3:
 				ProtoWriter.WriteInt32(262, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SKILL_RESIST_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_4:
 				ProtoWriter.WriteInt32(263, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ELEMENT_ATTACK_POWER_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_5:
 				ProtoWriter.WriteInt32(264, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ELEMENT_DEFENCE_CUSTOM:
+			case lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_6:
 				ProtoWriter.WriteInt32(265, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SKILL_RESIST_CUSTOM_RATE:
+			case lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_7:
 				ProtoWriter.WriteInt32(266, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_ONEHANDGRADE:
+			case lego.QUEST_SUBTYPE.QUEST_HAVE_EQUIPMENT_4:
 				ProtoWriter.WriteInt32(270, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_SMITHMAKE:
+			case lego.QUEST_SUBTYPE.QUEST_HAVE_EQUIPMENT_5:
 				ProtoWriter.WriteInt32(271, writer);
 				break;
-			case lego.QUEST_SUBTYPE.QUEST_SUBTYPE_TWOHANDGRADE:
+			case lego.QUEST_SUBTYPE.QUEST_HAVE_EQUIPMENT_6:
 				ProtoWriter.WriteInt32(272, writer);
 				break;
 			default:
@@ -585,13 +585,13 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		num = obj.initial_status;
 		if (num != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		num = obj.check_option;
 		if (num != default(int))
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		text = obj.quest_event_day;

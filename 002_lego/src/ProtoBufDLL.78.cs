@@ -6,7 +6,7 @@ using lego;
 /// Hand-written protobuf-net type model. Each Read method fills one message type straight from a
 /// ProtoReader, so field numbers and enum codes here must match the data files exactly.
 /// </summary>
-public sealed class ProtoBufDLL : TypeModel
+public sealed partial class ProtoBufDLL : TypeModel
 {
 	/// <summary>
 	/// Deserializes one QUEST_INFO. The instance may be passed in, and fields are then merged onto
@@ -46,27 +46,27 @@ public sealed class ProtoBufDLL : TypeModel
 						num2 = source.ReadInt32();
 						if (num2 == 1)
 						{
-							questTYPE = lego.QUEST_TYPE.Core;
+							questTYPE = lego.QUEST_TYPE.DAILY;
 						}
 						else if (num2 == 2)
 						{
-							questTYPE = lego.QUEST_TYPE.Combine;
+							questTYPE = lego.QUEST_TYPE.WEEKLY;
 						}
 						else if (num2 == 3)
 						{
-							questTYPE = lego.QUEST_TYPE.Daily;
+							questTYPE = lego.QUEST_TYPE.ACHIEVE;
 						}
 						else if (num2 == 4)
 						{
-							questTYPE = lego.QUEST_TYPE.Event;
+							questTYPE = lego.QUEST_TYPE.EVENT;
 						}
 						else if (num2 == 5)
 						{
-							questTYPE = lego.QUEST_TYPE.Genre_Quest_Core;
+							questTYPE = lego.QUEST_TYPE.TUTORIAL;
 						}
 						else if (num2 == 6)
 						{
-							questTYPE = lego.QUEST_TYPE.Genre_Quest;
+							questTYPE = lego.QUEST_TYPE.REVIEW;
 						}
 						else
 						{
@@ -133,487 +133,487 @@ public sealed class ProtoBufDLL : TypeModel
 						num2 = source.ReadInt32();
 						if (num2 == 1)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.STORY;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_DUNGEON_CLEAR;
 						}
 						else if (num2 == 2)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.BOSS;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_DAILY_DUNGEON_CLEAR;
 						}
 						else if (num2 == 3)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.DEMON_LORD;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FORCE_FIGHT_ENTER;
 						}
 						else if (num2 == 4)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIBRARY;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_INFINITY_FIGHT_ENTER;
 						}
 						else if (num2 == 5)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LABORATORY;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FRIENDSHIP_POINT;
 						}
 						else if (num2 == 7)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CATACOMBS;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FORCE_FIGHT_WIN;
 						}
 						else if (num2 == 8)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.ARCHIVES;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FRIEND_SUPPORT;
 						}
 						else if (num2 == 9)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.VOLCANO;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_DISPATCH;
 						}
 						else if (num2 == 10)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.TEMPLE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CHARACTER_REINFORCE;
 						}
 						else if (num2 == 11)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.HARBOR_TOWN;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CHARACTER_COMBINE;
 						}
 						else if (num2 == 12)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.STALKER;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CHARACTER_AWAKEN;
 						}
 						else if (num2 == 13)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.GLUTTON;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_EQUIPMENT_REINFORCE;
 						}
 						else if (num2 == 14)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.WRATH;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_LIGHT_CLEAR;
 						}
 						else if (num2 == 15)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LUST;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FOREST_CLEAR;
 						}
 						else if (num2 == 16)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.ENVY;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRE_CLEAR;
 						}
 						else if (num2 == 17)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.GREED;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_WATER_CLEAR;
 						}
 						else if (num2 == 18)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.SLOTH;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_DARK_CLEAR;
 						}
 						else if (num2 == 19)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.PRIDE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CHAOS_CLEAR;
 						}
 						else if (num2 == 20)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.DISLOYAL_ORDER;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRST_BUY_ENCHANT;
 						}
 						else if (num2 == 21)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.HARBOR_TOWN_DEMON_LORD;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_INFINITY_FIGHT_ROUND;
 						}
 						else if (num2 == 22)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.HALOWEEN;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_LIGHT_CLEAR_S;
 						}
 						else if (num2 == 23)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CHRISTMAS;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FOREST_CLEAR_S;
 						}
 						else if (num2 == 24)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NEW_YEAR;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRE_CLEAR_S;
 						}
 						else if (num2 == 25)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.SPRING;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_WATER_CLEAR_S;
 						}
 						else if (num2 == 26)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.SUMMER;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_DARK_CLEAR_S;
 						}
 						else if (num2 == 27)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.AUTUMN;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CHAOS_CLEAR_S;
 						}
 						else if (num2 == 28)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.WINTER;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRST_CHARACTER_4;
 						}
 						else if (num2 == 29)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.BLACK_THOR;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRST_CHARACTER_5;
 						}
 						else if (num2 == 30)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.UTOPIA;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRST_CHARACTER_6;
 						}
 						else if (num2 == 31)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.SPAR;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRST_EQUIPMENT_5;
 						}
 						else if (num2 == 32)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.DOMINION_NORMAL_COURSE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_EQUIPMENT_REINFORCE_5;
 						}
 						else if (num2 == 33)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.DOMINION_HARD_COURSE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_ELEMENT_BOX_INCREASE;
 						}
 						else if (num2 == 34)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREORIGINAL;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_ELEMENT_BOX_INCREASE_MAX;
 						}
 						else if (num2 == 35)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREREVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_HAVE_CHARACTER_5;
 						}
 						else if (num2 == 36)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREWORLDTREE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_HAVE_CHARACTER_6;
 						}
 						else if (num2 == 37)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREREGAIN;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_EVENT_DUNGEON;
 						}
 						else if (num2 == 38)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREDARK;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_WRITE_GAME_REVIEW;
 						}
 						else if (num2 == 39)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMARETRIUMPH;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_WANTED_STORY_CLEAR;
 						}
 						else if (num2 == 40)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.COLOSSEUM;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_SET_PARTY_THREE_CHARACTER;
 						}
 						else if (num2 == 42)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.FAIRY_FOREST;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_SET_PARTY_SLOT_2;
 						}
 						else if (num2 == 43)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.ABANDONED_MINE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_SET_PARTY_SLOT_3;
 						}
 						else if (num2 == 44)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CHRONOCLE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_INVITE_FRIEND;
 						}
 						else if (num2 == 45)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.HOLY_WATER_OF_THE_ABYSS;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_TRY_GACHA;
 						}
 						else if (num2 == 46)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.TSUKU_YOMI;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_EQUIPMENT_INSTALL;
 						}
 						else if (num2 == 47)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.YGGDRASER;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CHARACTER_REINFORCE_5;
 						}
 						else if (num2 == 48)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LEPURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_DUNGEON_ENTER;
 						}
 						else if (num2 == 49)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.EXPERT_MODE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_DAILY_DUNGEON_ENTER;
 						}
 						else if (num2 == 50)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.EVIL_VALLEY;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CHARACTER_AWAKEN_3;
 						}
 						else if (num2 == 100)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CALAMITY_DEMON_BEGIN;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_D_DUNGEON_CLEAR;
 						}
 						else if (num2 == 101)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CALAMITY_DEMON_SUPER;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_D_DAILY_DUNGEON_CLEAR;
 						}
 						else if (num2 == 102)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CALAMITY_DEMON_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_D_FORCE_FIGHT_ENTER;
 						}
 						else if (num2 == 103)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CALAMITY_DEMON_HARD;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_D_FRIENDSHIP_POINT;
 						}
 						else if (num2 == 104)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CALAMITY_DEMON_NORMAL;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_D_ACCESS;
 						}
 						else if (num2 == 105)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CALAMITY_DEMON_EASY;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_D_FORCE_FIGHT_WIN;
 						}
 						else if (num2 == 106)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CALAMITY_DEMON_REVENGE_BEGIN;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_D_FRIEND_SUPPORT;
 						}
 						else if (num2 == 107)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CALAMITY_DEMON_REVENGE_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_D_INFINITY_FIGHT_ENTER;
 						}
 						else if (num2 == 200)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_START;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_W_ACCESS;
 						}
 						else if (num2 == 201)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_EXTRA;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_W_DUNGEON_CLEAR;
 						}
 						else if (num2 == 202)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_REVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_W_FORCE_FIGHT_ENTER;
 						}
 						else if (num2 == 203)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_WAR;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_W_INFINITY_FIGHT_ENTER;
 						}
 						else if (num2 == 204)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_SPECIAL;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_W_FRIEND_SUPPORT;
 						}
 						else if (num2 == 205)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NORMAL;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_W_INFINITY_FIGHT_ROUND;
 						}
 						else if (num2 == 206)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.HARD;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_A_DUNGEON_CLEAR;
 						}
 						else if (num2 == 207)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_SPECIAL_DUNGEON_CLEAR;
 						}
 						else if (num2 == 208)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.REVENGE_NORMAL;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_SPECIAL_DUNGEON_ENTER;
 						}
 						else if (num2 == 210)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_DOMINION;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_HAVE_CHARACTER_4;
 						}
 						else if (num2 == 211)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_PEACE_NORMAL;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FORCE_FIGHT_CONTINUE_WIN;
 						}
 						else if (num2 == 212)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_PEACE_HARD;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_VE_PLAY;
 						}
 						else if (num2 == 213)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.DOMINION_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_VE_CLEAR;
 						}
 						else if (num2 == 214)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.DOMINION_HARD_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_E_PLAY;
 						}
 						else if (num2 == 215)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREORIGINAL_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_E_CLEAR;
 						}
 						else if (num2 == 216)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREREVENGE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_N_PLAY;
 						}
 						else if (num2 == 217)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREWORLDTREE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_N_CLEAR;
 						}
 						else if (num2 == 218)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREREGAIN_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_H_PLAY;
 						}
 						else if (num2 == 219)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMAREDARK_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_H_CLEAR;
 						}
 						else if (num2 == 220)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMARETRIUMPH_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_PLAY;
 						}
 						else if (num2 == 221)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.HALOWEEN_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_CLEAR;
 						}
 						else if (num2 == 222)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.COLOSSEUM_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_1P_PLAY;
 						}
 						else if (num2 == 223)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.FAIRY_FOREST_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_RAID_1P_CLEAR;
 						}
 						else if (num2 == 224)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.ABANDONED_MINE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_SUPPRESSION_PLAY;
 						}
 						else if (num2 == 225)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.CHRONOCLE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_SUPPRESSION_CLEAR;
 						}
 						else if (num2 == 226)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.HOLY_WATER_OF_THE_ABYSS_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CORPS_PLAY;
 						}
 						else if (num2 == 227)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.TSUKU_YOMI_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CORPS_WIN;
 						}
 						else if (num2 == 228)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.YGGDRASER_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_GACHA_P_HERO;
 						}
 						else if (num2 == 229)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LEPURE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_GACHA_N_HERO;
 						}
 						else if (num2 == 230)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LEPURE_MYSTORY_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_TRANSCENDENCE;
 						}
 						else if (num2 == 231)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.RONGSTRAND_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_GET_HERO;
 						}
 						else if (num2 == 232)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.RONGSTRAND_MYSTERY_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_GACHA_N_EQUIP;
 						}
 						else if (num2 == 233)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.RULER_TOWER_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_GACHA_H_EQUIP;
 						}
 						else if (num2 == 234)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.EXPERT_MODE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_EQUIP_REINFORCE;
 						}
 						else if (num2 == 235)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.ULTIMATE_EXPERT_MODE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_EQUIP_COMBINE;
 						}
 						else if (num2 == 236)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.EVIL_VALLEY_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_MONSTER_KILL;
 						}
 						else if (num2 == 237)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.ULTIMATE_EXPERT_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_GET_GOLD;
 						}
 						else if (num2 == 238)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.DONT_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_GOLD_TREE;
 						}
 						else if (num2 == 239)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.GREAT_SIEGE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FAME_POINT_GET;
 						}
 						else if (num2 == 240)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMARE_CALAMITY_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_GOLD_TREASURE_CHEST_BUY;
 						}
 						else if (num2 == 241)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMARE_LEGEND_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_LUNA_TREASURE_CHEST_BUY;
 						}
 						else if (num2 == 242)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.TENKAICHI_EXTREME_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_WEEKLY_LUNA;
 						}
 						else if (num2 == 243)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.TENKAICHI_REVENGE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_BUY_LUNA;
 						}
 						else if (num2 == 244)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.NIGHTMARE_FATE_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_HAVE_FRIEND;
 						}
 						else if (num2 == 245)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.HARVEST_FESTIVAL_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_MAKE_CHARACTER_LV_30;
 						}
 						else if (num2 == 246)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.COUNCIL_KNIGHT2024_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_SUPPRESSION_CLEAR_BOSS;
 						}
 						else if (num2 == 247)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.TRAITOR_LORD_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_MAINTAIN_CONNECTION;
 						}
 						else if (num2 == 248)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.UTOPIAN_GRAVE_LORD_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_PERIOD_LUNA;
 						}
 						else if (num2 == 250)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.BARBAROS_IS_COMING_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_1;
 						}
 						else if (num2 == 251)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_OVERLORD_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_2;
 						}
 						else if (num2 == 252)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LIGHT_TREASURE_OVERLORD_REVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_3;
 						}
 						else if (num2 == 253)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MANIFEST_OF_PEACE_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_4;
 						}
 						else if (num2 == 254)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MANIFEST_OF_PEACE_REVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_5;
 						}
 						else if (num2 == 255)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.WHITE_TEMPLE_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_6;
 						}
 						else if (num2 == 256)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.WHITE_TEMPLE_REVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_FIRSTDAY_CLEAR_DUNGEON_7;
 						}
 						else if (num2 == 260)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MAGIC_KNIGHT_RUTIE_LIGHT_TREASURE_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_1;
 						}
 						else if (num2 == 261)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MAGIC_KNIGHT_RUTIE_LIGHT_TREASURE_REVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_2;
 						}
 						else if (num2 == 262)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MAGIC_KNIGHT_KYOKA_LIGHT_TREASURE_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_3;
 						}
 						else if (num2 == 263)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MAGIC_KNIGHT_KYOKA_LIGHT_TREASURE_REVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_4;
 						}
 						else if (num2 == 264)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MAGIC_KNIGHT_ADEL_LIGHT_TREASURE_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_5;
 						}
 						else if (num2 == 265)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MAGIC_KNIGHT_ADEL_LIGHT_TREASURE_REVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_6;
 						}
 						else if (num2 == 266)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.DOMINION_EYES_LIGHT_TREASURE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_CLEAR_DUNGEON_7;
 						}
 						else if (num2 == 270)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MAKANTO_VALLEY_MAP_INFERNO_EXTREME;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_HAVE_EQUIPMENT_4;
 						}
 						else if (num2 == 271)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.MAKANTO_VALLEY_MAP_INFERNO_REVENGE;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_HAVE_EQUIPMENT_5;
 						}
 						else if (num2 == 272)
 						{
-							questSUBTYPE = lego.QUEST_SUBTYPE.LOSAR_INFERNO;
+							questSUBTYPE = lego.QUEST_SUBTYPE.QUEST_HAVE_EQUIPMENT_6;
 						}
 						else
 						{

@@ -56,22 +56,22 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case lego.QUEST_TYPE.QUEST_TYPE_VILLAGE:
+		case lego.QUEST_TYPE.DAILY:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case lego.QUEST_TYPE.QUEST_TYPE_PVP:
+		case lego.QUEST_TYPE.WEEKLY:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case lego.QUEST_TYPE.QUEST_TYPE_GUILD_RAID:
+		case lego.QUEST_TYPE.ACHIEVE:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
-		case lego.QUEST_TYPE.QUEST_TYPE_CANDY:
+		case lego.QUEST_TYPE.EVENT:
 			ProtoWriter.WriteInt32(4, dest);
 			break;
-		case lego.QUEST_TYPE.QUEST_TYPE_FIELD_CASTLE:
+		case lego.QUEST_TYPE.TUTORIAL:
 			ProtoWriter.WriteInt32(5, dest);
 			break;
-		case lego.QUEST_TYPE.QUEST_TYPE_PVE:
+		case lego.QUEST_TYPE.REVIEW:
 			ProtoWriter.WriteInt32(6, dest);
 			break;
 		default:
@@ -96,22 +96,22 @@ public sealed partial class ProtoBufDLL : TypeModel
 			source.ThrowEnumException(typeof(lego.QUEST_TYPE), num);
 			break;
 		case 1:
-			result = lego.QUEST_TYPE.QUEST_TYPE_VILLAGE;
+			result = lego.QUEST_TYPE.DAILY;
 			break;
 		case 2:
-			result = lego.QUEST_TYPE.QUEST_TYPE_PVP;
+			result = lego.QUEST_TYPE.WEEKLY;
 			break;
 		case 3:
-			result = lego.QUEST_TYPE.QUEST_TYPE_GUILD_RAID;
+			result = lego.QUEST_TYPE.ACHIEVE;
 			break;
 		case 4:
-			result = lego.QUEST_TYPE.QUEST_TYPE_CANDY;
+			result = lego.QUEST_TYPE.EVENT;
 			break;
 		case 5:
-			result = lego.QUEST_TYPE.QUEST_TYPE_FIELD_CASTLE;
+			result = lego.QUEST_TYPE.TUTORIAL;
 			break;
 		case 6:
-			result = lego.QUEST_TYPE.QUEST_TYPE_PVE;
+			result = lego.QUEST_TYPE.REVIEW;
 			break;
 		}
 		return result;
@@ -126,49 +126,49 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case lego.QuestTakeResult.QuestTakeResult_SUCCESS:
+		case lego.QuestTakeResult.QUESTTAKE_REWARDED_IN_PART:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_UNKNOW_ERROR:
+		case lego.QuestTakeResult.QUESTTAKE_PACKET_RESULT_OK:
 			// Zero is an error here, not success. Code that checks for a zero result would read
 			// UNKNOW_ERROR as success.
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_QUEST_NOT_EXIST:
+		case lego.QuestTakeResult.QUESTTAKE_PACKET_ERROR:
 			// WriteInt32 sign-extends negatives, so each of -1 to -12 takes ten bytes on the wire.
 			ProtoWriter.WriteInt32(-1, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_NOT_FINISHED_QUEST:
+		case lego.QuestTakeResult.QUESTTAKE_DB_ACCESS_ERROR:
 			ProtoWriter.WriteInt32(-2, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_ALREADY_TAKED_QUEST:
+		case lego.QuestTakeResult.QUESTTAKE_UNKNOWN_ERROR:
 			ProtoWriter.WriteInt32(-3, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_PRERQ_QUEST_FAIL:
+		case lego.QuestTakeResult.QUESTTAKE_REWARD_STANDBY_NONE_ERROR:
 			ProtoWriter.WriteInt32(-4, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_PORTAL_NODE_NOT_EXIST:
+		case lego.QuestTakeResult.QUESTTAKE_COST_MAX_ERROR:
 			ProtoWriter.WriteInt32(-5, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_PORTAL_AVATAR_MIN_JOB_LEVEL:
+		case lego.QuestTakeResult.QUESTTAKE_ALEADY_REWARD_GAIN_ERROR:
 			ProtoWriter.WriteInt32(-6, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_PORTAL_AVATAR_MAX_JOB_LEVEL:
+		case lego.QuestTakeResult.QUESTTAKE_NORTATOR_HTTP_ERROR:
 			ProtoWriter.WriteInt32(-7, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_REPEAT_TIME_AFTER:
+		case lego.QuestTakeResult.QUESTTAKE_NORTATOR_URL_ERROR:
 			ProtoWriter.WriteInt32(-8, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_SERVER_TIME_ERROR:
+		case lego.QuestTakeResult.QUESTTAKE_NORTATOR_API_ERROR:
 			ProtoWriter.WriteInt32(-9, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_QUEST_TAKE_TIME_NOT_YET:
+		case lego.QuestTakeResult.QUESTTAKE_NORTATOR_CRITICAL_ERROR:
 			ProtoWriter.WriteInt32(-10, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_QUEST_TAKE_TIME_EXPIRED:
+		case lego.QuestTakeResult.QUESTTAKE_CASH_BLOCK_ERROR:
 			ProtoWriter.WriteInt32(-11, dest);
 			break;
-		case lego.QuestTakeResult.QuestTakeResult_LACKING_CHANNEL_WORLD_KEY:
+		case lego.QuestTakeResult.QUESTTAKE_EVENT_FINISHED_ERROR:
 			ProtoWriter.WriteInt32(-12, dest);
 			break;
 		default:
@@ -188,46 +188,46 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (num)
 		{
 		case 1:
-			result = lego.QuestTakeResult.QuestTakeResult_SUCCESS;
+			result = lego.QuestTakeResult.QUESTTAKE_REWARDED_IN_PART;
 			break;
 		case 0:
-			result = lego.QuestTakeResult.QuestTakeResult_UNKNOW_ERROR;
+			result = lego.QuestTakeResult.QUESTTAKE_PACKET_RESULT_OK;
 			break;
 		case -1:
-			result = lego.QuestTakeResult.QuestTakeResult_QUEST_NOT_EXIST;
+			result = lego.QuestTakeResult.QUESTTAKE_PACKET_ERROR;
 			break;
 		case -2:
-			result = lego.QuestTakeResult.QuestTakeResult_NOT_FINISHED_QUEST;
+			result = lego.QuestTakeResult.QUESTTAKE_DB_ACCESS_ERROR;
 			break;
 		case -3:
-			result = lego.QuestTakeResult.QuestTakeResult_ALREADY_TAKED_QUEST;
+			result = lego.QuestTakeResult.QUESTTAKE_UNKNOWN_ERROR;
 			break;
 		case -4:
-			result = lego.QuestTakeResult.QuestTakeResult_PRERQ_QUEST_FAIL;
+			result = lego.QuestTakeResult.QUESTTAKE_REWARD_STANDBY_NONE_ERROR;
 			break;
 		case -5:
-			result = lego.QuestTakeResult.QuestTakeResult_PORTAL_NODE_NOT_EXIST;
+			result = lego.QuestTakeResult.QUESTTAKE_COST_MAX_ERROR;
 			break;
 		case -6:
-			result = lego.QuestTakeResult.QuestTakeResult_PORTAL_AVATAR_MIN_JOB_LEVEL;
+			result = lego.QuestTakeResult.QUESTTAKE_ALEADY_REWARD_GAIN_ERROR;
 			break;
 		case -7:
-			result = lego.QuestTakeResult.QuestTakeResult_PORTAL_AVATAR_MAX_JOB_LEVEL;
+			result = lego.QuestTakeResult.QUESTTAKE_NORTATOR_HTTP_ERROR;
 			break;
 		case -8:
-			result = lego.QuestTakeResult.QuestTakeResult_REPEAT_TIME_AFTER;
+			result = lego.QuestTakeResult.QUESTTAKE_NORTATOR_URL_ERROR;
 			break;
 		case -9:
-			result = lego.QuestTakeResult.QuestTakeResult_SERVER_TIME_ERROR;
+			result = lego.QuestTakeResult.QUESTTAKE_NORTATOR_API_ERROR;
 			break;
 		case -10:
-			result = lego.QuestTakeResult.QuestTakeResult_QUEST_TAKE_TIME_NOT_YET;
+			result = lego.QuestTakeResult.QUESTTAKE_NORTATOR_CRITICAL_ERROR;
 			break;
 		case -11:
-			result = lego.QuestTakeResult.QuestTakeResult_QUEST_TAKE_TIME_EXPIRED;
+			result = lego.QuestTakeResult.QUESTTAKE_CASH_BLOCK_ERROR;
 			break;
 		case -12:
-			result = lego.QuestTakeResult.QuestTakeResult_LACKING_CHANNEL_WORLD_KEY;
+			result = lego.QuestTakeResult.QUESTTAKE_EVENT_FINISHED_ERROR;
 			break;
 		default:
 			source.ThrowEnumException(typeof(lego.QuestTakeResult), num);
@@ -243,7 +243,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 	private static void Write(lego.QuitChannelNoticeResult value, ProtoWriter dest)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		if (value == lego.QuitChannelNoticeResult.QuitChannelNoticeResult_SUCCESS)
+		if (value == lego.QuitChannelNoticeResult.QUIT_CHANNEL_NOTICE_RESULT_OK)
 		{
 			ProtoWriter.WriteInt32(0, dest);
 			return;
@@ -258,7 +258,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// 0 is the only accepted number, and anything else throws.
 		if (num == 0)
 		{
-			return lego.QuitChannelNoticeResult.QuitChannelNoticeResult_SUCCESS;
+			return lego.QuitChannelNoticeResult.QUIT_CHANNEL_NOTICE_RESULT_OK;
 		}
 		source.ThrowEnumException(typeof(lego.QuitChannelNoticeResult), num);
 		return result;
@@ -272,19 +272,19 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case lego.QuitChannelResult.QuitChannelResult_SUCCESS:
+		case lego.QuitChannelResult.QUIT_CHANNEL_RESULT_OK:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case lego.QuitChannelResult.QuitChannelResult_QUIT_CHANNEL_SELF_FIRST:
+		case lego.QuitChannelResult.QUIT_CHANNEL_PACKET_ERROR:
 			ProtoWriter.WriteInt32(-1, dest);
 			break;
-		case lego.QuitChannelResult.QuitChannelResult_QUIT_CHANNEL_KING_FIRST:
+		case lego.QuitChannelResult.QUIT_CHANNEL_FAIL_REQUIRE_LOGINED_ERROR:
 			ProtoWriter.WriteInt32(-2, dest);
 			break;
-		case lego.QuitChannelResult.QuitChannelResult_QUIT_CHANNEL_WAKING_UP:
+		case lego.QuitChannelResult.QUIT_CHANNEL_NOTEXIST_CHANNEL_ERROR:
 			ProtoWriter.WriteInt32(-3, dest);
 			break;
-		case lego.QuitChannelResult.QuitChannelResult_QUIT_CHANNEL_KICKED_FROM_CHANNEL:
+		case lego.QuitChannelResult.QUIT_CHANNEL_UNKNOWN_ERROR:
 			ProtoWriter.WriteInt32(-4, dest);
 			break;
 		default:
@@ -300,19 +300,19 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = lego.QuitChannelResult.QuitChannelResult_SUCCESS;
+			result = lego.QuitChannelResult.QUIT_CHANNEL_RESULT_OK;
 			break;
 		case -1:
-			result = lego.QuitChannelResult.QuitChannelResult_QUIT_CHANNEL_SELF_FIRST;
+			result = lego.QuitChannelResult.QUIT_CHANNEL_PACKET_ERROR;
 			break;
 		case -2:
-			result = lego.QuitChannelResult.QuitChannelResult_QUIT_CHANNEL_KING_FIRST;
+			result = lego.QuitChannelResult.QUIT_CHANNEL_FAIL_REQUIRE_LOGINED_ERROR;
 			break;
 		case -3:
-			result = lego.QuitChannelResult.QuitChannelResult_QUIT_CHANNEL_WAKING_UP;
+			result = lego.QuitChannelResult.QUIT_CHANNEL_NOTEXIST_CHANNEL_ERROR;
 			break;
 		case -4:
-			result = lego.QuitChannelResult.QuitChannelResult_QUIT_CHANNEL_KICKED_FROM_CHANNEL;
+			result = lego.QuitChannelResult.QUIT_CHANNEL_UNKNOWN_ERROR;
 			break;
 		default:
 			source.ThrowEnumException(typeof(lego.QuitChannelResult), num);

@@ -36,7 +36,7 @@ public sealed partial class ProtoBufDLL : TypeModel
             // Field 1 therefore gives 8, which is the single byte 0x08. The header must come
             // before the value, because WriteInt32 encodes according to the wire type the header
             // set.
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             // Negative ids are not rejected. A negative int32 is sign-extended to 64 bits and
             // always takes ten varint bytes.
             ProtoWriter.WriteInt32(raidmap_id, b);
@@ -46,7 +46,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_id != 0)
         {
             // Field 2 gives tag 2*8 = 16, the byte 0x10.
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_id, b);
         }
         // This is the first reward slot. Slot n uses field 3n for the gift kind, 3n+1 for the
@@ -56,11 +56,11 @@ public sealed partial class ProtoBufDLL : TypeModel
         GIFT_TYPE rank_reward_type = a.rank_reward_type_1;
         // A NONE kind is left off the wire entirely. A reader has to fall back to NONE when field
         // 3 is absent.
-        if (rank_reward_type != GIFT_TYPE.NONE)
+        if (rank_reward_type != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 3 gives tag 24, the single byte 0x18. This header is written before the kind
             // is checked against the list below.
-            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             // The switch runs on the enum's int value, and the number written is that same int.
             // The wire therefore carries the enum's numeric value, and renumbering a GIFT_TYPE
             // member changes what goes out.
@@ -609,7 +609,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_count != 0)
         {
             // Field 4 gives tag 32, the byte 0x20.
-            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             // This writes the raw int as a varint. For example, 150 goes out as 0x96 0x01. A
             // negative amount always takes ten bytes; for example, -1 is FF FF FF FF FF FF FF FF
             // FF 01.
@@ -623,7 +623,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_prob != 0)
         {
             // Field 5 gives tag 40, the byte 0x28.
-            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob, b);
         }
         // The second slot uses fields 6, 7 and 8 under the same rules as slot 1. Slots are not
@@ -632,10 +632,10 @@ public sealed partial class ProtoBufDLL : TypeModel
         GIFT_TYPE rank_reward_type2 = a.rank_reward_type_2;
         // A NONE kind in slot 2 produces no field 6, while slot 2's amount and chance below are
         // still written if they are non-zero.
-        if (rank_reward_type2 != GIFT_TYPE.NONE)
+        if (rank_reward_type2 != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 6 gives tag 48, the byte 0x30.
-            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
             int value = (int)rank_reward_type2;
             // This accepts the same list as slot 1. A change to the accepted kinds has to be made
             // identically in all nine switches, otherwise different slots will accept different
@@ -1168,7 +1168,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_count2 != 0)
         {
             // Field 7 gives tag 56, the byte 0x38.
-            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_count2, b);
         }
         // Slot 2's chance is unscaled and unchecked. Zero is omitted.
@@ -1176,16 +1176,16 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_prob2 != 0)
         {
             // Field 8 gives tag 64, the byte 0x40.
-            ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob2, b);
         }
         // The third slot uses fields 9, 10 and 11.
         GIFT_TYPE rank_reward_type3 = a.rank_reward_type_3;
         // A NONE kind produces no field 9, and a reader falls back to NONE.
-        if (rank_reward_type3 != GIFT_TYPE.NONE)
+        if (rank_reward_type3 != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 9 gives tag 72, the byte 0x48.
-            ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
             int value = (int)rank_reward_type3;
             // This uses the same list of kinds as the other eight slots and must be kept in step
             // with them.
@@ -1718,7 +1718,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_count3 != 0)
         {
             // Field 10 gives tag 80, the byte 0x50.
-            ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_count3, b);
         }
         // Slot 3's chance is unscaled and unchecked. Zero is omitted.
@@ -1726,16 +1726,16 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_prob3 != 0)
         {
             // Field 11 gives tag 88, the byte 0x58.
-            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob3, b);
         }
         // The fourth slot uses fields 12, 13 and 14.
         GIFT_TYPE rank_reward_type4 = a.rank_reward_type_4;
         // A NONE kind produces no field 12.
-        if (rank_reward_type4 != GIFT_TYPE.NONE)
+        if (rank_reward_type4 != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 12 gives tag 96, the byte 0x60.
-            ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, b);
             int value = (int)rank_reward_type4;
             // This uses the same list of kinds as the other slots.
             switch (value)
@@ -2265,7 +2265,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_count4 != 0)
         {
             // Field 13 gives tag 104, the byte 0x68.
-            ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_count4, b);
         }
         // Slot 4's chance is unscaled and unchecked. Zero is omitted.
@@ -2273,18 +2273,18 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_prob4 != 0)
         {
             // Field 14 gives tag 112, the byte 0x70.
-            ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob4, b);
         }
         // The fifth slot uses fields 15, 16 and 17. It spans the point where tags grow from one
         // byte to two.
         GIFT_TYPE rank_reward_type5 = a.rank_reward_type_5;
         // A NONE kind produces no field 15.
-        if (rank_reward_type5 != GIFT_TYPE.NONE)
+        if (rank_reward_type5 != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 15 gives tag 120, the byte 0x78. This is the last field number whose varint
             // tag fits in one byte.
-            ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, b);
             int value = (int)rank_reward_type5;
             // This uses the same list of kinds as the other slots.
             switch (value)
@@ -2815,7 +2815,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             // Field 16 gives tag 128, the first tag that needs two bytes: 0x80 0x01. Every field
             // from here on costs one extra tag byte compared with fields 1 to 15.
-            ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_count5, b);
         }
         // Slot 5's chance is unscaled and unchecked. Zero is omitted.
@@ -2823,16 +2823,16 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_prob5 != 0)
         {
             // Field 17 gives tag 136, encoded as 0x88 0x01.
-            ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob5, b);
         }
         // The sixth slot uses fields 18, 19 and 20. All of their tags take two bytes.
         GIFT_TYPE rank_reward_type6 = a.rank_reward_type_6;
         // A NONE kind produces no field 18.
-        if (rank_reward_type6 != GIFT_TYPE.NONE)
+        if (rank_reward_type6 != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 18 gives tag 144, encoded as 0x90 0x01.
-            ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, b);
             int value = (int)rank_reward_type6;
             // This uses the same list of kinds as the other slots.
             switch (value)
@@ -3362,7 +3362,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_count6 != 0)
         {
             // Field 19 gives tag 152, encoded as 0x98 0x01.
-            ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_count6, b);
         }
         // Slot 6's chance is unscaled and unchecked. Zero is omitted.
@@ -3370,16 +3370,16 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_prob6 != 0)
         {
             // Field 20 gives tag 160, encoded as 0xA0 0x01.
-            ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob6, b);
         }
         // The seventh slot uses fields 21, 22 and 23.
         GIFT_TYPE rank_reward_type7 = a.rank_reward_type_7;
         // A NONE kind produces no field 21.
-        if (rank_reward_type7 != GIFT_TYPE.NONE)
+        if (rank_reward_type7 != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 21 gives tag 168, encoded as 0xA8 0x01.
-            ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, b);
             int value = (int)rank_reward_type7;
             // This uses the same list of kinds as the other slots.
             switch (value)
@@ -3909,7 +3909,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_count7 != 0)
         {
             // Field 22 gives tag 176, encoded as 0xB0 0x01.
-            ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_count7, b);
         }
         // Slot 7's chance is unscaled and unchecked. Zero is omitted.
@@ -3917,16 +3917,16 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_prob7 != 0)
         {
             // Field 23 gives tag 184, encoded as 0xB8 0x01.
-            ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob7, b);
         }
         // The eighth slot uses fields 24, 25 and 26.
         GIFT_TYPE rank_reward_type8 = a.rank_reward_type_8;
         // A NONE kind produces no field 24.
-        if (rank_reward_type8 != GIFT_TYPE.NONE)
+        if (rank_reward_type8 != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 24 gives tag 192, encoded as 0xC0 0x01.
-            ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Variant, b);
             int value = (int)rank_reward_type8;
             // This uses the same list of kinds as the other slots.
             switch (value)
@@ -4456,7 +4456,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_count8 != 0)
         {
             // Field 25 gives tag 200, encoded as 0xC8 0x01.
-            ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_count8, b);
         }
         // Slot 8's chance is unscaled and unchecked. Zero is omitted.
@@ -4464,7 +4464,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_prob8 != 0)
         {
             // Field 26 gives tag 208, encoded as 0xD0 0x01.
-            ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob8, b);
         }
         // The ninth and last slot uses fields 27, 28 and 29. Worked example: kind 841, amount 1
@@ -4472,10 +4472,10 @@ public sealed partial class ProtoBufDLL : TypeModel
         // bytes.
         GIFT_TYPE rank_reward_type9 = a.rank_reward_type_9;
         // A NONE kind produces no field 27.
-        if (rank_reward_type9 != GIFT_TYPE.NONE)
+        if (rank_reward_type9 != GIFT_TYPE.GIFT_TYPE_NONE)
         {
             // Field 27 gives tag 216, encoded as 0xD8 0x01.
-            ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Variant, b);
             int value = (int)rank_reward_type9;
             // This uses the same list of kinds as the other slots.
             switch (value)
@@ -5006,7 +5006,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (rank_reward_count9 != 0)
         {
             // Field 28 gives tag 224, encoded as 0xE0 0x01.
-            ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_count9, b);
         }
         // Slot 9's chance is unscaled and unchecked. Zero is omitted.
@@ -5015,7 +5015,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         {
             // Field 29 gives tag 232, encoded as 0xE8 0x01. This is the highest field number this
             // method writes.
-            ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Variant, b);
             ProtoWriter.WriteInt32(rank_reward_prob9, b);
         }
         // This writes any fields the object kept from an earlier read that this method does not

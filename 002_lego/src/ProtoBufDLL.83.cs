@@ -18,97 +18,97 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// read back the same.
 		if (character_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_id, writer);
 		}
 		int character_hp = value.character_hp;
 		if (character_hp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_hp, writer);
 		}
 		int weapon_id = value.weapon_id;
 		if (weapon_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(weapon_id, writer);
 		}
 		int character_ap = value.character_ap;
 		if (character_ap != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_ap, writer);
 		}
 		int character_dp = value.character_dp;
 		if (character_dp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_dp, writer);
 		}
 		int character_critical = value.character_critical;
 		if (character_critical != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_critical, writer);
 		}
 		int character_level = value.character_level;
 		if (character_level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_level, writer);
 		}
 		int character_reinforce = value.character_reinforce;
 		if (character_reinforce != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_reinforce, writer);
 		}
 		int character_transcendence = value.character_transcendence;
 		if (character_transcendence != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_transcendence, writer);
 		}
 		int character_rarity = value.character_rarity;
 		if (character_rarity != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(character_rarity, writer);
 		}
 		int add_ap = value.add_ap;
 		if (add_ap != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(add_ap, writer);
 		}
 		int add_dp = value.add_dp;
 		if (add_dp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(add_dp, writer);
 		}
 		int add_hp = value.add_hp;
 		if (add_hp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(add_hp, writer);
 		}
 		int armor_id = value.armor_id;
 		if (armor_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(armor_id, writer);
 		}
 		int accessory_id = value.accessory_id1;
 		if (accessory_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(accessory_id, writer);
 		}
 		int accessory_id2 = value.accessory_id2;
 		if (accessory_id2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(accessory_id2, writer);
 		}
 		// Unknown fields kept from an earlier read are written back after the known ones, so data
@@ -350,18 +350,18 @@ public sealed partial class ProtoBufDLL : TypeModel
 	{
 		// Unlike the message fields, a result code always gets its header and value, even SUCCESS
 		// (0), so a result is never omitted from the stream.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-		case RaidChatResult.SUCCESS:
+		case RaidChatResult.RAID_CHAT_PACKET_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case RaidChatResult.OPPONENT_IN_CHAT:
+		case RaidChatResult.RAID_CHAT_PACKET_ERROR:
 			// Negative codes are written as Int32 varints, which sign-extend to 64 bits: -1 takes
 			// 10 bytes on the wire while 0 takes 1.
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case RaidChatResult.FAILURE:
+		case RaidChatResult.RAID_CHAT_UNKNOWN_ERROR:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
 		default:
@@ -380,11 +380,11 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (num)
 		{
 		case 0:
-			return RaidChatResult.SUCCESS;
+			return RaidChatResult.RAID_CHAT_PACKET_RESULT_OK;
 		case -1:
-			return RaidChatResult.OPPONENT_IN_CHAT;
+			return RaidChatResult.RAID_CHAT_PACKET_ERROR;
 		case -2:
-			return RaidChatResult.FAILURE;
+			return RaidChatResult.RAID_CHAT_UNKNOWN_ERROR;
 		default:
 			// An unknown code throws; the default return only satisfies the compiler.
 			reader.ThrowEnumException(typeof(RaidChatResult), num);
@@ -407,7 +407,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// above long.MaxValue encode without sign extension.
 		if (useruid != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(useruid, writer);
 		}
 		string nickname = value.nickname;
@@ -421,37 +421,37 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int lastlogin = value.lastlogin;
 		if (lastlogin != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(lastlogin, writer);
 		}
 		ulong lcharacter_id = value.lcharacter_id;
 		if (lcharacter_id != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(lcharacter_id, writer);
 		}
 		int level = value.level;
 		if (level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(level, writer);
 		}
 		int recent_play_order = value.recent_play_order;
 		if (recent_play_order != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(recent_play_order, writer);
 		}
 		int reinforce = value.reinforce;
 		if (reinforce != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(reinforce, writer);
 		}
 		int awaken = value.awaken;
 		if (awaken != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(awaken, writer);
 		}
 		// Extension data kept from an earlier read is written after field 8.
@@ -595,19 +595,19 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(RaidInGameResult value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-		case RaidInGameResult.SUCCESS:
+		case RaidInGameResult.RAID_INGAME_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case RaidInGameResult.NOT_JOINED_USER:
+		case RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR:
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case RaidInGameResult.ALREADY_START:
+		case RaidInGameResult.RAID_INGAME_PACKET_ERROR:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
-		case RaidInGameResult.FAILURE_LESS_PLAYER:
+		case RaidInGameResult.RAID_INGAME_UNKNOWN_ERROR:
 			ProtoWriter.WriteInt32(-3, writer);
 			break;
 		default:
@@ -622,13 +622,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (num)
 		{
 		case 0:
-			return RaidInGameResult.SUCCESS;
+			return RaidInGameResult.RAID_INGAME_RESULT_OK;
 		case -1:
-			return RaidInGameResult.NOT_JOINED_USER;
+			return RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR;
 		case -2:
-			return RaidInGameResult.ALREADY_START;
+			return RaidInGameResult.RAID_INGAME_PACKET_ERROR;
 		case -3:
-			return RaidInGameResult.FAILURE_LESS_PLAYER;
+			return RaidInGameResult.RAID_INGAME_UNKNOWN_ERROR;
 		default:
 			reader.ThrowEnumException(typeof(RaidInGameResult), num);
 			return default(RaidInGameResult);
@@ -641,25 +641,25 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(RaidInResult value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-		case RaidInResult.SUCCESS:
+		case RaidInResult.RAID_IN_PACKET_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case RaidInResult.ALREADY_START:
+		case RaidInResult.RAID_IN_PACKET_ERROR:
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case RaidInResult.OPPONENT_RAID:
+		case RaidInResult.RAID_IN_HOST_ROOM_IS_FULL:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
-		case RaidInResult.ENGAGE_RAID:
+		case RaidInResult.RAID_IN_HOST_ROOM_IS_STARTED:
 			ProtoWriter.WriteInt32(-3, writer);
 			break;
-		case RaidInResult.FAILURE_ROOM:
+		case RaidInResult.RAID_IN_NO_HOST_USER_ERROR:
 			ProtoWriter.WriteInt32(-4, writer);
 			break;
-		case RaidInResult.FAILURE_FULL_MEMBER:
+		case RaidInResult.RAID_IN_UNKNOWN_ERROR:
 			ProtoWriter.WriteInt32(-5, writer);
 			break;
 		default:
@@ -678,17 +678,17 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (num)
 		{
 		case 0:
-			return RaidInResult.SUCCESS;
+			return RaidInResult.RAID_IN_PACKET_RESULT_OK;
 		case -1:
-			return RaidInResult.ALREADY_START;
+			return RaidInResult.RAID_IN_PACKET_ERROR;
 		case -2:
-			return RaidInResult.OPPONENT_RAID;
+			return RaidInResult.RAID_IN_HOST_ROOM_IS_FULL;
 		case -3:
-			return RaidInResult.ENGAGE_RAID;
+			return RaidInResult.RAID_IN_HOST_ROOM_IS_STARTED;
 		case -4:
-			return RaidInResult.FAILURE_ROOM;
+			return RaidInResult.RAID_IN_NO_HOST_USER_ERROR;
 		case -5:
-			return RaidInResult.FAILURE_FULL_MEMBER;
+			return RaidInResult.RAID_IN_UNKNOWN_ERROR;
 		default:
 			reader.ThrowEnumException(typeof(RaidInResult), num);
 			return default(RaidInResult);
@@ -700,16 +700,16 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(RaidInviteResult value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-		case RaidInviteResult.SUCCESS:
+		case RaidInviteResult.RAID_INVITE_PACKET_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case RaidInviteResult.OPPONENT_IN_RAID:
+		case RaidInviteResult.RAID_INVITE_PACKET_ERROR:
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case RaidInviteResult.FAILURE:
+		case RaidInviteResult.RAID_INVITE_UNKNOWN_ERROR:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
 		default:
@@ -724,11 +724,11 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (num)
 		{
 		case 0:
-			return RaidInviteResult.SUCCESS;
+			return RaidInviteResult.RAID_INVITE_PACKET_RESULT_OK;
 		case -1:
-			return RaidInviteResult.OPPONENT_IN_RAID;
+			return RaidInviteResult.RAID_INVITE_PACKET_ERROR;
 		case -2:
-			return RaidInviteResult.FAILURE;
+			return RaidInviteResult.RAID_INVITE_UNKNOWN_ERROR;
 		default:
 			reader.ThrowEnumException(typeof(RaidInviteResult), num);
 			return default(RaidInviteResult);
@@ -740,22 +740,22 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(RaidLoginResult value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-		case RaidLoginResult.SUCCESS:
+		case RaidLoginResult.RAID_LOGIN_PACKET_RESULT_OK:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case RaidLoginResult.EXPIRED_LODEPICKUP:
+		case RaidLoginResult.RAID_LOGIN_PACKET_ERROR:
 			ProtoWriter.WriteInt32(-1, writer);
 			break;
-		case RaidLoginResult.ALREADY_START:
+		case RaidLoginResult.RAID_LOGIN_TOKEN_ERROR:
 			ProtoWriter.WriteInt32(-2, writer);
 			break;
-		case RaidLoginResult.FULL_MEMBER:
+		case RaidLoginResult.RAID_LOGIN_UNKNOWN_ERROR:
 			ProtoWriter.WriteInt32(-3, writer);
 			break;
-		case RaidLoginResult.INVALID_SUPPORTER:
+		case RaidLoginResult.RAID_LOGIN_SERVER_IS_FULL_ERROR:
 			ProtoWriter.WriteInt32(-4, writer);
 			break;
 		default:
@@ -770,15 +770,15 @@ public sealed partial class ProtoBufDLL : TypeModel
 		switch (num)
 		{
 		case 0:
-			return RaidLoginResult.SUCCESS;
+			return RaidLoginResult.RAID_LOGIN_PACKET_RESULT_OK;
 		case -1:
-			return RaidLoginResult.EXPIRED_LODEPICKUP;
+			return RaidLoginResult.RAID_LOGIN_PACKET_ERROR;
 		case -2:
-			return RaidLoginResult.ALREADY_START;
+			return RaidLoginResult.RAID_LOGIN_TOKEN_ERROR;
 		case -3:
-			return RaidLoginResult.FULL_MEMBER;
+			return RaidLoginResult.RAID_LOGIN_UNKNOWN_ERROR;
 		case -4:
-			return RaidLoginResult.INVALID_SUPPORTER;
+			return RaidLoginResult.RAID_LOGIN_SERVER_IS_FULL_ERROR;
 		default:
 			reader.ThrowEnumException(typeof(RaidLoginResult), num);
 			return default(RaidLoginResult);
@@ -798,7 +798,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int raidmap_id = value.raidmap_id;
 		if (raidmap_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(raidmap_id, writer);
 		}
 		string xml_name = value.xml_name;
@@ -811,21 +811,21 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// DAY is treated as the default and is never written, so field 3 is absent for DAY and a
 		// reader must map that absence back to DAY; the DAY case in the switch below is never
 		// reached.
-		if (open_type != OPEN_TYPE.DAY)
+		if (open_type != OPEN_TYPE.OPEN)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			// Wire numbers are 1, 2 and 3 rather than the enum's own values, so reordering or
 			// renumbering OPEN_TYPE does not change the encoding, but changing these literals
 			// does.
 			switch (open_type)
 			{
-			case OPEN_TYPE.DAY:
+			case OPEN_TYPE.OPEN:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case OPEN_TYPE.WEEK:
+			case OPEN_TYPE.CLOSED:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case OPEN_TYPE.MONTH:
+			case OPEN_TYPE.TIMEOPEN:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
 			default:
@@ -856,49 +856,49 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int difficulty = value.difficulty;
 		if (difficulty != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(difficulty, writer);
 		}
 		int entry_ink = value.entry_ink;
 		if (entry_ink != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(entry_ink, writer);
 		}
 		int entry_silver = value.entry_silver;
 		if (entry_silver != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(entry_silver, writer);
 		}
 		int entry_fp = value.entry_fp;
 		if (entry_fp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(entry_fp, writer);
 		}
 		int entry_luna = value.entry_luna;
 		if (entry_luna != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(entry_luna, writer);
 		}
 		int entry_element_id = value.entry_element_id;
 		if (entry_element_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(entry_element_id, writer);
 		}
 		int entry_element_cnt = value.entry_element_cnt;
 		if (entry_element_cnt != 0)
 		{
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(entry_element_cnt, writer);
 		}
 		int boss_id = value.boss_id;
 		if (boss_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(boss_id, writer);
 		}
 		// The ten open_time fields use field numbers 15 to 24 in order; open_time_n goes to field

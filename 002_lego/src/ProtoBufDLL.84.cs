@@ -67,13 +67,13 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                     switch (openTypeValue)
                     {
                         case 1:
-                            openType = lego.OPEN_TYPE.everyday;
+                            openType = lego.OPEN_TYPE.OPEN;
                             break;
                         case 2:
-                            openType = lego.OPEN_TYPE.open_date;
+                            openType = lego.OPEN_TYPE.CLOSED;
                             break;
                         case 3:
-                            openType = lego.OPEN_TYPE.close_date;
+                            openType = lego.OPEN_TYPE.TIMEOPEN;
                             break;
                         default:
                             // This throws for an unmapped wire value, so the assignment below runs
@@ -296,34 +296,34 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(lego.RaidOutResult value, global::ProtoBuf.ProtoWriter writer)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case lego.RaidOutResult.HASH_TABLE_FULL:
+            case lego.RaidOutResult.RAID_OUT_PACKET_RESULT_OK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case lego.RaidOutResult.NO_RAIDMAP_INFO:
+            case lego.RaidOutResult.RAID_OUT_NOT_ENOUGHT_INK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
                 break;
-            case lego.RaidOutResult.LEVEL_RANGE_OVER:
+            case lego.RaidOutResult.RAID_OUT_TOO_HIGH_LATENCY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-2, writer);
                 break;
-            case lego.RaidOutResult.RAID_ALREADY_EXIST:
+            case lego.RaidOutResult.RAID_OUT_DUPLICATED_CONNECTION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-3, writer);
                 break;
-            case lego.RaidOutResult.PRESTO_ALREADY_EXIST:
+            case lego.RaidOutResult.RAID_OUT_UNKNOWN_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-4, writer);
                 break;
-            case lego.RaidOutResult.NOT_ALLOWED_GAMEMAP:
+            case lego.RaidOutResult.RAID_OUT_COST_NOT_MATCH:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-5, writer);
                 break;
-            case lego.RaidOutResult.NOT_ALLOWED_SIMAP:
+            case lego.RaidOutResult.RAID_OUT_CASH_BLOCK_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-6, writer);
                 break;
-            case lego.RaidOutResult.NOT_ALLOWED_INSTANT_DUN:
+            case lego.RaidOutResult.RAID_OUT_NORTATOR_API_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-7, writer);
                 break;
-            case lego.RaidOutResult.NOT_ALLOWED_TIME:
+            case lego.RaidOutResult.RAID_OUT_NORTATOR_API_CRITICAL_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-8, writer);
                 break;
             default:
@@ -345,31 +345,31 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         switch (rawValue)
         {
             case 0:
-                result = lego.RaidOutResult.HASH_TABLE_FULL;
+                result = lego.RaidOutResult.RAID_OUT_PACKET_RESULT_OK;
                 break;
             case -1:
-                result = lego.RaidOutResult.NO_RAIDMAP_INFO;
+                result = lego.RaidOutResult.RAID_OUT_NOT_ENOUGHT_INK;
                 break;
             case -2:
-                result = lego.RaidOutResult.LEVEL_RANGE_OVER;
+                result = lego.RaidOutResult.RAID_OUT_TOO_HIGH_LATENCY;
                 break;
             case -3:
-                result = lego.RaidOutResult.RAID_ALREADY_EXIST;
+                result = lego.RaidOutResult.RAID_OUT_DUPLICATED_CONNECTION;
                 break;
             case -4:
-                result = lego.RaidOutResult.PRESTO_ALREADY_EXIST;
+                result = lego.RaidOutResult.RAID_OUT_UNKNOWN_ERROR;
                 break;
             case -5:
-                result = lego.RaidOutResult.NOT_ALLOWED_GAMEMAP;
+                result = lego.RaidOutResult.RAID_OUT_COST_NOT_MATCH;
                 break;
             case -6:
-                result = lego.RaidOutResult.NOT_ALLOWED_SIMAP;
+                result = lego.RaidOutResult.RAID_OUT_CASH_BLOCK_ERROR;
                 break;
             case -7:
-                result = lego.RaidOutResult.NOT_ALLOWED_INSTANT_DUN;
+                result = lego.RaidOutResult.RAID_OUT_NORTATOR_API_ERROR;
                 break;
             case -8:
-                result = lego.RaidOutResult.NOT_ALLOWED_TIME;
+                result = lego.RaidOutResult.RAID_OUT_NORTATOR_API_CRITICAL_ERROR;
                 break;
             // Any integer outside 0 to -8 throws, so a newer peer sending a new result code fails
             // the whole message instead of yielding a default.

@@ -15,16 +15,16 @@ public sealed partial class ProtoBufDLL : TypeModel
         // keeps whatever roomid the object already holds.
         if (num != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(num, b);
         }
         lego.RoomState state = a.state;
         // INIT is treated as the default and never written, so the INIT case below is never
         // reached from here. A receiver gets INIT only through its own default, not from this
         // message.
-        if (state != lego.RoomState.INIT)
+        if (state != lego.RoomState.ROOM_CLOSE)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             // The wire numbers (INIT=1, DIALOG=2) are fixed by the schema and do not depend on the
             // C# enum's numeric values. Any other state throws instead of sending an unknown
             // number.
@@ -33,10 +33,10 @@ public sealed partial class ProtoBufDLL : TypeModel
                 default:
                     ProtoWriter.ThrowEnumException(b, state);
                     break;
-                case lego.RoomState.INIT:
+                case lego.RoomState.ROOM_CLOSE:
                     ProtoWriter.WriteInt32(1, b);
                     break;
-                case lego.RoomState.DIALOG:
+                case lego.RoomState.ROOM_OPEN:
                     ProtoWriter.WriteInt32(2, b);
                     break;
             }
@@ -46,7 +46,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int map_id = a.map_id;
         if (map_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt32(map_id, b);
         }
         // Unknown fields kept from an earlier Read are written back here, so data this build does
@@ -96,10 +96,10 @@ public sealed partial class ProtoBufDLL : TypeModel
                                 roomState = (lego.RoomState)num;
                                 break;
                             case 1:
-                                roomState = lego.RoomState.INIT;
+                                roomState = lego.RoomState.ROOM_CLOSE;
                                 break;
                             case 2:
-                                roomState = lego.RoomState.DIALOG;
+                                roomState = lego.RoomState.ROOM_OPEN;
                                 break;
                         }
                         a.state = roomState;
@@ -127,7 +127,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         ulong useruid = a.useruid;
         if (useruid != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt64(useruid, b);
         }
         string nickname = a.nickname;
@@ -167,33 +167,33 @@ public sealed partial class ProtoBufDLL : TypeModel
         int chief = a.chief;
         if (chief != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteInt32(chief, b);
         }
         lego.UserState state = a.state;
         // READY is the omitted default here, in the same way INIT is for RaidRoom. The wire
         // numbers for the states run from READY=1 to FAILURE=5.
-        if (state != lego.UserState.READY)
+        if (state != lego.UserState.ROOM_CLEAR)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
             switch (state)
             {
                 default:
                     ProtoWriter.ThrowEnumException(b, state);
                     break;
-                case lego.UserState.READY:
+                case lego.UserState.ROOM_CLEAR:
                     ProtoWriter.WriteInt32(1, b);
                     break;
-                case lego.UserState.FIGHTING:
+                case lego.UserState.ROOM_READY:
                     ProtoWriter.WriteInt32(2, b);
                     break;
-                case lego.UserState.VICTORY:
+                case lego.UserState.ROOM_START:
                     ProtoWriter.WriteInt32(3, b);
                     break;
-                case lego.UserState.WITHDRAW:
+                case lego.UserState.GAME_READY:
                     ProtoWriter.WriteInt32(4, b);
                     break;
-                case lego.UserState.FAILURE:
+                case lego.UserState.GAME_START:
                     ProtoWriter.WriteInt32(5, b);
                     break;
             }
@@ -207,13 +207,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         int total_damage = a.total_damage;
         if (total_damage != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
             ProtoWriter.WriteInt32(total_damage, b);
         }
         int slot = a.slot;
         if (slot != 0)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
             ProtoWriter.WriteInt32(slot, b);
         }
         lego.RaidReward reward = a.reward;
@@ -227,7 +227,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int rank = a.rank;
         if (rank != 0)
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
             ProtoWriter.WriteInt32(rank, b);
         }
         // The list is written unpacked, with one field-13 header per element. Duplicates and zeros
@@ -238,14 +238,14 @@ public sealed partial class ProtoBufDLL : TypeModel
             List<int> list = enchant_id;
             foreach (int current in list)
             {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
                 ProtoWriter.WriteInt32(current, b);
             }
         }
         int bless_id = a.bless_id;
         if (bless_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, b);
             ProtoWriter.WriteInt32(bless_id, b);
         }
         float ratio = a.ratio;
@@ -259,7 +259,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         int team_fighting = a.team_fighting;
         if (team_fighting != 0)
         {
-            ProtoWriter.WriteFieldHeader(16, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(16, WireType.Variant, b);
             ProtoWriter.WriteInt32(team_fighting, b);
         }
         ProtoWriter.AppendExtensionData(a, b);
@@ -362,19 +362,19 @@ public sealed partial class ProtoBufDLL : TypeModel
                                 userState = (lego.UserState)num;
                                 break;
                             case 1:
-                                userState = lego.UserState.READY;
+                                userState = lego.UserState.ROOM_CLEAR;
                                 break;
                             case 2:
-                                userState = lego.UserState.FIGHTING;
+                                userState = lego.UserState.ROOM_READY;
                                 break;
                             case 3:
-                                userState = lego.UserState.VICTORY;
+                                userState = lego.UserState.ROOM_START;
                                 break;
                             case 4:
-                                userState = lego.UserState.WITHDRAW;
+                                userState = lego.UserState.GAME_READY;
                                 break;
                             case 5:
-                                userState = lego.UserState.FAILURE;
+                                userState = lego.UserState.GAME_START;
                                 break;
                         }
                         a.state = userState;
@@ -435,7 +435,7 @@ public sealed partial class ProtoBufDLL : TypeModel
                         if (b.WireType == WireType.String)
                         {
                             SubItemToken token5 = ProtoReader.StartSubItem(b);
-                            while (ProtoReader.HasSubValue(WireType.Varint, b))
+                            while (ProtoReader.HasSubValue(WireType.Variant, b))
                             {
                                 list.Add(b.ReadInt32());
                             }
@@ -486,23 +486,23 @@ public sealed partial class ProtoBufDLL : TypeModel
     {
         if (a.GetType() != typeof(lego.Ralbumlist)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.Ralbumlist), a.GetType());
         lego.AlbumListResult res = a.res;
-        if (res != lego.AlbumListResult.SUCCESS)
+        if (res != lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             switch (res)
             {
                 default:
                     ProtoWriter.ThrowEnumException(b, res);
                     break;
-                case lego.AlbumListResult.SUCCESS:
+                case lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK:
                     ProtoWriter.WriteInt32(0, b);
                     break;
-                case lego.AlbumListResult.LACK_ALBUM_SLOT:
+                case lego.AlbumListResult.ALBUMLIST_DB_ACCESS_ERROR:
                     // A negative int32 is written as a sign-extended varint, so -2 and -3 each
                     // take 10 bytes on the wire.
                     ProtoWriter.WriteInt32(-2, b);
                     break;
-                case lego.AlbumListResult.LACK_SCROLL_SLOT:
+                case lego.AlbumListResult.ALBUMLIST_UNKNOWN_ERROR:
                     ProtoWriter.WriteInt32(-3, b);
                     break;
             }
@@ -571,15 +571,15 @@ public sealed partial class ProtoBufDLL : TypeModel
                                 albumListResult = (lego.AlbumListResult)num;
                                 break;
                             case 0:
-                                albumListResult = lego.AlbumListResult.SUCCESS;
+                                albumListResult = lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK;
                                 break;
                             // These negative cases must mirror the values written in Write; any
                             // other number, including -1, throws.
                             case -2:
-                                albumListResult = lego.AlbumListResult.LACK_ALBUM_SLOT;
+                                albumListResult = lego.AlbumListResult.ALBUMLIST_DB_ACCESS_ERROR;
                                 break;
                             case -3:
-                                albumListResult = lego.AlbumListResult.LACK_SCROLL_SLOT;
+                                albumListResult = lego.AlbumListResult.ALBUMLIST_UNKNOWN_ERROR;
                                 break;
                         }
                         a.res = albumListResult;
@@ -643,16 +643,16 @@ public sealed partial class ProtoBufDLL : TypeModel
     /// </summary>
     private static void Write(lego.RANDOM_CHANNEL a, ProtoWriter b)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         switch (a)
         {
             default:
                 ProtoWriter.ThrowEnumException(b, a);
                 break;
-            case lego.RANDOM_CHANNEL.XOR:
+            case lego.RANDOM_CHANNEL.RANDOM_JOIN:
                 ProtoWriter.WriteInt32(1, b);
                 break;
-            case lego.RANDOM_CHANNEL.ADD:
+            case lego.RANDOM_CHANNEL.NOTRANDOM_JOIN:
                 ProtoWriter.WriteInt32(2, b);
                 break;
         }
@@ -672,10 +672,10 @@ public sealed partial class ProtoBufDLL : TypeModel
                 result = (lego.RANDOM_CHANNEL)num;
                 break;
             case 1:
-                result = lego.RANDOM_CHANNEL.XOR;
+                result = lego.RANDOM_CHANNEL.RANDOM_JOIN;
                 break;
             case 2:
-                result = lego.RANDOM_CHANNEL.ADD;
+                result = lego.RANDOM_CHANNEL.NOTRANDOM_JOIN;
                 break;
         }
         return result;

@@ -16,7 +16,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
         res = obj.res;
         // A result of BUYGIFTCASH_OK is never written. The reader leaves res at its default when
         // field 1 is absent, so OK relies on being the enum's default value.
-        if (res != lego.BuyGiftCashResult.BUYGIFTCASH_OK) {
+        if (res != lego.BuyGiftCashResult.BUYGIFTCASH_PACKET_RESULT_OK) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (!Enum.IsDefined(typeof(lego.BuyGiftCashResult), res)) {
                 ProtoBuf.ProtoWriter.ThrowEnumException(writer, res);
@@ -33,12 +33,12 @@ public sealed partial class ProtoBufDLL : TypeModel {
         }
         lego.VIP_GRADE vipGrade;
         vipGrade = obj.vip_grade;
-        if (vipGrade != lego.VIP_GRADE.VIP_G0) {
+        if (vipGrade != lego.VIP_GRADE.NOT_VIP) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             // Only grades VIP_G0 through VIP_G10 pass this switch. Any other value cast into
             // VIP_GRADE throws here before anything is written, so a new grade must be added to
             // this case list and to the matching list in Read.
-            switch(vipGrade) { case lego.VIP_GRADE.VIP_G0: case lego.VIP_GRADE.VIP_G1: case lego.VIP_GRADE.VIP_G2: case lego.VIP_GRADE.VIP_G3: case lego.VIP_GRADE.VIP_G4: case lego.VIP_GRADE.VIP_G5: case lego.VIP_GRADE.VIP_G6: case lego.VIP_GRADE.VIP_G7: case lego.VIP_GRADE.VIP_G8: case lego.VIP_GRADE.VIP_G9: case lego.VIP_GRADE.VIP_G10: break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, vipGrade); break; }
+            switch(vipGrade) { case lego.VIP_GRADE.NOT_VIP: case lego.VIP_GRADE.VIP1: case lego.VIP_GRADE.VIP2: case lego.VIP_GRADE.VIP3: case lego.VIP_GRADE.VIP4: case lego.VIP_GRADE.VIP5: case lego.VIP_GRADE.VIP6: case lego.VIP_GRADE.VIP7: case lego.VIP_GRADE.VIP8: case lego.VIP_GRADE.VIP9: case lego.VIP_GRADE.VIP10: break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, vipGrade); break; }
             ProtoBuf.ProtoWriter.WriteInt32((int) vipGrade, writer);
         }
         int vipExp;
@@ -97,7 +97,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
                 value = reader.ReadInt32();
                 // This accepts the same grade list as Write. A number from the wire outside
                 // VIP_G0..VIP_G10 throws rather than being stored as an unnamed enum value.
-                vipGrade = (lego.VIP_GRADE) value; switch(vipGrade) { case lego.VIP_GRADE.VIP_G0: case lego.VIP_GRADE.VIP_G1: case lego.VIP_GRADE.VIP_G2: case lego.VIP_GRADE.VIP_G3: case lego.VIP_GRADE.VIP_G4: case lego.VIP_GRADE.VIP_G5: case lego.VIP_GRADE.VIP_G6: case lego.VIP_GRADE.VIP_G7: case lego.VIP_GRADE.VIP_G8: case lego.VIP_GRADE.VIP_G9: case lego.VIP_GRADE.VIP_G10: break; default: reader.ThrowEnumException(typeof(lego.VIP_GRADE), value); break; }
+                vipGrade = (lego.VIP_GRADE) value; switch(vipGrade) { case lego.VIP_GRADE.NOT_VIP: case lego.VIP_GRADE.VIP1: case lego.VIP_GRADE.VIP2: case lego.VIP_GRADE.VIP3: case lego.VIP_GRADE.VIP4: case lego.VIP_GRADE.VIP5: case lego.VIP_GRADE.VIP6: case lego.VIP_GRADE.VIP7: case lego.VIP_GRADE.VIP8: case lego.VIP_GRADE.VIP9: case lego.VIP_GRADE.VIP10: break; default: reader.ThrowEnumException(typeof(lego.VIP_GRADE), value); break; }
                 vipGrade = (lego.VIP_GRADE) (vipGrade); obj.vip_grade = (lego.VIP_GRADE) vipGrade;
                 continue;
             case 4:
@@ -134,7 +134,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
         }
         lego.BuyPotionResult res;
         res = obj.res;
-        if (res != lego.BuyPotionResult.BUYPOTION_OK) {
+        if (res != lego.BuyPotionResult.BUYPOTION_PACKET_RESULT_OK) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (!Enum.IsDefined(typeof(lego.BuyPotionResult), res)) {
                 ProtoBuf.ProtoWriter.ThrowEnumException(writer, res);
@@ -307,12 +307,12 @@ public sealed partial class ProtoBufDLL : TypeModel {
         }
         lego.BuyWalletResult res;
         res = obj.res;
-        if (res != lego.BuyWalletResult.BUYWALLET_OK) {
+        if (res != lego.BuyWalletResult.BUYWALLET_PACKET_RESULT_OK) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // The accepted codes are listed case by case rather than checked with Enum.IsDefined.
             // A code added to BuyWalletResult is rejected here until it is also added to this list
             // and to the one in Read.
-            switch(res) { case lego.BuyWalletResult.BUYWALLET_OK: case lego.BuyWalletResult.BUYWALLET_INTERNAL_ERROR: case lego.BuyWalletResult.BUYWALLET_ORDER_ERROR: case lego.BuyWalletResult.BUYWALLET_ITEM_NOT_FOUND: case lego.BuyWalletResult.BUYWALLET_NOT_ENOUGH_DIAMOND: case lego.BuyWalletResult.BUYWALLET_SERVER_DB_ERROR: case lego.BuyWalletResult.BUYWALLET_PARSING_ERROR: case lego.BuyWalletResult.BUYWALLET_REQUEST_ERROR: case lego.BuyWalletResult.BUYWALLET_INSERT_ERROR: case lego.BuyWalletResult.BUYWALLET_LEVEL_LIMIT: case lego.BuyWalletResult.BUYWALLET_WID_NOT_FOUND: case lego.BuyWalletResult.BUYWALLET_PARAMETER_ERROR: case lego.BuyWalletResult.BUYWALLET_ALREADY_MAX: case lego.BuyWalletResult.BUYWALLET_ALREADY_BOUGHT: case lego.BuyWalletResult.BUYWALLET_INVALID_ITEM: case lego.BuyWalletResult.BUYWALLET_BEFORE_HOT_TIME: break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, res); break; }
+            switch(res) { case lego.BuyWalletResult.BUYWALLET_PACKET_RESULT_OK: case lego.BuyWalletResult.BUYWALLET_PACKET_ERROR: case lego.BuyWalletResult.BUYWALLET_DB_ACCESS_ERROR: case lego.BuyWalletResult.BUYWALLET_UNKNOWN_ERROR: case lego.BuyWalletResult.BUYWALLET_COST_NOT_ENOUGH_ERROR: case lego.BuyWalletResult.BUYWALLET_COST_NOT_MATCHED_ERROR: case lego.BuyWalletResult.BUYWALLET_COST_MAX_ERROR: case lego.BuyWalletResult.BUYWALLET_UNEXPECTED_SHOP_ID_ERROR: case lego.BuyWalletResult.BUYWALLET_UNEXPECTED_ITEM_TYPE_ERROR: case lego.BuyWalletResult.BUYWALLET_SHOPITEM_OUTSTOCK_ERROR: case lego.BuyWalletResult.BUYWALLET_INK_LIMIT_OVER_ERROR: case lego.BuyWalletResult.BUYWALLET_NORTATOR_HTTP_ERROR: case lego.BuyWalletResult.BUYWALLET_NORTATOR_URL_ERROR: case lego.BuyWalletResult.BUYWALLET_NORTATOR_API_ERROR: case lego.BuyWalletResult.BUYWALLET_NORTATOR_CRITICAL_ERROR: case lego.BuyWalletResult.BUYWALLET_CASH_BLOCK_ERROR: break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, res); break; }
             ProtoBuf.ProtoWriter.WriteInt32((int) res, writer);
         }
         lego.Wallet wallet;
@@ -372,7 +372,7 @@ public sealed partial class ProtoBufDLL : TypeModel {
                 value = reader.ReadInt32();
                 // This list must stay in step with the one in Write. Otherwise a code this side
                 // can send could not be read back.
-                res = (lego.BuyWalletResult) value; switch(res) { case lego.BuyWalletResult.BUYWALLET_OK: case lego.BuyWalletResult.BUYWALLET_INTERNAL_ERROR: case lego.BuyWalletResult.BUYWALLET_ORDER_ERROR: case lego.BuyWalletResult.BUYWALLET_ITEM_NOT_FOUND: case lego.BuyWalletResult.BUYWALLET_NOT_ENOUGH_DIAMOND: case lego.BuyWalletResult.BUYWALLET_SERVER_DB_ERROR: case lego.BuyWalletResult.BUYWALLET_PARSING_ERROR: case lego.BuyWalletResult.BUYWALLET_REQUEST_ERROR: case lego.BuyWalletResult.BUYWALLET_INSERT_ERROR: case lego.BuyWalletResult.BUYWALLET_LEVEL_LIMIT: case lego.BuyWalletResult.BUYWALLET_WID_NOT_FOUND: case lego.BuyWalletResult.BUYWALLET_PARAMETER_ERROR: case lego.BuyWalletResult.BUYWALLET_ALREADY_MAX: case lego.BuyWalletResult.BUYWALLET_ALREADY_BOUGHT: case lego.BuyWalletResult.BUYWALLET_INVALID_ITEM: case lego.BuyWalletResult.BUYWALLET_BEFORE_HOT_TIME: break; default: reader.ThrowEnumException(typeof(lego.BuyWalletResult), value); break; }
+                res = (lego.BuyWalletResult) value; switch(res) { case lego.BuyWalletResult.BUYWALLET_PACKET_RESULT_OK: case lego.BuyWalletResult.BUYWALLET_PACKET_ERROR: case lego.BuyWalletResult.BUYWALLET_DB_ACCESS_ERROR: case lego.BuyWalletResult.BUYWALLET_UNKNOWN_ERROR: case lego.BuyWalletResult.BUYWALLET_COST_NOT_ENOUGH_ERROR: case lego.BuyWalletResult.BUYWALLET_COST_NOT_MATCHED_ERROR: case lego.BuyWalletResult.BUYWALLET_COST_MAX_ERROR: case lego.BuyWalletResult.BUYWALLET_UNEXPECTED_SHOP_ID_ERROR: case lego.BuyWalletResult.BUYWALLET_UNEXPECTED_ITEM_TYPE_ERROR: case lego.BuyWalletResult.BUYWALLET_SHOPITEM_OUTSTOCK_ERROR: case lego.BuyWalletResult.BUYWALLET_INK_LIMIT_OVER_ERROR: case lego.BuyWalletResult.BUYWALLET_NORTATOR_HTTP_ERROR: case lego.BuyWalletResult.BUYWALLET_NORTATOR_URL_ERROR: case lego.BuyWalletResult.BUYWALLET_NORTATOR_API_ERROR: case lego.BuyWalletResult.BUYWALLET_NORTATOR_CRITICAL_ERROR: case lego.BuyWalletResult.BUYWALLET_CASH_BLOCK_ERROR: break; default: reader.ThrowEnumException(typeof(lego.BuyWalletResult), value); break; }
                 res = (lego.BuyWalletResult) (res); obj.res = (lego.BuyWalletResult) res;
                 continue;
             case 2:

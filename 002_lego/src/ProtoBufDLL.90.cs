@@ -123,7 +123,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                             // The quest reader never returns null, because it creates an instance
                             // even for an empty sub-message. Every field-3 entry therefore adds
                             // exactly one list element.
-                            lego.Quest p = Read(null, b);
+                            lego.Quest p = Read((lego.Quest)null, b);
                             ProtoBuf.ProtoReader.EndSubItem(f, b);
                             o.Add(p);
                         }
@@ -498,7 +498,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                             {
                                 System.Collections.Generic.List<lego.Quest> s = i;
                                 ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(b);
-                                lego.Quest t = Read(null, b);
+                                lego.Quest t = Read((lego.Quest)null, b);
                                 ProtoBuf.ProtoReader.EndSubItem(f, b);
                                 s.Add(t);
                             }

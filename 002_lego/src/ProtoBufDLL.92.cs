@@ -39,25 +39,25 @@ public sealed partial class ProtoBufDLL : TypeModel
 				// Wire values differ from declaration order: Win is 1, Lose is 0, and the
 				// remaining results run down from -1 to -17. Both this table and the one in Write
 				// must change together.
-				case 1: loc1 = lego.CorpsFightResult.Win; break;
-				case 0: loc1 = lego.CorpsFightResult.Lose; break;
-				case -1: loc1 = lego.CorpsFightResult.Today_Complete; break;
-				case -2: loc1 = lego.CorpsFightResult.Rank_Changed; break;
-				case -3: loc1 = lego.CorpsFightResult.My_Rank_Changed; break;
-				case -4: loc1 = lego.CorpsFightResult.Corps_AttandanceFull; break;
-				case -5: loc1 = lego.CorpsFightResult.Corps_Fight_Isnot_Open; break;
-				case -6: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_1; break;
-				case -7: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_2; break;
-				case -8: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_3; break;
-				case -9: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_4; break;
-				case -10: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_5; break;
-				case -11: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_6; break;
-				case -12: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_7; break;
-				case -13: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_8; break;
-				case -14: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_9; break;
-				case -15: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_10; break;
-				case -16: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_11; break;
-				case -17: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_12; break;
+				case 1: loc1 = lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED; break;
+				case 0: loc1 = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK; break;
+				case -1: loc1 = lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR; break;
+				case -2: loc1 = lego.CorpsFightResult.CORPS_FIGHT_PACKET_ERROR; break;
+				case -3: loc1 = lego.CorpsFightResult.CORPS_FIGHT_DB_ACCESS_ERROR; break;
+				case -4: loc1 = lego.CorpsFightResult.CORPS_FIGHT_PARTY_NOT_MATCH_ERROR; break;
+				case -5: loc1 = lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR; break;
+				case -6: loc1 = lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_ENOUGH_ERROR; break;
+				case -7: loc1 = lego.CorpsFightResult.CORPS_FIGHT_ENTER_COUNT_LIMIT_OVER_ERROR; break;
+				case -8: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_HTTP_ERROR; break;
+				case -9: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_URL_ERROR; break;
+				case -10: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_API_ERROR; break;
+				case -11: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_CRITICAL_ERROR; break;
+				case -12: loc1 = lego.CorpsFightResult.CORPS_FIGHT_CASH_BLOCK_ERROR; break;
+				case -13: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR; break;
+				case -14: loc1 = lego.CorpsFightResult.CORPS_FIGHT_COST_LIMIT_OVER_ERROR; break;
+				case -15: loc1 = lego.CorpsFightResult.CORPS_FIGHT_IS_CLOSED_ERROR; break;
+				case -16: loc1 = lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR; break;
+				case -17: loc1 = lego.CorpsFightResult.CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR; break;
 				default: lus_reader.ThrowEnumException(typeof(lego.CorpsFightResult), enumValue); break;
 				}
 				lus_value.res = loc1;
@@ -159,8 +159,8 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (enumValue)
 				{
 				// Here No is 0 and Yes is 1. Other values throw, as for the result field.
-				case 0: loc2 = lego.DoseNotReward.No; break;
-				case 1: loc2 = lego.DoseNotReward.Yes; break;
+				case 0: loc2 = lego.DoseNotReward.NOT_REWARD; break;
+				case 1: loc2 = lego.DoseNotReward.HAVE_REWARD; break;
 				default: lus_reader.ThrowEnumException(typeof(lego.DoseNotReward), enumValue); break;
 				}
 				lus_value.reward = loc2;
@@ -193,12 +193,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 	{
 		// Only the exact type is accepted. A subclass would carry members this method would
 		// silently drop, so it throws instead.
-		if (lus_value.GetType() != typeof(lego.RCorpsTopRank)) TypeModel.ThrowUnexpectedSubtype((object)typeof(lego.RCorpsTopRank), (object)lus_value.GetType());
+		if (lus_value.GetType() != typeof(lego.RCorpsTopRank)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RCorpsTopRank), lus_value.GetType());
 		lego.CorpsFightResult loc1 = lus_value.res;
 		// Win is the value that is left out. A message whose result is Win carries no field 1, and
 		// the reader then keeps the instance's initial res. If the skipped value changes here, the
 		// reader's expectations change too.
-		if (loc1 != lego.CorpsFightResult.Win)
+		if (loc1 != lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED)
 		{
 			// Negative results are written as int32 varints. Each one takes ten bytes on the wire,
 			// because negative int32 values are sign-extended to 64 bits.
@@ -206,25 +206,25 @@ public sealed partial class ProtoBufDLL : TypeModel
 			lego.CorpsFightResult lus_value2 = loc1;
 			switch (lus_value2)
 			{
-			case lego.CorpsFightResult.Win: ProtoWriter.WriteInt32((int)1, lus_writer); break;
-			case lego.CorpsFightResult.Lose: ProtoWriter.WriteInt32((int)0, lus_writer); break;
-			case lego.CorpsFightResult.Today_Complete: ProtoWriter.WriteInt32((int)-1, lus_writer); break;
-			case lego.CorpsFightResult.Rank_Changed: ProtoWriter.WriteInt32((int)-2, lus_writer); break;
-			case lego.CorpsFightResult.My_Rank_Changed: ProtoWriter.WriteInt32((int)-3, lus_writer); break;
-			case lego.CorpsFightResult.Corps_AttandanceFull: ProtoWriter.WriteInt32((int)-4, lus_writer); break;
-			case lego.CorpsFightResult.Corps_Fight_Isnot_Open: ProtoWriter.WriteInt32((int)-5, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_1: ProtoWriter.WriteInt32((int)-6, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_2: ProtoWriter.WriteInt32((int)-7, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_3: ProtoWriter.WriteInt32((int)-8, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_4: ProtoWriter.WriteInt32((int)-9, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_5: ProtoWriter.WriteInt32((int)-10, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_6: ProtoWriter.WriteInt32((int)-11, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_7: ProtoWriter.WriteInt32((int)-12, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_8: ProtoWriter.WriteInt32((int)-13, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_9: ProtoWriter.WriteInt32((int)-14, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_10: ProtoWriter.WriteInt32((int)-15, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_11: ProtoWriter.WriteInt32((int)-16, lus_writer); break;
-			case lego.CorpsFightResult.CorpsFightResult_Error_12: ProtoWriter.WriteInt32((int)-17, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED: ProtoWriter.WriteInt32((int)1, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK: ProtoWriter.WriteInt32((int)0, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR: ProtoWriter.WriteInt32((int)-1, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_PACKET_ERROR: ProtoWriter.WriteInt32((int)-2, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_DB_ACCESS_ERROR: ProtoWriter.WriteInt32((int)-3, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_PARTY_NOT_MATCH_ERROR: ProtoWriter.WriteInt32((int)-4, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR: ProtoWriter.WriteInt32((int)-5, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_ENOUGH_ERROR: ProtoWriter.WriteInt32((int)-6, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_ENTER_COUNT_LIMIT_OVER_ERROR: ProtoWriter.WriteInt32((int)-7, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_HTTP_ERROR: ProtoWriter.WriteInt32((int)-8, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_URL_ERROR: ProtoWriter.WriteInt32((int)-9, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_API_ERROR: ProtoWriter.WriteInt32((int)-10, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_CRITICAL_ERROR: ProtoWriter.WriteInt32((int)-11, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_CASH_BLOCK_ERROR: ProtoWriter.WriteInt32((int)-12, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR: ProtoWriter.WriteInt32((int)-13, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_COST_LIMIT_OVER_ERROR: ProtoWriter.WriteInt32((int)-14, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_IS_CLOSED_ERROR: ProtoWriter.WriteInt32((int)-15, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR: ProtoWriter.WriteInt32((int)-16, lus_writer); break;
+			case lego.CorpsFightResult.CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR: ProtoWriter.WriteInt32((int)-17, lus_writer); break;
 			default: ProtoWriter.ThrowEnumException(lus_writer, (object)lus_value2); break;
 			}
 		}
@@ -270,25 +270,25 @@ public sealed partial class ProtoBufDLL : TypeModel
 				int enumValue = lus_reader.ReadInt32();
 				switch (enumValue)
 				{
-				case 1: loc1 = lego.CorpsFightResult.Win; break;
-				case 0: loc1 = lego.CorpsFightResult.Lose; break;
-				case -1: loc1 = lego.CorpsFightResult.Today_Complete; break;
-				case -2: loc1 = lego.CorpsFightResult.Rank_Changed; break;
-				case -3: loc1 = lego.CorpsFightResult.My_Rank_Changed; break;
-				case -4: loc1 = lego.CorpsFightResult.Corps_AttandanceFull; break;
-				case -5: loc1 = lego.CorpsFightResult.Corps_Fight_Isnot_Open; break;
-				case -6: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_1; break;
-				case -7: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_2; break;
-				case -8: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_3; break;
-				case -9: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_4; break;
-				case -10: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_5; break;
-				case -11: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_6; break;
-				case -12: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_7; break;
-				case -13: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_8; break;
-				case -14: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_9; break;
-				case -15: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_10; break;
-				case -16: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_11; break;
-				case -17: loc1 = lego.CorpsFightResult.CorpsFightResult_Error_12; break;
+				case 1: loc1 = lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED; break;
+				case 0: loc1 = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK; break;
+				case -1: loc1 = lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR; break;
+				case -2: loc1 = lego.CorpsFightResult.CORPS_FIGHT_PACKET_ERROR; break;
+				case -3: loc1 = lego.CorpsFightResult.CORPS_FIGHT_DB_ACCESS_ERROR; break;
+				case -4: loc1 = lego.CorpsFightResult.CORPS_FIGHT_PARTY_NOT_MATCH_ERROR; break;
+				case -5: loc1 = lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR; break;
+				case -6: loc1 = lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_ENOUGH_ERROR; break;
+				case -7: loc1 = lego.CorpsFightResult.CORPS_FIGHT_ENTER_COUNT_LIMIT_OVER_ERROR; break;
+				case -8: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_HTTP_ERROR; break;
+				case -9: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_URL_ERROR; break;
+				case -10: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_API_ERROR; break;
+				case -11: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_CRITICAL_ERROR; break;
+				case -12: loc1 = lego.CorpsFightResult.CORPS_FIGHT_CASH_BLOCK_ERROR; break;
+				case -13: loc1 = lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR; break;
+				case -14: loc1 = lego.CorpsFightResult.CORPS_FIGHT_COST_LIMIT_OVER_ERROR; break;
+				case -15: loc1 = lego.CorpsFightResult.CORPS_FIGHT_IS_CLOSED_ERROR; break;
+				case -16: loc1 = lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR; break;
+				case -17: loc1 = lego.CorpsFightResult.CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR; break;
 				default: lus_reader.ThrowEnumException(typeof(lego.CorpsFightResult), enumValue); break;
 				}
 				lus_value.res = loc1;
@@ -338,11 +338,11 @@ public sealed partial class ProtoBufDLL : TypeModel
 	
 	private static void Write(lego.RCoupon lus_value, ProtoWriter lus_writer)
 	{
-		if (lus_value.GetType() != typeof(lego.RCoupon)) TypeModel.ThrowUnexpectedSubtype((object)typeof(lego.RCoupon), (object)lus_value.GetType());
+		if (lus_value.GetType() != typeof(lego.RCoupon)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RCoupon), lus_value.GetType());
 		lego.CouponResult loc1 = lus_value.res;
 		// Ok (0) is the value that is left out. A reader that finds no field 1 keeps the
 		// instance's initial res.
-		if (loc1 != lego.CouponResult.Ok)
+		if (loc1 != lego.CouponResult.COUPON_RESULT_OK)
 		{
 			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, lus_writer);
 			lego.CouponResult lus_value2 = loc1;
@@ -350,13 +350,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 			// with the one in Read.
 			switch (lus_value2)
 			{
-			case lego.CouponResult.Ok: ProtoWriter.WriteInt32((int)0, lus_writer); break;
-			case lego.CouponResult.Error_Input: ProtoWriter.WriteInt32((int)-1, lus_writer); break;
-			case lego.CouponResult.Error_Use: ProtoWriter.WriteInt32((int)-2, lus_writer); break;
-			case lego.CouponResult.Error_Expired: ProtoWriter.WriteInt32((int)-3, lus_writer); break;
-			case lego.CouponResult.Error_FillBag: ProtoWriter.WriteInt32((int)-4, lus_writer); break;
-			case lego.CouponResult.Error_MailBox_Full: ProtoWriter.WriteInt32((int)-5, lus_writer); break;
-			case lego.CouponResult.Error_Invalid: ProtoWriter.WriteInt32((int)-6, lus_writer); break;
+			case lego.CouponResult.COUPON_RESULT_OK: ProtoWriter.WriteInt32((int)0, lus_writer); break;
+			case lego.CouponResult.COUPON_ALREADY_USED: ProtoWriter.WriteInt32((int)-1, lus_writer); break;
+			case lego.CouponResult.COUPON_PACKET_ERROR: ProtoWriter.WriteInt32((int)-2, lus_writer); break;
+			case lego.CouponResult.COUPON_UNKNOWN_ERROR: ProtoWriter.WriteInt32((int)-3, lus_writer); break;
+			case lego.CouponResult.COUPON_ZENVALORAPI_ERROR: ProtoWriter.WriteInt32((int)-4, lus_writer); break;
+			case lego.CouponResult.COUPON_INVALID_COUPON_ERROR: ProtoWriter.WriteInt32((int)-5, lus_writer); break;
+			case lego.CouponResult.COUPON_INVALID_SESSION_ERROR: ProtoWriter.WriteInt32((int)-6, lus_writer); break;
 			default: ProtoWriter.ThrowEnumException(lus_writer, (object)lus_value2); break;
 			}
 		}
@@ -384,13 +384,13 @@ public sealed partial class ProtoBufDLL : TypeModel
 				// A coupon result outside 0 to -6 throws and aborts the read.
 				switch (enumValue)
 				{
-				case 0: loc1 = lego.CouponResult.Ok; break;
-				case -1: loc1 = lego.CouponResult.Error_Input; break;
-				case -2: loc1 = lego.CouponResult.Error_Use; break;
-				case -3: loc1 = lego.CouponResult.Error_Expired; break;
-				case -4: loc1 = lego.CouponResult.Error_FillBag; break;
-				case -5: loc1 = lego.CouponResult.Error_MailBox_Full; break;
-				case -6: loc1 = lego.CouponResult.Error_Invalid; break;
+				case 0: loc1 = lego.CouponResult.COUPON_RESULT_OK; break;
+				case -1: loc1 = lego.CouponResult.COUPON_ALREADY_USED; break;
+				case -2: loc1 = lego.CouponResult.COUPON_PACKET_ERROR; break;
+				case -3: loc1 = lego.CouponResult.COUPON_UNKNOWN_ERROR; break;
+				case -4: loc1 = lego.CouponResult.COUPON_ZENVALORAPI_ERROR; break;
+				case -5: loc1 = lego.CouponResult.COUPON_INVALID_COUPON_ERROR; break;
+				case -6: loc1 = lego.CouponResult.COUPON_INVALID_SESSION_ERROR; break;
 				default: lus_reader.ThrowEnumException(typeof(lego.CouponResult), enumValue); break;
 				}
 				lus_value.res = loc1;
@@ -416,19 +416,19 @@ public sealed partial class ProtoBufDLL : TypeModel
 	
 	private static void Write(lego.Rdispatch lus_value, ProtoWriter lus_writer)
 	{
-		if (lus_value.GetType() != typeof(lego.Rdispatch)) TypeModel.ThrowUnexpectedSubtype((object)typeof(lego.Rdispatch), (object)lus_value.GetType());
+		if (lus_value.GetType() != typeof(lego.Rdispatch)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.Rdispatch), lus_value.GetType());
 		lego.DispatchResult loc1 = lus_value.res;
 		// Ok (0) is left out, like the coupon result.
-		if (loc1 != lego.DispatchResult.Ok)
+		if (loc1 != lego.DispatchResult.DISPATCH_PACKET_RESULT_OK)
 		{
 			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, lus_writer);
 			lego.DispatchResult lus_value2 = loc1;
 			switch (lus_value2)
 			{
-			case lego.DispatchResult.Ok: ProtoWriter.WriteInt32((int)0, lus_writer); break;
-			case lego.DispatchResult.Error_Id_Password: ProtoWriter.WriteInt32((int)-1, lus_writer); break;
-			case lego.DispatchResult.Error_Device_NO: ProtoWriter.WriteInt32((int)-2, lus_writer); break;
-			case lego.DispatchResult.Error_Gamedata_Version: ProtoWriter.WriteInt32((int)-3, lus_writer); break;
+			case lego.DispatchResult.DISPATCH_PACKET_RESULT_OK: ProtoWriter.WriteInt32((int)0, lus_writer); break;
+			case lego.DispatchResult.DISPATCH_PACKET_ERROR: ProtoWriter.WriteInt32((int)-1, lus_writer); break;
+			case lego.DispatchResult.DISPATCH_INIT_ERROR: ProtoWriter.WriteInt32((int)-2, lus_writer); break;
+			case lego.DispatchResult.DISPATCH_UNKNOWN_ERROR: ProtoWriter.WriteInt32((int)-3, lus_writer); break;
 			default: ProtoWriter.ThrowEnumException(lus_writer, (object)lus_value2); break;
 			}
 		}
@@ -492,10 +492,10 @@ public sealed partial class ProtoBufDLL : TypeModel
 				// throw.
 				switch (enumValue)
 				{
-				case 0: loc1 = lego.DispatchResult.Ok; break;
-				case -1: loc1 = lego.DispatchResult.Error_Id_Password; break;
-				case -2: loc1 = lego.DispatchResult.Error_Device_NO; break;
-				case -3: loc1 = lego.DispatchResult.Error_Gamedata_Version; break;
+				case 0: loc1 = lego.DispatchResult.DISPATCH_PACKET_RESULT_OK; break;
+				case -1: loc1 = lego.DispatchResult.DISPATCH_PACKET_ERROR; break;
+				case -2: loc1 = lego.DispatchResult.DISPATCH_INIT_ERROR; break;
+				case -3: loc1 = lego.DispatchResult.DISPATCH_UNKNOWN_ERROR; break;
 				default: lus_reader.ThrowEnumException(typeof(lego.DispatchResult), enumValue); break;
 				}
 				lus_value.res = loc1;
@@ -589,7 +589,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(lego.RECOMBINE lus_value, ProtoWriter lus_writer)
 	{
-		if (lus_value.GetType() != typeof(lego.RECOMBINE)) TypeModel.ThrowUnexpectedSubtype((object)typeof(lego.RECOMBINE), (object)lus_value.GetType());
+		if (lus_value.GetType() != typeof(lego.RECOMBINE)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RECOMBINE), lus_value.GetType());
 		int rarity = lus_value.rarity;
 		// Zero is left out for every int field, so zero and "not set" look the same on the wire.
 		if (rarity != 0)
@@ -678,7 +678,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 	/// </summary>
 	private static void Write(lego.RECOMBINE_EQUIPMENT lus_value, ProtoWriter lus_writer)
 	{
-		if (lus_value.GetType() != typeof(lego.RECOMBINE_EQUIPMENT)) TypeModel.ThrowUnexpectedSubtype((object)typeof(lego.RECOMBINE_EQUIPMENT), (object)lus_value.GetType());
+		if (lus_value.GetType() != typeof(lego.RECOMBINE_EQUIPMENT)) TypeModel.ThrowUnexpectedSubtype(typeof(lego.RECOMBINE_EQUIPMENT), lus_value.GetType());
 		int rarity = lus_value.rarity;
 		if (rarity != 0)
 		{

@@ -184,118 +184,118 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
       // number explicitly rather than cast, so the wire numbers stay fixed even if the enum
       // declaration is reordered.
       DISPLAY_TYPE _format_1 = instance.format_1;
-      if (_format_1 != DISPLAY_TYPE.none)
+      if (_format_1 != DISPLAY_TYPE.DISPLAY_NONE)
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
         switch (_format_1)
         {
           // This case cannot run, because none is filtered out above. It keeps the mapping
           // complete and mirrors the reader.
-          case DISPLAY_TYPE.none: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case DISPLAY_TYPE.delay_seconds: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case DISPLAY_TYPE.HP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case DISPLAY_TYPE.AP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case DISPLAY_TYPE.DP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case DISPLAY_TYPE.AS_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case DISPLAY_TYPE.CRITPOWER_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+          case DISPLAY_TYPE.DISPLAY_NONE: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AP: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+          case DISPLAY_TYPE.DISPLAY_DP: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+          case DISPLAY_TYPE.DISPLAY_HP: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AS: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+          case DISPLAY_TYPE.DISPLAY_CR: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+          case DISPLAY_TYPE.DISPLAY_MS: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
           // A value outside the seven listed members, such as one cast from an int, throws. It is
           // not written as a number the reader would reject.
           default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, _format_1); break;
         }
       }
       DISPLAY_TYPE _format_2 = instance.format_2;
-      if (_format_2 != DISPLAY_TYPE.none)
+      if (_format_2 != DISPLAY_TYPE.DISPLAY_NONE)
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, writer);
         switch (_format_2)
         {
-          case DISPLAY_TYPE.none: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case DISPLAY_TYPE.delay_seconds: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case DISPLAY_TYPE.HP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case DISPLAY_TYPE.AP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case DISPLAY_TYPE.DP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case DISPLAY_TYPE.AS_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case DISPLAY_TYPE.CRITPOWER_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+          case DISPLAY_TYPE.DISPLAY_NONE: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AP: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+          case DISPLAY_TYPE.DISPLAY_DP: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+          case DISPLAY_TYPE.DISPLAY_HP: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AS: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+          case DISPLAY_TYPE.DISPLAY_CR: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+          case DISPLAY_TYPE.DISPLAY_MS: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
           default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, _format_2); break;
         }
       }
       DISPLAY_TYPE _format_3 = instance.format_3;
-      if (_format_3 != DISPLAY_TYPE.none)
+      if (_format_3 != DISPLAY_TYPE.DISPLAY_NONE)
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, writer);
         switch (_format_3)
         {
-          case DISPLAY_TYPE.none: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case DISPLAY_TYPE.delay_seconds: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case DISPLAY_TYPE.HP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case DISPLAY_TYPE.AP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case DISPLAY_TYPE.DP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case DISPLAY_TYPE.AS_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case DISPLAY_TYPE.CRITPOWER_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+          case DISPLAY_TYPE.DISPLAY_NONE: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AP: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+          case DISPLAY_TYPE.DISPLAY_DP: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+          case DISPLAY_TYPE.DISPLAY_HP: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AS: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+          case DISPLAY_TYPE.DISPLAY_CR: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+          case DISPLAY_TYPE.DISPLAY_MS: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
           default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, _format_3); break;
         }
       }
       DISPLAY_TYPE _format_4 = instance.format_4;
-      if (_format_4 != DISPLAY_TYPE.none)
+      if (_format_4 != DISPLAY_TYPE.DISPLAY_NONE)
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, writer);
         switch (_format_4)
         {
-          case DISPLAY_TYPE.none: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case DISPLAY_TYPE.delay_seconds: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case DISPLAY_TYPE.HP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case DISPLAY_TYPE.AP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case DISPLAY_TYPE.DP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case DISPLAY_TYPE.AS_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case DISPLAY_TYPE.CRITPOWER_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+          case DISPLAY_TYPE.DISPLAY_NONE: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AP: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+          case DISPLAY_TYPE.DISPLAY_DP: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+          case DISPLAY_TYPE.DISPLAY_HP: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AS: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+          case DISPLAY_TYPE.DISPLAY_CR: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+          case DISPLAY_TYPE.DISPLAY_MS: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
           default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, _format_4); break;
         }
       }
       DISPLAY_TYPE _format_5 = instance.format_5;
-      if (_format_5 != DISPLAY_TYPE.none)
+      if (_format_5 != DISPLAY_TYPE.DISPLAY_NONE)
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, writer);
         switch (_format_5)
         {
-          case DISPLAY_TYPE.none: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case DISPLAY_TYPE.delay_seconds: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case DISPLAY_TYPE.HP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case DISPLAY_TYPE.AP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case DISPLAY_TYPE.DP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case DISPLAY_TYPE.AS_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case DISPLAY_TYPE.CRITPOWER_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+          case DISPLAY_TYPE.DISPLAY_NONE: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AP: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+          case DISPLAY_TYPE.DISPLAY_DP: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+          case DISPLAY_TYPE.DISPLAY_HP: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AS: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+          case DISPLAY_TYPE.DISPLAY_CR: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+          case DISPLAY_TYPE.DISPLAY_MS: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
           default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, _format_5); break;
         }
       }
       DISPLAY_TYPE _format_6 = instance.format_6;
-      if (_format_6 != DISPLAY_TYPE.none)
+      if (_format_6 != DISPLAY_TYPE.DISPLAY_NONE)
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, writer);
         switch (_format_6)
         {
-          case DISPLAY_TYPE.none: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case DISPLAY_TYPE.delay_seconds: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case DISPLAY_TYPE.HP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case DISPLAY_TYPE.AP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case DISPLAY_TYPE.DP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case DISPLAY_TYPE.AS_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case DISPLAY_TYPE.CRITPOWER_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+          case DISPLAY_TYPE.DISPLAY_NONE: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AP: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+          case DISPLAY_TYPE.DISPLAY_DP: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+          case DISPLAY_TYPE.DISPLAY_HP: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AS: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+          case DISPLAY_TYPE.DISPLAY_CR: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+          case DISPLAY_TYPE.DISPLAY_MS: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
           default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, _format_6); break;
         }
       }
       DISPLAY_TYPE _format_7 = instance.format_7;
-      if (_format_7 != DISPLAY_TYPE.none)
+      if (_format_7 != DISPLAY_TYPE.DISPLAY_NONE)
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, writer);
         switch (_format_7)
         {
-          case DISPLAY_TYPE.none: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case DISPLAY_TYPE.delay_seconds: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case DISPLAY_TYPE.HP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case DISPLAY_TYPE.AP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case DISPLAY_TYPE.DP_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case DISPLAY_TYPE.AS_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case DISPLAY_TYPE.CRITPOWER_TOTAL: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+          case DISPLAY_TYPE.DISPLAY_NONE: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AP: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+          case DISPLAY_TYPE.DISPLAY_DP: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+          case DISPLAY_TYPE.DISPLAY_HP: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+          case DISPLAY_TYPE.DISPLAY_AS: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+          case DISPLAY_TYPE.DISPLAY_CR: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+          case DISPLAY_TYPE.DISPLAY_MS: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
           default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, _format_7); break;
         }
       }
@@ -434,13 +434,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             switch (i) {
               // Zero maps to none, so a none that is sent explicitly gives the same result as
               // leaving the field out.
-              case 0: x = DISPLAY_TYPE.none; break;
-              case 1: x = DISPLAY_TYPE.delay_seconds; break;
-              case 2: x = DISPLAY_TYPE.HP_TOTAL; break;
-              case 3: x = DISPLAY_TYPE.AP_TOTAL; break;
-              case 4: x = DISPLAY_TYPE.DP_TOTAL; break;
-              case 5: x = DISPLAY_TYPE.AS_TOTAL; break;
-              case 6: x = DISPLAY_TYPE.CRITPOWER_TOTAL; break;
+              case 0: x = DISPLAY_TYPE.DISPLAY_NONE; break;
+              case 1: x = DISPLAY_TYPE.DISPLAY_AP; break;
+              case 2: x = DISPLAY_TYPE.DISPLAY_DP; break;
+              case 3: x = DISPLAY_TYPE.DISPLAY_HP; break;
+              case 4: x = DISPLAY_TYPE.DISPLAY_AS; break;
+              case 5: x = DISPLAY_TYPE.DISPLAY_CR; break;
+              case 6: x = DISPLAY_TYPE.DISPLAY_MS; break;
               default: reader.ThrowEnumException(typeof(DISPLAY_TYPE), i); break;
             }
             instance.format_1 = x;
@@ -454,13 +454,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             int i = reader.ReadInt32();
             DISPLAY_TYPE x = default(DISPLAY_TYPE);
             switch (i) {
-              case 0: x = DISPLAY_TYPE.none; break;
-              case 1: x = DISPLAY_TYPE.delay_seconds; break;
-              case 2: x = DISPLAY_TYPE.HP_TOTAL; break;
-              case 3: x = DISPLAY_TYPE.AP_TOTAL; break;
-              case 4: x = DISPLAY_TYPE.DP_TOTAL; break;
-              case 5: x = DISPLAY_TYPE.AS_TOTAL; break;
-              case 6: x = DISPLAY_TYPE.CRITPOWER_TOTAL; break;
+              case 0: x = DISPLAY_TYPE.DISPLAY_NONE; break;
+              case 1: x = DISPLAY_TYPE.DISPLAY_AP; break;
+              case 2: x = DISPLAY_TYPE.DISPLAY_DP; break;
+              case 3: x = DISPLAY_TYPE.DISPLAY_HP; break;
+              case 4: x = DISPLAY_TYPE.DISPLAY_AS; break;
+              case 5: x = DISPLAY_TYPE.DISPLAY_CR; break;
+              case 6: x = DISPLAY_TYPE.DISPLAY_MS; break;
               default: reader.ThrowEnumException(typeof(DISPLAY_TYPE), i); break;
             }
             instance.format_2 = x;
@@ -474,13 +474,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             int i = reader.ReadInt32();
             DISPLAY_TYPE x = default(DISPLAY_TYPE);
             switch (i) {
-              case 0: x = DISPLAY_TYPE.none; break;
-              case 1: x = DISPLAY_TYPE.delay_seconds; break;
-              case 2: x = DISPLAY_TYPE.HP_TOTAL; break;
-              case 3: x = DISPLAY_TYPE.AP_TOTAL; break;
-              case 4: x = DISPLAY_TYPE.DP_TOTAL; break;
-              case 5: x = DISPLAY_TYPE.AS_TOTAL; break;
-              case 6: x = DISPLAY_TYPE.CRITPOWER_TOTAL; break;
+              case 0: x = DISPLAY_TYPE.DISPLAY_NONE; break;
+              case 1: x = DISPLAY_TYPE.DISPLAY_AP; break;
+              case 2: x = DISPLAY_TYPE.DISPLAY_DP; break;
+              case 3: x = DISPLAY_TYPE.DISPLAY_HP; break;
+              case 4: x = DISPLAY_TYPE.DISPLAY_AS; break;
+              case 5: x = DISPLAY_TYPE.DISPLAY_CR; break;
+              case 6: x = DISPLAY_TYPE.DISPLAY_MS; break;
               default: reader.ThrowEnumException(typeof(DISPLAY_TYPE), i); break;
             }
             instance.format_3 = x;
@@ -494,13 +494,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             int i = reader.ReadInt32();
             DISPLAY_TYPE x = default(DISPLAY_TYPE);
             switch (i) {
-              case 0: x = DISPLAY_TYPE.none; break;
-              case 1: x = DISPLAY_TYPE.delay_seconds; break;
-              case 2: x = DISPLAY_TYPE.HP_TOTAL; break;
-              case 3: x = DISPLAY_TYPE.AP_TOTAL; break;
-              case 4: x = DISPLAY_TYPE.DP_TOTAL; break;
-              case 5: x = DISPLAY_TYPE.AS_TOTAL; break;
-              case 6: x = DISPLAY_TYPE.CRITPOWER_TOTAL; break;
+              case 0: x = DISPLAY_TYPE.DISPLAY_NONE; break;
+              case 1: x = DISPLAY_TYPE.DISPLAY_AP; break;
+              case 2: x = DISPLAY_TYPE.DISPLAY_DP; break;
+              case 3: x = DISPLAY_TYPE.DISPLAY_HP; break;
+              case 4: x = DISPLAY_TYPE.DISPLAY_AS; break;
+              case 5: x = DISPLAY_TYPE.DISPLAY_CR; break;
+              case 6: x = DISPLAY_TYPE.DISPLAY_MS; break;
               default: reader.ThrowEnumException(typeof(DISPLAY_TYPE), i); break;
             }
             instance.format_4 = x;
@@ -514,13 +514,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             int i = reader.ReadInt32();
             DISPLAY_TYPE x = default(DISPLAY_TYPE);
             switch (i) {
-              case 0: x = DISPLAY_TYPE.none; break;
-              case 1: x = DISPLAY_TYPE.delay_seconds; break;
-              case 2: x = DISPLAY_TYPE.HP_TOTAL; break;
-              case 3: x = DISPLAY_TYPE.AP_TOTAL; break;
-              case 4: x = DISPLAY_TYPE.DP_TOTAL; break;
-              case 5: x = DISPLAY_TYPE.AS_TOTAL; break;
-              case 6: x = DISPLAY_TYPE.CRITPOWER_TOTAL; break;
+              case 0: x = DISPLAY_TYPE.DISPLAY_NONE; break;
+              case 1: x = DISPLAY_TYPE.DISPLAY_AP; break;
+              case 2: x = DISPLAY_TYPE.DISPLAY_DP; break;
+              case 3: x = DISPLAY_TYPE.DISPLAY_HP; break;
+              case 4: x = DISPLAY_TYPE.DISPLAY_AS; break;
+              case 5: x = DISPLAY_TYPE.DISPLAY_CR; break;
+              case 6: x = DISPLAY_TYPE.DISPLAY_MS; break;
               default: reader.ThrowEnumException(typeof(DISPLAY_TYPE), i); break;
             }
             instance.format_5 = x;
@@ -534,13 +534,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             int i = reader.ReadInt32();
             DISPLAY_TYPE x = default(DISPLAY_TYPE);
             switch (i) {
-              case 0: x = DISPLAY_TYPE.none; break;
-              case 1: x = DISPLAY_TYPE.delay_seconds; break;
-              case 2: x = DISPLAY_TYPE.HP_TOTAL; break;
-              case 3: x = DISPLAY_TYPE.AP_TOTAL; break;
-              case 4: x = DISPLAY_TYPE.DP_TOTAL; break;
-              case 5: x = DISPLAY_TYPE.AS_TOTAL; break;
-              case 6: x = DISPLAY_TYPE.CRITPOWER_TOTAL; break;
+              case 0: x = DISPLAY_TYPE.DISPLAY_NONE; break;
+              case 1: x = DISPLAY_TYPE.DISPLAY_AP; break;
+              case 2: x = DISPLAY_TYPE.DISPLAY_DP; break;
+              case 3: x = DISPLAY_TYPE.DISPLAY_HP; break;
+              case 4: x = DISPLAY_TYPE.DISPLAY_AS; break;
+              case 5: x = DISPLAY_TYPE.DISPLAY_CR; break;
+              case 6: x = DISPLAY_TYPE.DISPLAY_MS; break;
               default: reader.ThrowEnumException(typeof(DISPLAY_TYPE), i); break;
             }
             instance.format_6 = x;
@@ -554,13 +554,13 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             int i = reader.ReadInt32();
             DISPLAY_TYPE x = default(DISPLAY_TYPE);
             switch (i) {
-              case 0: x = DISPLAY_TYPE.none; break;
-              case 1: x = DISPLAY_TYPE.delay_seconds; break;
-              case 2: x = DISPLAY_TYPE.HP_TOTAL; break;
-              case 3: x = DISPLAY_TYPE.AP_TOTAL; break;
-              case 4: x = DISPLAY_TYPE.DP_TOTAL; break;
-              case 5: x = DISPLAY_TYPE.AS_TOTAL; break;
-              case 6: x = DISPLAY_TYPE.CRITPOWER_TOTAL; break;
+              case 0: x = DISPLAY_TYPE.DISPLAY_NONE; break;
+              case 1: x = DISPLAY_TYPE.DISPLAY_AP; break;
+              case 2: x = DISPLAY_TYPE.DISPLAY_DP; break;
+              case 3: x = DISPLAY_TYPE.DISPLAY_HP; break;
+              case 4: x = DISPLAY_TYPE.DISPLAY_AS; break;
+              case 5: x = DISPLAY_TYPE.DISPLAY_CR; break;
+              case 6: x = DISPLAY_TYPE.DISPLAY_MS; break;
               default: reader.ThrowEnumException(typeof(DISPLAY_TYPE), i); break;
             }
             instance.format_7 = x;

@@ -20,22 +20,22 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		// EXP is the default and is never written. A reader that sees no field 1 keeps whatever
 		// reinforce_type the new object starts with, so the round trip depends on that starting
 		// value being EXP.
-		if (reinforceType != global::lego.REINFORCE_TYPE.EXP) {
+		if (reinforceType != global::lego.REINFORCE_TYPE.R_CHARACTER_NEEDPOINT) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// The wire numbers start at 1 and are fixed by the message contract, not by the enum's
 			// numeric values. Reordering the enum must not change these constants, e.g. CP stays 2
 			// on the wire.
 			switch (reinforceType) {
-				case global::lego.REINFORCE_TYPE.EXP:
+				case global::lego.REINFORCE_TYPE.R_CHARACTER_NEEDPOINT:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case global::lego.REINFORCE_TYPE.CP:
+				case global::lego.REINFORCE_TYPE.R_CHARACTER_ADDPOINT:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case global::lego.REINFORCE_TYPE.CP_CHARACTER:
+				case global::lego.REINFORCE_TYPE.R_EQUIPMENT_NEEDPOINT:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case global::lego.REINFORCE_TYPE.USE_MONEY_CHARACTER:
+				case global::lego.REINFORCE_TYPE.R_EQUIPMENT_ADDPOINT:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
 				default:
@@ -266,16 +266,16 @@ public sealed partial class ProtoBufDLL : TypeModel {
 			// a peer sending an unset or newer type fails the whole read.
 			switch (value) {
 				case 1:
-					obj.reinforce_type = global::lego.REINFORCE_TYPE.EXP;
+					obj.reinforce_type = global::lego.REINFORCE_TYPE.R_CHARACTER_NEEDPOINT;
 					break;
 				case 2:
-					obj.reinforce_type = global::lego.REINFORCE_TYPE.CP;
+					obj.reinforce_type = global::lego.REINFORCE_TYPE.R_CHARACTER_ADDPOINT;
 					break;
 				case 3:
-					obj.reinforce_type = global::lego.REINFORCE_TYPE.CP_CHARACTER;
+					obj.reinforce_type = global::lego.REINFORCE_TYPE.R_EQUIPMENT_NEEDPOINT;
 					break;
 				case 4:
-					obj.reinforce_type = global::lego.REINFORCE_TYPE.USE_MONEY_CHARACTER;
+					obj.reinforce_type = global::lego.REINFORCE_TYPE.R_EQUIPMENT_ADDPOINT;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(lego.REINFORCE_TYPE), value);
@@ -297,16 +297,16 @@ public sealed partial class ProtoBufDLL : TypeModel {
 	private static void Write(lego.REINFORCE_TYPE value, ProtoWriter writer) {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value) {
-			case global::lego.REINFORCE_TYPE.EXP:
+			case global::lego.REINFORCE_TYPE.R_CHARACTER_NEEDPOINT:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case global::lego.REINFORCE_TYPE.CP:
+			case global::lego.REINFORCE_TYPE.R_CHARACTER_ADDPOINT:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case global::lego.REINFORCE_TYPE.CP_CHARACTER:
+			case global::lego.REINFORCE_TYPE.R_EQUIPMENT_NEEDPOINT:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case global::lego.REINFORCE_TYPE.USE_MONEY_CHARACTER:
+			case global::lego.REINFORCE_TYPE.R_EQUIPMENT_ADDPOINT:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
 			default:
@@ -321,16 +321,16 @@ public sealed partial class ProtoBufDLL : TypeModel {
 	private static lego.REINFORCE_TYPE Read(lego.REINFORCE_TYPE value, ProtoReader reader) {
 		int raw = reader.ReadInt32();
 		if (raw == 1) {
-			return global::lego.REINFORCE_TYPE.EXP;
+			return global::lego.REINFORCE_TYPE.R_CHARACTER_NEEDPOINT;
 		}
 		if (raw == 2) {
-			return global::lego.REINFORCE_TYPE.CP;
+			return global::lego.REINFORCE_TYPE.R_CHARACTER_ADDPOINT;
 		}
 		if (raw == 3) {
-			return global::lego.REINFORCE_TYPE.CP_CHARACTER;
+			return global::lego.REINFORCE_TYPE.R_EQUIPMENT_NEEDPOINT;
 		}
 		if (raw == 4) {
-			return global::lego.REINFORCE_TYPE.USE_MONEY_CHARACTER;
+			return global::lego.REINFORCE_TYPE.R_EQUIPMENT_ADDPOINT;
 		}
 		// ThrowEnumException throws. The default return after it only satisfies the compiler.
 		reader.ThrowEnumException(typeof(lego.REINFORCE_TYPE), raw);
@@ -343,8 +343,8 @@ public sealed partial class ProtoBufDLL : TypeModel {
 	/// </summary>
 	private static void Write(lego.ReinforceType value, ProtoWriter writer) {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != global::lego.ReinforceType.REINFORCE) {
-			if (value == global::lego.ReinforceType.REBIRTH) {
+		if (value != global::lego.ReinforceType.REINFORCE_TYPE_NORMAL) {
+			if (value == global::lego.ReinforceType.REINFORCE_TYPE_UPPER) {
 				ProtoWriter.WriteInt32(2, writer);
 				return;
 			}
@@ -361,10 +361,10 @@ public sealed partial class ProtoBufDLL : TypeModel {
 	private static lego.ReinforceType Read(lego.ReinforceType value, ProtoReader reader) {
 		int raw = reader.ReadInt32();
 		if (raw == 1) {
-			return global::lego.ReinforceType.REINFORCE;
+			return global::lego.ReinforceType.REINFORCE_TYPE_NORMAL;
 		}
 		if (raw == 2) {
-			return global::lego.ReinforceType.REBIRTH;
+			return global::lego.ReinforceType.REINFORCE_TYPE_UPPER;
 		}
 		reader.ThrowEnumException(typeof(lego.ReinforceType), raw);
 		return default(lego.ReinforceType);
@@ -380,43 +380,43 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		lego.MaxIncreaseResult res = obj.res;
 		// SUCCESS is wire 0 and the default, so it is omitted. Failures are negative int32 values,
 		// and each one costs ten bytes as a varint, e.g. -1 becomes a ten-byte encoding.
-		if (res != global::lego.MaxIncreaseResult.SUCCESS) {
+		if (res != global::lego.MaxIncreaseResult.INCREASE_PACKET_RESULT_OK) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			switch (res) {
-				case global::lego.MaxIncreaseResult.SUCCESS:
+				case global::lego.MaxIncreaseResult.INCREASE_PACKET_RESULT_OK:
 					ProtoWriter.WriteInt32(0, writer);
 					break;
-				case global::lego.MaxIncreaseResult.INVALID_ARGUMENT:
+				case global::lego.MaxIncreaseResult.INCREASE_PACKET_ERROR:
 					ProtoWriter.WriteInt32(-1, writer);
 					break;
-				case global::lego.MaxIncreaseResult.SPEED_LIMIT:
+				case global::lego.MaxIncreaseResult.INCREASE_DB_ACCESS_ERROR:
 					ProtoWriter.WriteInt32(-2, writer);
 					break;
-				case global::lego.MaxIncreaseResult.SERVER_ERROR:
+				case global::lego.MaxIncreaseResult.INCREASE_UNKNOWN_ERROR:
 					ProtoWriter.WriteInt32(-3, writer);
 					break;
-				case global::lego.MaxIncreaseResult.REQUEST_INVALID:
+				case global::lego.MaxIncreaseResult.INCREASE_MAX_COUNT_FULL_ERROR:
 					ProtoWriter.WriteInt32(-4, writer);
 					break;
-				case global::lego.MaxIncreaseResult.SYSTEM_DOING:
+				case global::lego.MaxIncreaseResult.INCREASE_COST_NOT_ENOUGH_ERROR:
 					ProtoWriter.WriteInt32(-5, writer);
 					break;
-				case global::lego.MaxIncreaseResult.ALREADY_MAX_VALUE:
+				case global::lego.MaxIncreaseResult.INCREASE_COST_NOT_MATCHED_ERROR:
 					ProtoWriter.WriteInt32(-6, writer);
 					break;
-				case global::lego.MaxIncreaseResult.MAX_UPGRADE:
+				case global::lego.MaxIncreaseResult.INCREASE_NORTATOR_HTTP_ERROR:
 					ProtoWriter.WriteInt32(-7, writer);
 					break;
-				case global::lego.MaxIncreaseResult.NOT_ENOUGH_PIECES:
+				case global::lego.MaxIncreaseResult.INCREASE_NORTATOR_URL_ERROR:
 					ProtoWriter.WriteInt32(-8, writer);
 					break;
-				case global::lego.MaxIncreaseResult.NOT_ENOUGH_MONEY:
+				case global::lego.MaxIncreaseResult.INCREASE_NORTATOR_API_ERROR:
 					ProtoWriter.WriteInt32(-9, writer);
 					break;
-				case global::lego.MaxIncreaseResult.NOT_ENOUGH_PARAM:
+				case global::lego.MaxIncreaseResult.INCREASE_NORTATOR_CRITICAL_ERROR:
 					ProtoWriter.WriteInt32(-10, writer);
 					break;
-				case global::lego.MaxIncreaseResult.CORPS_FIGHT:
+				case global::lego.MaxIncreaseResult.INCREASE_CASH_BLOCK_ERROR:
 					ProtoWriter.WriteInt32(-11, writer);
 					break;
 				default:
@@ -526,40 +526,40 @@ public sealed partial class ProtoBufDLL : TypeModel {
 				// until a case is added, and the matching writer case must be added too.
 				switch (value) {
 					case 0:
-						obj.res = global::lego.MaxIncreaseResult.SUCCESS;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_PACKET_RESULT_OK;
 						break;
 					case -1:
-						obj.res = global::lego.MaxIncreaseResult.INVALID_ARGUMENT;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_PACKET_ERROR;
 						break;
 					case -2:
-						obj.res = global::lego.MaxIncreaseResult.SPEED_LIMIT;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_DB_ACCESS_ERROR;
 						break;
 					case -3:
-						obj.res = global::lego.MaxIncreaseResult.SERVER_ERROR;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_UNKNOWN_ERROR;
 						break;
 					case -4:
-						obj.res = global::lego.MaxIncreaseResult.REQUEST_INVALID;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_MAX_COUNT_FULL_ERROR;
 						break;
 					case -5:
-						obj.res = global::lego.MaxIncreaseResult.SYSTEM_DOING;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_COST_NOT_ENOUGH_ERROR;
 						break;
 					case -6:
-						obj.res = global::lego.MaxIncreaseResult.ALREADY_MAX_VALUE;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_COST_NOT_MATCHED_ERROR;
 						break;
 					case -7:
-						obj.res = global::lego.MaxIncreaseResult.MAX_UPGRADE;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_NORTATOR_HTTP_ERROR;
 						break;
 					case -8:
-						obj.res = global::lego.MaxIncreaseResult.NOT_ENOUGH_PIECES;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_NORTATOR_URL_ERROR;
 						break;
 					case -9:
-						obj.res = global::lego.MaxIncreaseResult.NOT_ENOUGH_MONEY;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_NORTATOR_API_ERROR;
 						break;
 					case -10:
-						obj.res = global::lego.MaxIncreaseResult.NOT_ENOUGH_PARAM;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_NORTATOR_CRITICAL_ERROR;
 						break;
 					case -11:
-						obj.res = global::lego.MaxIncreaseResult.CORPS_FIGHT;
+						obj.res = global::lego.MaxIncreaseResult.INCREASE_CASH_BLOCK_ERROR;
 						break;
 					default:
 						reader.ThrowEnumException(typeof(lego.MaxIncreaseResult), value);
@@ -588,66 +588,66 @@ public sealed partial class ProtoBufDLL : TypeModel {
 		lego.CorpsFightResult res = obj.res;
 		// WIN is wire 1 and is the value left out, while LOSE (wire 0) is written explicitly. A
 		// reader seeing no field 1 must start from WIN for the round trip to hold.
-		if (res != global::lego.CorpsFightResult.WIN) {
+		if (res != global::lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// Error results are the negatives -1 to -17. Each maps one to one and must match the
 			// peer's table.
 			switch (res) {
-				case global::lego.CorpsFightResult.WIN:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case global::lego.CorpsFightResult.LOSE:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK:
 					ProtoWriter.WriteInt32(0, writer);
 					break;
-				case global::lego.CorpsFightResult.INVALID_ARGUMENT:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR:
 					ProtoWriter.WriteInt32(-1, writer);
 					break;
-				case global::lego.CorpsFightResult.SERVER_ERROR:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_PACKET_ERROR:
 					ProtoWriter.WriteInt32(-2, writer);
 					break;
-				case global::lego.CorpsFightResult.REQUEST_INVALID:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_DB_ACCESS_ERROR:
 					ProtoWriter.WriteInt32(-3, writer);
 					break;
-				case global::lego.CorpsFightResult.SYSTEM_DOING:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_PARTY_NOT_MATCH_ERROR:
 					ProtoWriter.WriteInt32(-4, writer);
 					break;
-				case global::lego.CorpsFightResult.INVALID_TODAY_GAME_COUNT:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR:
 					ProtoWriter.WriteInt32(-5, writer);
 					break;
-				case global::lego.CorpsFightResult.NOT_PARTICIPATE_CORPS:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_ENOUGH_ERROR:
 					ProtoWriter.WriteInt32(-6, writer);
 					break;
-				case global::lego.CorpsFightResult.NO_RIGHT:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_ENTER_COUNT_LIMIT_OVER_ERROR:
 					ProtoWriter.WriteInt32(-7, writer);
 					break;
-				case global::lego.CorpsFightResult.INVALID_OWN_ENTRY:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_HTTP_ERROR:
 					ProtoWriter.WriteInt32(-8, writer);
 					break;
-				case global::lego.CorpsFightResult.INSUFFICIENT_TICKET:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_URL_ERROR:
 					ProtoWriter.WriteInt32(-9, writer);
 					break;
-				case global::lego.CorpsFightResult.INSUFFICIENT_PRESTIGE:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_API_ERROR:
 					ProtoWriter.WriteInt32(-10, writer);
 					break;
-				case global::lego.CorpsFightResult.NOT_ENOUGH_WALLET:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_CRITICAL_ERROR:
 					ProtoWriter.WriteInt32(-11, writer);
 					break;
-				case global::lego.CorpsFightResult.INVALID_FIEOPT_NOT_STARTED:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_CASH_BLOCK_ERROR:
 					ProtoWriter.WriteInt32(-12, writer);
 					break;
-				case global::lego.CorpsFightResult.INVALID_FIEOPT_EXPIRED:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR:
 					ProtoWriter.WriteInt32(-13, writer);
 					break;
-				case global::lego.CorpsFightResult.DECK_LEVEL_LIMIT_OVER:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_COST_LIMIT_OVER_ERROR:
 					ProtoWriter.WriteInt32(-14, writer);
 					break;
-				case global::lego.CorpsFightResult.SPEED_LIMIT:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_IS_CLOSED_ERROR:
 					ProtoWriter.WriteInt32(-15, writer);
 					break;
-				case global::lego.CorpsFightResult.FULL_UNION:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR:
 					ProtoWriter.WriteInt32(-16, writer);
 					break;
-				case global::lego.CorpsFightResult.BATTLE_QUEST_PARTICIPATE:
+				case global::lego.CorpsFightResult.CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR:
 					ProtoWriter.WriteInt32(-17, writer);
 					break;
 				default:

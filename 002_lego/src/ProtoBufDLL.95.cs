@@ -25,61 +25,61 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					switch (enumValue)
 					{
 						case 1:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_SUCCEED;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED;
 							break;
 						case 0:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_FAILURE;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK;
 							break;
 						case -1:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_NOT_ENOUGH_STAMINA;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR;
 							break;
 						case -2:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_NOT_ENOUGH_GOLD;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_PACKET_ERROR;
 							break;
 						case -3:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_NOT_IN_CORPS;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_DB_ACCESS_ERROR;
 							break;
 						case -4:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_NOT_OPEN;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_PARTY_NOT_MATCH_ERROR;
 							break;
 						case -5:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERROR_OPPONENT_DATA;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR;
 							break;
 						case -6:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ALL_OPPONENT_EXIST;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_ENOUGH_ERROR;
 							break;
 						case -7:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_TOPLIMIT;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_ENTER_COUNT_LIMIT_OVER_ERROR;
 							break;
 						case -8:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_COIN_NOT_ENOUGH;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_HTTP_ERROR;
 							break;
 						case -9:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_SYMBOL_NOT_ENOUGH;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_URL_ERROR;
 							break;
 						case -10:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_GLORY_CONDITION_NOT_REACH;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_API_ERROR;
 							break;
 						case -11:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_INVALID_ID;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_CRITICAL_ERROR;
 							break;
 						case -12:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_NOT_MATCH;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_CASH_BLOCK_ERROR;
 							break;
 						case -13:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_NOT_EXIST;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR;
 							break;
 						case -14:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ALREADY_IN_PK;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_COST_LIMIT_OVER_ERROR;
 							break;
 						case -15:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_NOT_ENOUGH_JADE_COIN;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_IS_CLOSED_ERROR;
 							break;
 						case -16:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERROR_NOT_ENOUGH;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR;
 							break;
 						case -17:
-							result = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERROR_TOO_MUCH;
+							result = global::lego.CorpsFightResult.CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(global::lego.CorpsFightResult), enumValue);
@@ -249,57 +249,57 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::lego.RentForceFight), obj.GetType());
 		}
 		global::lego.EnterForceFightResult res = obj.res;
-		if (res != global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_SUCCEED)
+		if (res != global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PACKET_RESULT_OK)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (res)
 			{
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_SUCCEED:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PACKET_RESULT_OK:
 					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_FAILURE:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_MATCHING_FAILED:
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_NOT_ENOUGH_STAMINA:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PACKET_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_NOT_JOIN_CORPS:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_DB_ACCESS_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-2, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_NOTHING_TO_PK:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_UNKNOWN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-3, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_NO_CORPS_BATTLE:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PARTY_STATUS_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-4, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_TOO_FAST:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PARTY_NOT_MATCH_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-5, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_MISS_BLESS_ID:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_COST_NOT_MATCH_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-6, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_FAILURE:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_COST_NOT_ENOUGH_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-7, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_END:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NOT_OPEN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-8, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_ON_CLEAR:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NORTATOR_HTTP_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-9, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_STAMINA_NOT_INITED:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NORTATOR_URL_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-10, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_NOT_ENOUGH_STAMINA:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NORTATOR_API_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-11, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_INVALID_BLESS:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NORTATOR_CRITICAL_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-12, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_FIGHTING:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_CASH_BLOCK_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-13, writer);
 					break;
-				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_NO_CHALLENGE_COUNT:
+				case global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NOT_FREE_PASS_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-14, writer);
 					break;
 				default:
@@ -331,7 +331,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		int blessId = obj.bless_id;
 		if (blessId != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(blessId, writer);
 		}
 		string nickname = obj.e_nickname;
@@ -380,7 +380,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		int score = obj.e_score;
 		if (score != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(score, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -402,52 +402,52 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					switch (enumValue)
 					{
 						case 0:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_SUCCEED;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PACKET_RESULT_OK;
 							break;
 						case 1:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_FAILURE;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_MATCHING_FAILED;
 							break;
 						case -1:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_NOT_ENOUGH_STAMINA;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PACKET_ERROR;
 							break;
 						case -2:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_NOT_JOIN_CORPS;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_DB_ACCESS_ERROR;
 							break;
 						case -3:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_NOTHING_TO_PK;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_UNKNOWN_ERROR;
 							break;
 						case -4:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_NO_CORPS_BATTLE;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PARTY_STATUS_ERROR;
 							break;
 						case -5:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_TOO_FAST;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PARTY_NOT_MATCH_ERROR;
 							break;
 						case -6:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_MISS_BLESS_ID;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_COST_NOT_MATCH_ERROR;
 							break;
 						case -7:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_FAILURE;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_COST_NOT_ENOUGH_ERROR;
 							break;
 						case -8:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_END;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NOT_OPEN_ERROR;
 							break;
 						case -9:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_ON_CLEAR;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NORTATOR_HTTP_ERROR;
 							break;
 						case -10:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_STAMINA_NOT_INITED;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NORTATOR_URL_ERROR;
 							break;
 						case -11:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_NOT_ENOUGH_STAMINA;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NORTATOR_API_ERROR;
 							break;
 						case -12:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_INVALID_BLESS;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NORTATOR_CRITICAL_ERROR;
 							break;
 						case -13:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_FIGHTING;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_CASH_BLOCK_ERROR;
 							break;
 						case -14:
-							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_RESULT_INFINITY_NO_CHALLENGE_COUNT;
+							result = global::lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NOT_FREE_PASS_ERROR;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(global::lego.EnterForceFightResult), enumValue);
@@ -609,54 +609,54 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::lego.RentInfinityFight), obj.GetType());
 		}
 		global::lego.EnterInfinityFightResult res = obj.res;
-		if (res != global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_SUCCEED)
+		if (res != global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (res)
 			{
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_SUCCEED:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK:
 					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_NOT_ENOUGH_STAMINA:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_NOT_JOIN_CORPS:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_DB_ACCESS_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-2, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_NOTHING_TO_PK:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_UNKNOWN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-3, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_NO_CORPS_BATTLE:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-4, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_TOO_FAST:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_COST_NOT_MATCH_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-5, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_MISS_BLESS_ID:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PARTY_STATUS_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-6, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_FAILURE:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PARTY_NOT_MATCH_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-7, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_END:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_OPEN_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-8, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_ON_CLEAR:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_HTTP_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-9, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_STAMINA_NOT_INITED:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_URL_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-10, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_NOT_ENOUGH:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_API_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-11, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_INVALID_BLESS:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_CRITICAL_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-12, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_FIGHTING:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_CASH_BLOCK_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(-13, writer);
 					break;
-				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_RESULT_NO_CHALLENGE_COUNT:
+				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR:
 					ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 					break;
 				default:
@@ -688,7 +688,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 		int blessId = obj.bless_id;
 		if (blessId != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(blessId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

@@ -13,10 +13,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
             // Negative codes written as a varint int32 are sign-extended to 64 bits, so each of
             // -1..-3 takes ten bytes on the wire while 0 takes one. Both sides must keep reading
             // them as int32 for the sign to survive.
-            case lego.ResultForceCondition.RFC_VICTORY: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case lego.ResultForceCondition.RFC_FAIL_SKIP: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case lego.ResultForceCondition.RFC_FAIL_ALREADY_COMPLETED: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case lego.ResultForceCondition.RFC_FAIL_IEC_OVER: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+            case lego.ResultForceCondition.FORCE_CONDITION_PACKET_RESULT_OK: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case lego.ResultForceCondition.FORCE_CONDITION_PACKET_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+            case lego.ResultForceCondition.FORCE_CONDITION_DB_ACCESS_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+            case lego.ResultForceCondition.FORCE_CONDITION_UNKNOWN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -32,10 +32,10 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // the wire type must be varint for ReadInt32 to decode it.
         int num = source.ReadInt32();
         switch (num) {
-            case 0: val = lego.ResultForceCondition.RFC_VICTORY; break;
-            case -1: val = lego.ResultForceCondition.RFC_FAIL_SKIP; break;
-            case -2: val = lego.ResultForceCondition.RFC_FAIL_ALREADY_COMPLETED; break;
-            case -3: val = lego.ResultForceCondition.RFC_FAIL_IEC_OVER; break;
+            case 0: val = lego.ResultForceCondition.FORCE_CONDITION_PACKET_RESULT_OK; break;
+            case -1: val = lego.ResultForceCondition.FORCE_CONDITION_PACKET_ERROR; break;
+            case -2: val = lego.ResultForceCondition.FORCE_CONDITION_DB_ACCESS_ERROR; break;
+            case -3: val = lego.ResultForceCondition.FORCE_CONDITION_UNKNOWN_ERROR; break;
             // Any number outside 0..-3 is rejected, including positive ones, so a peer that sends
             // a newer code fails here instead of decoding to some other member.
             default: source.ThrowEnumException(typeof(lego.ResultForceCondition), num); break;
@@ -49,12 +49,12 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     private static void Write(lego.ResultForceFightResult value, ProtoBuf.ProtoWriter dest) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value) {
-            case lego.ResultForceFightResult.RFFRT_WIN: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case lego.ResultForceFightResult.RFFRT_LOSE: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case lego.ResultForceFightResult.RFFRT_DRAW: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case lego.ResultForceFightResult.RFFRT_DRAW_NO_HEAL: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-            case lego.ResultForceFightResult.RFFRT_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-            case lego.ResultForceFightResult.RFFRT_DONT: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+            case lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_RESULT_OK: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+            case lego.ResultForceFightResult.RESULT_FORCE_FIGHT_DB_ACCESS_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+            case lego.ResultForceFightResult.RESULT_FORCE_FIGHT_UNKNOWN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+            case lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_ONGOING_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+            case lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_OPEN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -63,12 +63,12 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // Accepts exactly 0 to -5. For example, -4 decodes to RFFRT_ERROR, and -6 or 1 throws.
         int num = source.ReadInt32();
         switch (num) {
-            case 0: val = lego.ResultForceFightResult.RFFRT_WIN; break;
-            case -1: val = lego.ResultForceFightResult.RFFRT_LOSE; break;
-            case -2: val = lego.ResultForceFightResult.RFFRT_DRAW; break;
-            case -3: val = lego.ResultForceFightResult.RFFRT_DRAW_NO_HEAL; break;
-            case -4: val = lego.ResultForceFightResult.RFFRT_ERROR; break;
-            case -5: val = lego.ResultForceFightResult.RFFRT_DONT; break;
+            case 0: val = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_RESULT_OK; break;
+            case -1: val = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_ERROR; break;
+            case -2: val = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_DB_ACCESS_ERROR; break;
+            case -3: val = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_UNKNOWN_ERROR; break;
+            case -4: val = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_ONGOING_ERROR; break;
+            case -5: val = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_OPEN_ERROR; break;
             default: source.ThrowEnumException(typeof(lego.ResultForceFightResult), num); break;
         }
         return val;
@@ -79,14 +79,14 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     private static void Write(lego.ResultInfinityFightResult value, ProtoBuf.ProtoWriter dest) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value) {
-            case lego.ResultInfinityFightResult.IFRT_WIN: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case lego.ResultInfinityFightResult.IFRT_LOSE: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case lego.ResultInfinityFightResult.IFRT_DRAW: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case lego.ResultInfinityFightResult.IFRT_DRAW_NO_HEAL: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-            case lego.ResultInfinityFightResult.IFRT_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-            case lego.ResultInfinityFightResult.IFRT_TIMEOVER_BESTSCORE: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
-            case lego.ResultInfinityFightResult.IFRT_FAIL_IMBA: ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
-            case lego.ResultInfinityFightResult.IFRT_DONT: ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
+            case lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+            case lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_DB_ACCESS_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+            case lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_UNKNOWN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+            case lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_ROUND_NUMBER_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+            case lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+            case lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_ONGOING_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
+            case lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_OPEN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -96,14 +96,14 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // IFRT_TIMEOVER_BESTSCORE.
         int num = source.ReadInt32();
         switch (num) {
-            case 0: val = lego.ResultInfinityFightResult.IFRT_WIN; break;
-            case -1: val = lego.ResultInfinityFightResult.IFRT_LOSE; break;
-            case -2: val = lego.ResultInfinityFightResult.IFRT_DRAW; break;
-            case -3: val = lego.ResultInfinityFightResult.IFRT_DRAW_NO_HEAL; break;
-            case -4: val = lego.ResultInfinityFightResult.IFRT_ERROR; break;
-            case -5: val = lego.ResultInfinityFightResult.IFRT_TIMEOVER_BESTSCORE; break;
-            case -6: val = lego.ResultInfinityFightResult.IFRT_FAIL_IMBA; break;
-            case -7: val = lego.ResultInfinityFightResult.IFRT_DONT; break;
+            case 0: val = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK; break;
+            case -1: val = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_ERROR; break;
+            case -2: val = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_DB_ACCESS_ERROR; break;
+            case -3: val = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_UNKNOWN_ERROR; break;
+            case -4: val = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_ROUND_NUMBER_ERROR; break;
+            case -5: val = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR; break;
+            case -6: val = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_ONGOING_ERROR; break;
+            case -7: val = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_OPEN_ERROR; break;
             default: source.ThrowEnumException(typeof(lego.ResultInfinityFightResult), num); break;
         }
         return val;
@@ -115,20 +115,20 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     private static void Write(lego.retryEntStageResult value, ProtoBuf.ProtoWriter dest) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value) {
-            case lego.retryEntStageResult.RESTART_VICTORY: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case lego.retryEntStageResult.RESTART_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case lego.retryEntStageResult.RESTART_NOT_FOUND: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case lego.retryEntStageResult.RESTART_TIMEOVER: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-            case lego.retryEntStageResult.RESTART_TICKET_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-            case lego.retryEntStageResult.RESTART_NO_SESSION_ITEM: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
-            case lego.retryEntStageResult.RESTART_BEST_DAMAGE: ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
-            case lego.retryEntStageResult.RESTART_LEVEL_TIMEOVER: ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
-            case lego.retryEntStageResult.RESTART_NO_FILLED_ENERGY: ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
-            case lego.retryEntStageResult.RESTART_NO_REMAINING_USER_HEAL: ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
-            case lego.retryEntStageResult.RESTART_NOT_CLEARED: ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
-            case lego.retryEntStageResult.RESTART_NOT_BROKEN: ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
-            case lego.retryEntStageResult.RESTART_NO_FIRSTCLEAR: ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
-            case lego.retryEntStageResult.RESTART_IMBA_ID: ProtoBuf.ProtoWriter.WriteInt32(-13, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_RESULT_OK: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_DB_ACCESS_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_UNKNOWN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_ACCESS_NOTMATCH_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_LUNA_NOTMATCH_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_GAMEDATA_KEY_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_COST_NOT_ENOUGH_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_HTTP_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_URL_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_API_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_CRITICAL_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_CASH_BLOCK_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
+            case lego.retryEntStageResult.RETRY_ENTER_STAGE_NOT_FREE_PASS_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-13, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -138,20 +138,20 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // throws.
         int num = source.ReadInt32();
         switch (num) {
-            case 0: val = lego.retryEntStageResult.RESTART_VICTORY; break;
-            case -1: val = lego.retryEntStageResult.RESTART_ERROR; break;
-            case -2: val = lego.retryEntStageResult.RESTART_NOT_FOUND; break;
-            case -3: val = lego.retryEntStageResult.RESTART_TIMEOVER; break;
-            case -4: val = lego.retryEntStageResult.RESTART_TICKET_ERROR; break;
-            case -5: val = lego.retryEntStageResult.RESTART_NO_SESSION_ITEM; break;
-            case -6: val = lego.retryEntStageResult.RESTART_BEST_DAMAGE; break;
-            case -7: val = lego.retryEntStageResult.RESTART_LEVEL_TIMEOVER; break;
-            case -8: val = lego.retryEntStageResult.RESTART_NO_FILLED_ENERGY; break;
-            case -9: val = lego.retryEntStageResult.RESTART_NO_REMAINING_USER_HEAL; break;
-            case -10: val = lego.retryEntStageResult.RESTART_NOT_CLEARED; break;
-            case -11: val = lego.retryEntStageResult.RESTART_NOT_BROKEN; break;
-            case -12: val = lego.retryEntStageResult.RESTART_NO_FIRSTCLEAR; break;
-            case -13: val = lego.retryEntStageResult.RESTART_IMBA_ID; break;
+            case 0: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_RESULT_OK; break;
+            case -1: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_ERROR; break;
+            case -2: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_DB_ACCESS_ERROR; break;
+            case -3: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_UNKNOWN_ERROR; break;
+            case -4: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_ACCESS_NOTMATCH_ERROR; break;
+            case -5: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_LUNA_NOTMATCH_ERROR; break;
+            case -6: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_GAMEDATA_KEY_ERROR; break;
+            case -7: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_COST_NOT_ENOUGH_ERROR; break;
+            case -8: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_HTTP_ERROR; break;
+            case -9: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_URL_ERROR; break;
+            case -10: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_API_ERROR; break;
+            case -11: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_CRITICAL_ERROR; break;
+            case -12: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_CASH_BLOCK_ERROR; break;
+            case -13: val = lego.retryEntStageResult.RETRY_ENTER_STAGE_NOT_FREE_PASS_ERROR; break;
             default: source.ThrowEnumException(typeof(lego.retryEntStageResult), num); break;
         }
         return val;
@@ -163,21 +163,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     private static void Write(lego.RetryInfinityFightResult value, ProtoBuf.ProtoWriter dest) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value) {
-            case lego.RetryInfinityFightResult.RIFRT_WIN: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_FAIL: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_PURCHASED: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_NO_GOLD: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_TICKET_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_INVALID_BUY: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_INVALID_BATTLE: ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_NO_FOUNTAIN: ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_NO_INFINITY_EXP: ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_NO_INFINITY_GROUP: ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_NO_STAGE_OPENED: ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_NO_BOSS_TYPE: ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_TICKET_GRANT_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_BLOCK_GRANT: ProtoBuf.ProtoWriter.WriteInt32(-13, dest); break;
-            case lego.RetryInfinityFightResult.RIFRT_DONT: ProtoBuf.ProtoWriter.WriteInt32(-14, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_RESULT_OK: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_DB_ACCESS_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_UNKNOWN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_MATCHED_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ALREADY_RETRY_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ROUND_NUMBER_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_OPEN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_ONGOING_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_HTTP_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_URL_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_API_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_CRITICAL_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-13, dest); break;
+            case lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_CASH_BLOCK_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-14, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -187,21 +187,21 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // RIFRT_BLOCK_GRANT.
         int num = source.ReadInt32();
         switch (num) {
-            case 0: val = lego.RetryInfinityFightResult.RIFRT_WIN; break;
-            case -1: val = lego.RetryInfinityFightResult.RIFRT_FAIL; break;
-            case -2: val = lego.RetryInfinityFightResult.RIFRT_PURCHASED; break;
-            case -3: val = lego.RetryInfinityFightResult.RIFRT_NO_GOLD; break;
-            case -4: val = lego.RetryInfinityFightResult.RIFRT_TICKET_ERROR; break;
-            case -5: val = lego.RetryInfinityFightResult.RIFRT_INVALID_BUY; break;
-            case -6: val = lego.RetryInfinityFightResult.RIFRT_INVALID_BATTLE; break;
-            case -7: val = lego.RetryInfinityFightResult.RIFRT_NO_FOUNTAIN; break;
-            case -8: val = lego.RetryInfinityFightResult.RIFRT_NO_INFINITY_EXP; break;
-            case -9: val = lego.RetryInfinityFightResult.RIFRT_NO_INFINITY_GROUP; break;
-            case -10: val = lego.RetryInfinityFightResult.RIFRT_NO_STAGE_OPENED; break;
-            case -11: val = lego.RetryInfinityFightResult.RIFRT_NO_BOSS_TYPE; break;
-            case -12: val = lego.RetryInfinityFightResult.RIFRT_TICKET_GRANT_ERROR; break;
-            case -13: val = lego.RetryInfinityFightResult.RIFRT_BLOCK_GRANT; break;
-            case -14: val = lego.RetryInfinityFightResult.RIFRT_DONT; break;
+            case 0: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_RESULT_OK; break;
+            case -1: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_ERROR; break;
+            case -2: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_DB_ACCESS_ERROR; break;
+            case -3: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_UNKNOWN_ERROR; break;
+            case -4: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR; break;
+            case -5: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_MATCHED_ERROR; break;
+            case -6: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ALREADY_RETRY_ERROR; break;
+            case -7: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ROUND_NUMBER_ERROR; break;
+            case -8: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_OPEN_ERROR; break;
+            case -9: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_ONGOING_ERROR; break;
+            case -10: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_HTTP_ERROR; break;
+            case -11: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_URL_ERROR; break;
+            case -12: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_API_ERROR; break;
+            case -13: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NORTATOR_CRITICAL_ERROR; break;
+            case -14: val = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_CASH_BLOCK_ERROR; break;
             default: source.ThrowEnumException(typeof(lego.RetryInfinityFightResult), num); break;
         }
         return val;
@@ -213,15 +213,15 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     private static void Write(lego.ReviewRewardResult value, ProtoBuf.ProtoWriter dest) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value) {
-            case lego.ReviewRewardResult.REVIEW_REWARD_NEWBIE: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case lego.ReviewRewardResult.REVIEW_REWARD_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-            case lego.ReviewRewardResult.REVIEW_REWARD_DB_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-            case lego.ReviewRewardResult.REVIEW_REWARD_LOCKED: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-            case lego.ReviewRewardResult.REVIEW_REWARD_ALREADY_GIVEN: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-            case lego.ReviewRewardResult.REVIEW_REWARD_INVALID_SCORE: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
-            case lego.ReviewRewardResult.REVIEW_REWARD_INIT_VALUE: ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
-            case lego.ReviewRewardResult.REVIEW_REWARD_INVALID_VDATE: ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
-            case lego.ReviewRewardResult.REVIEW_REWARD_INVALID_RDATE: ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_RESULT_OK: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_RESULT_FAIL: ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_DB_ACCESS_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_UNKNOWN_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_HTTP_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_URL_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_API_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_CRITICAL_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
+            case lego.ReviewRewardResult.REVIEW_REWARD_CASH_BLOCK_ERROR: ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -233,15 +233,15 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // anything else throws.
         int num = source.ReadInt32();
         switch (num) {
-            case 0: val = lego.ReviewRewardResult.REVIEW_REWARD_NEWBIE; break;
-            case -1: val = lego.ReviewRewardResult.REVIEW_REWARD_ERROR; break;
-            case -2: val = lego.ReviewRewardResult.REVIEW_REWARD_DB_ERROR; break;
-            case -3: val = lego.ReviewRewardResult.REVIEW_REWARD_LOCKED; break;
-            case -4: val = lego.ReviewRewardResult.REVIEW_REWARD_ALREADY_GIVEN; break;
-            case -5: val = lego.ReviewRewardResult.REVIEW_REWARD_INVALID_SCORE; break;
-            case -6: val = lego.ReviewRewardResult.REVIEW_REWARD_INIT_VALUE; break;
-            case -7: val = lego.ReviewRewardResult.REVIEW_REWARD_INVALID_VDATE; break;
-            case -8: val = lego.ReviewRewardResult.REVIEW_REWARD_INVALID_RDATE; break;
+            case 0: val = lego.ReviewRewardResult.REVIEW_REWARD_RESULT_OK; break;
+            case -1: val = lego.ReviewRewardResult.REVIEW_REWARD_RESULT_FAIL; break;
+            case -2: val = lego.ReviewRewardResult.REVIEW_REWARD_DB_ACCESS_ERROR; break;
+            case -3: val = lego.ReviewRewardResult.REVIEW_REWARD_UNKNOWN_ERROR; break;
+            case -4: val = lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_HTTP_ERROR; break;
+            case -5: val = lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_URL_ERROR; break;
+            case -6: val = lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_API_ERROR; break;
+            case -7: val = lego.ReviewRewardResult.REVIEW_REWARD_NORTATOR_CRITICAL_ERROR; break;
+            case -8: val = lego.ReviewRewardResult.REVIEW_REWARD_CASH_BLOCK_ERROR; break;
             default: source.ThrowEnumException(typeof(lego.ReviewRewardResult), num); break;
         }
         return val;

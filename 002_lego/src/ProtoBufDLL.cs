@@ -21,7 +21,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (value == AccessorySlot.ACCESSORY_SLOT_3)
+		if (value == AccessorySlot.ACCESSORY_SLOT_2)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
@@ -45,7 +45,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 				}
 				else
 				{
-					result = AccessorySlot.ACCESSORY_SLOT_3;
+					result = AccessorySlot.ACCESSORY_SLOT_2;
 				}
 			}
 			else
@@ -63,12 +63,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 	private static void Write(ADD_POT_ID value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value == ADD_POT_ID.Cash)
+		if (value == ADD_POT_ID.NORMAL_ADD_POT)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (value == ADD_POT_ID.Coupon)
+		if (value == ADD_POT_ID.EVENT_ADD_POT)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
@@ -90,12 +90,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 			}
 			else
 			{
-				result = ADD_POT_ID.Coupon;
+				result = ADD_POT_ID.EVENT_ADD_POT;
 			}
 		}
 		else
 		{
-			result = ADD_POT_ID.Cash;
+			result = ADD_POT_ID.NORMAL_ADD_POT;
 		}
 		return result;
 	}
@@ -112,17 +112,17 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// A Cash value is never written. Cash is treated as the default, and a reader that sees no
 		// field 1 keeps whatever the new object was built with. If the constructor's default is
 		// not Cash, a Cash value will not survive a round trip.
-		if (add_pot_id != ADD_POT_ID.Cash)
+		if (add_pot_id != ADD_POT_ID.NORMAL_ADD_POT)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// Inside this branch the value is never Cash, so this test can never succeed. An
 			// out-of-range value reaches ThrowEnumException below before any value bytes follow
 			// the header.
-			if (add_pot_id == ADD_POT_ID.Cash)
+			if (add_pot_id == ADD_POT_ID.NORMAL_ADD_POT)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (add_pot_id == ADD_POT_ID.Coupon)
+			else if (add_pot_id == ADD_POT_ID.EVENT_ADD_POT)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
@@ -187,16 +187,16 @@ public sealed partial class ProtoBufDLL : TypeModel
 						reader.ThrowEnumException(type, number);
 						// ThrowEnumException does not return normally; this assignment only gives
 						// the variable a definite value for the compiler.
-						add_pot_id = ADD_POT_ID.Cash;
+						add_pot_id = ADD_POT_ID.NORMAL_ADD_POT;
 					}
 					else
 					{
-						add_pot_id = ADD_POT_ID.Coupon;
+						add_pot_id = ADD_POT_ID.EVENT_ADD_POT;
 					}
 				}
 				else
 				{
-					add_pot_id = ADD_POT_ID.Cash;
+					add_pot_id = ADD_POT_ID.NORMAL_ADD_POT;
 				}
 				value.add_pot_id = add_pot_id;
 			}
@@ -256,69 +256,69 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// This is used when the enum is the root object. It goes out wrapped as field 1, varint
 		// encoded, not as a bare number.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value == AddRewardPotResult.OK)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_PACKET_RESULT_OK)
 		{
 			ProtoWriter.WriteInt32(0, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_POT_AMOUNT)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_PACKET_ERROR)
 		{
 			// Error results are negative wire values. For example, NG_POT_AMOUNT is written as -1,
 			// and in the Int32 varint form that takes ten bytes.
 			ProtoWriter.WriteInt32(-1, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_PARSE)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_DB_ACCESS_ERRPR)
 		{
 			ProtoWriter.WriteInt32(-2, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_NONE_FUNDS)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_COST_NOT_MATCHED_ERROR)
 		{
 			ProtoWriter.WriteInt32(-3, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_TEMPSTOR_OVERFLOW)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_COST_NOT_ENOUGH_ERROR)
 		{
 			ProtoWriter.WriteInt32(-4, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_LIMIT_PER_PERIOD)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_GAMEDATA_KEY_ERROR)
 		{
 			ProtoWriter.WriteInt32(-5, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_BALANCE_INSUFFICIENT)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_UNKNOWN_ERROR)
 		{
 			ProtoWriter.WriteInt32(-6, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_NOTEQU_OPERATOR_REWARD_ID)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_NORTATOR_HTTP_ERROR)
 		{
 			ProtoWriter.WriteInt32(-7, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_ALREADY_ACHIEVED)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_NORTATOR_URL_ERROR)
 		{
 			ProtoWriter.WriteInt32(-8, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_VALUE_LIMIT_PER_OPERATOR)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_NORTATOR_API_ERROR)
 		{
 			ProtoWriter.WriteInt32(-9, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_POT_INCONSISTENT)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_NORTATOR_CRITICAL_ERROR)
 		{
 			ProtoWriter.WriteInt32(-10, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_DROP_BUT_NO_REWARD_ID)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_CASH_BLOCK_ERROR)
 		{
 			ProtoWriter.WriteInt32(-11, writer);
 			return;
 		}
-		if (value == AddRewardPotResult.NG_NAS_ERROR)
+		if (value == AddRewardPotResult.ADD_REWARD_POT_NOT_FREE_PASS_ERROR)
 		{
 			ProtoWriter.WriteInt32(-12, writer);
 			return;
@@ -366,67 +366,67 @@ public sealed partial class ProtoBufDLL : TypeModel
 														}
 														else
 														{
-															result = AddRewardPotResult.NG_NAS_ERROR;
+															result = AddRewardPotResult.ADD_REWARD_POT_NOT_FREE_PASS_ERROR;
 														}
 													}
 													else
 													{
-														result = AddRewardPotResult.NG_DROP_BUT_NO_REWARD_ID;
+														result = AddRewardPotResult.ADD_REWARD_POT_CASH_BLOCK_ERROR;
 													}
 												}
 												else
 												{
-													result = AddRewardPotResult.NG_POT_INCONSISTENT;
+													result = AddRewardPotResult.ADD_REWARD_POT_NORTATOR_CRITICAL_ERROR;
 												}
 											}
 											else
 											{
-												result = AddRewardPotResult.NG_VALUE_LIMIT_PER_OPERATOR;
+												result = AddRewardPotResult.ADD_REWARD_POT_NORTATOR_API_ERROR;
 											}
 										}
 										else
 										{
-											result = AddRewardPotResult.NG_ALREADY_ACHIEVED;
+											result = AddRewardPotResult.ADD_REWARD_POT_NORTATOR_URL_ERROR;
 										}
 									}
 									else
 									{
-										result = AddRewardPotResult.NG_NOTEQU_OPERATOR_REWARD_ID;
+										result = AddRewardPotResult.ADD_REWARD_POT_NORTATOR_HTTP_ERROR;
 									}
 								}
 								else
 								{
-									result = AddRewardPotResult.NG_BALANCE_INSUFFICIENT;
+									result = AddRewardPotResult.ADD_REWARD_POT_UNKNOWN_ERROR;
 								}
 							}
 							else
 							{
-								result = AddRewardPotResult.NG_LIMIT_PER_PERIOD;
+								result = AddRewardPotResult.ADD_REWARD_POT_GAMEDATA_KEY_ERROR;
 							}
 						}
 						else
 						{
-							result = AddRewardPotResult.NG_TEMPSTOR_OVERFLOW;
+							result = AddRewardPotResult.ADD_REWARD_POT_COST_NOT_ENOUGH_ERROR;
 						}
 					}
 					else
 					{
-						result = AddRewardPotResult.NG_NONE_FUNDS;
+						result = AddRewardPotResult.ADD_REWARD_POT_COST_NOT_MATCHED_ERROR;
 					}
 				}
 				else
 				{
-					result = AddRewardPotResult.NG_PARSE;
+					result = AddRewardPotResult.ADD_REWARD_POT_DB_ACCESS_ERRPR;
 				}
 			}
 			else
 			{
-				result = AddRewardPotResult.NG_POT_AMOUNT;
+				result = AddRewardPotResult.ADD_REWARD_POT_PACKET_ERROR;
 			}
 		}
 		else
 		{
-			result = AddRewardPotResult.OK;
+			result = AddRewardPotResult.ADD_REWARD_POT_PACKET_RESULT_OK;
 		}
 		return result;
 	}
@@ -447,28 +447,28 @@ public sealed partial class ProtoBufDLL : TypeModel
 		AlarmType alarm_type = value.alarmtype;
 		// ONE_TIME is treated as the default and never written, even though its wire number is 1,
 		// not 0. A reader that gets no field 2 keeps the constructor's alarmtype.
-		if (alarm_type != AlarmType.ONE_TIME)
+		if (alarm_type != AlarmType.ALARM_TYPE_GACHA)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			// This can never be true inside the branch above; it is kept only so the table matches
 			// the standalone AlarmType writer.
-			if (alarm_type == AlarmType.ONE_TIME)
+			if (alarm_type == AlarmType.ALARM_TYPE_GACHA)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (alarm_type == AlarmType.EVERYDAY)
+			else if (alarm_type == AlarmType.ALARM_TYPE_COMBINE)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (alarm_type == AlarmType.WEEKLY)
+			else if (alarm_type == AlarmType.ALARM_TYPE_AWAKEN)
 			{
 				ProtoWriter.WriteInt32(3, writer);
 			}
-			else if (alarm_type == AlarmType.LOGIN_BONUS_ONE_DAY)
+			else if (alarm_type == AlarmType.ALARM_TYPE_RECOMBINE)
 			{
 				ProtoWriter.WriteInt32(4, writer);
 			}
-			else if (alarm_type == AlarmType.LOGIN_BONUS_ONE_WEEK)
+			else if (alarm_type == AlarmType.ALARM_TYPE_EQ_GACHA)
 			{
 				ProtoWriter.WriteInt32(5, writer);
 			}
@@ -532,31 +532,31 @@ public sealed partial class ProtoBufDLL : TypeModel
 									reader.ThrowEnumException(type, number);
 									// This line is not reached after the throw; it only satisfies
 									// definite assignment.
-									alarmType = AlarmType.ONE_TIME;
+									alarmType = AlarmType.ALARM_TYPE_GACHA;
 								}
 								else
 								{
-									alarmType = AlarmType.LOGIN_BONUS_ONE_WEEK;
+									alarmType = AlarmType.ALARM_TYPE_EQ_GACHA;
 								}
 							}
 							else
 							{
-								alarmType = AlarmType.LOGIN_BONUS_ONE_DAY;
+								alarmType = AlarmType.ALARM_TYPE_RECOMBINE;
 							}
 						}
 						else
 						{
-							alarmType = AlarmType.WEEKLY;
+							alarmType = AlarmType.ALARM_TYPE_AWAKEN;
 						}
 					}
 					else
 					{
-						alarmType = AlarmType.EVERYDAY;
+						alarmType = AlarmType.ALARM_TYPE_COMBINE;
 					}
 				}
 				else
 				{
-					alarmType = AlarmType.ONE_TIME;
+					alarmType = AlarmType.ALARM_TYPE_GACHA;
 				}
 				value.alarmtype = alarmType;
 			}
@@ -601,27 +601,27 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// The wire numbers start at 1, so 0 is not a valid AlarmType on the wire and Read throws
 		// for it.
-		if (value == AlarmType.ONE_TIME)
+		if (value == AlarmType.ALARM_TYPE_GACHA)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (value == AlarmType.EVERYDAY)
+		if (value == AlarmType.ALARM_TYPE_COMBINE)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
 		}
-		if (value == AlarmType.WEEKLY)
+		if (value == AlarmType.ALARM_TYPE_AWAKEN)
 		{
 			ProtoWriter.WriteInt32(3, writer);
 			return;
 		}
-		if (value == AlarmType.LOGIN_BONUS_ONE_DAY)
+		if (value == AlarmType.ALARM_TYPE_RECOMBINE)
 		{
 			ProtoWriter.WriteInt32(4, writer);
 			return;
 		}
-		if (value == AlarmType.LOGIN_BONUS_ONE_WEEK)
+		if (value == AlarmType.ALARM_TYPE_EQ_GACHA)
 		{
 			ProtoWriter.WriteInt32(5, writer);
 			return;
@@ -651,27 +651,27 @@ public sealed partial class ProtoBufDLL : TypeModel
 						}
 						else
 						{
-							result = AlarmType.LOGIN_BONUS_ONE_WEEK;
+							result = AlarmType.ALARM_TYPE_EQ_GACHA;
 						}
 					}
 					else
 					{
-						result = AlarmType.LOGIN_BONUS_ONE_DAY;
+						result = AlarmType.ALARM_TYPE_RECOMBINE;
 					}
 				}
 				else
 				{
-					result = AlarmType.WEEKLY;
+					result = AlarmType.ALARM_TYPE_AWAKEN;
 				}
 			}
 			else
 			{
-				result = AlarmType.EVERYDAY;
+				result = AlarmType.ALARM_TYPE_COMBINE;
 			}
 		}
 		else
 		{
-			result = AlarmType.ONE_TIME;
+			result = AlarmType.ALARM_TYPE_GACHA;
 		}
 		return result;
 	}
@@ -692,14 +692,14 @@ public sealed partial class ProtoBufDLL : TypeModel
 		REWARD_FLAG max_level_reward = value.max_level_reward;
 		// NOT (wire 0) and eNC_NEW (wire 0) are the skipped defaults for fields 2 and 3. A reader
 		// that does not see them keeps the constructed values.
-		if (max_level_reward != REWARD_FLAG.NOT)
+		if (max_level_reward != REWARD_FLAG.REWARD_NOT_GAIN)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			if (max_level_reward == REWARD_FLAG.NOT)
+			if (max_level_reward == REWARD_FLAG.REWARD_NOT_GAIN)
 			{
 				ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (max_level_reward == REWARD_FLAG.OK)
+			else if (max_level_reward == REWARD_FLAG.REWARD_GAIN)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
@@ -709,18 +709,18 @@ public sealed partial class ProtoBufDLL : TypeModel
 			}
 		}
 		NewCheck new_check = value.new_check;
-		if (new_check != NewCheck.eNC_NEW)
+		if (new_check != NewCheck.NEW_CHECK_NORMAL)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			if (new_check == NewCheck.eNC_NEW)
+			if (new_check == NewCheck.NEW_CHECK_NORMAL)
 			{
 				ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (new_check == NewCheck.eNC_CHECKED)
+			else if (new_check == NewCheck.NEW_CHECK_NEW)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (new_check == NewCheck.eNC_PUTON)
+			else if (new_check == NewCheck.NEW_CHECK_NONE)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
@@ -768,16 +768,16 @@ public sealed partial class ProtoBufDLL : TypeModel
 						Type type = typeof(REWARD_FLAG);
 						int number = raw;
 						reader.ThrowEnumException(type, number);
-						rewardFlag = REWARD_FLAG.NOT;
+						rewardFlag = REWARD_FLAG.REWARD_NOT_GAIN;
 					}
 					else
 					{
-						rewardFlag = REWARD_FLAG.OK;
+						rewardFlag = REWARD_FLAG.REWARD_GAIN;
 					}
 				}
 				else
 				{
-					rewardFlag = REWARD_FLAG.NOT;
+					rewardFlag = REWARD_FLAG.REWARD_NOT_GAIN;
 				}
 				value.max_level_reward = rewardFlag;
 			}
@@ -802,21 +802,21 @@ public sealed partial class ProtoBufDLL : TypeModel
 							Type type = typeof(NewCheck);
 							int number = raw;
 							reader.ThrowEnumException(type, number);
-							newCheck = NewCheck.eNC_NEW;
+							newCheck = NewCheck.NEW_CHECK_NORMAL;
 						}
 						else
 						{
-							newCheck = NewCheck.eNC_PUTON;
+							newCheck = NewCheck.NEW_CHECK_NONE;
 						}
 					}
 					else
 					{
-						newCheck = NewCheck.eNC_CHECKED;
+						newCheck = NewCheck.NEW_CHECK_NEW;
 					}
 				}
 				else
 				{
-					newCheck = NewCheck.eNC_NEW;
+					newCheck = NewCheck.NEW_CHECK_NORMAL;
 				}
 				value.new_check = newCheck;
 			}
@@ -843,27 +843,27 @@ public sealed partial class ProtoBufDLL : TypeModel
 	private static void Write(ALBUM_CATEGORY value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value == ALBUM_CATEGORY.FAVORITE)
+		if (value == ALBUM_CATEGORY.BASE)
 		{
 			ProtoWriter.WriteInt32(0, writer);
 			return;
 		}
-		if (value == ALBUM_CATEGORY.CASUAL)
+		if (value == ALBUM_CATEGORY.UNIQUE)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (value == ALBUM_CATEGORY.CHIC)
+		if (value == ALBUM_CATEGORY.TEMPLAR)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
 		}
-		if (value == ALBUM_CATEGORY.SPORTY)
+		if (value == ALBUM_CATEGORY.NORMAL_ALBUM)
 		{
 			ProtoWriter.WriteInt32(3, writer);
 			return;
 		}
-		if (value == ALBUM_CATEGORY.ETC)
+		if (value == ALBUM_CATEGORY.COUPLE)
 		{
 			ProtoWriter.WriteInt32(4, writer);
 			return;
@@ -891,27 +891,27 @@ public sealed partial class ProtoBufDLL : TypeModel
 						}
 						else
 						{
-							result = ALBUM_CATEGORY.ETC;
+							result = ALBUM_CATEGORY.COUPLE;
 						}
 					}
 					else
 					{
-						result = ALBUM_CATEGORY.SPORTY;
+						result = ALBUM_CATEGORY.NORMAL_ALBUM;
 					}
 				}
 				else
 				{
-					result = ALBUM_CATEGORY.CHIC;
+					result = ALBUM_CATEGORY.TEMPLAR;
 				}
 			}
 			else
 			{
-				result = ALBUM_CATEGORY.CASUAL;
+				result = ALBUM_CATEGORY.UNIQUE;
 			}
 		}
 		else
 		{
-			result = ALBUM_CATEGORY.FAVORITE;
+			result = ALBUM_CATEGORY.BASE;
 		}
 		return result;
 	}
@@ -921,12 +921,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// Unlike the other NOT/OK pair here, this enum's wire numbers start at 1: NOT is 1 and OK
 		// is 2. A raw 0 is therefore rejected by Read.
-		if (value == ALBUM_COLLECT.NOT)
+		if (value == ALBUM_COLLECT.COLLECTABLE)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (value == ALBUM_COLLECT.OK)
+		if (value == ALBUM_COLLECT.NO_COLLECT)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
@@ -949,12 +949,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 			}
 			else
 			{
-				result = ALBUM_COLLECT.OK;
+				result = ALBUM_COLLECT.NO_COLLECT;
 			}
 		}
 		else
 		{
-			result = ALBUM_COLLECT.NOT;
+			result = ALBUM_COLLECT.COLLECTABLE;
 		}
 		return result;
 	}

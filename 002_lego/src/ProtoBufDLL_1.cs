@@ -112,7 +112,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // to 0 or never sent.
         if (val1 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val1, dest);
         }
         string val2 = (string)value.money_type;
@@ -173,7 +173,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // default when field 1 is absent.
         if (val != default(int))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
         string val1 = (string)value.msg;
@@ -192,13 +192,13 @@ public sealed partial class ProtoBufDLL : TypeModel
         int raw = source.ReadInt32();
         switch (raw)
         {
-            case 0: return global::lego.MyinfoResult.RESULT_SUCCESS;
-            case -2: return global::lego.MyinfoResult.RESULT_ID_LOGIN_INVALID_UID;
-            case -3: return global::lego.MyinfoResult.RESULT_ID_LOGIN_INVALID_USER_DATA;
-            case -1000: return global::lego.MyinfoResult.RESULT_ID_EXTRART_INVALID_REQUEST;
-            case -2000: return global::lego.MyinfoResult.RESULT_ID_EXTRART_INVALID_FILE_ISTREAM;
-            case -3000: return global::lego.MyinfoResult.RESULT_ID_EXTRART_INVALID_FILE_OSTREAM;
-            case -4000: return global::lego.MyinfoResult.RESULT_ID_EXTRART_INVALID_GAME_DATAPATH;
+            case 0: return global::lego.MyinfoResult.MYINFO_RESULT_OK;
+            case -2: return global::lego.MyinfoResult.MYINFO_DB_ACCESS_ERROR;
+            case -3: return global::lego.MyinfoResult.MYINFO_UNKNOWN_ERROR;
+            case -1000: return global::lego.MyinfoResult.MYINFO_HTTP_ERROR;
+            case -2000: return global::lego.MyinfoResult.MYINFO_URL_ERROR;
+            case -3000: return global::lego.MyinfoResult.MYINFO_NORTATOR_ERROR;
+            case -4000: return global::lego.MyinfoResult.MYINFO_NORTATOR_CRITICAL_ERROR;
             // An undefined wire value throws rather than returning an unnamed enum value; the
             // return after the throw only satisfies the compiler.
             default: source.ThrowEnumException(typeof(global::lego.MyinfoResult), raw); return default(global::lego.MyinfoResult);
@@ -208,16 +208,16 @@ public sealed partial class ProtoBufDLL : TypeModel
     {
         // The header is always written as field 1, so a result code is never skipped, even when it
         // is RESULT_SUCCESS with the value 0.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-            case global::lego.MyinfoResult.RESULT_SUCCESS: ProtoWriter.WriteInt32(0, dest); break;
-            case global::lego.MyinfoResult.RESULT_ID_LOGIN_INVALID_UID: ProtoWriter.WriteInt32(-2, dest); break;
-            case global::lego.MyinfoResult.RESULT_ID_LOGIN_INVALID_USER_DATA: ProtoWriter.WriteInt32(-3, dest); break;
-            case global::lego.MyinfoResult.RESULT_ID_EXTRART_INVALID_REQUEST: ProtoWriter.WriteInt32(-1000, dest); break;
-            case global::lego.MyinfoResult.RESULT_ID_EXTRART_INVALID_FILE_ISTREAM: ProtoWriter.WriteInt32(-2000, dest); break;
-            case global::lego.MyinfoResult.RESULT_ID_EXTRART_INVALID_FILE_OSTREAM: ProtoWriter.WriteInt32(-3000, dest); break;
-            case global::lego.MyinfoResult.RESULT_ID_EXTRART_INVALID_GAME_DATAPATH: ProtoWriter.WriteInt32(-4000, dest); break;
+            case global::lego.MyinfoResult.MYINFO_RESULT_OK: ProtoWriter.WriteInt32(0, dest); break;
+            case global::lego.MyinfoResult.MYINFO_DB_ACCESS_ERROR: ProtoWriter.WriteInt32(-2, dest); break;
+            case global::lego.MyinfoResult.MYINFO_UNKNOWN_ERROR: ProtoWriter.WriteInt32(-3, dest); break;
+            case global::lego.MyinfoResult.MYINFO_HTTP_ERROR: ProtoWriter.WriteInt32(-1000, dest); break;
+            case global::lego.MyinfoResult.MYINFO_URL_ERROR: ProtoWriter.WriteInt32(-2000, dest); break;
+            case global::lego.MyinfoResult.MYINFO_NORTATOR_ERROR: ProtoWriter.WriteInt32(-3000, dest); break;
+            case global::lego.MyinfoResult.MYINFO_NORTATOR_CRITICAL_ERROR: ProtoWriter.WriteInt32(-4000, dest); break;
             // Any value without a case here, including one cast from an int, throws instead of
             // reaching the stream.
             default: ProtoWriter.ThrowEnumException(dest, value); break;
@@ -232,7 +232,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         // trip.
         if (val != default(int))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
         lego.MSG val1 = (lego.MSG)value.msg;

@@ -37,21 +37,21 @@ public sealed partial class ProtoBufDLL : TypeModel
                     // case in this switch.
                     switch (d = b.ReadInt32())
                     {
-                        case (int)global::lego.EnterInfinityFightResult.RES_SUCCESS: c = global::lego.EnterInfinityFightResult.RES_SUCCESS; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_FAIL: c = global::lego.EnterInfinityFightResult.RES_FAIL; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_INVALID: c = global::lego.EnterInfinityFightResult.RES_INVALID; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_NOT_HAVE_ADVENTURE: c = global::lego.EnterInfinityFightResult.RES_NOT_HAVE_ADVENTURE; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_INVALID_INFINITY_FIGHT: c = global::lego.EnterInfinityFightResult.RES_INVALID_INFINITY_FIGHT; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_NOT_CLEARED_STAGE: c = global::lego.EnterInfinityFightResult.RES_NOT_CLEARED_STAGE; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_ARBITUR_NOT_FOUND: c = global::lego.EnterInfinityFightResult.RES_ARBITUR_NOT_FOUND; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_NOT_LEADER_OF_PARTY: c = global::lego.EnterInfinityFightResult.RES_NOT_LEADER_OF_PARTY; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_INVALID_STAMINA_COUNT: c = global::lego.EnterInfinityFightResult.RES_INVALID_STAMINA_COUNT; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_DIFFERENT_FRIEND_POINT: c = global::lego.EnterInfinityFightResult.RES_DIFFERENT_FRIEND_POINT; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_NOT_SUPPORT_PARTY: c = global::lego.EnterInfinityFightResult.RES_NOT_SUPPORT_PARTY; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_SUPPORT_PARTY_MUST_LEADER: c = global::lego.EnterInfinityFightResult.RES_SUPPORT_PARTY_MUST_LEADER; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_NOT_HAVE_SELLING_ITEM: c = global::lego.EnterInfinityFightResult.RES_NOT_HAVE_SELLING_ITEM; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_NOT_SUITABLE_STUDIED_SKILL: c = global::lego.EnterInfinityFightResult.RES_NOT_SUITABLE_STUDIED_SKILL; break;
-                        case (int)global::lego.EnterInfinityFightResult.RES_INVALID_SUPPORT_CHARACTER: c = global::lego.EnterInfinityFightResult.RES_INVALID_SUPPORT_CHARACTER; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_DB_ACCESS_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_DB_ACCESS_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_UNKNOWN_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_UNKNOWN_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_COST_NOT_MATCH_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_COST_NOT_MATCH_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PARTY_STATUS_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PARTY_STATUS_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PARTY_NOT_MATCH_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PARTY_NOT_MATCH_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_OPEN_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_OPEN_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_HTTP_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_HTTP_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_URL_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_URL_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_API_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_API_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_CRITICAL_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NORTATOR_CRITICAL_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_CASH_BLOCK_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_CASH_BLOCK_ERROR; break;
+                        case (int)global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR: c = global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR; break;
                         // ThrowEnumException raises an exception, so execution never reaches the
                         // assignment below with an unvalidated value.
                         default: b.ThrowEnumException(typeof(global::lego.EnterInfinityFightResult), d); break;
@@ -148,23 +148,23 @@ public sealed partial class ProtoBufDLL : TypeModel
         // RES_SUCCESS is 0, the enum default, so a successful result writes no field 1 at all. The
         // reader then keeps its default, which is also RES_SUCCESS.
         if(a.res != default) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             s0 = a.res;
             // Each member is written as an explicit number, for example RES_NOT_CLEARED_STAGE as
             // -5. As an int32 varint, a negative value takes ten bytes on the wire. Any value
             // outside this table throws instead of being written as a raw number.
             switch ((int)s0)
             {
-                case (int)global::lego.EntSoloRaidResult.RES_SUCCESS: ProtoWriter.WriteInt32(0, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_FAIL: ProtoWriter.WriteInt32(-1, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_INVALID: ProtoWriter.WriteInt32(-2, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_NOT_HAVE_ADVENTURE: ProtoWriter.WriteInt32(-3, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_INVALID_INFINITY_FIGHT: ProtoWriter.WriteInt32(-4, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_NOT_CLEARED_STAGE: ProtoWriter.WriteInt32(-5, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_ARBITUR_NOT_FOUND: ProtoWriter.WriteInt32(-6, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_NOT_LEADER_OF_PARTY: ProtoWriter.WriteInt32(-7, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_INVALID_STAMINA_COUNT: ProtoWriter.WriteInt32(-8, b); break;
-                case (int)global::lego.EntSoloRaidResult.RES_DIFFERENT_FRIEND_POINT: ProtoWriter.WriteInt32(-9, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_RESULT_OK: ProtoWriter.WriteInt32(0, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_ERROR: ProtoWriter.WriteInt32(-1, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_DB_ACCESS_ERROR: ProtoWriter.WriteInt32(-2, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_UNKNOWN_ERROR: ProtoWriter.WriteInt32(-3, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOTMATCH_ERROR: ProtoWriter.WriteInt32(-4, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOT_ENOUGH_ERROR: ProtoWriter.WriteInt32(-5, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_SUPPORT_CHARACTER_ERROR: ProtoWriter.WriteInt32(-6, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_RETRY_SUPPORTTIME_ERROR: ProtoWriter.WriteInt32(-7, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_GAMEDATA_KEY_ERROR: ProtoWriter.WriteInt32(-8, b); break;
+                case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_UNKNOWN_VALUE_ERROR: ProtoWriter.WriteInt32(-9, b); break;
                 default: ProtoWriter.ThrowEnumException(b, s0); break;
             }
         }
@@ -193,7 +193,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         }
         int value5;
         if(a.bless_id != 0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt32((int)(value5 = a.bless_id), b);
         }
         List<global::lego.Quest> lst1;
@@ -211,7 +211,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         ulong value7;
         // server_time is a uint64 varint. Zero is treated as unset and is not emitted.
         if(a.server_time != 0) {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteUInt64((ulong)(value7 = a.server_time), b);
         }
 
@@ -239,16 +239,16 @@ public sealed partial class ProtoBufDLL : TypeModel
                     // to -9. Anything else throws.
                     switch (d = b.ReadInt32())
                     {
-                        case (int)global::lego.EntSoloRaidResult.RES_SUCCESS: c = global::lego.EntSoloRaidResult.RES_SUCCESS; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_FAIL: c = global::lego.EntSoloRaidResult.RES_FAIL; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_INVALID: c = global::lego.EntSoloRaidResult.RES_INVALID; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_NOT_HAVE_ADVENTURE: c = global::lego.EntSoloRaidResult.RES_NOT_HAVE_ADVENTURE; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_INVALID_INFINITY_FIGHT: c = global::lego.EntSoloRaidResult.RES_INVALID_INFINITY_FIGHT; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_NOT_CLEARED_STAGE: c = global::lego.EntSoloRaidResult.RES_NOT_CLEARED_STAGE; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_ARBITUR_NOT_FOUND: c = global::lego.EntSoloRaidResult.RES_ARBITUR_NOT_FOUND; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_NOT_LEADER_OF_PARTY: c = global::lego.EntSoloRaidResult.RES_NOT_LEADER_OF_PARTY; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_INVALID_STAMINA_COUNT: c = global::lego.EntSoloRaidResult.RES_INVALID_STAMINA_COUNT; break;
-                        case (int)global::lego.EntSoloRaidResult.RES_DIFFERENT_FRIEND_POINT: c = global::lego.EntSoloRaidResult.RES_DIFFERENT_FRIEND_POINT; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_RESULT_OK: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_RESULT_OK; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_ERROR; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_DB_ACCESS_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_DB_ACCESS_ERROR; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_UNKNOWN_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_UNKNOWN_ERROR; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOTMATCH_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOTMATCH_ERROR; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOT_ENOUGH_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOT_ENOUGH_ERROR; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_SUPPORT_CHARACTER_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_SUPPORT_CHARACTER_ERROR; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_RETRY_SUPPORTTIME_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_RETRY_SUPPORTTIME_ERROR; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_GAMEDATA_KEY_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_GAMEDATA_KEY_ERROR; break;
+                        case (int)global::lego.EntSoloRaidResult.ENTER_SOLORAID_UNKNOWN_VALUE_ERROR: c = global::lego.EntSoloRaidResult.ENTER_SOLORAID_UNKNOWN_VALUE_ERROR; break;
                         default: b.ThrowEnumException(typeof(global::lego.EntSoloRaidResult), d); break;
                     }
                     a.res = c;
@@ -347,34 +347,34 @@ public sealed partial class ProtoBufDLL : TypeModel
         // The default result RES_SUCCESS (0) is omitted from the output, just as in the solo raid
         // writer.
         if(a.res != default) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             s0 = a.res;
             // Codes run from 0 down to -15, for example RES_ENOUGH_COUNT is -15. The reader's
             // switch must list the same members.
             switch ((int)s0)
             {
-                case (int)global::lego.entStageResult.RES_SUCCESS: ProtoWriter.WriteInt32(0, b); break;
-                case (int)global::lego.entStageResult.RES_FAIL: ProtoWriter.WriteInt32(-1, b); break;
-                case (int)global::lego.entStageResult.RES_NOT_CLEAR_PREV_STAGE: ProtoWriter.WriteInt32(-2, b); break;
-                case (int)global::lego.entStageResult.RES_NOT_CLEAR_EVENT: ProtoWriter.WriteInt32(-3, b); break;
-                case (int)global::lego.entStageResult.RES_ONLY_COUNT_EVENT: ProtoWriter.WriteInt32(-4, b); break;
-                case (int)global::lego.entStageResult.RES_NOT_FIND_CHARACTER: ProtoWriter.WriteInt32(-5, b); break;
-                case (int)global::lego.entStageResult.RES_WAVE_IS_NOT_CONFIRM: ProtoWriter.WriteInt32(-6, b); break;
-                case (int)global::lego.entStageResult.RES_NOT_ENOUGH_STAMINA: ProtoWriter.WriteInt32(-7, b); break;
-                case (int)global::lego.entStageResult.RES_FIND_TRAP_IN_TRAP_SIDE: ProtoWriter.WriteInt32(-8, b); break;
-                case (int)global::lego.entStageResult.RES_ARBITUR_BLIND: ProtoWriter.WriteInt32(-9, b); break;
-                case (int)global::lego.entStageResult.RES_DISABLE_LIMIT_CRYSTAL_EVENT: ProtoWriter.WriteInt32(-10, b); break;
-                case (int)global::lego.entStageResult.RES_INVALID: ProtoWriter.WriteInt32(-11, b); break;
-                case (int)global::lego.entStageResult.RES_INVALID_PRIVATE_STAGE: ProtoWriter.WriteInt32(-12, b); break;
-                case (int)global::lego.entStageResult.RES_INVALID_PRIVATE_STAGE_START_TIME: ProtoWriter.WriteInt32(-13, b); break;
-                case (int)global::lego.entStageResult.RES_INVALID_EVENT_CHAPTER: ProtoWriter.WriteInt32(-14, b); break;
-                case (int)global::lego.entStageResult.RES_ENOUGH_COUNT: ProtoWriter.WriteInt32(-15, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_PACKET_RESULT_OK: ProtoWriter.WriteInt32(0, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_PACKET_ERROR: ProtoWriter.WriteInt32(-1, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_DB_ACCESS_ERROR: ProtoWriter.WriteInt32(-2, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_UNKNOWN_ERROR: ProtoWriter.WriteInt32(-3, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_PARTY_STATUS_ERROR: ProtoWriter.WriteInt32(-4, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_PARTY_NOTMATCH_ERROR: ProtoWriter.WriteInt32(-5, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_COST_NOTMATCH_ERROR: ProtoWriter.WriteInt32(-6, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_ELEMENT_NOTMATCH_ERROR: ProtoWriter.WriteInt32(-7, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_ELEMENT_COUNT_NOTMATCH_ERROR: ProtoWriter.WriteInt32(-8, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_NOT_ALLOWED_ENTER_ERROR: ProtoWriter.WriteInt32(-9, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_SUPPORT_CHARACTER_ERROR: ProtoWriter.WriteInt32(-10, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_COST_NOT_ENOUGH_ERROR: ProtoWriter.WriteInt32(-11, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_GAMEDATA_KEY_ERROR: ProtoWriter.WriteInt32(-12, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_RETRY_SUPPORT_TIME_ERROR: ProtoWriter.WriteInt32(-13, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_SERVER_IS_BUSY_ERROR: ProtoWriter.WriteInt32(-14, b); break;
+                case (int)global::lego.entStageResult.ENTER_STAGE_NOT_MATCH_WEEKDAY_ERROR: ProtoWriter.WriteInt32(-15, b); break;
                 default: ProtoWriter.ThrowEnumException(b, s0); break;
             }
         }
         int value1;
         if(a.stage_uid != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteInt32((int)(value1 = a.stage_uid), b);
         }
         global::lego.Wallet value2;
@@ -419,12 +419,12 @@ public sealed partial class ProtoBufDLL : TypeModel
         }
         int value6;
         if(a.bless_id != 0) {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
             ProtoWriter.WriteInt32((int)(value6 = a.bless_id), b);
         }
         int value7;
         if(a.exp_potion_count != 0) {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
             ProtoWriter.WriteInt32((int)(value7 = a.exp_potion_count), b);
         }
         List<global::lego.Equipment> lst1;
@@ -450,7 +450,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         }
         ulong value10;
         if(a.server_time != 0) {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, b);
             ProtoWriter.WriteUInt64((ulong)(value10 = a.server_time), b);
         }
         global::lego.Party value11;
@@ -483,22 +483,22 @@ public sealed partial class ProtoBufDLL : TypeModel
                     }
                     switch (d = b.ReadInt32())
                     {
-                        case (int)global::lego.entStageResult.RES_SUCCESS: c = global::lego.entStageResult.RES_SUCCESS; break;
-                        case (int)global::lego.entStageResult.RES_FAIL: c = global::lego.entStageResult.RES_FAIL; break;
-                        case (int)global::lego.entStageResult.RES_NOT_CLEAR_PREV_STAGE: c = global::lego.entStageResult.RES_NOT_CLEAR_PREV_STAGE; break;
-                        case (int)global::lego.entStageResult.RES_NOT_CLEAR_EVENT: c = global::lego.entStageResult.RES_NOT_CLEAR_EVENT; break;
-                        case (int)global::lego.entStageResult.RES_ONLY_COUNT_EVENT: c = global::lego.entStageResult.RES_ONLY_COUNT_EVENT; break;
-                        case (int)global::lego.entStageResult.RES_NOT_FIND_CHARACTER: c = global::lego.entStageResult.RES_NOT_FIND_CHARACTER; break;
-                        case (int)global::lego.entStageResult.RES_WAVE_IS_NOT_CONFIRM: c = global::lego.entStageResult.RES_WAVE_IS_NOT_CONFIRM; break;
-                        case (int)global::lego.entStageResult.RES_NOT_ENOUGH_STAMINA: c = global::lego.entStageResult.RES_NOT_ENOUGH_STAMINA; break;
-                        case (int)global::lego.entStageResult.RES_FIND_TRAP_IN_TRAP_SIDE: c = global::lego.entStageResult.RES_FIND_TRAP_IN_TRAP_SIDE; break;
-                        case (int)global::lego.entStageResult.RES_ARBITUR_BLIND: c = global::lego.entStageResult.RES_ARBITUR_BLIND; break;
-                        case (int)global::lego.entStageResult.RES_DISABLE_LIMIT_CRYSTAL_EVENT: c = global::lego.entStageResult.RES_DISABLE_LIMIT_CRYSTAL_EVENT; break;
-                        case (int)global::lego.entStageResult.RES_INVALID: c = global::lego.entStageResult.RES_INVALID; break;
-                        case (int)global::lego.entStageResult.RES_INVALID_PRIVATE_STAGE: c = global::lego.entStageResult.RES_INVALID_PRIVATE_STAGE; break;
-                        case (int)global::lego.entStageResult.RES_INVALID_PRIVATE_STAGE_START_TIME: c = global::lego.entStageResult.RES_INVALID_PRIVATE_STAGE_START_TIME; break;
-                        case (int)global::lego.entStageResult.RES_INVALID_EVENT_CHAPTER: c = global::lego.entStageResult.RES_INVALID_EVENT_CHAPTER; break;
-                        case (int)global::lego.entStageResult.RES_ENOUGH_COUNT: c = global::lego.entStageResult.RES_ENOUGH_COUNT; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_PACKET_RESULT_OK: c = global::lego.entStageResult.ENTER_STAGE_PACKET_RESULT_OK; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_PACKET_ERROR: c = global::lego.entStageResult.ENTER_STAGE_PACKET_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_DB_ACCESS_ERROR: c = global::lego.entStageResult.ENTER_STAGE_DB_ACCESS_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_UNKNOWN_ERROR: c = global::lego.entStageResult.ENTER_STAGE_UNKNOWN_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_PARTY_STATUS_ERROR: c = global::lego.entStageResult.ENTER_STAGE_PARTY_STATUS_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_PARTY_NOTMATCH_ERROR: c = global::lego.entStageResult.ENTER_STAGE_PARTY_NOTMATCH_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_COST_NOTMATCH_ERROR: c = global::lego.entStageResult.ENTER_STAGE_COST_NOTMATCH_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_ELEMENT_NOTMATCH_ERROR: c = global::lego.entStageResult.ENTER_STAGE_ELEMENT_NOTMATCH_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_ELEMENT_COUNT_NOTMATCH_ERROR: c = global::lego.entStageResult.ENTER_STAGE_ELEMENT_COUNT_NOTMATCH_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_NOT_ALLOWED_ENTER_ERROR: c = global::lego.entStageResult.ENTER_STAGE_NOT_ALLOWED_ENTER_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_SUPPORT_CHARACTER_ERROR: c = global::lego.entStageResult.ENTER_STAGE_SUPPORT_CHARACTER_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_COST_NOT_ENOUGH_ERROR: c = global::lego.entStageResult.ENTER_STAGE_COST_NOT_ENOUGH_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_GAMEDATA_KEY_ERROR: c = global::lego.entStageResult.ENTER_STAGE_GAMEDATA_KEY_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_RETRY_SUPPORT_TIME_ERROR: c = global::lego.entStageResult.ENTER_STAGE_RETRY_SUPPORT_TIME_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_SERVER_IS_BUSY_ERROR: c = global::lego.entStageResult.ENTER_STAGE_SERVER_IS_BUSY_ERROR; break;
+                        case (int)global::lego.entStageResult.ENTER_STAGE_NOT_MATCH_WEEKDAY_ERROR: c = global::lego.entStageResult.ENTER_STAGE_NOT_MATCH_WEEKDAY_ERROR; break;
                         default: b.ThrowEnumException(typeof(global::lego.entStageResult), d); break;
                     }
                     a.res = c;
@@ -677,14 +677,14 @@ public sealed partial class ProtoBufDLL : TypeModel
     /// </summary>
     private static void Write(global::lego.ReportResult a, ProtoWriter b)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         // Only 0, -1 and -2 are valid. Any other enum value throws before a value is written,
         // although the field header is already in the output.
         switch ((int)a)
         {
-            case (int)global::lego.ReportResult.RES_SUCCESS: ProtoWriter.WriteInt32(0, b); break;
-            case (int)global::lego.ReportResult.RES_FAIL: ProtoWriter.WriteInt32(-1, b); break;
-            case (int)global::lego.ReportResult.RES_INVALID: ProtoWriter.WriteInt32(-2, b); break;
+            case (int)global::lego.ReportResult.REPORT_PACKET_RESULT_OK: ProtoWriter.WriteInt32(0, b); break;
+            case (int)global::lego.ReportResult.REPORT_PACKET_ERROR: ProtoWriter.WriteInt32(-1, b); break;
+            case (int)global::lego.ReportResult.REPORT_UNKNOWN_ERROR: ProtoWriter.WriteInt32(-2, b); break;
             default: ProtoWriter.ThrowEnumException(b, a); break;
         }
     }
@@ -698,9 +698,9 @@ public sealed partial class ProtoBufDLL : TypeModel
         global::lego.ReportResult c = default;
         int d = b.ReadInt32();
         switch (d) {
-            case (int)global::lego.ReportResult.RES_SUCCESS: c = global::lego.ReportResult.RES_SUCCESS; break;
-            case (int)global::lego.ReportResult.RES_FAIL: c = global::lego.ReportResult.RES_FAIL; break;
-            case (int)global::lego.ReportResult.RES_INVALID: c = global::lego.ReportResult.RES_INVALID; break;
+            case (int)global::lego.ReportResult.REPORT_PACKET_RESULT_OK: c = global::lego.ReportResult.REPORT_PACKET_RESULT_OK; break;
+            case (int)global::lego.ReportResult.REPORT_PACKET_ERROR: c = global::lego.ReportResult.REPORT_PACKET_ERROR; break;
+            case (int)global::lego.ReportResult.REPORT_UNKNOWN_ERROR: c = global::lego.ReportResult.REPORT_UNKNOWN_ERROR; break;
             // An unknown number throws, so returning c never passes on an unchecked value.
             default: b.ThrowEnumException(typeof(global::lego.ReportResult), d); break;
         }

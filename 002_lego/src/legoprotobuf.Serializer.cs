@@ -87,16 +87,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         // a subclass might add.
         if (obj.GetType() != typeof(global::lego.Rmainlobby)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::lego.Rmainlobby), obj.GetType());
         global::lego.mainlobbyResult local0 = obj.res;
-        if (local0 != global::lego.mainlobbyResult.Ok) // request optimization for simple field defaults
+        if (local0 != global::lego.mainlobbyResult.MAINLOBBY_RESULT_OK) // request optimization for simple field defaults
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::lego.mainlobbyResult enumVariable = local0;
             switch (enumVariable)
             {
-                case global::lego.mainlobbyResult.Ok:
+                case global::lego.mainlobbyResult.MAINLOBBY_RESULT_OK:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::lego.mainlobbyResult.Err:
+                case global::lego.mainlobbyResult.MAINLOBBY_UNKNOWN_ERROR:
                     ProtoWriter.WriteInt32(-1, dest);
                     break;
                 // Values outside the declared mapping throw rather than writing a number the
@@ -107,16 +107,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
             }
         }
         global::lego.EventFlag local1 = obj.dungeon_event;
-        if (local1 != global::lego.EventFlag.OFF) // request optimization for simple field defaults
+        if (local1 != global::lego.EventFlag.EVENT_OFF) // request optimization for simple field defaults
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::lego.EventFlag enumVariable = local1;
             switch (enumVariable)
             {
-                case global::lego.EventFlag.OFF:
+                case global::lego.EventFlag.EVENT_OFF:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::lego.EventFlag.ON:
+                case global::lego.EventFlag.EVENT_ON:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
                 default:
@@ -125,16 +125,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
             }
         }
         global::lego.EventFlag local2 = obj.shop_event;
-        if (local2 != global::lego.EventFlag.OFF) // request optimization for simple field defaults
+        if (local2 != global::lego.EventFlag.EVENT_OFF) // request optimization for simple field defaults
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::lego.EventFlag enumVariable = local2;
             switch (enumVariable)
             {
-                case global::lego.EventFlag.OFF:
+                case global::lego.EventFlag.EVENT_OFF:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::lego.EventFlag.ON:
+                case global::lego.EventFlag.EVENT_ON:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
                 default:
@@ -152,19 +152,19 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         global::lego.NewCheck local3 = obj.suppression_new_check;
-        if (local3 != global::lego.NewCheck.None) // request optimization for simple field defaults
+        if (local3 != global::lego.NewCheck.NEW_CHECK_NORMAL) // request optimization for simple field defaults
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::lego.NewCheck enumVariable = local3;
             switch (enumVariable)
             {
-                case global::lego.NewCheck.None:
+                case global::lego.NewCheck.NEW_CHECK_NORMAL:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::lego.NewCheck.Party:
+                case global::lego.NewCheck.NEW_CHECK_NEW:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::lego.NewCheck.Dual:
+                case global::lego.NewCheck.NEW_CHECK_NONE:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -192,58 +192,58 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
             {
                 // Each ContentsOff value gets its own field-7 header, not a packed block; the
                 // reader accepts both forms.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::lego.ContentsOff enumVariable = loopValue;
                 switch (enumVariable)
                 {
                     // ContentsOff has no zero member; the wire values run 1 to 16, matching the
                     // range check in the reader.
-                    case global::lego.ContentsOff.UnderDeveloping:
+                    case global::lego.ContentsOff.OFF_BUY_CASH:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case global::lego.ContentsOff.Present:
+                    case global::lego.ContentsOff.OFF_BUY_GIFT_CASH:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case global::lego.ContentsOff.Mail:
+                    case global::lego.ContentsOff.OFF_BUY_POTION:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case global::lego.ContentsOff.Ranking:
+                    case global::lego.ContentsOff.OFF_BUY_WALLET:
                         ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case global::lego.ContentsOff.Invitation:
+                    case global::lego.ContentsOff.OFF_CHARACTER_AWAKEN:
                         ProtoWriter.WriteInt32(5, dest);
                         break;
-                    case global::lego.ContentsOff.MailText:
+                    case global::lego.ContentsOff.OFF_CHARACTER_COMBINE:
                         ProtoWriter.WriteInt32(6, dest);
                         break;
-                    case global::lego.ContentsOff.Raid:
+                    case global::lego.ContentsOff.OFF_CHARACTER_GACHA:
                         ProtoWriter.WriteInt32(7, dest);
                         break;
-                    case global::lego.ContentsOff.RaidCoin:
+                    case global::lego.ContentsOff.OFF_CHARACTER_REINFORCE:
                         ProtoWriter.WriteInt32(8, dest);
                         break;
-                    case global::lego.ContentsOff.RaidSkill:
+                    case global::lego.ContentsOff.OFF_ENTER_STAGE:
                         ProtoWriter.WriteInt32(9, dest);
                         break;
-                    case global::lego.ContentsOff.EquimentReceipe:
+                    case global::lego.ContentsOff.OFF_EQUIPMENT_GACHA:
                         ProtoWriter.WriteInt32(10, dest);
                         break;
-                    case global::lego.ContentsOff.Generate:
+                    case global::lego.ContentsOff.OFF_EQUIPMENT_REINFORCE:
                         ProtoWriter.WriteInt32(11, dest);
                         break;
-                    case global::lego.ContentsOff.Tutorial:
+                    case global::lego.ContentsOff.OFF_FORCE_FIGHT:
                         ProtoWriter.WriteInt32(12, dest);
                         break;
-                    case global::lego.ContentsOff.CraftInfo:
+                    case global::lego.ContentsOff.OFF_GET_CHAT_SERVER:
                         ProtoWriter.WriteInt32(13, dest);
                         break;
-                    case global::lego.ContentsOff.Shop:
+                    case global::lego.ContentsOff.OFF_GET_RAID_SERVER:
                         ProtoWriter.WriteInt32(14, dest);
                         break;
-                    case global::lego.ContentsOff.Gem:
+                    case global::lego.ContentsOff.OFF_INFINITY_FIGHT:
                         ProtoWriter.WriteInt32(15, dest);
                         break;
-                    case global::lego.ContentsOff.KingArena:
+                    case global::lego.ContentsOff.OFF_CORPS_FIGHT:
                         ProtoWriter.WriteInt32(16, dest);
                         break;
                     default:
@@ -380,7 +380,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                         if (source.WireType == ProtoBuf.WireType.String)
                         {
                             ProtoBuf.SubItemToken subToken1 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 int contentsValue = source.ReadInt32();
                                 // Any value outside 1..16 aborts the read, so adding a ContentsOff
@@ -419,16 +419,16 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
     {
         if (obj.GetType() != typeof(global::lego.Rmemcacheinfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::lego.Rmemcacheinfo), obj.GetType());
         global::lego.serverinfoError local0 = obj.res;
-        if (local0 != global::lego.serverinfoError.Ok) // request optimization for simple field defaults
+        if (local0 != global::lego.serverinfoError.RESULT_SERVERINFO_OK) // request optimization for simple field defaults
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::lego.serverinfoError enumVariable = local0;
             switch (enumVariable)
             {
-                case global::lego.serverinfoError.Ok:
+                case global::lego.serverinfoError.RESULT_SERVERINFO_OK:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::lego.serverinfoError.Error:
+                case global::lego.serverinfoError.RESULT_SERVERINFO_UNKNOWN_ERROR:
                     // Error travels as -101, which encodes as a ten-byte varint.
                     ProtoWriter.WriteInt32(-101, dest);
                     break;
@@ -450,7 +450,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
         // its current mem_result.
         if (local2) // request optimization for simple field defaults
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteBoolean(local2, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

@@ -43,177 +43,177 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
                         // carrying the new code fail to read instead of decoding to a fallback.
                         obj = value switch
                         {
-                            0 => global::lego.GiftType.GIFT_TYPE_USER_GIVE,
-                            1 => lego.GiftType.GIFT_TYPE_BUY,
-                            2 => lego.GiftType.GIFT_TYPE_RAIDCHEST_REWARD,
-                            3 => lego.GiftType.GIFT_TYPE_RAIDCHEST_REWARD_PARTY,
-                            4 => lego.GiftType.GIFT_TYPE_SALE_REWARD,
-                            5 => lego.GiftType.GIFT_TYPE_ATTENDANCE_REWARD,
-                            6 => lego.GiftType.GIFT_TYPE_ADREWARD,
-                            7 => lego.GiftType.GIFT_TYPE_CASH_ATTENDANCE,
-                            8 => lego.GiftType.GIFT_TYPE_CASH_ATTENDANCE_STEP,
-                            9 => lego.GiftType.GIFT_TYPE_CASH_ATTDENTANCE_STEP_BONUS,
-                            10 => lego.GiftType.GIFT_TYPE_PETAL_REFILL,
-                            11 => lego.GiftType.GIFT_TYPE_PETAL_REFILL_DECREASE,
-                            12 => lego.GiftType.GIFT_TYPE_WEALTH_BEAR,
-                            101 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_BATTLE_CLEAR,
-                            102 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_BATTLE_RANKING,
-                            103 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_REWARD_CLEAR,
-                            104 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_REWARD_RANK,
-                            105 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_SHOP,
-                            106 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_HALL_OF_FAME,
-                            107 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_ACHIEVEMENT,
-                            108 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_TOWER_CLEAR,
-                            109 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_TOWER_PHASE_REWARD,
-                            110 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_ADVENTURE_EASY_CLEAR,
-                            111 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_ADVENTURE_HARD_CLEAR,
-                            112 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_ADVENTURE_DIFFICULTY_CLEAR,
-                            113 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_PLAY,
-                            114 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_MISSION_REWARD,
-                            115 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_ROULETTE,
-                            116 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_BOSS_REWARD,
-                            117 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_TOWER_SWEEP,
-                            118 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_TOWER_FLOOR_CLEAR,
-                            119 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_TOWER_SCORE_REWARD,
-                            120 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_TOWER_CLUTCH,
-                            121 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_MISSION_COMPLETE_REWARD,
-                            122 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_BASE_REWARD,
-                            123 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_RETRY_MISSION,
-                            124 => lego.GiftType.GIFT_TYPE_BATTLE_COLOSSUS_RETRY_MISSION_CANCEL,
-                            200 => lego.GiftType.GIFT_TYPE_FRIEND_INVITE_INVITER_JOIN,
-                            201 => lego.GiftType.GIFT_TYPE_FRIEND_INVITE_INVITER_LOGIN,
-                            202 => lego.GiftType.GIFT_TYPE_FRIEND_INVITE_INVITER_ATTENDANCE,
-                            203 => lego.GiftType.GIFT_TYPE_FRIEND_INVITE_INVITEE_JOIN,
-                            204 => lego.GiftType.GIFT_TYPE_FRIEND_INVITE_INVITEE_LOGIN,
-                            205 => lego.GiftType.GIFT_TYPE_FRIEND_INVITE_INVITEE_ATTENDANCE,
-                            206 => lego.GiftType.GIFT_TYPE_FRIEND_INVITE_INVITEE_ATTENDANCE_REWARD,
-                            300 => lego.GiftType.GIFT_TYPE_MONTHLY_STAMP_FREE_REWARD,
-                            301 => lego.GiftType.GIFT_TYPE_MONTHLY_STAMP_REWARD,
-                            302 => lego.GiftType.GIFT_TYPE_MONTHLY_STAMP_BONUS,
-                            303 => lego.GiftType.GIFT_TYPE_MONTHLY_STAMP_BONUS_FREE,
-                            304 => lego.GiftType.GIFT_TYPE_ROUL_STAMP_FREE_REWARD,
-                            305 => lego.GiftType.GIFT_TYPE_ROUL_STAMP_REWARD,
-                            306 => lego.GiftType.GIFT_TYPE_ROUL_STAMP_BONUS,
-                            307 => lego.GiftType.GIFT_TYPE_ROUL_STAMP_BONUS_FREE,
-                            308 => lego.GiftType.GIFT_TYPE_EVENT_BEACH_MINIGAME_FREE_REWARD,
-                            309 => lego.GiftType.GIFT_TYPE_EVENT_BEACH_MINIGAME_REWARD,
-                            310 => lego.GiftType.GIFT_TYPE_EVENT_BEACH_MINIGAME_BONUS,
-                            311 => lego.GiftType.GIFT_TYPE_EVENT_BEACH_MINIGAME_BONUS_FREE,
-                            312 => lego.GiftType.GIFT_TYPE_EVENT_MUSICPLANT_FREE_REWARD,
-                            313 => lego.GiftType.GIFT_TYPE_EVENT_MUSICPLANT_REWARD,
-                            314 => lego.GiftType.GIFT_TYPE_EVENT_MUSICPLANT_BONUS,
-                            315 => lego.GiftType.GIFT_TYPE_EVENT_MUSICPLANT_BONUS_FREE,
-                            316 => lego.GiftType.GIFT_TYPE_EVENT_CONTINUOUS_ATTENDANCE_REWARD,
-                            400 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_DROP_SWEET,
-                            401 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_LOW_DROP_SWEET,
-                            402 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_HIGH_DROP_HONEY,
-                            403 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_MILESTONE_TYPE1_CHEST_OPEN,
-                            404 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_MILESTONE_TYPE1_REWARD,
-                            405 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_MILESTONE_TYPE2_CHEST_OPEN,
-                            406 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_MILESTONE_TYPE2_REWARD,
-                            407 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_MILESTONE_TYPE2_DROPITEM,
-                            408 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_NORMAL_BONUSGAME_REVIVAL,
-                            409 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_NORMAL_BONUSGAME_AUTO_SKIP,
-                            410 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_NORMAL_BONUSGAME_AUTO_DOWN,
-                            411 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_PREMIUM_BONUSGAME_REVIVAL,
-                            412 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_PREMIUM_BONUSGAME_AUTO_SKIP,
-                            413 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_PREMIUM_BONUSGAME_AUTO_DOWN,
-                            414 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_PACKAGE_NORMAL_REWAND,
-                            415 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_PACKAGE_NORMAL_AD_REWAND,
-                            416 => lego.GiftType.GIFT_TYPE_EVENT_TEARUP_PACKAGE_NORMAL_AD_SINGLE_REWAND,
-                            500 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_DROP_HEART,
-                            501 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_LOW_DROP_HEART,
-                            502 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_HIGH_DROP_TICKET,
-                            503 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_MILESTONE_TYPE1_CHEST_OPEN,
-                            504 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_MILESTONE_TYPE1_REWARD,
-                            505 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_MILESTONE_TYPE2_CHEST_OPEN,
-                            506 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_MILESTONE_TYPE2_REWARD,
-                            507 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_MILESTONE_TYPE2_DROPITEM,
-                            508 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_NORMAL_BONUSGAME_REVIVAL,
-                            509 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_NORMAL_BONUSGAME_AUTO_SKIP,
-                            510 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_NORMAL_BONUSGAME_AUTO_DOWN,
-                            511 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_PREMIUM_BONUSGAME_REVIVAL,
-                            512 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_PREMIUM_BONUSGAME_AUTO_SKIP,
-                            513 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_PREMIUM_BONUSGAME_AUTO_DOWN,
-                            514 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_PACKAGE_NORMAL_REWAND,
-                            515 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_PACKAGE_NORMAL_AD_REWAND,
-                            516 => lego.GiftType.GIFT_TYPE_EVENT_GACOLLABO_PACKAGE_NORMAL_AD_SINGLE_REWAND,
-                            600 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_HARVEST_REWARD,
-                            601 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_RANKINGREVENUE_REWARD,
-                            602 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_RANKPOINT_REWARD,
-                            603 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_ACHIEVE_REWARD,
-                            604 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_RAIDBOSS_SHOP,
-                            605 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_BRAWL_SHOP,
-                            606 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_RAIDBOSS_ACHIEVE_REWARD,
-                            607 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_BRAWL_SURVIVALACHIEVE_REWARD,
-                            608 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_BRAWL_TOWERACHIEVE_REWARD,
-                            609 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_TITLE_REWARD,
-                            610 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_FIRST_RAIDBOSS_REWARD,
-                            611 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_ACHIEVE_COMPLETE_REWARD,
-                            612 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_WEEKLY_TOWER_POINTRANK,
-                            613 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_WEEKLY_SURVIVAL_POINTRANK,
-                            614 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_TOWER_ROUTE_POINTRANK,
-                            615 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_SURVIVAL_PVP_ORGANIZE_RETRY_REWARD,
-                            616 => lego.GiftType.GIFT_TYPE_EVENT_ARENA_LIVE_RAID_BRAWL_REWARD,
-                            700 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_REWARD,
-                            701 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_QUEST,
-                            702 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_CAMPAIGN,
-                            703 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_ATTENDANCE,
-                            704 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_ATTENDANCE_STEP,
-                            705 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_ATTENDANCE_MONTH,
-                            706 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_TOWER_CLEAR,
-                            707 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_TOWER_POINT_RANK,
-                            708 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_TOWER_PHASE_REWARD,
-                            709 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_TOWER_WEEKLY_PHASE,
-                            710 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_TOWER_WEEKLY_POINT_RANK,
-                            711 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_TOWER_ROUTE_POINT_REWARD,
-                            712 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_SURVIVOR_CLEAR,
-                            713 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_SURVIVOR_POINT_RANK,
-                            714 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_WEEKLY_SURVIVOR_POINT_RANK,
-                            715 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_ROULETTE_REWARD,
-                            716 => lego.GiftType.GIFT_TYPE_PROMOTION_GET_EVENT_CAMPAIGN,
-                            800 => lego.GiftType.GIFT_TYPE_ADMIN_GIVE,
-                            801 => lego.GiftType.GIFT_TYPE_POINT_HYPERION_ADMIN,
-                            802 => lego.GiftType.GIFT_TYPE_GUILD_DAILY_PURSE_REWARD,
-                            803 => lego.GiftType.GIFT_TYPE_GUILD_CREATE,
-                            804 => lego.GiftType.GIFT_TYPE_GUILD_CREATE_PHASE_COMPLETE,
-                            805 => lego.GiftType.GIFT_TYPE_GUILD_MANAGER,
-                            806 => lego.GiftType.GIFT_TYPE_DAILY_CHALLENGE,
-                            807 => lego.GiftType.GIFT_TYPE_ACHIEVEMENT,
-                            808 => lego.GiftType.GIFT_TYPE_ARENA_MILESTONE,
-                            809 => lego.GiftType.GIFT_TYPE_POINT_HYPERION_RECOVERY_ADMIN,
-                            810 => lego.GiftType.GIFT_TYPE_RETURN_USER_MILESTONE_FIRST,
-                            811 => lego.GiftType.GIFT_TYPE_GIVE_FRIENDS,
-                            812 => lego.GiftType.GIFT_TYPE_SHORTCUTS_ATTENDANCE_REWARD,
-                            813 => lego.GiftType.GIFT_TYPE_ATTENCE_OUTSIDE_REWARD,
-                            814 => lego.GiftType.GIFT_TYPE_ATTENCE_SAPPHIRE_JOIN,
-                            815 => lego.GiftType.GIFT_TYPE_ATTENCE_MOIVE_APPSTORE,
-                            816 => lego.GiftType.GIFT_TYPE_BASIC_QUEST_REWARD,
-                            817 => lego.GiftType.GIFT_TYPE_EVENT_QUEST_REWARD,
-                            818 => lego.GiftType.GIFT_TYPE_BUY_SHADOWGARDEN,
-                            819 => lego.GiftType.GIFT_TYPE_OLDLAND_STUDIOFREEIN,
-                            820 => lego.GiftType.GIFT_TYPE_OLDLAND_GIFTBOX_SHOP,
-                            821 => lego.GiftType.GIFT_TYPE_LEGIONWILL,
-                            822 => lego.GiftType.GIFT_TYPE_BOARDMAP_REROLL_LIMITEd,
-                            823 => lego.GiftType.GIFT_TYPE_BOARDMAP_BONUSDICE,
-                            824 => lego.GiftType.GIFT_TYPE_COMPUTERIZED_CRACK_COMMISSION,
-                            825 => lego.GiftType.GIFT_TYPE_COMPUTERIZED_CRACK_TIMELIMIT,
-                            826 => lego.GiftType.GIFT_TYPE_COMPUTERIZED_CRACK_UNKNOWN,
-                            827 => lego.GiftType.GIFT_TYPE_USERKEYINPMARKET_COMPLETE_INCOME,
-                            828 => lego.GiftType.GIFT_TYPE_USERKEYINPMARKET_CANCEL_BID,
-                            829 => lego.GiftType.GIFT_TYPE_USERKEYINPMARKET_CANCEL_COMMISSION,
-                            830 => lego.GiftType.GIFT_TYPE_USERKEYINPMARKET_OUTOFDATE_BID,
-                            831 => lego.GiftType.GIFT_TYPE_USERKEYINPMARKET_OUTOFDATE_COMMISSION,
-                            832 => lego.GiftType.GIFT_TYPE_THREEPASS_REWARD_BUY,
-                            833 => lego.GiftType.GIFT_TYPE_THREEPASS_NPASS_REWARD_BUY,
-                            834 => lego.GiftType.GIFT_TYPE_THREEPASS_PASS_REWARD_BUY,
-                            835 => lego.GiftType.GIFT_TYPE_THREEPASS_REWARD_EVENT_PAYBACK,
-                            836 => lego.GiftType.GIFT_TYPE_THREEPASS_NPASS_REWARD_EVENT_PAYBACK,
-                            837 => lego.GiftType.GIFT_TYPE_THREEPASS_PASS_REWARD_EVENT_PAYBACK,
-                            838 => lego.GiftType.GIFT_TYPE_LOTTO_CALLGIFT,
-                            839 => lego.GiftType.GIFT_TYPE_CASH_PARTY_FAILED_REFUND,
-                            840 => lego.GiftType.GIFT_TYPE_LUCKY_COIN_FAILED_REFUND,
-                            841 => lego.GiftType.GIFT_TYPE_ATTENDANCE_STEP_TOTAL_REWARD,
+                            0 => global::lego.GiftType.GIFT_TYPE_NONE,
+                            1 => lego.GiftType.GIFT_TYPE_LUNA,
+                            2 => lego.GiftType.GIFT_TYPE_SILVER,
+                            3 => lego.GiftType.GIFT_TYPE_FP,
+                            4 => lego.GiftType.GIFT_TYPE_INK,
+                            5 => lego.GiftType.GIFT_TYPE_CHARACTER,
+                            6 => lego.GiftType.GIFT_TYPE_EQUIPMENT,
+                            7 => lego.GiftType.GIFT_TYPE_ELEMENT,
+                            8 => lego.GiftType.GIFT_TYPE_EXP_POTION,
+                            9 => lego.GiftType.GIFT_TYPE_FAME_POINT,
+                            10 => lego.GiftType.GIFT_TYPE_ALL,
+                            11 => lego.GiftType.GIFT_TYPE_S,
+                            12 => lego.GiftType.GIFT_TYPE_SG,
+                            101 => lego.GiftType.GIFT_TYPE_CHA_GACHA_NORMAL,
+                            102 => lego.GiftType.GIFT_TYPE_CHA_GACHA_PREMIUM,
+                            103 => lego.GiftType.GIFT_TYPE_CHA_GACHA_3,
+                            104 => lego.GiftType.GIFT_TYPE_CHA_GACHA_4,
+                            105 => lego.GiftType.GIFT_TYPE_CHA_GACHA_5,
+                            106 => lego.GiftType.GIFT_TYPE_CHA_GACHA_6,
+                            107 => lego.GiftType.GIFT_TYPE_EQ_GACHA_NORMAL,
+                            108 => lego.GiftType.GIFT_TYPE_EQ_GACHA_PREMIUM,
+                            109 => lego.GiftType.GIFT_TYPE_EQ_GACHA_2,
+                            110 => lego.GiftType.GIFT_TYPE_EQ_GACHA_3,
+                            111 => lego.GiftType.GIFT_TYPE_EQ_GACHA_4,
+                            112 => lego.GiftType.GIFT_TYPE_EQ_GACHA_5,
+                            113 => lego.GiftType.GIFT_TYPE_CHA_GACHA_2_4,
+                            114 => lego.GiftType.GIFT_TYPE_CHA_GACHA_3_6,
+                            115 => lego.GiftType.GIFT_TYPE_CHA_GACHA_1,
+                            116 => lego.GiftType.GIFT_TYPE_CHA_GACHA_2,
+                            117 => lego.GiftType.GIFT_TYPE_EQ_GACHA_1,
+                            118 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5,
+                            119 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_1,
+                            120 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_2,
+                            121 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_3,
+                            122 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_4,
+                            123 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_5,
+                            124 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_6,
+                            200 => lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_1_6,
+                            201 => lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_2_5,
+                            202 => lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_3_6,
+                            203 => lego.GiftType.GIFT_TYPE_MIX_GACHA_BAS_3_6,
+                            204 => lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_1_4,
+                            205 => lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_3_4,
+                            206 => lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_4_5,
+                            300 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2,
+                            301 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3,
+                            302 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_4,
+                            303 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_5,
+                            304 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_6,
+                            305 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_1_3,
+                            306 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2_4,
+                            307 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2_5,
+                            308 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3_6,
+                            309 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6,
+                            310 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_1_4,
+                            311 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3_4,
+                            312 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_4_5,
+                            313 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_A_5,
+                            314 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_A_6,
+                            315 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_S_5,
+                            316 => lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_S_6,
+                            400 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2,
+                            401 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3,
+                            402 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_4,
+                            403 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_5,
+                            404 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_6,
+                            405 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_1_3,
+                            406 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2_4,
+                            407 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2_5,
+                            408 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3_6,
+                            409 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BAS_4_6,
+                            410 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_1_4,
+                            411 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3_4,
+                            412 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_4_5,
+                            413 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_S_5,
+                            414 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_S_6,
+                            415 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_A_5,
+                            416 => lego.GiftType.GIFT_TYPE_WEAPON_GACHA_A_6,
+                            500 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2,
+                            501 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3,
+                            502 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_4,
+                            503 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_5,
+                            504 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_6,
+                            505 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_1_3,
+                            506 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2_4,
+                            507 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2_5,
+                            508 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3_6,
+                            509 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BAS_4_6,
+                            510 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_1_4,
+                            511 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3_4,
+                            512 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_4_5,
+                            513 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_A_5,
+                            514 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_A_6,
+                            515 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_S_5,
+                            516 => lego.GiftType.GIFT_TYPE_ARMOR_GACHA_S_6,
+                            600 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2,
+                            601 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3,
+                            602 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_4,
+                            603 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_5,
+                            604 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_6,
+                            605 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3,
+                            606 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4,
+                            607 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5,
+                            608 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6,
+                            609 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6,
+                            610 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4,
+                            611 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4,
+                            612 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5,
+                            613 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_A_5,
+                            614 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_A_6,
+                            615 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_S_5,
+                            616 => lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_S_6,
+                            700 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2,
+                            701 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3,
+                            702 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4,
+                            703 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5,
+                            704 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6,
+                            705 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3,
+                            706 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4,
+                            707 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5,
+                            708 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6,
+                            709 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6,
+                            710 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4,
+                            711 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4,
+                            712 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5,
+                            713 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5,
+                            714 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6,
+                            715 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5,
+                            716 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6,
+                            800 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1,
+                            801 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2,
+                            802 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3,
+                            803 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4,
+                            804 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5,
+                            805 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6,
+                            806 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7,
+                            807 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1,
+                            808 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2,
+                            809 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3,
+                            810 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4,
+                            811 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5,
+                            812 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6,
+                            813 => lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7,
+                            814 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1,
+                            815 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2,
+                            816 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3,
+                            817 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4,
+                            818 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5,
+                            819 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6,
+                            820 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7,
+                            821 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1,
+                            822 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2,
+                            823 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3,
+                            824 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4,
+                            825 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5,
+                            826 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6,
+                            827 => lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7,
+                            828 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_1,
+                            829 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_2,
+                            830 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_3,
+                            831 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_4,
+                            832 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_5,
+                            833 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_6,
+                            834 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_7,
+                            835 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1,
+                            836 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2,
+                            837 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3,
+                            838 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4,
+                            839 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5,
+                            840 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6,
+                            841 => lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7,
                             _ => ThrowGiftTypeException(source, value, obj),
                         };
                         ((global::lego.Box)values).gift_type = obj;
@@ -362,56 +362,56 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::lego.BuyBMResult values, global::ProtoBuf.ProtoWriter source)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, source);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
         // The wire codes are negative except SUCCESS. As an int32 varint each negative code is
         // sign-extended to 64 bits and takes ten bytes; for example, -1 is written as nine 0xFF
         // bytes followed by 0x01. SUCCESS at 0 takes one byte.
         switch (values)
         {
-            case lego.BuyBMResult.SUCCESS:
+            case lego.BuyBMResult.BUYBM_PACKET_RESULT_OK:
                 ProtoWriter.WriteInt32(0, source);
                 break;
-            case lego.BuyBMResult.FAIL:
+            case lego.BuyBMResult.BUYBM_PACKET_ERROR:
                 ProtoWriter.WriteInt32(-1, source);
                 break;
-            case lego.BuyBMResult.ALREADY_BOUGHT:
+            case lego.BuyBMResult.BUYBM_DB_ACCESS_ERROR:
                 ProtoWriter.WriteInt32(-2, source);
                 break;
-            case lego.BuyBMResult.NOT_EXIST:
+            case lego.BuyBMResult.BUYBM_UNEXPECTED_SHOP_ID_ERROR:
                 ProtoWriter.WriteInt32(-3, source);
                 break;
-            case lego.BuyBMResult.OVER_MAX:
+            case lego.BuyBMResult.BUYBM_UNEXPECTED_ITEM_TYPE_ERROR:
                 ProtoWriter.WriteInt32(-4, source);
                 break;
-            case lego.BuyBMResult.NOT_ENOUGH_BERRY:
+            case lego.BuyBMResult.BUYBM_SHOPITEM_OUTSTOCK_ERROR:
                 ProtoWriter.WriteInt32(-5, source);
                 break;
-            case lego.BuyBMResult.GUILD_POINT_SHORTAGE:
+            case lego.BuyBMResult.BUYBM_CONDITION_NOTMATCH_ERROR:
                 ProtoWriter.WriteInt32(-6, source);
                 break;
-            case lego.BuyBMResult.PURSE_POINT_SHORTAGE:
+            case lego.BuyBMResult.BUYBM_UNKNOWN_ERROR:
                 ProtoWriter.WriteInt32(-7, source);
                 break;
-            case lego.BuyBMResult.GUILD_SHOP_SOLD_OUT:
+            case lego.BuyBMResult.BUYBM_ALREADY_TAKE_ERROR:
                 ProtoWriter.WriteInt32(-8, source);
                 break;
             // The codes jump from -8 to the thousands. The values between, such as -9 or -500, are
             // not mapped here and fail on read.
-            case lego.BuyBMResult.HYPERION_POINT_SHORTAGE:
+            case lego.BuyBMResult.BUYBM_HTTP_ERROR:
                 ProtoWriter.WriteInt32(-1000, source);
                 break;
-            case lego.BuyBMResult.HYPERION_SHOP_BUY_OVER:
+            case lego.BuyBMResult.BUYBM_URL_ERROR:
                 ProtoWriter.WriteInt32(-2000, source);
                 break;
-            case lego.BuyBMResult.HYPERION_SHOP_DEADLINE_OVER:
+            case lego.BuyBMResult.BUYBM_NORTATOR_ERROR:
                 ProtoWriter.WriteInt32(-3000, source);
                 break;
-            case lego.BuyBMResult.HYPERION_SHOP_SOLD_OUT:
+            case lego.BuyBMResult.BUYBM_NORTATOR_CRITICAL_ERROR:
                 ProtoWriter.WriteInt32(-4000, source);
                 break;
             // This type maps ALL_TEN_SALE_CLOSED to -10000, while BuyCashResult uses -5000 for the
             // member of the same name. Each mapping must match its own reader below.
-            case lego.BuyBMResult.ALL_TEN_SALE_CLOSED:
+            case lego.BuyBMResult.BUYBM_PLATFROM_ERROR:
                 ProtoWriter.WriteInt32(-10000, source);
                 break;
             default:
@@ -431,20 +431,20 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         // here makes a round trip fail.
         switch (value)
         {
-            case 0: return lego.BuyBMResult.SUCCESS;
-            case -1: return lego.BuyBMResult.FAIL;
-            case -2: return lego.BuyBMResult.ALREADY_BOUGHT;
-            case -3: return lego.BuyBMResult.NOT_EXIST;
-            case -4: return lego.BuyBMResult.OVER_MAX;
-            case -5: return lego.BuyBMResult.NOT_ENOUGH_BERRY;
-            case -6: return lego.BuyBMResult.GUILD_POINT_SHORTAGE;
-            case -7: return lego.BuyBMResult.PURSE_POINT_SHORTAGE;
-            case -8: return lego.BuyBMResult.GUILD_SHOP_SOLD_OUT;
-            case -1000: return lego.BuyBMResult.HYPERION_POINT_SHORTAGE;
-            case -2000: return lego.BuyBMResult.HYPERION_SHOP_BUY_OVER;
-            case -3000: return lego.BuyBMResult.HYPERION_SHOP_DEADLINE_OVER;
-            case -4000: return lego.BuyBMResult.HYPERION_SHOP_SOLD_OUT;
-            case -10000: return lego.BuyBMResult.ALL_TEN_SALE_CLOSED;
+            case 0: return lego.BuyBMResult.BUYBM_PACKET_RESULT_OK;
+            case -1: return lego.BuyBMResult.BUYBM_PACKET_ERROR;
+            case -2: return lego.BuyBMResult.BUYBM_DB_ACCESS_ERROR;
+            case -3: return lego.BuyBMResult.BUYBM_UNEXPECTED_SHOP_ID_ERROR;
+            case -4: return lego.BuyBMResult.BUYBM_UNEXPECTED_ITEM_TYPE_ERROR;
+            case -5: return lego.BuyBMResult.BUYBM_SHOPITEM_OUTSTOCK_ERROR;
+            case -6: return lego.BuyBMResult.BUYBM_CONDITION_NOTMATCH_ERROR;
+            case -7: return lego.BuyBMResult.BUYBM_UNKNOWN_ERROR;
+            case -8: return lego.BuyBMResult.BUYBM_ALREADY_TAKE_ERROR;
+            case -1000: return lego.BuyBMResult.BUYBM_HTTP_ERROR;
+            case -2000: return lego.BuyBMResult.BUYBM_URL_ERROR;
+            case -3000: return lego.BuyBMResult.BUYBM_NORTATOR_ERROR;
+            case -4000: return lego.BuyBMResult.BUYBM_NORTATOR_CRITICAL_ERROR;
+            case -10000: return lego.BuyBMResult.BUYBM_PLATFROM_ERROR;
             default:
                 // Throws for any code outside the table. The following return only satisfies the
                 // compiler.
@@ -459,54 +459,54 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::lego.BuyCashResult values, global::ProtoBuf.ProtoWriter source)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, source);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
         switch (values)
         {
-            case lego.BuyCashResult.SUCCESS:
+            case lego.BuyCashResult.BUYCASH_PACKET_RESULT_OK:
                 ProtoWriter.WriteInt32(0, source);
                 break;
-            case lego.BuyCashResult.FAIL:
+            case lego.BuyCashResult.BUYCASH_PACKET_ERROR:
                 ProtoWriter.WriteInt32(-1, source);
                 break;
-            case lego.BuyCashResult.ALREADY_BOUGHT:
+            case lego.BuyCashResult.BUYCASH_DB_ACCESS_ERROR:
                 ProtoWriter.WriteInt32(-2, source);
                 break;
-            case lego.BuyCashResult.NOT_EXIST:
+            case lego.BuyCashResult.BUYCASH_UNEXPECTED_SHOP_ID_ERROR:
                 ProtoWriter.WriteInt32(-3, source);
                 break;
-            case lego.BuyCashResult.OVER_MAX:
+            case lego.BuyCashResult.BUYCASH_UNEXPECTED_ITEM_TYPE_ERROR:
                 ProtoWriter.WriteInt32(-4, source);
                 break;
             // NOT_ENOUGH_CASH takes the -5 slot that NOT_ENOUGH_BERRY holds in BuyBMResult. The
             // numbers line up across the two types, but the names at -5 and at the last code
             // differ.
-            case lego.BuyCashResult.NOT_ENOUGH_CASH:
+            case lego.BuyCashResult.BUYCASH_SHOPITEM_OUTSTOCK_ERROR:
                 ProtoWriter.WriteInt32(-5, source);
                 break;
-            case lego.BuyCashResult.GUILD_POINT_SHORTAGE:
+            case lego.BuyCashResult.BUYCASH_UNKNOWN_ERROR:
                 ProtoWriter.WriteInt32(-6, source);
                 break;
-            case lego.BuyCashResult.PURSE_POINT_SHORTAGE:
+            case lego.BuyCashResult.BUYCASH_ALREADY_TAKE_ERROR:
                 ProtoWriter.WriteInt32(-7, source);
                 break;
-            case lego.BuyCashResult.GUILD_SHOP_SOLD_OUT:
+            case lego.BuyCashResult.BUYCASH_ITEM_LIMIT_OVER_ERROR:
                 ProtoWriter.WriteInt32(-8, source);
                 break;
-            case lego.BuyCashResult.HYPERION_POINT_SHORTAGE:
+            case lego.BuyCashResult.BUYCASH_HTTP_ERROR:
                 ProtoWriter.WriteInt32(-1000, source);
                 break;
-            case lego.BuyCashResult.HYPERION_SHOP_BUY_OVER:
+            case lego.BuyCashResult.BUYCASH_URL_ERROR:
                 ProtoWriter.WriteInt32(-2000, source);
                 break;
-            case lego.BuyCashResult.HYPERION_SHOP_DEADLINE_OVER:
+            case lego.BuyCashResult.BUYCASH_NORTATOR_ERROR:
                 ProtoWriter.WriteInt32(-3000, source);
                 break;
-            case lego.BuyCashResult.HYPERION_SHOP_SOLD_OUT:
+            case lego.BuyCashResult.BUYCASH_NORTATOR_CRITICAL_ERROR:
                 ProtoWriter.WriteInt32(-4000, source);
                 break;
             // ALL_TEN_SALE_CLOSED is -5000 here and -10000 in BuyBMResult, so the two result types
             // cannot share a decoding table.
-            case lego.BuyCashResult.ALL_TEN_SALE_CLOSED:
+            case lego.BuyCashResult.BUYCASH_ZENVALOR_ERROR:
                 ProtoWriter.WriteInt32(-5000, source);
                 break;
             default:
@@ -524,20 +524,20 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
         int value = source.ReadInt32();
         switch (value)
         {
-            case 0: return lego.BuyCashResult.SUCCESS;
-            case -1: return lego.BuyCashResult.FAIL;
-            case -2: return lego.BuyCashResult.ALREADY_BOUGHT;
-            case -3: return lego.BuyCashResult.NOT_EXIST;
-            case -4: return lego.BuyCashResult.OVER_MAX;
-            case -5: return lego.BuyCashResult.NOT_ENOUGH_CASH;
-            case -6: return lego.BuyCashResult.GUILD_POINT_SHORTAGE;
-            case -7: return lego.BuyCashResult.PURSE_POINT_SHORTAGE;
-            case -8: return lego.BuyCashResult.GUILD_SHOP_SOLD_OUT;
-            case -1000: return lego.BuyCashResult.HYPERION_POINT_SHORTAGE;
-            case -2000: return lego.BuyCashResult.HYPERION_SHOP_BUY_OVER;
-            case -3000: return lego.BuyCashResult.HYPERION_SHOP_DEADLINE_OVER;
-            case -4000: return lego.BuyCashResult.HYPERION_SHOP_SOLD_OUT;
-            case -5000: return lego.BuyCashResult.ALL_TEN_SALE_CLOSED;
+            case 0: return lego.BuyCashResult.BUYCASH_PACKET_RESULT_OK;
+            case -1: return lego.BuyCashResult.BUYCASH_PACKET_ERROR;
+            case -2: return lego.BuyCashResult.BUYCASH_DB_ACCESS_ERROR;
+            case -3: return lego.BuyCashResult.BUYCASH_UNEXPECTED_SHOP_ID_ERROR;
+            case -4: return lego.BuyCashResult.BUYCASH_UNEXPECTED_ITEM_TYPE_ERROR;
+            case -5: return lego.BuyCashResult.BUYCASH_SHOPITEM_OUTSTOCK_ERROR;
+            case -6: return lego.BuyCashResult.BUYCASH_UNKNOWN_ERROR;
+            case -7: return lego.BuyCashResult.BUYCASH_ALREADY_TAKE_ERROR;
+            case -8: return lego.BuyCashResult.BUYCASH_ITEM_LIMIT_OVER_ERROR;
+            case -1000: return lego.BuyCashResult.BUYCASH_HTTP_ERROR;
+            case -2000: return lego.BuyCashResult.BUYCASH_URL_ERROR;
+            case -3000: return lego.BuyCashResult.BUYCASH_NORTATOR_ERROR;
+            case -4000: return lego.BuyCashResult.BUYCASH_NORTATOR_CRITICAL_ERROR;
+            case -5000: return lego.BuyCashResult.BUYCASH_ZENVALOR_ERROR;
             default:
                 // Unknown codes throw. The default return is never reached.
                 source.ThrowEnumException(typeof(global::lego.BuyCashResult), value);
@@ -554,39 +554,39 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     {
         // Written before the switch, so an unmapped value throws after the header is already on
         // the writer.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, source);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
         switch (values)
         {
-            case lego.BuyExtensionResult.SUCCESS:
+            case lego.BuyExtensionResult.BUYEXTENSION_PACKET_RESULT_OK:
                 ProtoWriter.WriteInt32(0, source);
                 break;
-            case lego.BuyExtensionResult.FAIL:
+            case lego.BuyExtensionResult.BUYEXTENSION_PACKET_ERROR:
                 ProtoWriter.WriteInt32(-1, source);
                 break;
-            case lego.BuyExtensionResult.ALREADY_BOUGHT:
+            case lego.BuyExtensionResult.BUYEXTENSION_DB_ACCESS_ERROR:
                 ProtoWriter.WriteInt32(-2, source);
                 break;
-            case lego.BuyExtensionResult.INVALID_ITEM:
+            case lego.BuyExtensionResult.BUYEXTENSION_UNKNOWN_ERROR:
                 ProtoWriter.WriteInt32(-3, source);
                 break;
-            case lego.BuyExtensionResult.INVALID_SLOT:
+            case lego.BuyExtensionResult.BUYEXTENSION_COST_NOT_ENOUGH_ERROR:
                 ProtoWriter.WriteInt32(-4, source);
                 break;
-            case lego.BuyExtensionResult.INVALID_PRICE:
+            case lego.BuyExtensionResult.BUYEXTENSION_COST_NOT_MATCHED_ERROR:
                 ProtoWriter.WriteInt32(-5, source);
                 break;
-            case lego.BuyExtensionResult.INVALID_COMMISSION_ID:
+            case lego.BuyExtensionResult.BUYEXTENSION_EXTEND_MAX_ERROR:
                 ProtoWriter.WriteInt32(-6, source);
                 break;
-            case lego.BuyExtensionResult.NOT_ENOUGH_CASH:
+            case lego.BuyExtensionResult.BUYEXTENSION_UNEXPECTED_SHOP_ID_ERROR:
                 ProtoWriter.WriteInt32(-7, source);
                 break;
-            case lego.BuyExtensionResult.NOT_ENOUGH_PETALS:
+            case lego.BuyExtensionResult.BUYEXTENSION_UNEXPECTED_ITEM_TYPE_ERROR:
                 ProtoWriter.WriteInt32(-8, source);
                 break;
             // NOT_ENOUGH_BERRY is -9 here but -5 in BuyBMResult. The codes are specific to each
             // type and must not be copied between them.
-            case lego.BuyExtensionResult.NOT_ENOUGH_BERRY:
+            case lego.BuyExtensionResult.BUYEXTENSION_EXTENSION_COUNT_NOT_MATCHED_ERROR:
                 ProtoWriter.WriteInt32(-9, source);
                 break;
             default:

@@ -17,7 +17,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		// read back as 0.
 		if (exp_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// Negative values are written as plain varints, which take ten bytes each (for example
 			// -1), unlike the few bytes a small positive number needs.
 			ProtoWriter.WriteInt32(exp_id, writer);
@@ -25,19 +25,19 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int level = instance.level;
 		if (level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(level, writer);
 		}
 		int levelup_exp = instance.levelup_exp;
 		if (levelup_exp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(levelup_exp, writer);
 		}
 		int levelup_exp_diff = instance.levelup_exp_diff;
 		if (levelup_exp_diff != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(levelup_exp_diff, writer);
 		}
 		// Extension data is appended after the known fields, so unknown fields read earlier are
@@ -107,37 +107,37 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int grow_id = instance.grow_id;
 		if (grow_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(grow_id, writer);
 		}
 		int level = instance.level;
 		if (level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(level, writer);
 		}
 		int hp = instance.hp;
 		if (hp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(hp, writer);
 		}
 		int ap = instance.ap;
 		if (ap != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(ap, writer);
 		}
 		int dp = instance.dp;
 		if (dp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(dp, writer);
 		}
 		int critpower = instance.critpower;
 		if (critpower != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(critpower, writer);
 		}
 		ProtoWriter.AppendExtensionData(instance, writer);
@@ -199,37 +199,37 @@ public sealed partial class ProtoBufDLL : TypeModel
 		int grow_id = instance.grow_id;
 		if (grow_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(grow_id, writer);
 		}
 		int level = instance.level;
 		if (level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(level, writer);
 		}
 		int hp = instance.hp;
 		if (hp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(hp, writer);
 		}
 		int ap = instance.ap;
 		if (ap != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(ap, writer);
 		}
 		int dp = instance.dp;
 		if (dp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(dp, writer);
 		}
 		int critpower = instance.critpower;
 		if (critpower != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(critpower, writer);
 		}
 		ProtoWriter.AppendExtensionData(instance, writer);

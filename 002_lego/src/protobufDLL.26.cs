@@ -15,7 +15,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 	{
 		// Holds the last decoded gift type so field 5 can be mapped first and assigned afterwards.
 		// It starts at GIFT_VALUE, which is the same enum member that wire value 0 maps to.
-		lego.GIFT_TYPE force_gift_type = lego.GIFT_TYPE.GIFT_VALUE;
+		lego.GIFT_TYPE force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_NONE;
 		// Field numbers are read until the reader reports 0, which marks the end of this message
 		// or sub-message.
 		while (reader.ReadFieldHeader() > 0)
@@ -129,517 +129,517 @@ public sealed partial class ProtoBufDLL : TypeModel
 				switch (num)
 				{
 				case 0:
-					force_gift_type = lego.GIFT_TYPE.GIFT_VALUE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_NONE;
 					break;
 				case 1:
-					force_gift_type = lego.GIFT_TYPE.GIFT_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_LUNA;
 					break;
 				case 2:
-					force_gift_type = lego.GIFT_TYPE.GIFT_UNIT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_SILVER;
 					break;
 				case 3:
-					force_gift_type = lego.GIFT_TYPE.GIFT_NITOUCHI;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_FP;
 					break;
 				case 4:
-					force_gift_type = lego.GIFT_TYPE.GIFT_MEDAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_INK;
 					break;
 				case 5:
-					force_gift_type = lego.GIFT_TYPE.GIFT_GEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER;
 					break;
 				case 6:
-					force_gift_type = lego.GIFT_TYPE.GIFT_EQUIPMENT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT;
 					break;
 				case 7:
-					force_gift_type = lego.GIFT_TYPE.GIFT_OVERLAP_USE_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ELEMENT;
 					break;
 				case 8:
-					force_gift_type = lego.GIFT_TYPE.GIFT_BUILDING;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION;
 					break;
 				case 9:
-					force_gift_type = lego.GIFT_TYPE.GIFT_EMBLEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT;
 					break;
 				case 10:
-					force_gift_type = lego.GIFT_TYPE.GIFT_CONSUMPTION_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ALL;
 					break;
 				case 11:
-					force_gift_type = lego.GIFT_TYPE.GIFT_MASTER_SKILL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_S;
 					break;
 				case 12:
-					force_gift_type = lego.GIFT_TYPE.GIFT_EQUIPMENT_UNLOCK;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_SG;
 					break;
 				case 101:
-					force_gift_type = lego.GIFT_TYPE.GIFT_ITEM_PARK_OBJECT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL;
 					break;
 				case 102:
-					force_gift_type = lego.GIFT_TYPE.GIFT_UNIT_ADVENTURE_BUDDY;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM;
 					break;
 				case 103:
-					force_gift_type = lego.GIFT_TYPE.GIFT_EQUIPMENT_ADVENTURE_REWARD;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3;
 					break;
 				case 104:
-					force_gift_type = lego.GIFT_TYPE.GIFT_MASTER_SKILL_ADVENTURE_REWARD;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4;
 					break;
 				case 105:
-					force_gift_type = lego.GIFT_TYPE.GIFT_MEDAL_ADVENTURE_REWARD;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5;
 					break;
 				case 106:
-					force_gift_type = lego.GIFT_TYPE.GIFT_RAID_QUEST_TICKET;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6;
 					break;
 				case 107:
-					force_gift_type = lego.GIFT_TYPE.GIFT_RAID_SINGLE_TICKET;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL;
 					break;
 				case 108:
-					force_gift_type = lego.GIFT_TYPE.GIFT_RAID_MULTI_TICKET;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM;
 					break;
 				case 109:
-					force_gift_type = lego.GIFT_TYPE.GIFT_PARK_BGM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2;
 					break;
 				case 110:
-					force_gift_type = lego.GIFT_TYPE.GIFT_ITEM_BUILDING;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3;
 					break;
 				case 111:
-					force_gift_type = lego.GIFT_TYPE.GIFT_EXPAND_EQUIP_SLOT_COUNT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4;
 					break;
 				case 112:
-					force_gift_type = lego.GIFT_TYPE.GIFT_TITLE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5;
 					break;
 				case 113:
-					force_gift_type = lego.GIFT_TYPE.GIFT_ISSUED_SKILL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4;
 					break;
 				case 114:
-					force_gift_type = lego.GIFT_TYPE.GIFT_COMMON_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6;
 					break;
 				case 115:
-					force_gift_type = lego.GIFT_TYPE.GIFT_MEDAL_SHARED;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1;
 					break;
 				case 116:
-					force_gift_type = lego.GIFT_TYPE.GIFT_STICKER;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2;
 					break;
 				case 117:
-					force_gift_type = lego.GIFT_TYPE.GIFT_NAPPY_SELECT_EQUIPMENT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1;
 					break;
 				case 118:
-					force_gift_type = lego.GIFT_TYPE.GIFT_NAPPY_SELECT_MEDAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5;
 					break;
 				case 119:
-					force_gift_type = lego.GIFT_TYPE.GIFT_NAPPY_SELECT_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1;
 					break;
 				case 120:
-					force_gift_type = lego.GIFT_TYPE.GIFT_RARITY_EQUIPMENT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2;
 					break;
 				case 121:
-					force_gift_type = lego.GIFT_TYPE.GIFT_RARITY_UNIT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3;
 					break;
 				case 122:
-					force_gift_type = lego.GIFT_TYPE.GIFT_SKILL_POINT_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4;
 					break;
 				case 123:
-					force_gift_type = lego.GIFT_TYPE.GIFT_SESSION_UNIT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5;
 					break;
 				case 124:
-					force_gift_type = lego.GIFT_TYPE.GIFT_SKILL_INHERIT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6;
 					break;
 				case 200:
-					force_gift_type = lego.GIFT_TYPE.HONOR_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6;
 					break;
 				case 201:
-					force_gift_type = lego.GIFT_TYPE.HONOR_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5;
 					break;
 				case 202:
-					force_gift_type = lego.GIFT_TYPE.HONOR_UNIT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6;
 					break;
 				case 203:
-					force_gift_type = lego.GIFT_TYPE.HONOR_NITOUCHI;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6;
 					break;
 				case 204:
-					force_gift_type = lego.GIFT_TYPE.HONOR_MEDAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4;
 					break;
 				case 205:
-					force_gift_type = lego.GIFT_TYPE.HONOR_GEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4;
 					break;
 				case 206:
-					force_gift_type = lego.GIFT_TYPE.HONOR_EQUIPMENT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5;
 					break;
 				case 300:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_GIFT_ZIRCON;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2;
 					break;
 				case 301:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_PICKUP;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3;
 					break;
 				case 302:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_GACHA_TICKET;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4;
 					break;
 				case 303:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_EVENT_COMMON;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5;
 					break;
 				case 304:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_RAID_EVENT_COMMON;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6;
 					break;
 				case 305:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_FURNITURE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3;
 					break;
 				case 306:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_SKILL_POINT_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4;
 					break;
 				case 307:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_VALKYRIE_MAL_PICKUP_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5;
 					break;
 				case 308:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_VALKYRIE_MAL_USE_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6;
 					break;
 				case 309:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_VALKYRIE_MAL_RECOMMENDATION_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6;
 					break;
 				case 310:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_GACHA_TICKET_FOR_FIRST;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4;
 					break;
 				case 311:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_HEAVEN_MAL_PICKUP_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4;
 					break;
 				case 312:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_HEAVEN_MAL_USE_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5;
 					break;
 				case 313:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_HEAVEN_MAL_RECOMMENDATION_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5;
 					break;
 				case 314:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_GACHA_TICKET_FOR_SELECT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6;
 					break;
 				case 315:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_TREASURE_PIECE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5;
 					break;
 				case 316:
-					force_gift_type = lego.GIFT_TYPE.MAL_EDITION_RAID_MEDAL_SHARED;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6;
 					break;
 				case 400:
-					force_gift_type = lego.GIFT_TYPE.TRADE_AS_MAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2;
 					break;
 				case 401:
-					force_gift_type = lego.GIFT_TYPE.TRADE_TITLE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3;
 					break;
 				case 402:
-					force_gift_type = lego.GIFT_TYPE.TRADE_BUDDY;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4;
 					break;
 				case 403:
-					force_gift_type = lego.GIFT_TYPE.TRADE_CONTINENTAL_MAL_PICKUP_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5;
 					break;
 				case 404:
-					force_gift_type = lego.GIFT_TYPE.TRADE_FURNITURE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6;
 					break;
 				case 405:
-					force_gift_type = lego.GIFT_TYPE.TRADE_SKILL_POINT_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3;
 					break;
 				case 406:
-					force_gift_type = lego.GIFT_TYPE.TRADE_VALKYRIE_MAL_PICKUP_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4;
 					break;
 				case 407:
-					force_gift_type = lego.GIFT_TYPE.TRADE_VALKYRIE_MAL_USE_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5;
 					break;
 				case 408:
-					force_gift_type = lego.GIFT_TYPE.TRADE_VALKYRIE_MAL_RECOMMENDATION_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6;
 					break;
 				case 409:
-					force_gift_type = lego.GIFT_TYPE.TRADE_CONTINENTAL_MAL_USE_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6;
 					break;
 				case 410:
-					force_gift_type = lego.GIFT_TYPE.TRADE_CONTINENTAL_MAL_RECOMMENDATION_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4;
 					break;
 				case 411:
-					force_gift_type = lego.GIFT_TYPE.TRADE_HEAVENS_MAL_PICKUP_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4;
 					break;
 				case 412:
-					force_gift_type = lego.GIFT_TYPE.TRADE_HEAVENS_MAL_USE_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5;
 					break;
 				case 413:
-					force_gift_type = lego.GIFT_TYPE.TRADE_HEAVENS_MAL_RECOMMENDATION_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5;
 					break;
 				case 414:
-					force_gift_type = lego.GIFT_TYPE.TRADE_VANDREAD_MAL_PICKUP_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6;
 					break;
 				case 415:
-					force_gift_type = lego.GIFT_TYPE.TRADE_VANDREAD_MAL_USE_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5;
 					break;
 				case 416:
-					force_gift_type = lego.GIFT_TYPE.TRADE_VANDREAD_MAL_RECOMMENDATION_POINT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6;
 					break;
 				case 500:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_BUDDY;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2;
 					break;
 				case 501:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_VALUE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3;
 					break;
 				case 502:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4;
 					break;
 				case 503:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_EQUIPMENT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5;
 					break;
 				case 504:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_EQUIP_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6;
 					break;
 				case 505:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_UNIT_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3;
 					break;
 				case 506:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_MEDAL_RECIPE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4;
 					break;
 				case 507:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_BARTER_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5;
 					break;
 				case 508:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_CELL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6;
 					break;
 				case 509:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_PROMOTE_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 510:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_EXCEED_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4;
 					break;
 				case 511:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_RECIPE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4;
 					break;
 				case 512:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_ITEM_SKILL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5;
 					break;
 				case 513:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_OVERRIDE_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5;
 					break;
 				case 514:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_EVO_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6;
 					break;
 				case 515:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_BK_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5;
 					break;
 				case 516:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_RECRUIT_PRIVATE_GIFT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6;
 					break;
 				case 600:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_BUDDY;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2;
 					break;
 				case 601:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_VALUE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3;
 					break;
 				case 602:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4;
 					break;
 				case 603:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_EQUIPMENT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5;
 					break;
 				case 604:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_EQUIP_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6;
 					break;
 				case 605:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_UNIT_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3;
 					break;
 				case 606:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_MEDAL_RECIPE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4;
 					break;
 				case 607:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_BARTER_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5;
 					break;
 				case 608:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_CELL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6;
 					break;
 				case 609:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_PROMOTE_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6;
 					break;
 				case 610:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_EXCEED_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4;
 					break;
 				case 611:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_RECIPE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4;
 					break;
 				case 612:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_ITEM_SKILL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5;
 					break;
 				case 613:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_OVERRIDE_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5;
 					break;
 				case 614:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_EVO_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6;
 					break;
 				case 615:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_BK_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5;
 					break;
 				case 616:
-					force_gift_type = lego.GIFT_TYPE.ADVENT_HONOR_PRIVATE_GIFT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6;
 					break;
 				case 700:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2;
 					break;
 				case 701:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_READY;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3;
 					break;
 				case 702:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_INHERIT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4;
 					break;
 				case 703:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_REINCARNATE_INHERIT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5;
 					break;
 				case 704:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_SR_INHERIT_CHANCE1;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6;
 					break;
 				case 705:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_SR_INHERIT_CHANCE2;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3;
 					break;
 				case 706:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_SR_INHERIT_CHANCE3;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4;
 					break;
 				case 707:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_REINCARNATE_INHERIT_FIX;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5;
 					break;
 				case 708:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_REINCARNATE_STATUS_CHANGED;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6;
 					break;
 				case 709:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_MAT_PROFICIENCY_1;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6;
 					break;
 				case 710:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_MAT_PROFICIENCY_2;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4;
 					break;
 				case 711:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_MAT_PROFICIENCY_3;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4;
 					break;
 				case 712:
-					force_gift_type = lego.GIFT_TYPE.SINGLE_REINCARNATE_INHERIT_RANDOM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5;
 					break;
 				case 713:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_INHERIT_FAMILIARITY_SKILL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5;
 					break;
 				case 714:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_INHERIT_INCREASE_EFFECT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6;
 					break;
 				case 715:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_INHERIT_DECREASE_COST;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5;
 					break;
 				case 716:
-					force_gift_type = lego.GIFT_TYPE.REINCARNATE_INHERIT_GACHA_BONUS;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6;
 					break;
 				case 800:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_VALUE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1;
 					break;
 				case 801:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2;
 					break;
 				case 802:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_UNIT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3;
 					break;
 				case 803:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_MEDAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4;
 					break;
 				case 804:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_EQUIPMENT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5;
 					break;
 				case 805:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_EQUIP_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6;
 					break;
 				case 806:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_UNIT_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7;
 					break;
 				case 807:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_MEDAL_RECIPE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1;
 					break;
 				case 808:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_BARTER_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2;
 					break;
 				case 809:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_CELL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3;
 					break;
 				case 810:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_PROMOTE_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4;
 					break;
 				case 811:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_EXCEED_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5;
 					break;
 				case 812:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_RECIPE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6;
 					break;
 				case 813:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_ITEM_SKILL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7;
 					break;
 				case 814:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_OVERRIDE_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1;
 					break;
 				case 815:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_EVO_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2;
 					break;
 				case 816:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_BK_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3;
 					break;
 				case 817:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_COMMON_UNIT_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4;
 					break;
 				case 818:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_COMMON_UNIT_EVO_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5;
 					break;
 				case 819:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_RARE_UNIT_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6;
 					break;
 				case 820:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_RARE_UNIT_EVO_MAT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7;
 					break;
 				case 821:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_MAX_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1;
 					break;
 				case 822:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_CRYSTAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2;
 					break;
 				case 823:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_MAX_CRYSTAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3;
 					break;
 				case 824:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_ALL_CRYSTAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4;
 					break;
 				case 825:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_TITLE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5;
 					break;
 				case 826:
-					force_gift_type = lego.GIFT_TYPE.REAWAKEN_PRIVATE_GIFT;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6;
 					break;
 				case 827:
-					force_gift_type = lego.GIFT_TYPE.BUDDY_ITEM_BOOK;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7;
 					break;
 				case 828:
-					force_gift_type = lego.GIFT_TYPE.BUDDY_AWAKENING_ITEM_BOOK;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1;
 					break;
 				case 829:
-					force_gift_type = lego.GIFT_TYPE.BUDDY_REINCARNATION_ITEM_BOOK;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2;
 					break;
 				case 830:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_GEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3;
 					break;
 				case 831:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_SILVER;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4;
 					break;
 				case 832:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_GOLD;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5;
 					break;
 				case 833:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_ARRANGED_MARK;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6;
 					break;
 				case 834:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_REINCARNATE_MATERIAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7;
 					break;
 				case 835:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_DECK_SET;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1;
 					break;
 				case 836:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_DECK_STORE;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2;
 					break;
 				case 837:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_DECK_FORMATION;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3;
 					break;
 				case 838:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_BOOK_UNLOCK;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4;
 					break;
 				case 839:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_BOOK_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5;
 					break;
 				case 840:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_BUDDY_EVO_ITEM;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6;
 					break;
 				case 841:
-					force_gift_type = lego.GIFT_TYPE.MAL_MSS_BUDDY_EVO_MATERIAL;
+					force_gift_type = lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7;
 					break;
 				// An unlisted wire value throws through the reader and the whole read fails,
 				// rather than the unknown number being stored. A new gift type needs a case added
@@ -777,12 +777,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 		}
 		if (obj.force_streak_type != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.force_streak_type, writer);
 		}
 		if (obj.streak_num_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.streak_num_count, writer);
 		}
 		// The float is compared exactly with 0f. Negative zero also compares equal and is omitted,
@@ -877,12 +877,12 @@ public sealed partial class ProtoBufDLL : TypeModel
 		}
 		if (obj.force_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.force_id, writer);
 		}
 		if (obj.population != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.population, writer);
 		}
 		// winning_rate is stored as an integer, not a float, so any fractional rate has to be
@@ -891,7 +891,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 		{
 			// A negative int32 written as a varint takes ten bytes, so negative values here make
 			// the output noticeably larger.
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(obj.winning_rate, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);

@@ -54,19 +54,19 @@ public sealed partial class ProtoBufDLL : TypeModel
         // so 0 round-trips without bytes on the wire.
         if(obj.unit_id != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(obj.unit_id, writer);
         }
         if(obj.useruid != 0UL) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt64(obj.useruid, writer);
         }
         // The zero check comes before the range check, so res 0 is never written and never
         // validated here.
         if(obj.res != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             int value = (int) obj.res;
             // Writing rejects the same -3..0 range the reader enforces, so an out-of-range value
             // can never be sent and then fail on the other side.
@@ -112,7 +112,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (obj.GetType() != typeof(NRoomReady)) ThrowUnexpectedSubtype(typeof(NRoomReady), obj.GetType());
         if(obj.res != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             int value = (int) obj.res;
             // RoomReadyResult allows a wider range, -8 through 0, than the in-game results.
             if (value < -8 || value > 0) ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.res);
@@ -196,7 +196,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         }
         if(obj.res != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             int value = (int) obj.res;
             // RoomStartResult accepts -9 through 0, one more code than RoomReadyResult.
             if (value < -9 || value > 0) ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.res);
@@ -298,28 +298,28 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (obj.GetType() != typeof(NSkill)) ThrowUnexpectedSubtype(typeof(NSkill), obj.GetType());
         if(obj.res != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             int value = (int) obj.res;
             if (value < -3 || value > 0) ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.res);
             else ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         }
         if(obj.useruid != 0UL) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt64(obj.useruid, writer);
         }
         if(obj.unit_id != 0) 
         {
             // Field 3 is not used by NSkill; unit_id is field 4, and any field 3 that arrives is
             // kept as extension data.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(obj.unit_id, writer);
         }
         // An index of 0 is not written, so the reader cannot tell 0 from a missing field; both
         // come back as 0.
         if(obj.privateSkillidx != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(obj.privateSkillidx, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -366,21 +366,21 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (obj.GetType() != typeof(NSpawnMob)) ThrowUnexpectedSubtype(typeof(NSpawnMob), obj.GetType());
         if(obj.res != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             int value = (int) obj.res;
             if (value < -3 || value > 0) ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.res);
             else ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         }
         if(obj.useruid != 0UL) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt64(obj.useruid, writer);
         }
         // A mobuid of 0 is not written and reads back as 0, so 0 cannot be sent as a distinct
         // value.
         if(obj.mobuid != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(obj.mobuid, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -422,7 +422,7 @@ public sealed partial class ProtoBufDLL : TypeModel
         if (obj.GetType() != typeof(NSpeakChannel)) ThrowUnexpectedSubtype(typeof(NSpeakChannel), obj.GetType());
         if(obj.res != 0) 
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             int value = (int) obj.res;
             // Chat results allow -6 through 0.
             if (value < -6 || value > 0) ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj.res);

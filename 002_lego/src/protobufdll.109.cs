@@ -1,4 +1,4 @@
-public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
+public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     private static void Write(lego.Rnortatorlogin obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(lego.Rnortatorlogin)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(lego.Rnortatorlogin), obj.GetType());
         lego.nortatorloginError res = obj.res;
@@ -8,93 +8,93 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         if (res != default(lego.nortatorloginError)) {
             // Negative values written as Int32 varints take ten bytes on the wire, so codes like
             // -11210 cost more than the small positive ones.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             // Enum members map to explicit wire numbers, not their ordinals, so the order of cases
             // is free but each number must match the branch in Read. For example,
             // ERROR_AUTH_EXPIRED goes out as -103 and -103 comes back as ERROR_AUTH_EXPIRED.
             switch (res) {
-                case lego.nortatorloginError.ERROR_NONE:
+                case lego.nortatorloginError.NORTATORLOGIN_RESULT_OK:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                     break;
-                case lego.nortatorloginError.ERROR_FAIL:
+                case lego.nortatorloginError.NORTATORLOGIN_RESULT_OK_AND_ATTENDANCE:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
                     break;
-                case lego.nortatorloginError.ERROR_INTERNAL:
+                case lego.nortatorloginError.NORTATORLOGIN_RESULT_CREATE_NICKNAME:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 2, dest);
                     break;
-                case lego.nortatorloginError.ERROR_NOUSER:
+                case lego.nortatorloginError.NORTATORLOGIN_PACKET_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -1, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_INVALIDPARAM:
+                case lego.nortatorloginError.NORTATORLOGIN_INVALID_LOGINID_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -101, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_DUPLICATEDDEVICE:
+                case lego.nortatorloginError.NORTATORLOGIN_DUPLICATE_NICKNAME_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -102, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_EXPIRED:
+                case lego.nortatorloginError.NORTATORLOGIN_SECURETICKET_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -103, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_ACCOUNTBLOCKED:
+                case lego.nortatorloginError.NORTATORLOGIN_INVALID_NICKNAME_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -104, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_INVALID_VERSION:
+                case lego.nortatorloginError.NORTATORLOGIN_WITHDRAW_USER_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -105, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_ACCOUNTSUSPEND:
+                case lego.nortatorloginError.NORTATORLOGIN_BAN_USER_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -106, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_SUSPEND_PERMANENTE:
+                case lego.nortatorloginError.NORTATORLOGIN_NOTMATCH_NICKNAME_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -107, dest);
                     break;
-                case lego.nortatorloginError.ERROR_GENERALERROR_MODERATION:
+                case lego.nortatorloginError.NORTATORLOGIN_SLANG_NICKNAME_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -108, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_SUSPEND_INTERN:
+                case lego.nortatorloginError.NORTATORLOGIN_TIME_NOT_REJOIN_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -109, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_ACCOUNT_TRANSFER:
+                case lego.nortatorloginError.NORTATORLOGIN_GAMEDATA_VERSION_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -110, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_EXPIRED_MATRIXTOKEN:
+                case lego.nortatorloginError.NORTATORLOGIN_UNKNOWN_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -2, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_INVALID_MATRIXWORD:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_API_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -3, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_INVALID_MATRIXCARDID:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_HTTP_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -4, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_NOT_SUPPORT_TVBETA:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_URL_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -5, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_BLOCK_KT_OTP:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_IS_NULL:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11210, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_BLOCK_REALNAME:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_TIMEOUT:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11212, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_BLOCK_IPIN:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DECRYPT_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11213, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_BLOCK_FOREIGN:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_ITEM_COUNT_WRONG:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11214, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_BLOCK_IPIN_PARENT:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DIFF_MEMBERNO:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11220, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_DONT_CREATE_DEVICEKEY:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_UNKNOWN:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11231, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_DONT_REGISTER_DEVICEKEY:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_ALREADY_USED:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11232, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_NOT_AUTHORIZED_OPERATION:
+                case lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DIFF:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11233, dest);
                     break;
-                case lego.nortatorloginError.ERROR_SSO_CANNOTJOIN_WHITEIP:
+                case lego.nortatorloginError.NORTATOR_ERR_SST_EXCEPTION:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11211, dest);
                     break;
-                case lego.nortatorloginError.ERROR_AUTH_CHINA_INVALID_FLOW:
+                case lego.nortatorloginError.NORTATOR_ERR_SST_CREATE_FAIL:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11230, dest);
                     break;
                 default:
@@ -106,7 +106,7 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // read back the same.
         ulong useruid = obj.useruid;
         if (useruid != default(ulong)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt64(useruid, dest);
         }
         // Both null and empty strings are skipped, so an empty serveruid does not survive a round
@@ -154,24 +154,24 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         }
         ulong serverTime = obj.server_time;
         if (serverTime != default(ulong)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt64(serverTime, dest);
         }
         int attendanceCount = obj.attendance_count;
         if (attendanceCount != default(int)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(attendanceCount, dest);
         }
         lego.Promotion promotion = obj.promotion;
         // PROMOTION_START is written as 0, but the default check runs first, so when the default
         // is the zero value that member never reaches the wire.
         if (promotion != default(lego.Promotion)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
             switch (promotion) {
-                case lego.Promotion.PROMOTION_START:
+                case lego.Promotion.NO_PROMOTION:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                     break;
-                case lego.Promotion.PROMOTION_COMPLETE:
+                case lego.Promotion.ANIPANG2:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
                     break;
                 default:
@@ -265,10 +265,10 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                                                     if (promotionValue != 1) {
                                                         source.ThrowEnumException(typeof(lego.Promotion), promotionValue);
                                                     } else {
-                                                        promotion = lego.Promotion.PROMOTION_COMPLETE;
+                                                        promotion = lego.Promotion.ANIPANG2;
                                                     }
                                                 } else {
-                                                    promotion = lego.Promotion.PROMOTION_START;
+                                                    promotion = lego.Promotion.NO_PROMOTION;
                                                 }
                                                 obj.promotion = promotion;
                                                 continue;
@@ -403,88 +403,88 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                                                                                                                         if (resValue != -11230) {
                                                                                                                             source.ThrowEnumException(typeof(lego.nortatorloginError), resValue);
                                                                                                                         } else {
-                                                                                                                            res = lego.nortatorloginError.ERROR_AUTH_CHINA_INVALID_FLOW;
+                                                                                                                            res = lego.nortatorloginError.NORTATOR_ERR_SST_CREATE_FAIL;
                                                                                                                         }
                                                                                                                     } else {
-                                                                                                                        res = lego.nortatorloginError.ERROR_SSO_CANNOTJOIN_WHITEIP;
+                                                                                                                        res = lego.nortatorloginError.NORTATOR_ERR_SST_EXCEPTION;
                                                                                                                     }
                                                                                                                 } else {
-                                                                                                                    res = lego.nortatorloginError.ERROR_AUTH_NOT_AUTHORIZED_OPERATION;
+                                                                                                                    res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DIFF;
                                                                                                                 }
                                                                                                             } else {
-                                                                                                                res = lego.nortatorloginError.ERROR_AUTH_DONT_REGISTER_DEVICEKEY;
+                                                                                                                res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_ALREADY_USED;
                                                                                                             }
                                                                                                         } else {
-                                                                                                            res = lego.nortatorloginError.ERROR_AUTH_DONT_CREATE_DEVICEKEY;
+                                                                                                            res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_UNKNOWN;
                                                                                                         }
                                                                                                     } else {
-                                                                                                        res = lego.nortatorloginError.ERROR_AUTH_BLOCK_IPIN_PARENT;
+                                                                                                        res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DIFF_MEMBERNO;
                                                                                                     }
                                                                                                 } else {
-                                                                                                    res = lego.nortatorloginError.ERROR_AUTH_BLOCK_FOREIGN;
+                                                                                                    res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_ITEM_COUNT_WRONG;
                                                                                                 }
                                                                                             } else {
-                                                                                                res = lego.nortatorloginError.ERROR_AUTH_BLOCK_IPIN;
+                                                                                                res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_DECRYPT_ERROR;
                                                                                             }
                                                                                         } else {
-                                                                                            res = lego.nortatorloginError.ERROR_AUTH_BLOCK_REALNAME;
+                                                                                            res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_TIMEOUT;
                                                                                         }
                                                                                     } else {
-                                                                                        res = lego.nortatorloginError.ERROR_AUTH_BLOCK_KT_OTP;
+                                                                                        res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_ERR_SST_IS_NULL;
                                                                                     }
                                                                                 } else {
-                                                                                    res = lego.nortatorloginError.ERROR_AUTH_NOT_SUPPORT_TVBETA;
+                                                                                    res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_URL_ERROR;
                                                                                 }
                                                                             } else {
-                                                                                res = lego.nortatorloginError.ERROR_AUTH_INVALID_MATRIXCARDID;
+                                                                                res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_HTTP_ERROR;
                                                                             }
                                                                         } else {
-                                                                            res = lego.nortatorloginError.ERROR_AUTH_INVALID_MATRIXWORD;
+                                                                            res = lego.nortatorloginError.NORTATORLOGIN_NORTATOR_API_ERROR;
                                                                         }
                                                                     } else {
-                                                                        res = lego.nortatorloginError.ERROR_AUTH_EXPIRED_MATRIXTOKEN;
+                                                                        res = lego.nortatorloginError.NORTATORLOGIN_UNKNOWN_ERROR;
                                                                     }
                                                                 } else {
-                                                                    res = lego.nortatorloginError.ERROR_AUTH_ACCOUNT_TRANSFER;
+                                                                    res = lego.nortatorloginError.NORTATORLOGIN_GAMEDATA_VERSION_ERROR;
                                                                 }
                                                             } else {
-                                                                res = lego.nortatorloginError.ERROR_AUTH_SUSPEND_INTERN;
+                                                                res = lego.nortatorloginError.NORTATORLOGIN_TIME_NOT_REJOIN_ERROR;
                                                             }
                                                         } else {
-                                                            res = lego.nortatorloginError.ERROR_GENERALERROR_MODERATION;
+                                                            res = lego.nortatorloginError.NORTATORLOGIN_SLANG_NICKNAME_ERROR;
                                                         }
                                                     } else {
-                                                        res = lego.nortatorloginError.ERROR_AUTH_SUSPEND_PERMANENTE;
+                                                        res = lego.nortatorloginError.NORTATORLOGIN_NOTMATCH_NICKNAME_ERROR;
                                                     }
                                                 } else {
-                                                    res = lego.nortatorloginError.ERROR_AUTH_ACCOUNTSUSPEND;
+                                                    res = lego.nortatorloginError.NORTATORLOGIN_BAN_USER_ERROR;
                                                 }
                                             } else {
-                                                res = lego.nortatorloginError.ERROR_AUTH_INVALID_VERSION;
+                                                res = lego.nortatorloginError.NORTATORLOGIN_WITHDRAW_USER_ERROR;
                                             }
                                         } else {
-                                            res = lego.nortatorloginError.ERROR_AUTH_ACCOUNTBLOCKED;
+                                            res = lego.nortatorloginError.NORTATORLOGIN_INVALID_NICKNAME_ERROR;
                                         }
                                     } else {
-                                        res = lego.nortatorloginError.ERROR_AUTH_EXPIRED;
+                                        res = lego.nortatorloginError.NORTATORLOGIN_SECURETICKET_ERROR;
                                     }
                                 } else {
-                                    res = lego.nortatorloginError.ERROR_AUTH_DUPLICATEDDEVICE;
+                                    res = lego.nortatorloginError.NORTATORLOGIN_DUPLICATE_NICKNAME_ERROR;
                                 }
                             } else {
-                                res = lego.nortatorloginError.ERROR_AUTH_INVALIDPARAM;
+                                res = lego.nortatorloginError.NORTATORLOGIN_INVALID_LOGINID_ERROR;
                             }
                         } else {
-                            res = lego.nortatorloginError.ERROR_NOUSER;
+                            res = lego.nortatorloginError.NORTATORLOGIN_PACKET_ERROR;
                         }
                     } else {
-                        res = lego.nortatorloginError.ERROR_INTERNAL;
+                        res = lego.nortatorloginError.NORTATORLOGIN_RESULT_CREATE_NICKNAME;
                     }
                 } else {
-                    res = lego.nortatorloginError.ERROR_FAIL;
+                    res = lego.nortatorloginError.NORTATORLOGIN_RESULT_OK_AND_ATTENDANCE;
                 }
             } else {
-                res = lego.nortatorloginError.ERROR_NONE;
+                res = lego.nortatorloginError.NORTATORLOGIN_RESULT_OK;
             }
             obj.res = res;
         }
@@ -502,18 +502,18 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // As with login, the default result is omitted, and any unmapped PopupResult throws during
         // write.
         if (res != default(lego.PopupResult)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (res) {
-                case lego.PopupResult.POPUP_RESULT_SUCCESS:
+                case lego.PopupResult.POPUP_PACKET_RESULT_OK:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                     break;
-                case lego.PopupResult.POPUP_RESULT_NO_POPUP:
+                case lego.PopupResult.POPUP_PACKET_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -1, dest);
                     break;
-                case lego.PopupResult.POPUP_PARAMETER_ERROR:
+                case lego.PopupResult.POPUP_INIT_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -2, dest);
                     break;
-                case lego.PopupResult.POPUP_RESULT_MULTIPLE_LEAVE_ERROR:
+                case lego.PopupResult.POPUP_UNKNOWN_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -3, dest);
                     break;
                 default:
@@ -593,16 +593,16 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                         if (resValue != -3) {
                             source.ThrowEnumException(typeof(lego.PopupResult), resValue);
                         } else {
-                            res = lego.PopupResult.POPUP_RESULT_MULTIPLE_LEAVE_ERROR;
+                            res = lego.PopupResult.POPUP_UNKNOWN_ERROR;
                         }
                     } else {
-                        res = lego.PopupResult.POPUP_PARAMETER_ERROR;
+                        res = lego.PopupResult.POPUP_INIT_ERROR;
                     }
                 } else {
-                    res = lego.PopupResult.POPUP_RESULT_NO_POPUP;
+                    res = lego.PopupResult.POPUP_PACKET_ERROR;
                 }
             } else {
-                res = lego.PopupResult.POPUP_RESULT_SUCCESS;
+                res = lego.PopupResult.POPUP_PACKET_RESULT_OK;
             }
             obj.res = res;
         }
@@ -621,49 +621,49 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // 0, so whether a missing field 1 reads back as success depends on what
         // default(QuestTakeResult) is; Read starts res at that default and only overwrites it when
         // field 1 is present.
-        if (res != lego.QuestTakeResult.QUEST_TAKE_SUCCESS) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        if (res != lego.QuestTakeResult.QUESTTAKE_REWARDED_IN_PART) {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (res) {
-                case lego.QuestTakeResult.QUEST_TAKE_SUCCESS:
+                case lego.QuestTakeResult.QUESTTAKE_REWARDED_IN_PART:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR:
+                case lego.QuestTakeResult.QUESTTAKE_PACKET_RESULT_OK:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_NOT_DONE:
+                case lego.QuestTakeResult.QUESTTAKE_PACKET_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -1, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_RECEIVED:
+                case lego.QuestTakeResult.QUESTTAKE_DB_ACCESS_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -2, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_GET_VAT_30:
+                case lego.QuestTakeResult.QUESTTAKE_UNKNOWN_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -3, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_GET_VAT_35:
+                case lego.QuestTakeResult.QUESTTAKE_REWARD_STANDBY_NONE_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -4, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_GET_FEE_10:
+                case lego.QuestTakeResult.QUESTTAKE_COST_MAX_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -5, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_GET_FEE_5:
+                case lego.QuestTakeResult.QUESTTAKE_ALEADY_REWARD_GAIN_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -6, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_INVALID_CHOICE:
+                case lego.QuestTakeResult.QUESTTAKE_NORTATOR_HTTP_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -7, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_FAIL:
+                case lego.QuestTakeResult.QUESTTAKE_NORTATOR_URL_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -8, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_REWARD_FAIL:
+                case lego.QuestTakeResult.QUESTTAKE_NORTATOR_API_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -9, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_GET_VAT_POPUP:
+                case lego.QuestTakeResult.QUESTTAKE_NORTATOR_CRITICAL_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -10, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_GET_FEE_POPUP:
+                case lego.QuestTakeResult.QUESTTAKE_CASH_BLOCK_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -11, dest);
                     break;
-                case lego.QuestTakeResult.QUEST_ERROR_NO_PROGRESS:
+                case lego.QuestTakeResult.QUESTTAKE_EVENT_FINISHED_ERROR:
                     ProtoBuf.ProtoWriter.WriteInt32((int) -12, dest);
                     break;
                 default:
@@ -778,46 +778,46 @@ public sealed class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
                                                                 if (resValue != -12) {
                                                                     source.ThrowEnumException(typeof(lego.QuestTakeResult), resValue);
                                                                 } else {
-                                                                    res = lego.QuestTakeResult.QUEST_ERROR_NO_PROGRESS;
+                                                                    res = lego.QuestTakeResult.QUESTTAKE_EVENT_FINISHED_ERROR;
                                                                 }
                                                             } else {
-                                                                res = lego.QuestTakeResult.QUEST_ERROR_GET_FEE_POPUP;
+                                                                res = lego.QuestTakeResult.QUESTTAKE_CASH_BLOCK_ERROR;
                                                             }
                                                         } else {
-                                                            res = lego.QuestTakeResult.QUEST_ERROR_GET_VAT_POPUP;
+                                                            res = lego.QuestTakeResult.QUESTTAKE_NORTATOR_CRITICAL_ERROR;
                                                         }
                                                     } else {
-                                                        res = lego.QuestTakeResult.QUEST_ERROR_REWARD_FAIL;
+                                                        res = lego.QuestTakeResult.QUESTTAKE_NORTATOR_API_ERROR;
                                                     }
                                                 } else {
-                                                    res = lego.QuestTakeResult.QUEST_ERROR_FAIL;
+                                                    res = lego.QuestTakeResult.QUESTTAKE_NORTATOR_URL_ERROR;
                                                 }
                                             } else {
-                                                res = lego.QuestTakeResult.QUEST_ERROR_INVALID_CHOICE;
+                                                res = lego.QuestTakeResult.QUESTTAKE_NORTATOR_HTTP_ERROR;
                                             }
                                         } else {
-                                            res = lego.QuestTakeResult.QUEST_ERROR_GET_FEE_5;
+                                            res = lego.QuestTakeResult.QUESTTAKE_ALEADY_REWARD_GAIN_ERROR;
                                         }
                                     } else {
-                                        res = lego.QuestTakeResult.QUEST_ERROR_GET_FEE_10;
+                                        res = lego.QuestTakeResult.QUESTTAKE_COST_MAX_ERROR;
                                     }
                                 } else {
-                                    res = lego.QuestTakeResult.QUEST_ERROR_GET_VAT_35;
+                                    res = lego.QuestTakeResult.QUESTTAKE_REWARD_STANDBY_NONE_ERROR;
                                 }
                             } else {
-                                res = lego.QuestTakeResult.QUEST_ERROR_GET_VAT_30;
+                                res = lego.QuestTakeResult.QUESTTAKE_UNKNOWN_ERROR;
                             }
                         } else {
-                            res = lego.QuestTakeResult.QUEST_ERROR_RECEIVED;
+                            res = lego.QuestTakeResult.QUESTTAKE_DB_ACCESS_ERROR;
                         }
                     } else {
-                        res = lego.QuestTakeResult.QUEST_ERROR_NOT_DONE;
+                        res = lego.QuestTakeResult.QUESTTAKE_PACKET_ERROR;
                     }
                 } else {
-                    res = lego.QuestTakeResult.QUEST_ERROR;
+                    res = lego.QuestTakeResult.QUESTTAKE_PACKET_RESULT_OK;
                 }
             } else {
-                res = lego.QuestTakeResult.QUEST_TAKE_SUCCESS;
+                res = lego.QuestTakeResult.QUESTTAKE_REWARDED_IN_PART;
             }
             obj.res = res;
         }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using lego;
 using ProtoBuf.Meta;
-namespace ProtoBufDLL
-{
     public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::lego.RResultCorpsFight _value, global::ProtoBuf.ProtoWriter dest)
@@ -17,34 +15,34 @@ namespace ProtoBufDLL
                 // WIN is treated as the default and never written, so a reply with no field 1 must
                 // be read as WIN. The reader never assigns res in that case, so the object keeps
                 // whatever value its constructor gives it.
-                if (__val != global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_WIN) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); switch (__val)
+                if (__val != global::lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); switch (__val)
                         {
                     // For this type WIN goes on the wire as 1 and LOSE as 0, unlike the other
                     // result types here, where WIN is 0. These integers are the contract with the
                     // peer. Renumbering a case breaks compatibility even if the enum member names
                     // stay the same.
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_WIN: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_LOSE: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
                     // Negative codes are written as plain int32 varints, which protobuf
                     // sign-extends to 64 bits. For example, -1 takes ten bytes on the wire, not
                     // one.
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_ALREADY_CHALLENGED: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_WITHOUT_CORPS: global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CAN_NOT_CHALLENGE_OWN_CORPS: global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CAN_ONLY_CHALLENGE_UPPER: global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_LOWEST_CORPS_CAN_NOT_OCCUPY: global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_ALREADY_OCCUPIED: global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_ALREADY_DOWN_RANK: global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_CHALLENGE_TIMES: global::ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_ENERGY_NOT_ENOUGH: global::ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_NOT_OPEN: global::ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_OVER_ONE_DAY: global::ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_INVALID_RANK: global::ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_FORMATION_NOT_READY: global::ProtoBuf.ProtoWriter.WriteInt32(-13, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_CHALLENGE_CD: global::ProtoBuf.ProtoWriter.WriteInt32(-14, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_CHALLENGE_TIMES_OVER: global::ProtoBuf.ProtoWriter.WriteInt32(-15, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_OCCUPY_MODE_ON: global::ProtoBuf.ProtoWriter.WriteInt32(-16, dest); break;
-                    case global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_RANK_UPPER_FRIEND: global::ProtoBuf.ProtoWriter.WriteInt32(-17, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_PACKET_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_DB_ACCESS_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_PARTY_NOT_MATCH_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_ENOUGH_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_ENTER_COUNT_LIMIT_OVER_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_HTTP_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_URL_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_API_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_CRITICAL_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_CASH_BLOCK_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-13, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_COST_LIMIT_OVER_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-14, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_IS_CLOSED_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-15, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-16, dest); break;
+                    case global::lego.CorpsFightResult.CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-17, dest); break;
                     // A value with no case here cannot be encoded, so the write fails instead of
                     // sending a code the reader would reject.
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)__val); break;
@@ -53,7 +51,7 @@ namespace ProtoBufDLL
 
             // A nested message is length-prefixed. StartSubItem and EndSubItem must always be
             // paired around the inner Write, or every later field would be framed wrongly.
-            if (_value.corps_fight_info != null) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(_value.corps_fight_info, dest); global::ProtoBufDLL.ProtoBufDLL.Write((global::lego.CorpsFightInfo)_value.corps_fight_info, dest); ProtoWriter.EndSubItem(__token, dest); }
+            if (_value.corps_fight_info != null) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(_value.corps_fight_info, dest); ProtoBufDLL.Write((global::lego.CorpsFightInfo)_value.corps_fight_info, dest); ProtoWriter.EndSubItem(__token, dest); }
 
             if (_value.quest != null)
             {
@@ -61,16 +59,16 @@ namespace ProtoBufDLL
                 // writes nothing, so it reads back the same as a null list.
                 foreach (var i279 in _value.quest)
                 {
-                    ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(i279, dest); global::ProtoBufDLL.ProtoBufDLL.Write((global::lego.Quest)i279, dest); ProtoWriter.EndSubItem(__token, dest);
+                    ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(i279, dest); ProtoBufDLL.Write((global::lego.Quest)i279, dest); ProtoWriter.EndSubItem(__token, dest);
                 }
             }
 
-            if (_value.history != null) { ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(_value.history, dest); global::ProtoBufDLL.ProtoBufDLL.Write((global::lego.CorpsHistory)_value.history, dest); ProtoWriter.EndSubItem(__token, dest); }
+            if (_value.history != null) { ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(_value.history, dest); ProtoBufDLL.Write((global::lego.CorpsHistory)_value.history, dest); ProtoWriter.EndSubItem(__token, dest); }
             {
                 int __val = _value.medal_change;
                 // Zero is skipped like any other default. Because of this, a medal_change of 0 and
                 // an absent field cannot be told apart on the reading side.
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             // Unknown fields captured by an earlier Read go last, so a message passed through this
             // code keeps fields this build does not know.
@@ -97,25 +95,25 @@ namespace ProtoBufDLL
                         int __enum = source.ReadInt32();
                         switch (__enum)
                         {
-                            case 1: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_WIN; break;
-                            case 0: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_LOSE; break;
-                            case -1: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_ALREADY_CHALLENGED; break;
-                            case -2: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_WITHOUT_CORPS; break;
-                            case -3: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CAN_NOT_CHALLENGE_OWN_CORPS; break;
-                            case -4: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CAN_ONLY_CHALLENGE_UPPER; break;
-                            case -5: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_LOWEST_CORPS_CAN_NOT_OCCUPY; break;
-                            case -6: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_ALREADY_OCCUPIED; break;
-                            case -7: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_ALREADY_DOWN_RANK; break;
-                            case -8: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_CHALLENGE_TIMES; break;
-                            case -9: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_ENERGY_NOT_ENOUGH; break;
-                            case -10: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_NOT_OPEN; break;
-                            case -11: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_OVER_ONE_DAY; break;
-                            case -12: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_INVALID_RANK; break;
-                            case -13: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_FORMATION_NOT_READY; break;
-                            case -14: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_CHALLENGE_CD; break;
-                            case -15: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_CHALLENGE_TIMES_OVER; break;
-                            case -16: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_OCCUPY_MODE_ON; break;
-                            case -17: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_RESULT_ERR_CORPS_RANK_UPPER_FRIEND; break;
+                            case 1: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED; break;
+                            case 0: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK; break;
+                            case -1: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR; break;
+                            case -2: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_PACKET_ERROR; break;
+                            case -3: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_DB_ACCESS_ERROR; break;
+                            case -4: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_PARTY_NOT_MATCH_ERROR; break;
+                            case -5: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR; break;
+                            case -6: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_ENOUGH_ERROR; break;
+                            case -7: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_ENTER_COUNT_LIMIT_OVER_ERROR; break;
+                            case -8: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_HTTP_ERROR; break;
+                            case -9: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_URL_ERROR; break;
+                            case -10: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_API_ERROR; break;
+                            case -11: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_NORTATOR_CRITICAL_ERROR; break;
+                            case -12: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_CASH_BLOCK_ERROR; break;
+                            case -13: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR; break;
+                            case -14: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_COST_LIMIT_OVER_ERROR; break;
+                            case -15: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_IS_CLOSED_ERROR; break;
+                            case -16: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR; break;
+                            case -17: _value.res = global::lego.CorpsFightResult.CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR; break;
                             // An integer with no matching member throws, instead of storing an
                             // out-of-range value in res.
                             default: source.ThrowEnumException(typeof(global::lego.CorpsFightResult), __enum); break;
@@ -129,7 +127,7 @@ namespace ProtoBufDLL
                         ProtoBuf.SubItemToken __token282 = ProtoReader.StartSubItem(source);
                         // The existing CorpsFightInfo, if any, is passed in so the incoming data
                         // merges into it.
-                        global::lego.CorpsFightInfo __newRef281 = global::ProtoBufDLL.ProtoBufDLL.Read(__sub281, source);
+                        global::lego.CorpsFightInfo __newRef281 = ProtoBufDLL.Read(__sub281, source);
                         ProtoReader.EndSubItem(__token282, source);
                         // A null result leaves the current reference in place rather than clearing
                         // it.
@@ -150,7 +148,7 @@ namespace ProtoBufDLL
                             ProtoBuf.SubItemToken __token284 = ProtoReader.StartSubItem(source);
                             // Null is passed so each entry is read into a fresh Quest, never
                             // merged with another.
-                            i284 = global::ProtoBufDLL.ProtoBufDLL.Read((global::lego.Quest)null, source);
+                            i284 = ProtoBufDLL.Read((global::lego.Quest)null, source);
                             ProtoReader.EndSubItem(__token284, source);
                             __lst283.Add(i284);
                         } while(source.TryReadFieldHeader(num2));
@@ -161,7 +159,7 @@ namespace ProtoBufDLL
                         if(_value == null) { _value =  new global::lego.RResultCorpsFight(); ProtoReader.NoteObject(_value, source); }
                         global::lego.CorpsHistory __sub286 = _value.history;
                         ProtoBuf.SubItemToken __token287 = ProtoReader.StartSubItem(source);
-                        global::lego.CorpsHistory __newRef286 = global::ProtoBufDLL.ProtoBufDLL.Read(__sub286, source);
+                        global::lego.CorpsHistory __newRef286 = ProtoBufDLL.Read(__sub286, source);
                         ProtoReader.EndSubItem(__token287, source);
                         if ((__newRef286 != null)) _value.history = __newRef286;
                         continue;
@@ -197,16 +195,16 @@ namespace ProtoBufDLL
                 global::lego.ResultForceFightResult __val = _value.res;
                 // WIN, wire value 0, is omitted. A reply without field 1 therefore leaves res at
                 // its constructed value.
-                if (__val != global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_WIN) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); switch (__val)
+                if (__val != global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_RESULT_OK) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); switch (__val)
                         {
-                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_WIN: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_RESULT_OK: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
                     // These integers are fixed by the peer. Changing one breaks decoding of
                     // existing replies.
-                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_LOSE: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_ERR_BEGIN_TIME_LESS_END_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_ERR_FORCE_NOT_OPEN: global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_ERR_NOT_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_ERR_ALREADY_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_DB_ACCESS_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_UNKNOWN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_ONGOING_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+                    case global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_OPEN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
                     // Values outside the listed cases cannot be serialized and throw here.
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)__val); break;
                         } }
@@ -214,7 +212,7 @@ namespace ProtoBufDLL
 
             // The sub-item token brackets the nested write so that its length prefix matches the
             // bytes produced.
-            if (_value.force_fight_my_info != null) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(_value.force_fight_my_info, dest); global::ProtoBufDLL.ProtoBufDLL.Write((global::lego.ForceFightInfo)_value.force_fight_my_info, dest); ProtoWriter.EndSubItem(__token, dest); }
+            if (_value.force_fight_my_info != null) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(_value.force_fight_my_info, dest); ProtoBufDLL.Write((global::lego.ForceFightInfo)_value.force_fight_my_info, dest); ProtoWriter.EndSubItem(__token, dest); }
 
             if (_value.quest != null)
             {
@@ -222,7 +220,7 @@ namespace ProtoBufDLL
                 // bytes.
                 foreach (var i303 in _value.quest)
                 {
-                    ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(i303, dest); global::ProtoBufDLL.ProtoBufDLL.Write((global::lego.Quest)i303, dest); ProtoWriter.EndSubItem(__token, dest);
+                    ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(i303, dest); ProtoBufDLL.Write((global::lego.Quest)i303, dest); ProtoWriter.EndSubItem(__token, dest);
                 }
             }
 
@@ -242,12 +240,12 @@ namespace ProtoBufDLL
                         int __enum = source.ReadInt32();
                         switch (__enum)
                         {
-                            case 0: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_WIN; break;
-                            case -1: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_LOSE; break;
-                            case -2: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_ERR_BEGIN_TIME_LESS_END_TIME; break;
-                            case -3: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_ERR_FORCE_NOT_OPEN; break;
-                            case -4: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_ERR_NOT_JOIN; break;
-                            case -5: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_RESULT_ERR_ALREADY_JOIN; break;
+                            case 0: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_RESULT_OK; break;
+                            case -1: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_ERROR; break;
+                            case -2: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_DB_ACCESS_ERROR; break;
+                            case -3: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_UNKNOWN_ERROR; break;
+                            case -4: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_ONGOING_ERROR; break;
+                            case -5: _value.res = global::lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_OPEN_ERROR; break;
                             // Unknown result codes are rejected instead of being cast into the
                             // enum.
                             default: source.ThrowEnumException(typeof(global::lego.ResultForceFightResult), __enum); break;
@@ -259,7 +257,7 @@ namespace ProtoBufDLL
                         if(_value == null) { _value =  new global::lego.RresultForceFight(); ProtoReader.NoteObject(_value, source); }
                         global::lego.ForceFightInfo __sub305 = _value.force_fight_my_info;
                         ProtoBuf.SubItemToken __token306 = ProtoReader.StartSubItem(source);
-                        global::lego.ForceFightInfo __newRef305 = global::ProtoBufDLL.ProtoBufDLL.Read(__sub305, source);
+                        global::lego.ForceFightInfo __newRef305 = ProtoBufDLL.Read(__sub305, source);
                         ProtoReader.EndSubItem(__token306, source);
                         // The existing info is kept when the nested read yields null.
                         if ((__newRef305 != null)) _value.force_fight_my_info = __newRef305;
@@ -276,7 +274,7 @@ namespace ProtoBufDLL
                         do{
                             lego.Quest i308 = null;
                             ProtoBuf.SubItemToken __token308 = ProtoReader.StartSubItem(source);
-                            i308 = global::ProtoBufDLL.ProtoBufDLL.Read((global::lego.Quest)null, source);
+                            i308 = ProtoBufDLL.Read((global::lego.Quest)null, source);
                             ProtoReader.EndSubItem(__token308, source);
                             __lst307.Add(i308);
                         } while(source.TryReadFieldHeader(num2));
@@ -306,16 +304,16 @@ namespace ProtoBufDLL
                 global::lego.ResultInfinityFightResult __val = _value.res;
                 // WIN is 0 on the wire and is not written. Codes -6 and -7 exist only for this
                 // type.
-                if (__val != global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_WIN) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); switch (__val)
+                if (__val != global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); switch (__val)
                         {
-                    case global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_WIN: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                    case global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_LOSE: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-                    case global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_BEGIN_TIME_LESS_END_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-                    case global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_FORCE_NOT_OPEN: global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-                    case global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_NOT_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-                    case global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_ALREADY_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
-                    case global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_DATA_NOT_CID: global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
-                    case global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_GET_DATA_FAIL: global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
+                    case global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+                    case global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_DB_ACCESS_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+                    case global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_UNKNOWN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+                    case global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_ROUND_NUMBER_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+                    case global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+                    case global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_ONGOING_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
+                    case global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_OPEN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
                     // An enum value with no wire code makes the write throw.
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)__val); break;
                         } }
@@ -324,50 +322,50 @@ namespace ProtoBufDLL
                 int __val = _value.clear_round;
                 // A clear_round of 0 is not sent, so the reader's value stays at what the
                 // constructor sets.
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             {
                 int __val = _value.best_score;
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             {
                 int __val = _value.score;
                 // Negative scores would each cost ten bytes as sign-extended varints.
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             {
                 int __val = _value.progress_time;
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             {
                 int __val = _value.get_silver;
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
 
             // The nested wallet is framed as a length-prefixed sub-item.
-            if (_value.wallet != null) { ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(_value.wallet, dest); global::ProtoBufDLL.ProtoBufDLL.Write((global::lego.Wallet)_value.wallet, dest); ProtoWriter.EndSubItem(__token, dest); }
+            if (_value.wallet != null) { ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(_value.wallet, dest); ProtoBufDLL.Write((global::lego.Wallet)_value.wallet, dest); ProtoWriter.EndSubItem(__token, dest); }
 
             if (_value.quest != null)
             {
                 foreach (var i328 in _value.quest)
                 {
                     // Quests use field 8 here, not field 3 as in the other replies.
-                    ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(i328, dest); global::ProtoBufDLL.ProtoBufDLL.Write((global::lego.Quest)i328, dest); ProtoWriter.EndSubItem(__token, dest);
+                    ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken __token = ProtoWriter.StartSubItem(i328, dest); ProtoBufDLL.Write((global::lego.Quest)i328, dest); ProtoWriter.EndSubItem(__token, dest);
                 }
             }
             {
                 int __val = _value.total_score;
                 // total_score and before_total_score are separate fields. A difference between
                 // them is never computed here.
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             {
                 int __val = _value.before_total_score;
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             {
                 int __val = _value.best_time;
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             // Extension data goes last, after field 11.
             ProtoWriter.AppendExtensionData(_value, dest);
@@ -385,14 +383,14 @@ namespace ProtoBufDLL
                         int __enum = source.ReadInt32();
                         switch (__enum)
                         {
-                            case 0: _value.res = global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_WIN; break;
-                            case -1: _value.res = global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_LOSE; break;
-                            case -2: _value.res = global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_BEGIN_TIME_LESS_END_TIME; break;
-                            case -3: _value.res = global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_FORCE_NOT_OPEN; break;
-                            case -4: _value.res = global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_NOT_JOIN; break;
-                            case -5: _value.res = global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_ALREADY_JOIN; break;
-                            case -6: _value.res = global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_DATA_NOT_CID; break;
-                            case -7: _value.res = global::lego.ResultInfinityFightResult.Result_InfinityFight_RESULT_ERR_GET_DATA_FAIL; break;
+                            case 0: _value.res = global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK; break;
+                            case -1: _value.res = global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_ERROR; break;
+                            case -2: _value.res = global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_DB_ACCESS_ERROR; break;
+                            case -3: _value.res = global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_UNKNOWN_ERROR; break;
+                            case -4: _value.res = global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_ROUND_NUMBER_ERROR; break;
+                            case -5: _value.res = global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR; break;
+                            case -6: _value.res = global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_ONGOING_ERROR; break;
+                            case -7: _value.res = global::lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_OPEN_ERROR; break;
                             // Unrecognised integers throw rather than producing an undefined enum
                             // value.
                             default: source.ThrowEnumException(typeof(global::lego.ResultInfinityFightResult), __enum); break;
@@ -436,7 +434,7 @@ namespace ProtoBufDLL
                         global::lego.Wallet __sub333 = _value.wallet;
                         ProtoBuf.SubItemToken __token334 = ProtoReader.StartSubItem(source);
                         // The existing wallet is passed in so the incoming fields merge into it.
-                        global::lego.Wallet __newRef333 = global::ProtoBufDLL.ProtoBufDLL.Read(__sub333, source);
+                        global::lego.Wallet __newRef333 = ProtoBufDLL.Read(__sub333, source);
                         ProtoReader.EndSubItem(__token334, source);
                         // A null read result never clears a wallet that is already set.
                         if ((__newRef333 != null)) _value.wallet = __newRef333;
@@ -454,7 +452,7 @@ namespace ProtoBufDLL
                             lego.Quest i336 = null;
                             ProtoBuf.SubItemToken __token336 = ProtoReader.StartSubItem(source);
                             // Each quest starts from null, so entries never share state.
-                            i336 = global::ProtoBufDLL.ProtoBufDLL.Read((global::lego.Quest)null, source);
+                            i336 = ProtoBufDLL.Read((global::lego.Quest)null, source);
                             ProtoReader.EndSubItem(__token336, source);
                             __lst335.Add(i336);
                         } while(source.TryReadFieldHeader(num2));
@@ -502,24 +500,24 @@ namespace ProtoBufDLL
             {
                 global::lego.retryEntStageResult __val = _value.res;
                 // Result_retryEntStage_Win, wire value 0, is the default and is not written.
-                if (__val != global::lego.retryEntStageResult.Result_retryEntStage_Win) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); switch (__val)
+                if (__val != global::lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_RESULT_OK) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); switch (__val)
                         {
-                    case global::lego.retryEntStageResult.Result_retryEntStage_Win: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_RESULT_OK: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
                     // These codes run from 0 down to -13. Each must match the peer's numbering
                     // exactly.
-                    case global::lego.retryEntStageResult.Result_retryEntStage_Fail: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_NOT_FINISH: global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_GET_DATA_FAIL: global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_LL_NO_CLISE: global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_LL_NO_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_LL_NO_HAVE_BUY: global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_BUTTON_REFRESH_QUEST_FALSE: global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_NO_ARENA_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_NO_LATE_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_NO_FOINT_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_NO_TRIAL_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_NO_MASTER_HALL_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
-                    case global::lego.retryEntStageResult.Result_retryEntStage_ERR_NO_STOREY: global::ProtoBuf.ProtoWriter.WriteInt32(-13, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_DB_ACCESS_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_UNKNOWN_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_ACCESS_NOTMATCH_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_LUNA_NOTMATCH_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_GAMEDATA_KEY_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_COST_NOT_ENOUGH_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_HTTP_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-8, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_URL_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-9, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_API_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-10, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_NORTATOR_CRITICAL_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-11, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_CASH_BLOCK_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-12, dest); break;
+                    case global::lego.retryEntStageResult.RETRY_ENTER_STAGE_NOT_FREE_PASS_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-13, dest); break;
                     // Any value without a listed code throws instead of being written.
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)__val); break;
                         } }
@@ -527,11 +525,10 @@ namespace ProtoBufDLL
             {
                 int __val = _value.luna;
                 // A luna of 0 is omitted. Negative values are sign-extended to ten bytes.
-                if (__val != 0) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoWriter.WriteInt32(__val, dest); }
+                if (__val != 0) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoWriter.WriteInt32(__val, dest); }
             }
             // Unknown fields held on the object are written after luna.
             ProtoWriter.AppendExtensionData(_value, dest);
         }
 
     }
-}

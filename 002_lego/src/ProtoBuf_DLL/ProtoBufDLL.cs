@@ -3,8 +3,6 @@ using ProtoBuf.Meta;
 using System;
 using System.Collections.Generic;
 
-namespace ProtoBuf_DLL
-{
 	public sealed partial class ProtoBufDLL : TypeModel
 	{
 		private static void Write(lego.CHARACTER_MASTER obj, ProtoWriter writer)
@@ -79,7 +77,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			lego.RACE race = obj.race;
-			if (race != lego.RACE.RACE_HUMAN_1001)
+			if (race != lego.RACE.HUMAN)
 			{
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				switch ((int)race)
@@ -141,7 +139,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			lego.SEX_TYPE sex_type = obj.sex_type;
-			if (sex_type != lego.SEX_TYPE.SEX_TYPE_MALE)
+			if (sex_type != lego.SEX_TYPE.MAN)
 			{
 				ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 				switch ((int)sex_type)
@@ -158,7 +156,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			lego.JOB_TYPE job_type = obj.job_type;
-			if (job_type != lego.JOB_TYPE.JOB_TYPE_RANGE)
+			if (job_type != lego.JOB_TYPE.JOB_NONE)
 			{
 				ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 				switch ((int)job_type)
@@ -181,7 +179,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			lego.JOB_SUBTYPE job_subtype = obj.job_subtype;
-			if (job_subtype != lego.JOB_SUBTYPE.JOB_SUBTYPE_LONG_RANGE)
+			if (job_subtype != lego.JOB_SUBTYPE.WARRIOR)
 			{
 				ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 				switch ((int)job_subtype)
@@ -276,7 +274,7 @@ namespace ProtoBuf_DLL
 				ProtoWriter.WriteInt32(base_weapon_id, writer);
 			}
 			lego.WEAPON_ATTACH weapon_attach = obj.weapon_attach;
-			if (weapon_attach != lego.WEAPON_ATTACH.WEAPON_ATTACH_LEFT)
+			if (weapon_attach != lego.WEAPON_ATTACH.RIGHT)
 			{
 				ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
 				switch ((int)weapon_attach)
@@ -497,7 +495,7 @@ namespace ProtoBuf_DLL
 				ProtoWriter.WriteInt32(group_num, writer);
 			}
 			lego.ALBUM_COLLECT album_collect = obj.album_collect;
-			if (album_collect != lego.ALBUM_COLLECT.ALBUM_COLLECT_NORMAL)
+			if (album_collect != lego.ALBUM_COLLECT.COLLECTABLE)
 			{
 				ProtoWriter.WriteFieldHeader(57, WireType.Variant, writer);
 				switch ((int)album_collect)
@@ -783,7 +781,7 @@ namespace ProtoBuf_DLL
 				ProtoWriter.WriteInt32(gain_silver, writer);
 			}
 			effect_enable_1 = obj.effect_enable_1;
-			if (effect_enable_1 != lego.EFFECT_enable.EFFECT_enable_OFF)
+			if (effect_enable_1 != lego.EFFECT_enable.EFFECT_ON)
 			{
 				ProtoWriter.WriteFieldHeader(95, WireType.Variant, writer);
 				switch ((int)effect_enable_1)
@@ -821,7 +819,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			effect_enable_2 = obj.effect_enable_2;
-			if (effect_enable_2 != lego.EFFECT_enable.EFFECT_enable_OFF)
+			if (effect_enable_2 != lego.EFFECT_enable.EFFECT_ON)
 			{
 				ProtoWriter.WriteFieldHeader(99, WireType.Variant, writer);
 				switch ((int)effect_enable_2)
@@ -859,7 +857,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			effect_enable_3 = obj.effect_enable_3;
-			if (effect_enable_3 != lego.EFFECT_enable.EFFECT_enable_OFF)
+			if (effect_enable_3 != lego.EFFECT_enable.EFFECT_ON)
 			{
 				ProtoWriter.WriteFieldHeader(103, WireType.Variant, writer);
 				switch ((int)effect_enable_3)
@@ -897,7 +895,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			effect_enable_4 = obj.effect_enable_4;
-			if (effect_enable_4 != lego.EFFECT_enable.EFFECT_enable_OFF)
+			if (effect_enable_4 != lego.EFFECT_enable.EFFECT_ON)
 			{
 				ProtoWriter.WriteFieldHeader(107, WireType.Variant, writer);
 				switch ((int)effect_enable_4)
@@ -935,7 +933,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			effect_enable_5 = obj.effect_enable_5;
-			if (effect_enable_5 != lego.EFFECT_enable.EFFECT_enable_OFF)
+			if (effect_enable_5 != lego.EFFECT_enable.EFFECT_ON)
 			{
 				ProtoWriter.WriteFieldHeader(111, WireType.Variant, writer);
 				switch ((int)effect_enable_5)
@@ -973,7 +971,7 @@ namespace ProtoBuf_DLL
 				}
 			}
 			speciality = obj.speciality;
-			if (speciality != lego.SPECIALITY.SPECIALITY_NONE)
+			if (speciality != lego.SPECIALITY.B)
 			{
 				ProtoWriter.WriteFieldHeader(115, WireType.Variant, writer);
 				switch ((int)speciality)
@@ -1001,4 +999,3 @@ namespace ProtoBuf_DLL
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 	}
-}

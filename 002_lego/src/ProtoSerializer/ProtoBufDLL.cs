@@ -3,7 +3,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using lego;
 
-namespace ProtoSerializer {
     public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         #pragma warning disable 1591
         /// <summary>
@@ -1478,4 +1477,3 @@ namespace ProtoSerializer {
 		}
         #pragma warning restore 1591
     }
-}

@@ -1,5 +1,4 @@
-namespace lego
-{
+using lego;
     using ProtoBuf;
     using ProtoBuf.Meta;
 
@@ -8,7 +7,7 @@ namespace lego
     /// of relying on reflection at runtime. The byte layout produced here has to match what the
     /// receiving side expects for field 1.
     /// </summary>
-    public sealed class ProtoBufDLL : TypeModel
+    public sealed partial class ProtoBufDLL : TypeModel
     {
         /// <summary>
         /// Writes one GiftType as field 1 of the current message. The accepted codes are 0 to 12,
@@ -737,4 +736,3 @@ namespace lego
             ProtoWriter.ThrowEnumException(dest, value);
         }
     }
-}

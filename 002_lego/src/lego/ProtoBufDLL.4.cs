@@ -1,10 +1,9 @@
-namespace lego
-{
+using lego;
   using System;
   using ProtoBuf.Meta;
   using ProtoBuf;
   
-  public sealed class ProtoBufDLL : TypeModel
+  public sealed partial class ProtoBufDLL : TypeModel
   {
     private static void Write(InfinityFightInfo obj, ProtoWriter dest)
     {
@@ -324,15 +323,15 @@ namespace lego
     private static void Write(InfinityRankingGeneralResult value, ProtoWriter dest)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      if (value == InfinityRankingGeneralResult.OK)
+      if (value == InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_PACKET_RESULT_OK)
         ProtoWriter.WriteInt32(0, dest);
-      else if (value == InfinityRankingGeneralResult.DATABASE_FAIL)
+      else if (value == InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_TEMPORARY_ERROR)
         ProtoWriter.WriteInt32(1, dest);
-      else if (value == InfinityRankingGeneralResult.FAIL_NOT_FOUND_USER)
+      else if (value == InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_PACKET_ERROR)
         ProtoWriter.WriteInt32(-1, dest);
-      else if (value == InfinityRankingGeneralResult.FAIL_CHEATED)
+      else if (value == InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_DB_ACCESS_ERROR)
         ProtoWriter.WriteInt32(-2, dest);
-      else if (value == InfinityRankingGeneralResult.FAIL_SYSTEM_ERROR)
+      else if (value == InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_UNKNOWN_ERROR)
         ProtoWriter.WriteInt32(-3, dest);
       else
         ProtoWriter.ThrowEnumException(dest, (object) value);
@@ -349,19 +348,19 @@ namespace lego
       switch (num)
       {
         case -3:
-          rankingGeneralResult = InfinityRankingGeneralResult.FAIL_SYSTEM_ERROR;
+          rankingGeneralResult = InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_UNKNOWN_ERROR;
           break;
         case -2:
-          rankingGeneralResult = InfinityRankingGeneralResult.FAIL_CHEATED;
+          rankingGeneralResult = InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_DB_ACCESS_ERROR;
           break;
         case -1:
-          rankingGeneralResult = InfinityRankingGeneralResult.FAIL_NOT_FOUND_USER;
+          rankingGeneralResult = InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_PACKET_ERROR;
           break;
         case 0:
-          rankingGeneralResult = InfinityRankingGeneralResult.OK;
+          rankingGeneralResult = InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_PACKET_RESULT_OK;
           break;
         case 1:
-          rankingGeneralResult = InfinityRankingGeneralResult.DATABASE_FAIL;
+          rankingGeneralResult = InfinityRankingGeneralResult.INFINITY_RANKING_GENERAL_TEMPORARY_ERROR;
           break;
         // Any code with no mapping throws, so a new result value has to be added to both Write and
         // Read together.
@@ -379,13 +378,13 @@ namespace lego
     private static void Write(InfinityRankingResult value, ProtoWriter dest)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      if (value == InfinityRankingResult.OK)
+      if (value == InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK)
         ProtoWriter.WriteInt32(0, dest);
-      else if (value == InfinityRankingResult.NO_CHARGE_COUNT)
+      else if (value == InfinityRankingResult.INFINITY_RANKING_TEMPORARY_ERROR)
         ProtoWriter.WriteInt32(1, dest);
-      else if (value == InfinityRankingResult.FAIL_NOT_FOUND_USER)
+      else if (value == InfinityRankingResult.INFINITY_RANKING_DB_ACCESS_ERROR)
         ProtoWriter.WriteInt32(-2, dest);
-      else if (value == InfinityRankingResult.FAIL_SYSTEM_ERROR)
+      else if (value == InfinityRankingResult.INFINITY_RANKING_UNKNOWN_ERROR)
         ProtoWriter.WriteInt32(-3, dest);
       else
         ProtoWriter.ThrowEnumException(dest, (object) value);
@@ -398,16 +397,16 @@ namespace lego
       switch (num)
       {
         case -3:
-          infinityRankingResult = InfinityRankingResult.FAIL_SYSTEM_ERROR;
+          infinityRankingResult = InfinityRankingResult.INFINITY_RANKING_UNKNOWN_ERROR;
           break;
         case -2:
-          infinityRankingResult = InfinityRankingResult.FAIL_NOT_FOUND_USER;
+          infinityRankingResult = InfinityRankingResult.INFINITY_RANKING_DB_ACCESS_ERROR;
           break;
         case 0:
-          infinityRankingResult = InfinityRankingResult.OK;
+          infinityRankingResult = InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK;
           break;
         case 1:
-          infinityRankingResult = InfinityRankingResult.NO_CHARGE_COUNT;
+          infinityRankingResult = InfinityRankingResult.INFINITY_RANKING_TEMPORARY_ERROR;
           break;
         // A wire value of -1 is rejected as well.
         default:
@@ -509,7 +508,7 @@ namespace lego
         // CHARACTER is the implied default and is sent by leaving field 2 out.
         if (inven_type == INVEN_TYPE.CHARACTER)
           ProtoWriter.WriteInt32(1, dest);
-        else if (inven_type == INVEN_TYPE.ACCESSORY)
+        else if (inven_type == INVEN_TYPE.ITEM)
           ProtoWriter.WriteInt32(2, dest);
         else
           ProtoWriter.ThrowEnumException(dest, (object) inven_type);
@@ -577,7 +576,7 @@ namespace lego
             if (num4 == 1)
               inven_type = INVEN_TYPE.CHARACTER;
             else if (num4 == 2)
-              inven_type = INVEN_TYPE.ACCESSORY;
+              inven_type = INVEN_TYPE.ITEM;
             else
               source.ThrowEnumException(typeof (INVEN_TYPE), num4);
             // If the number read is neither 1 nor 2, ThrowEnumException is expected to throw, so
@@ -666,7 +665,7 @@ namespace lego
       }
       else
       {
-        if (value != INVEN_TYPE.ACCESSORY)
+        if (value != INVEN_TYPE.ITEM)
         {
           ProtoWriter.ThrowEnumException(dest, (object) value);
           return;
@@ -686,7 +685,7 @@ namespace lego
         case 1:
           return INVEN_TYPE.CHARACTER;
         case 2:
-          return INVEN_TYPE.ACCESSORY;
+          return INVEN_TYPE.ITEM;
         default:
           source.ThrowEnumException(typeof (INVEN_TYPE), num);
           return default (INVEN_TYPE);
@@ -700,17 +699,17 @@ namespace lego
     private static void Write(InviteRaidFriendResult value, ProtoWriter dest)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      if (value == InviteRaidFriendResult.OK)
+      if (value == InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_OK)
         ProtoWriter.WriteInt32(0, dest);
-      else if (value == InviteRaidFriendResult.FAIL)
+      else if (value == InviteRaidFriendResult.INVITE_RAID_FRIEND_DENY_PUSH)
         ProtoWriter.WriteInt32(-1, dest);
-      else if (value == InviteRaidFriendResult.FAIL_NOT_FOUND_USER)
+      else if (value == InviteRaidFriendResult.INVITE_RAID_FRIEND_DB_ACCESS_ERROR)
         ProtoWriter.WriteInt32(-2, dest);
-      else if (value == InviteRaidFriendResult.FAIL_ALREADY_INVITED)
+      else if (value == InviteRaidFriendResult.INVITE_RAID_FRIEND_SEND_PUSH_ERROR)
         ProtoWriter.WriteInt32(-3, dest);
-      else if (value == InviteRaidFriendResult.FAIL_UNABLE_TO_INVITE_YOURSELF)
+      else if (value == InviteRaidFriendResult.INVITE_RAID_FRIEND_PACKET_ERROR)
         ProtoWriter.WriteInt32(-4, dest);
-      else if (value == InviteRaidFriendResult.FAIL_NOT_FRIEND_ME)
+      else if (value == InviteRaidFriendResult.INVITE_RAID_FRIEND_UNKNOWN_ERROR)
         ProtoWriter.WriteInt32(-5, dest);
       else
         ProtoWriter.ThrowEnumException(dest, (object) value);
@@ -723,22 +722,22 @@ namespace lego
       switch (num)
       {
         case -5:
-          raidFriendResult = InviteRaidFriendResult.FAIL_NOT_FRIEND_ME;
+          raidFriendResult = InviteRaidFriendResult.INVITE_RAID_FRIEND_UNKNOWN_ERROR;
           break;
         case -4:
-          raidFriendResult = InviteRaidFriendResult.FAIL_UNABLE_TO_INVITE_YOURSELF;
+          raidFriendResult = InviteRaidFriendResult.INVITE_RAID_FRIEND_PACKET_ERROR;
           break;
         case -3:
-          raidFriendResult = InviteRaidFriendResult.FAIL_ALREADY_INVITED;
+          raidFriendResult = InviteRaidFriendResult.INVITE_RAID_FRIEND_SEND_PUSH_ERROR;
           break;
         case -2:
-          raidFriendResult = InviteRaidFriendResult.FAIL_NOT_FOUND_USER;
+          raidFriendResult = InviteRaidFriendResult.INVITE_RAID_FRIEND_DB_ACCESS_ERROR;
           break;
         case -1:
-          raidFriendResult = InviteRaidFriendResult.FAIL;
+          raidFriendResult = InviteRaidFriendResult.INVITE_RAID_FRIEND_DENY_PUSH;
           break;
         case 0:
-          raidFriendResult = InviteRaidFriendResult.OK;
+          raidFriendResult = InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_OK;
           break;
         default:
           source.ThrowEnumException(typeof (InviteRaidFriendResult), num);
@@ -754,9 +753,9 @@ namespace lego
     private static void Write(IS_FEVER value, ProtoWriter dest)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      if (value == IS_FEVER.IS_NOT_FEVER)
+      if (value == IS_FEVER.FEVER_OFF)
         ProtoWriter.WriteInt32(0, dest);
-      else if (value == IS_FEVER.IS_FEVER)
+      else if (value == IS_FEVER.FEVER_ON)
         ProtoWriter.WriteInt32(1, dest);
       else
         ProtoWriter.ThrowEnumException(dest, (object) value);
@@ -769,10 +768,10 @@ namespace lego
       switch (num)
       {
         case 0:
-          isFever = IS_FEVER.IS_NOT_FEVER;
+          isFever = IS_FEVER.FEVER_OFF;
           break;
         case 1:
-          isFever = IS_FEVER.IS_FEVER;
+          isFever = IS_FEVER.FEVER_ON;
           break;
         default:
           source.ThrowEnumException(typeof (IS_FEVER), num);
@@ -799,4 +798,3 @@ namespace lego
 
   }
 
-}

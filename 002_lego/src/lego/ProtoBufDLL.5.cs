@@ -1,5 +1,4 @@
-namespace lego
-{
+using lego;
     using ProtoBuf;
     using ProtoBuf.Meta;
     using System.Runtime.CompilerServices;
@@ -113,14 +112,14 @@ namespace lego
             switch (num)
             {
                 case 0:
-                    return mainlobbyResult.success;
+                    return mainlobbyResult.MAINLOBBY_RESULT_OK;
 
                 case -1:
-                    return mainlobbyResult.fail;
+                    return mainlobbyResult.MAINLOBBY_UNKNOWN_ERROR;
             }
             // ThrowEnumException throws. The return below exists only to satisfy the compiler.
             source.ThrowEnumException(typeof(mainlobbyResult), num);
-            return mainlobbyResult.success;
+            return mainlobbyResult.MAINLOBBY_RESULT_OK;
         }
 
         /// <summary>
@@ -132,44 +131,44 @@ namespace lego
             switch (num)
             {
                 case 0:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_SUCCESS;
+                    return MaxIncreaseResult.INCREASE_PACKET_RESULT_OK;
 
                 case -1:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_FAIL;
+                    return MaxIncreaseResult.INCREASE_PACKET_ERROR;
 
                 case -2:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_NO_CRYSTAL;
+                    return MaxIncreaseResult.INCREASE_DB_ACCESS_ERROR;
 
                 case -3:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_INVALID_BATTLE_TYPE;
+                    return MaxIncreaseResult.INCREASE_UNKNOWN_ERROR;
 
                 case -4:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_NO_EMPTY_LOOK_GIFT_SLOT;
+                    return MaxIncreaseResult.INCREASE_MAX_COUNT_FULL_ERROR;
 
                 case -5:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_HIGH_MAX_RECOMMENDED_POWER;
+                    return MaxIncreaseResult.INCREASE_COST_NOT_ENOUGH_ERROR;
 
                 case -6:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_ALREADY_CLEARED;
+                    return MaxIncreaseResult.INCREASE_COST_NOT_MATCHED_ERROR;
 
                 case -7:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_ALREADY_MAX;
+                    return MaxIncreaseResult.INCREASE_NORTATOR_HTTP_ERROR;
 
                 case -8:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_NO_KEEPSERVER;
+                    return MaxIncreaseResult.INCREASE_NORTATOR_URL_ERROR;
 
                 case -9:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_NO_MISSION_UID;
+                    return MaxIncreaseResult.INCREASE_NORTATOR_API_ERROR;
 
                 case -10:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_MISSION_ALREADY_CLEARED;
+                    return MaxIncreaseResult.INCREASE_NORTATOR_CRITICAL_ERROR;
 
                 case -11:
-                    return MaxIncreaseResult.MAX_INCREASE_RESULT_MISSION_NOT_CLEARED;
+                    return MaxIncreaseResult.INCREASE_CASH_BLOCK_ERROR;
             }
             // Throws. The return below is never reached.
             source.ThrowEnumException(typeof(MaxIncreaseResult), num);
-            return MaxIncreaseResult.MAX_INCREASE_RESULT_SUCCESS;
+            return MaxIncreaseResult.INCREASE_PACKET_RESULT_OK;
         }
 
         /// <summary>
@@ -242,11 +241,11 @@ namespace lego
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (instance)
             {
-                case mainlobbyResult.success:
+                case mainlobbyResult.MAINLOBBY_RESULT_OK:
                     ProtoWriter.WriteInt32(0, dest);
                     return;
 
-                case mainlobbyResult.fail:
+                case mainlobbyResult.MAINLOBBY_UNKNOWN_ERROR:
                     ProtoWriter.WriteInt32(-1, dest);
                     return;
             }
@@ -263,51 +262,51 @@ namespace lego
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (instance)
             {
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_SUCCESS:
+                case MaxIncreaseResult.INCREASE_PACKET_RESULT_OK:
                     ProtoWriter.WriteInt32(0, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_FAIL:
+                case MaxIncreaseResult.INCREASE_PACKET_ERROR:
                     ProtoWriter.WriteInt32(-1, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_NO_CRYSTAL:
+                case MaxIncreaseResult.INCREASE_DB_ACCESS_ERROR:
                     ProtoWriter.WriteInt32(-2, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_INVALID_BATTLE_TYPE:
+                case MaxIncreaseResult.INCREASE_UNKNOWN_ERROR:
                     ProtoWriter.WriteInt32(-3, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_NO_EMPTY_LOOK_GIFT_SLOT:
+                case MaxIncreaseResult.INCREASE_MAX_COUNT_FULL_ERROR:
                     ProtoWriter.WriteInt32(-4, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_HIGH_MAX_RECOMMENDED_POWER:
+                case MaxIncreaseResult.INCREASE_COST_NOT_ENOUGH_ERROR:
                     ProtoWriter.WriteInt32(-5, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_ALREADY_CLEARED:
+                case MaxIncreaseResult.INCREASE_COST_NOT_MATCHED_ERROR:
                     ProtoWriter.WriteInt32(-6, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_ALREADY_MAX:
+                case MaxIncreaseResult.INCREASE_NORTATOR_HTTP_ERROR:
                     ProtoWriter.WriteInt32(-7, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_NO_KEEPSERVER:
+                case MaxIncreaseResult.INCREASE_NORTATOR_URL_ERROR:
                     ProtoWriter.WriteInt32(-8, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_NO_MISSION_UID:
+                case MaxIncreaseResult.INCREASE_NORTATOR_API_ERROR:
                     ProtoWriter.WriteInt32(-9, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_MISSION_ALREADY_CLEARED:
+                case MaxIncreaseResult.INCREASE_NORTATOR_CRITICAL_ERROR:
                     ProtoWriter.WriteInt32(-10, dest);
                     return;
 
-                case MaxIncreaseResult.MAX_INCREASE_RESULT_MISSION_NOT_CLEARED:
+                case MaxIncreaseResult.INCREASE_CASH_BLOCK_ERROR:
                     ProtoWriter.WriteInt32(-11, dest);
                     return;
             }
@@ -349,4 +348,3 @@ namespace lego
             ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
-}

@@ -1,4 +1,4 @@
-namespace lego {
+using lego;
   using global::System;
   using global::System.Collections.Generic;
   using global::ProtoBuf;
@@ -47,7 +47,7 @@ namespace lego {
         foreach(lego.Character c2 in c1) {
           ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
           SubItemToken t3 = ProtoWriter.StartSubItem(c2, b);
-          lego.ProtoBufDLL.Write(((lego.Character)(c2)), b);
+          ProtoBufDLL.Write(((lego.Character)(c2)), b);
           ProtoWriter.EndSubItem(t3, b);
         }
       }
@@ -57,7 +57,7 @@ namespace lego {
         lego.Wallet c4 = a.result_cost;
         ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
         SubItemToken t5 = ProtoWriter.StartSubItem(c4, b);
-        lego.ProtoBufDLL.Write(((lego.Wallet)(c4)), b);
+        ProtoBufDLL.Write(((lego.Wallet)(c4)), b);
         ProtoWriter.EndSubItem(t5, b);
       }
       if(((List<lego.Quest>)(a.quest)) != null) {
@@ -65,7 +65,7 @@ namespace lego {
         foreach(lego.Quest c8 in c6) {
           ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, b);
           SubItemToken t9 = ProtoWriter.StartSubItem(c8, b);
-          lego.ProtoBufDLL.Write(((lego.Quest)(c8)), b);
+          ProtoBufDLL.Write(((lego.Quest)(c8)), b);
           ProtoWriter.EndSubItem(t9, b);
         }
       }
@@ -75,14 +75,14 @@ namespace lego {
         lego.ShopItem c10 = a.add_item_1;
         ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, b);
         SubItemToken t11 = ProtoWriter.StartSubItem(c10, b);
-        lego.ProtoBufDLL.Write(((lego.ShopItem)(c10)), b);
+        ProtoBufDLL.Write(((lego.ShopItem)(c10)), b);
         ProtoWriter.EndSubItem(t11, b);
       }
       if(((lego.ShopItem)(a.add_item_2)) != null) {
         lego.ShopItem c12 = a.add_item_2;
         ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, b);
         SubItemToken t13 = ProtoWriter.StartSubItem(c12, b);
-        lego.ProtoBufDLL.Write(((lego.ShopItem)(c12)), b);
+        ProtoBufDLL.Write(((lego.ShopItem)(c12)), b);
         ProtoWriter.EndSubItem(t13, b);
       }
       // Unknown fields captured on read go out last, after the known fields, so a round trip keeps
@@ -152,7 +152,7 @@ namespace lego {
                 SubItemToken t4 = ProtoReader.StartSubItem(b);
                 // Each element starts from null, so every list item is a fresh Character and never
                 // a merge into an earlier one.
-                lego.Character v4 = lego.ProtoBufDLL.Read(((lego.Character)(null)), b);
+                lego.Character v4 = ProtoBufDLL.Read(((lego.Character)(null)), b);
                 ProtoReader.EndSubItem(t4, b);
                 l4.Add(v4);
               } while(((ProtoReader)(b)).TryReadFieldHeader(f4));
@@ -167,7 +167,7 @@ namespace lego {
             SubItemToken t0 = ProtoReader.StartSubItem(b);
             // The existing wallet is passed in, so repeated field 3 messages merge into one Wallet
             // instead of replacing it.
-            lego.Wallet v0 = lego.ProtoBufDLL.Read(((lego.Rcharacter_gacha)(a)).result_cost, b);
+            lego.Wallet v0 = ProtoBufDLL.Read(((lego.Rcharacter_gacha)(a)).result_cost, b);
             ProtoReader.EndSubItem(t0, b);
             {
               lego.Wallet c1=v0;
@@ -188,7 +188,7 @@ namespace lego {
               int f5 = ((ProtoReader)(b)).FieldNumber;
               do {
                 SubItemToken t5 = ProtoReader.StartSubItem(b);
-                lego.Quest v5 = lego.ProtoBufDLL.Read(((lego.Quest)(null)), b);
+                lego.Quest v5 = ProtoBufDLL.Read(((lego.Quest)(null)), b);
                 ProtoReader.EndSubItem(t5, b);
                 l5.Add(v5);
               } while(((ProtoReader)(b)).TryReadFieldHeader(f5));
@@ -203,7 +203,7 @@ namespace lego {
             SubItemToken t1 = ProtoReader.StartSubItem(b);
             // As with the wallet, field 5 merges into the current add_item_1 rather than replacing
             // it.
-            lego.ShopItem v2 = lego.ProtoBufDLL.Read(((lego.Rcharacter_gacha)(a)).add_item_1, b);
+            lego.ShopItem v2 = ProtoBufDLL.Read(((lego.Rcharacter_gacha)(a)).add_item_1, b);
             ProtoReader.EndSubItem(t1, b);
             {
               lego.ShopItem c2=v2;
@@ -217,7 +217,7 @@ namespace lego {
               a=v;
             }
             SubItemToken t2 = ProtoReader.StartSubItem(b);
-            lego.ShopItem v3 = lego.ProtoBufDLL.Read(((lego.Rcharacter_gacha)(a)).add_item_2, b);
+            lego.ShopItem v3 = ProtoBufDLL.Read(((lego.Rcharacter_gacha)(a)).add_item_2, b);
             ProtoReader.EndSubItem(t2, b);
             {
               lego.ShopItem c3=v3;
@@ -278,14 +278,14 @@ namespace lego {
         lego.Character c1 = a.character;
         ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
         SubItemToken t2 = ProtoWriter.StartSubItem(c1, b);
-        lego.ProtoBufDLL.Write(((lego.Character)(c1)), b);
+        ProtoBufDLL.Write(((lego.Character)(c1)), b);
         ProtoWriter.EndSubItem(t2, b);
       }
       if(((lego.Wallet)(a.wallet)) != null) {
         lego.Wallet c3 = a.wallet;
         ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
         SubItemToken t4 = ProtoWriter.StartSubItem(c3, b);
-        lego.ProtoBufDLL.Write(((lego.Wallet)(c3)), b);
+        ProtoBufDLL.Write(((lego.Wallet)(c3)), b);
         ProtoWriter.EndSubItem(t4, b);
       }
       ProtoWriter.AppendExtensionData(((IExtensible)(a)), b);
@@ -335,7 +335,7 @@ namespace lego {
             SubItemToken t0 = ProtoReader.StartSubItem(b);
             // The current character is passed in, so duplicate field 2 messages merge into one
             // Character.
-            lego.Character v0 = lego.ProtoBufDLL.Read(((lego.Rcharacter_recombine)(a)).character, b);
+            lego.Character v0 = ProtoBufDLL.Read(((lego.Rcharacter_recombine)(a)).character, b);
             ProtoReader.EndSubItem(t0, b);
             {
               lego.Character c1=v0;
@@ -349,7 +349,7 @@ namespace lego {
               a=v;
             }
             SubItemToken t1 = ProtoReader.StartSubItem(b);
-            lego.Wallet v1 = lego.ProtoBufDLL.Read(((lego.Rcharacter_recombine)(a)).wallet, b);
+            lego.Wallet v1 = ProtoBufDLL.Read(((lego.Rcharacter_recombine)(a)).wallet, b);
             ProtoReader.EndSubItem(t1, b);
             {
               lego.Wallet c2=v1;
@@ -401,7 +401,7 @@ namespace lego {
         lego.Character c1 = a.character;
         ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
         SubItemToken t2 = ProtoWriter.StartSubItem(c1, b);
-        lego.ProtoBufDLL.Write(((lego.Character)(c1)), b);
+        ProtoBufDLL.Write(((lego.Character)(c1)), b);
         ProtoWriter.EndSubItem(t2, b);
       }
       // Elements go out one header per item under field 3, and quests under field 4. Both lists
@@ -411,7 +411,7 @@ namespace lego {
         foreach(lego.Element c5 in c3) {
           ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
           SubItemToken t6 = ProtoWriter.StartSubItem(c5, b);
-          lego.ProtoBufDLL.Write(((lego.Element)(c5)), b);
+          ProtoBufDLL.Write(((lego.Element)(c5)), b);
           ProtoWriter.EndSubItem(t6, b);
         }
       }
@@ -420,7 +420,7 @@ namespace lego {
         foreach(lego.Quest c9 in c7) {
           ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, b);
           SubItemToken t10 = ProtoWriter.StartSubItem(c9, b);
-          lego.ProtoBufDLL.Write(((lego.Quest)(c9)), b);
+          ProtoBufDLL.Write(((lego.Quest)(c9)), b);
           ProtoWriter.EndSubItem(t10, b);
         }
       }
@@ -467,7 +467,7 @@ namespace lego {
               a=v;
             }
             SubItemToken t0 = ProtoReader.StartSubItem(b);
-            lego.Character v0 = lego.ProtoBufDLL.Read(((lego.Rcharacterawaken)(a)).character, b);
+            lego.Character v0 = ProtoBufDLL.Read(((lego.Rcharacterawaken)(a)).character, b);
             ProtoReader.EndSubItem(t0, b);
             {
               lego.Character c1=v0;
@@ -488,7 +488,7 @@ namespace lego {
               int f3 = ((ProtoReader)(b)).FieldNumber;
               do {
                 SubItemToken t3 = ProtoReader.StartSubItem(b);
-                lego.Element v3 = lego.ProtoBufDLL.Read(((lego.Element)(null)), b);
+                lego.Element v3 = ProtoBufDLL.Read(((lego.Element)(null)), b);
                 ProtoReader.EndSubItem(t3, b);
                 l3.Add(v3);
               } while(((ProtoReader)(b)).TryReadFieldHeader(f3));
@@ -506,7 +506,7 @@ namespace lego {
               int f4 = ((ProtoReader)(b)).FieldNumber;
               do {
                 SubItemToken t4 = ProtoReader.StartSubItem(b);
-                lego.Quest v4 = lego.ProtoBufDLL.Read(((lego.Quest)(null)), b);
+                lego.Quest v4 = ProtoBufDLL.Read(((lego.Quest)(null)), b);
                 ProtoReader.EndSubItem(t4, b);
                 l4.Add(v4);
               } while(((ProtoReader)(b)).TryReadFieldHeader(f4));
@@ -556,7 +556,7 @@ namespace lego {
         lego.Character c1 = a.character;
         ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
         SubItemToken t2 = ProtoWriter.StartSubItem(c1, b);
-        lego.ProtoBufDLL.Write(((lego.Character)(c1)), b);
+        ProtoBufDLL.Write(((lego.Character)(c1)), b);
         ProtoWriter.EndSubItem(t2, b);
       }
       // Quests use field 3 in this reply, while the gacha and awaken replies use field 4. Field
@@ -566,7 +566,7 @@ namespace lego {
         foreach(lego.Quest c5 in c3) {
           ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
           SubItemToken t6 = ProtoWriter.StartSubItem(c5, b);
-          lego.ProtoBufDLL.Write(((lego.Quest)(c5)), b);
+          ProtoBufDLL.Write(((lego.Quest)(c5)), b);
           ProtoWriter.EndSubItem(t6, b);
         }
       }
@@ -592,4 +592,3 @@ namespace lego {
       ProtoWriter.AppendExtensionData(((IExtensible)(a)), b);
     }
   }
-}

@@ -1,4 +1,4 @@
-namespace lego {
+using lego;
   using System;
   using ProtoBuf;
   using ProtoBuf.Meta;
@@ -83,7 +83,7 @@ namespace lego {
             }
             string n = b.ReadString();
             if ((object)(n) != null) {
-              (((lego.Rserverinfo)(a))).lannodor_version = n;
+              (((lego.Rserverinfo)(a))).kanu_version = n;
             }
             continue;
           }
@@ -819,4 +819,3 @@ namespace lego {
       ProtoWriter.AppendExtensionData(a, b);
     }
   }
-}

@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace lego 
-{
+using lego;
     public sealed partial class ProtoBufDLL: global::ProtoBuf.Meta.TypeModel 
     {
         /// <summary>
@@ -28,47 +27,47 @@ namespace lego
                         fieldNumber = source.ReadInt32();
                         switch (fieldNumber)
                         {
-                            case (int)lego.transcendenceResult.ok:
-                                result = lego.transcendenceResult.ok;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_RESULT_OK:
+                                result = lego.transcendenceResult.TRANSCENDENCE_RESULT_OK;
                                 break;
-                            case (int)lego.transcendenceResult.system_exception:
-                                result = lego.transcendenceResult.system_exception;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_PACKET_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_PACKET_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_filter_server_already_exists:
-                                result = lego.transcendenceResult.target_filter_server_already_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_DB_ACCESS_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_DB_ACCESS_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_filter_group_already_exists:
-                                result = lego.transcendenceResult.target_filter_group_already_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_UNKNOWN_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_UNKNOWN_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_filter_target_already_exists:
-                                result = lego.transcendenceResult.target_filter_target_already_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_LEVEL_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_LEVEL_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_group_already_exists:
-                                result = lego.transcendenceResult.target_group_already_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_TRANSCENDENCE_COUNT_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_TRANSCENDENCE_COUNT_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_server_already_exists:
-                                result = lego.transcendenceResult.target_server_already_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_STAR_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_STAR_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_find_key_error:
-                                result = lego.transcendenceResult.target_find_key_error;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_OFFERCHARACTER_STAR_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_OFFERCHARACTER_STAR_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_filter_group_not_exists:
-                                result = lego.transcendenceResult.target_filter_group_not_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_STATUS_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_STATUS_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_filter_server_not_exists:
-                                result = lego.transcendenceResult.target_filter_server_not_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_OFFERCHARACTER_STATUS_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_OFFERCHARACTER_STATUS_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_filter_target_not_exists:
-                                result = lego.transcendenceResult.target_filter_target_not_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_OFFERCHARACTER_ACC_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_OFFERCHARACTER_ACC_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_group_not_exists:
-                                result = lego.transcendenceResult.target_group_not_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_COST_NOT_ENOUGHT_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_COST_NOT_ENOUGHT_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_server_not_exists:
-                                result = lego.transcendenceResult.target_server_not_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_COST_NOT_MATCH_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_COST_NOT_MATCH_ERROR;
                                 break;
-                            case (int)lego.transcendenceResult.target_not_exists:
-                                result = lego.transcendenceResult.target_not_exists;
+                            case (int)lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_AWAKEN_ERROR:
+                                result = lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_AWAKEN_ERROR;
                                 break;
                             // An unknown result code throws instead of being stored, so a code
                             // added on the server fails the whole decode.
@@ -81,7 +80,7 @@ namespace lego
                         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new lego.Rtranscendence(), source);
                         lego.Wallet newWallet;
                         token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        newWallet = lego.ProtoBufDLL.Read(instance.wallet, source);
+                        newWallet = ProtoBufDLL.Read(instance.wallet, source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         // If the nested read yields null, the wallet already on the instance is
                         // kept.
@@ -99,7 +98,7 @@ namespace lego
                             token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Each quest is decoded fresh from null and then appended, so repeated
                             // entries accumulate rather than merge.
-                            lego.Quest newQuest = lego.ProtoBufDLL.Read((lego.Quest)null, source);
+                            lego.Quest newQuest = ProtoBufDLL.Read((lego.Quest)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             newList3.Add(newQuest);
                         } while (source.TryReadFieldHeader(fieldNumber));
@@ -108,7 +107,7 @@ namespace lego
                         if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new lego.Rtranscendence(), source);
                         lego.Character newCharacter;
                         token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        newCharacter = lego.ProtoBufDLL.Read(instance.character, source);
+                        newCharacter = ProtoBufDLL.Read(instance.character, source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         instance.character = newCharacter ?? instance.character;
                         break;
@@ -131,10 +130,10 @@ namespace lego
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case lego.RUNE_CATEGORIZE.MAIN_RUNE: ProtoBuf.ProtoWriter.WriteInt32(unchecked((int)lego.RUNE_CATEGORIZE.MAIN_RUNE), dest); break;
-                case lego.RUNE_CATEGORIZE.GLYPH_RUNE: ProtoBuf.ProtoWriter.WriteInt32(unchecked((int)lego.RUNE_CATEGORIZE.GLYPH_RUNE), dest); break;
-                case lego.RUNE_CATEGORIZE.CORE_RUNE: ProtoBuf.ProtoWriter.WriteInt32(unchecked((int)lego.RUNE_CATEGORIZE.CORE_RUNE), dest); break;
-                case lego.RUNE_CATEGORIZE.BUBBLE_RUNE: ProtoBuf.ProtoWriter.WriteInt32(unchecked((int)lego.RUNE_CATEGORIZE.BUBBLE_RUNE), dest); break;
+                case lego.RUNE_CATEGORIZE.RUNE_A: ProtoBuf.ProtoWriter.WriteInt32(unchecked((int)lego.RUNE_CATEGORIZE.RUNE_A), dest); break;
+                case lego.RUNE_CATEGORIZE.RUNE_B: ProtoBuf.ProtoWriter.WriteInt32(unchecked((int)lego.RUNE_CATEGORIZE.RUNE_B), dest); break;
+                case lego.RUNE_CATEGORIZE.RUNE_C: ProtoBuf.ProtoWriter.WriteInt32(unchecked((int)lego.RUNE_CATEGORIZE.RUNE_C), dest); break;
+                case lego.RUNE_CATEGORIZE.RUNE_NONE: ProtoBuf.ProtoWriter.WriteInt32(unchecked((int)lego.RUNE_CATEGORIZE.RUNE_NONE), dest); break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
             }
@@ -148,17 +147,17 @@ namespace lego
             int fieldNumber = source.ReadInt32();
             switch (fieldNumber)
             {
-                case (int)lego.RUNE_CATEGORIZE.MAIN_RUNE:
-                    result = lego.RUNE_CATEGORIZE.MAIN_RUNE;
+                case (int)lego.RUNE_CATEGORIZE.RUNE_A:
+                    result = lego.RUNE_CATEGORIZE.RUNE_A;
                     break;
-                case (int)lego.RUNE_CATEGORIZE.GLYPH_RUNE:
-                    result = lego.RUNE_CATEGORIZE.GLYPH_RUNE;
+                case (int)lego.RUNE_CATEGORIZE.RUNE_B:
+                    result = lego.RUNE_CATEGORIZE.RUNE_B;
                     break;
-                case (int)lego.RUNE_CATEGORIZE.CORE_RUNE:
-                    result = lego.RUNE_CATEGORIZE.CORE_RUNE;
+                case (int)lego.RUNE_CATEGORIZE.RUNE_C:
+                    result = lego.RUNE_CATEGORIZE.RUNE_C;
                     break;
-                case (int)lego.RUNE_CATEGORIZE.BUBBLE_RUNE:
-                    result = lego.RUNE_CATEGORIZE.BUBBLE_RUNE;
+                case (int)lego.RUNE_CATEGORIZE.RUNE_NONE:
+                    result = lego.RUNE_CATEGORIZE.RUNE_NONE;
                     break;
                 default:
                     source.ThrowEnumException(typeof(lego.RUNE_CATEGORIZE), fieldNumber); break;
@@ -167,4 +166,3 @@ namespace lego
             return result;
         }
     }
-}

@@ -1,6 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace lego
-{
+using lego;
     public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -126,6 +125,5 @@ namespace lego
             return instance;
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

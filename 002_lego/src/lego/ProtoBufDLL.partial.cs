@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using static ProtoBuf.Meta.RuntimeTypeModel;
 
 #pragma warning disable CS1591, CS0612, CS3021
-namespace lego 
-{
+using lego;
     public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -28,7 +27,7 @@ namespace lego
                     // The tag byte is (1 << 3) | 0 = 0x08. A negative id is still written as a
                     // varint: as a sign-extended int32 it takes 10 bytes, while 1 to 127 take one
                     // byte.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
                 }
             }
@@ -67,7 +66,7 @@ namespace lego
                     // Changing the list from another thread during this loop makes the enumerator
                     // throw partway through, after some elements are already written.
                     foreach (int i in list) {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(i, writer);
                     }
                 }
@@ -83,7 +82,7 @@ namespace lego
                     // field-5 tag with no value is already in the writer and the output is
                     // incomplete. After that exception, drop the whole buffer and do not send or
                     // store it.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                     // Gift value 841 is written as 0x28 0xC9 0x06: the tag (5 << 3) | 0, then 841
                     // as a two-byte varint (low seven bits 0x49 with the continuation bit set,
                     // then 6).
@@ -97,177 +96,177 @@ namespace lego
                     // falls into the default and throws.
                     switch(typedValue)
                     {
-                        case lego.GIFT_TYPE.RESOURCE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                        case lego.GIFT_TYPE.ITEM: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                        case lego.GIFT_TYPE.TICKET: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                        case lego.GIFT_TYPE.GOLD_HEART: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-                        case lego.GIFT_TYPE.PROMOTION: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
-                        case lego.GIFT_TYPE.BUCKS: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
-                        case lego.GIFT_TYPE.MONEY: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
-                        case lego.GIFT_TYPE.WIND: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
-                        case lego.GIFT_TYPE.FORCE: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
-                        case lego.GIFT_TYPE.HARDMODE_COIN: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); break;
-                        case lego.GIFT_TYPE.SKILL_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(10, writer); break;
-                        case lego.GIFT_TYPE.LABO_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(11, writer); break;
-                        case lego.GIFT_TYPE.FRIEND_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(12, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_1: global::ProtoBuf.ProtoWriter.WriteInt32(101, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_2: global::ProtoBuf.ProtoWriter.WriteInt32(102, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_3: global::ProtoBuf.ProtoWriter.WriteInt32(103, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_4: global::ProtoBuf.ProtoWriter.WriteInt32(104, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_5: global::ProtoBuf.ProtoWriter.WriteInt32(105, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_6: global::ProtoBuf.ProtoWriter.WriteInt32(106, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_7: global::ProtoBuf.ProtoWriter.WriteInt32(107, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_8: global::ProtoBuf.ProtoWriter.WriteInt32(108, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_9: global::ProtoBuf.ProtoWriter.WriteInt32(109, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_10: global::ProtoBuf.ProtoWriter.WriteInt32(110, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_11: global::ProtoBuf.ProtoWriter.WriteInt32(111, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_12: global::ProtoBuf.ProtoWriter.WriteInt32(112, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_13: global::ProtoBuf.ProtoWriter.WriteInt32(113, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_14: global::ProtoBuf.ProtoWriter.WriteInt32(114, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_15: global::ProtoBuf.ProtoWriter.WriteInt32(115, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_16: global::ProtoBuf.ProtoWriter.WriteInt32(116, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_17: global::ProtoBuf.ProtoWriter.WriteInt32(117, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_18: global::ProtoBuf.ProtoWriter.WriteInt32(118, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_19: global::ProtoBuf.ProtoWriter.WriteInt32(119, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_20: global::ProtoBuf.ProtoWriter.WriteInt32(120, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_21: global::ProtoBuf.ProtoWriter.WriteInt32(121, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_22: global::ProtoBuf.ProtoWriter.WriteInt32(122, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_23: global::ProtoBuf.ProtoWriter.WriteInt32(123, writer); break;
-                        case lego.GIFT_TYPE.RAID_RESOURCE_24: global::ProtoBuf.ProtoWriter.WriteInt32(124, writer); break;
-                        case lego.GIFT_TYPE.RESOURCE_LIMITED_ARR_N: global::ProtoBuf.ProtoWriter.WriteInt32(200, writer); break;
-                        case lego.GIFT_TYPE.COIN_LIMITED_ARR_N: global::ProtoBuf.ProtoWriter.WriteInt32(201, writer); break;
-                        case lego.GIFT_TYPE.EXP_LIMITED_ARR_N: global::ProtoBuf.ProtoWriter.WriteInt32(202, writer); break;
-                        case lego.GIFT_TYPE.FRIEND_POINT_LIMITED_ARR_N: global::ProtoBuf.ProtoWriter.WriteInt32(203, writer); break;
-                        case lego.GIFT_TYPE.ITEM_NON_SELL_LIMITED_ARR_N: global::ProtoBuf.ProtoWriter.WriteInt32(204, writer); break;
-                        case lego.GIFT_TYPE.EQUIPMENT_LIMITED_ARR_N: global::ProtoBuf.ProtoWriter.WriteInt32(205, writer); break;
-                        case lego.GIFT_TYPE.CARD_SYSTEM_MATERIAL_LIMITED_ARR_N: global::ProtoBuf.ProtoWriter.WriteInt32(206, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10110: global::ProtoBuf.ProtoWriter.WriteInt32(300, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10111: global::ProtoBuf.ProtoWriter.WriteInt32(301, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10112: global::ProtoBuf.ProtoWriter.WriteInt32(302, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10113: global::ProtoBuf.ProtoWriter.WriteInt32(303, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10114: global::ProtoBuf.ProtoWriter.WriteInt32(304, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10115: global::ProtoBuf.ProtoWriter.WriteInt32(305, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10116: global::ProtoBuf.ProtoWriter.WriteInt32(306, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10117: global::ProtoBuf.ProtoWriter.WriteInt32(307, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10118: global::ProtoBuf.ProtoWriter.WriteInt32(308, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10119: global::ProtoBuf.ProtoWriter.WriteInt32(309, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10120: global::ProtoBuf.ProtoWriter.WriteInt32(310, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10121: global::ProtoBuf.ProtoWriter.WriteInt32(311, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10122: global::ProtoBuf.ProtoWriter.WriteInt32(312, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10123: global::ProtoBuf.ProtoWriter.WriteInt32(313, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10124: global::ProtoBuf.ProtoWriter.WriteInt32(314, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10125: global::ProtoBuf.ProtoWriter.WriteInt32(315, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10126: global::ProtoBuf.ProtoWriter.WriteInt32(316, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10210: global::ProtoBuf.ProtoWriter.WriteInt32(400, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10211: global::ProtoBuf.ProtoWriter.WriteInt32(401, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10212: global::ProtoBuf.ProtoWriter.WriteInt32(402, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10213: global::ProtoBuf.ProtoWriter.WriteInt32(403, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10214: global::ProtoBuf.ProtoWriter.WriteInt32(404, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10215: global::ProtoBuf.ProtoWriter.WriteInt32(405, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10216: global::ProtoBuf.ProtoWriter.WriteInt32(406, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10217: global::ProtoBuf.ProtoWriter.WriteInt32(407, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10218: global::ProtoBuf.ProtoWriter.WriteInt32(408, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10219: global::ProtoBuf.ProtoWriter.WriteInt32(409, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10220: global::ProtoBuf.ProtoWriter.WriteInt32(410, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10221: global::ProtoBuf.ProtoWriter.WriteInt32(411, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10222: global::ProtoBuf.ProtoWriter.WriteInt32(412, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10223: global::ProtoBuf.ProtoWriter.WriteInt32(413, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10224: global::ProtoBuf.ProtoWriter.WriteInt32(414, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10225: global::ProtoBuf.ProtoWriter.WriteInt32(415, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10226: global::ProtoBuf.ProtoWriter.WriteInt32(416, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10310: global::ProtoBuf.ProtoWriter.WriteInt32(500, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10311: global::ProtoBuf.ProtoWriter.WriteInt32(501, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10312: global::ProtoBuf.ProtoWriter.WriteInt32(502, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10313: global::ProtoBuf.ProtoWriter.WriteInt32(503, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10314: global::ProtoBuf.ProtoWriter.WriteInt32(504, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10315: global::ProtoBuf.ProtoWriter.WriteInt32(505, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10316: global::ProtoBuf.ProtoWriter.WriteInt32(506, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10317: global::ProtoBuf.ProtoWriter.WriteInt32(507, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10318: global::ProtoBuf.ProtoWriter.WriteInt32(508, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10319: global::ProtoBuf.ProtoWriter.WriteInt32(509, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10320: global::ProtoBuf.ProtoWriter.WriteInt32(510, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10321: global::ProtoBuf.ProtoWriter.WriteInt32(511, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10322: global::ProtoBuf.ProtoWriter.WriteInt32(512, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10323: global::ProtoBuf.ProtoWriter.WriteInt32(513, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10324: global::ProtoBuf.ProtoWriter.WriteInt32(514, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10325: global::ProtoBuf.ProtoWriter.WriteInt32(515, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10326: global::ProtoBuf.ProtoWriter.WriteInt32(516, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10410: global::ProtoBuf.ProtoWriter.WriteInt32(600, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10411: global::ProtoBuf.ProtoWriter.WriteInt32(601, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10412: global::ProtoBuf.ProtoWriter.WriteInt32(602, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10413: global::ProtoBuf.ProtoWriter.WriteInt32(603, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10414: global::ProtoBuf.ProtoWriter.WriteInt32(604, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10415: global::ProtoBuf.ProtoWriter.WriteInt32(605, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10416: global::ProtoBuf.ProtoWriter.WriteInt32(606, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10417: global::ProtoBuf.ProtoWriter.WriteInt32(607, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10418: global::ProtoBuf.ProtoWriter.WriteInt32(608, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10419: global::ProtoBuf.ProtoWriter.WriteInt32(609, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10420: global::ProtoBuf.ProtoWriter.WriteInt32(610, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10421: global::ProtoBuf.ProtoWriter.WriteInt32(611, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10422: global::ProtoBuf.ProtoWriter.WriteInt32(612, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10423: global::ProtoBuf.ProtoWriter.WriteInt32(613, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10424: global::ProtoBuf.ProtoWriter.WriteInt32(614, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10425: global::ProtoBuf.ProtoWriter.WriteInt32(615, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10426: global::ProtoBuf.ProtoWriter.WriteInt32(616, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10510: global::ProtoBuf.ProtoWriter.WriteInt32(700, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10511: global::ProtoBuf.ProtoWriter.WriteInt32(701, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10512: global::ProtoBuf.ProtoWriter.WriteInt32(702, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10513: global::ProtoBuf.ProtoWriter.WriteInt32(703, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10514: global::ProtoBuf.ProtoWriter.WriteInt32(704, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10515: global::ProtoBuf.ProtoWriter.WriteInt32(705, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10516: global::ProtoBuf.ProtoWriter.WriteInt32(706, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10517: global::ProtoBuf.ProtoWriter.WriteInt32(707, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10518: global::ProtoBuf.ProtoWriter.WriteInt32(708, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10519: global::ProtoBuf.ProtoWriter.WriteInt32(709, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10520: global::ProtoBuf.ProtoWriter.WriteInt32(710, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10521: global::ProtoBuf.ProtoWriter.WriteInt32(711, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10522: global::ProtoBuf.ProtoWriter.WriteInt32(712, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10523: global::ProtoBuf.ProtoWriter.WriteInt32(713, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10524: global::ProtoBuf.ProtoWriter.WriteInt32(714, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10525: global::ProtoBuf.ProtoWriter.WriteInt32(715, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10526: global::ProtoBuf.ProtoWriter.WriteInt32(716, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10610: global::ProtoBuf.ProtoWriter.WriteInt32(800, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10611: global::ProtoBuf.ProtoWriter.WriteInt32(801, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10612: global::ProtoBuf.ProtoWriter.WriteInt32(802, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10613: global::ProtoBuf.ProtoWriter.WriteInt32(803, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10614: global::ProtoBuf.ProtoWriter.WriteInt32(804, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10615: global::ProtoBuf.ProtoWriter.WriteInt32(805, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10616: global::ProtoBuf.ProtoWriter.WriteInt32(806, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10617: global::ProtoBuf.ProtoWriter.WriteInt32(807, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10618: global::ProtoBuf.ProtoWriter.WriteInt32(808, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10619: global::ProtoBuf.ProtoWriter.WriteInt32(809, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10620: global::ProtoBuf.ProtoWriter.WriteInt32(810, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10621: global::ProtoBuf.ProtoWriter.WriteInt32(811, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10622: global::ProtoBuf.ProtoWriter.WriteInt32(812, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10623: global::ProtoBuf.ProtoWriter.WriteInt32(813, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10624: global::ProtoBuf.ProtoWriter.WriteInt32(814, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10625: global::ProtoBuf.ProtoWriter.WriteInt32(815, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10626: global::ProtoBuf.ProtoWriter.WriteInt32(816, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10710: global::ProtoBuf.ProtoWriter.WriteInt32(817, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10711: global::ProtoBuf.ProtoWriter.WriteInt32(818, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10712: global::ProtoBuf.ProtoWriter.WriteInt32(819, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10713: global::ProtoBuf.ProtoWriter.WriteInt32(820, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10714: global::ProtoBuf.ProtoWriter.WriteInt32(821, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10715: global::ProtoBuf.ProtoWriter.WriteInt32(822, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10716: global::ProtoBuf.ProtoWriter.WriteInt32(823, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10717: global::ProtoBuf.ProtoWriter.WriteInt32(824, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10718: global::ProtoBuf.ProtoWriter.WriteInt32(825, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10719: global::ProtoBuf.ProtoWriter.WriteInt32(826, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10720: global::ProtoBuf.ProtoWriter.WriteInt32(827, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10721: global::ProtoBuf.ProtoWriter.WriteInt32(828, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10722: global::ProtoBuf.ProtoWriter.WriteInt32(829, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10723: global::ProtoBuf.ProtoWriter.WriteInt32(830, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10724: global::ProtoBuf.ProtoWriter.WriteInt32(831, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10725: global::ProtoBuf.ProtoWriter.WriteInt32(832, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10726: global::ProtoBuf.ProtoWriter.WriteInt32(833, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10810: global::ProtoBuf.ProtoWriter.WriteInt32(834, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10811: global::ProtoBuf.ProtoWriter.WriteInt32(835, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10812: global::ProtoBuf.ProtoWriter.WriteInt32(836, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10813: global::ProtoBuf.ProtoWriter.WriteInt32(837, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10814: global::ProtoBuf.ProtoWriter.WriteInt32(838, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10815: global::ProtoBuf.ProtoWriter.WriteInt32(839, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10816: global::ProtoBuf.ProtoWriter.WriteInt32(840, writer); break;
-                        case lego.GIFT_TYPE.LIMITED_ARR_N_10817: global::ProtoBuf.ProtoWriter.WriteInt32(841, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_LUNA: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_SILVER: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_FP: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_INK: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ELEMENT: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EXP_POTION: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_FAME_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ALL: global::ProtoBuf.ProtoWriter.WriteInt32(10, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_S: global::ProtoBuf.ProtoWriter.WriteInt32(11, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_SG: global::ProtoBuf.ProtoWriter.WriteInt32(12, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_NORMAL: global::ProtoBuf.ProtoWriter.WriteInt32(101, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_PREMIUM: global::ProtoBuf.ProtoWriter.WriteInt32(102, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3: global::ProtoBuf.ProtoWriter.WriteInt32(103, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_4: global::ProtoBuf.ProtoWriter.WriteInt32(104, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_5: global::ProtoBuf.ProtoWriter.WriteInt32(105, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_6: global::ProtoBuf.ProtoWriter.WriteInt32(106, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_NORMAL: global::ProtoBuf.ProtoWriter.WriteInt32(107, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_PREMIUM: global::ProtoBuf.ProtoWriter.WriteInt32(108, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_2: global::ProtoBuf.ProtoWriter.WriteInt32(109, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_3: global::ProtoBuf.ProtoWriter.WriteInt32(110, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_4: global::ProtoBuf.ProtoWriter.WriteInt32(111, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_5: global::ProtoBuf.ProtoWriter.WriteInt32(112, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2_4: global::ProtoBuf.ProtoWriter.WriteInt32(113, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_3_6: global::ProtoBuf.ProtoWriter.WriteInt32(114, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_1: global::ProtoBuf.ProtoWriter.WriteInt32(115, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHA_GACHA_2: global::ProtoBuf.ProtoWriter.WriteInt32(116, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_EQ_GACHA_1: global::ProtoBuf.ProtoWriter.WriteInt32(117, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5: global::ProtoBuf.ProtoWriter.WriteInt32(118, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_1: global::ProtoBuf.ProtoWriter.WriteInt32(119, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_2: global::ProtoBuf.ProtoWriter.WriteInt32(120, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_3: global::ProtoBuf.ProtoWriter.WriteInt32(121, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_4: global::ProtoBuf.ProtoWriter.WriteInt32(122, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_5: global::ProtoBuf.ProtoWriter.WriteInt32(123, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_PRE_6: global::ProtoBuf.ProtoWriter.WriteInt32(124, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_6: global::ProtoBuf.ProtoWriter.WriteInt32(200, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_2_5: global::ProtoBuf.ProtoWriter.WriteInt32(201, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_6: global::ProtoBuf.ProtoWriter.WriteInt32(202, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BAS_3_6: global::ProtoBuf.ProtoWriter.WriteInt32(203, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_1_4: global::ProtoBuf.ProtoWriter.WriteInt32(204, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_3_4: global::ProtoBuf.ProtoWriter.WriteInt32(205, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_GACHA_BA_4_5: global::ProtoBuf.ProtoWriter.WriteInt32(206, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2: global::ProtoBuf.ProtoWriter.WriteInt32(300, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3: global::ProtoBuf.ProtoWriter.WriteInt32(301, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4: global::ProtoBuf.ProtoWriter.WriteInt32(302, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_5: global::ProtoBuf.ProtoWriter.WriteInt32(303, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_6: global::ProtoBuf.ProtoWriter.WriteInt32(304, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_3: global::ProtoBuf.ProtoWriter.WriteInt32(305, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_4: global::ProtoBuf.ProtoWriter.WriteInt32(306, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_2_5: global::ProtoBuf.ProtoWriter.WriteInt32(307, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_6: global::ProtoBuf.ProtoWriter.WriteInt32(308, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6: global::ProtoBuf.ProtoWriter.WriteInt32(309, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_1_4: global::ProtoBuf.ProtoWriter.WriteInt32(310, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_3_4: global::ProtoBuf.ProtoWriter.WriteInt32(311, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_BA_4_5: global::ProtoBuf.ProtoWriter.WriteInt32(312, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_5: global::ProtoBuf.ProtoWriter.WriteInt32(313, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_A_6: global::ProtoBuf.ProtoWriter.WriteInt32(314, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_5: global::ProtoBuf.ProtoWriter.WriteInt32(315, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_GACHA_S_6: global::ProtoBuf.ProtoWriter.WriteInt32(316, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2: global::ProtoBuf.ProtoWriter.WriteInt32(400, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3: global::ProtoBuf.ProtoWriter.WriteInt32(401, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4: global::ProtoBuf.ProtoWriter.WriteInt32(402, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_5: global::ProtoBuf.ProtoWriter.WriteInt32(403, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_6: global::ProtoBuf.ProtoWriter.WriteInt32(404, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_3: global::ProtoBuf.ProtoWriter.WriteInt32(405, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_4: global::ProtoBuf.ProtoWriter.WriteInt32(406, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_2_5: global::ProtoBuf.ProtoWriter.WriteInt32(407, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_6: global::ProtoBuf.ProtoWriter.WriteInt32(408, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BAS_4_6: global::ProtoBuf.ProtoWriter.WriteInt32(409, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_1_4: global::ProtoBuf.ProtoWriter.WriteInt32(410, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_3_4: global::ProtoBuf.ProtoWriter.WriteInt32(411, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_BA_4_5: global::ProtoBuf.ProtoWriter.WriteInt32(412, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_5: global::ProtoBuf.ProtoWriter.WriteInt32(413, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_S_6: global::ProtoBuf.ProtoWriter.WriteInt32(414, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_5: global::ProtoBuf.ProtoWriter.WriteInt32(415, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_GACHA_A_6: global::ProtoBuf.ProtoWriter.WriteInt32(416, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2: global::ProtoBuf.ProtoWriter.WriteInt32(500, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3: global::ProtoBuf.ProtoWriter.WriteInt32(501, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4: global::ProtoBuf.ProtoWriter.WriteInt32(502, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_5: global::ProtoBuf.ProtoWriter.WriteInt32(503, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_6: global::ProtoBuf.ProtoWriter.WriteInt32(504, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_3: global::ProtoBuf.ProtoWriter.WriteInt32(505, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_4: global::ProtoBuf.ProtoWriter.WriteInt32(506, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_2_5: global::ProtoBuf.ProtoWriter.WriteInt32(507, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_6: global::ProtoBuf.ProtoWriter.WriteInt32(508, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BAS_4_6: global::ProtoBuf.ProtoWriter.WriteInt32(509, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_1_4: global::ProtoBuf.ProtoWriter.WriteInt32(510, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_3_4: global::ProtoBuf.ProtoWriter.WriteInt32(511, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_BA_4_5: global::ProtoBuf.ProtoWriter.WriteInt32(512, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_5: global::ProtoBuf.ProtoWriter.WriteInt32(513, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_A_6: global::ProtoBuf.ProtoWriter.WriteInt32(514, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_5: global::ProtoBuf.ProtoWriter.WriteInt32(515, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ARMOR_GACHA_S_6: global::ProtoBuf.ProtoWriter.WriteInt32(516, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2: global::ProtoBuf.ProtoWriter.WriteInt32(600, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3: global::ProtoBuf.ProtoWriter.WriteInt32(601, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4: global::ProtoBuf.ProtoWriter.WriteInt32(602, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_5: global::ProtoBuf.ProtoWriter.WriteInt32(603, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_6: global::ProtoBuf.ProtoWriter.WriteInt32(604, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3: global::ProtoBuf.ProtoWriter.WriteInt32(605, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4: global::ProtoBuf.ProtoWriter.WriteInt32(606, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5: global::ProtoBuf.ProtoWriter.WriteInt32(607, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6: global::ProtoBuf.ProtoWriter.WriteInt32(608, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6: global::ProtoBuf.ProtoWriter.WriteInt32(609, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4: global::ProtoBuf.ProtoWriter.WriteInt32(610, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4: global::ProtoBuf.ProtoWriter.WriteInt32(611, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5: global::ProtoBuf.ProtoWriter.WriteInt32(612, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_5: global::ProtoBuf.ProtoWriter.WriteInt32(613, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_A_6: global::ProtoBuf.ProtoWriter.WriteInt32(614, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_5: global::ProtoBuf.ProtoWriter.WriteInt32(615, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_ACCESSORY_GACHA_S_6: global::ProtoBuf.ProtoWriter.WriteInt32(616, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2: global::ProtoBuf.ProtoWriter.WriteInt32(700, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3: global::ProtoBuf.ProtoWriter.WriteInt32(701, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4: global::ProtoBuf.ProtoWriter.WriteInt32(702, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5: global::ProtoBuf.ProtoWriter.WriteInt32(703, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6: global::ProtoBuf.ProtoWriter.WriteInt32(704, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3: global::ProtoBuf.ProtoWriter.WriteInt32(705, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4: global::ProtoBuf.ProtoWriter.WriteInt32(706, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5: global::ProtoBuf.ProtoWriter.WriteInt32(707, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6: global::ProtoBuf.ProtoWriter.WriteInt32(708, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6: global::ProtoBuf.ProtoWriter.WriteInt32(709, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4: global::ProtoBuf.ProtoWriter.WriteInt32(710, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4: global::ProtoBuf.ProtoWriter.WriteInt32(711, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5: global::ProtoBuf.ProtoWriter.WriteInt32(712, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5: global::ProtoBuf.ProtoWriter.WriteInt32(713, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6: global::ProtoBuf.ProtoWriter.WriteInt32(714, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5: global::ProtoBuf.ProtoWriter.WriteInt32(715, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6: global::ProtoBuf.ProtoWriter.WriteInt32(716, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1: global::ProtoBuf.ProtoWriter.WriteInt32(800, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2: global::ProtoBuf.ProtoWriter.WriteInt32(801, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3: global::ProtoBuf.ProtoWriter.WriteInt32(802, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4: global::ProtoBuf.ProtoWriter.WriteInt32(803, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5: global::ProtoBuf.ProtoWriter.WriteInt32(804, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6: global::ProtoBuf.ProtoWriter.WriteInt32(805, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7: global::ProtoBuf.ProtoWriter.WriteInt32(806, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1: global::ProtoBuf.ProtoWriter.WriteInt32(807, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2: global::ProtoBuf.ProtoWriter.WriteInt32(808, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3: global::ProtoBuf.ProtoWriter.WriteInt32(809, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4: global::ProtoBuf.ProtoWriter.WriteInt32(810, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5: global::ProtoBuf.ProtoWriter.WriteInt32(811, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6: global::ProtoBuf.ProtoWriter.WriteInt32(812, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7: global::ProtoBuf.ProtoWriter.WriteInt32(813, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1: global::ProtoBuf.ProtoWriter.WriteInt32(814, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2: global::ProtoBuf.ProtoWriter.WriteInt32(815, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3: global::ProtoBuf.ProtoWriter.WriteInt32(816, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4: global::ProtoBuf.ProtoWriter.WriteInt32(817, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5: global::ProtoBuf.ProtoWriter.WriteInt32(818, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6: global::ProtoBuf.ProtoWriter.WriteInt32(819, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7: global::ProtoBuf.ProtoWriter.WriteInt32(820, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1: global::ProtoBuf.ProtoWriter.WriteInt32(821, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2: global::ProtoBuf.ProtoWriter.WriteInt32(822, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3: global::ProtoBuf.ProtoWriter.WriteInt32(823, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4: global::ProtoBuf.ProtoWriter.WriteInt32(824, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5: global::ProtoBuf.ProtoWriter.WriteInt32(825, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6: global::ProtoBuf.ProtoWriter.WriteInt32(826, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7: global::ProtoBuf.ProtoWriter.WriteInt32(827, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_1: global::ProtoBuf.ProtoWriter.WriteInt32(828, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_2: global::ProtoBuf.ProtoWriter.WriteInt32(829, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_3: global::ProtoBuf.ProtoWriter.WriteInt32(830, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_4: global::ProtoBuf.ProtoWriter.WriteInt32(831, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_5: global::ProtoBuf.ProtoWriter.WriteInt32(832, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_6: global::ProtoBuf.ProtoWriter.WriteInt32(833, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_LOW_7: global::ProtoBuf.ProtoWriter.WriteInt32(834, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1: global::ProtoBuf.ProtoWriter.WriteInt32(835, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2: global::ProtoBuf.ProtoWriter.WriteInt32(836, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3: global::ProtoBuf.ProtoWriter.WriteInt32(837, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4: global::ProtoBuf.ProtoWriter.WriteInt32(838, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5: global::ProtoBuf.ProtoWriter.WriteInt32(839, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6: global::ProtoBuf.ProtoWriter.WriteInt32(840, writer); break;
+                        case lego.GIFT_TYPE.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7: global::ProtoBuf.ProtoWriter.WriteInt32(841, writer); break;
                         // This rejects any GIFT_TYPE value without a case, including integers cast
                         // to the enum that match no member. Those values are not written as raw
                         // numbers.
@@ -282,7 +281,7 @@ namespace lego
                 if (value != default(int))
                 {
                     // The tag is (6 << 3) | 0 = 0x30.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
                 }
             }
@@ -293,7 +292,7 @@ namespace lego
                 if (value != default(int))
                 {
                     // The tag is (7 << 3) | 0 = 0x38.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
                 }
             }
@@ -303,7 +302,7 @@ namespace lego
                 if (value != default(int))
                 {
                     // The tag is (8 << 3) | 0 = 0x40.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
                 }
             }
@@ -313,7 +312,7 @@ namespace lego
                 if (value != default(int))
                 {
                     // The tag is (9 << 3) | 0 = 0x48.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
                 }
             }
@@ -324,7 +323,7 @@ namespace lego
                 {
                     // Field numbers from 10 upward still fit the tag in one byte: (10 << 3) | 0 =
                     // 0x50. Only field numbers of 16 and above need a two-byte tag.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
                 }
             }
@@ -344,5 +343,4 @@ namespace lego
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021

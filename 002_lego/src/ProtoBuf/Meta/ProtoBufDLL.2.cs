@@ -1,6 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf; using ProtoBuf.Meta;
     public sealed partial class ProtoBufDLL : TypeModel
     {
         /// <summary>
@@ -29,7 +28,7 @@ namespace ProtoBuf.Meta
             // rather than one length-prefixed block. Elements keep their list order, and
             // duplicates are written once for each occurrence. A null list and an empty list both
             // produce no bytes, so a reader cannot tell them apart.
-            if (obj.gacha != null) { var tmp = obj.gacha; foreach (var item in tmp) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            if (obj.gacha != null) { var tmp = obj.gacha; foreach (var item in tmp) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     var val = item;
                     // Each enum member is mapped to a fixed wire number instead of being cast to
                     // int. The bytes therefore depend only on this table, not on the member's
@@ -40,24 +39,24 @@ namespace ProtoBuf.Meta
                     // out as header byte 0x10 (field 2 << 3 | varint 0) followed by 0x0B.
                     // GACHA_NONE is written as 0 here, even though element_id skips a 0 value.
                     if (val == global::lego.PROTO_GACHA_TYPE.GACHA_NONE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.GACHA_KROSZ_ALL) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.GACHA_KROSZ_HAPPEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.GACHA_CONDENSE_ALL) { global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.GACHA_CONDENSE_HAPPEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.GACHA_SPECIAL) { global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.REWARD_FOOD_DOUBLE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.REWARD_ITEM_DOUBLE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.CRAFT_BOOST_BLUE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)101, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.CRAFT_BOOST_RED) { global::ProtoBuf.ProtoWriter.WriteInt32((int)102, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.CRAFT_BOOST_GREEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)103, dest); }
-                    else if (val == global::lego.PROTO_GACHA_TYPE.CRAFT_BOOST_PINK) { global::ProtoBuf.ProtoWriter.WriteInt32((int)104, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.NORMAL) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.PREMIUM) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.PREMIUM_STRAIGHT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.EVENT_PRE_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.EVENT_PRE_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.PREMIUM_NONE_TWO) { global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.PREMIUM_INCREASE_HIGH) { global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.GIFTBOX_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)101, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.GIFTBOX_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)102, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.GIFTBOX_EQ_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)103, dest); }
+                    else if (val == global::lego.PROTO_GACHA_TYPE.GIFTBOX_ELE_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)104, dest); }
                     else { ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); }
  } }
             // The gift list follows the same repeated, unpacked layout as field 2, with header
             // byte 0x18 for field 3 varint before each element. Order and duplicates are kept as
             // they are, and null and empty both write nothing. Any gift value outside the table
             // throws after the earlier gifts and the full lottery list have already been written.
-            if (obj.gift != null) { var tmp = obj.gift; foreach (var item in tmp) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            if (obj.gift != null) { var tmp = obj.gift; foreach (var item in tmp) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     var val = item;
                     // This is the same table scheme as the lottery list: each member has its own
                     // wire number and unknown values throw partway through the stream. Numbers
@@ -68,184 +67,184 @@ namespace ProtoBuf.Meta
                     // ENERGY_CHARGE_2 ends at 816, rather than starting a new hundred. The reader
                     // must map every number back the same way, or values written here will not
                     // round-trip.
-                    if (val == global::lego.GiftType.GIFT_COIN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); }
-                    else if (val == global::lego.GiftType.GIFT_CHIP) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
-                    else if (val == global::lego.GiftType.GIFT_CHIP_FRAGMENT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
-                    else if (val == global::lego.GiftType.GIFT_COIN_STORAGE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); }
-                    else if (val == global::lego.GiftType.GIFT_LIMITED_CHIP) { global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); }
-                    else if (val == global::lego.GiftType.GIFT_MAX_ENERGY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); }
-                    else if (val == global::lego.GiftType.GIFT_MAX_ENERGY_FRAGMENT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); }
-                    else if (val == global::lego.GiftType.GIFT_ENERGY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); }
-                    else if (val == global::lego.GiftType.GIFT_BOX_ACTION_POINT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); }
-                    else if (val == global::lego.GiftType.GIFT_DETONATOR) { global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); }
-                    else if (val == global::lego.GiftType.GIFT_RING) { global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); }
-                    else if (val == global::lego.GiftType.GIFT_GEM) { global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); }
-                    else if (val == global::lego.GiftType.GIFT_EXPERIENCE_POINT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); }
-                    else if (val == global::lego.GiftType.FOOD_RED_KAKERA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)101, dest); }
-                    else if (val == global::lego.GiftType.FOOD_BLUE_KAKERA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)102, dest); }
-                    else if (val == global::lego.GiftType.FOOD_YELLOW_KAKERA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)103, dest); }
-                    else if (val == global::lego.GiftType.FOOD_GREEN_KAKERA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)104, dest); }
-                    else if (val == global::lego.GiftType.FOOD_WHITE_KAKERA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)105, dest); }
-                    else if (val == global::lego.GiftType.FOOD_ALL_KAKERA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)106, dest); }
-                    else if (val == global::lego.GiftType.FOOD_BLACK_KAKERA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)107, dest); }
-                    else if (val == global::lego.GiftType.FOOD_LUX) { global::ProtoBuf.ProtoWriter.WriteInt32((int)108, dest); }
-                    else if (val == global::lego.GiftType.ITEM_BATTLE_COIN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)109, dest); }
-                    else if (val == global::lego.GiftType.ITEM_NEGIMA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)110, dest); }
-                    else if (val == global::lego.GiftType.ITEM_NEGI) { global::ProtoBuf.ProtoWriter.WriteInt32((int)111, dest); }
-                    else if (val == global::lego.GiftType.ITEM_ONION) { global::ProtoBuf.ProtoWriter.WriteInt32((int)112, dest); }
-                    else if (val == global::lego.GiftType.ITEM_MIXED_VEGETABLE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)113, dest); }
-                    else if (val == global::lego.GiftType.ITEM_BLACK_GOGGLE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)114, dest); }
-                    else if (val == global::lego.GiftType.ITEM_PIN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)115, dest); }
-                    else if (val == global::lego.GiftType.ITEM_TICKET) { global::ProtoBuf.ProtoWriter.WriteInt32((int)116, dest); }
-                    else if (val == global::lego.GiftType.GIFT_ITEM) { global::ProtoBuf.ProtoWriter.WriteInt32((int)117, dest); }
-                    else if (val == global::lego.GiftType.GIFT_ITEM_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)118, dest); }
-                    else if (val == global::lego.GiftType.GIFT_ITEM_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)119, dest); }
-                    else if (val == global::lego.GiftType.GIFT_ITEM_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)120, dest); }
-                    else if (val == global::lego.GiftType.GIFT_ITEM_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)121, dest); }
-                    else if (val == global::lego.GiftType.ITEM_RAINBOW_GRAPE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)122, dest); }
-                    else if (val == global::lego.GiftType.ITEM_RAINBOW_PEAR) { global::ProtoBuf.ProtoWriter.WriteInt32((int)123, dest); }
-                    else if (val == global::lego.GiftType.ITEM_COMEBACK_REWARD_TICKET) { global::ProtoBuf.ProtoWriter.WriteInt32((int)124, dest); }
-                    else if (val == global::lego.GiftType.LX_HD_1000YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)200, dest); }
-                    else if (val == global::lego.GiftType.KAKERA_HD_1000YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)201, dest); }
-                    else if (val == global::lego.GiftType.BATTLE_HD_1000YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)202, dest); }
-                    else if (val == global::lego.GiftType.REMOVE_AD_HD_1000YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)203, dest); }
-                    else if (val == global::lego.GiftType.HD_1050YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)204, dest); }
-                    else if (val == global::lego.GiftType.HD_1100YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)205, dest); }
-                    else if (val == global::lego.GiftType.HD_6000YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)206, dest); }
-                    else if (val == global::lego.GiftType.REMOVE_AD_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)300, dest); }
-                    else if (val == global::lego.GiftType.SPEED_UP_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)301, dest); }
-                    else if (val == global::lego.GiftType.BOX_MAX_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)302, dest); }
-                    else if (val == global::lego.GiftType.COIN_STORAGE_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)303, dest); }
-                    else if (val == global::lego.GiftType.COIN_STORAGE_120MIN_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)304, dest); }
-                    else if (val == global::lego.GiftType.PLAYER_MAX_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)305, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_100_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)306, dest); }
-                    else if (val == global::lego.GiftType.LUXCIA_GIFT_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)307, dest); }
-                    else if (val == global::lego.GiftType.UGA_GIFT_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)308, dest); }
-                    else if (val == global::lego.GiftType.REDKAKERA_10_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)309, dest); }
-                    else if (val == global::lego.GiftType.YELLOWKAKERA_10_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)310, dest); }
-                    else if (val == global::lego.GiftType.BLUEKAKERA_10_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)311, dest); }
-                    else if (val == global::lego.GiftType.GREENKAKERA_10_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)312, dest); }
-                    else if (val == global::lego.GiftType.WHITEKAKERA_10_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)313, dest); }
-                    else if (val == global::lego.GiftType.BLACKKAKERA_10_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)314, dest); }
-                    else if (val == global::lego.GiftType.CHIP_100_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)315, dest); }
-                    else if (val == global::lego.GiftType.COIN_20000_300YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)316, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_100YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)400, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_1000ENERGY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)401, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_REDKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)402, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_YELLOWKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)403, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_BLUEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)404, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_GREENKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)405, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_WHITEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)406, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_BLACKKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)407, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_CHIP50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)408, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_COIN1000) { global::ProtoBuf.ProtoWriter.WriteInt32((int)409, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_1000ENERGY_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)410, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_REDKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)411, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_YELLOWKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)412, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_BLUEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)413, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_GREENKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)414, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_WHITEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)415, dest); }
-                    else if (val == global::lego.GiftType.PREMIUM_BLACKKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)416, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_100YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)500, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_1000ENERGY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)501, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_REDKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)502, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_BLUEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)503, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_YELLOWKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)504, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_GREENKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)505, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_WHITEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)506, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_BLACKKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)507, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_CHIP50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)508, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_COIN1000) { global::ProtoBuf.ProtoWriter.WriteInt32((int)509, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_1000ENERGY_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)510, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_REDKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)511, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_BLUEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)512, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_YELLOWKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)513, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_GREENKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)514, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_WHITEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)515, dest); }
-                    else if (val == global::lego.GiftType.GACHA_TICKET_BLACKKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)516, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_100YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)600, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_1000ENERGY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)601, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_REDKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)602, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_BLUEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)603, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_YELLOWKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)604, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_GREENKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)605, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_WHITEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)606, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_BLACKKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)607, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_CHIP50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)608, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_COIN1000) { global::ProtoBuf.ProtoWriter.WriteInt32((int)609, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_1000ENERGY_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)610, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_REDKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)611, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_BLUEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)612, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_YELLOWKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)613, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_GREENKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)614, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_WHITEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)615, dest); }
-                    else if (val == global::lego.GiftType.LUX_POINT_BLACKKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)616, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_100YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)700, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_1000ENERGY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)701, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_REDKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)702, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_BLUEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)703, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_YELLOWKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)704, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_GREENKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)705, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_WHITEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)706, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_BLACKKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)707, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_CHIP50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)708, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_COIN1000) { global::ProtoBuf.ProtoWriter.WriteInt32((int)709, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_1000ENERGY_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)710, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_REDKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)711, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_BLUEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)712, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_YELLOWKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)713, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_GREENKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)714, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_WHITEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)715, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_1_GIFT_BLACKKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)716, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_100YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)800, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_1000ENERGY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)801, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_REDKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)802, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_BLUEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)803, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_YELLOWKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)804, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_GREENKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)805, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_WHITEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)806, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_BLACKKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)807, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_CHIP50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)808, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_COIN1000) { global::ProtoBuf.ProtoWriter.WriteInt32((int)809, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_1000ENERGY_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)810, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_REDKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)811, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_BLUEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)812, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_YELLOWKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)813, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_GREENKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)814, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_WHITEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)815, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_2_GIFT_BLACKKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)816, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_100YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)817, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_1000ENERGY) { global::ProtoBuf.ProtoWriter.WriteInt32((int)818, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_REDKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)819, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_BLUEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)820, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_YELLOWKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)821, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_GREENKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)822, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_WHITEKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)823, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_BLACKKAKERA50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)824, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_CHIP50) { global::ProtoBuf.ProtoWriter.WriteInt32((int)825, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_COIN1000) { global::ProtoBuf.ProtoWriter.WriteInt32((int)826, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_1000ENERGY_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)827, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_REDKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)828, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_BLUEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)829, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_YELLOWKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)830, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_GREENKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)831, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_WHITEKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)832, dest); }
-                    else if (val == global::lego.GiftType.ENERGY_CHARGE_3_GIFT_BLACKKAKERA50_100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)833, dest); }
-                    else if (val == global::lego.GiftType.HOME_WALLPAPER_RARE_100YEN) { global::ProtoBuf.ProtoWriter.WriteInt32((int)834, dest); }
-                    else if (val == global::lego.GiftType.HOME_WALLPAPER_RARE_REDKAKERA100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)835, dest); }
-                    else if (val == global::lego.GiftType.HOME_WALLPAPER_RARE_YELLOWKAKERA100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)836, dest); }
-                    else if (val == global::lego.GiftType.HOME_WALLPAPER_RARE_BLUEKAKERA100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)837, dest); }
-                    else if (val == global::lego.GiftType.HOME_WALLPAPER_RARE_GREENKAKERA100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)838, dest); }
-                    else if (val == global::lego.GiftType.HOME_WALLPAPER_RARE_WHITEKAKERA100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)839, dest); }
-                    else if (val == global::lego.GiftType.HOME_WALLPAPER_RARE_BLACKKAKERA100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)840, dest); }
-                    else if (val == global::lego.GiftType.HOME_WALLPAPER_RARE_LUXCIA100) { global::ProtoBuf.ProtoWriter.WriteInt32((int)841, dest); }
+                    if (val == global::lego.GiftType.GIFT_TYPE_NONE) { global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_LUNA) { global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_SILVER) { global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_FP) { global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_INK) { global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER) { global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EQUIPMENT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ELEMENT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EXP_POTION) { global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_FAME_POINT) { global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ALL) { global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_S) { global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_SG) { global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_NORMAL) { global::ProtoBuf.ProtoWriter.WriteInt32((int)101, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_PREMIUM) { global::ProtoBuf.ProtoWriter.WriteInt32((int)102, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)103, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)104, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)105, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)106, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EQ_GACHA_NORMAL) { global::ProtoBuf.ProtoWriter.WriteInt32((int)107, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EQ_GACHA_PREMIUM) { global::ProtoBuf.ProtoWriter.WriteInt32((int)108, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EQ_GACHA_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)109, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EQ_GACHA_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)110, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EQ_GACHA_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)111, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EQ_GACHA_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)112, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_2_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)113, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_3_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)114, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)115, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHA_GACHA_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)116, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_EQ_GACHA_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)117, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_1_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)118, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)119, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)120, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)121, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)122, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)123, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_PRE_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)124, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_1_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)200, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_2_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)201, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_3_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)202, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BAS_3_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)203, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_1_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)204, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_3_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)205, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_GACHA_BA_4_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)206, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)300, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)301, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)302, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)303, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)304, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_1_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)305, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)306, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_2_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)307, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)308, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BAS_4_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)309, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_1_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)310, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_3_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)311, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_BA_4_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)312, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_A_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)313, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_A_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)314, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_S_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)315, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_GACHA_S_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)316, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)400, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)401, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)402, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)403, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)404, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_1_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)405, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)406, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_2_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)407, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)408, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BAS_4_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)409, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_1_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)410, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_3_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)411, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_BA_4_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)412, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_S_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)413, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_S_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)414, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_A_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)415, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_GACHA_A_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)416, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)500, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)501, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)502, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)503, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)504, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_1_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)505, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)506, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_2_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)507, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)508, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BAS_4_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)509, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_1_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)510, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_3_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)511, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_BA_4_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)512, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_A_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)513, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_A_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)514, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_S_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)515, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ARMOR_GACHA_S_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)516, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)600, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)601, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)602, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)603, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)604, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_1_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)605, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)606, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_2_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)607, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)608, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BAS_4_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)609, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_1_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)610, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_3_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)611, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_BA_4_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)612, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_A_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)613, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_A_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)614, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_S_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)615, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_ACCESSORY_GACHA_S_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)616, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)700, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)701, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)702, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)703, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)704, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)705, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)706, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_2_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)707, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)708, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BAS_4_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)709, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_1_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)710, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_3_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)711, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_BA_4_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)712, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)713, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_S_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)714, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)715, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_GACHA_A_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)716, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)800, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)801, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)802, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)803, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)804, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)805, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_LOW_7) { global::ProtoBuf.ProtoWriter.WriteInt32((int)806, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)807, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)808, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)809, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)810, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)811, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)812, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_CHARACTER_FREE_GACHA_HIGH_7) { global::ProtoBuf.ProtoWriter.WriteInt32((int)813, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)814, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)815, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)816, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)817, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)818, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)819, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_LOW_7) { global::ProtoBuf.ProtoWriter.WriteInt32((int)820, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)821, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)822, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)823, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)824, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)825, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)826, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_WEAPON_ARMOR_FREE_GACHA_HIGH_7) { global::ProtoBuf.ProtoWriter.WriteInt32((int)827, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)828, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)829, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)830, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)831, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)832, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)833, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_LOW_7) { global::ProtoBuf.ProtoWriter.WriteInt32((int)834, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_1) { global::ProtoBuf.ProtoWriter.WriteInt32((int)835, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_2) { global::ProtoBuf.ProtoWriter.WriteInt32((int)836, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_3) { global::ProtoBuf.ProtoWriter.WriteInt32((int)837, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_4) { global::ProtoBuf.ProtoWriter.WriteInt32((int)838, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_5) { global::ProtoBuf.ProtoWriter.WriteInt32((int)839, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_6) { global::ProtoBuf.ProtoWriter.WriteInt32((int)840, dest); }
+                    else if (val == global::lego.GiftType.GIFT_TYPE_MIX_FREE_GACHA_HIGH_7) { global::ProtoBuf.ProtoWriter.WriteInt32((int)841, dest); }
                     else { ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); }
  } }
             // element_id follows the proto3 default rule: 0 is omitted, and a reader that finds no
             // field 4 falls back to 0, so the value still round-trips. Any non-zero value is
             // written after header byte 0x20. For example, 5 becomes 0x20 0x05. A negative value
             // is sign-extended by WriteInt32 and takes ten varint bytes.
-            if (obj.element_id != (int)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteInt32(obj.element_id, dest); }
+            if (obj.element_id != (int)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteInt32(obj.element_id, dest); }
             // Unknown fields kept from an earlier read of this object are appended after all known
             // fields. This lets a message pass through this client without losing fields that a
             // newer schema added. It must stay last so that the known fields above are written in
@@ -254,6 +253,5 @@ namespace ProtoBuf.Meta
         }
     }
 
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,6 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf; using ProtoBuf.Meta;
     public sealed partial class ProtoBufDLL : TypeModel
     {
         /// <summary>
@@ -29,7 +28,7 @@ namespace ProtoBuf.Meta
                             // BLESS_TYPE reader matches the enum's numeric value, so the two agree
                             // only while SKILL equals 1.
                             case 1:
-                                bless_type = global::lego.BLESS_TYPE.SKILL;
+                                bless_type = global::lego.BLESS_TYPE.NORMAL_BLESS;
                                 break;
                             default:
                                 // Any other value, including 0, aborts the whole record instead of
@@ -80,9 +79,6 @@ namespace ProtoBuf.Meta
             return instance;
         }
     }
-}
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufDLL : TypeModel
     {
         /// <summary>
@@ -95,11 +91,11 @@ namespace ProtoBuf.Meta
             ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case global::lego.Bless_type.OK:
-                    ProtoWriter.WriteInt32((int)global::lego.Bless_type.OK, dest);
+                case global::lego.Bless_type.NONE_BLESS:
+                    ProtoWriter.WriteInt32((int)global::lego.Bless_type.NONE_BLESS, dest);
                     break;
-                case global::lego.Bless_type.USE_LEVEL:
-                    ProtoWriter.WriteInt32((int)global::lego.Bless_type.USE_LEVEL, dest);
+                case global::lego.Bless_type.NORMAL_BLESS:
+                    ProtoWriter.WriteInt32((int)global::lego.Bless_type.NORMAL_BLESS, dest);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(dest, value);
@@ -115,11 +111,11 @@ namespace ProtoBuf.Meta
             var __typed_value = dest.ReadInt32();
             switch (__typed_value)
             {
-                case (int)global::lego.Bless_type.OK:
-                    toReturn = global::lego.Bless_type.OK;
+                case (int)global::lego.Bless_type.NONE_BLESS:
+                    toReturn = global::lego.Bless_type.NONE_BLESS;
                     break;
-                case (int)global::lego.Bless_type.USE_LEVEL:
-                    toReturn = global::lego.Bless_type.USE_LEVEL;
+                case (int)global::lego.Bless_type.NORMAL_BLESS:
+                    toReturn = global::lego.Bless_type.NORMAL_BLESS;
                     break;
                 default:
                     dest.ThrowEnumException(typeof(global::lego.Bless_type), __typed_value);
@@ -128,9 +124,6 @@ namespace ProtoBuf.Meta
             return toReturn;
         }
     }
-}
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufDLL : TypeModel
     {
         /// <summary>
@@ -141,8 +134,8 @@ namespace ProtoBuf.Meta
             ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case global::lego.BLESS_TYPE.SKILL:
-                    ProtoWriter.WriteInt32((int)global::lego.BLESS_TYPE.SKILL, dest);
+                case global::lego.BLESS_TYPE.NORMAL_BLESS:
+                    ProtoWriter.WriteInt32((int)global::lego.BLESS_TYPE.NORMAL_BLESS, dest);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(dest, value);
@@ -155,8 +148,8 @@ namespace ProtoBuf.Meta
             var __typed_value = dest.ReadInt32();
             switch (__typed_value)
             {
-                case (int)global::lego.BLESS_TYPE.SKILL:
-                    toReturn = global::lego.BLESS_TYPE.SKILL;
+                case (int)global::lego.BLESS_TYPE.NORMAL_BLESS:
+                    toReturn = global::lego.BLESS_TYPE.NORMAL_BLESS;
                     break;
                 default:
                     dest.ThrowEnumException(typeof(global::lego.BLESS_TYPE), __typed_value);
@@ -165,9 +158,6 @@ namespace ProtoBuf.Meta
             return toReturn;
         }
     }
-}
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufDLL : TypeModel
     {
         /// <summary>
@@ -230,9 +220,6 @@ namespace ProtoBuf.Meta
             ProtoWriter.AppendExtensionData(value, dest);
         }
     }
-}
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufDLL : TypeModel
     {
         /// <summary>
@@ -288,4 +275,3 @@ namespace ProtoBuf.Meta
             return instance;
         }
     }
-}
