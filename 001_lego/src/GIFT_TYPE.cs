@@ -596,6 +596,8 @@ namespace lego
         /// this line and a value that no other member already uses.
         /// </summary>
         [ProtoEnum(Name = @"GIFT_TYPE_MIX_FREE_GACHA_HIGH_7", Value = 841)]
-        GIFT_TYPE_MIX_FREE_GACHA_HIGH_7 = 841
+        GIFT_TYPE_MIX_FREE_GACHA_HIGH_7 = 841,
+		[global::ProtoBuf.ProtoEnum(Name = @"GIFT_TYPE_SCROLL", Value = 842)]
+		GIFT_TYPE_SCROLL = 842,
     }
 }

@@ -29,6 +29,8 @@ namespace lego
         [ProtoEnum(Name = @"RAID_OUT_NORTATOR_API_ERROR", Value = -7)]
         RAID_OUT_NORTATOR_API_ERROR = -7,
         [ProtoEnum(Name = @"RAID_OUT_NORTATOR_API_CRITICAL_ERROR", Value = -8)]
-        RAID_OUT_NORTATOR_API_CRITICAL_ERROR = -8
+        RAID_OUT_NORTATOR_API_CRITICAL_ERROR = -8,
+		[global::ProtoBuf.ProtoEnum(Name = @"RAID_OUT_PENALTY", Value = -9)]
+		RAID_OUT_PENALTY = -9,
     }
 }

@@ -243,7 +243,9 @@ namespace lego
         SEND_FRIENDPOINT_NOT_BACKTIME_ERROR = -3,
             
         [global::ProtoBuf.ProtoEnum(Name=@"SEND_FRIENDPOINT_UNKNOWN_ERROR", Value=-4)]
-        SEND_FRIENDPOINT_UNKNOWN_ERROR = -4
+        SEND_FRIENDPOINT_UNKNOWN_ERROR = -4,
+        [global::ProtoBuf.ProtoEnum(Name = @"SEND_FRIENDPOINT_NO_FRIEND_ERROR", Value = -5)]
+        SEND_FRIENDPOINT_NO_FRIEND_ERROR = -5,
     }
     
     /// <summary>

@@ -20,7 +20,9 @@ namespace lego
 		CHAT_LOGIN_TOKEN_ERROR = -2,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"CHAT_LOGIN_UNKNOWN_ERROR", Value=-3)]
-		CHAT_LOGIN_UNKNOWN_ERROR = -3
+		CHAT_LOGIN_UNKNOWN_ERROR = -3,
+		[global::ProtoBuf.ProtoEnum(Name = @"CHAT_LOGIN_NOT_LOGIN_SERVER_ERROR", Value = -4)]
+		CHAT_LOGIN_NOT_LOGIN_SERVER_ERROR = -4,
 	}
 	
 	/// <summary>
@@ -234,7 +236,9 @@ namespace lego
 		CORPS_FIGHT_EXPIRED_ERROR = -16,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR", Value=-17)]
-		CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR = -17
+		CORPS_FIGHT_ENTER_NOT_FREE_PASS_ERROR = -17,
+		[global::ProtoBuf.ProtoEnum(Name = @"CORPS_FIGHT_COMBINE_WALLET_ERROR", Value = 2)]
+		CORPS_FIGHT_COMBINE_WALLET_ERROR = 2,
 	}
 	
 	/// <summary>
@@ -567,7 +571,9 @@ namespace lego
 		ENTER_FORCE_FIGHT_CASH_BLOCK_ERROR = -13,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"ENTER_FORCE_FIGHT_NOT_FREE_PASS_ERROR", Value=-14)]
-		ENTER_FORCE_FIGHT_NOT_FREE_PASS_ERROR = -14
+		ENTER_FORCE_FIGHT_NOT_FREE_PASS_ERROR = -14,
+		[global::ProtoBuf.ProtoEnum(Name = @"ENTER_FORCE_FIGHT_MONTH_LIMIT_OVER_ERROR", Value = -15)]
+		ENTER_FORCE_FIGHT_MONTH_LIMIT_OVER_ERROR = -15,
 	}
 	
 	/// <summary>

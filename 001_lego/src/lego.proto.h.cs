@@ -44,7 +44,11 @@ namespace lego {
     /// The last member has no trailing comma, so appending a member means adding one here first.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"CHARACTERCOMBINE_CHARACTERSPECIALITY_DIFFRENT_ERROR", Value=-9)]
-    CHARACTERCOMBINE_CHARACTERSPECIALITY_DIFFRENT_ERROR = -9
+    CHARACTERCOMBINE_CHARACTERSPECIALITY_DIFFRENT_ERROR = -9,
+    [global::ProtoBuf.ProtoEnum(Name = @"CHARACTERCOMBINE_COST_NOT_ENOUGH_ERROR", Value = -10)]
+    CHARACTERCOMBINE_COST_NOT_ENOUGH_ERROR = -10,
+    [global::ProtoBuf.ProtoEnum(Name = @"CHARACTERCOMBINE_COST_NOT_MATCHED_ERROR", Value = -11)]
+    CHARACTERCOMBINE_COST_NOT_MATCHED_ERROR = -11,
   }
   
   /// <summary>
@@ -97,7 +101,9 @@ namespace lego {
     CHARACTERREINFORCE_BASECHARACTER_REINFORCE_ERROR = -10,
     
     [global::ProtoBuf.ProtoEnum(Name=@"CHARACTERREINFORCE_OFFERCHARACTER_RARITY_ERROR", Value=-11)]
-    CHARACTERREINFORCE_OFFERCHARACTER_RARITY_ERROR = -11
+    CHARACTERREINFORCE_OFFERCHARACTER_RARITY_ERROR = -11,
+    [global::ProtoBuf.ProtoEnum(Name = @"CHARACTERREINFORCE_REINFORCE_POINT_NOT_ENOUGH_ERROR", Value = -12)]
+    CHARACTERREINFORCE_REINFORCE_POINT_NOT_ENOUGH_ERROR = -12,
   }
   
   /// <summary>
@@ -301,7 +307,11 @@ namespace lego {
     FRIEND_DELETE_COUNT_OVER_ERROR = -11,
     
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_USER_NOT_FOUND_ERROR", Value=-12)]
-    FRIEND_USER_NOT_FOUND_ERROR = -12
+    FRIEND_USER_NOT_FOUND_ERROR = -12,
+    [global::ProtoBuf.ProtoEnum(Name = @"FRIEND_OFFLINE_ERROR", Value = -13)]
+    FRIEND_OFFLINE_ERROR = -13,
+    [global::ProtoBuf.ProtoEnum(Name = @"FRIEND_RECV_ALREADY_ERROR", Value = -14)]
+    FRIEND_RECV_ALREADY_ERROR = -14,
   }
   
   /// <summary>

@@ -337,6 +337,10 @@ namespace lego {
         KAKAO_INVITE_RETRY_INVITE_TIME_ERROR = -4,
         [global::ProtoBuf.ProtoEnumAttribute(Name = "KAKAO_INVITE_UNKNOW_ERROR", Value = -5)]
         KAKAO_INVITE_UNKNOW_ERROR = -5,
+        [global::ProtoBuf.ProtoEnum(Name = @"KAKAO_INVITE_ALREADY_INVITED", Value = -6)]
+        KAKAO_INVITE_ALREADY_INVITED = -6,
+        [global::ProtoBuf.ProtoEnum(Name = @"KAKAO_INVITE_NOT_INVITED_YET", Value = -7)]
+        KAKAO_INVITE_NOT_INVITED_YET = -7,
     }
     
     [global::ProtoBuf.ProtoContractAttribute(Name = "KickUserResult")]

@@ -166,7 +166,17 @@ namespace lego
         /// Unknown error is -6 here instead of -3 as in the other results.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_UNKNOWN_ERROR", Value = -6)]
-        GET_CHATSERVER_UNKNOWN_ERROR = -6
+        GET_CHATSERVER_UNKNOWN_ERROR = -6,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_ALREADY_LOGINED_PLAYER_ERROR", Value = -7)]
+        GET_CHATSERVER_ALREADY_LOGINED_PLAYER_ERROR = -7,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_ALREADY_REQUEST_ERROR", Value = -8)]
+        GET_CHATSERVER_ALREADY_REQUEST_ERROR = -8,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_INVALID_NICKNAME_ERROR", Value = -9)]
+        GET_CHATSERVER_INVALID_NICKNAME_ERROR = -9,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_MISMATCH_ERROR", Value = -10)]
+        GET_CHATSERVER_MISMATCH_ERROR = -10,
+        [global::ProtoBuf.ProtoEnum(Name = @"GET_CHATSERVER_TIMEOUT_ERROR", Value = -11)]
+        GET_CHATSERVER_TIMEOUT_ERROR = -11,
     }
 
     [global::ProtoBuf.ProtoContract(Name = @"GetRaidResult")]
