@@ -444,8 +444,10 @@ namespace lego
 		SELL_ELEMENT_COUNT_NOT_ENOUGH_ERROR = -10,
 
 		[global::ProtoBuf.ProtoEnum(Name = @"SELL_CHARACTER_CLAD_EQUIPMENT_ERROR", Value = -11)]
-		SELL_CHARACTER_CLAD_EQUIPMENT_ERROR = -11
+		SELL_CHARACTER_CLAD_EQUIPMENT_ERROR = -11,
 		//enum end
+		[global::ProtoBuf.ProtoEnum(Name = @"alreadyUse", Value = 1)]
+		alreadyUse = 1,
 	}
 
 	/// <summary>

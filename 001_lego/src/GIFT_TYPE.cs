@@ -599,5 +599,35 @@ namespace lego
         GIFT_TYPE_MIX_FREE_GACHA_HIGH_7 = 841,
 		[global::ProtoBuf.ProtoEnum(Name = @"GIFT_TYPE_SCROLL", Value = 842)]
 		GIFT_TYPE_SCROLL = 842,
+		[global::ProtoBuf.ProtoEnum(Name = @"GIFT_TYPE_CHARACTER_CARD", Value = 843)]
+		GIFT_TYPE_CHARACTER_CARD = 843,
+		[global::ProtoBuf.ProtoEnum(Name = @"GIFT_TYPE_MESSAGE", Value = 844)]
+		GIFT_TYPE_MESSAGE = 844,
+		[global::ProtoBuf.ProtoEnum(Name = @"GOLD", Value = 845)]
+		GOLD = 845,
+		[global::ProtoBuf.ProtoEnum(Name = @"ITEM", Value = 846)]
+		ITEM = 846,
+		[global::ProtoBuf.ProtoEnum(Name = @"MATERIAL", Value = 847)]
+		MATERIAL = 847,
+		[global::ProtoBuf.ProtoEnum(Name = @"POINT_SHOP_CH_NORMAL", Value = 848)]
+		POINT_SHOP_CH_NORMAL = 848,
+		[global::ProtoBuf.ProtoEnum(Name = @"POINT_SHOP_CH_PREMIUM", Value = 849)]
+		POINT_SHOP_CH_PREMIUM = 849,
+		[global::ProtoBuf.ProtoEnum(Name = @"POINT_SHOP_EQUIP_NORMAL", Value = 850)]
+		POINT_SHOP_EQUIP_NORMAL = 850,
+		[global::ProtoBuf.ProtoEnum(Name = @"POINT_SHOP_EQUIP_PREMIUM", Value = 851)]
+		POINT_SHOP_EQUIP_PREMIUM = 851,
+		[global::ProtoBuf.ProtoEnum(Name = @"SCOUT", Value = 852)]
+		SCOUT = 852,
+		[global::ProtoBuf.ProtoEnum(Name = @"SCOUT_POINT", Value = 853)]
+		SCOUT_POINT = 853,
+		[global::ProtoBuf.ProtoEnum(Name = @"SCROLL_ELEMENT", Value = 854)]
+		SCROLL_ELEMENT = 854,
+		[global::ProtoBuf.ProtoEnum(Name = @"characterfragment30", Value = 855)]
+		characterfragment30 = 855,
+		[global::ProtoBuf.ProtoEnum(Name = @"characterfragment50", Value = 856)]
+		characterfragment50 = 856,
+		[global::ProtoBuf.ProtoEnum(Name = @"BOOTH_PURCHASE", Value = 857)]
+		BOOTH_PURCHASE = 857,
     }
 }

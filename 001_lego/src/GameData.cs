@@ -565,6 +565,13 @@ namespace lego
             get { return _package_reward; }
         }
 
+        private readonly global::System.Collections.Generic.List<ITEM_MASTER> _item_master = new global::System.Collections.Generic.List<ITEM_MASTER>();
+        [global::ProtoBuf.ProtoMember(74, Name=@"item_master", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<ITEM_MASTER> item_master
+        {
+            get { return _item_master; }
+        }
+
         /// <summary>
         /// Holds the unknown-field data collected during deserialization. It stays null until
         /// protobuf-net first asks for it with createIfMissing set.

@@ -46,7 +46,19 @@ namespace lego {
     SUB_DARK = 15,
             
     [global::ProtoBuf.ProtoEnum(Name=@"SUB_MIX", Value=16)]
-    SUB_MIX = 16
+    SUB_MIX = 16,
+    [global::ProtoBuf.ProtoEnum(Name = @"ATTRIBUTE", Value = 17)]
+    ATTRIBUTE = 17,
+    [global::ProtoBuf.ProtoEnum(Name = @"BATTLETYPE", Value = 18)]
+    BATTLETYPE = 18,
+    [global::ProtoBuf.ProtoEnum(Name = @"COMBAT_TYPE", Value = 19)]
+    COMBAT_TYPE = 19,
+    [global::ProtoBuf.ProtoEnum(Name = @"EVOLUTION", Value = 20)]
+    EVOLUTION = 20,
+    [global::ProtoBuf.ProtoEnum(Name = @"RACE", Value = 21)]
+    RACE = 21,
+    [global::ProtoBuf.ProtoEnum(Name = @"SYMBOL", Value = 22)]
+    SYMBOL = 22,
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"ALBUM_TYPE")]
@@ -258,7 +270,13 @@ namespace lego {
     NONE_BLESS = 0,
             
     [global::ProtoBuf.ProtoEnum(Name=@"NORMAL_BLESS", Value=1)]
-    NORMAL_BLESS = 1
+    NORMAL_BLESS = 1,
+    [global::ProtoBuf.ProtoEnum(Name = @"Awaken", Value = 2)]
+    Awaken = 2,
+    [global::ProtoBuf.ProtoEnum(Name = @"BaseCamp", Value = 3)]
+    BaseCamp = 3,
+    [global::ProtoBuf.ProtoEnum(Name = @"Random", Value = 4)]
+    Random = 4,
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"BuyBMResult")]
@@ -583,7 +601,31 @@ namespace lego {
     DARK = 16,
             
     [global::ProtoBuf.ProtoEnum(Name=@"MIX", Value=32)]
-    MIX = 32
+    MIX = 32,
+    [global::ProtoBuf.ProtoEnum(Name = @"BLACK", Value = 64)]
+    BLACK = 64,
+    [global::ProtoBuf.ProtoEnum(Name = @"BLUE", Value = 128)]
+    BLUE = 128,
+    [global::ProtoBuf.ProtoEnum(Name = @"EARTH", Value = 256)]
+    EARTH = 256,
+    [global::ProtoBuf.ProtoEnum(Name = @"FIERCE", Value = 512)]
+    FIERCE = 512,
+    [global::ProtoBuf.ProtoEnum(Name = @"GREEN", Value = 1024)]
+    GREEN = 1024,
+    [global::ProtoBuf.ProtoEnum(Name = @"HEART", Value = 2048)]
+    HEART = 2048,
+    [global::ProtoBuf.ProtoEnum(Name = @"NUTS", Value = 4096)]
+    NUTS = 4096,
+    [global::ProtoBuf.ProtoEnum(Name = @"RED", Value = 8192)]
+    RED = 8192,
+    [global::ProtoBuf.ProtoEnum(Name = @"SHADOW", Value = 16384)]
+    SHADOW = 16384,
+    [global::ProtoBuf.ProtoEnum(Name = @"TREE", Value = 32768)]
+    TREE = 32768,
+    [global::ProtoBuf.ProtoEnum(Name = @"WHITE", Value = 65536)]
+    WHITE = 65536,
+    [global::ProtoBuf.ProtoEnum(Name = @"YELLOW", Value = 131072)]
+    YELLOW = 131072,
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"CONSUME_LUNA_ID")]

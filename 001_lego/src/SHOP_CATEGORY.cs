@@ -39,6 +39,10 @@ namespace lego
         [ProtoEnum(Name = @"SHOP_CHARACTER", Value = 14)]
         SHOP_CHARACTER = 14,
         [ProtoEnum(Name = @"SHOP_EQUIPMENT", Value = 15)]
-        SHOP_EQUIPMENT = 15
+        SHOP_EQUIPMENT = 15,
+		[global::ProtoBuf.ProtoEnum(Name = @"SHOP_CATEGORY_CHARACTER_JEWEL", Value = 16)]
+		SHOP_CATEGORY_CHARACTER_JEWEL = 16,
+		[global::ProtoBuf.ProtoEnum(Name = @"SHOP_CATEGORY_EQUIPMENT_JEWEL", Value = 17)]
+		SHOP_CATEGORY_EQUIPMENT_JEWEL = 17,
     }
 }

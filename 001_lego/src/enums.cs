@@ -21,7 +21,9 @@ namespace lego {
 		FIGHT_WIN = 1,
 			
 		[global::ProtoBuf.ProtoEnumAttribute(Name=@"FIGHT_LOSE", Value=2)]
-		FIGHT_LOSE = 2
+		FIGHT_LOSE = 2,
+		[global::ProtoBuf.ProtoEnum(Name = @"CLOSE_DEFEAT", Value = 3)]
+		CLOSE_DEFEAT = 3,
 	}
 
 	/// <summary>
@@ -89,7 +91,9 @@ namespace lego {
 		FORCE_FIGHT_WIN = 1,
 			
 		[global::ProtoBuf.ProtoEnumAttribute(Name=@"FORCE_FIGHT_LOSE", Value=2)]
-		FORCE_FIGHT_LOSE = 2
+		FORCE_FIGHT_LOSE = 2,
+		[global::ProtoBuf.ProtoEnum(Name = @"Dream", Value = 3)]
+		Dream = 3,
 	}
 
 	/// <summary>

@@ -369,7 +369,9 @@
       NORMAL_ALBUM = 3,
             
       [global::ProtoBuf.ProtoEnum(Name=@"COUPLE", Value=4)]
-      COUPLE = 4
+      COUPLE = 4,
+      [global::ProtoBuf.ProtoEnum(Name = @"CHARACTER", Value = 5)]
+      CHARACTER = 5,
     }
   
     /// <summary>

@@ -431,7 +431,11 @@ namespace lego {
 		TUTORIAL = 5,
 		
 		[global::ProtoBuf.ProtoEnum(Name = @"REVIEW", Value = 6)]
-		REVIEW = 6
+		REVIEW = 6,
+		[global::ProtoBuf.ProtoEnum(Name = @"COMBO", Value = 7)]
+		COMBO = 7,
+		[global::ProtoBuf.ProtoEnum(Name = @"MAIN", Value = 8)]
+		MAIN = 8,
 	}
 	
 	/// <summary>

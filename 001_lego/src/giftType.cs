@@ -598,5 +598,15 @@ namespace lego
         
         [ProtoEnum(Name="GIFT_TYPE_MIX_FREE_GACHA_HIGH_7", Value=841)]
         GIFT_TYPE_MIX_FREE_GACHA_HIGH_7 = 841,
+		[global::ProtoBuf.ProtoEnum(Name = @"CAPTAIN_COST", Value = 842)]
+		CAPTAIN_COST = 842,
+		[global::ProtoBuf.ProtoEnum(Name = @"GAME_COIN", Value = 843)]
+		GAME_COIN = 843,
+		[global::ProtoBuf.ProtoEnum(Name = @"MEDAL", Value = 844)]
+		MEDAL = 844,
+		[global::ProtoBuf.ProtoEnum(Name = @"PICK_UP_MEDAL", Value = 845)]
+		PICK_UP_MEDAL = 845,
+		[global::ProtoBuf.ProtoEnum(Name = @"RARE_MEDAL", Value = 846)]
+		RARE_MEDAL = 846,
     }
 }

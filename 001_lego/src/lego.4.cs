@@ -30,7 +30,9 @@ namespace lego
         GAME_READY = 4,
             
         [global::ProtoBuf.ProtoEnum(Name=@"GAME_START", Value=5)]
-        GAME_START = 5
+        GAME_START = 5,
+        [global::ProtoBuf.ProtoEnum(Name = @"LEAVE", Value = 6)]
+        LEAVE = 6,
     }
     
     /// <summary>
@@ -45,7 +47,9 @@ namespace lego
         WIN = 1,
             
         [global::ProtoBuf.ProtoEnum(Name=@"LOSE", Value=2)]
-        LOSE = 2
+        LOSE = 2,
+        [global::ProtoBuf.ProtoEnum(Name = @"Normal", Value = 3)]
+        Normal = 3,
     }
     
     /// <summary>
@@ -186,7 +190,23 @@ namespace lego
         A = 2,
             
         [global::ProtoBuf.ProtoEnum(Name=@"S", Value=3)]
-        S = 3
+        S = 3,
+        [global::ProtoBuf.ProtoEnum(Name = @"ALL", Value = 4)]
+        ALL = 4,
+        [global::ProtoBuf.ProtoEnum(Name = @"ATTACK_SPECIALITY", Value = 5)]
+        ATTACK_SPECIALITY = 5,
+        [global::ProtoBuf.ProtoEnum(Name = @"DEFENSE_SPECIALITY", Value = 6)]
+        DEFENSE_SPECIALITY = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"Deleted", Value = 7)]
+        Deleted = 7,
+        [global::ProtoBuf.ProtoEnum(Name = @"INNOCENT", Value = 8)]
+        INNOCENT = 8,
+        [global::ProtoBuf.ProtoEnum(Name = @"MALICE", Value = 9)]
+        MALICE = 9,
+        [global::ProtoBuf.ProtoEnum(Name = @"PHY", Value = 10)]
+        PHY = 10,
+        [global::ProtoBuf.ProtoEnum(Name = @"PURE", Value = 11)]
+        PURE = 11,
     }
     
     /// <summary>
@@ -337,7 +357,11 @@ namespace lego
         NOT_FREE = 0,
             
         [global::ProtoBuf.ProtoEnum(Name=@"FREE_PASS", Value=1)]
-        FREE_PASS = 1
+        FREE_PASS = 1,
+        [global::ProtoBuf.ProtoEnum(Name = @"INFINITELY", Value = 2)]
+        INFINITELY = 2,
+        [global::ProtoBuf.ProtoEnum(Name = @"VIP_TEAM_INK", Value = 3)]
+        VIP_TEAM_INK = 3,
     }
     
 

@@ -165,7 +165,11 @@ namespace lego
 		ContinueON = 1,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"ContinueOFF", Value=2)]
-		ContinueOFF = 2
+		ContinueOFF = 2,
+		[global::ProtoBuf.ProtoEnum(Name = @"ContinueWithMine", Value = 3)]
+		ContinueWithMine = 3,
+		[global::ProtoBuf.ProtoEnum(Name = @"Default", Value = 4)]
+		Default = 4,
 	}
 	
 	/// <summary>
@@ -359,7 +363,9 @@ namespace lego
 		EVENT_DUNGEON = 3,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"SUPPRESSION_DUNGEON", Value=4)]
-		SUPPRESSION_DUNGEON = 4
+		SUPPRESSION_DUNGEON = 4,
+		[global::ProtoBuf.ProtoEnum(Name = @"MULTI_BOSS", Value = 5)]
+		MULTI_BOSS = 5,
 	}
 	
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"DispatchResult")]

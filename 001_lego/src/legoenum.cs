@@ -103,6 +103,14 @@ namespace lego {
         WEEKLY_LUNA = 23,
         [global::ProtoBuf.ProtoEnumAttribute(Name = "PERIOD_LUNA", Value = 24)]
         PERIOD_LUNA = 24,
+        [global::ProtoBuf.ProtoEnum(Name = @"BUY_CHARACTER", Value = 25)]
+        BUY_CHARACTER = 25,
+        [global::ProtoBuf.ProtoEnum(Name = @"CASH", Value = 26)]
+        CASH = 26,
+        [global::ProtoBuf.ProtoEnum(Name = @"WEEKLY_LIMIT_GIFT_1", Value = 27)]
+        WEEKLY_LIMIT_GIFT_1 = 27,
+        [global::ProtoBuf.ProtoEnum(Name = @"WEEKLY_LIMIT_GIFT_2", Value = 28)]
+        WEEKLY_LIMIT_GIFT_2 = 28,
     }
     
     /// <summary>
@@ -219,6 +227,18 @@ namespace lego {
         MAGICIAN = 5,
         [global::ProtoBuf.ProtoEnumAttribute(Name = "PRIEST", Value = 6)]
         PRIEST = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"ATTACKER", Value = 7)]
+        ATTACKER = 7,
+        [global::ProtoBuf.ProtoEnum(Name = @"BUFF", Value = 8)]
+        BUFF = 8,
+        [global::ProtoBuf.ProtoEnum(Name = @"COUNTER", Value = 9)]
+        COUNTER = 9,
+        [global::ProtoBuf.ProtoEnum(Name = @"DEBUFF", Value = 10)]
+        DEBUFF = 10,
+        [global::ProtoBuf.ProtoEnum(Name = @"DIFENCE", Value = 11)]
+        DIFENCE = 11,
+        [global::ProtoBuf.ProtoEnum(Name = @"HEAL", Value = 12)]
+        HEAL = 12,
     }
     
     /// <summary>
@@ -251,6 +271,8 @@ namespace lego {
         MAKE_ROOM = 1,
         [global::ProtoBuf.ProtoEnumAttribute(Name = "JOIN_ROOM", Value = 2)]
         JOIN_ROOM = 2,
+        [global::ProtoBuf.ProtoEnum(Name = @"AUTO_JOIN", Value = 3)]
+        AUTO_JOIN = 3,
     }
     
     [global::ProtoBuf.ProtoContractAttribute(Name = "KAKAO_FLAG")]
@@ -497,5 +519,7 @@ namespace lego {
         NEW_CHECK_NEW = 1,
         [global::ProtoBuf.ProtoEnumAttribute(Name = "NEW_CHECK_NONE", Value = 2)]
         NEW_CHECK_NONE = 2,
+        [global::ProtoBuf.ProtoEnum(Name = @"Release", Value = 3)]
+        Release = 3,
     }
 }

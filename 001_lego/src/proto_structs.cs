@@ -64,7 +64,99 @@ namespace lego
         [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_A", Value = 32)]
         PROPERTY_A = 32,
         [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_B", Value = 33)]
-        PROPERTY_B = 33
+        PROPERTY_B = 33,
+        [global::ProtoBuf.ProtoEnum(Name = @"BLACK", Value = 34)]
+        BLACK = 34,
+        [global::ProtoBuf.ProtoEnum(Name = @"BLUE", Value = 35)]
+        BLUE = 35,
+        [global::ProtoBuf.ProtoEnum(Name = @"BOW", Value = 36)]
+        BOW = 36,
+        [global::ProtoBuf.ProtoEnum(Name = @"EARTH", Value = 37)]
+        EARTH = 37,
+        [global::ProtoBuf.ProtoEnum(Name = @"GREATSWORD", Value = 38)]
+        GREATSWORD = 38,
+        [global::ProtoBuf.ProtoEnum(Name = @"GREEN", Value = 39)]
+        GREEN = 39,
+        [global::ProtoBuf.ProtoEnum(Name = @"HAMMER", Value = 40)]
+        HAMMER = 40,
+        [global::ProtoBuf.ProtoEnum(Name = @"JOB_ATTACKER", Value = 41)]
+        JOB_ATTACKER = 41,
+        [global::ProtoBuf.ProtoEnum(Name = @"JOB_BUFF", Value = 42)]
+        JOB_BUFF = 42,
+        [global::ProtoBuf.ProtoEnum(Name = @"JOB_COUNTER", Value = 43)]
+        JOB_COUNTER = 43,
+        [global::ProtoBuf.ProtoEnum(Name = @"JOB_DEBUFF", Value = 44)]
+        JOB_DEBUFF = 44,
+        [global::ProtoBuf.ProtoEnum(Name = @"JOB_DIFENCE", Value = 45)]
+        JOB_DIFENCE = 45,
+        [global::ProtoBuf.ProtoEnum(Name = @"JOB_HEAL", Value = 46)]
+        JOB_HEAL = 46,
+        [global::ProtoBuf.ProtoEnum(Name = @"LR", Value = 47)]
+        LR = 47,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_EARTH", Value = 48)]
+        PROPERTY_EARTH = 48,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_FIER", Value = 49)]
+        PROPERTY_FIER = 49,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_KOKORO", Value = 50)]
+        PROPERTY_KOKORO = 50,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_NUTS", Value = 51)]
+        PROPERTY_NUTS = 51,
+        [global::ProtoBuf.ProtoEnum(Name = @"PROPERTY_TREE", Value = 52)]
+        PROPERTY_TREE = 52,
+        [global::ProtoBuf.ProtoEnum(Name = @"R", Value = 53)]
+        R = 53,
+        [global::ProtoBuf.ProtoEnum(Name = @"RARITY_LRARE", Value = 54)]
+        RARITY_LRARE = 54,
+        [global::ProtoBuf.ProtoEnum(Name = @"RARITY_NATURAL", Value = 55)]
+        RARITY_NATURAL = 55,
+        [global::ProtoBuf.ProtoEnum(Name = @"RARITY_RARE", Value = 56)]
+        RARITY_RARE = 56,
+        [global::ProtoBuf.ProtoEnum(Name = @"RARITY_SRARE", Value = 57)]
+        RARITY_SRARE = 57,
+        [global::ProtoBuf.ProtoEnum(Name = @"RARITY_SSRARE", Value = 58)]
+        RARITY_SSRARE = 58,
+        [global::ProtoBuf.ProtoEnum(Name = @"RARITY_URARE", Value = 59)]
+        RARITY_URARE = 59,
+        [global::ProtoBuf.ProtoEnum(Name = @"RED", Value = 60)]
+        RED = 60,
+        [global::ProtoBuf.ProtoEnum(Name = @"Rnone", Value = 61)]
+        Rnone = 61,
+        [global::ProtoBuf.ProtoEnum(Name = @"SPECIALITY_INNOCENT", Value = 62)]
+        SPECIALITY_INNOCENT = 62,
+        [global::ProtoBuf.ProtoEnum(Name = @"SPECIALITY_MALICE", Value = 63)]
+        SPECIALITY_MALICE = 63,
+        [global::ProtoBuf.ProtoEnum(Name = @"SPECIALITY_PURE", Value = 64)]
+        SPECIALITY_PURE = 64,
+        [global::ProtoBuf.ProtoEnum(Name = @"SPECIAL_S", Value = 65)]
+        SPECIAL_S = 65,
+        [global::ProtoBuf.ProtoEnum(Name = @"SPECIAL_SS", Value = 66)]
+        SPECIAL_SS = 66,
+        [global::ProtoBuf.ProtoEnum(Name = @"SPECIAL_SSS", Value = 67)]
+        SPECIAL_SSS = 67,
+        [global::ProtoBuf.ProtoEnum(Name = @"SR", Value = 68)]
+        SR = 68,
+        [global::ProtoBuf.ProtoEnum(Name = @"SS", Value = 69)]
+        SS = 69,
+        [global::ProtoBuf.ProtoEnum(Name = @"SSR", Value = 70)]
+        SSR = 70,
+        [global::ProtoBuf.ProtoEnum(Name = @"SSS", Value = 71)]
+        SSS = 71,
+        [global::ProtoBuf.ProtoEnum(Name = @"STAFF_FORGOTTEN", Value = 72)]
+        STAFF_FORGOTTEN = 72,
+        [global::ProtoBuf.ProtoEnum(Name = @"STAFF_TEMPARED", Value = 73)]
+        STAFF_TEMPARED = 73,
+        [global::ProtoBuf.ProtoEnum(Name = @"SWORD", Value = 74)]
+        SWORD = 74,
+        [global::ProtoBuf.ProtoEnum(Name = @"Snone", Value = 75)]
+        Snone = 75,
+        [global::ProtoBuf.ProtoEnum(Name = @"THUNDER", Value = 76)]
+        THUNDER = 76,
+        [global::ProtoBuf.ProtoEnum(Name = @"UR", Value = 77)]
+        UR = 77,
+        [global::ProtoBuf.ProtoEnum(Name = @"WHITE", Value = 78)]
+        WHITE = 78,
+        [global::ProtoBuf.ProtoEnum(Name = @"YELLOW", Value = 79)]
+        YELLOW = 79,
     }
 
     /// <summary>

@@ -288,6 +288,8 @@ namespace lego {
             
         [ProtoEnum(Name=@"TIMEOPEN", Value=3)]
         TIMEOPEN = 3,
+		[global::ProtoBuf.ProtoEnum(Name = @"OPEN_TYPE_SERVER", Value = 4)]
+		OPEN_TYPE_SERVER = 4,
     }
     
     /// <summary>
@@ -319,6 +321,12 @@ namespace lego {
         /// </summary>
         [ProtoEnum(Name=@"NONE", Value=6)]
         NONE = 6,
+		[global::ProtoBuf.ProtoEnum(Name = @"LEVEL", Value = 7)]
+		LEVEL = 7,
+		[global::ProtoBuf.ProtoEnum(Name = @"LIMITED_TIME", Value = 8)]
+		LIMITED_TIME = 8,
+		[global::ProtoBuf.ProtoEnum(Name = @"STAGE", Value = 9)]
+		STAGE = 9,
     }
     
     /// <summary>
