@@ -246,6 +246,15 @@ namespace lego
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"INFINITY_CLEAR_REWARD")]
   public class INFINITY_CLEAR_REWARD : global::ProtoBuf.IExtensible
   {
+    private int _item_id = default(int);
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"item_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int item_id
+    {
+        get { return _item_id; }
+        set { _item_id = value; }
+    }
+
     /// <summary>
     /// The tags 5 to 11 here follow the same order as tags 5 to 11 in CORPS_RANK_REWARD. Keep them
     /// aligned if code treats the two gift blocks alike.

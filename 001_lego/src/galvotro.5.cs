@@ -485,6 +485,51 @@ namespace lego
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"Quest")]
     public class Quest : global::ProtoBuf.IExtensible
     {
+        private int _bonus_reward_flag = default(int);
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"bonus_reward_flag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int bonus_reward_flag
+        {
+            get { return _bonus_reward_flag; }
+            set { _bonus_reward_flag = value; }
+        }
+
+        private int _received_datetime = default(int);
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"received_datetime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int received_datetime
+        {
+            get { return _received_datetime; }
+            set { _received_datetime = value; }
+        }
+
+        private int _cleared_datetime = default(int);
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"cleared_datetime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int cleared_datetime
+        {
+            get { return _cleared_datetime; }
+            set { _cleared_datetime = value; }
+        }
+
+        private int _contributionCount = default(int);
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"contributionCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int contributionCount
+        {
+            get { return _contributionCount; }
+            set { _contributionCount = value; }
+        }
+
+        private int _phase = default(int);
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"phase", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int phase
+        {
+            get { return _phase; }
+            set { _phase = value; }
+        }
+
         private int _quest_id = default(int);
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"quest_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]

@@ -496,6 +496,24 @@ namespace lego
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"QUEST_INFO")]
     public class QUEST_INFO : global::ProtoBuf.IExtensible
     {
+        private int _time_value = default(int);
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"time_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int time_value
+        {
+            get { return _time_value; }
+            set { _time_value = value; }
+        }
+
+        private int _judge_type = default(int);
+        [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"judge_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int judge_type
+        {
+            get { return _judge_type; }
+            set { _judge_type = value; }
+        }
+
         private int _quest_id = default(int);
         private string _quest_locale = "";
         /// <summary>
