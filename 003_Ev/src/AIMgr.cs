@@ -59,6 +59,80 @@ public class AIMgr : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Reads the AI XML (bundle "xml_ai", asset "ai") and builds one template AI per list, keyed by
+	/// its id, holding an AIStateAction for each state action in use, then sets completeLoad.
+	/// GameMain.LoadXML starts it on entering the lobby.
+	/// </summary>
+	private IEnumerator LoadXML()
+	{
+		while (null == AssetBundleMgr.instance || false == AssetBundleMgr.instance.completeLoad)
+		{
+			yield return null;
+		}
+
+		yield return new Ev.WaitForLoadAssetBundle("xml_ai", "ai", typeof(TextAsset));
+
+		AIInfo aiInfo = new AIInfo();
+		if (XmlOperationMgr.Instance.LoadXmlData(aiInfo, "xml_ai", "ai"))
+		{
+			foreach (var pair in aiInfo.aiLists)
+			{
+				if (m_AIs.ContainsKey(pair.Key))
+				{
+					DebugFileLogger.LogError("duplicated ai id " + pair.Key);
+					continue;
+				}
+
+				GameObject aiObject = new GameObject(string.Format("AI_{0}", pair.Key));
+				aiObject.transform.parent = transform;
+
+				AI ai = aiObject.AddComponent<AI>();
+				ai.id = pair.Key;
+
+				AIInfo.AIList aiList = pair.Value;
+				AddAIStateAction(ai, FSMStateActionTypes.ApearAction, aiList.apearAction);
+				AddAIStateAction(ai, FSMStateActionTypes.BattleAttackAction, aiList.battleAttackAction);
+				AddAIStateAction(ai, FSMStateActionTypes.BattleDamagedAction, aiList.battleDamagedAction);
+				AddAIStateAction(ai, FSMStateActionTypes.BattleIdleAction, aiList.battleIdleAction);
+				AddAIStateAction(ai, FSMStateActionTypes.BattleMovingAction, aiList.battleMovingAction);
+				AddAIStateAction(ai, FSMStateActionTypes.BattleChasingAction, aiList.battleChasingAction);
+				AddAIStateAction(ai, FSMStateActionTypes.BattleSkillAction, aiList.battleSkillAction);
+				AddAIStateAction(ai, FSMStateActionTypes.BattleCaughtAction, aiList.battleCaughtAction);
+				AddAIStateAction(ai, FSMStateActionTypes.WaitAction, aiList.waitAction);
+				AddAIStateAction(ai, FSMStateActionTypes.DeathAction, aiList.deathAction);
+				AddAIStateAction(ai, FSMStateActionTypes.DisappearAction, aiList.disappearAction);
+				AddAIStateAction(ai, FSMStateActionTypes.EmotionWinAction, aiList.emotionWinAction);
+				AddAIStateAction(ai, FSMStateActionTypes.EmotionLoseAction, aiList.emotionLoseAction);
+				AddAIStateAction(ai, FSMStateActionTypes.IdleAction, aiList.IdleAction);
+				AddAIStateAction(ai, FSMStateActionTypes.RestoreAction, aiList.restoreAction);
+
+				m_AIs.Add(pair.Key, ai);
+
+				// One AI list is built per frame.
+				yield return null;
+			}
+
+			AssetBundleMgr.instance.UnLoad("xml_ai", false);
+		}
+
+		completeLoad = true;
+	}
+
+	private static void AddAIStateAction(AI ai, FSMStateActionTypes stateActionType, AIInfo.AIList.StateAction stateAction)
+	{
+		// A state action not in use gives null and is left out.
+		AIStateAction aiStateAction = CreateAIStateAction(stateAction);
+		if (null == aiStateAction)
+		{
+			return;
+		}
+
+		aiStateAction.stateActionType = stateActionType;
+		aiStateAction.gameObject.name = stateActionType.ToString();
+		ai.AddAIStateActions(aiStateAction);
+	}
+
 	#region --- AI 관련 ---------------------------------------------------
 
 	/// <summary>

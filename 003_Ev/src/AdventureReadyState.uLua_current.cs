@@ -343,7 +343,7 @@ public class AdventureReadyState : GameState
 		}
 	}
 
-	public void SendStageEnter(Wallet wallet, Party party, int friendUID, int friendCharUID)
+	public void SendStageEnter(lego.Wallet wallet, lego.Party party, int friendUID, int friendCharUID)
 	{
         if (null == wallet)
         {

@@ -188,11 +188,11 @@ public class AlbumState : GameState
             op = string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_club_album/grp_club_album_grid/itm_club_album${0}/grp_ch_card/dspr_dark", (index + 1).ToString());
             // Darken the card unless albumMap holds this unit with new_check NONE or NEW, i.e.
             // unless the unit is recorded as collected.
-            cit.OnOffSet(op, !(GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && (x.Value.new_check == lego.NewCheck.NONE || x.Value.new_check == lego.NewCheck.NEW))), false);
+            cit.OnOffSet(op, !(GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && (x.Value.new_check == lego.NewCheck.NEW_CHECK_NONE || x.Value.new_check == lego.NewCheck.NEW_CHECK_NEW))), false);
             
             op = string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_club_album/grp_club_album_grid/itm_club_album${0}/grp_ch_card/dspr_character_new", (index + 1).ToString());
             // The "new" badge shows only for entries still flagged NEW.
-            cit.OnOffSet(op, GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && x.Value.new_check == lego.NewCheck.NEW), false);
+            cit.OnOffSet(op, GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && x.Value.new_check == lego.NewCheck.NEW_CHECK_NEW), false);
 
             GameMain.instance.CharSetting(albuminfo, cit, 
                 string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_club_album/grp_club_album_grid/itm_club_album${0}",(index + 1).ToString()));
@@ -200,7 +200,7 @@ public class AlbumState : GameState
             // Max-level badge shows when albumMap marks this unit's max_level_reward as _1.
             GameMain.instance.albumMap.Each(x =>
             {
-                if (x.Key == albuminfo.unitInfoId && x.Value.max_level_reward == lego.REWARD_FLAG._1)
+                if (x.Key == albuminfo.unitInfoId && x.Value.max_level_reward == lego.REWARD_FLAG.REWARD_GAIN)
                 {
                     maxLevel = true;
                 }
@@ -278,17 +278,17 @@ public class AlbumState : GameState
 			AlbumUnitInfo albuminfo = m_ViewUnitList[index];
 
 			op = string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_club_album/grp_club_album_grid/itm_club_album${0}/grp_ch_card/dspr_dark", (index + 1).ToString());
-			cit.OnOffSet(op, !(GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && (x.Value.new_check == lego.NewCheck.NONE || x.Value.new_check == lego.NewCheck.NEW))), false);
+			cit.OnOffSet(op, !(GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && (x.Value.new_check == lego.NewCheck.NEW_CHECK_NONE || x.Value.new_check == lego.NewCheck.NEW_CHECK_NEW))), false);
 
 			op = string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_club_album/grp_club_album_grid/itm_club_album${0}/grp_ch_card/dspr_character_new", (index + 1).ToString());
-			cit.OnOffSet(op, GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && x.Value.new_check == lego.NewCheck.NEW), false);
+			cit.OnOffSet(op, GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && x.Value.new_check == lego.NewCheck.NEW_CHECK_NEW), false);
 
 			GameMain.instance.CharSetting(albuminfo, cit,
 				string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_club_album/grp_club_album_grid/itm_club_album${0}", (index + 1).ToString()));
 			bool maxLevel = false;
             GameMain.instance.albumMap.Each(x =>
 			{
-				if (x.Key == albuminfo.unitInfoId && x.Value.max_level_reward == lego.REWARD_FLAG._1)
+				if (x.Key == albuminfo.unitInfoId && x.Value.max_level_reward == lego.REWARD_FLAG.REWARD_GAIN)
 				{
 					maxLevel = true;
 				}
@@ -360,17 +360,17 @@ public class AlbumState : GameState
 			AlbumUnitInfo albuminfo = m_ViewUnitList[index];
 			string op = null;
 			op = string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_character_album/grp_character_album_grid/itm_character_album${0}/grp_ch_card/dspr_dark", (index + 1).ToString());
-			cit.OnOffSet(op, !(GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && (x.Value.new_check == lego.NewCheck.NONE || x.Value.new_check == lego.NewCheck.NEW))), false);
+			cit.OnOffSet(op, !(GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && (x.Value.new_check == lego.NewCheck.NEW_CHECK_NONE || x.Value.new_check == lego.NewCheck.NEW_CHECK_NEW))), false);
 
 			op = string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_character_album/grp_character_album_grid/itm_character_album${0}/grp_ch_card/dspr_character_new", (index + 1).ToString());
-			cit.OnOffSet(op, GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && x.Value.new_check == lego.NewCheck.NEW), false);
+			cit.OnOffSet(op, GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && x.Value.new_check == lego.NewCheck.NEW_CHECK_NEW), false);
 
 			GameMain.instance.CharSetting(albuminfo, cit,
 				string.Format("album/AnchorCenter/pnl_Center/grp_right/grp_grid/grp_character_album/grp_character_album_grid/itm_character_album${0}", (index + 1).ToString()));
 			bool maxLevel = false;
             GameMain.instance.albumMap.Each(x =>
 			{
-				if (x.Key == albuminfo.unitInfoId && x.Value.max_level_reward == lego.REWARD_FLAG._1)
+				if (x.Key == albuminfo.unitInfoId && x.Value.max_level_reward == lego.REWARD_FLAG.REWARD_GAIN)
 				{
 					maxLevel = true;
 				}
@@ -509,7 +509,7 @@ public class AlbumState : GameState
 		{
 			DebugFileLogger.Log("setcoupleinfo id is " + x.ToString());
 			lego.CHARACTER_MASTER character = GameMain.instance.gameData.character_master.FirstOrDefault(y => y.character_id == x);
-			if (character != null && character.album_collect == lego.ALBUM_COLLECT._1)
+			if (character != null && character.album_collect == lego.ALBUM_COLLECT.COLLECTABLE)
 			{
 				// Stats come from the grow row at the character's max level, so the album shows
 				// max-level values.
@@ -561,7 +561,7 @@ public class AlbumState : GameState
 		charId.Each(x =>
 		{
 			lego.CHARACTER_MASTER character = GameMain.instance.gameData.character_master.FirstOrDefault(y => y.character_id == x);
-			if (character != null && character.album_collect == lego.ALBUM_COLLECT._1)
+			if (character != null && character.album_collect == lego.ALBUM_COLLECT.COLLECTABLE)
 			{
 				lego.CHARACTER_GROW grow = GameMain.instance.gameData.m_safe_grow.GetGrowData(y =>
 															y.grow_id == character.growth_pattern &&
@@ -604,7 +604,7 @@ public class AlbumState : GameState
 			return;
 		}
 		// The team skill button is hidden for category _0 groups.
-		guialbum.OnOffSet("album/AnchorCenter/pnl_Center/grp_right/grp_club_info/btn_team_skill", !(album.album_category == lego.ALBUM_CATEGORY._0), false);
+		guialbum.OnOffSet("album/AnchorCenter/pnl_Center/grp_right/grp_club_info/btn_team_skill", !(album.album_category == lego.ALBUM_CATEGORY.BASE), false);
 		guialbum.OnOffSet("album/AnchorCenter/pnl_Center/grp_right/grp_club_info/btn_club_reward", false, false);
 		guialbum.OnOffSet("album/AnchorCenter/pnl_Center/grp_right/grp_club_info/grp_club_complete", false, false);
 
@@ -809,7 +809,7 @@ public class AlbumState : GameState
 					switch (index)
 					{
 						case 0:
-							FilterBasicAlbum(lego.ALBUM_SUB_CATEGORY.RARITY);
+							FilterBasicAlbum(lego.ALBUM_SUB_CATEGORY.SUB_RARITY);
 							break;
 						case 1:
 							FilterBasicAlbum(lego.ALBUM_SUB_CATEGORY.EVOLUTION);
@@ -868,7 +868,7 @@ public class AlbumState : GameState
 
 		m_BasicGroup.Clear();
 		// Only category _0 groups of the chosen sub-category are listed.
-		basicInfo.Where(x => x.album_sub_category == subtype && x.album_category == lego.ALBUM_CATEGORY._0).Each(y => m_BasicGroup.Add(y));
+		basicInfo.Where(x => x.album_sub_category == subtype && x.album_category == lego.ALBUM_CATEGORY.BASE).Each(y => m_BasicGroup.Add(y));
 
 		CharacterAlbumSort();
 	}
@@ -895,7 +895,7 @@ public class AlbumState : GameState
 				if (property == (int)propertytype)
 				{
 					var albumflag = character_info.album_collect;
-					if (albumflag == lego.ALBUM_COLLECT._1)
+					if (albumflag == lego.ALBUM_COLLECT.COLLECTABLE)
 					{
 						// Stats come from the character's max-level grow row. Characters without
 						// one are skipped.
@@ -1152,7 +1152,7 @@ public class AlbumState : GameState
 		charCam.ResetPostion();
 		// Camera control is enabled only for units albumMap records as collected, the same test
 		// that un-darkens a card.
-		charCam.canCameraApply = GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && (x.Value.new_check == lego.NewCheck.NONE || x.Value.new_check == lego.NewCheck.NEW));
+		charCam.canCameraApply = GameMain.instance.albumMap.Any(x => x.Key == albuminfo.unitInfoId && (x.Value.new_check == lego.NewCheck.NEW_CHECK_NONE || x.Value.new_check == lego.NewCheck.NEW_CHECK_NEW));
 	}
 
 	/// <summary>
@@ -1224,7 +1224,7 @@ public class AlbumState : GameState
 		guialbum.SetLabel("album/AnchorCenter/pnl_Center/grp_ch_info/lbl_ch_name", albuminfo.unitName);
 		// The template's album category decides whether the club group is shown.
 		var templer = UnitMgr.instance.GetTempler(albuminfo);
-		guialbum.OnOffSet("album/AnchorCenter/pnl_Center/grp_ch_info/grp_club", (templer != null && templer.album_category == lego.ALBUM_CATEGORY._2));
+		guialbum.OnOffSet("album/AnchorCenter/pnl_Center/grp_ch_info/grp_club", (templer != null && templer.album_category == lego.ALBUM_CATEGORY.TEMPLAR));
 		guialbum.OnOffSet("album/AnchorCenter/pnl_Center/grp_ch_info/btn_ch_connection", false);
 		guialbum.OnOffSet("album/AnchorCenter/pnl_Center/grp_ch_info/grp_club", false);
 		guialbum.SetLabel("album/AnchorCenter/pnl_Center/grp_ch_info/lbl_ch_level", "Lv. " + albuminfo.level.ToString());
@@ -1259,7 +1259,7 @@ public class AlbumState : GameState
 		bool maxLevel = false;
         GameMain.instance.albumMap.Each(x =>
 		{
-			if (x.Key == albuminfo.unitInfoId && x.Value.max_level_reward == lego.REWARD_FLAG._1)
+			if (x.Key == albuminfo.unitInfoId && x.Value.max_level_reward == lego.REWARD_FLAG.REWARD_GAIN)
 			{
 				maxLevel = true;
 			}

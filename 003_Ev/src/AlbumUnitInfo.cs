@@ -132,18 +132,18 @@ public class AlbumUnitInfo
         albumUnit.maxHP = albumUnit.hp;
         albumUnit.unitInfoId = characterData.character_id;
         albumUnit.unitName = characterData.character_name_locale;
-        albumUnit.raceType = characterData.race;
-        albumUnit.jobType = characterData.job_type;
-        albumUnit.jobSubType = characterData.job_subtype;
+        albumUnit.raceType = (RaceTypes)characterData.race;
+        albumUnit.jobType = (JobTypes)characterData.job_type;
+        albumUnit.jobSubType = (JobSubTypes)characterData.job_subtype;
         albumUnit.prefabName = characterData.prefabname;
         int property = 0;
         // Folds every property flag of the master row into one bit mask. For example, properties 1
         // and 4 give a mask of 5.
         characterData.character_property.Each(x => property = property | (int)x);
         albumUnit.characterPropertyType = property;
-        albumUnit.sexType = characterData.sex_type;
+        albumUnit.sexType = (SexTypes)characterData.sex_type;
         albumUnit.baseWeaponId = characterData.base_weapon_id;
-        albumUnit.weaponAttach = characterData.weapon_attach;
+        albumUnit.weaponAttach = (WeaponAttachTypes)characterData.weapon_attach;
         albumUnit.skillNormal1 = characterData.skill_normal1;
         albumUnit.skillNormal2 = characterData.skill_normal2;
         albumUnit.skillNormal3 = characterData.skill_normal3;
@@ -164,13 +164,13 @@ public class AlbumUnitInfo
         // rarity is what the entry keeps.
         albumUnit.rarity = characterData.rarity;
         albumUnit.MaxLevel = characterData.max_level;
-        albumUnit.speciality = characterData.speciality;
+        albumUnit.speciality = (Speciality)characterData.speciality;
 
-        // Only the S, SS and SSS specialities have an icon; every other value maps to NONE.
-        albumUnit.specialityIcon = albumUnit.speciality == Speciality.S ? SpecialityIcon.S
-            : albumUnit.speciality == Speciality.SS ? SpecialityIcon.SS
-            : albumUnit.speciality == Speciality.SSS ? SpecialityIcon.SSS
-            : SpecialityIcon.NONE;
+        // Only the S, SS and SSS specialities have an icon (gold, silver, bronze); every other value maps to None.
+        albumUnit.specialityIcon = albumUnit.speciality == Speciality.S ? SpecialityIcon.rare_gold
+            : albumUnit.speciality == Speciality.SS ? SpecialityIcon.rare_silver
+            : albumUnit.speciality == Speciality.SSS ? SpecialityIcon.rare_bronze
+            : SpecialityIcon.None;
         return albumUnit;
     }
 }

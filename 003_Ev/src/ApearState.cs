@@ -27,7 +27,7 @@ public class ApearState : FSMState
         get
         {
             // Placed on the Appear layer of the state machine.
-            return (int)FSMStateLayerTypes.Appear;
+            return (int)StateLayerTypes.Apear;
         }
     }
 

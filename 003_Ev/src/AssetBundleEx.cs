@@ -144,10 +144,10 @@ public class AssetBundleEx : MonoBehaviour
 		if( IsEncrypt( m_AssetName ) == true ) {
 			yield return this.StartCoroutineEx( "Decrypt", new object[] { www } );
 
-			// A failed decrypt returns here without setting loadFailed, so IsLoadFaieldAsset
-			// reports false for it while IsReadyAsset stays false.
+			// A failed decrypt counts as a failed load.
 			if( null == m_AssetBundle ) {
 				DebugFileLogger.LogError( string.Format( "Encrypt Failed {0}", m_AssetName ) );
+				loadFailed = true;
 				yield break;
 			}
 		}

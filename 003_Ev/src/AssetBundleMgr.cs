@@ -23,6 +23,14 @@ public class AssetBundleMgr : MonoBehaviour
 	public bool DebugMessage = false;
 	public bool completeLoad = false;
 
+	/// <summary>
+	/// Names of the bundles loaded or loading.
+	/// </summary>
+	public ICollection<string> assetbundles
+	{
+		get{ return( m_AssetBundles.Keys ); }
+	}
+
 	////////////////////////////////////////////////////////////////
 	// Unity API
 
@@ -282,6 +290,34 @@ public class AssetBundleMgr : MonoBehaviour
 		return( assetBundleEx );
 	}
 	
+	/// <summary>
+	/// Loads the bundle and waits until it is ready or has failed. GameMain.completeBundleLoading
+	/// is false while it waits.
+	/// </summary>
+	public IEnumerator DownLoadWWW( string assetBundleName )
+	{
+		GameMain.instance.completeBundleLoading = false;
+
+		AssetBundleEx assetBundleEx = this.Load( assetBundleName );
+		if( null != assetBundleEx ) {
+
+			yield return new Ev.WaitForCondition( () => { 
+
+				return assetBundleEx.IsReadyAsset() || assetBundleEx.loadFailed;
+			});
+		}
+
+		GameMain.instance.completeBundleLoading = true;
+	}
+
+	/// <summary>
+	/// The bundle's main asset, which carries the bundle's name.
+	/// </summary>
+	public UnityEngine.Object GetAssetBundle( string assetBundleName )
+	{
+		return( this.GetAsset( assetBundleName, assetBundleName, typeof( GameObject ) ) );
+	}
+
 	public void UnLoad( string assetBundleName )
 	{
 		if( string.IsNullOrEmpty( assetBundleName ) == true ) {

@@ -118,12 +118,12 @@ public class AttackMaterial
     }
 
     /// <summary>
-    /// Striker materials map to NONE, so only Attack and Skill materials lead to a state action.
+    /// Striker materials map to None, so only Attack and Skill materials lead to a state action.
     /// </summary>
     public FSMStateActionTypes GetActionType()
     {
-        return (attackMaterialType == AttackMaterialTypes.Attack ? FSMStateActionTypes.ATTACK
-            : (attackMaterialType == AttackMaterialTypes.Skill ? FSMStateActionTypes.NEXT_SKILL
-            : FSMStateActionTypes.NONE));
+        return (attackMaterialType == AttackMaterialTypes.Attack ? FSMStateActionTypes.BattleAttackAction
+            : (attackMaterialType == AttackMaterialTypes.Skill ? FSMStateActionTypes.BattleSkillAction
+            : FSMStateActionTypes.None));
     }
 }

@@ -289,7 +289,7 @@ public class BattleChasingAction : FSMStateAction {
                 if (null != me && null != UnitMgr.instance.me && UnitMgr.instance.me.IsAlive && null != me.attackMaterial && null != me.privateSkillIinfo) {
                     // A skill matching the team cooldown slot locks the team-skill GUI and shows
                     // its emote; other skills show the general skill emote.
-                    if (me.privateSkillIinfo.coolTimeInfo.Length > (int)SkillPrivateProcessTypes.Team && null != me.privateSkillIinfo.coolTimeInfo[(int)SkillPrivateProcessTypes.Team] && me.attackMaterial.skillIndex == me.privateSkillIinfo.coolTimeInfo[(int)SkillPrivateProcessTypes.Team].id) {
+                    if (me.privateSkillIinfo.coolTimeInfo.Length > (int)PrivateSkillIndex.TeamSkill && null != me.privateSkillIinfo.coolTimeInfo[(int)PrivateSkillIndex.TeamSkill] && me.attackMaterial.skillIndex == me.privateSkillIinfo.coolTimeInfo[(int)PrivateSkillIndex.TeamSkill].id) {
                         GameMain.instance.LockGUI(IngameGUILockTypes.TeamSkill);
                         GameMain.instance.EmotionText(me, EmotionTextTypes.TeamSkill);
                     }

@@ -3,7 +3,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Ev;
-using static FSMData.Extension;
 using UnityEngine;
 
 #endregion
@@ -112,7 +111,7 @@ public class BattleDashAction : FSMStateAction
 
         if(!string.IsNullOrEmpty(info.animationInfo.name))
         {
-            StartCoroutineEx("PlayAnimation", info);
+            this.StartCoroutineEx("PlayAnimation", info);
         }
 
         if(!string.IsNullOrEmpty(info.soundInfo.source))
@@ -122,7 +121,7 @@ public class BattleDashAction : FSMStateAction
 
         if(!string.IsNullOrEmpty(info.effectInfo.name))
         {
-            StartCoroutineEx("PlayEffect", info);
+            this.StartCoroutineEx("PlayEffect", info);
         }
 
         ExContainer container = state.fsm.owenrUnit.Target.container;
@@ -150,7 +149,7 @@ public class BattleDashAction : FSMStateAction
 
         // Range is rechecked every frame by the coroutine instead of once, because both units keep
         // moving.
-        StartCoroutineEx("CheckAttackableObject");
+        this.StartCoroutineEx("CheckAttackableObject");
     }
 
 

@@ -3,7 +3,6 @@
 using UnityEngine;
 using Ev;
 using System;
-using static FSMData.Extension;
 
 #endregion
 
@@ -93,7 +92,7 @@ public class BattleIdleAction : FSMStateAction
                 GameMain.instance.pickingEffect.gameObject.SetActive(false);
             }
 
-            StartCoroutineEx("PlayAnimation", info);
+            this.StartCoroutineEx("PlayAnimation", info);
         }
 
         if (!string.IsNullOrEmpty(info.soundInfo.source))
@@ -103,16 +102,16 @@ public class BattleIdleAction : FSMStateAction
 
         if (!string.IsNullOrEmpty(info.effectInfo.name))
         {
-            StartCoroutineEx("PlayEffect", info);
+            this.StartCoroutineEx("PlayEffect", info);
         }
 
         GUIingame rootUI = GameStateMgr.instance.currentGameState.uiRoot as GUIingame;
         if(rootUI != null && state.fsm.owenrUnit.Target.isMe &&
 		   state.fsm.owenrUnit.Target.characterType == CharacterTypes.Player)
         {
-            // Walks the enum from Skill1 to _ReservePosition_ inclusive, so that range must stay
+            // Walks the enum from Skill1 to SpecialSkill2 inclusive, so that range must stay
             // contiguous in the enum.
-            for (SkillGroupIndex index = SkillGroupIndex.Skill1; index <= SkillGroupIndex._ReservePosition_; ++index)
+            for (SkillGroupIndex index = SkillGroupIndex.Skill1; index <= SkillGroupIndex.SpecialSkill2; ++index)
             {
                 rootUI.OnOffSkillReservation(index, false);
             }

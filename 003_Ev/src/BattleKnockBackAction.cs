@@ -90,8 +90,8 @@ public class BattleKnockBackAction : FSMStateAction
 
         // Stops any earlier WaitKnockBack so a repeated knock-back restarts the timer instead of
         // ending early.
-        StopAllCoroutineEx();
-        StartCoroutineEx("WaitKnockBack", info.moveTime);
+        this.StopAllCoroutineEx();
+        this.StartCoroutineEx("WaitKnockBack", info.moveTime);
     }
 
     public override void OnCancelAction(FSMStateActionTypes nextActionType)
@@ -249,7 +249,7 @@ public class BattleKnockBackAction : FSMStateAction
 		if(state.fsm.owenrUnit.Target.isAlive)
 		{
 			FSMData.FSMInfo.State.StateAction.Info newInfo = new FSMData.FSMInfo.State.StateAction.Info();
-			StartCoroutineEx("Next", newInfo, FSMStateActionTypes.BattleIdleAction);
+			this.StartCoroutineEx("Next", newInfo, FSMStateActionTypes.BattleIdleAction);
 		}
     }
 }

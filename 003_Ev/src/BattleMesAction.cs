@@ -1,5 +1,4 @@
 using static FSMData;
-using static FSMData.Extension;
 using UnityEngine;
 
 /// <summary>
@@ -85,7 +84,7 @@ public class BattleMesAction : FSMStateAction
                     FSMData.FSMInfo.State.StateAction.Info animInfo = new FSMData.FSMInfo.State.StateAction.Info();
                     animInfo.animationInfo.name = mesInfo.animationName;
                     state.fsm.owenrUnit.Target.ClearMovement();
-                    StartCoroutineEx("PlayAnimation", animInfo);
+                    this.StartCoroutineEx("PlayAnimation", animInfo);
                 }
             break;
             case MesAnimationPlayTypes.Pause:

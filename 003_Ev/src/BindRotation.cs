@@ -41,10 +41,10 @@ public class BindRotation : MonoBehaviour {
 			return;
 		}
 		Quaternion rotation = target.transform.rotation;
-		// Individual quaternion components are zeroed. X mode keeps only y and w, and XY mode
+		// Individual quaternion components are zeroed. Y mode keeps only y and w, and XY mode
 		// keeps x and w.
 		if (effectRotationDirection != EffectRotationDirection.All) {
-			if(effectRotationDirection ==  EffectRotationDirection.X) {
+			if(effectRotationDirection ==  EffectRotationDirection.Y) {
 				rotation.x = 0f;
 				rotation.z = 0f;
 			}else if (effectRotationDirection ==  EffectRotationDirection.XY) {

@@ -98,6 +98,74 @@ public class BuffMgr : MonoBehaviour
     #endregion
 
 
+    /// <summary>
+    /// Reads the buff XML (bundle "xml_buff", asset "buff") and builds one template per entry,
+    /// keyed by its name, with the Buff subclass its buffType names, then sets completeLoad.
+    /// GameMain.LoadXML starts it on entering the lobby.
+    /// </summary>
+    private System.Collections.IEnumerator LoadXML()
+    {
+        while (null == AssetBundleMgr.instance || false == AssetBundleMgr.instance.completeLoad)
+        {
+            yield return null;
+        }
+
+        yield return new Ev.WaitForLoadAssetBundle("xml_buff", "buff", typeof(TextAsset));
+
+        if (XmlOperationMgr.Instance.LoadXmlData(m_BuffInfo, "xml_buff", "buff"))
+        {
+            foreach (var info in m_BuffInfo.buffs.Values)
+            {
+                if (null == info || string.IsNullOrEmpty(info.buffName) || m_Buffs.ContainsKey(info.buffName))
+                {
+                    DebugFileLogger.LogError("buff without a name or twice : " + (null == info ? string.Empty : info.buffName));
+                    continue;
+                }
+
+                GameObject buffObject = new GameObject(info.buffName);
+                Buff buff = AddBuffComponent(buffObject, info.buffType);
+                if (null == buff)
+                {
+                    DebugFileLogger.LogError("unknown buffType " + info.buffType + " : " + info.buffName);
+                    Destroy(buffObject);
+                    continue;
+                }
+
+                buffObject.transform.parent = transform;
+                buff.buffName = info.buffName;
+
+                m_Buffs.Add(info.buffName, buff);
+            }
+
+            AssetBundleMgr.instance.UnLoad("xml_buff", false);
+        }
+
+        completeLoad = true;
+    }
+
+    private static Buff AddBuffComponent(GameObject buffObject, BuffTypes buffType)
+    {
+        switch (buffType)
+        {
+            case BuffTypes.BuffHP:              return buffObject.AddComponent<BuffHP>();
+            case BuffTypes.BuffMaxHP:           return buffObject.AddComponent<BuffMaxHP>();
+            case BuffTypes.BuffAttackPower:     return buffObject.AddComponent<BuffAttackPower>();
+            case BuffTypes.BuffDefencePoint:    return buffObject.AddComponent<BuffDefencePoint>();
+            case BuffTypes.BuffCriticalPower:   return buffObject.AddComponent<BuffCriticalPower>();
+            case BuffTypes.BuffWalkingSpeed:    return buffObject.AddComponent<BuffWalkingSpeed>();
+            case BuffTypes.BuffRunningSpeed:    return buffObject.AddComponent<BuffRunningSpeed>();
+            case BuffTypes.BuffDashSpeed:       return buffObject.AddComponent<BuffDashSpeed>();
+            case BuffTypes.BuffAttackSpeed:     return buffObject.AddComponent<BuffAttackSpeed>();
+            case BuffTypes.BuffHPRecovery:      return buffObject.AddComponent<BuffHpRecovery>();
+            case BuffTypes.BuffCriticalRate:    return buffObject.AddComponent<BuffCriticalRate>();
+            case BuffTypes.BuffHeal:            return buffObject.AddComponent<BuffHeal>();
+            case BuffTypes.BuffImmuneStun:      return buffObject.AddComponent<BuffImmuneStun>();
+            case BuffTypes.BuffImmuneFreezing:  return buffObject.AddComponent<BuffImmuneFreezing>();
+        }
+
+        return null;
+    }
+
     public Buff GetBuff(string buffName)
     {
         if (string.IsNullOrEmpty(buffName))

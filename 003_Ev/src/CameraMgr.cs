@@ -65,6 +65,7 @@ public class CameraMgr : MonoBehaviour {
 	private CameraTypes m_CameraType;
 	private bool m_InitManualStay = false;
 	private float m_StayTime = 0.0f;
+	private float m_DefaultFieldOfView = 0.0f; // Awake 시점의 카메라 시야각.
 	#endregion
 
 	#region Singleton.
@@ -77,6 +78,11 @@ public class CameraMgr : MonoBehaviour {
 	private void Awake ()
 	{
 		s_instance = this;
+
+		if (null != camera)
+		{
+			m_DefaultFieldOfView = camera.fieldOfView;
+		}
 
 		// Loading starts in Awake so the presets can arrive before Start and SetCameraPosition use
 		// them.
@@ -601,6 +607,42 @@ public class CameraMgr : MonoBehaviour {
 		if (m_Target != null)
 		{
 			m_Target.Target = null;
+		}
+	}
+
+	/// <summary>
+	/// Puts the field of view back to the one the camera had at Awake: at once, or with lerp over
+	/// the camera lerp time.
+	/// </summary>
+	public void FOVReset (bool lerp)
+	{
+		if (null == camera)
+		{
+			DebugFileLogger.LogError("null == camera");
+			return;
+		}
+
+		this.StopCoroutineEx ("LerpFOV");
+
+		if (lerp == false || m_CameraLerpTime <= 0.0f)
+		{
+			camera.fieldOfView = m_DefaultFieldOfView;
+			return;
+		}
+
+		this.StartCoroutineEx ("LerpFOV");
+	}
+
+	private IEnumerator LerpFOV ()
+	{
+		float startFieldOfView = camera.fieldOfView;
+		float value = 0.0f;
+
+		while (value < 1.0f)
+		{
+			value = Mathf.Clamp01 (value + GameTime.delta / m_CameraLerpTime);
+			camera.fieldOfView = Mathf.Lerp (startFieldOfView, m_DefaultFieldOfView, value);
+			yield return null;
 		}
 	}
 

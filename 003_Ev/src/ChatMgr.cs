@@ -175,7 +175,7 @@ public class ChatMgr : MonoBehaviour
 				return;
 			}
 
-			getChatServer.random_channel = RANDOM_CHANNEL._SPECIFIED;
+			getChatServer.random_channel = RANDOM_CHANNEL.NOTRANDOM_JOIN;
 			getChatServer.channel_uid = tempNum;
 		}
 

@@ -36,11 +36,11 @@ public class ChkContinueRound : ExCondition
 			{
 				// A side stays in play while its leader lives, or otherwise while its pet or guest
 				// lives.
-				if(null != GameMain.instance.currentParty[(int)PartyIndex.Pet] && GameMain.instance.currentParty[(int)PartyIndex.Pet].isAlive)
+				if(null != GameMain.instance.currentParty[(int)PartyIndex.Bench1] && GameMain.instance.currentParty[(int)PartyIndex.Bench1].isAlive)
 				{
 					isMeSuccess	= true;
 				}
-				if(null != GameMain.instance.currentParty[(int)PartyIndex.Guest] && GameMain.instance.currentParty[(int)PartyIndex.Guest].isAlive)
+				if(null != GameMain.instance.currentParty[(int)PartyIndex.Bench2] && GameMain.instance.currentParty[(int)PartyIndex.Bench2].isAlive)
 				{
 					isMeSuccess = true;
 				}
@@ -56,11 +56,11 @@ public class ChkContinueRound : ExCondition
 			}
 			if(false == GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader].isAlive)
 			{
-				if(null != GameMain.instance.enemyPlayerParty[(int)PartyIndex.Pet] && GameMain.instance.enemyPlayerParty[(int)PartyIndex.Pet].isAlive)
+				if(null != GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench1] && GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench1].isAlive)
 				{
 					isEnemySuccess	= true;
 				}
-				if(null != GameMain.instance.enemyPlayerParty[(int)PartyIndex.Guest] && GameMain.instance.enemyPlayerParty[(int)PartyIndex.Guest].isAlive)
+				if(null != GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench2] && GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench2].isAlive)
 				{
 					isEnemySuccess = true;
 				}

@@ -55,11 +55,11 @@ public class ChkLoseRound : ExCondition
 				}
 				if(false == GameMain.instance.currentParty[(int)PartyIndex.Leader].isAlive)
 				{
-					if(null != GameMain.instance.currentParty[(int)PartyIndex.Pet] && GameMain.instance.currentParty[(int)PartyIndex.Pet].isAlive == true)
+					if(null != GameMain.instance.currentParty[(int)PartyIndex.Bench1] && GameMain.instance.currentParty[(int)PartyIndex.Bench1].isAlive == true)
 					{
 						return false;
 					}
-					if(null != GameMain.instance.currentParty[(int)PartyIndex.Guest] && GameMain.instance.currentParty[(int)PartyIndex.Guest].isAlive == true)
+					if(null != GameMain.instance.currentParty[(int)PartyIndex.Bench2] && GameMain.instance.currentParty[(int)PartyIndex.Bench2].isAlive == true)
 					{
 						return false;
 					}

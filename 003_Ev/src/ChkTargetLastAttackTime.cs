@@ -79,7 +79,7 @@ public class ChkTargetLastAttackTime : ExCondition
 		// The round clock is used, not the play clock. With roundTime 50 and a last attack at 47,
 		// the value compared with lastAttackTime is 3.
 		float fTempRoundTime	= GameTime.roundTime - fTempLastAttackTime;
-		return CompareExs.CompareEx<float>(fTempRoundTime, compare, lastAttackTime);
+		return CompareExs.CompareEx(fTempRoundTime, compare, lastAttackTime);
 	}
 	#endregion
 }

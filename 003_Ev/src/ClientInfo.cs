@@ -23,5 +23,31 @@ public class ClientInfo
 	[System.NonSerialized]
 	public string token = string.Empty;
 
+	/// <summary>
+	/// Region of the server the client plays on; null for a region with no code of its own.
+	/// </summary>
+	public ServerRefCode? referenceServerCode = null;
+
+	/// <summary>
+	/// Characters the server reported as owned, as sent (lego.Character).
+	/// </summary>
+	public System.Collections.Generic.List<lego.Character> unit_list_owner = new System.Collections.Generic.List<lego.Character>();
+
+	/// <summary>
+	/// The player's quests by quest id, as GameMain.questMap holds them.
+	/// </summary>
+	public System.Collections.Generic.List<lego.Quest> clientQuestList
+	{
+		get
+		{
+			if (null == GameMain.instance || null == GameMain.instance.questMap)
+			{
+				return new System.Collections.Generic.List<lego.Quest>();
+			}
+
+			return System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(GameMain.instance.questMap.Values, x => x.quest_id));
+		}
+	}
+
 
 }

@@ -134,7 +134,7 @@ public class CombineScrollState : GameState
 		var scrolls = GameMain.instance.GetCurrentScrolls();
 		if(null == scrolls) { DebugFileLogger.LogError("null == scrolls"); return; }
         
-		var selected = scrolls.FirstOrDefault(x => x.food_speciality == unitInfo.speciality);
+		var selected = scrolls.FirstOrDefault(x => (int)x.food_speciality == (int)unitInfo.speciality);
 		if(null == selected) { DebugFileLogger.LogError("null == selected"); return; }
 
 		m_CurrentScroll = selected;
@@ -149,7 +149,7 @@ public class CombineScrollState : GameState
 	{
 		var scrolls = GameMain.instance.GetCurrentScrolls();
 		if(null == scrolls) { DebugFileLogger.LogError("null == scrolls"); return 0; }
-		var selected = scrolls.FirstOrDefault(x => x.food_speciality == unitInfo.speciality);
+		var selected = scrolls.FirstOrDefault(x => (int)x.food_speciality == (int)unitInfo.speciality);
 		if(null == selected) { return 0; }
 		return selected.need_scroll;
 	}

@@ -51,9 +51,34 @@ public class CombineState : GameState
 		}
 	}
 
+	/// <summary>
+	/// Which unit a re-fusion reply updates: 0 the re-fused unit itself, 1 another unit of the
+	/// same character id.
+	/// </summary>
+	public int reCombineCharacterid = 0;
+
 	public Vector3[] defaultPosition
 	{
 		get{return m_DefaultPosition;}
+	}
+
+	/// <summary>
+	/// A fusion reply, handed to the combine screen.
+	/// </summary>
+	public void RecieverPacket(bool success, string packmsg = "", lego.Character characterInfo = null)
+	{
+		if (null == guicombine)
+		{
+			guicombine = uiRoot as GUIcombine;
+		}
+
+		if (null == guicombine)
+		{
+			DebugFileLogger.LogError("null == guicombine");
+			return;
+		}
+
+		guicombine.RecieverPacket(success, packmsg, characterInfo);
 	}
 
 	public override GameStateTypes gameStateType
@@ -301,6 +326,91 @@ public class CombineState : GameState
 
 		CoroutineEx.StartCoroutineEx(this, "WaitingCombineList", combineItem);
 	}
+
+	/// <summary>
+	/// Builds the partner list of the shown inventory page (100 units a page): one row per unit of
+	/// m_CombineUnitDatas, copied from the list template and named itm_combine_ch_list$N, N being
+	/// the unit's place in m_CombineUnitDatas plus one (ITEMitm_combine_ch_list reads it back). Then
+	/// the entry is over and the loading ends.
+	/// </summary>
+	private IEnumerator WaitingCombineList(UIRootEx combineItem)
+	{
+		if (null == combineItem)
+		{
+			yield break;
+		}
+		m_GUIcombine = combineItem;
+
+		yield return new Ev.WaitForCondition(() => uiRoot != null);
+		if (gameObject.activeSelf == false)
+		{
+			yield break;
+		}
+
+		guicombine = uiRoot as GUIcombine;
+		if (null == guicombine)
+		{
+			DebugFileLogger.LogError("null == guicombine");
+			yield break;
+		}
+		yield return new Ev.WaitForCondition(() => guicombine.userCharacterList != null);
+
+		while (guicombine.userCharacterList.transform.childCount > 0)
+		{
+			GameObject.DestroyImmediate(guicombine.userCharacterList.transform.GetChild(0).gameObject);
+		}
+
+		List<UnitInfo> units = GameMain.instance.m_CombineUnitDatas;
+		int page = isInven1 ? 0 : (isInven2 ? 1 : 2);
+		invenStartIndex = Mathf.Min(units.Count, page * InvenPageSize);
+		invenEndIndex = Mathf.Min(units.Count, invenStartIndex + InvenPageSize);
+
+		List<UIRootEx> rows = new List<UIRootEx>();
+		m_GUIcombine.gameObject.SetActive(true);
+		for (int i = invenStartIndex; i < invenEndIndex; ++i)
+		{
+			GameObject newListItem = (GameObject)Instantiate(m_GUIcombine.gameObject);
+			newListItem.transform.parent = guicombine.userCharacterList.transform;
+
+			UIPanel panel = newListItem.GetComponent<UIPanel>();
+			if (panel != null)
+			{
+				GameObject.DestroyImmediate(panel);
+			}
+
+			newListItem.name = string.Format("itm_combine_ch_list${0}", i + 1);
+
+			UIRootEx uiListItemRoot = newListItem.GetComponent<UIRootEx>();
+			if (null == uiListItemRoot)
+			{
+				DebugFileLogger.LogError("null == uiListItemRoot");
+				GameObject.DestroyImmediate(newListItem);
+				continue;
+			}
+
+			uiListItemRoot.UpdateGUIObjects();
+
+			string path = string.Format("combine/AnchorCenter/pnl_Center/grp_right/grp_ch_list/grp_ch_grid/itm_combine_ch_list${0}", i + 1);
+			GameMain.instance.CharSetting(units[i], uiListItemRoot, path);
+			uiListItemRoot.OnOffSet(path + "/grp_ch_card/dspr_character_select", false, false, false);
+
+			uiListItemRoot.transform.localScale = Vector3.one;
+			rows.Add(uiListItemRoot);
+
+			// One row per frame.
+			yield return null;
+		}
+		m_GUIcombine.gameObject.SetActive(false);
+		m_CombineCharacterList = rows.ToArray();
+
+		guicombine.userCharacterList.Reposition();
+
+		// From here on a sort rebuilds the list.
+		entrypartyFlag = false;
+		EndLoading();
+	}
+
+	private const int InvenPageSize = 100;
 
 	public void CombineList()
 	{

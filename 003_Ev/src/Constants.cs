@@ -439,6 +439,11 @@ public enum CompareTypes
 	Equal,
 	GreaterEqual,
 	Greater,
+	
+	/// <summary>
+	/// No comparison is set.
+	/// </summary>
+	None = -1,
 }
 
 
@@ -706,6 +711,8 @@ public enum DamageTextType
          Ignore,     /// The ignore.
          Directly,   /// The directly.
          Blending,   /// The blending.
+         BlendingWithoutClip,
+         Indirected,
  }
 
  public enum DefaultAlbumIndex
@@ -833,6 +840,7 @@ public enum DisplayRankTypes
  {
          Forward = 0,
          Back,
+         None = -1,
  }
 
  /// <summary>
@@ -903,6 +911,8 @@ public enum DotDamageValues
          bone_tail_003,
          Bip001__L__Calf,
          Bip001__R__Calf,
+         dummy_lhandPos,
+         dummy_rhandPos,
  }
 
 /// <summary>
@@ -954,7 +964,8 @@ public enum EffectAttachTypes
 {
 	World,
 	Child,
-	Follow
+	Follow,
+	None = -1,
 }
 
 /// <summary>
@@ -1003,6 +1014,7 @@ public enum EffectAttachTypes
          Once = 0,
          Loop,
          Forever,
+         None = -1,
  }
  
  //------------------------------------------
@@ -1017,7 +1029,8 @@ public enum EffectAttachTypes
      /// </summary>
      Y,
      XY,
-     All = 3
+     All = 3,
+     None = -1,
  }
 
  /// <summary>

@@ -32,5 +32,5 @@ public class CorpsHistory
     /// <summary>
     /// 勝敗
     /// </summary>
-    public lego.CorpsHistroyStatus status = lego.CorpsHistroyStatus.Win;
+    public lego.CorpsHistroyStatus status = lego.CorpsHistroyStatus.NORMAL_WIN;
 }

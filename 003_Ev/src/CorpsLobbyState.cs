@@ -916,22 +916,22 @@ public class CorpsLobbyState : GameState {
 
 			// If the status matches no case, m_TempFormat keeps the previous row's value.
 			switch (GameMain.instance.corpsWinHistory [i].status) {
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_WIN:
+			case lego.CorpsHistroyStatus.ATTACKED_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230042);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_LOSE:
+			case lego.CorpsHistroyStatus.ATTACKED_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230043);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_WIN:
+			case lego.CorpsHistroyStatus.NORMAL_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230013);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_LOSE:
+			case lego.CorpsHistroyStatus.NORMAL_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230014);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_LOSE:
+			case lego.CorpsHistroyStatus.REVENGE_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230023);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_WIN:
+			case lego.CorpsHistroyStatus.REVENGE_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230022);
 				break;
 			}
@@ -953,29 +953,29 @@ public class CorpsLobbyState : GameState {
 			this.m_TempPath = string.Format ("corps_lobby/AnchorCenter/dlg_battle_data/grp_rank_win_list/grp_grid/itm_corps_win_list${0}/grp_medal_count/lbl_medal_count", (i + 1).ToString());
 			string medalValue = string.Empty;
 			switch (GameMain.instance.corpsWinHistory [i].status) {
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_LOSE:
+			case lego.CorpsHistroyStatus.ATTACKED_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230027);
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_defence_lose_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_WIN:
+			case lego.CorpsHistroyStatus.ATTACKED_WIN:
 				// For some statuses m_TempFormat is set to null, which means the raw constant
 				// value is shown without a locale template.
 				this.m_TempFormat = null;
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_defence_win_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_LOSE:
+			case lego.CorpsHistroyStatus.NORMAL_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230027);
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_lose_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_WIN:
+			case lego.CorpsHistroyStatus.NORMAL_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230028);
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_win_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_LOSE:
+			case lego.CorpsHistroyStatus.REVENGE_LOSE:
 				this.m_TempFormat = null;
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_revenge_lose_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_WIN:
+			case lego.CorpsHistroyStatus.REVENGE_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230028);
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_revenge_win_order.ToString ());
 				break;
@@ -1184,22 +1184,22 @@ public class CorpsLobbyState : GameState {
 			this.m_TempPath = string.Format ("corps_lobby/AnchorCenter/dlg_battle_data/grp_rank_lose_list/grp_grid/itm_corps_lose_list${0}/lbl_notice", (i + 1).ToString ());
 
 			switch (GameMain.instance.corpsLoseHistory [i].status) {
-			case lego.CorpsHistroyStatus.CORPS_STS_WIN:
+			case lego.CorpsHistroyStatus.NORMAL_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230013);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_LOSE:
+			case lego.CorpsHistroyStatus.NORMAL_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230014);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_WIN:
+			case lego.CorpsHistroyStatus.ATTACKED_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230042);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_LOSE:
+			case lego.CorpsHistroyStatus.ATTACKED_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230043);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_LOSE:
+			case lego.CorpsHistroyStatus.REVENGE_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230023);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_WIN:
+			case lego.CorpsHistroyStatus.REVENGE_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230022);
 				break;
 			}
@@ -1219,27 +1219,27 @@ public class CorpsLobbyState : GameState {
 			this.m_TempPath = string.Format ("corps_lobby/AnchorCenter/dlg_battle_data/grp_rank_lose_list/grp_grid/itm_corps_lose_list${0}/grp_medal_count/lbl_medal_count", (i + 1).ToString());
 			string medalValue = string.Empty;
 			switch (GameMain.instance.corpsLoseHistory [i].status) {
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_LOSE:
+			case lego.CorpsHistroyStatus.ATTACKED_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230027);
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_defence_lose_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_WIN:
+			case lego.CorpsHistroyStatus.ATTACKED_WIN:
 				this.m_TempFormat = null;
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_defence_win_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_LOSE:
+			case lego.CorpsHistroyStatus.NORMAL_LOSE:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230027);
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_lose_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_WIN:
+			case lego.CorpsHistroyStatus.NORMAL_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230028);
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_win_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_LOSE:
+			case lego.CorpsHistroyStatus.REVENGE_LOSE:
 				this.m_TempFormat = null;
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_revenge_lose_order.ToString ());
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_WIN:
+			case lego.CorpsHistroyStatus.REVENGE_WIN:
 				this.m_TempFormat = GameMain.instance.GetLocaleString (7230028);
 				medalValue = GameMain.instance.GetConstantValue (ConstantValues.command_revenge_win_order.ToString ());
 				break;
@@ -1263,17 +1263,17 @@ public class CorpsLobbyState : GameState {
 			// Only a defence loss shows the revenge button. A revenge win or loss shows its result
 			// group, and other statuses show none of them.
 			switch (GameMain.instance.corpsLoseHistory [i].status) {
-			case lego.CorpsHistroyStatus.CORPS_STS_WIN:
-			case lego.CorpsHistroyStatus.CORPS_STS_LOSE:
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_WIN:
+			case lego.CorpsHistroyStatus.NORMAL_WIN:
+			case lego.CorpsHistroyStatus.NORMAL_LOSE:
+			case lego.CorpsHistroyStatus.ATTACKED_WIN:
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_DEFENCE_LOSE:
+			case lego.CorpsHistroyStatus.ATTACKED_LOSE:
 				uiListItemRoot.OnOffSet (string.Format ("corps_lobby/AnchorCenter/dlg_battle_data/grp_rank_lose_list/grp_grid/itm_corps_lose_list${0}/btn_revenge", (i + 1).ToString ()), true);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_WIN:
+			case lego.CorpsHistroyStatus.REVENGE_WIN:
 				uiListItemRoot.OnOffSet (string.Format ("corps_lobby/AnchorCenter/dlg_battle_data/grp_rank_lose_list/grp_grid/itm_corps_lose_list${0}/grp_revenge_success", (i + 1).ToString ()), true);
 				break;
-			case lego.CorpsHistroyStatus.CORPS_STS_REVENGE_LOSE:
+			case lego.CorpsHistroyStatus.REVENGE_LOSE:
 				uiListItemRoot.OnOffSet (string.Format ("corps_lobby/AnchorCenter/dlg_battle_data/grp_rank_lose_list/grp_grid/itm_corps_lose_list${0}/grp_revenge_fail", (i + 1).ToString ()), true);
 				break;
 			default:

@@ -27,7 +27,7 @@ public class DeathState : FSMState
         get
         {
             // Uses the Death layer.
-            return (int)FSMStateLayerTypes.Death;
+            return (int)StateLayerTypes.Death;
         }
     }
 

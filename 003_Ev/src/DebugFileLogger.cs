@@ -16,62 +16,62 @@ public class DebugFileLogger
 	public static void Log (System.Object message)
 	{
 		if (is_use_origin_logger)
-			Debug.Log (message);
+			UnityEngine.Debug.Log (message);
 	}
 
 	public static void LogWarning (System.Object message)
 	{
 		if (is_use_origin_logger)
-			Debug.LogWarning (message);
+			UnityEngine.Debug.LogWarning (message);
 	}
 
 	public static void LogWarning (System.Object message, UnityEngine.Object context)
 	{
 		if (is_use_origin_logger)
-			Debug.LogWarning (message, context);
+			UnityEngine.Debug.LogWarning (message, context);
 	}
 
 	public static void LogError (System.Object message)
 	{
 		if (is_use_origin_logger)
-			Debug.LogError (message);
+			UnityEngine.Debug.LogError (message);
 	}
 
 	public static void LogError (System.Object message, UnityEngine.Object context)
 	{
 		if (is_use_origin_logger)
-			Debug.LogError (message, context);
+			UnityEngine.Debug.LogError (message, context);
 	}
 
 	public static void LogException (System.Exception ex)
 	{
 		if (is_use_origin_logger)
-			Debug.LogException (ex);
+			UnityEngine.Debug.LogException (ex);
 	}
 
 	public static void DrawLine (Vector3 v1, Vector3 v2, Color c)
 	{
 		if (is_use_origin_logger)
-			Debug.DrawLine (v1, v2, c);
+			UnityEngine.Debug.DrawLine (v1, v2, c);
 	}
 	public static void DrawLine (Vector3 v1, Vector3 v2)
 	{
 		if (is_use_origin_logger)
-			Debug.DrawLine (v1, v2);
+			UnityEngine.Debug.DrawLine (v1, v2);
 	}
 	public static void DrawLine (Vector3 v1, Vector3 v2, Color c, float f)
 	{
 		if (is_use_origin_logger)
-			Debug.DrawLine (v1, v2, c, f);
+			UnityEngine.Debug.DrawLine (v1, v2, c, f);
 	}
 	public static void DrawRay(Vector3 v1,Vector3 v2,Color c)
 	{
 		if (is_use_origin_logger)
-			Debug.DrawRay (v1, v2, c);
+			UnityEngine.Debug.DrawRay (v1, v2, c);
 	}
 	public static void Break ()
 	{
 		// Ignores the switch and always calls Debug.Break.
-		Debug.Break ();
+		UnityEngine.Debug.Break ();
 	}
 }

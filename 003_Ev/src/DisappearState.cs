@@ -27,7 +27,7 @@ public class DisappearState : FSMState
         get
         {
             // Placed on the Disappear layer.
-            return (int)FSMStateLayerTypes.Disappear;
+            return (int)StateLayerTypes.Disappear;
         }
     }
 

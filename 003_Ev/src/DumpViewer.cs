@@ -145,7 +145,7 @@ public class DumpViewer : MonoBehaviour
 				new Rect(0f, 101f, Screen.width * 0.4f, Screen.height  - 101).ConvRectToEditorWindow(),
 		        (id) =>
 		        {
-					using(new Ev.Horizontal())
+					using(new Quamenix.Horizontal())
 					{
 						if(GUILayout.Button("Log"))
 						{
@@ -162,7 +162,7 @@ public class DumpViewer : MonoBehaviour
 							m_DumpDisplayOption = DumpDisplayOption.SystemInfo;
 						}
 					}
-					using(new Ev.ScrollView(ref m_LogScrollPosition))
+					using(new Quamenix.ScrollView(ref m_LogScrollPosition))
 					{
 						if(m_DumpDisplayOption == DumpDisplayOption.Log)
 						{

@@ -15,5 +15,5 @@ public class DungeonInfo
 	public int entryLuna	= 0;
 	public int entryElementId = 0;
 	public int entryElementCnt = 0;
-	public Stage stage;
+	public lego.Stage stage;
 }

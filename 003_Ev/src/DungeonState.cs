@@ -642,9 +642,9 @@ public class DungeonState : GameState
 										reward.rarity <= 6 ? "icon_scroll_ch_6" : string.Empty;
 						
 					string speciality = 
-						reward.speciality == SPECIALITY.SPECIALITY_2 ? SpecialityIcon.rare_silver.ToString() : 
-							reward.speciality == SPECIALITY.SPECIALITY_1 ? SpecialityIcon.rare_bronze.ToString() : 
-								reward.speciality == SPECIALITY.SPECIALITY_3 ? SpecialityIcon.rare_gold.ToString() : string.Empty;
+						reward.speciality == SPECIALITY.A ? SpecialityIcon.rare_silver.ToString() : 
+							reward.speciality == SPECIALITY.B ? SpecialityIcon.rare_bronze.ToString() : 
+								reward.speciality == SPECIALITY.S ? SpecialityIcon.rare_gold.ToString() : string.Empty;
 					
 					string icon = string.Format("face_{0}${1}${2}${3}$scroll", reward.prefabname, reward.character_name_locale, scroll, speciality);
 					
@@ -660,9 +660,9 @@ public class DungeonState : GameState
 			if(null != reward)
 			{
 				string speciality = 
-					reward.speciality == SPECIALITY.SPECIALITY_2 ? SpecialityIcon.rare_silver.ToString() : 
-						reward.speciality == SPECIALITY.SPECIALITY_1 ? SpecialityIcon.rare_bronze.ToString() : 
-							reward.speciality == SPECIALITY.SPECIALITY_3 ? SpecialityIcon.rare_gold.ToString() : string.Empty;
+					reward.speciality == SPECIALITY.A ? SpecialityIcon.rare_silver.ToString() : 
+						reward.speciality == SPECIALITY.B ? SpecialityIcon.rare_bronze.ToString() : 
+							reward.speciality == SPECIALITY.S ? SpecialityIcon.rare_gold.ToString() : string.Empty;
 				
 				string icon = string.Format("face_{0}${1}${2}${3}$character", reward.prefabname, reward.character_name_locale, reward.rarity, speciality);
 				rewardNames.Add(icon);
@@ -676,9 +676,9 @@ public class DungeonState : GameState
 			if(null != reward)
 			{	
 				string speciality = 
-					reward.speciality == SPECIALITY.SPECIALITY_2 ? SpecialityIcon.rare_silver.ToString() : 
-						reward.speciality == SPECIALITY.SPECIALITY_1 ? SpecialityIcon.rare_bronze.ToString() : 
-							reward.speciality == SPECIALITY.SPECIALITY_3 ? SpecialityIcon.rare_gold.ToString() : string.Empty;
+					reward.speciality == SPECIALITY.A ? SpecialityIcon.rare_silver.ToString() : 
+						reward.speciality == SPECIALITY.B ? SpecialityIcon.rare_bronze.ToString() : 
+							reward.speciality == SPECIALITY.S ? SpecialityIcon.rare_gold.ToString() : string.Empty;
 				
 				string icon = string.Format("icon_{0}${1}${2}${3}$equipment", reward.prefabname, reward.equipment_locale, reward.rarity, speciality);
 				
@@ -781,7 +781,7 @@ public class DungeonState : GameState
                 
                 // GIFT_TYPE_4 counts are shown with an "x" prefix. All other gift types show the
                 // bare count.
-                if (this.m_TempMissionInfo[i - 1].mission_gift_type == GIFT_TYPE.GIFT_TYPE_4)
+                if (this.m_TempMissionInfo[i - 1].mission_gift_type == GIFT_TYPE.GIFT_TYPE_INK)
                 {
                     itemUIRoot.SetLabel(string.Format("{0}/grp_item_{1}/lbl_cost", path, i), string.Format("x{0}", this.m_TempMissionInfo[i - 1].reward_count.ToString()));
                 }

@@ -328,7 +328,7 @@ public class Effect : MonoBehaviour
 
             if (m_RequestEffectInfo.effectRotationDirection != EffectRotationDirection.All)
             {
-                if (m_RequestEffectInfo.effectRotationDirection == EffectRotationDirection.YAxis)
+                if (m_RequestEffectInfo.effectRotationDirection == EffectRotationDirection.Y)
                 {
                     lookRotation.x = 0.0f;
                     lookRotation.z = 0.0f;
@@ -415,7 +415,7 @@ public class Effect : MonoBehaviour
             // first pass.
             yield return new Ev.WaitForSeccond(m_LoopTime);
 
-            if (EffectPlayType.Once == m_RequestEffectInfo.playType) { break; }
+            if (EffectPlayTypes.Once == m_RequestEffectInfo.playType) { break; }
 
             yield return null;
         }

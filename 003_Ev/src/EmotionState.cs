@@ -27,7 +27,7 @@ public class EmotionState : FSMState
         get
         {
             // Shares the Idle layer with IdleState.
-            return (int)FSMStateLayerTypes.Idle;
+            return (int)StateLayerTypes.Idle;
         }
     }
 

@@ -8,6 +8,11 @@ public enum LookTypes
 	SW,
 	W,
 	NW,
+	
+	/// <summary>
+	/// No fixed direction: the unit looks where it moves or attacks.
+	/// </summary>
+	AUTO = -1,
 }
 public enum LunaNumber
 {
@@ -181,6 +186,7 @@ public enum MapGroupTypes
 	Line,
 	WrapGate,
 	Area,
+	Free,
 }
 
 public enum MapLayerTypes
@@ -506,6 +512,7 @@ public enum MovingModes
 	Dash,
 	KnockBack,
 	Return,
+	Move,
 }
 
 public enum NPCTypes
@@ -617,6 +624,7 @@ public enum PartyChangeStates
 public enum PartyDialogMessage
 {
 	SamePartyId,
+	EnhanceCharacter,
 }
 
 public enum PartyIndex
@@ -767,6 +775,11 @@ public enum PopupTypes
 	OKCANCEL,
 	CUSTOM,
 	Max,
+	
+	/// <summary>
+	/// No type given; PopupMgr shows it as an OK/Cancel dialog.
+	/// </summary>
+	None = -1,
 }
 
 public enum PotionCount
@@ -1582,6 +1595,16 @@ public enum SpecialityIcon
 	rare_bronze,
 	rare_silver,
 	rare_gold,
+	
+	/// <summary>
+	/// Speciality icons of the cards that name the type of a speciality rather than its rank.
+	/// </summary>
+	ALL,
+	PHY,
+	MAG,
+	Attack,
+	Defense,
+	Balance,
 }
 
 public enum StageIconTypes
@@ -1614,4 +1637,17 @@ public enum StageRewardIconNumber
 {
 	ItemMax = 3,
 	Max = 5,
+}
+
+/// <summary>
+/// Outcome of a data loading step (MissionMgr, MesMgr). EFFECT_MES is the first of the steps that
+/// count the Mes effects loaded, so EFFECT_MES + n is the n-th of them.
+/// </summary>
+public enum LoadingStateTypes
+{
+	NONE = 0,
+	Success,
+	Failure_DeviceError,
+	Failure_XmlParseFail,
+	EFFECT_MES,
 }

@@ -90,7 +90,7 @@ public class EquipmentReinforceState : GameState
     {
         int currentPoint = GameMain.instance.currentInvenEquipment.rpoint;
         int offerPoint = 0;
-        int maxpoint = GameMain.instance.GetCombinePoint(GameMain.instance.currentInvenEquipment.rarity, GameMain.instance.currentInvenEquipment.reinforce);
+        int maxpoint = GameMain.instance.GetCombinePoint(GameMain.instance.currentInvenEquipment.rarity, GameMain.instance.currentInvenEquipment.reinforce, REINFORCE_TYPE.R_EQUIPMENT_NEEDPOINT);
         int price = 0;
 
         // There are always exactly six material slots. This matches the cap of six in
@@ -203,7 +203,7 @@ public class EquipmentReinforceState : GameState
         if (!ItemListLoad)
             return;
 
-        m_ClippingList.SetGridList(m_SelectItemList.Count);
+        m_ClippingList.SetGridList(m_SelectItemList.Count, 0);
     }
 
     public override void GridSettingComplate()

@@ -38,7 +38,7 @@ public class FSM : MonoBehaviour
         get { return !CoroutineEx.IsCoroutineEx(this, "LoadAnimations"); }
     }
 
-    private Lookup<FSMStateTypes, FSMState> m_States = new Lookup<FSMStateTypes, FSMState>();
+    private Ev.Lookup<FSMStateTypes, FSMState> m_States = new Ev.Lookup<FSMStateTypes, FSMState>();
     private string m_TempStateName = string.Empty;
 
     public void Load(FSMData.FSMInfo fsmInfo)

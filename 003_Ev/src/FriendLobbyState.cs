@@ -69,8 +69,8 @@ public class FriendLobbyState : GameState
 		// SetCharacterPosition waits for these flags to leave Change before it places the
 		// characters.
 		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Leader] = PartyChangeStates.Change;
-		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Friend2] = PartyChangeStates.Change;
-		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Friend3] = PartyChangeStates.Change;
+		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Bench1] = PartyChangeStates.Change;
+		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Bench2] = PartyChangeStates.Change;
 		GameMain.instance.UpdateLobbyCharacter(true);
 
 		
@@ -190,8 +190,8 @@ public class FriendLobbyState : GameState
 		// friend's party.
 		GameMain.instance.currentPartyInfo = GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo;
 		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Leader] = PartyChangeStates.Change;
-		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Friend2] = PartyChangeStates.Change;
-		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Friend3] = PartyChangeStates.Change;
+		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Bench1] = PartyChangeStates.Change;
+		GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Bench2] = PartyChangeStates.Change;
 		GameMain.instance.UpdateLobbyCharacter(false);
 
 		// Units that are still present are hidden, and their iTween motion is stopped, so a swap
@@ -458,30 +458,30 @@ public class FriendLobbyState : GameState
 		}
 
 
-		if (GameMain.instance.currentParty[(int)PartyIndex.Friend2] == null &&
-			GameMain.instance.currentParty[(int)PartyIndex.Friend3] == null)
+		if (GameMain.instance.currentParty[(int)PartyIndex.Bench1] == null &&
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2] == null)
 		{
 			return;
 		}
 
-		if (GameMain.instance.currentParty[(int)PartyIndex.Friend2] == null)
+		if (GameMain.instance.currentParty[(int)PartyIndex.Bench1] == null)
 		{
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Friend3];
-			GameMain.instance.currentParty[(int)PartyIndex.Friend3] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2] = m_TempUnit;
 		}
-		else if (GameMain.instance.currentParty[(int)PartyIndex.Friend3] == null)
+		else if (GameMain.instance.currentParty[(int)PartyIndex.Bench2] == null)
 		{
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Friend2];
-			GameMain.instance.currentParty[(int)PartyIndex.Friend2] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1] = m_TempUnit;
 		}
 		else
 		{
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Friend2];
-			GameMain.instance.currentParty[(int)PartyIndex.Friend2] = GameMain.instance.currentParty[(int)PartyIndex.Friend3];
-			GameMain.instance.currentParty[(int)PartyIndex.Friend3] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1] = GameMain.instance.currentParty[(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2] = m_TempUnit;
 		}
 
 		CharacterPositionSet();
@@ -504,30 +504,30 @@ public class FriendLobbyState : GameState
 			return;
 		}
 
-		if (GameMain.instance.currentParty[(int)PartyIndex.Friend2] == null &&
-			GameMain.instance.currentParty[(int)PartyIndex.Friend3] == null)
+		if (GameMain.instance.currentParty[(int)PartyIndex.Bench1] == null &&
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2] == null)
 		{
 			return;
 		}
 
-		if (GameMain.instance.currentParty[(int)PartyIndex.Friend2] == null)
+		if (GameMain.instance.currentParty[(int)PartyIndex.Bench1] == null)
 		{
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Friend3];
-			GameMain.instance.currentParty[(int)PartyIndex.Friend3] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2] = m_TempUnit;
 		}
-		else if (GameMain.instance.currentParty[(int)PartyIndex.Friend3] == null)
+		else if (GameMain.instance.currentParty[(int)PartyIndex.Bench2] == null)
 		{
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Friend2];
-			GameMain.instance.currentParty[(int)PartyIndex.Friend2] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1] = m_TempUnit;
 		}
 		else
 		{
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Friend3];
-			GameMain.instance.currentParty[(int)PartyIndex.Friend3] = GameMain.instance.currentParty[(int)PartyIndex.Friend2];
-			GameMain.instance.currentParty[(int)PartyIndex.Friend2] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2] = GameMain.instance.currentParty[(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1] = m_TempUnit;
 		}
 
 		CharacterPositionSet();
@@ -575,25 +575,25 @@ public class FriendLobbyState : GameState
 			GameMain.instance.currentParty[(int)PartyIndex.Leader].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Leader];
 		}
 
-		if(GameMain.instance.currentParty[(int)PartyIndex.Friend2] != null)
+		if(GameMain.instance.currentParty[(int)PartyIndex.Bench1] != null)
 		{
-			position = m_DefaultPosition[(int)PartyIndex.Friend2];
+			position = m_DefaultPosition[(int)PartyIndex.Bench1];
 			Hashtable args = new Hashtable();
 			args.Add("time", m_ChangeTime);
 			args.Add("position", position);
-			iTween.MoveTo(GameMain.instance.currentParty[(int)PartyIndex.Friend2].gameObject, args);
-			GameMain.instance.currentParty[(int)PartyIndex.Friend2].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Friend2];
+			iTween.MoveTo(GameMain.instance.currentParty[(int)PartyIndex.Bench1].gameObject, args);
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Bench1];
 		}
 
-		if(GameMain.instance.currentParty[(int)PartyIndex.Friend3] != null)
+		if(GameMain.instance.currentParty[(int)PartyIndex.Bench2] != null)
 		{
-			position = m_DefaultPosition[(int)PartyIndex.Friend3];
+			position = m_DefaultPosition[(int)PartyIndex.Bench2];
 			Hashtable args = new Hashtable();
 			args.Add("time", m_ChangeTime);
 			args.Add("position", position);
-			iTween.MoveTo(GameMain.instance.currentParty[(int)PartyIndex.Friend3].gameObject, args);	
+			iTween.MoveTo(GameMain.instance.currentParty[(int)PartyIndex.Bench2].gameObject, args);	
 			
-			GameMain.instance.currentParty[(int)PartyIndex.Friend3].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Friend3];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Bench2];
 		}
 	}
 
@@ -866,6 +866,86 @@ public class FriendLobbyState : GameState
 		CoroutineEx.StartCoroutineEx(this, "WaitingInvenList", new object[] { invenItem }, null, null);
 	}
 
+	/// <summary>
+	/// Builds the visited player's character list of the shown inventory page (100 a page): one row
+	/// per entry of GameMain.frinedsInven, copied from the list template and named
+	/// itm_friend_lobby_ch_list$N, N being the entry's place in the list plus one.
+	/// </summary>
+	private IEnumerator WaitingInvenList(UIRootEx invenItem)
+	{
+		if (null == invenItem)
+		{
+			yield break;
+		}
+		m_GUIInvenItem = invenItem;
+
+		yield return new WaitForCondition(() => guiFriendLobby != null && guiFriendLobby.userCharacterList != null);
+		if (!gameObject.activeSelf)
+		{
+			yield break;
+		}
+
+		while (guiFriendLobby.userCharacterList.transform.childCount > 0)
+		{
+			DestroyImmediate(guiFriendLobby.userCharacterList.transform.GetChild(0).gameObject);
+		}
+
+		List<FrinedsInven> invens = GameMain.instance.frinedsInven;
+		int page = isInven1 ? 0 : (isInven2 ? 1 : 2);
+		invenStartIndex = Mathf.Min(invens.Count, page * InvenPageSize);
+		invenEndIndex = Mathf.Min(invens.Count, invenStartIndex + InvenPageSize);
+
+		m_GUIInvenItem.gameObject.SetActive(true);
+		for (int i = invenStartIndex; i < invenEndIndex; ++i)
+		{
+			GameObject newListItem = (GameObject)Instantiate(m_GUIInvenItem.gameObject);
+			newListItem.transform.parent = guiFriendLobby.userCharacterList.transform;
+
+			UIPanel panel = newListItem.GetComponent<UIPanel>();
+			if (panel != null)
+			{
+				DestroyImmediate(panel);
+			}
+
+			newListItem.name = string.Format("itm_friend_lobby_ch_list${0}", i + 1);
+
+			UIRootEx uiListItemRoot = newListItem.GetComponent<UIRootEx>();
+			if (null == uiListItemRoot)
+			{
+				DebugFileLogger.LogError("null == uiListItemRoot");
+				continue;
+			}
+
+			uiListItemRoot.UpdateGUIObjects();
+
+			FrinedsInven inven = invens[i];
+			lego.CHARACTER_MASTER master = GameMain.instance.gameData.character_master.FirstOrDefault(x => (ulong)x.character_id == inven.characterId);
+
+			string path = string.Format("friend_lobby/AnchorBottom/pnl_Bottom/grp_right/grp_ch_list/grp_ch_grid/itm_friend_lobby_ch_list${0}/grp_ch_card", i + 1);
+			if (null != master)
+			{
+				GameMain.instance.SetCharIcon(master.prefabname, uiListItemRoot, path);
+			}
+			GameMain.instance.SetCharRank(inven.rarity, uiListItemRoot, path);
+			GameMain.instance.SetCharSpeciality(inven.specialityIcon, uiListItemRoot, path);
+			GameMain.instance.SetCharFrameSpeciality(inven.speciality, uiListItemRoot, path);
+			GameMain.instance.SetCharReinforce(inven.reinforce, uiListItemRoot, path);
+			GameMain.instance.SetCharLevel(inven.level, uiListItemRoot, path);
+			GameMain.instance.SetCharProperty(inven.characterPropertyType, uiListItemRoot, path);
+			GameMain.instance.SetCharJobType(inven.jobSubType, uiListItemRoot, path);
+
+			uiListItemRoot.transform.localScale = Vector3.one;
+
+			// One row per frame.
+			yield return null;
+		}
+		m_GUIInvenItem.gameObject.SetActive(false);
+
+		guiFriendLobby.userCharacterList.Reposition();
+	}
+
+	private const int InvenPageSize = 100;
+
 	public void DestoryUserInven()
 	{
 		if (null == GameMain.instance)
@@ -907,12 +987,12 @@ public class FriendLobbyState : GameState
 	{
 		Vector3 tempPosition = new Vector3(-2.835344f, -2998.8f, 0.36f);
 		m_DefaultPosition[(int)PartyIndex.Leader] = tempPosition + new Vector3(1.499927f, -0.7956543f, -0.009435713f);
-		m_DefaultPosition[(int)PartyIndex.Friend3] = tempPosition + new Vector3(3.236683f, -0.6155272f, 1.027895f);
-		m_DefaultPosition[(int)PartyIndex.Friend2] = tempPosition + new Vector3(-0.624222f, -0.6278206f, 0.8935016f);
+		m_DefaultPosition[(int)PartyIndex.Bench2] = tempPosition + new Vector3(3.236683f, -0.6155272f, 1.027895f);
+		m_DefaultPosition[(int)PartyIndex.Bench1] = tempPosition + new Vector3(-0.624222f, -0.6278206f, 0.8935016f);
 
 		m_DefaultRotation[(int)PartyIndex.Leader] = new Vector3(0f, 154.7458f, 0f);
-		m_DefaultRotation[(int)PartyIndex.Friend3] = new Vector3(0f, 174.6748f, 0f);
-		m_DefaultRotation[(int)PartyIndex.Friend2] = new Vector3(0f, 176.033f, 0f);
+		m_DefaultRotation[(int)PartyIndex.Bench2] = new Vector3(0f, 174.6748f, 0f);
+		m_DefaultRotation[(int)PartyIndex.Bench1] = new Vector3(0f, 176.033f, 0f);
 
 		CoroutineEx.StartCoroutineEx(this, "SetCharacterPosition");
 	}
@@ -931,14 +1011,14 @@ public class FriendLobbyState : GameState
 			yield return new WaitForCondition(() => { return GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Leader] != PartyChangeStates.Change; });
 		}
 
-		if (GameMain.instance.currentPartyInfo[(int) PartyIndex.Friend2] != null)
+		if (GameMain.instance.currentPartyInfo[(int) PartyIndex.Bench1] != null)
 		{
-			yield return new WaitForCondition(() => { return GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Friend2] != PartyChangeStates.Change; });
+			yield return new WaitForCondition(() => { return GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Bench1] != PartyChangeStates.Change; });
 		}
 
-		if (GameMain.instance.currentPartyInfo[(int) PartyIndex.Friend3] != null)
+		if (GameMain.instance.currentPartyInfo[(int) PartyIndex.Bench2] != null)
 		{
-			yield return new WaitForCondition(() => { return GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Friend3] != PartyChangeStates.Change; });
+			yield return new WaitForCondition(() => { return GameMain.instance.currentPartyChangeInfo[(int) PartyIndex.Bench2] != PartyChangeStates.Change; });
 		}
 
 		GameObject dummyPos1 = uiRoot.GetObject("friend_lobby/AnchorCenter/pnl_Center/grp_leader/dummy_pos_1");
@@ -987,11 +1067,11 @@ public class FriendLobbyState : GameState
 		Vector3 pos = GUIMgr.instance.ConvertPosition(uiRoot.camera, dummyPos1.transform.position, camera3D, m_DefaultPosition[(int) PartyIndex.Leader]);
 		m_DefaultPosition[(int) PartyIndex.Leader] = pos;
 
-		pos = GUIMgr.instance.ConvertPosition(uiRoot.camera, dummyPos2.transform.position, camera3D, m_DefaultPosition[(int) PartyIndex.Friend2]);
-		m_DefaultPosition[(int) PartyIndex.Friend2] = pos;
+		pos = GUIMgr.instance.ConvertPosition(uiRoot.camera, dummyPos2.transform.position, camera3D, m_DefaultPosition[(int) PartyIndex.Bench1]);
+		m_DefaultPosition[(int) PartyIndex.Bench1] = pos;
 
-		pos = GUIMgr.instance.ConvertPosition(uiRoot.camera, dummyPos3.transform.position, camera3D, m_DefaultPosition[(int) PartyIndex.Friend3]);
-		m_DefaultPosition[(int) PartyIndex.Friend3] = pos;
+		pos = GUIMgr.instance.ConvertPosition(uiRoot.camera, dummyPos3.transform.position, camera3D, m_DefaultPosition[(int) PartyIndex.Bench2]);
+		m_DefaultPosition[(int) PartyIndex.Bench2] = pos;
 
 		if (GameMain.instance.currentParty[(int) PartyIndex.Leader] != null)
 		{
@@ -1000,18 +1080,18 @@ public class FriendLobbyState : GameState
 					m_DefaultRotation[(int) PartyIndex.Leader];
 		}
 
-		if (GameMain.instance.currentParty[(int) PartyIndex.Friend2] != null)
+		if (GameMain.instance.currentParty[(int) PartyIndex.Bench1] != null)
 		{
-			GameMain.instance.currentParty[(int) PartyIndex.Friend2].transform.position = m_DefaultPosition[(int) PartyIndex.Friend2];
-			GameMain.instance.currentParty[(int) PartyIndex.Friend2].gameObject.transform.localEulerAngles =
-					m_DefaultRotation[(int) PartyIndex.Friend2];
+			GameMain.instance.currentParty[(int) PartyIndex.Bench1].transform.position = m_DefaultPosition[(int) PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int) PartyIndex.Bench1].gameObject.transform.localEulerAngles =
+					m_DefaultRotation[(int) PartyIndex.Bench1];
 		}
 
-		if (GameMain.instance.currentParty[(int) PartyIndex.Friend3] != null)
+		if (GameMain.instance.currentParty[(int) PartyIndex.Bench2] != null)
 		{
-			GameMain.instance.currentParty[(int) PartyIndex.Friend3].transform.position = m_DefaultPosition[(int) PartyIndex.Friend3];
-			GameMain.instance.currentParty[(int) PartyIndex.Friend3].gameObject.transform.localEulerAngles =
-					m_DefaultRotation[(int) PartyIndex.Friend3];
+			GameMain.instance.currentParty[(int) PartyIndex.Bench2].transform.position = m_DefaultPosition[(int) PartyIndex.Bench2];
+			GameMain.instance.currentParty[(int) PartyIndex.Bench2].gameObject.transform.localEulerAngles =
+					m_DefaultRotation[(int) PartyIndex.Bench2];
 		}
 	}
 

@@ -107,7 +107,7 @@ public class FriendState : GameState
 
 		FriendInfo info = GameMain.instance.friendsList[index];
 
-		item.SetSprite("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend/grp_game_friend_list/grp_game_friend_grid/itm_game_friend_list$" + (index + 1) + "/grp_icon/icon_ch", "face_" + GameMain.instance.gameData.character_master.Where(x => x.character_id == info.lcharacterId).Select(x => x.prefabname).FirstOrDefault(), true);
+		item.SetSprite("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend/grp_game_friend_list/grp_game_friend_grid/itm_game_friend_list$" + (index + 1) + "/grp_icon/icon_ch", "face_" + GameMain.instance.gameData.character_master.Where(x => x.character_id == (int)info.lcharacterId).Select(x => x.prefabname).FirstOrDefault(), true);
 		item.SetLabel("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend/grp_game_friend_list/grp_game_friend_grid/itm_game_friend_list$" + (index + 1) + "/lbl_id", info.nickName);
 
 		int timeSpan = info.lastLogin;
@@ -156,7 +156,7 @@ public class FriendState : GameState
 		item.index = index;
 		item.UpdateGUIObjects();
 
-		item.SetSprite("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend_manage/grp_game_friend_manage_recommend/grp_game_friend_manage_recommend_list/grp_game_friend_manage_recommend_list_grid/itm_game_friend_manage_recommend_list$" + (index + 1) + "/grp_icon/icon_ch", "face_" + GameMain.instance.gameData.character_master.Where(x => x.character_id == info.lcharacterId).Select(x => x.prefabname).FirstOrDefault(), true);
+		item.SetSprite("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend_manage/grp_game_friend_manage_recommend/grp_game_friend_manage_recommend_list/grp_game_friend_manage_recommend_list_grid/itm_game_friend_manage_recommend_list$" + (index + 1) + "/grp_icon/icon_ch", "face_" + GameMain.instance.gameData.character_master.Where(x => x.character_id == (int)info.lcharacterId).Select(x => x.prefabname).FirstOrDefault(), true);
 		item.SetLabel("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend_manage/grp_game_friend_manage_recommend/grp_game_friend_manage_recommend_list/grp_game_friend_manage_recommend_list_grid/itm_game_friend_manage_recommend_list$" + (index + 1) + "/lbl_id", info.nickName);
 
 		int timeSpan = info.lastLogin;
@@ -230,7 +230,7 @@ public class FriendState : GameState
 			item.SetLabel("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend_manage/grp_game_friend_manage_waiting/grp_game_friend_manage_waiting_list/grp_game_friend_manage_waiting_list_grid/itm_game_friend_manage_waiting_list$" + (index + 1) + "/grp_time/lbl_time_count", "" + hours);
 		}
 
-		item.SetSprite("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend_manage/grp_game_friend_manage_waiting/grp_game_friend_manage_waiting_list/grp_game_friend_manage_waiting_list_grid/itm_game_friend_manage_waiting_list$" + (index + 1) + "/grp_icon/icon_ch", "face_" + GameMain.instance.gameData.character_master.Where(x => x.character_id == info.lcharacterId).Select(x => x.prefabname).FirstOrDefault(), true);
+		item.SetSprite("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend_manage/grp_game_friend_manage_waiting/grp_game_friend_manage_waiting_list/grp_game_friend_manage_waiting_list_grid/itm_game_friend_manage_waiting_list$" + (index + 1) + "/grp_icon/icon_ch", "face_" + GameMain.instance.gameData.character_master.Where(x => x.character_id == (int)info.lcharacterId).Select(x => x.prefabname).FirstOrDefault(), true);
 		item.SetLabel("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend_manage/grp_game_friend_manage_waiting/grp_game_friend_manage_waiting_list/grp_game_friend_manage_waiting_list_grid/itm_game_friend_manage_waiting_list$" + (index + 1) + "/lbl_id", info.nickName);
 	}
 
@@ -254,7 +254,7 @@ public class FriendState : GameState
 		item.UpdateGUIObjects();
 		item.index = index;
 
-		item.SetSprite("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_id_serch/grp_id_serch_list/grp_id_serch_grid/itm_id_serch_list$" + (index + 1) + "/grp_icon/icon_kakao", "face_" + GameMain.instance.gameData.character_master.Where(x => x.character_id == info.lcharacterId).Select(x => x.prefabname).FirstOrDefault(), false);
+		item.SetSprite("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_id_serch/grp_id_serch_list/grp_id_serch_grid/itm_id_serch_list$" + (index + 1) + "/grp_icon/icon_kakao", "face_" + GameMain.instance.gameData.character_master.Where(x => x.character_id == (int)info.lcharacterId).Select(x => x.prefabname).FirstOrDefault(), false);
 		item.SetLabel("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_id_serch/grp_id_serch_list/grp_id_serch_grid/itm_id_serch_list$" + (index + 1) + "/lbl_id", info.nickName);
 
 		int timeSpan = info.lastLogin;
@@ -319,7 +319,7 @@ public class FriendState : GameState
 
 	public void CompleteFriendList()
 	{
-		m_ClippingList[0].SetGridList(GameMain.instance.friendsList.Count);
+		m_ClippingList[0].SetGridList(GameMain.instance.friendsList.Count, 0);
 		guiFriend.SetLabel("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend/lbl_count", GameMain.instance.friendsList.Count.ToString());
 	}
 
@@ -334,12 +334,12 @@ public class FriendState : GameState
 
 		// The grid size follows the current count of the list, so an empty list gives an empty
 		// grid.
-		m_ClippingList[1].SetGridList(GameMain.instance.recommendFriendList.Count);
+		m_ClippingList[1].SetGridList(GameMain.instance.recommendFriendList.Count, 0);
 	}
 
 	public void CompleteFriendInviteList()
 	{
-		m_ClippingList[2].SetGridList(GameMain.instance.friendInviteList.Count);
+		m_ClippingList[2].SetGridList(GameMain.instance.friendInviteList.Count, 0);
 		// The count label is refreshed here and again in CurrentPageReset after each removal from
 		// the waiting list.
 		guiFriend.SetLabel("friend/AnchorCenter/pnl_Center/grp_friend_board/grp_game_friend_manage/lbl_count", GameMain.instance.friendInviteList.Count.ToString());
@@ -347,7 +347,7 @@ public class FriendState : GameState
 
 	public void CompleteSearchFriend()
 	{
-		m_ClippingList[3].SetGridList(GameMain.instance.IDSearchList.Count);
+		m_ClippingList[3].SetGridList(GameMain.instance.IDSearchList.Count, 0);
 	}
 
 	/// <summary>

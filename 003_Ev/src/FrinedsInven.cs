@@ -19,7 +19,7 @@ public class FrinedsInven
 	/// <summary>
 	/// The default is None, cast to int.
 	/// </summary>
-	public int characterPropertyType = (int)CharacterClassType.None;	// モンスター / クエストボーナスで使用	
+	public int characterPropertyType = (int)CharacterPropertyTypes.NORMAL;	// モンスター / クエストボーナスで使用	
 	public JobSubTypes jobSubType = JobSubTypes.None;
 	public Speciality speciality = Speciality.None;
 	public SpecialityIcon specialityIcon = SpecialityIcon.None;

@@ -52,11 +52,11 @@ public partial class GUIingame : UIRootEx
 			if (null == GameMain.instance.currentParty[(int)i])
 				continue;
 
-			for (int k = (int)SkillGroupIndex.One; k <= (int)SkillGroupIndex.Three; k++)
+			for (int k = (int)SkillGroupIndex.Skill1; k <= (int)SkillGroupIndex.Skill3; k++)
 			{
 				// Party slots map to the UI group names: leader "ch", first striker "st_1", second
 				// striker "st_2".
-				string groupName = (i == PartyIndex.Leader) ? "ch" : (i == PartyIndex.Striker_1) ? "st_1" : (i == PartyIndex.Striker_2) ? "st_2" : string.Empty;
+				string groupName = (i == PartyIndex.Leader) ? "ch" : (i == PartyIndex.Bench1) ? "st_1" : (i == PartyIndex.Bench2) ? "st_2" : string.Empty;
 
 				// The UI groups are numbered from 1, so skill index k uses grp_Skill(k+1).
 				string target = string.Format("{0}{1}{2}{3}{4}", "ingame/AnchorTopLeft/pnl_TopLeft/grp_corps_mine/grp_", groupName,"/grp_skill/grp_Skill",(k+1).ToString(),string.Empty);
@@ -138,7 +138,7 @@ public partial class GUIingame : UIRootEx
 			return;
 		}	
 
-		for (int i = (int)SkillGroupIndex.Shot; i < (int)SkillGroupIndex.Max; i++)
+		for (int i = (int)SkillGroupIndex.Skill1; i < (int)SkillGroupIndex.Max; i++)
 		{
 			string skillGroupIndex = ((SkillGroupIndex)i).ToString();
 			// 3. object 속 sprite를 이어준다
@@ -164,15 +164,15 @@ public partial class GUIingame : UIRootEx
 				SetLabel("ingame/AnchorBottomRight/pnl_BottomRight/btn_TeamSkill/lbl_teamskill_count", GameMain.instance.teamSkillPossibleCount.ToString());
 
 				// 다른 파티 멤버가 없으면 없앤다.			
-				if (null == GameMain.instance.currentPartyInfo[(int)PartyIndex.Striker_1] || null == GameMain.instance.currentPartyInfo[(int)PartyIndex.Striker_2])
+				if (null == GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench1] || null == GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench2])
 				{
 					targetObject.SetActive(false);
 					OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/grp_teamskill", false, false);
 					continue;
 				}
 			
-				if (!GameMain.instance.CheckEnableUnitInfo(GameMain.instance.currentPartyInfo[(int)PartyIndex.Striker_1]) ||
-				   !GameMain.instance.CheckEnableUnitInfo(GameMain.instance.currentPartyInfo[(int)PartyIndex.Striker_2]))
+				if (!GameMain.instance.CheckEnableUnitInfo(GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench1]) ||
+				   !GameMain.instance.CheckEnableUnitInfo(GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench2]))
 				{
 					targetObject.SetActive(false);
 					OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/grp_teamskill", false, false);
@@ -205,8 +205,8 @@ public partial class GUIingame : UIRootEx
 				}
 				
 				// 같은 타입의 스트라이커는 사용하지 못하도록 한다.
-				if (GameMain.instance.currentPartyInfo[(int)PartyIndex.Leader].characterPropertyType == GameMain.instance.currentPartyInfo[(int)PartyIndex.Striker_1].characterPropertyType && 
-					GameMain.instance.currentPartyInfo[(int)PartyIndex.Leader].characterPropertyType == GameMain.instance.currentPartyInfo[(int)PartyIndex.Striker_2].characterPropertyType)
+				if (GameMain.instance.currentPartyInfo[(int)PartyIndex.Leader].characterPropertyType == GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench1].characterPropertyType && 
+					GameMain.instance.currentPartyInfo[(int)PartyIndex.Leader].characterPropertyType == GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench2].characterPropertyType)
 				{
 					targetObject.SetActive(false);
 					OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/grp_teamskill", false, false);
@@ -255,7 +255,7 @@ public partial class GUIingame : UIRootEx
 
 			//다른 파티원이 존재하는지 여부에 다라서 처리
 			if (i == (int)SkillGroupIndex.TeamSkill && null != GameMain.instance.currentParty[(int)PartyIndex.Leader]
-			   && null != GameMain.instance.currentParty[(int)PartyIndex.Striker_1] && null != GameMain.instance.currentParty[(int)PartyIndex.Striker_2])
+			   && null != GameMain.instance.currentParty[(int)PartyIndex.Bench1] && null != GameMain.instance.currentParty[(int)PartyIndex.Bench2])
 			{
 				// With no team skill uses left, the method returns here, so the buttons after the
 				// team skill in the loop are not set up.
@@ -265,7 +265,7 @@ public partial class GUIingame : UIRootEx
 				}
 
 				// While a striker is on the field, the team skill button is shown as unavailable.
-				if (GameMain.instance.currentParty[(int)PartyIndex.Striker_1].transform.gameObject.activeInHierarchy || GameMain.instance.currentParty[(int)PartyIndex.Striker_2].transform.gameObject.activeInHierarchy)
+				if (GameMain.instance.currentParty[(int)PartyIndex.Bench1].transform.gameObject.activeInHierarchy || GameMain.instance.currentParty[(int)PartyIndex.Bench2].transform.gameObject.activeInHierarchy)
 				{
 					SettingTeamSkillButton(false);
 					return;
@@ -281,7 +281,7 @@ public partial class GUIingame : UIRootEx
 			}
 		
 			// Striker slots in PVP get their "no" mark from OffSkillButton.
-			if (i == (int)SkillGroupIndex.Reaction || i == (int)SkillGroupIndex.Change)
+			if (i == (int)SkillGroupIndex.StrikerSkill1 || i == (int)SkillGroupIndex.StrikerSkill2)
 			{
 				OffSkillButton();
 			}
@@ -336,12 +336,12 @@ public partial class GUIingame : UIRootEx
 			OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/btn_StrikerSkill1/dspr_no", false, false);
 			// In PVP, a striker's "no" mark is shown only when that striker is missing or dead.
 			// The mark is cleared first so a revived striker loses it.
-			if (null == GameMain.instance.currentParty[(int)PartyIndex.Striker_1] || false == GameMain.instance.currentParty[(int)PartyIndex.Striker_1].isAlive)
+			if (null == GameMain.instance.currentParty[(int)PartyIndex.Bench1] || false == GameMain.instance.currentParty[(int)PartyIndex.Bench1].isAlive)
 			{
 				OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/btn_StrikerSkill1/dspr_no", true, false);
 			}
 			OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/btn_StrikerSkill2/dspr_no", false, false);
-			if (null == GameMain.instance.currentParty[(int)PartyIndex.Striker_2] || false == GameMain.instance.currentParty[(int)PartyIndex.Striker_2].isAlive)
+			if (null == GameMain.instance.currentParty[(int)PartyIndex.Bench2] || false == GameMain.instance.currentParty[(int)PartyIndex.Bench2].isAlive)
 			{
 				OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/btn_StrikerSkill2/dspr_no", true, false);
 			}
@@ -376,7 +376,7 @@ public partial class GUIingame : UIRootEx
 		int partyindex = IEnumerableEx.FindIndex(GameMain.instance.currentParty, x => null != x && x.unitInfo.characteruid == skillGroupInfo.characteruid);
 		if (partyindex >= (int)PartyIndex.Leader && partyindex < (int)PartyIndex.Max)
 		{
-			string groupName = (partyindex == (int)PartyIndex.Leader) ? "ch" : (partyindex == (int)PartyIndex.Striker_1) ? "st_1" : (partyindex == (int)PartyIndex.Striker_2) ? "st_2" : string.Empty;
+			string groupName = (partyindex == (int)PartyIndex.Leader) ? "ch" : (partyindex == (int)PartyIndex.Bench1) ? "st_1" : (partyindex == (int)PartyIndex.Bench2) ? "st_2" : string.Empty;
 
 			// Same 1-based naming as in SkillButtonSettingForLegion.
 			string target = string.Format("{0}{1}{2}{3}{4}", "ingame/AnchorTopLeft/pnl_TopLeft/grp_corps_mine/grp_", groupName, "/grp_skill/grp_Skill", ((int)skillGroupIndex + 1).ToString(), string.Empty);
@@ -455,10 +455,10 @@ public partial class GUIingame : UIRootEx
 
 		// 다른 파티원이 존재하는지 여부에 다라서 처리
 		if (skillGroupIndex == SkillGroupIndex.TeamSkill && null != GameMain.instance.currentParty[(int)PartyIndex.Leader]
-			&& null != GameMain.instance.currentParty[(int)PartyIndex.Striker_1] && null != GameMain.instance.currentParty[(int)PartyIndex.Striker_2])
+			&& null != GameMain.instance.currentParty[(int)PartyIndex.Bench1] && null != GameMain.instance.currentParty[(int)PartyIndex.Bench2])
 		{
-			if (GameMain.instance.currentParty[(int)PartyIndex.Striker_1].transform.gameObject.activeInHierarchy
-			    || GameMain.instance.currentParty[(int)PartyIndex.Striker_2].transform.gameObject.activeInHierarchy)
+			if (GameMain.instance.currentParty[(int)PartyIndex.Bench1].transform.gameObject.activeInHierarchy
+			    || GameMain.instance.currentParty[(int)PartyIndex.Bench2].transform.gameObject.activeInHierarchy)
 			{
 				SettingTeamSkillButton(false);
 				return;

@@ -269,6 +269,27 @@ public class GUIMgr : MonoBehaviour {
 		CoroutineEx.StartCoroutineEx(this, "LoadGUIItem", new object[] { guiItemName, complete }, null, null);
 	}
 
+	/// <summary>
+	/// Gives an item already made the sprite and font info of the GUI item named guiItemName, as
+	/// LoadGUIItem does for a new one.
+	/// </summary>
+	public void ReloadItem(UIRootEx item, string guiItemName)
+	{
+		if ( null == item || string.IsNullOrEmpty(guiItemName) ) { DebugFileLogger.LogError("null == item || string.IsNullOrEmpty( guiItemName )"); return; }
+
+		CoroutineEx.StartCoroutineEx( this, "LoadSpriteInfo", new object[] { guiItemName, item.gameObject }, null, null );
+
+		SetFontInfo(item.gameObject);
+	}
+
+	/// <summary>
+	/// Screen width in pixels: the device's where it was read, else the player's.
+	/// </summary>
+	public int GetScreenWidth()
+	{
+		return (width > 0) ? width : Screen.width;
+	}
+
 	
 	public void Show(string guiName) {
 		
@@ -782,7 +803,7 @@ public class GUIMgr : MonoBehaviour {
 				AssetBundleMgr.instance.UnLoad("gui_" + prefabName);
 			}
 
-			AssetBundleMgr.instance.Load("gui_" + prefabName, prefabName, typeof(GameObject));
+			AssetBundleMgr.instance.Load("gui_" + prefabName);
 		
 					
 			yield return new Ev.WaitForLoadAssetBundle("gui_" + prefabName, prefabName, typeof(GameObject));

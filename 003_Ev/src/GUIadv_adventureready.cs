@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using lego;
-using Debug = DebugFileLogger;
 
 /// <summary>
 /// GUIadv_adventureready 的摘要说明
@@ -1834,7 +1833,7 @@ public class GUIadv_adventureready : UIRootEx
             return;
         }
 
-        if (feverInfo.is_fever == IS_FEVER.FALSE)
+        if (feverInfo.is_fever == IS_FEVER.FEVER_OFF)
         {
             // For example, 30 of 120 gives 0.25, labelled "25%". The cast truncates, so 99.9%
             // shows as 99%. A max of 0 gives no usable fraction.
@@ -1876,7 +1875,7 @@ public class GUIadv_adventureready : UIRootEx
 
             if (time <= 0)
             {
-                GameMain.instance.feverInfo.is_fever = IS_FEVER.FALSE;
+                GameMain.instance.feverInfo.is_fever = IS_FEVER.FEVER_OFF;
                 SetFeverInfo();
                 yield break;
             }
@@ -2344,7 +2343,7 @@ public class GUIadv_adventureready : UIRootEx
         {
             // With no matching price row, FirstOrDefault gives 0, so the check always passes.
             int neededLuna = GameMain.instance.gameData.consume_luna
-                .Where(x => (int)ConsumeLunaIndex.ADD_POT_REWARD_LUNA == x.consumeluna_id)
+                .Where(x => (int)ConsumeLunaId.AddPotId == x.consumeluna_id)
                 .Select(x => x.price).FirstOrDefault();
 
             if (GameMain.instance.clientInfo.wallet.luna < (ulong)neededLuna)
@@ -2385,7 +2384,7 @@ public class GUIadv_adventureready : UIRootEx
             if (isVipOverNinthGrade == false)
             {
                 neededLuna = GameMain.instance.gameData.consume_luna
-                .Where(x => (int)ConsumeLunaIndex.ADD_POT_REWARD_LUNA == x.consumeluna_id)
+                .Where(x => (int)ConsumeLunaId.AddPotId == x.consumeluna_id)
                 .Select(x=>x.price).FirstOrDefault();
             }
 
@@ -2452,7 +2451,7 @@ public class GUIadv_adventureready : UIRootEx
 		else if (false == GameMain.instance.useOneMoreTimePotReward == isCheck)
 		{
             int neededLuna = GameMain.instance.gameData.consume_luna
-                .Where(x => (int)ConsumeLunaIndex.ADD_POT_REWARD_LUNA == x.consumeluna_id)
+                .Where(x => (int)ConsumeLunaId.AddPotId == x.consumeluna_id)
                 .Select(x => x.price).FirstOrDefault();
 
             string potGetMsgForm = GameMain.instance.GetLocaleString((int)LocalizingTextIndex.AdvenheadyDlg2);
@@ -2480,7 +2479,7 @@ public class GUIadv_adventureready : UIRootEx
     private void OnOkActionAddPotForSequenceAdv()
     {
         int neededLuna = GameMain.instance.gameData.consume_luna
-            .Where(x => (int)ConsumeLunaIndex.ADD_POT_REWARD_LUNA == x.consumeluna_id)
+            .Where(x => (int)ConsumeLunaId.AddPotId == x.consumeluna_id)
             .Select(x => x.price).FirstOrDefault();
         
         if (GameMain.instance.clientInfo.wallet.luna < (ulong)neededLuna
@@ -2553,7 +2552,7 @@ public class GUIadv_adventureready : UIRootEx
             return;
         }
 
-        Wallet wallet = new Wallet();
+        lego.Wallet wallet = new lego.Wallet();
         // The purchase wallet holds the price in the currency given by the row's sell_type.
         GameMain.instance.SetWallet(wallet, m_InvenData.sell_type, m_InvenData.price);
 
@@ -2578,7 +2577,7 @@ public class GUIadv_adventureready : UIRootEx
             return;
         }
 
-        Wallet wallet = new Wallet();
+        lego.Wallet wallet = new lego.Wallet();
         GameMain.instance.SetWallet(wallet, m_InvenData.sell_type, m_InvenData.price);
 
         m_BuyExtension.inven_id = invenID;
@@ -2645,7 +2644,7 @@ public class GUIadv_adventureready : UIRootEx
             contentsForm = GameMain.instance.GetLocaleString((int)LocalizingTextIndex.CHARACTER_INVENTORY_ADD_NOTICE);
         }
         
-        if (EXT_INVEN_TYPE.EQUIPMENT == resultType)
+        if (EXT_INVEN_TYPE.ITEM == resultType)
         {
             contentsForm = GameMain.instance.GetLocaleString((int)LocalizingTextIndex.EQUIPMENT_INVENTORY_ADD_NOTICE);
         }
@@ -3036,7 +3035,7 @@ public class GUIadv_adventureready : UIRootEx
 	{
         // A repeated run needs the current stage to have been cleared at least once. If not, a
         // popup explains and nothing starts.
-        foreach (Stage stage in GameMain.instance.stageList)
+        foreach (lego.Stage stage in GameMain.instance.stageList)
         {
             if (stage.stage_id == (GameMain.instance.currentDungeon.stageId) && stage.clear_sum == 0)
             {
@@ -3180,8 +3179,8 @@ public class GUIadv_adventureready : UIRootEx
 	}
 
 	private int m_MaxInvenCntBeforeExtention;
-	private Wallet m_TempDungeonConditionWallet = new Wallet();
-	private Party m_TempParty = new Party();
+	private lego.Wallet m_TempDungeonConditionWallet = new lego.Wallet();
+	private lego.Party m_TempParty = new lego.Party();
 	
     private GameObject m_TempCheckMark;
     private GameObject m_TempCheckIcon;

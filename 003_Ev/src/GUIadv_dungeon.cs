@@ -512,11 +512,11 @@ public class GUIadv_dungeon : UIRootEx
 		// 미션에 아이템 아이콘 
 		SetSprite(string.Format("adv_dungeon/AnchorCenter/dlg_stage_mission/grp_mission/grp_mission_{0}/grp_reward/icon_item", index), GameMain.instance.GetIconName(missionInfo), true);
 		
-		if(missionInfo.mission_gift_type == GIFT_TYPE.CHARACTER || missionInfo.mission_gift_type == GIFT_TYPE.EQUIPMENT)
+		if(missionInfo.mission_gift_type == GIFT_TYPE.GIFT_TYPE_CHARACTER || missionInfo.mission_gift_type == GIFT_TYPE.GIFT_TYPE_EQUIPMENT)
 		{
 			OnOffSet(string.Format("adv_dungeon/AnchorCenter/dlg_stage_mission/grp_mission/grp_mission_{0}/grp_rank", index), true, false, false);
 			int iRank = 0;
-			if(missionInfo.mission_gift_type == GIFT_TYPE.CHARACTER)
+			if(missionInfo.mission_gift_type == GIFT_TYPE.GIFT_TYPE_CHARACTER)
 			{
 				// The rarity comes from the character master row whose id matches reward_id; for
 				// equipment it comes from the equipment table.
@@ -593,9 +593,9 @@ public class GUIadv_dungeon : UIRootEx
 		SetPropertyNClass("adv_dungeon/AnchorCenter/pnl_Center/grp_ch_info/dspr_job", bossInfo);								//직업 이미지, 속성 색상 
 		// Each speciality maps to its icon name; any other value gives an empty sprite name.
 		SetSprite("adv_dungeon/AnchorCenter/pnl_Center/grp_ch_info/dspr_speciality", 
-					bossInfo.speciality == SPECIALITY.GOLD_SPECIAL ? SpecialityIcon.rare_gold.ToString() : 
-						bossInfo.speciality == SPECIALITY.SILVER_SPECIAL ? SpecialityIcon.rare_silver.ToString() : 
-							bossInfo.speciality == SPECIALITY.BRONZE_SPECIAL ? SpecialityIcon.rare_bronze.ToString() : string.Empty  , true);
+					bossInfo.speciality == SPECIALITY.S ? SpecialityIcon.rare_gold.ToString() : 
+						bossInfo.speciality == SPECIALITY.A ? SpecialityIcon.rare_silver.ToString() : 
+							bossInfo.speciality == SPECIALITY.B ? SpecialityIcon.rare_bronze.ToString() : string.Empty  , true);
 		
 		// rank sprite 
 		GameMain.instance.SetRarityStar(bossInfo.rarity, this, "adv_dungeon/AnchorCenter/pnl_Center/grp_ch_info");

@@ -26,7 +26,7 @@ public class GUIauto_ingame : UITutorial
 		OnOffSet("auto_ingame/AnchorTopRight/pnl_TopRight/grp_auto_ingame_notice", isCheck, false);
 
 		m_Tutorial.isReservedStopSequenceAdvneture = !isCheck;
-		GameMain.instance.m_continueflag = isCheck ? lego.ContinueFlag.Enable : lego.ContinueFlag.Disable;
+		GameMain.instance.m_continueflag = isCheck ? lego.ContinueFlag.ContinueON : lego.ContinueFlag.ContinueOFF;
 	}
 
 	public void OnButton_btn_ingame_sueeess_again()

@@ -898,7 +898,7 @@ public class GUIawaken : UIRootEx
 			return;
 		}
 
-		if (albumChar.max_level_reward == lego.REWARD_FLAG.RECEIVED) // 수령
+		if (albumChar.max_level_reward == lego.REWARD_FLAG.REWARD_GAIN) // 수령
 		{
 			OnOffSet("awaken/AnchorCenter/dlg_ch_awaken/grp_ch_on/dspr_icon_max", true);
 		}

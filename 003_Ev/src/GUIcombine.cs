@@ -120,7 +120,7 @@ public class GUIcombine : UIRootEx
 		int charProperty = GameMain.instance.currentInvenCharacter.characterPropertyType;
 		// A character with no property type stops here, so the job icon, speciality icon, stats
 		// and background are left as they were before.
-		if ( charProperty == (int)CharacterPropertyTypes.None )
+		if ( charProperty == (int)CharacterPropertyTypes.NORMAL )
 		{
 			DebugFileLogger.LogError ( "0 == charProperty" );
 			return;
@@ -201,9 +201,9 @@ public class GUIcombine : UIRootEx
         GameMain.instance.SetRarityStar(GameMain.instance.combineOfferCharacter.rarity, this, "combine/AnchorCenter/pnl_Center/grp_left/grp_party/grp_ch_material");
 
 		int charProperty = GameMain.instance.combineOfferCharacter.characterPropertyType;
-		if ( charProperty == (int)CharacterPropertyTypes.None )
+		if ( charProperty == (int)CharacterPropertyTypes.NORMAL )
 		{
-			DebugFileLogger.LogError ( "charProperty == (int)CharacterPropertyTypes.None" );
+			DebugFileLogger.LogError ( "charProperty == (int)CharacterPropertyTypes.NORMAL" );
 			return;
 		}
 		
@@ -755,7 +755,7 @@ public class GUIcombine : UIRootEx
 		
 		
 		int charProperty = GameMain.instance.combineResultCharacter.characterPropertyType;
-		if ( charProperty == (int)CharacterPropertyTypes.None )
+		if ( charProperty == (int)CharacterPropertyTypes.NORMAL )
 		{
 			DebugFileLogger.LogError ( "0 == charProperty" );
 			return;

@@ -85,9 +85,9 @@ public class GUIcombine_scroll : UIRootEx
         int charProperty	= unitInfo.characterPropertyType;
         // An unset property type stops the fill after name, level and stars; job, speciality,
         // stats and background are left from before.
-        if( (int)CharacterPropertyTypes.None == charProperty )
+        if( (int)CharacterPropertyTypes.NORMAL == charProperty )
         {
-            DebugFileLogger.LogError("charProperty == (int)CharacterPropertyTypes.None");
+            DebugFileLogger.LogError("charProperty == (int)CharacterPropertyTypes.NORMAL");
             return;
         }
 
@@ -246,7 +246,7 @@ public class GUIcombine_scroll : UIRootEx
 		var specialitys = new List<Speciality>();
         // Collects the food speciality of every current scroll so the picker lists only characters
         // usable as material for one of them.
-        tempList.Each((x) => specialitys.Add(x.food_speciality));
+        tempList.Each((x) => specialitys.Add((Speciality)x.food_speciality));
 
         m_State.SetSelectCharacterType(ScrollCombineSelect.InvenCharacter);
         m_State.LoadCombineItem(specialitys, GameMain.instance.combineOfferCharacter, false);

@@ -131,7 +131,7 @@ public class GUIcorps_lobby : UIRootEx
         base.SetLabel("corps_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_my_info/grp_get_medal/lbl_get_medal_count", string.Format("{0}/{1}", yesterdayMedal, maxMedal));
         // Exactly one of the collect button and the "no reward" group is visible at a time, chosen
         // by the reward flag.
-        if (GameMain.instance.isGetReward == lego.DoseNotReward.N)
+        if (GameMain.instance.isGetReward == lego.DoseNotReward.NOT_REWARD)
         {
             base.OnOffSet("corps_lobby/AnchorCenter/pnl_Center/grp_right/grp_reward_get_none", true, false, false);
             base.OnOffSet("corps_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get", false, false, false);
@@ -460,7 +460,7 @@ public class GUIcorps_lobby : UIRootEx
                                 // The wallet is checked only when OK is pressed. If funds are
                                 // short, the player is offered the premium currency shop instead
                                 // of starting.
-                                if (GameMain.instance.CheckWallet(ShopSellTypes.luna.ToString(), requiredLuna) != WalletState.READY)
+                                if (GameMain.instance.CheckWallet(ShopSellTypes.luna.ToString(), requiredLuna) != ResultWallet.ResultOK)
                                 {
                                     PopupInfo info = new PopupInfo {
                                         taskName = GameMain.instance.GetLocaleString(7110243),
@@ -625,7 +625,7 @@ public class GUIcorps_lobby : UIRootEx
     public void OnButton_btn_reward_get(GameObject btnObject)
     {
         // The reply is expected to fill rewardList, and SetMyReward is expected to show it.
-        Client.Send(new lego.QgetReward { reward_type = lego.RewardType.CORPS }, null);
+        Client.Send(new lego.QgetReward { reward_type = lego.RewardType.CORPS_REWARD }, null);
     }
 
     public void OnButton_btn_confirm(GameObject btnObject)
@@ -648,7 +648,7 @@ public class GUIcorps_lobby : UIRootEx
                     lego.LookGift current = enumerator.Current;
                     base.SetSprite("corps_lobby/AnchorCenter/dlg_reward_get/grp_reward/dspr_icon", GameMain.instance.SettingIcon(current.gift_type), true);
                     base.SetLabel("corps_lobby/AnchorCenter/dlg_reward_get/grp_reward/lbl_count", current.count.ToString());
-                    lego.GIFT_TYPE giftType = current.gift_type;
+                    lego.GIFT_TYPE giftType = (lego.GIFT_TYPE)current.gift_type;
                     string reward = Enumerable.Where<lego.GIFT_TYPE_NAME>(GameMain.instance.gameData.gift_type_name, delegate(lego.GIFT_TYPE_NAME x) {
                         return x.gift_type == giftType;
                     }).Select<lego.GIFT_TYPE_NAME, string>(delegate(lego.GIFT_TYPE_NAME x) {
@@ -682,7 +682,7 @@ public class GUIcorps_lobby : UIRootEx
             base.OnOffSet("corps_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get", false, false, false);
             base.OnOffSet("corps_lobby/AnchorCenter/pnl_Center/grp_right/grp_reward_get_none", true, false, false);
             // Clearing the flag keeps the collect button hidden when RankInfoSetting runs again.
-            GameMain.instance.isGetReward = lego.DoseNotReward.N;
+            GameMain.instance.isGetReward = lego.DoseNotReward.NOT_REWARD;
         }
     }
 }

@@ -86,7 +86,7 @@ public class GUIdlg_card_1 : UIRootEx
 			GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).FirstOrDefault().reward_pot_type3);
 
 		int rewardPotId = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => x.reward_pot_id1).FirstOrDefault();
-		StageRewardType rewardType = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => x.reward_pot_type1).FirstOrDefault();
+		StageRewardType rewardType = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => (StageRewardType)x.reward_pot_type1).FirstOrDefault();
 
 		// Any slot typed None stops the setup, so later cards are left unset and curCardPosition
 		// holds fewer than three entries.
@@ -110,7 +110,7 @@ public class GUIdlg_card_1 : UIRootEx
 		GameMain.instance.curCardPosition.Add(1, new RewardPot { id = rewardPotId, count = pot_count, type = rewardType });
 
 		rewardPotId = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => x.reward_pot_id2).FirstOrDefault();
-		rewardType = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => x.reward_pot_type2).FirstOrDefault();
+		rewardType = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => (StageRewardType)x.reward_pot_type2).FirstOrDefault();
 
 		if(rewardType == StageRewardType.None)
 		{
@@ -129,7 +129,7 @@ public class GUIdlg_card_1 : UIRootEx
 		GameMain.instance.curCardPosition.Add(2, new RewardPot { id = rewardPotId, count = pot_count, type = rewardType });
 
 		rewardPotId = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => x.reward_pot_id3).FirstOrDefault();
-		rewardType = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => x.reward_pot_type3).FirstOrDefault();
+		rewardType = GameMain.instance.gameData.stage_info.Where(x => x.stage_uid == GameMain.instance.currentStage.stageUid).Select(x => (StageRewardType)x.reward_pot_type3).FirstOrDefault();
 
 		if(rewardType == StageRewardType.None)
 		{

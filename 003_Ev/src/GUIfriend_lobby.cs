@@ -12,7 +12,7 @@ public class GUIfriend_lobby : UIRootEx
     private InvenDele SortCallback;
 
     private GameObject m_DlgSettingObject;
-    private lego.PartyIndex m_FrontCharacter;
+    private PartyIndex m_FrontCharacter;
 
     private FriendLobbyState m_State;
     public UIGrid userCharacterList;

@@ -654,15 +654,15 @@ public class GUIgiftbox : UIRootEx
         // the frame as None.
         switch (character.speciality)
         {
-            case lego.SPECIALITY.GOLD:
+            case lego.SPECIALITY.S:
                 specialityIcon = SpecialityIcon.rare_gold;
                 speciality = Speciality.S;
                 break;
-            case lego.SPECIALITY.SILVER:
+            case lego.SPECIALITY.A:
                 specialityIcon = SpecialityIcon.rare_silver;
                 speciality = Speciality.SS;
                 break;
-            case lego.SPECIALITY.BLONZE:
+            case lego.SPECIALITY.B:
                 specialityIcon = SpecialityIcon.rare_bronze;
                 speciality = Speciality.SSS;
                 break;

@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using lego;
 using UnityEngine;
-using TblData = lego.ResourceMap;
-using GameDataKey = System.String;
-using GameDataValue = lego.ResourceMap.Data;
 
 public class GUIinfinity_lobby : UIRootEx
 {
@@ -724,7 +721,7 @@ public class GUIinfinity_lobby : UIRootEx
 
 		SetLabel("infinity_lobby/AnchorCenter/pnl_Center/grp_left/grp_my_rank/lbl_id",  GameMain.instance.clientInfo.nickname);
 
-        if (GameMain.instance.isGetReward == DoseNotReward.NO_REWARD)
+        if (GameMain.instance.isGetReward == DoseNotReward.NOT_REWARD)
 		{
 			OnOffSet("infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_reward_get_none", true);
 			OnOffSet("infinity_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get", false);
@@ -741,7 +738,7 @@ public class GUIinfinity_lobby : UIRootEx
         // The claim request carries no callback. The dialog is filled later by SetMyReward, once
         // rewardList has been set.
         lego.QgetReward qGetReward = new lego.QgetReward();
-        qGetReward.reward_type = RewardType.RANKING_REWARD;
+        qGetReward.reward_type = RewardType.INFINITY_REWARD;
         Client.Send(qGetReward, null);
     }
 
@@ -763,7 +760,7 @@ public class GUIinfinity_lobby : UIRootEx
         {
             SetSprite("infinity_lobby/AnchorCenter/dlg_reward_get/grp_reward/dspr_icon", GameMain.instance.SettingIcon(data.gift_type), true);
             SetLabel("infinity_lobby/AnchorCenter/dlg_reward_get/grp_reward/lbl_count", data.count.ToString());
-            GIFT_TYPE typeName = data.gift_type;
+            GIFT_TYPE typeName = (GIFT_TYPE)data.gift_type;
             //	쿼리결과 gift_type이 유니크하다는 쿼리 결과값을 보고 FirstOrDefault()로 변경
             string reward = GameMain.instance.gameData.gift_type_name.Where(x => x.gift_type == typeName).Select(x => x.gift_type_locale).FirstOrDefault();
             
@@ -790,6 +787,6 @@ public class GUIinfinity_lobby : UIRootEx
         OnOffSet("infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_reward_get_none", true);
         // This is reset after the panels are switched so that a later RankInfoSetting keeps the
         // claim button hidden.
-        GameMain.instance.isGetReward = DoseNotReward.NO_REWARD;
+        GameMain.instance.isGetReward = DoseNotReward.NOT_REWARD;
     }
 }

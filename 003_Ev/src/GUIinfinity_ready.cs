@@ -267,7 +267,7 @@ public class GUIinfinity_ready : UIRootEx
 		}
 		// The enter type is recorded on GameMain before the request is sent, so the response side
 		// can tell which wallet to charge.
-		GameMain.instance.infinityEnterType = lego.EnterWalletType.EnterTicket;
+		GameMain.instance.infinityEnterType = EnterWalletType.EnterTicket;
 		
 
 		infiniteReadyState.SendEnterInfinityDungeon( m_CandidateParty );
@@ -447,10 +447,10 @@ public class GUIinfinity_ready : UIRootEx
 			}
 
 			// A slot whose leader entry is null is skipped, not hidden.
-			if (null == GameMain.instance.partyInfos [i].unitInfo [(int)PartyIndex.PartyLeader])
+			if (null == GameMain.instance.partyInfos [i].unitInfo [(int)PartyIndex.Leader])
 				continue;
 
-			if (string.IsNullOrEmpty (GameMain.instance.partyInfos [i].unitInfo [(int)PartyIndex.PartyLeader].prefabName)) {
+			if (string.IsNullOrEmpty (GameMain.instance.partyInfos [i].unitInfo [(int)PartyIndex.Leader].prefabName)) {
 				PartySlotObject.SetActive (false);
 			} else {
 				PartySlotObject.SetActive (true);
@@ -507,7 +507,7 @@ public class GUIinfinity_ready : UIRootEx
 		}
 
 		// Copies references, so currentPartyInfo shares UnitInfo objects with partyInfos.
-		GameMain.instance.currentPartyInfo[(int)PartyIndex.PartyLeader] = GameMain.instance.partyInfos[slot].unitInfo[(int)PartyIndex.PartyLeader];
+		GameMain.instance.currentPartyInfo[(int)PartyIndex.Leader] = GameMain.instance.partyInfos[slot].unitInfo[(int)PartyIndex.Leader];
 		GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench1] = GameMain.instance.partyInfos[slot].unitInfo[(int)PartyIndex.Bench1];
 		GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench2] = GameMain.instance.partyInfos[slot].unitInfo[(int)PartyIndex.Bench2];
 	}
@@ -562,7 +562,7 @@ public class GUIinfinity_ready : UIRootEx
 
 		// A missing leader is only logged. Selection continues, and selectedCharacter becomes
 		// null.
-		if (GameMain.instance.partyInfos [(int)PartyNumber.Slot1].unitInfo [(int)PartyIndex.PartyLeader] == null) {
+		if (GameMain.instance.partyInfos [(int)PartyNumber.Slot1].unitInfo [(int)PartyIndex.Leader] == null) {
 			DebugFileLogger.Log ("Current Party Leader Character is null");
 		}
 		
@@ -581,7 +581,7 @@ public class GUIinfinity_ready : UIRootEx
 		ChangeTeam ((int)PartyNumber.Slot1);
 
 		//resetting Character's leader info
-		selectedCharacter = GameMain.instance.partyInfos[(int)PartyNumber.Slot1].unitInfo[(int)PartyIndex.PartyLeader];
+		selectedCharacter = GameMain.instance.partyInfos[(int)PartyNumber.Slot1].unitInfo[(int)PartyIndex.Leader];
 
 		//change clubInfo by select party slot
 		SettingClubInfo ((int)PartyNumber.Slot1);
@@ -634,7 +634,7 @@ public class GUIinfinity_ready : UIRootEx
 			return;
 		}
 		
-		if (GameMain.instance.partyInfos [(int)PartyNumber.Slot2].unitInfo [(int)PartyIndex.PartyLeader] == null) {
+		if (GameMain.instance.partyInfos [(int)PartyNumber.Slot2].unitInfo [(int)PartyIndex.Leader] == null) {
 			DebugFileLogger.Log ("Second Party Leader Character is null");
 		}
 		
@@ -647,7 +647,7 @@ public class GUIinfinity_ready : UIRootEx
 		ChangeTeam ((int)PartyNumber.Slot2);
 
 		//resetting Character's leader info
-		selectedCharacter = GameMain.instance.partyInfos[(int)PartyNumber.Slot2].unitInfo[(int)PartyIndex.PartyLeader];
+		selectedCharacter = GameMain.instance.partyInfos[(int)PartyNumber.Slot2].unitInfo[(int)PartyIndex.Leader];
 
 		//change clubInfo by select party slot
 		SettingClubInfo ((int)PartyNumber.Slot2);
@@ -700,7 +700,7 @@ public class GUIinfinity_ready : UIRootEx
 			return;
 		}
 		
-		if (GameMain.instance.partyInfos [(int)PartyNumber.Slot3].unitInfo [(int)PartyIndex.PartyLeader] == null) {
+		if (GameMain.instance.partyInfos [(int)PartyNumber.Slot3].unitInfo [(int)PartyIndex.Leader] == null) {
 			DebugFileLogger.Log ("Third Party Leader Character is null");
 		}
 
@@ -713,7 +713,7 @@ public class GUIinfinity_ready : UIRootEx
 		ChangeTeam ((int)PartyNumber.Slot3);
 
 		//resetting Character's leader info
-		selectedCharacter = GameMain.instance.partyInfos[(int)PartyNumber.Slot3].unitInfo[(int)PartyIndex.PartyLeader];
+		selectedCharacter = GameMain.instance.partyInfos[(int)PartyNumber.Slot3].unitInfo[(int)PartyIndex.Leader];
 
 		//change clubInfo by select party slot
 		SettingClubInfo ((int)PartyNumber.Slot3);
@@ -874,7 +874,7 @@ public class GUIinfinity_ready : UIRootEx
 		m_CandidateParty.slot = GameMain.instance.currentPartySlot+1;
 		// The leader is assumed present here. A null leader entry throws. Bench members are
 		// optional.
-		m_CandidateParty.lcharacteruid = GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.PartyLeader].characteruid;
+		m_CandidateParty.lcharacteruid = GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.Leader].characteruid;
 
 		if (GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.Bench1] != null) {
 			m_CandidateParty.p1characteruid = GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.Bench1].characteruid;
@@ -982,7 +982,7 @@ public class GUIinfinity_ready : UIRootEx
 	{
 		// Maps a party position to its panel: leader, bench1 to grp_ch_2, bench2 to grp_ch_3. Any
 		// other index has no panel and is rejected below.
-		string objName = partyIndex == PartyIndex.PartyLeader ? "grp_ch_leader" : partyIndex == PartyIndex.Bench1 ? "grp_ch_2" : partyIndex == PartyIndex.Bench2 ? "grp_ch_3" : string.Empty;
+		string objName = partyIndex == PartyIndex.Leader ? "grp_ch_leader" : partyIndex == PartyIndex.Bench1 ? "grp_ch_2" : partyIndex == PartyIndex.Bench2 ? "grp_ch_3" : string.Empty;
 
 		if (string.IsNullOrEmpty (objName)) {
 			DebugFileLogger.LogError ("objName is null or empty");
@@ -993,7 +993,7 @@ public class GUIinfinity_ready : UIRootEx
 		
 		OnOffSet(gPath , OnOff);
 
-		if (partyIndex == PartyIndex.PartyLeader)
+		if (partyIndex == PartyIndex.Leader)
 		{
 			// The leader badge is a separate object outside the panel, so it is toggled together
 			// with the leader panel.
@@ -1030,7 +1030,7 @@ public class GUIinfinity_ready : UIRootEx
 			return;
 		}
 	
-		string objName = partyIndex == PartyIndex.PartyLeader ? "grp_ch_leader" : partyIndex == PartyIndex.Bench1 ? "grp_ch_2" : partyIndex == PartyIndex.Bench2 ? "grp_ch_3" : string.Empty;
+		string objName = partyIndex == PartyIndex.Leader ? "grp_ch_leader" : partyIndex == PartyIndex.Bench1 ? "grp_ch_2" : partyIndex == PartyIndex.Bench2 ? "grp_ch_3" : string.Empty;
 
 		if (string.IsNullOrEmpty (objName)) {
 			DebugFileLogger.LogError ("objName is null or empty");
@@ -1268,10 +1268,10 @@ public class GUIinfinity_ready : UIRootEx
 			
 		// The team skill is checked for again here only when all three members exist and have
 		// prefabs.
-		if (GameMain.instance.partyInfos[partySlot].unitInfo[(int)PartyIndex.PartyLeader] != null
+		if (GameMain.instance.partyInfos[partySlot].unitInfo[(int)PartyIndex.Leader] != null
 			&& GameMain.instance.partyInfos[partySlot].unitInfo[(int)PartyIndex.Bench1] != null
 			&& GameMain.instance.partyInfos[partySlot].unitInfo[(int)PartyIndex.Bench2] != null
-			&& !string.IsNullOrEmpty(GameMain.instance.partyInfos[partySlot].unitInfo[(int)PartyIndex.PartyLeader].prefabName) 
+			&& !string.IsNullOrEmpty(GameMain.instance.partyInfos[partySlot].unitInfo[(int)PartyIndex.Leader].prefabName) 
 			&& !string.IsNullOrEmpty(GameMain.instance.partyInfos[partySlot].unitInfo[(int)PartyIndex.Bench1].prefabName) 
 			&& !string.IsNullOrEmpty(GameMain.instance.partyInfos[partySlot].unitInfo[(int)PartyIndex.Bench2].prefabName))
 		{
@@ -1723,7 +1723,7 @@ public class GUIinfinity_ready : UIRootEx
 
 			return;
 		}
-		GameMain.instance.infinityEnterType = lego.EnterWalletType.EnterLuna;
+		GameMain.instance.infinityEnterType = EnterWalletType.EnterLuna;
 
 		// m_CandidateParty is not rebuilt here. It relies on PartyUnitSetting having run in
 		// OnButton_btn_start, which opened this dialog.

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-using lgd = lego.Data;
 
 public partial class GUIingame : UIRootEx
 {

@@ -17,7 +17,7 @@ public partial class GUIingame : UIRootEx
     /// </summary>
     public IEnumerator SettingTeamSkillCount()
     {
-        if (GameTypes.GameSubTypes.Legion == GameMain.instance.gameSubType)
+        if (GameSubTypes.Legion == GameMain.instance.gameSubType)
         {
             yield break;
         }
@@ -63,19 +63,19 @@ public partial class GUIingame : UIRootEx
         }
 
         // A leader without a team skill entry keeps the count at zero.
-        if (GameMain.instance.currentParty[(int)PartyIndex.Leader].privateSkillIinfo.skillInfo[(int)SkillGroupIndex.Team] == null)
+        if (GameMain.instance.currentParty[(int)PartyIndex.Leader].privateSkillIinfo.skillInfo[(int)SkillGroupIndex.TeamSkill] == null)
         {
             yield break;
         }
 
-        GameMain.instance.teamSkillPossibleCount = GameMain.instance.currentParty[(int)PartyIndex.Leader].privateSkillIinfo.skillInfo[(int)SkillGroupIndex.Team].teamSkillCount;
+        GameMain.instance.teamSkillPossibleCount = GameMain.instance.currentParty[(int)PartyIndex.Leader].privateSkillIinfo.skillInfo[(int)SkillGroupIndex.TeamSkill].teamSkillCount;
     }
 
     /// <summary>
     /// Returns true only when the state's UI root object exists and is inactive. Any missing
     /// reference counts as false.
     /// </summary>
-    private bool CheckDisableLoadingScreen(GameTypes.GameSubTypes gameSubType)
+    private bool CheckDisableLoadingScreen(GameSubTypes gameSubType)
     {
         if (null == m_State)
         {
@@ -110,12 +110,12 @@ public partial class GUIingame : UIRootEx
     /// </summary>
     private void OnOffPlayerSetting()
     {
-        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_pvp_mine", GameTypes.GameSubTypes.PVP == GameMain.instance.gameSubType, false,false);
-        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_corps_mine", GameTypes.GameSubTypes.Legion == GameMain.instance.gameSubType, false,false);
-        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_ch", GameTypes.GameSubTypes.PVP != GameMain.instance.gameSubType && GameTypes.GameSubTypes.Legion != GameMain.instance.gameSubType, false,false);
-        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_st_1", GameTypes.GameSubTypes.PVP != GameMain.instance.gameSubType && GameTypes.GameSubTypes.Legion != GameMain.instance.gameSubType, false,false);
-        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_st_2", GameTypes.GameSubTypes.PVP != GameMain.instance.gameSubType && GameTypes.GameSubTypes.Legion != GameMain.instance.gameSubType, false,false);
-        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_default", GameTypes.GameSubTypes.PVP != GameMain.instance.gameSubType && GameTypes.GameSubTypes.Legion != GameMain.instance.gameSubType, false,false);
+        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_pvp_mine", GameSubTypes.PVP == GameMain.instance.gameSubType, false,false);
+        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_corps_mine", GameSubTypes.Legion == GameMain.instance.gameSubType, false,false);
+        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_ch", GameSubTypes.PVP != GameMain.instance.gameSubType && GameSubTypes.Legion != GameMain.instance.gameSubType, false,false);
+        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_st_1", GameSubTypes.PVP != GameMain.instance.gameSubType && GameSubTypes.Legion != GameMain.instance.gameSubType, false,false);
+        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_st_2", GameSubTypes.PVP != GameMain.instance.gameSubType && GameSubTypes.Legion != GameMain.instance.gameSubType, false,false);
+        OnOffSet("ingame/AnchorTopLeft/pnl_TopLeft/grp_default", GameSubTypes.PVP != GameMain.instance.gameSubType && GameSubTypes.Legion != GameMain.instance.gameSubType, false,false);
     }
 
     public void BlockTeamSkill()
@@ -246,14 +246,14 @@ public partial class GUIingame : UIRootEx
 
     public void MyDieCheckForRaid()
     {
-        if (GameTypes.GamePlayTypes.Battle != GameMain.instance.gamePlayType)
+        if (GamePlayTypes.Battle != GameMain.instance.gamePlayType)
         {
             return;
         }
 
         // Both sides of this test compare against Raid, so RaidAuto returns here, unlike
         // FriendDieCheckForRaid.
-        if (GameTypes.GameSubTypes.Raid != GameMain.instance.gameSubType && GameTypes.GameSubTypes.Raid != GameMain.instance.gameSubType)
+        if (GameSubTypes.Raid != GameMain.instance.gameSubType && GameSubTypes.Raid != GameMain.instance.gameSubType)
         {
             return;
         }
@@ -265,12 +265,12 @@ public partial class GUIingame : UIRootEx
 
     public void FriendDieCheckForRaid(ulong dieUser)
     {
-        if (GameTypes.GamePlayTypes.Battle != GameMain.instance.gamePlayType)
+        if (GamePlayTypes.Battle != GameMain.instance.gamePlayType)
         {
             return;
         }
 
-        if (GameTypes.GameSubTypes.Raid != GameMain.instance.gameSubType && GameTypes.GameSubTypes.RaidAuto != GameMain.instance.gameSubType)
+        if (GameSubTypes.Raid != GameMain.instance.gameSubType && GameSubTypes.RaidAuto != GameMain.instance.gameSubType)
         {
             return;
         }
@@ -364,7 +364,7 @@ public partial class GUIingame : UIRootEx
     /// </summary>
     public void KeyDownEscape()
     {
-        if(GameTypes.GamePlayTypes.Adventure == GameMain.instance.gamePlayType)
+        if(GamePlayTypes.Adventure == GameMain.instance.gamePlayType)
         {
             if (GameTime.pause == true)
             {
@@ -372,17 +372,17 @@ public partial class GUIingame : UIRootEx
             }
             OnButton_btn_pause();
         }
-        else if(GameTypes.GamePlayTypes.Battle == GameMain.instance.gamePlayType)
+        else if(GamePlayTypes.Battle == GameMain.instance.gamePlayType)
         {
-            if (GameTypes.GameSubTypes.Raid == GameMain.instance.gameSubType || GameTypes.GameSubTypes.RaidAuto == GameMain.instance.gameSubType)
+            if (GameSubTypes.Raid == GameMain.instance.gameSubType || GameSubTypes.RaidAuto == GameMain.instance.gameSubType)
             {
                 OnOffOptionDlg(true);
             }
-            else if(GameTypes.GameSubTypes.PVP == GameMain.instance.gameSubType)
+            else if(GameSubTypes.PVP == GameMain.instance.gameSubType)
             {
                 OnButton_btn_give_up();
             }
-            else if (GameTypes.GameSubTypes.Infinite == GameMain.instance.gameSubType)
+            else if (GameSubTypes.Infinite == GameMain.instance.gameSubType)
             {
                 if (GameTime.pause == true)
                 {
@@ -482,7 +482,7 @@ public partial class GUIingame : UIRootEx
 
     public void OnButton_btn_black()
     {
-        if (GameTypes.GameSubTypes.Legion == GameMain.instance.gameSubType)
+        if (GameSubTypes.Legion == GameMain.instance.gameSubType)
         {
             return;
         }
@@ -688,7 +688,7 @@ public partial class GUIingame : UIRootEx
     /// </summary>
     private void MoveRaidReadyState()
     {
-        RoundMgr.instance.OutGame((int)GameTypes.GameStateTypes.RaidReady);
+        RoundMgr.instance.OutGame((int)GameStateTypes.RaidReady);
         PopupMgr.instance.Push(new PopupInfo
         {
             taskName = "dlg_grow_strong",

@@ -488,9 +488,9 @@ public partial class GUIingame : UIRootEx
 		}
 		
 		StageInfo stageInfo 	= new StageInfo();
-		stageInfo.rewardType1	= beforeStage.reward_type1;
-		stageInfo.rewardType2	= beforeStage.reward_type2;
-		stageInfo.rewardType3	= beforeStage.reward_type3;
+		stageInfo.rewardType1	= (StageRewardType)beforeStage.reward_type1;
+		stageInfo.rewardType2	= (StageRewardType)beforeStage.reward_type2;
+		stageInfo.rewardType3	= (StageRewardType)beforeStage.reward_type3;
 		
 		stageInfo.rewardId1	= beforeStage.reward_id1;
 		stageInfo.rewardId2	= beforeStage.reward_id2;
@@ -685,9 +685,9 @@ public partial class GUIingame : UIRootEx
 		}
 		
 		StageInfo sinfo			= new StageInfo();
-		sinfo.rewardType1		= stageInfo.reward_type1;
-		sinfo.rewardType2		= stageInfo.reward_type2;
-		sinfo.rewardType3		= stageInfo.reward_type3;
+		sinfo.rewardType1		= (StageRewardType)stageInfo.reward_type1;
+		sinfo.rewardType2		= (StageRewardType)stageInfo.reward_type2;
+		sinfo.rewardType3		= (StageRewardType)stageInfo.reward_type3;
 		
 		sinfo.rewardId1		= stageInfo.reward_id1;
 		sinfo.rewardId2		= stageInfo.reward_id2;

@@ -382,11 +382,11 @@ public partial class GUIingame : UIRootEx
             SetLabel("ingame/AnchorCenter/dlg_ingame_pause/grp_mission/grp_mission2/grp_mission_"+(index+1)+"/grp_reward/lbl_cost" , m_TempMissionInfo[ index ].reward_count.ToString()  );
         }
 
-        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.CHARACTER || m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.EQUIPMENT )
+        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER || m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT )
         {
             OnOffSet("ingame/AnchorCenter/dlg_ingame_pause/grp_mission/grp_mission2/grp_mission_"+(index+1)+"/grp_rank" , true , false , false );
 	        int rarity = 0;
-	        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.CHARACTER )
+	        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER )
 	        {
 		        // FirstOrDefault returns null when no master row matches reward_id, so .rarity
 		        // throws on a missing character.
@@ -423,11 +423,11 @@ public partial class GUIingame : UIRootEx
             SetLabel("ingame/AnchorCenter/dlg_ingame_fail/grp_mission/grp_mission_"+(index+1) +"/grp_reward/lbl_cost" , m_TempMissionInfo[ index ].reward_count.ToString()  );
         }
 
-        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.CHARACTER || m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.EQUIPMENT )
+        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER || m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT )
         {
             OnOffSet("ingame/AnchorCenter/dlg_ingame_fail/grp_mission/grp_mission_"+(index+1) +"/grp_rank" , true , false , false );
 	        int rarity = 0;
-	        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.CHARACTER )
+	        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER )
 	        {
 		        rarity = (GameMain.instance.gameData.character_master.Where( x=>x.character_id == m_TempMissionInfo[ index ].reward_id ).FirstOrDefault() ).rarity;
 	        }
@@ -466,11 +466,11 @@ public partial class GUIingame : UIRootEx
 
         SetSprite("ingame/AnchorCenter/dlg_ingame_success/grp_mission/grp_mission_"+(index+1)+"/grp_reward/icon_item" , GameMain.instance.GetIconName(m_TempMissionInfo[index]) , true );
 
-        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.CHARACTER || m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.EQUIPMENT )
+        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER || m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT )
         {
             OnOffSet("ingame/AnchorCenter/dlg_ingame_success/grp_mission/grp_mission_"+(index+1)+"/grp_rank" , true , false , false );
 	        int rarity = 0;
-	        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.CHARACTER )
+	        if( m_TempMissionInfo[ index ].mission_gift_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER )
 	        {
 	        	rarity = (GameMain.instance.gameData.character_master.Where( x=>x.character_id == m_TempMissionInfo[ index ].reward_id ).FirstOrDefault() ).rarity;
 	        }

@@ -138,9 +138,9 @@ public partial class GUIingame : UIRootEx
         SetLabel(m_FullPath, leaderHp);
 
         leaderObj = GetObject("ingame/AnchorTopLeft/pnl_TopLeft/grp_ch/grp_hp/prb_hp/Foreground");
-        SettingHpPrb(leaderObj, leaderHp);
+        SettingHpPrb(leaderObj, leaderHp, (int)PartyIndex.Leader);
 
-        UpdateHp(GameMain.instance.currentParty[(int)PartyIndex.Leader], GameMain.instance.currentParty[(int)PartyIndex.Leader].curMaxHP);
+        UpdateHp(GameMain.instance.currentParty[(int)PartyIndex.Leader], GameMain.instance.currentParty[(int)PartyIndex.Leader].curMaxHP, GameMain.instance.currentParty[(int)PartyIndex.Leader].curMaxHP);
 
         // A bench counts as filled only when its party info exists and its unitInfoId is not 0.
         if (GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench1] != null &&

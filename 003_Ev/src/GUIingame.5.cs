@@ -22,7 +22,7 @@ public partial class GUIingame : UIRootEx
 
         // Both this array and the enemy array are indexed 0 to 2 for leader, bench 1 and bench 2,
         // so each must hold at least three entries.
-        UnitInfo[] tempUnitInfos = GameMain.instance.currentLegionInfo.partyinfos[GameMain.instance.currentLegionSlot].unitInfo; // 自分の構成情報取得
+        UnitInfo[] tempUnitInfos = GameMain.instance.currentLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo; // 自分の構成情報取得
 
         // リーダー情報の設定
         if (GameMain.instance.CheckEnableUnitInfo(tempUnitInfos[0]))
@@ -61,9 +61,9 @@ public partial class GUIingame : UIRootEx
         #region 敵側のパーティに関して
 
         // 敵の軍団情報が存在する場合
-        if(GameMain.instance.currentEnemyLegionInfo.partyinfos[GameMain.instance.currentLegionSlot] != null)
+        if(GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot] != null)
         {
-            tempUnitInfos = GameMain.instance.currentEnemyLegionInfo.partyinfos[GameMain.instance.currentLegionSlot].unitInfo; // 敵の構成情報取得
+            tempUnitInfos = GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo; // 敵の構成情報取得
 
             // リーダー情報の設定
             if (GameMain.instance.CheckEnableUnitInfo(tempUnitInfos[0]))
@@ -158,7 +158,7 @@ public partial class GUIingame : UIRootEx
         // comes from currentPartyInfo.
         UnitInfo[] tempUnitInfos
             = GameMain.instance.gameSubType == GameSubTypes.Legion
-            ? GameMain.instance.currentLegionInfo.partyinfos[GameMain.instance.currentLegionSlot].unitInfo // 自分の構成情報取得
+            ? GameMain.instance.currentLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo // 自分の構成情報取得
             : GameMain.instance.currentPartyInfo;
 
 
@@ -635,7 +635,7 @@ public partial class GUIingame : UIRootEx
          // valid index into whichever array is chosen.
          UnitInfo[] enemynfo 
             = GameMain.instance.gameSubType == GameSubTypes.Legion
-            ? GameMain.instance.currentEnemyLegionInfo.partyinfos[GameMain.instance.currentLegionSlot].unitInfo
+            ? GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo
             : GameMain.instance.enemyPlayerPartyInfo;
 
 
@@ -714,7 +714,7 @@ public partial class GUIingame : UIRootEx
         }
 
         // If no BattleFail price row exists, FirstOrDefault yields 0.
-        int nowluna = GameMain.instance.gameData.consume_luna.Where(x => x.consumeluna_id == (int)ConsumeLunaTypes.BattleFail).Select(x => x.price).FirstOrDefault();
+        int nowluna = GameMain.instance.gameData.consume_luna.Where(x => x.consumeluna_id == (int)ConsumeLunaId.RetryId).Select(x => x.price).FirstOrDefault();
 
         m_TempIndex = (int)RevivalTypes.Luna;
 

@@ -26,7 +26,7 @@ public partial class GUIingame : UIRootEx
 
 		// Too little luna goes straight to the cancel path, so the paid retry dialog is never
 		// shown to a player who cannot pay.
-		if (GameMain.instance.clientInfo.wallet.luna < m_TempIndex)
+		if (GameMain.instance.clientInfo.wallet.luna < (ulong)m_TempIndex)
 		{
 			OnButton_btn_ingame_die_cancel();
 			return;

@@ -76,12 +76,12 @@ public partial class GUIingame : UIRootEx {
 		for(int i = 1; i <= GameMain.instance.rewardItemsName.Count();i++ ) {
             SetRewardIcon(string.Format("{0}/grp_in{1}", UIName.AnchorCenter.dlg_ingame_success.grp_reward.grp_item.ToString(), i), GameMain.instance.rewardItemsName[i -1], -1);
 
-            if ( GameMain.instance.rewardItemsType[i -1] == GIFT_TYPE.CHARACTER|| GameMain.instance.rewardItemsType[i -1] == GIFT_TYPE.EQUIPMENT ) {
+            if ( GameMain.instance.rewardItemsType[i -1] == GIFT_TYPE.GIFT_TYPE_CHARACTER|| GameMain.instance.rewardItemsType[i -1] == GIFT_TYPE.GIFT_TYPE_EQUIPMENT ) {
 				OnOffSet(string.Format("{0}/grp_in{1}/grp_rank",UIName.AnchorCenter.dlg_ingame_success.grp_reward.grp_item.ToString(),i), true, false, false);
 
 				int rarity=0;
 				
-				if ( GameMain.instance.rewardItemsType[i -1] == GIFT_TYPE.CHARACTER) {
+				if ( GameMain.instance.rewardItemsType[i -1] == GIFT_TYPE.GIFT_TYPE_CHARACTER) {
 					// The rank badge is shown only for characters and equipment. Their rarity is
 					// looked up in the master data by the reward id at the same index, so the
 					// name, type and id lists must stay index-aligned.
@@ -101,11 +101,11 @@ public partial class GUIingame : UIRootEx {
 			// rewards, which pass -1.
 			SetRewardIcon(string.Format("{0}/grp_in{1}", UIName.AnchorCenter.dlg_ingame_success.grp_reward.grp_item.ToString(),i + 2), GameMain.instance.rewardPotItemsName[i -1].iconName, GameMain.instance.rewardPotItemsName[i-1].rarity);
 
-			if ( GameMain.instance.rewardPotItemsType[i -1] == GIFT_TYPE.CHARACTER|| GameMain.instance.rewardPotItemsType[i -1] == GIFT_TYPE.EQUIPMENT ) {
+			if ( GameMain.instance.rewardPotItemsType[i -1] == GIFT_TYPE.GIFT_TYPE_CHARACTER|| GameMain.instance.rewardPotItemsType[i -1] == GIFT_TYPE.GIFT_TYPE_EQUIPMENT ) {
 				OnOffSet(string.Format("{0}/grp_in{1}/grp_rank",UIName.AnchorCenter.dlg_ingame_success.grp_reward.grp_item.ToString(),i + 2), true, false, false);
 
 				int rarity=0;
-				if ( GameMain.instance.rewardPotItemsType[i -1] == GIFT_TYPE.CHARACTER) {
+				if ( GameMain.instance.rewardPotItemsType[i -1] == GIFT_TYPE.GIFT_TYPE_CHARACTER) {
 					rarity = GameMain.instance.gameData.character_master.FirstOrDefault(x=> x.character_id == GameMain.instance.rewardPotItemsId[i -1] ).rarity;
 				}
 				else {
@@ -356,7 +356,7 @@ public partial class GUIingame : UIRootEx {
                     DebugFileLogger.LogError("album is null :: ExpUp in GUIingame");
                     yield break;
                 }
-                album.max_level_reward = REWARD_FLAG.NOT_RECEIVED;
+                album.max_level_reward = REWARD_FLAG.REWARD_NOT_GAIN;
             }
 
             // The loop stops at the unit's maximum level even if experience is left over, and
@@ -479,7 +479,7 @@ public partial class GUIingame : UIRootEx {
             return;
         }
 
-        int skillGroupIndex = (int)SkillGroupIndex.SkillSlot1;
+        int skillGroupIndex = (int)SkillGroupIndex.Skill1;
         if (unit.unitInfo.characteruid == GameMain.instance.currentParty[(int)PartyIndex.Leader].unitInfo.characteruid)
         {
             // For the leader, skill indexes up to 2 map to the slot with the same number, and
@@ -490,7 +490,7 @@ public partial class GUIingame : UIRootEx {
             }
             else
             {
-                skillGroupIndex = (int)SkillGroupIndex.SpecialSkill;
+                skillGroupIndex = (int)SkillGroupIndex.SpecialSkill1;
             }
         }
         else if (null == GameMain.instance.currentParty[(int)PartyIndex.Bench1])
@@ -498,7 +498,7 @@ public partial class GUIingame : UIRootEx {
             // With no Bench1 unit, a non-leader unit is taken to be the Bench2 unit and uses the
             // Striker slot. With neither bench unit, there is no button to update.
             if (null != GameMain.instance.currentParty[(int)PartyIndex.Bench2])
-                skillGroupIndex = (int)SkillGroupIndex.Striker;
+                skillGroupIndex = (int)SkillGroupIndex.StrikerSkill1;
             else
             {
                 DebugFileLogger.LogError("Striker is Nothing");
@@ -510,9 +510,9 @@ public partial class GUIingame : UIRootEx {
             // With both bench units present, the slot is chosen by comparing characteruid with the
             // Bench1 unit.
             if (null == GameMain.instance.currentParty[(int)PartyIndex.Bench2])
-                skillGroupIndex = (int)SkillGroupIndex.Bench1;
+                skillGroupIndex = (int)SkillGroupIndex.StrikerSkill1;
             else
-                skillGroupIndex = GameMain.instance.currentParty[(int)PartyIndex.Bench1].unitInfo.characteruid == unit.unitInfo.characteruid ? (int)SkillGroupIndex.Bench1 : (int)SkillGroupIndex.Bench2;
+                skillGroupIndex = GameMain.instance.currentParty[(int)PartyIndex.Bench1].unitInfo.characteruid == unit.unitInfo.characteruid ? (int)SkillGroupIndex.StrikerSkill1 : (int)SkillGroupIndex.StrikerSkill2;
         }
 
         string skillGroupIndexStr = ((SkillGroupIndex)skillGroupIndex).ToString();

@@ -685,8 +685,8 @@ public partial class GUIingame : UIRootEx
 
         CameraMgr.instance.initManualStay = false;
 
-        GameMain.instance.m_autoflag = isCheck ? AutoFlag.On : AutoFlag.Off;
-        CameraMgr.instance.cameraType = isCheck ? CameraTypes.AutoCamera : CameraTypes.StayCamera;
+        GameMain.instance.m_autoflag = isCheck ? AutoFlag.AutoON : AutoFlag.AutoOFF;
+        CameraMgr.instance.cameraType = isCheck ? CameraTypes.Auto : CameraTypes.Manual;
 
         // If the controlled unit is missing or dead, only the flags are set. WaitingMe handles the
         // rest once a unit exists.

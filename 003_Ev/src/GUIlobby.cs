@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
-using DranoRix.Dalrivik;
+using static DranoRix.Dalrivik;
 
 public class GUIlobby : UIRootEx {
     private LobbyState m_lobbyState;
@@ -441,7 +441,7 @@ public class GUIlobby : UIRootEx {
     {
         // The daily button does nothing while the popup state is NONE. Otherwise it marks the
         // popup as in use before the event check.
-        if (GameMain.instance.Current_PopupState == PopState.NONE)
+        if (GameMain.instance.Current_PopupState == PopState.NO_USE_POPUP)
             return;
 
         GameMain.instance.Current_PopupState = PopState.USE_POPUP;
@@ -1291,21 +1291,21 @@ public class GUIlobby : UIRootEx {
            dungeon.ToString(), GameMain.instance.ShopEventFlag.ToString()));
 
         // Each combination shows at most one of the three adventure markers.
-        if (fever == lego.IS_FEVER.YES && dungeon == lego.EventFlag.ON)
+        if (fever == lego.IS_FEVER.FEVER_ON && dungeon == lego.EventFlag.EVENT_ON)
         {
             DebugFileLogger.LogError("FeverCheck On / EventCheck On");
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_adventure/grp_adv_both", true, false);
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_adventure/grp_adv_event", false, false);
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_adventure/grp_adv_fever", false, false);
         }
-        else if (fever == lego.IS_FEVER.YES && dungeon == lego.EventFlag.OFF)
+        else if (fever == lego.IS_FEVER.FEVER_ON && dungeon == lego.EventFlag.EVENT_OFF)
         {
             DebugFileLogger.LogError("FeverCheck On / EventCheck Off");
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_adventure/grp_adv_both", false, false);
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_adventure/grp_adv_event", false, false);
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_adventure/grp_adv_fever", true, false);
         }
-        else if (fever == lego.IS_FEVER.NO && dungeon == lego.EventFlag.ON)
+        else if (fever == lego.IS_FEVER.FEVER_OFF && dungeon == lego.EventFlag.EVENT_ON)
         {
             DebugFileLogger.LogError("FeverCheck Off / EventCheck On");
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_adventure/grp_adv_both", false, false);
@@ -1323,7 +1323,7 @@ public class GUIlobby : UIRootEx {
         }
 
 
-        if (GameMain.instance.ShopEventFlag == lego.EventFlag.ON)
+        if (GameMain.instance.ShopEventFlag == lego.EventFlag.EVENT_ON)
         {
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_shop/dspr_event", true, false);
         }
@@ -1470,13 +1470,13 @@ public class GUIlobby : UIRootEx {
             SetLabel(string.Format("lobby/AnchorCenter/dlg_daily_gift/grp_date/grp_day_grid/grp_day{0}/lbl_count", i.ToString()), m_TempIndex.ToString());
             SetSprite(string.Format("lobby/AnchorCenter/dlg_daily_gift/grp_date/grp_day_grid/grp_day{0}/icon_item", i.ToString()), GameMain.instance.GetIconName(attendanceInfo),true);
 
-            if (attendanceInfo.gift_type == lego.GIFT_TYPE.CHARACTER || attendanceInfo.gift_type == lego.GIFT_TYPE.EQUIPMENT)
+            if (attendanceInfo.gift_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER || attendanceInfo.gift_type == lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT)
             {
                 OnOffSet(string.Format("lobby/AnchorCenter/dlg_daily_gift/grp_date/grp_day_grid/grp_day{0}/grp_rank", i.ToString()), true, false);
 
                 int rarity = 0;
 
-                if (attendanceInfo.gift_type == lego.GIFT_TYPE.CHARACTER)
+                if (attendanceInfo.gift_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER)
                     rarity = GameMain.instance.gameData.character_master.FirstOrDefault(x => x.character_id == attendanceInfo.gift_object_id).rarity;
                 else
                     rarity = GameMain.instance.gameData.equipment.FirstOrDefault(x => x.equipment_id == attendanceInfo.gift_object_id).rarity;
@@ -1541,7 +1541,7 @@ public class GUIlobby : UIRootEx {
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_friend/dspr_new", false, false);
         }
 
-        if(GameMain.instance.questMap.Any(x=> x.Value.status == (int)QuestClaimStatus.CLEAR))
+        if(GameMain.instance.questMap.Any(x=> x.Value.status == (int)QuestStatus.QUEST_COMPLETE))
         {
             OnOffSet("lobby/AnchorBottom/pnl_Bottom/btn_quest/dspr_new", true, false);
         }
@@ -1903,12 +1903,12 @@ public class GUIlobby : UIRootEx {
         // layout. Otherwise the plain icon type is used.
         if (goldTreeInfo.gold_tree_item_id > 0)
         {
-            if (goldTreeInfo.gold_tree_item_type == lego.GIFT_TYPE.CHARACTER ||
-                goldTreeInfo.gold_tree_item_type == lego.GIFT_TYPE.EQUIPMENT)
+            if (goldTreeInfo.gold_tree_item_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER ||
+                goldTreeInfo.gold_tree_item_type == lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT)
             {
                 OnOffSet(itemPath + "/grp_rank", true, false);
                 int rarity = 0;
-                if (goldTreeInfo.gold_tree_item_type == lego.GIFT_TYPE.CHARACTER)
+                if (goldTreeInfo.gold_tree_item_type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER)
                     rarity = GameMain.instance.gameData.character_master.FirstOrDefault(x => x.character_id == goldTreeInfo.gold_tree_item_id).rarity;
                 else
                     rarity = GameMain.instance.gameData.equipment.FirstOrDefault(x => x.equipment_id == goldTreeInfo.gold_tree_item_id).rarity;
@@ -1928,7 +1928,7 @@ public class GUIlobby : UIRootEx {
                 }   
                 // Rarity at or above RARE adds a suffix. For example, rarity 4 gives
                 // icon_scroll_ch_4.
-                string scrollname = string.Format("icon_scroll_ch{0}", charMaster.rarity >= (int)RarityType.RARE ? string.Format("_{0}", charMaster.rarity) : string.Empty);
+                string scrollname = string.Format("icon_scroll_ch{0}", charMaster.rarity >= (int)Rarity.GOLD ? string.Format("_{0}", charMaster.rarity) : string.Empty);
                 uiListItemRoot.SetSprite(string.Format("{0}/grp_scroll_ch/spr_bg_scroll", itemPath), scrollname, true);
                 uiListItemRoot.SetSprite(string.Format("{0}/grp_scroll_ch/icon_ch", itemPath), string.IsNullOrEmpty(charMaster.prefabname) ? "icon_scroll_ch" : string.Format("face_{0}", charMaster.prefabname), true);
                 uiListItemRoot.OnOffSet(string.Format("{0}/icon_item", itemPath), false, false);
@@ -2115,15 +2115,15 @@ public class GUIlobby : UIRootEx {
         switch (questType)
         {
             case QuestInfoTypes.DAILY:
-                SettingGUIForQuest(2, questInfo, quest.status == (int)QuestClaimStatus.CLEAR);
+                SettingGUIForQuest(2, questInfo, quest.status == (int)QuestStatus.QUEST_COMPLETE);
                 break;
             case QuestInfoTypes.WEEKLY:
-                SettingGUIForQuest(3, questInfo, quest.status == (int)QuestClaimStatus.CLEAR);
+                SettingGUIForQuest(3, questInfo, quest.status == (int)QuestStatus.QUEST_COMPLETE);
                 break;
             case QuestInfoTypes.ACHIEVE:
                 break;
             case QuestInfoTypes.TUTORIAL:
-                SettingGUIForQuest(1, questInfo, quest.status == (int)QuestClaimStatus.CLEAR);
+                SettingGUIForQuest(1, questInfo, quest.status == (int)QuestStatus.QUEST_COMPLETE);
                 break;
         }
     }

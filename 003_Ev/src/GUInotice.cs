@@ -1,9 +1,4 @@
 using UnityEngine;
-using DranoRix.Dalrivik.DataObjects;
-using DranoRix.Dalrivik.Request;
-using DranoRix.Dalrivik.Response;
-using DranoRix.Dalrivik.Shared;
-using DranoRix.Dalrivik.Shared.DataObjects;
 
 public class GUInotice : UIRootEx
 {

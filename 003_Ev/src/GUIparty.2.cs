@@ -194,7 +194,7 @@ public partial class GUIparty : UIRootEx
 		GROUP_INFO club = UnitMgr.instance.GetTempler(GameMain.instance.currentInvenCharacter);
 		// The club group shows only for a CLUB album category. The connection button shows for any
 		// non-null templer, whatever its category.
-		OnOffSet("party/AnchorCenter/dlg_ch_party/grp_ch_on/grp_club", club != null && (club.album_category == ALBUM_CATEGORY.CLUB), false);
+		OnOffSet("party/AnchorCenter/dlg_ch_party/grp_ch_on/grp_club", club != null && (club.album_category == ALBUM_CATEGORY.TEMPLAR), false);
 		OnOffSet("party/AnchorCenter/dlg_ch_party/grp_ch_on/btn_ch_connection", false);
 		
 		if (club != null)
@@ -333,7 +333,7 @@ public partial class GUIparty : UIRootEx
 		}
 		
 		// The max icon shows only when the album entry's max level reward flag is ON.
-		if (albumChar.max_level_reward == REWARD_FLAG.ON)
+		if (albumChar.max_level_reward == REWARD_FLAG.REWARD_GAIN)
 		{
 			OnOffSet("party/AnchorCenter/dlg_ch_party/grp_ch_on/dspr_icon_max", true);
 		}

@@ -810,7 +810,7 @@ public partial class GUIparty : UIRootEx
         // slot to eELEMENT2.
         if (GameMain.instance.equipmentTypes == EquipmentTypes.Accessory)
         {
-            packet.accessory_slot = (GameMain.instance.equipmentSlotTypes == EquipmentSlotTypes.Accessory1 ? lego.AccessorySlot.eELEMENT1 : lego.AccessorySlot.eELEMENT2);
+            packet.accessory_slot = (GameMain.instance.equipmentSlotTypes == EquipmentSlotTypes.Accessory1 ? lego.AccessorySlot.ACCESSORY_SLOT_1 : lego.AccessorySlot.ACCESSORY_SLOT_2);
         }
 
         // The tutorial step is reported with the request only during ChnForceTutoTwo, so the
@@ -861,7 +861,7 @@ public partial class GUIparty : UIRootEx
         packet.characteruid = unitinfo.characteruid;
         if (GameMain.instance.equipmentTypes == EquipmentTypes.Accessory)
         {
-            packet.accessory_slot = (GameMain.instance.equipmentSlotTypes == EquipmentSlotTypes.Accessory1 ? lego.AccessorySlot.eELEMENT1 : lego.AccessorySlot.eELEMENT2);
+            packet.accessory_slot = (GameMain.instance.equipmentSlotTypes == EquipmentSlotTypes.Accessory1 ? lego.AccessorySlot.ACCESSORY_SLOT_1 : lego.AccessorySlot.ACCESSORY_SLOT_2);
         }
 
         Client.Send(packet, OnCompleteClearEquipment);

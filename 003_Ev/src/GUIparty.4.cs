@@ -63,8 +63,8 @@ public partial class GUIparty : UIRootEx
 
         OnOffSet("party/AnchorCenter/dlg_item_info", true, false);
         // Weapons show ap under one label and everything else shows dp under another.
-        int nameIndex = equip.equipmentType == (int)EquipType.WEAPON ? 7020104 : 7020105;
-        int Stat = equip.equipmentType == (int)EquipType.WEAPON ? equip.ap : equip.dp;
+        int nameIndex = equip.equipmentType == (int)lego.EQUIPMENT_TYPE.WEAPON ? 7020104 : 7020105;
+        int Stat = equip.equipmentType == (int)lego.EQUIPMENT_TYPE.WEAPON ? equip.ap : equip.dp;
 
         SetSprite("party/AnchorCenter/dlg_item_info/grp_item/icon_item", string.Format("icon_{0}", equip.prefabname), true);
         SetLabel("party/AnchorCenter/dlg_item_info/lbl_item_name", equip.name);

@@ -68,7 +68,7 @@ public partial class GUIparty : UIRootEx
 
         // Fusion requires the character to be at max level, at reinforce 5, and owned but not in a
         // party.
-        if (GameMain.instance.currentInvenCharacter.level != GameMain.instance.currentInvenCharacter.MaxLevel || GameMain.instance.currentInvenCharacter.reinforce != 5 || GameMain.instance.currentInvenCharacter.status != (int)CharaStatus.Has)
+        if (GameMain.instance.currentInvenCharacter.level != GameMain.instance.currentInvenCharacter.MaxLevel || GameMain.instance.currentInvenCharacter.reinforce != 5 || GameMain.instance.currentInvenCharacter.status != (int)UnitMgr.UnitStatus.Store)
         {
             return;
         }
@@ -509,14 +509,14 @@ public partial class GUIparty : UIRootEx
             unitinfo.partySlot.Remove(currentPartySlot);
             unitinfo.partyIndex = 0;
             if (unitinfo.partySlot.Count <= 0)
-                unitinfo.status = (int)CharaStatus.Has;
+                unitinfo.status = (int)UnitMgr.UnitStatus.Store;
             TeamIconSetting(unitinfo.characteruid);
         }
 
         GameMain.instance.partyInfos[currentPartySlot].unitInfo[(int)partyindex] = GameMain.instance.currentInvenCharacter;
         GameMain.instance.currentInvenCharacter.partySlot.Add(currentPartySlot);
         GameMain.instance.currentInvenCharacter.partyIndex = (int)partyindex;
-        GameMain.instance.currentInvenCharacter.status = (int)CharaStatus.InTheParty;
+        GameMain.instance.currentInvenCharacter.status = (int)UnitMgr.UnitStatus.InTeam;
         // The change flag and currentPartyInfo are set before ElementLandChage and
         // RequestSetParty. Those later calls read currentPartyInfo for this index.
         GameMain.instance.currentPartyChangeInfo[(int)partyindex] = PartyChangeStates.Change;
@@ -646,7 +646,7 @@ public partial class GUIparty : UIRootEx
                     GameMain.instance.currentInvenCharacter.partySlot.Remove(GameMain.instance.currentPartySlot);
                     GameMain.instance.currentInvenCharacter.partyIndex = 0;
                     if (GameMain.instance.currentInvenCharacter.partySlot.Count <= 0)
-                        GameMain.instance.currentInvenCharacter.status = (int)CharaStatus.Has;
+                        GameMain.instance.currentInvenCharacter.status = (int)UnitMgr.UnitStatus.Store;
                     GameMain.instance.partyInfos[currentPartySlot].unitInfo[i] = new UnitInfo();
                     GameMain.instance.currentPartyChangeInfo[i] = PartyChangeStates.Change;
                     // The spawned unit, its info and its background are cleared only when a live

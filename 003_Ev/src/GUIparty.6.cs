@@ -517,7 +517,7 @@ public partial class GUIparty : UIRootEx
 	
 	private void SetExtendInvenButtonDisplay(InvenType invenType)
 	{
-		if(invenType == InvenType.TypeUnit)
+		if(invenType == InvenType.TypeCharacter)
 		{
 			SetLabel("party/AnchorCenter/pnl_Center/grp_right/btn_ch_inventory/lbl_ch_inven", GameMain.instance.GetLocaleString(7300001));
 
@@ -820,7 +820,7 @@ public partial class GUIparty : UIRootEx
 			
 		// The shown party is replaced by a fresh empty array before the slot changes, so units
 		// from the previous team are not carried into the new one.
-		GameMain.instance.currentPartyInfo = new UnitInfo[GameDefine.NPARTY_SLOT];
+		GameMain.instance.currentPartyInfo = new UnitInfo[(int)PartyNumber.PartyMax];
 
 		currentPartySlot = index;
 
@@ -974,7 +974,7 @@ public partial class GUIparty : UIRootEx
 		{
 			// Events stay blocked while the popup coroutine opens.
 			canAcceptEvent = false;
-			StartCoroutineEx("PopupCharacterInfoDlg", new object[1]);
+			this.StartCoroutineEx("PopupCharacterInfoDlg", new object[1]);
 		}
 	}
 

@@ -760,4 +760,48 @@ public partial class GUIparty : UIRootEx {
         SetCheckBox("party/AnchorCenter/dlg_auto_sell/grp_auto_sell_rank2/chb_select_sell_rank2", false);
         SetCheckBox("party/AnchorCenter/dlg_auto_sell/grp_auto_sell_rank3/chb_select_sell_rank3", false);
     }
+
+    private void AddAutoSellRarity(int rarity) {
+        if (!m_AutoSellRaritys.Contains(rarity)) {
+            m_AutoSellRaritys.Add(rarity);
+        }
+    }
+
+    private void RemoveAutoSellRarity(int rarity) {
+        m_AutoSellRaritys.Remove(rarity);
+    }
+
+    /// <summary>
+    /// The characters the auto sell takes: stored, unequipped, of a chosen rarity (the same rule
+    /// as the bulk sell of btn_sell_ch).
+    /// </summary>
+    private List<UnitInfo> GetAutoSellCharacters() {
+        return GameMain.instance.m_UnitDatas.Where(x => x.status == (int)UnitMgr.UnitStatus.Store && m_AutoSellRaritys.Contains(x.rarity) && x.weapon == 0 && x.armor == 0 && x.accessory1 == 0 && x.accessory2 == 0).ToList();
+    }
+
+    /// <summary>
+    /// Shows at labelPath the silver the chosen rarities would sell for, and keeps that price for
+    /// the sale.
+    /// </summary>
+    private void ExpressPriceForAutoSell(string labelPath) {
+        m_CachePrice = 0;
+        GetAutoSellCharacters().ForEach(x => m_CachePrice += GameMain.instance.GetCharacterSellPrice(x.rarity, x.reinforce));
+        SetLabel(labelPath, m_CachePrice.ToString());
+    }
+
+    /// <summary>
+    /// Sells the chosen characters at the price shown; the reply removes currentSellCharacter from
+    /// the roster.
+    /// </summary>
+    private void SendPacketForAutoSell() {
+        GameMain.instance.currentSellCharacter = GetAutoSellCharacters();
+        if (GameMain.instance.currentSellCharacter.Count == 0) {
+            return;
+        }
+        GameMain.instance.currentSellCharacterSilver = m_CachePrice;
+        QsellCharacter request = new QsellCharacter();
+        request.sellcharacteruid.AddRange(GameMain.instance.currentSellCharacter.Select(x => x.characteruid).ToList());
+        request.silver = (ulong)m_CachePrice;
+        Client.Send(request, null);
+    }
 }

@@ -182,7 +182,7 @@ public partial class GUIparty : UIRootEx
             this.StartCoroutineEx("PopupCharacterInfoDlg", new object[]{null});
 
             // if true, PopupCharacterInfoDlg popup direct
-            if (partyState.popupResolveType != PartyPopupResolveTypes.None)
+            if (partyState.popupResolveType != PartyPopupResolveTypes.Character)
             {
                 // Runs after PopupCharacterInfoDlg, so the gear button is pressed only on a fully
                 // built popup.
@@ -214,7 +214,7 @@ public partial class GUIparty : UIRootEx
         // Waits for the character popup coroutine to finish before touching its gear buttons.
         yield return new Ev.WaitForCondition(() => { return this.IsCoroutineEx("PopupCharacterInfoDlg") == false; });
 
-        if (partyState.popupResolveType == PartyPopupResolveTypes.None)
+        if (partyState.popupResolveType == PartyPopupResolveTypes.Character)
         {
             DebugFileLogger.LogError("partyState.popupResolveType == PartyPopupResolveTypes.Character");
             yield break;
@@ -262,7 +262,7 @@ public partial class GUIparty : UIRootEx
             return;
         }
 
-        Wallet wallet = new Wallet();
+        lego.Wallet wallet = new lego.Wallet();
         GameMain.instance.SetWallet(wallet, m_InvenData.sell_type, m_InvenData.price);
 		
         // Kept on the shared request object until the player confirms; opening the other
@@ -289,7 +289,7 @@ public partial class GUIparty : UIRootEx
             return;
         }
 
-        Wallet wallet = new Wallet();
+        lego.Wallet wallet = new lego.Wallet();
         GameMain.instance.SetWallet(wallet, m_InvenData.sell_type, m_InvenData.price);
 
         m_BuyExtension.inven_id = _invenID;
@@ -322,7 +322,7 @@ public partial class GUIparty : UIRootEx
                 // reads 9.
                 _message2 = string.Format(_message, 13 - GameMain.instance.clientInfo.characterextensioncount);
             }
-            if (m_InvenData.inven_type == INVEN_TYPE.EQUIPMENT)
+            if (m_InvenData.inven_type == INVEN_TYPE.ITEM)
             {
                 _message2 = string.Format(_message, 13 - GameMain.instance.clientInfo.equipmentextensioncount);
             }
@@ -375,7 +375,7 @@ public partial class GUIparty : UIRootEx
         OnOffSet("party/AnchorCenter/dlg_inventory_really", false);
 
         // 재화부족시 교환상자 추가 
-        if (GameMain.instance.CheckWallet(m_InvenData.sell_type, m_InvenData.price) != WalletState.NoLack)
+        if (GameMain.instance.CheckWallet(m_InvenData.sell_type, m_InvenData.price) != ResultWallet.ResultOK)
         {
             string title = GameMain.instance.GetLocaleString(8000339);
             var type = LocalizingTextIndex.NotEnoughLunaDlgMsg;
@@ -452,7 +452,7 @@ public partial class GUIparty : UIRootEx
             InvenCharacterDisplay();
             _message = GameMain.instance.GetLocaleString(7300007);
         }
-        if (resultType == EXT_INVEN_TYPE.EQUIPMENT)
+        if (resultType == EXT_INVEN_TYPE.ITEM)
         {
             InvenItemDisplay();
             _message = GameMain.instance.GetLocaleString(7300008);

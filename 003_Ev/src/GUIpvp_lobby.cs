@@ -31,6 +31,21 @@ public class GUIpvp_lobby : UIRootEx
     public string m_TempPath = string.Empty;
     public string m_TempName = string.Empty;
 
+    /// <summary>
+    /// The reward list the reward dialog shows; PvPLobbyState words the reward rows by it.
+    /// </summary>
+    public GUIBase_PVP.State _state = GUIBase_PVP.State.Rank_Reward;
+
+    public UIRootEx m_GUIPVPJoinReward
+    {
+        get { return (null != m_State) ? m_State.m_GUIPVPJoinReward : null; }
+    }
+
+    public UIRootEx m_GUIPVPRankReward
+    {
+        get { return (null != m_State) ? m_State.m_GUIPVPRankReward : null; }
+    }
+
     public override void Initialize()
     {
         base.Initialize();
@@ -233,6 +248,7 @@ public class GUIpvp_lobby : UIRootEx
             return;
 
         OnOffSet("pvp_lobby/AnchorCenter/dlg_reward", true, false, false);
+        _state = GUIBase_PVP.State.Rank_Reward;
 
         SetCheckBox("pvp_lobby/AnchorCenter/dlg_reward/grp_radio_tap_btn/chb_ranking", true);
         OnOffSet("pvp_lobby/AnchorCenter/dlg_reward/grp_rank_reward_list", true, false, false);
@@ -251,6 +267,7 @@ public class GUIpvp_lobby : UIRootEx
         if(!isCheck)
             return;
 
+        _state = GUIBase_PVP.State.Join_Reward;
         OnOffSet("pvp_lobby/AnchorCenter/dlg_reward/grp_join_reward_list", true, false, false);
         OnOffSet("pvp_lobby/AnchorCenter/dlg_reward/grp_rank_reward_list", false, false, false);
     }
@@ -263,6 +280,7 @@ public class GUIpvp_lobby : UIRootEx
         if(!isCheck)
             return;
 
+        _state = GUIBase_PVP.State.Rank_Reward;
         OnOffSet("pvp_lobby/AnchorCenter/dlg_reward/grp_rank_reward_list", true, false, false);
         OnOffSet("pvp_lobby/AnchorCenter/dlg_reward/grp_join_reward_list", false, false, false);
     }
@@ -642,9 +660,9 @@ public class GUIpvp_lobby : UIRootEx
             SetLabel("pvp_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_my_info/grp_conti_win/lbl_conti_win_count", GameMain.instance.pvpPlayerInfo.currentContinueWinCount.ToString());
         }
 
-        // DoseNotReward.equals means there is nothing to claim. Only one of the claim button and
+        // DoseNotReward.NOT_REWARD means there is nothing to claim. Only one of the claim button and
         // the "none" group is visible at a time.
-        if(GameMain.instance.isGetReward == DoseNotReward.equals)
+        if(GameMain.instance.isGetReward == DoseNotReward.NOT_REWARD)
         {
             OnOffSet("pvp_lobby/AnchorCenter/pnl_Center/grp_right/grp_reward_get_none", true, false, false);
             OnOffSet("pvp_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get", false, false, false);
@@ -660,7 +678,7 @@ public class GUIpvp_lobby : UIRootEx
     {
         // Sends the claim request with no callback. SetMyReward fills the dialog and clears the
         // claim state.
-        Client.Send(new QgetReward() { reward_type = RewardType.PVP }, null);
+        Client.Send(new QgetReward() { reward_type = RewardType.FORCE_REWARD }, null);
     }
 
     public void OnButton_btn_confirm(GameObject btnObject)
@@ -682,7 +700,7 @@ public class GUIpvp_lobby : UIRootEx
         {
             SetSprite("pvp_lobby/AnchorCenter/dlg_reward_get/grp_reward/dspr_icon", GameMain.instance.SettingIcon(reward.gift_type), true);
             SetLabel("pvp_lobby/AnchorCenter/dlg_reward_get/grp_reward/lbl_count", reward.count.ToString());
-            var typeName = reward.gift_type;
+            var typeName = (GIFT_TYPE)reward.gift_type;
             string getReward = GameMain.instance.gameData.gift_type_name.Where(x => x.gift_type == typeName).Select(x => x.gift_type_locale).FirstOrDefault();
 
             // A missing locale name returns early. The dialog then stays hidden and isGetReward is
@@ -712,10 +730,10 @@ public class GUIpvp_lobby : UIRootEx
         }
 
         // After the dialog opens, the claim button is swapped for the "none" group and the reward
-        // flag is cleared. This matches the DoseNotReward.equals case in RankInfoSetting.
+        // flag is cleared. This matches the DoseNotReward.NOT_REWARD case in RankInfoSetting.
         OnOffSet("pvp_lobby/AnchorCenter/dlg_reward_get", true, false, false);
         OnOffSet("pvp_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get", false, false, false);
         OnOffSet("pvp_lobby/AnchorCenter/pnl_Center/grp_right/grp_reward_get_none", true, false, false);
-        GameMain.instance.isGetReward = DoseNotReward.equals;
+        GameMain.instance.isGetReward = DoseNotReward.NOT_REWARD;
     }
 }

@@ -10,7 +10,7 @@ using System.Xml.Serialization;
 public partial class GUIpvp_ready : UIRootEx
 {
 	public PvPReadyState m_State = null;
-	private Party m_TempParty = new Party();
+	private lego.Party m_TempParty = new lego.Party();
 
 	private const string m_ClubEmblemPath = "pvp_ready/AnchorCenter/pnl_Center/grp_left/grp_team_title/grp_club";
 	private const string m_ClubSkillPath = "pvp_ready/AnchorCenter/pnl_Center/grp_left/grp_team_title/grp_team_skill";

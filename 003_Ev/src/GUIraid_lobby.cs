@@ -63,7 +63,7 @@ public class GUIraid_lobby : UIRootEx
 	{
 		// Unlike quick join, this neither checks nor locks canAcceptEvent, so repeated taps can
 		// send more than one login.
-		GameMain.instance.raidEnterType = JoinState.ROOM_MAKE;
+		GameMain.instance.raidEnterType = JoinState.MAKE_ROOM;
 		
 		RaidLobbyState raidLobbyState = GameStateMgr.instance.currentGameState as RaidLobbyState;
 		if(null == raidLobbyState)

@@ -405,7 +405,7 @@ public class GUIraid_ready : UIRootEx
     private void StartRaid()
     {
         // 시간/
-        if ( GameMain.instance.currentRaidInfo.open_type == OPEN_TYPE.TIME &&
+        if ( GameMain.instance.currentRaidInfo.open_type == OPEN_TYPE.TIMEOPEN &&
             !GameMain.instance.CheckOpenTimeRaid(GameMain.instance.currentRaidInfo.raidmap_id) )
         {
             PopupInfo popupInfo = new PopupInfo();
@@ -599,7 +599,7 @@ public class GUIraid_ready : UIRootEx
 
         // The room state is set to private locally before the server request is sent, and it is
         // not reverted here.
-        GameMain.instance.raidRoomInfo.state = RoomState.PRIVATE;
+        GameMain.instance.raidRoomInfo.state = RoomState.ROOM_CLOSE;
         QOpenRaidRoom request = new QOpenRaidRoom();
         Client.SendTCP(request);
 
@@ -1010,10 +1010,10 @@ public class GUIraid_ready : UIRootEx
     /// <summary>
     /// Exactly one of the two helper start buttons is shown.
     /// </summary>
-    public void SoloRaidStartButtonSetting( bool isAlone = false )
+    public void SoloRaidStartButtonSetting( bool isActive = false )
     {
-        OnOffSet("raid_ready/AnchorCenter/dlg_raid_help_friend/btn_raid_help_friend_with", !isAlone);
-        OnOffSet("raid_ready/AnchorCenter/dlg_raid_help_friend/btn_raid_help_friend_alone", isAlone);
+        OnOffSet("raid_ready/AnchorCenter/dlg_raid_help_friend/btn_raid_help_friend_with", !isActive);
+        OnOffSet("raid_ready/AnchorCenter/dlg_raid_help_friend/btn_raid_help_friend_alone", isActive);
     }
 
     public void RaidUsersSetting()
@@ -1056,13 +1056,13 @@ public class GUIraid_ready : UIRootEx
             DebugFileLogger.LogError("null == GameMain.instance.raidRoomInfo");
             return;
         }
-        bool isPrivate = GameMain.instance.raidRoomInfo.state == RoomState.PRIVATE;
+        bool isPrivate = GameMain.instance.raidRoomInfo.state == RoomState.ROOM_CLOSE;
         // The expose button is always hidden. The hide button shows only while the room is public,
         // so a private room cannot be hidden again.
         OnOffSet("raid_ready/AnchorCenter/pnl_Center/grp_inchant/grp_btn_expose", false);
         OnOffSet("raid_ready/AnchorCenter/pnl_Center/grp_inchant/grp_btn_hide", !isPrivate);
 
-        string roomTypeInfo = GameMain.instance.raidRoomInfo.state == RoomState.PRIVATE ? GameMain.instance.GetLocaleString(7110203) : GameMain.instance.GetLocaleString(7110204);
+        string roomTypeInfo = GameMain.instance.raidRoomInfo.state == RoomState.ROOM_CLOSE ? GameMain.instance.GetLocaleString(7110203) : GameMain.instance.GetLocaleString(7110204);
         SetLabel("raid_ready/AnchorCenter/pnl_Center/grp_inchant/grp_room_info/lbl_room_info", roomTypeInfo);
 
         OnOffSet("raid_ready/AnchorCenter/pnl_Center/grp_friend_invite", false);
@@ -1266,7 +1266,7 @@ public class GUIraid_ready : UIRootEx
         // The chief never shows a ready mark. Other members show it only in the READY state.
         if (raidUser.chief != 1)
         {
-            OnOffSet(string.Format("raid_ready/AnchorCenter/pnl_Center/grp_raid_ready/grp_user_list/grp_btn_user_list_{0}/btn_user_list_{0}/dspr_user_list_ready_{0}", fakeIndex.ToString()), raidUser.state == UserState.READY);
+            OnOffSet(string.Format("raid_ready/AnchorCenter/pnl_Center/grp_raid_ready/grp_user_list/grp_btn_user_list_{0}/btn_user_list_{0}/dspr_user_list_ready_{0}", fakeIndex.ToString()), raidUser.state == UserState.ROOM_READY);
         }
         else
         {
@@ -1654,7 +1654,7 @@ public class GUIraid_ready : UIRootEx
         // with last_value 1.
         if( isLuna == true )
         {
-            qEntSoloRaid.enter_type = ENTER_WALLET_TYPE.LUNA;
+            qEntSoloRaid.enter_type = ENTER_WALLET_TYPE.ENTER_LUNA;
             qEntSoloRaid.enter_wallet.luna = (ulong)GameMain.instance.currentRaidInfo.entry_luna;
         }
         else
@@ -1703,7 +1703,7 @@ public class GUIraid_ready : UIRootEx
                 {
                     qEntSoloRaid.bless_wallet = new Wallet();
 
-                    qEntSoloRaid.bless_type = Bless_type.BLESSWITCH_ENT_TYPE1;
+                    qEntSoloRaid.bless_type = Bless_type.NORMAL_BLESS;
 
                     if (GameMain.instance.gameData.bless_info.Select(x => x.sell_type).FirstOrDefault() == "silver")
                     {
@@ -1770,7 +1770,7 @@ public class GUIraid_ready : UIRootEx
                 if (currentEnchantIndex == 3)
                 {
                     send.bless_wallet = new Wallet();
-                    send.bless_type = Bless_type.BLESSWITCH_ENT_TYPE1;
+                    send.bless_type = Bless_type.NORMAL_BLESS;
                     if (GameMain.instance.gameData.bless_info.Select(x => x.sell_type).FirstOrDefault() == "silver")
                     {
                         send.bless_wallet.silver += (ulong)GameMain.instance.gameData.bless_info.Select(x => x.price).FirstOrDefault();
@@ -1805,7 +1805,7 @@ public class GUIraid_ready : UIRootEx
             packet.enter_wallet.raid_ticket.last_value = 1;
         }
 
-        packet.state = UserState.READY;
+        packet.state = UserState.ROOM_READY;
         packet.enchant_wallet = new Wallet();
 
         int currentEnchantIndex = 0;
@@ -1832,7 +1832,7 @@ public class GUIraid_ready : UIRootEx
                 if (currentEnchantIndex == 3)
                 {
                     packet.bless_wallet = new Wallet();
-                    packet.bless_type = Bless_type.BLESSWITCH_ENT_TYPE1;
+                    packet.bless_type = Bless_type.NORMAL_BLESS;
                     if (GameMain.instance.gameData.bless_info.Select(x => x.sell_type).FirstOrDefault() == "silver")
                     {
                         packet.bless_wallet.silver += (ulong)GameMain.instance.gameData.bless_info.Select(x => x.price).FirstOrDefault();

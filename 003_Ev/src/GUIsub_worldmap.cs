@@ -392,7 +392,7 @@ public partial class GUIsub_worldmap : UIRootEx
 		if (canAcceptEvent == false)
 			return;
 
-		GameMain.instance.PartySlotChange(CburnPartyType.SUBJUGATE_PARTY);
+		GameMain.instance.PartySlotChange((int)TeamConfig.dispatch);
 		if (null != readyPopup)
 		{
 		// The popup is kept alive and hidden while the party screen is open, so that ReInitialize

@@ -27,7 +27,7 @@ public class GUItu_step_7 : UITutorial
 		// match is by object name, so renaming that group in the prefab disables it.
 		if (btnObject.transform.parent.parent.name == "grp_16")
 		{
-			Ev.DebugFileLogger.Log("Force Tutorial Complete");
+			DebugFileLogger.Log("Force Tutorial Complete");
 			GameStateMgr.instance.SetState(GameStateTypes.Lobby, true);
 		}
 	}

@@ -49,7 +49,7 @@ public partial class GameMain : MonoBehaviour
 				}
 
 				questList.Add(x.Value);
-				AddDetailQuestList(x.Value, questinfo.quest_type);
+				AddDetailQuestList(x.Value, (QuestInfoTypes)questinfo.quest_type);
 			}
 			else
 			{
@@ -375,8 +375,8 @@ public partial class GameMain : MonoBehaviour
 		
 		switch( speciality )
 		{
-			case SPECIALITY.gold :
-			case SPECIALITY.silver :
+			case SPECIALITY.S :
+			case SPECIALITY.A :
 				uiRoot.SetSprite( string.Format( "{0}/dspr_speciality_frame_1", basePath ), string.Format( "{0}1", icon ), true );
 				uiRoot.SetSprite( string.Format( "{0}/dspr_speciality_frame_2", basePath ), string.Format( "{0}2", icon ), true );
 

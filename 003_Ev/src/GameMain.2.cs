@@ -39,7 +39,7 @@ public partial class GameMain : MonoBehaviour {
         suppressionDungeon = new List<SuppressionMap>();
         suppressionDatas = new List<SuppressionData>();
         SuppressionResetTime = -1;
-        stageList = new List<Stage>();
+        stageList = new List<lego.Stage>();
         currentDungeon = new DungeonInfo();
         currentStage = new StageInfo();
         rewardItemsName = new List<string>();
@@ -70,7 +70,7 @@ public partial class GameMain : MonoBehaviour {
         soloPartyInfos = new List<SoloRaidPartyInfo>();
         raidServerIP = string.Empty;
         raidToken = string.Empty;
-        raidEnterType = global::lego.JoinState.BREAK_INTO;
+        raidEnterType = global::lego.JoinState.JOIN_ROOM;
         prevRaidRoomType = global::lego.RoomState.EQUAL;
         raidPlayUserIds = new List<ulong>();
         raidUsers = new List<RaidUser>();
@@ -87,8 +87,8 @@ public partial class GameMain : MonoBehaviour {
         m_CharacterPropertyColor = new Dictionary<int, Color>();
         m_ScrollInfo = new List<Scroll>();
         m_CurrentScrolls = new List<SCROLL_COMBINE>();
-        m_autoflag = global::lego.AutoFlag.AUTO_OFF;
-        m_continueflag = global::lego.ContinueFlag.CONTINUE_OFF;
+        m_autoflag = global::lego.AutoFlag.AutoOFF;
+        m_continueflag = global::lego.ContinueFlag.ContinueOFF;
         m_Locales = new Dictionary<string, string>();
         m_TempLocaleText = string.Empty;
         LobbbyEntryTime = new DateTime();

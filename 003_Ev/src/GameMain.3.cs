@@ -425,7 +425,7 @@ public partial class GameMain : MonoBehaviour {
         qlogin.gamedata_version = instance.gameData.gamedata_version;
         qlogin.push_id = DorlevioSDK.GetPushID();
         // Platform, device platform and OS name are always sent as Android values.
-        qlogin.platform = (lego.DEVICE_PLATFORM)DEVICE_PLATFORM.android;
+        qlogin.platform = (lego.DEVICE_PLATFORM)DEVICE_PLATFORM.PLATFORM_ANDROID;
         qlogin.device_platform = "ad";
 
         qlogin.os_name = "android";

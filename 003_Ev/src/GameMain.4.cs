@@ -172,7 +172,7 @@ public partial class GameMain : MonoBehaviour
     #region Exchange
 
     // 교환 필수 정보들 ///////////////////////////////////////////////////////////////////
-    public void SetWallet( Wallet wallet, string sellType, int price )
+    public void SetWallet( lego.Wallet wallet, string sellType, int price )
     {
         if( null == wallet )
         {
@@ -201,10 +201,10 @@ public partial class GameMain : MonoBehaviour
 
         // requiredCost is cast to UInt64, so a negative cost wraps to a huge value and always
         // reports a shortage. Ink is compared as a signed value instead.
-        if( sellType.Equals( "silver" ) )       return ( instance.clientInfo.wallet.silver < (UInt64)requiredCost ) ? ResultWallet.ShortageSliver : ResultWallet.EnoughtType;
-        else if( sellType.Equals( "fp" ) )      return ( instance.clientInfo.wallet.fp < (UInt64)requiredCost ) ? ResultWallet.ShortageFP : ResultWallet.EnoughtType;
-        else if( sellType.Equals( "luna" ) )    return ( instance.clientInfo.wallet.luna < (UInt64)requiredCost ) ? ResultWallet.ShortageLuna : ResultWallet.EnoughtType;
-        else if( sellType.Equals( "ink" ))      return ( instance.clientInfo.wallet.ink.inklastvalue < requiredCost ) ? ResultWallet.ShortageInk : ResultWallet.EnoughtType;
+        if( sellType.Equals( "silver" ) )       return ( instance.clientInfo.wallet.silver < (UInt64)requiredCost ) ? ResultWallet.NotEnoughSilver : ResultWallet.ResultOK;
+        else if( sellType.Equals( "fp" ) )      return ( instance.clientInfo.wallet.fp < (UInt64)requiredCost ) ? ResultWallet.NotEnoughFp : ResultWallet.ResultOK;
+        else if( sellType.Equals( "luna" ) )    return ( instance.clientInfo.wallet.luna < (UInt64)requiredCost ) ? ResultWallet.NotEnoughLuna : ResultWallet.ResultOK;
+        else if( sellType.Equals( "ink" ))      return ( instance.clientInfo.wallet.ink.inklastvalue < requiredCost ) ? ResultWallet.NotEnoughInk : ResultWallet.ResultOK;
         else DebugFileLogger.LogError( "Check SellType : " + sellType ); // 원화(acash)는 API 따로 들어가야되니까 체크해주자
         
         // Reached only for unmatched types, which the branch above has already logged.
@@ -1076,7 +1076,7 @@ public partial class GameMain : MonoBehaviour
 
     #region Exchange
 
-    public void SetWallet( Wallet wallet )
+    public void SetWallet( lego.Wallet wallet )
     {
         if( null == wallet )
         {

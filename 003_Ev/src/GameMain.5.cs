@@ -800,12 +800,12 @@ public partial class GameMain : MonoBehaviour
 
         // A group with any album category other than NONE applies to every valid unit. Only groups
         // without a category are matched by job, attribute, rarity symbol or speciality.
-        if (groupInfo.album_category != lego.ALBUM_CATEGORY.NONE)
+        if (groupInfo.album_category != lego.ALBUM_CATEGORY.BASE)
             return true;
 
         switch (groupInfo.album_sub_category)
         {
-            case lego.ALBUM_SUB_CATEGORY.JOB:
+            case lego.ALBUM_SUB_CATEGORY.SUB_JOB:
                 {
                     switch (groupInfo.property)
                     {
@@ -825,10 +825,10 @@ public partial class GameMain : MonoBehaviour
                         // characterPropertyType is compared to single-bit values (1, 2, 4, 8, 16),
                         // one for each attribute.
                         case lego.GROUP_PROPERTY.EARTH: return unitInfo.characterPropertyType == 4;
-                        case lego.GROUP_PROPERTY.FIRE: return unitInfo.characterPropertyType == 1;
-                        case lego.GROUP_PROPERTY.LIGHT: return unitInfo.characterPropertyType == 8;
+                        case lego.GROUP_PROPERTY.PROPERTY_FIRE: return unitInfo.characterPropertyType == 1;
+                        case lego.GROUP_PROPERTY.PROPERTY_LIGHT: return unitInfo.characterPropertyType == 8;
                         case lego.GROUP_PROPERTY.THUNDER: return unitInfo.characterPropertyType == 2;
-                        case lego.GROUP_PROPERTY.WATER: return unitInfo.characterPropertyType == 16;
+                        case lego.GROUP_PROPERTY.PROPERTY_WATER: return unitInfo.characterPropertyType == 16;
                         default: return false;
                     }
                 }
@@ -838,7 +838,7 @@ public partial class GameMain : MonoBehaviour
                     switch (groupInfo.property)
                     {
                         // The symbol grades match rarity 1 to 6 in order, from S up to LR.
-                        case lego.GROUP_PROPERTY.S: return unitInfo.rarity == 1;
+                        case lego.GROUP_PROPERTY.PROPERTY_S: return unitInfo.rarity == 1;
                         case lego.GROUP_PROPERTY.SS: return unitInfo.rarity == 2;
                         case lego.GROUP_PROPERTY.SSS: return unitInfo.rarity == 3;
                         case lego.GROUP_PROPERTY.SSR: return unitInfo.rarity == 4;
@@ -848,7 +848,7 @@ public partial class GameMain : MonoBehaviour
                     }
                 }
 
-            case lego.ALBUM_SUB_CATEGORY.SPECIALITY:
+            case lego.ALBUM_SUB_CATEGORY.SUB_SPECIALITY:
                 {
                     switch (groupInfo.property)
                     {
@@ -892,7 +892,7 @@ public partial class GameMain : MonoBehaviour
 
     public IEnumerator LoadingEffect(string prefabName)
     {
-        var tu = TutorialMgr.instance.GetComponentInChildren<TUSequence>();
+        var tu = TutorialMgr.instance.GetComponentInChildren<TUSequenceAdventure>();
         var tur = TutorialMgr.instance.GetComponentInChildren<TURaidSequence>();
         // The loading effect is skipped while a tutorial or raid sequence is running. When it does
         // play, the scene stays up for five seconds and is then placed under the Level object.

@@ -44,7 +44,7 @@ public partial class GameMain : MonoBehaviour
 		// GetAddCorpsInk returning -1 marks a non-VIP player; only then is vip_pass set, otherwise
 		// the message keeps its default.
 		if (GameMain.instance.vipMgr.GetAddCorpsInk() == -1)	// Non VIP
-			query.vip_pass = lego.VIP_PASS.VIP_ON;
+			query.vip_pass = lego.VIP_PASS.FREE_PASS;
 		query.party.AddRange(parties);
 		// A historyId of 0 means a normal fight; any other value is sent as the history to fight
 		// again and marks the battle as a revenge legion.

@@ -792,9 +792,9 @@ public partial class GameMain : MonoBehaviour
         // user id check above stops the request before login.
         Client.Send(new QSystemOption
         {
-            kakao_push_flag = KAKAO_FLAG.KAKAO_PUSH_TRUE,
-            kakao_profile_flag = currentSettingOptions.kakaoProfileFlag,
-            game_push_flag = currentSettingOptions.pushOnOff
+            kakao_push_flag = KAKAO_FLAG.FLAG_ON,
+            kakao_profile_flag = (KAKAO_FLAG)currentSettingOptions.kakaoProfileFlag,
+            game_push_flag = (PUSH_FLAG)currentSettingOptions.pushOnOff
         },
         OnCompleteSystemOption);
     }

@@ -19,22 +19,22 @@ public partial class GameMain : MonoBehaviour
 		string optionKey = string.Empty;
 
 		optionKey = SystemOptions.qualityLevel.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)QualityLevels.High);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)QualityLevels.high);
 		currentSettingOptions.qualityLevel = (QualityLevels)optionValue;
 
 		optionKey = SystemOptions.bgmOnOff.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)BGMOnOff.ON);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)BGMOnOff.on);
 		currentSettingOptions.bgmOnOff = (BGMOnOff)optionValue;
 
 		optionKey = SystemOptions.effectSoundOnOff.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)EffectSoundOnOff.ON);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)EffectSoundOnOff.on);
 		currentSettingOptions.effectSoundOnOff = (EffectSoundOnOff)optionValue;
 
 		optionKey = SystemOptions.displayOnOff.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)DisplayOffOff.ON);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)DisplayOffOff.on);
 		currentSettingOptions.displayOffOff = (DisplayOffOff)optionValue;
 
-		if (optionValue == (int)DisplayOffOff.ON)
+		if (optionValue == (int)DisplayOffOff.on)
 		{
 			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		}
@@ -46,7 +46,7 @@ public partial class GameMain : MonoBehaviour
 
 	public bool CheckAlreadyMaxLevel(int characterId)
 	{
-		return albumMap.Values.Where(x => x.character_id == characterId).Any(x => x.max_level_reward == REWARD_FLAG.NONE);    //캐릭터의 reward_flag가 NONE인것을 체크한다
+		return albumMap.Values.Where(x => x.character_id == characterId).Any(x => x.max_level_reward == REWARD_FLAG.REWARD_NOT_GAIN);    //캐릭터의 reward_flag가 NONE인것을 체크한다
 	}
 
 	public void CreateMaxLevelPopup()
@@ -775,31 +775,31 @@ public partial class GameMain : MonoBehaviour
 		string optionKey = string.Empty;
 
 		optionKey = NoticeOptions.noticeshow1.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.NOTICE_ON);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.on);
 		noticeShow1 = (NoticeOnOff)optionValue;
 		optionKey += NoticeOptions.datetime.ToString();
 		instance.finalNoticeShow1 = NeedOnNoticeDialog(noticeShow1, optionKey);
 
 		optionKey = NoticeOptions.noticeshow2.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.NOTICE_ON);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.on);
 		noticeShow2 = (NoticeOnOff)optionValue;
 		optionKey += NoticeOptions.datetime.ToString();
 		instance.finalNoticeShow2 = NeedOnNoticeDialog(noticeShow2, optionKey);
 
 		optionKey = NoticeOptions.noticeshow3.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.NOTICE_ON);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.on);
 		noticeShow3 = (NoticeOnOff)optionValue;
 		optionKey += NoticeOptions.datetime.ToString();
 		instance.finalNoticeShow3 = NeedOnNoticeDialog(noticeShow3, optionKey);
 
 		optionKey = NoticeOptions.noticeshow4.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.NOTICE_ON);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.on);
 		noticeShow4 = (NoticeOnOff)optionValue;
 		optionKey += NoticeOptions.datetime.ToString();
 		instance.finalNoticeShow4 = NeedOnNoticeDialog(noticeShow4, optionKey);
 
 		optionKey = NoticeOptions.noticeshow5.ToString();
-		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.NOTICE_ON);
+		optionValue = PlayerPrefs.GetInt(optionKey, (int)NoticeOnOff.on);
 		noticeShow5 = (NoticeOnOff)optionValue;
 		optionKey += NoticeOptions.datetime.ToString();
 		instance.finalNoticeShow5 = NeedOnNoticeDialog(noticeShow5, optionKey);
@@ -807,7 +807,7 @@ public partial class GameMain : MonoBehaviour
 
 	private bool NeedOnNoticeDialog(NoticeOnOff noticeOnOff, string datetime)
 	{
-		if (noticeOnOff == NoticeOnOff.NOTICE_ON)
+		if (noticeOnOff == NoticeOnOff.on)
 		{
 			return true;
 		}

@@ -264,7 +264,7 @@ public partial class GameMain : MonoBehaviour
     public List<SuppressionData> suppressionDatas;
     public int main_event_dungeon;
     public int SuppressionResetTime;
-    public List<Stage> stageList;
+    public List<lego.Stage> stageList;
     public int lastMissionClearCount = 0;
     public int currentDungeonId;
     public DungeonInfo currentDungeon;
@@ -284,7 +284,7 @@ public partial class GameMain : MonoBehaviour
     /// It defaults to NORMAL, so code that reads it before a dungeon is chosen sees the normal
     /// type, not an uninitialised value.
     /// </summary>
-    public DungeonTypes currentDunjeonType = DungeonTypes.NORMAL;
+    public DungeonTypes currentDunjeonType = DungeonTypes.Normal;
     public DUNGEON_INFO currentDungeonInfo;
     public bool bImagePopup;
     public List<string> dungeonEventType;
@@ -432,7 +432,7 @@ public partial class GameMain : MonoBehaviour
     /// It defaults to PARTY_MIDDLE, so a popup shown before any slot is picked targets the middle
     /// slot.
     /// </summary>
-    public PartyIndex showPopupIndex = PartyIndex.PARTY_MIDDLE;
+    public PartyIndex showPopupIndex = PartyIndex.Leader;
     public UIRootEx uirootLoadingState;
 
     public EquipmentData currentInvenEquipment;

@@ -18,6 +18,11 @@ public class GameRoomState : GameState
   private GameObject m_UIRootObject;
   private UIRootEx m_UIRootEx;
   public GUIingame guiIngame;
+
+  /// <summary>
+  /// Set once the battle has loaded and its loading dialog is hidden.
+  /// </summary>
+  public bool hasBeenLoaded;
   private string m_TempName;
   private string m_TempRoundName = string.Empty;
   private float m_PrevRewardFrame = 260.0f;
@@ -119,11 +124,11 @@ public class GameRoomState : GameState
 
     // Order matters: RoundLoad starts the round and spawn waits that WaitingForLoadScene and
     // WaitForGameReady then block on.
-    StartCoroutineEx("WaitForUIRoot");
+    this.StartCoroutineEx("WaitForUIRoot");
     RoundLoad();
-    StartCoroutineEx("WaitingForLoadScene");
-    StartCoroutineEx("WaitingForTime");
-    StartCoroutineEx("WaitForGameReady");
+    this.StartCoroutineEx("WaitingForLoadScene");
+    this.StartCoroutineEx("WaitingForTime");
+    this.StartCoroutineEx("WaitForGameReady");
 
     GameMain.instance.isAlreadyInfinityRetry = false;
 
@@ -256,7 +261,7 @@ public class GameRoomState : GameState
     {
       guiIngame.GameTypeGuiSetting();
 
-      StartCoroutineEx("ActiveInfiniteTime");
+      this.StartCoroutineEx("ActiveInfiniteTime");
     }
 
     if ( GameMain.instance.gameSubType == GameSubTypes.Normal ||
@@ -570,7 +575,7 @@ public class GameRoomState : GameState
           m_UIRootEx.SetLabel("dlg_ingame_title/lbl_stage_count", curDungeonInfo.stage_header_locale);
           m_UIRootEx.SetLabel("dlg_ingame_title/lbl_stage_name",  curDungeonInfo.stage_locale );
 
-          if (GameMain.instance.feverInfo.is_fever == lego.IS_FEVER.Value)
+          if (GameMain.instance.feverInfo.is_fever == lego.IS_FEVER.FEVER_ON)
           {
             m_UIRootEx.OnOffSet("dlg_ingame_title/dspr_fevertime", true, false, false);
           }
@@ -639,7 +644,7 @@ public class GameRoomState : GameState
         ++i;
       });
 
-      StartCoroutineEx("BlessSetting");
+      this.StartCoroutineEx("BlessSetting");
 
       var gridObject = m_UIRootEx.GetObject("dlg_ingame_title/grp_enchant");
 
@@ -910,18 +915,18 @@ public class GameRoomState : GameState
       case GameSubTypes.Legion:
       case GameSubTypes.Normal:
         m_TempRoundName = GameMain.instance.currentStage.roundXmlName;
-        StartCoroutineEx("WaitForSpawnning");
+        this.StartCoroutineEx("WaitForSpawnning");
         break;
       case GameSubTypes.Infinite:
         m_TempRoundName = GameMain.instance.infinityDungeonInfo.xmlName;
         break;
       case GameSubTypes.Raid:
         m_TempRoundName = GameMain.instance.raidRoundXmlName;
-        StartCoroutineEx("WaitForSpawnning");
+        this.StartCoroutineEx("WaitForSpawnning");
         break;
       case GameSubTypes.RaidAuto:
         m_TempRoundName = GameMain.instance.raidRoundXmlName;
-        StartCoroutineEx("WaitForSpawnning");
+        this.StartCoroutineEx("WaitForSpawnning");
         break;
     }
 
@@ -932,7 +937,7 @@ public class GameRoomState : GameState
     }
 
     RoundMgr.instance.LoadRound(m_TempRoundName);
-    StartCoroutineEx("WaitingForLoadRound");
+    this.StartCoroutineEx("WaitingForLoadRound");
   }
 
   /// <summary>
@@ -968,8 +973,8 @@ public class GameRoomState : GameState
       }
     }
 
-    int skillData = currentParty[(int)PartyIndex.Support1] != null ? currentParty[(int)PartyIndex.Support1].unitInfo.skillStriker : -1;
-    int skillData2 = currentParty[(int)PartyIndex.Support2] != null ? currentParty[(int)PartyIndex.Support2].unitInfo.skillStriker : -1;
+    int skillData = currentParty[(int)PartyIndex.Bench1] != null ? currentParty[(int)PartyIndex.Bench1].unitInfo.skillStriker : -1;
+    int skillData2 = currentParty[(int)PartyIndex.Bench2] != null ? currentParty[(int)PartyIndex.Bench2].unitInfo.skillStriker : -1;
 
     skillGroupInfos[(int)PartyIndex.Leader].characteruid = currentParty[(int)PartyIndex.Leader].unitInfo.characteruid;
 
@@ -986,8 +991,8 @@ public class GameRoomState : GameState
       skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[2] = currentParty[(int)PartyIndex.Leader].privateSkillIinfo.coolTimeInfo[2];
     }
 
-    skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[3] = currentParty[(int)PartyIndex.Support1] != null ? currentParty[(int)PartyIndex.Support1].privateSkillIinfo.coolTimeInfo[3] : null;
-    skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[4] = currentParty[(int)PartyIndex.Support2] != null ? currentParty[(int)PartyIndex.Support2].privateSkillIinfo.coolTimeInfo[3] : null;
+    skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[3] = currentParty[(int)PartyIndex.Bench1] != null ? currentParty[(int)PartyIndex.Bench1].privateSkillIinfo.coolTimeInfo[3] : null;
+    skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[4] = currentParty[(int)PartyIndex.Bench2] != null ? currentParty[(int)PartyIndex.Bench2].privateSkillIinfo.coolTimeInfo[3] : null;
 
     if (currentParty[(int)PartyIndex.Leader].privateSkillIinfo.coolTimeInfo[7] != null)
     {
@@ -1002,49 +1007,49 @@ public class GameRoomState : GameState
       skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[7] = currentParty[(int)PartyIndex.Leader].privateSkillIinfo.coolTimeInfo[5];
     }
 
-    if (null != currentParty[(int)PartyIndex.Support1])
+    if (null != currentParty[(int)PartyIndex.Bench1])
     {
       skillData = currentParty[(int)PartyIndex.Leader].unitInfo.skillStriker;
-      skillData2 = currentParty[(int)PartyIndex.Support2] != null ? currentParty[(int)PartyIndex.Support2].unitInfo.skillStriker : -1;
+      skillData2 = currentParty[(int)PartyIndex.Bench2] != null ? currentParty[(int)PartyIndex.Bench2].unitInfo.skillStriker : -1;
 
-      skillGroupInfos[(int)PartyIndex.Support1].characteruid = currentParty[(int)PartyIndex.Support1].unitInfo.characteruid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[0] = currentParty[(int)PartyIndex.Support1].privateSkillIinfo.coolTimeInfo[0];
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[1] = currentParty[(int)PartyIndex.Support1].privateSkillIinfo.coolTimeInfo[1];
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[2] = currentParty[(int)PartyIndex.Support1].privateSkillIinfo.coolTimeInfo[2];
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[3].id = skillData;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[4].id = skillData2;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[5].id = currentParty[(int)PartyIndex.Support1].unitInfo.skillTeam;
+      skillGroupInfos[(int)PartyIndex.Bench1].characteruid = currentParty[(int)PartyIndex.Bench1].unitInfo.characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[0] = currentParty[(int)PartyIndex.Bench1].privateSkillIinfo.coolTimeInfo[0];
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[1] = currentParty[(int)PartyIndex.Bench1].privateSkillIinfo.coolTimeInfo[1];
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[2] = currentParty[(int)PartyIndex.Bench1].privateSkillIinfo.coolTimeInfo[2];
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[3].id = skillData;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[4].id = skillData2;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[5].id = currentParty[(int)PartyIndex.Bench1].unitInfo.skillTeam;
 
-      if (currentParty[(int)PartyIndex.Support1].privateSkillIinfo.coolTimeInfo[4] != null)
+      if (currentParty[(int)PartyIndex.Bench1].privateSkillIinfo.coolTimeInfo[4] != null)
       {
-        skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[6] = currentParty[(int)PartyIndex.Support1].privateSkillIinfo.coolTimeInfo[4];
+        skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[6] = currentParty[(int)PartyIndex.Bench1].privateSkillIinfo.coolTimeInfo[4];
       }
-      if (currentParty[(int)PartyIndex.Support1].privateSkillIinfo.coolTimeInfo[5] != null)
+      if (currentParty[(int)PartyIndex.Bench1].privateSkillIinfo.coolTimeInfo[5] != null)
       {
-        skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[7] = currentParty[(int)PartyIndex.Support1].privateSkillIinfo.coolTimeInfo[5];
+        skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[7] = currentParty[(int)PartyIndex.Bench1].privateSkillIinfo.coolTimeInfo[5];
       }
     }
 
-    if (null != currentParty[(int)PartyIndex.Support2])
+    if (null != currentParty[(int)PartyIndex.Bench2])
     {
       skillData = currentParty[(int)PartyIndex.Leader].unitInfo.skillStriker;
-      skillData2 = currentParty[(int)PartyIndex.Support1] != null ? currentParty[(int)PartyIndex.Support1].unitInfo.skillStriker : -1;
+      skillData2 = currentParty[(int)PartyIndex.Bench1] != null ? currentParty[(int)PartyIndex.Bench1].unitInfo.skillStriker : -1;
 
-      skillGroupInfos[(int)PartyIndex.Support2].characteruid = currentParty[(int)PartyIndex.Support2].unitInfo.characteruid;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[0] = currentParty[(int)PartyIndex.Support2].privateSkillIinfo.coolTimeInfo[0];
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[1] = currentParty[(int)PartyIndex.Support2].privateSkillIinfo.coolTimeInfo[1];
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[2] = currentParty[(int)PartyIndex.Support2].privateSkillIinfo.coolTimeInfo[2];
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[3].id = skillData;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[4].id = skillData2;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[5].id = currentParty[(int)PartyIndex.Support2].unitInfo.skillTeam;
+      skillGroupInfos[(int)PartyIndex.Bench2].characteruid = currentParty[(int)PartyIndex.Bench2].unitInfo.characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[0] = currentParty[(int)PartyIndex.Bench2].privateSkillIinfo.coolTimeInfo[0];
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[1] = currentParty[(int)PartyIndex.Bench2].privateSkillIinfo.coolTimeInfo[1];
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[2] = currentParty[(int)PartyIndex.Bench2].privateSkillIinfo.coolTimeInfo[2];
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[3].id = skillData;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[4].id = skillData2;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[5].id = currentParty[(int)PartyIndex.Bench2].unitInfo.skillTeam;
 
-      if (currentParty[(int)PartyIndex.Support2].privateSkillIinfo.coolTimeInfo[4] != null)
+      if (currentParty[(int)PartyIndex.Bench2].privateSkillIinfo.coolTimeInfo[4] != null)
       {
-        skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[6] = currentParty[(int)PartyIndex.Support2].privateSkillIinfo.coolTimeInfo[4];
+        skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[6] = currentParty[(int)PartyIndex.Bench2].privateSkillIinfo.coolTimeInfo[4];
       }
-      if (currentParty[(int)PartyIndex.Support2].privateSkillIinfo.coolTimeInfo[5] != null)
+      if (currentParty[(int)PartyIndex.Bench2].privateSkillIinfo.coolTimeInfo[5] != null)
       {
-        skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[7] = currentParty[(int)PartyIndex.Support2].privateSkillIinfo.coolTimeInfo[5];
+        skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[7] = currentParty[(int)PartyIndex.Bench2].privateSkillIinfo.coolTimeInfo[5];
       }
     }
 
@@ -1089,10 +1094,10 @@ public class GameRoomState : GameState
     }
 
     // An empty support slot gives skill id -1 and owner uid 0.
-    int skillData = currentPartyInfo[(int)PartyIndex.Support1] != null ? currentPartyInfo[(int)PartyIndex.Support1].skillStriker : -1;
-    ulong skillDatafuid = currentPartyInfo[(int)PartyIndex.Support1] != null ? currentPartyInfo[(int)PartyIndex.Support1].characteruid : 0L;
-    int skillData2 = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].skillStriker : -1;
-    ulong skillData2fuid = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].characteruid : 0L;
+    int skillData = currentPartyInfo[(int)PartyIndex.Bench1] != null ? currentPartyInfo[(int)PartyIndex.Bench1].skillStriker : -1;
+    ulong skillDatafuid = currentPartyInfo[(int)PartyIndex.Bench1] != null ? currentPartyInfo[(int)PartyIndex.Bench1].characteruid : 0L;
+    int skillData2 = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].skillStriker : -1;
+    ulong skillData2fuid = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].characteruid : 0L;
 
     skillGroupInfos[(int)PartyIndex.Leader].characteruid = currentPartyInfo[(int)PartyIndex.Leader].characteruid;
     skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[0].id = currentPartyInfo[(int)PartyIndex.Leader].skillNormal1;
@@ -1112,56 +1117,56 @@ public class GameRoomState : GameState
     skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[7].id = currentPartyInfo[(int)PartyIndex.Leader].skillNormal5;
     skillGroupInfos[(int)PartyIndex.Leader].coolTimeInfo[7].characteruid = currentPartyInfo[(int)PartyIndex.Leader].characteruid;
 
-    if (null != currentPartyInfo[(int)PartyIndex.Support1])
+    if (null != currentPartyInfo[(int)PartyIndex.Bench1])
     {
       skillData = currentPartyInfo[(int)PartyIndex.Leader].skillStriker;
       skillDatafuid = currentPartyInfo[(int)PartyIndex.Leader].characteruid;
-      skillData2 = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].skillStriker : -1;
-      skillData2fuid = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].characteruid : 0L;
+      skillData2 = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].skillStriker : -1;
+      skillData2fuid = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].characteruid : 0L;
 
-      skillGroupInfos[(int)PartyIndex.Support1].characteruid = currentPartyInfo[(int)PartyIndex.Support1].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[0].id = currentPartyInfo[(int)PartyIndex.Support1].skillNormal1;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[0].characteruid = currentPartyInfo[(int)PartyIndex.Support1].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[1].id = currentPartyInfo[(int)PartyIndex.Support1].skillNormal2;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[1].characteruid = currentPartyInfo[(int)PartyIndex.Support1].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[2].id = currentPartyInfo[(int)PartyIndex.Support1].skillNormal3;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[2].characteruid = currentPartyInfo[(int)PartyIndex.Support1].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[3].id = skillData;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[3].characteruid = skillDatafuid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[4].id = skillData2;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[4].characteruid = skillData2fuid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[5].id = currentPartyInfo[(int)PartyIndex.Support1].skillTeam;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[5].characteruid = currentPartyInfo[(int)PartyIndex.Support1].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[6].id = currentPartyInfo[(int)PartyIndex.Leader].skillNormal4;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[6].characteruid = currentPartyInfo[(int)PartyIndex.Leader].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[7].id = currentPartyInfo[(int)PartyIndex.Support1].skillNormal5;
-      skillGroupInfos[(int)PartyIndex.Support1].coolTimeInfo[7].characteruid = currentPartyInfo[(int)PartyIndex.Support1].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[0].id = currentPartyInfo[(int)PartyIndex.Bench1].skillNormal1;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[0].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[1].id = currentPartyInfo[(int)PartyIndex.Bench1].skillNormal2;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[1].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[2].id = currentPartyInfo[(int)PartyIndex.Bench1].skillNormal3;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[2].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[3].id = skillData;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[3].characteruid = skillDatafuid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[4].id = skillData2;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[4].characteruid = skillData2fuid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[5].id = currentPartyInfo[(int)PartyIndex.Bench1].skillTeam;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[5].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[6].id = currentPartyInfo[(int)PartyIndex.Leader].skillNormal4;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[6].characteruid = currentPartyInfo[(int)PartyIndex.Leader].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[7].id = currentPartyInfo[(int)PartyIndex.Bench1].skillNormal5;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[7].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
     }
 
-    if (null != currentPartyInfo[(int)PartyIndex.Support2])
+    if (null != currentPartyInfo[(int)PartyIndex.Bench2])
     {
       skillData = currentPartyInfo[(int)PartyIndex.Leader].skillStriker;
       skillDatafuid = currentPartyInfo[(int)PartyIndex.Leader].characteruid;
-      skillData2 = currentPartyInfo[(int)PartyIndex.Support1] != null ? currentPartyInfo[(int)PartyIndex.Support1].skillStriker : -1;
-      skillData2fuid = currentPartyInfo[(int)PartyIndex.Support1] != null ? currentPartyInfo[(int)PartyIndex.Support1].characteruid : 0;
+      skillData2 = currentPartyInfo[(int)PartyIndex.Bench1] != null ? currentPartyInfo[(int)PartyIndex.Bench1].skillStriker : -1;
+      skillData2fuid = currentPartyInfo[(int)PartyIndex.Bench1] != null ? currentPartyInfo[(int)PartyIndex.Bench1].characteruid : 0;
 
-      skillGroupInfos[(int)PartyIndex.Support2].characteruid = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].characteruid : 0L;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[0].id = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].skillNormal1 : -1;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[0].characteruid = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].characteruid : 0L;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[1].id = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].skillNormal2 : -1;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[1].characteruid = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].characteruid : 0L;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[2].id = currentPartyInfo[(int)PartyIndex.Support2].skillNormal3;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[2].characteruid = currentPartyInfo[(int)PartyIndex.Support2].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[3].id = skillData;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[3].characteruid = skillDatafuid;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[4].id = skillData2;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[4].characteruid = skillData2fuid;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[5].id = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].skillTeam : -1;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[5].characteruid = currentPartyInfo[(int)PartyIndex.Support2].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[6].id = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].skillNormal4 : 0;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[6].characteruid = currentPartyInfo[(int)PartyIndex.Support2].characteruid;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[7].id = currentPartyInfo[(int)PartyIndex.Support1] != null ? currentPartyInfo[(int)PartyIndex.Support1].skillNormal5 : -1;
-      skillGroupInfos[(int)PartyIndex.Support2].coolTimeInfo[7].characteruid = currentPartyInfo[(int)PartyIndex.Support2] != null ? currentPartyInfo[(int)PartyIndex.Support2].characteruid : 0L;
+      skillGroupInfos[(int)PartyIndex.Bench2].characteruid = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].characteruid : 0L;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[0].id = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].skillNormal1 : -1;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[0].characteruid = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].characteruid : 0L;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[1].id = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].skillNormal2 : -1;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[1].characteruid = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].characteruid : 0L;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[2].id = currentPartyInfo[(int)PartyIndex.Bench2].skillNormal3;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[2].characteruid = currentPartyInfo[(int)PartyIndex.Bench2].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[3].id = skillData;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[3].characteruid = skillDatafuid;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[4].id = skillData2;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[4].characteruid = skillData2fuid;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[5].id = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].skillTeam : -1;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[5].characteruid = currentPartyInfo[(int)PartyIndex.Bench2].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[6].id = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].skillNormal4 : 0;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[6].characteruid = currentPartyInfo[(int)PartyIndex.Bench2].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[7].id = currentPartyInfo[(int)PartyIndex.Bench1] != null ? currentPartyInfo[(int)PartyIndex.Bench1].skillNormal5 : -1;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[7].characteruid = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].characteruid : 0L;
     }
 
     DebugFileLogger.Log("SetSkillGroupInfo_end");
@@ -1371,8 +1376,8 @@ public class GameRoomState : GameState
 
       qStageResult.clear_time = (int)GameTime.stageTime;
       qStageResult.current_hp = (GameMain.instance.currentParty[(int)PartyIndex.Leader] != null ? GameMain.instance.currentParty[(int)PartyIndex.Leader].curHP : 0) +
-                                (GameMain.instance.currentParty[(int)PartyIndex.Support1] != null ? GameMain.instance.currentParty[(int)PartyIndex.Support1].curHP : 0) +
-                                (GameMain.instance.currentParty[(int)PartyIndex.Support2] != null ? GameMain.instance.currentParty[(int)PartyIndex.Support2].curHP : 0);
+                                (GameMain.instance.currentParty[(int)PartyIndex.Bench1] != null ? GameMain.instance.currentParty[(int)PartyIndex.Bench1].curHP : 0) +
+                                (GameMain.instance.currentParty[(int)PartyIndex.Bench2] != null ? GameMain.instance.currentParty[(int)PartyIndex.Bench2].curHP : 0);
 
       qStageResult.round_cnt = RoundMgr.instance.currenRoundIndex;
       qStageResult.stage_uid = GameMain.instance.currentStage.stageUid;
@@ -1475,7 +1480,7 @@ public class GameRoomState : GameState
     // either way.
     if (GameMain.instance.vipMgr.GetFreeResurrection() == -1)
     {
-      qRetryEntStage.vip_pass = VIP_PASS.Yes;
+      qRetryEntStage.vip_pass = VIP_PASS.FREE_PASS;
     }
 
     Client.Send(qRetryEntStage, OnCompleteRetrySend);
@@ -1697,7 +1702,7 @@ public class GameRoomState : GameState
       builder.Append(partyIndex.ToString());
 
       guiIngame.DisplayHealingOn(partyIndex);
-      StartCoroutineEx(builder.ToString(), new object[] { prevMe });
+      this.StartCoroutineEx(builder.ToString(), new object[] { prevMe });
 
       me.canTarget = true;
       me.unbeatable = false;
@@ -2142,11 +2147,11 @@ public class GameRoomState : GameState
 
     if (pvpResult == PVPResult.Win)
     {
-      qResultForceFight.winlose = ForceFightWinLoseResult.Win;
+      qResultForceFight.winlose = ForceFightWinLoseResult.FORCE_FIGHT_WIN;
     }
     else if (pvpResult == PVPResult.Lose)
     {
-      qResultForceFight.winlose = ForceFightWinLoseResult.Lose;
+      qResultForceFight.winlose = ForceFightWinLoseResult.FORCE_FIGHT_LOSE;
     }
 
 
@@ -2421,7 +2426,7 @@ public class GameRoomState : GameState
 
     if (GameMain.instance.vipMgr.GetFreePotPull() == -1)
     {
-      qaddRewardPot.vip_pass = VIP_PASS.Yes;
+      qaddRewardPot.vip_pass = VIP_PASS.FREE_PASS;
     }
 
     Client.Send(qaddRewardPot, OnCompleteQaddRewardPot);
@@ -2436,7 +2441,7 @@ public class GameRoomState : GameState
   {
     var prefabName = GameMain.instance.gameSubType == GameSubTypes.PVP ? "dlg_pvp_start" : GameMain.instance.gameSubType == GameSubTypes.Legion ? "dlg_corps_start" : "dlg_ingame_title";
 
-    StartCoroutineEx("LoadingDlgSetting", new object[] { prefabName });
+    this.StartCoroutineEx("LoadingDlgSetting", new object[] { prefabName });
   }
 
   public IEnumerator LoadingDlgSetting(string prefabName)
@@ -2476,14 +2481,14 @@ public class GameRoomState : GameState
       yield return new WaitForCondition(() => GameMain.instance.currentParty[(int)PartyIndex.Leader] != null);
     }
 
-    if (unitInfos[(int)PartyIndex.Support1] != null && unitInfos[(int)PartyIndex.Support1].unitInfoId != 0)
+    if (unitInfos[(int)PartyIndex.Bench1] != null && unitInfos[(int)PartyIndex.Bench1].unitInfoId != 0)
     {
-      yield return new WaitForCondition(() => GameMain.instance.currentParty[(int)PartyIndex.Support1] != null);
+      yield return new WaitForCondition(() => GameMain.instance.currentParty[(int)PartyIndex.Bench1] != null);
     }
 
-    if (unitInfos[(int)PartyIndex.Support2] != null && unitInfos[(int)PartyIndex.Support2].unitInfoId != 0)
+    if (unitInfos[(int)PartyIndex.Bench2] != null && unitInfos[(int)PartyIndex.Bench2].unitInfoId != 0)
     {
-      yield return new WaitForCondition(() => GameMain.instance.currentParty[(int)PartyIndex.Support2] != null);
+      yield return new WaitForCondition(() => GameMain.instance.currentParty[(int)PartyIndex.Bench2] != null);
     }
 
     if (GameMain.instance.gameSubType == GameSubTypes.Raid)
@@ -2528,14 +2533,14 @@ public class GameRoomState : GameState
         yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader] != null);
       }
 
-      if (GameMain.instance.enemypartyInfos[0].unitInfo[(int)PartyIndex.Support1] != null && GameMain.instance.enemypartyInfos[0].unitInfo[(int)PartyIndex.Support1].unitInfoId > 0)
+      if (GameMain.instance.enemypartyInfos[0].unitInfo[(int)PartyIndex.Bench1] != null && GameMain.instance.enemypartyInfos[0].unitInfo[(int)PartyIndex.Bench1].unitInfoId > 0)
       {
-        yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Support1] != null);
+        yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench1] != null);
       }
 
-      if (GameMain.instance.enemypartyInfos[0].unitInfo[(int)PartyIndex.Support2] != null && GameMain.instance.enemypartyInfos[0].unitInfo[(int)PartyIndex.Support2].unitInfoId > 0)
+      if (GameMain.instance.enemypartyInfos[0].unitInfo[(int)PartyIndex.Bench2] != null && GameMain.instance.enemypartyInfos[0].unitInfo[(int)PartyIndex.Bench2].unitInfoId > 0)
       {
-        yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Support2] != null);
+        yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench2] != null);
       }
     }
     else if( GameMain.instance.gameSubType == GameSubTypes.Legion &&
@@ -2546,14 +2551,14 @@ public class GameRoomState : GameState
         yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader] != null);
       }
 
-      if (GameMain.instance.CheckEnableUnitInfo(GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo[(int)PartyIndex.Support1]))
+      if (GameMain.instance.CheckEnableUnitInfo(GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo[(int)PartyIndex.Bench1]))
       {
-        yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Support1] != null);
+        yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench1] != null);
       }
 
-      if (GameMain.instance.CheckEnableUnitInfo(GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo[(int)PartyIndex.Support2]))
+      if (GameMain.instance.CheckEnableUnitInfo(GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo[(int)PartyIndex.Bench2]))
       {
-        yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Support2] != null);
+        yield return new WaitForCondition(() => GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench2] != null);
       }
     }
 
@@ -2567,7 +2572,7 @@ public class GameRoomState : GameState
     }
 
     // Passives are fully applied before the GUI party setup starts.
-    yield return StartCoroutineEx("ActivePassiveSkill");
+    yield return this.StartCoroutineEx("ActivePassiveSkill");
 
     if ( GameMain.instance.gameSubType == GameSubTypes.Legion )
     {
@@ -2837,7 +2842,7 @@ public class GameRoomState : GameState
     // screen.
     GameMain.instance.gainSilverToSendServer.Set( currSilverToSend + result );
 
-    if ( lego.IS_FEVER.Value == GameMain.instance.feverInfo.is_fever )
+    if ( lego.IS_FEVER.FEVER_ON == GameMain.instance.feverInfo.is_fever )
     {
       // During fever the shown amount is multiplied by 1.5 after the factor. Example: 12 becomes
       // 18, while the server total still gets 12.
@@ -2938,7 +2943,7 @@ public class GameRoomState : GameState
     GameMain.instance.AddBattleInfo( BattleInfo_Index.TEAM_PT, GameMain.instance.MeasureTotalCombatPower( BATTLE_TYPE.CORPS, UNIT_TYPE.TEAM ) );
     packet.battleinfo = GameMain.instance.m_battle_info;
 
-    packet.result = GameMain.instance.GetLegionResult() == true ? FightResult.Win : FightResult.Lose;
+    packet.result = GameMain.instance.GetLegionResult() == true ? FightResult.FIGHT_WIN : FightResult.FIGHT_LOSE;
 
     Client.Send(packet);
   }

@@ -54,7 +54,7 @@ public class GiftBoxState : GameState
     public override void OnEnter(GameState prevState)
     {
         base.OnEnter(prevState);
-        if (GameState.DebugMessage)
+        if (DebugMessage)
         {
             DebugFileLogger.Log("Request QgiftList packet");
         }
@@ -579,6 +579,23 @@ public class GiftBoxState : GameState
             this.m_EffectAttach = null;
             CoroutineEx.StartCoroutineEx(this, "WaitForEffectEnd", (Action)null, (Action)null);
         }
+    }
+
+    /// <summary>
+    /// Waits until NGUI has finished the repositioning pass, then restores the vertical
+    /// arrangement, as the other list screens do.
+    /// </summary>
+    private IEnumerator WaitForSettingGrid(UIGrid grid)
+    {
+        if (null == grid)
+        {
+            DebugFileLogger.LogError("null == grid");
+            yield break;
+        }
+
+        yield return new Ev.WaitForCondition(() => !grid.repositionNow);
+
+        grid.arrangement = UIGrid.Arrangement.Vertical;
     }
 
     public void AwakenReposition()

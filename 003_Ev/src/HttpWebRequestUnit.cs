@@ -34,7 +34,8 @@ public class HttpWebRequestUnit : HTTPUnit
         // Sharing one container keeps session cookies across every request this unit sends.
         req.CookieContainer = m_CookieContainer;
         req.KeepAlive = true;
-        req.Timeout = tPacket.timeOut;
+        // timeOut is in seconds; HttpWebRequest counts milliseconds.
+        req.Timeout = tPacket.timeOut * 1000;
         // The reply path reads this header back from the request, so a reply is matched to the
         // request that carried it.
         req.Headers.Set("seq", sendSeq.ToString());

@@ -66,9 +66,9 @@ public class ITEMitm_adv_dungeon_list : UIRootEx
 		}
 		
 		var tempStageInfo = new StageInfo();
-		tempStageInfo.rewardType1 = stageInfo.reward_type1;
-		tempStageInfo.rewardType2 = stageInfo.reward_type2;
-		tempStageInfo.rewardType3 = stageInfo.reward_type3;
+		tempStageInfo.rewardType1 = (StageRewardType)stageInfo.reward_type1;
+		tempStageInfo.rewardType2 = (StageRewardType)stageInfo.reward_type2;
+		tempStageInfo.rewardType3 = (StageRewardType)stageInfo.reward_type3;
 		tempStageInfo.rewardId1 = stageInfo.reward_id1;
 		tempStageInfo.rewardId2 = stageInfo.reward_id2;
 		tempStageInfo.rewardId3 = stageInfo.reward_id3;

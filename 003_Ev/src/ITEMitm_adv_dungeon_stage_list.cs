@@ -249,7 +249,7 @@ public class ITEMitm_adv_dungeon_stage_list : UIRootEx
 		return index;
 	}
 
-	private Stage GetStage()
+	private lego.Stage GetStage()
 	{
 		int index = GetIndex();
 		if (-1 == index)

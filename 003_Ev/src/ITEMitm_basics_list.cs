@@ -127,13 +127,13 @@ public class ITEMitm_basics_list : UIRootEx
 		// Each category method also fills m_MaxCount and m_CharacterIds as a side effect.
 		switch(m_GroupInfo.album_sub_category)
 		{
-			case lego.ALBUM_SUB_CATEGORY.RARITY:	//レアリティ
+			case lego.ALBUM_SUB_CATEGORY.SUB_RARITY:	//レアリティ
 				return GetRarityActive();
-			case lego.ALBUM_SUB_CATEGORY.SPECIALITY:	//スペシャリティ
+			case lego.ALBUM_SUB_CATEGORY.SUB_SPECIALITY:	//スペシャリティ
 				return GetSpecialityActive();
-			case lego.ALBUM_SUB_CATEGORY.PROPERTY:	//属性
+			case lego.ALBUM_SUB_CATEGORY.SUB_PROPERTY:	//属性
 				return GetPropertyActive();
-			case lego.ALBUM_SUB_CATEGORY.JOB:	//職種
+			case lego.ALBUM_SUB_CATEGORY.SUB_JOB:	//職種
 				return GetJobActive();
 			default:
 				return -1;
@@ -175,14 +175,14 @@ public class ITEMitm_basics_list : UIRootEx
 		// Owned means an album entry of OLD or EXIST. Every character id in the group must be a
 		// key in albumMap.
 		charInfo.Each(x=>{
-			if(GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.OLD || GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.EXIST) {
+			if(GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.NEW_CHECK_NORMAL || GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.NEW_CHECK_NEW) {
 				curCount ++;
 			}
 		});
 
 		// The total counts only COLLECT_VALID characters, but curCount above counts all owned
 		// ones. That is why SettingItem clamps the result.
-		m_MaxCount = charInfo.Where(x=>x.album_collect == lego.ALBUM_COLLECT.COLLECT_VALID).Count();
+		m_MaxCount = charInfo.Where(x=>x.album_collect == lego.ALBUM_COLLECT.COLLECTABLE).Count();
 		SetCharacterIds(charInfo);;
 		return curCount;
 	}
@@ -237,12 +237,12 @@ public class ITEMitm_basics_list : UIRootEx
 
 		int curCount = 0;
 		charInfo.Each(x=>{
-			if(GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.OLD || GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.EXIST) {
+			if(GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.NEW_CHECK_NORMAL || GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.NEW_CHECK_NEW) {
 				curCount ++;
 			}
 		});
 
-		m_MaxCount = charInfo.Where(x=>x.album_collect == lego.ALBUM_COLLECT.COLLECT_VALID).Count();
+		m_MaxCount = charInfo.Where(x=>x.album_collect == lego.ALBUM_COLLECT.COLLECTABLE).Count();
 		SetCharacterIds(charInfo);
 		return curCount;
 	}
@@ -299,12 +299,12 @@ public class ITEMitm_basics_list : UIRootEx
 
 		int curCount = 0;
 		charInfo.Each(x=>{
-			if(GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.OLD || GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.EXIST) {
+			if(GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.NEW_CHECK_NORMAL || GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.NEW_CHECK_NEW) {
 				curCount ++;
 			}
 		});
 
-		m_MaxCount = charInfo.Where(x=>x.album_collect == lego.ALBUM_COLLECT.COLLECT_VALID).Count();
+		m_MaxCount = charInfo.Where(x=>x.album_collect == lego.ALBUM_COLLECT.COLLECTABLE).Count();
 		SetCharacterIds(charInfo);
 		return curCount;
 	}
@@ -358,12 +358,12 @@ public class ITEMitm_basics_list : UIRootEx
 
 		int curCount = 0;
 		charInfo.Each(x=>{
-			if(GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.OLD || GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.EXIST) {
+			if(GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.NEW_CHECK_NORMAL || GameMain.instance.albumMap[x.character_id].new_check == lego.NewCheck.NEW_CHECK_NEW) {
 				curCount ++;
 			}
 		});
 
-		m_MaxCount = charInfo.Where(x=>x.album_collect == lego.ALBUM_COLLECT.COLLECT_VALID).Count();
+		m_MaxCount = charInfo.Where(x=>x.album_collect == lego.ALBUM_COLLECT.COLLECTABLE).Count();
 		SetCharacterIds(charInfo);
 		return curCount;
 	}

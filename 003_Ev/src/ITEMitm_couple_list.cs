@@ -89,13 +89,13 @@ public class ITEMitm_couple_list : UIRootEx
 			charInfo = from y in GameMain.instance.gameData.character_master where y.character_id == x select y;
 
 			// album_check_Map 체크하여 new 마크 갯수 체크
-			if (GameMain.instance.albumMap [x].new_check == lego.NewCheck._0 ||
-			    GameMain.instance.albumMap [x].new_check == lego.NewCheck._1) {
+			if (GameMain.instance.albumMap [x].new_check == lego.NewCheck.NEW_CHECK_NORMAL ||
+			    GameMain.instance.albumMap [x].new_check == lego.NewCheck.NEW_CHECK_NEW) {
 				curCount++;
 			}
 			
 			// Only characters whose master row has album_collect _1 count toward the total.
-			if (charInfo.Where (row => row.album_collect == lego.ALBUM_COLLECT._1).Count () != 0) {
+			if (charInfo.Where (row => row.album_collect == lego.ALBUM_COLLECT.COLLECTABLE).Count () != 0) {
 				m_MaxCount++;
 			}
 

@@ -44,13 +44,13 @@ public class ITEMitm_event_reward_list : UIRootEx {
 			SetSprite(string.Format("dlg_user_event/grp_event/grp_right/grp_info_reward/grp_reward_list/grp_grid/itm_event_reward_list${0}/grp_icon/icon_club", index + 1), GameMain.instance.GetIconName(rewardinfo), true);
 			SetLabel(string.Format("dlg_user_event/grp_event/grp_right/grp_info_reward/grp_reward_list/grp_grid/itm_event_reward_list${0}/lbl_reward_title", index + 1), "x" + rewardinfo.Obj_Count);
 			SetLabel(string.Format("dlg_user_event/grp_event/grp_right/grp_info_reward/grp_reward_list/grp_grid/itm_event_reward_list${0}/lbl_reward_count",index + 1), GameMain.instance.GetLabelName(rewardinfo));
-			if( rewardinfo.Type == lego.GIFT_TYPE.character || rewardinfo.Type == lego.GIFT_TYPE.equip)
+			if( rewardinfo.Type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER || rewardinfo.Type == lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT)
 			{
 				// Rank stars appear only for characters and equipment; other rewards keep the rank
 				// group hidden.
 				OnOffSet(string.Format("dlg_user_event/grp_event/grp_right/grp_info_reward/grp_reward_list/grp_grid/itm_event_reward_list${0}/grp_rank", index + 1), true, false, false);
 				int iconRank = 0;
-				if( rewardinfo.Type == lego.GIFT_TYPE.character )
+				if( rewardinfo.Type == lego.GIFT_TYPE.GIFT_TYPE_CHARACTER )
 				{
 					iconRank = (from x in GameMain.instance.gameData.character_master where x.character_id == rewardinfo.Obj_ID select x).FirstOrDefault().rarity;
 				}

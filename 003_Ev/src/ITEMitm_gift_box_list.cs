@@ -51,7 +51,7 @@ public class ITEMitm_gift_box_list : UIRootEx
 		                         giftInfo.giftboxuid ), GetGitfUserIcon(giftInfo.wuseruid), true );
 
 		// Show  칭호
-		if( giftInfo.atype == (int)GIFT_TYPE.CHARACTER || giftInfo.atype == (int)GIFT_TYPE.EQUIPMENT )
+		if( giftInfo.atype == (int)GIFT_TYPE.GIFT_TYPE_CHARACTER || giftInfo.atype == (int)GIFT_TYPE.GIFT_TYPE_EQUIPMENT )
 		{
 			// The rank group is hidden first, then shown again only for character and equipment
 			// gifts, so a reused row never keeps a stale rank.
@@ -59,7 +59,7 @@ public class ITEMitm_gift_box_list : UIRootEx
 			                        giftInfo.giftboxuid ), true, false, false );
 
 			int rarity = 0;
-			if( giftInfo.atype == (int)GIFT_TYPE.CHARACTER )
+			if( giftInfo.atype == (int)GIFT_TYPE.GIFT_TYPE_CHARACTER )
 			{
 				// FirstOrDefault returns null when no master row has this id, and reading .rarity
 				// on it then throws, so giftInfo.id must exist in the table.
@@ -79,7 +79,7 @@ public class ITEMitm_gift_box_list : UIRootEx
 		// group, and each branch turns the other group off.
 		GIFT_TYPE type = (GIFT_TYPE)giftInfo.atype;
 		DebugFileLogger.LogWarning( giftInfo.giftboxuid.ToString() );
-		if(GIFT_TYPE.SCROLL_CHARACTER == type || GIFT_TYPE.SCROLL_ELEMENT == type)
+		if(GIFT_TYPE.GIFT_TYPE_SCROLL == type || GIFT_TYPE.SCROLL_ELEMENT == type)
 		{
 			int rarity = GameMain.instance.gameData.character_master.FirstOrDefault( x => x.character_id == giftInfo.id ).rarity;
 
@@ -143,7 +143,7 @@ public class ITEMitm_gift_box_list : UIRootEx
 	{
 		string strName = string.Empty;
 
-		if( (int)GIFT_TYPE.ELEMENT == giftInfo.atype )
+		if( (int)GIFT_TYPE.GIFT_TYPE_ELEMENT == giftInfo.atype )
 		{
 			strName = GameMain.instance.getLocaleToId( GameMain.instance.GetElementLable(giftInfo) );
 		}

@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using Ev = PacketEventManager;
 
 /// <summary>
 /// Gift box row for one awakening element. Each press of the sell button sells a single unit.

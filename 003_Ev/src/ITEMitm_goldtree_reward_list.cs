@@ -1,5 +1,4 @@
 using UnityEngine;
-using Ev = PacketEventManager;
 
 /// <summary>
 /// Daily reward row. The list owner must assign index, since it stays -1 until then.

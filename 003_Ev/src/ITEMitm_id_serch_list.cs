@@ -1,6 +1,4 @@
 using UnityEngine;
-using packet = PacketStructure;
-using Ev = PacketEventManager;
 
 /// <summary>
 /// Search result row, and the list owner must set index. The second argument picks the action: 0

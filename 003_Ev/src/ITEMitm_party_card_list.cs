@@ -1,7 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using packet = PacketStructure;
-using Ev = PacketEventManager;
 
 /// <summary>
 /// Party card row. The "$n" name suffix is the 1-based position in m_UnitDatas.

@@ -14,6 +14,9 @@ public class ITEMitm_party_dlg_item_have_list : UIRootEx
     public int equipmentId;
     public int equipmentType;
     public EquipmentData equipmentData = new EquipmentData();
+    // PartyState sets the row's equipment and place in the list under these names.
+    public ulong EquipmentUid { get { return equipmentUid; } set { equipmentUid = value; } }
+    public int Index = 0;
     PartyState m_State;
 
     public override void Initialize()

@@ -121,7 +121,7 @@ public class ITEMitm_pointshop_list : UIRootEx {
         }
 
         // Scroll Type 구분
-        if (m_GoodsInfo.point_shop_type == lego.GIFT_TYPE.GIFT_TYPE_SCROLL_CHARACTER)
+        if (m_GoodsInfo.point_shop_type == lego.GIFT_TYPE.GIFT_TYPE_SCROLL)
         {
             ScrollItemSetting();
         }

@@ -47,7 +47,7 @@ public class ITEMitm_vip_reward_list : UIRootEx {
 
 
             // Rank is shown only for these two types; other non-character rewards keep it hidden.
-            if (rewardinfo.Type == lego.GIFT_TYPE.MATERIAL || rewardinfo.Type == lego.GIFT_TYPE.EQUIPMENT) {
+            if (rewardinfo.Type == lego.GIFT_TYPE.MATERIAL || rewardinfo.Type == lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT) {
                 //Rank情報
                 OnOffSet(string.Format("dlg_user_event/dlg_vip_reward/grp_reward_list/grp_grid/itm_vip_reward_list${0}/grp_rank", index + 1), true, false, false);
 

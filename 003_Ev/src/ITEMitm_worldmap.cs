@@ -482,7 +482,7 @@ public class ITEMitm_worldmap : UIRootEx
     {
 		// Returns the first WorldDungeon id that is a non-event weekly entry on the current map
 		// page, or 0 when there is none.
-		return GameMain.instance.WorldDungeon.FirstOrDefault(d => GameMain.instance.gameData.worldmap_info.Any(x => x.dungeon_id == d && x.is_event == 0 && x.map_page == GameMain.instance.currentWorldMapPage && x.dungeon_type == lego.DUNGEON_TYPE.DUNGEON_TYPE_WEEK));
+		return GameMain.instance.WorldDungeon.FirstOrDefault(d => GameMain.instance.gameData.worldmap_info.Any(x => x.dungeon_id == d && x.is_event == 0 && x.map_page == GameMain.instance.currentWorldMapPage && x.dungeon_type == lego.DUNGEON_TYPE.WEEK_DUNGEON));
         
     }
 
@@ -732,9 +732,9 @@ public class ITEMitm_worldmap : UIRootEx
                 // This only turns icons on; icons from earlier calls stay on.
                 OnOffSet( string.Format( "itm_worldmap_1/grp_{0}/grp_event_icon", dungeonEvent[0] ), true );
 
-                if( dungeonEvent[1] == lego.EventDungeonType.EVT_Exp.ToString() )
+                if( dungeonEvent[1] == lego.EventDungeonType.EVENT_DUNGEON_TYPE_EXP.ToString() )
                     OnOffSet( string.Format( "itm_worldmap_1/grp_{0}/grp_event_icon/grp_exp", dungeonEvent[0] ), true );
-                if( dungeonEvent[1] == lego.EventDungeonType.EVT_Gold.ToString() )
+                if( dungeonEvent[1] == lego.EventDungeonType.EVENT_DUNGEON_TYPE_SILVER.ToString() )
                     OnOffSet( string.Format( "itm_worldmap_1/grp_{0}/grp_event_icon/grp_gold", dungeonEvent[0] ), true );
             }
         );

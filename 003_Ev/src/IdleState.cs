@@ -27,7 +27,7 @@ public class IdleState : FSMState
         get
         {
             // Placed on the Idle layer.
-            return (int)FSMStateLayerTypes.Idle;
+            return (int)StateLayerTypes.Idle;
         }
     }
 

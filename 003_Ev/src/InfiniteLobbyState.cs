@@ -907,7 +907,7 @@ public class InfiniteLobbyState : GameState
 				{
 					if (null == characterMaster.prefabname)
 					{
-						DebugFileLogger.LogError(characterMaster.character_name + "'s prefabname is null");
+						DebugFileLogger.LogError(characterMaster.character_name_locale + "'s prefabname is null");
 					}
 					else
 					{
@@ -1121,7 +1121,7 @@ public class InfiniteLobbyState : GameState
 		}
 
 		// 오픈 타입 확인
-		GameMain.instance.infinityDungeonInfo.xmlName = GameMain.instance.gameData.infinity_fight_info.Where(x => x.open_type == OPEN_TYPE.OPENTYPE_NORMAL).Select(x => x.xml_name).FirstOrDefault();
+		GameMain.instance.infinityDungeonInfo.xmlName = GameMain.instance.gameData.infinity_fight_info.Where(x => x.open_type == OPEN_TYPE.OPEN).Select(x => x.xml_name).FirstOrDefault();
 
 		if (string.IsNullOrEmpty(GameMain.instance.infinityDungeonInfo.xmlName))
 		{
@@ -1129,7 +1129,7 @@ public class InfiniteLobbyState : GameState
 			return;
 		}
 
-		GameMain.instance.infinityDungeonInfo.id = GameMain.instance.gameData.infinity_fight_info.Where(x => x.open_type == OPEN_TYPE.OPENTYPE_NORMAL).Select(x => x.inf_fight_id).FirstOrDefault();
+		GameMain.instance.infinityDungeonInfo.id = GameMain.instance.gameData.infinity_fight_info.Where(x => x.open_type == OPEN_TYPE.OPEN).Select(x => x.inf_fight_id).FirstOrDefault();
 	}
 
 	public void SendRankGeneralResult(int pageCount)

@@ -425,7 +425,7 @@ public class InfiniteReadyState : GameState
 		qEntInfinityFight.inf_fight_id = GameMain.instance.infinityDungeonInfo.id;
 		qEntInfinityFight.party = party;
 		qEntInfinityFight.bless_wallet = new lego.Wallet();
-		qEntInfinityFight.bless_type = lego.Bless_type.Do_Not_Bless;
+		qEntInfinityFight.bless_type = lego.Bless_type.NONE_BLESS;
 		qEntInfinityFight.wallet = new lego.Wallet();
 		qEntInfinityFight.enchant_wallet = new lego.Wallet();
 
@@ -438,7 +438,7 @@ public class InfiniteReadyState : GameState
 		else if (GameMain.instance.infinityEnterType == EnterWalletType.EnterTicket) {
 			// A ticket entry always spends exactly one ticket.
 			qEntInfinityFight.wallet.infinity_ticket = new lego.Ink () { last_value = 1 };
-			qEntInfinityFight.enter_infinity_type = lego.ENTER_WALLET_TYPE.TICKET;
+			qEntInfinityFight.enter_infinity_type = lego.ENTER_WALLET_TYPE.ENTER_TICKET;
 		}
 		else if (GameMain.instance.infinityEnterType == EnterWalletType.EnterLuna) {
 			// The Luna entry price is the consume_luna row with id 3000. A missing row gives 0,
@@ -450,7 +450,7 @@ public class InfiniteReadyState : GameState
 				return;
 			} else {
 				qEntInfinityFight.wallet.luna = (ulong)enterInfinityLuna;
-				qEntInfinityFight.enter_infinity_type = lego.ENTER_WALLET_TYPE.LUNA;
+				qEntInfinityFight.enter_infinity_type = lego.ENTER_WALLET_TYPE.ENTER_LUNA;
 			}
 		}
 
@@ -481,7 +481,7 @@ public class InfiniteReadyState : GameState
 
 				if (currentEnchantIndex == 3) {
 					qEntInfinityFight.bless_wallet = new lego.Wallet ();
-					qEntInfinityFight.bless_type = lego.Bless_type.Bless;
+					qEntInfinityFight.bless_type = lego.Bless_type.NORMAL_BLESS;
 
 					if (GameMain.instance.gameData.bless_info.Select (x => x.sell_type).FirstOrDefault () == "silver")
 						qEntInfinityFight.bless_wallet.silver += (ulong)GameMain.instance.gameData.bless_info.Select (x => x.price).FirstOrDefault ();

@@ -15,4 +15,14 @@ public class Ink
 		get{ return safeInkValue.Get(); }
 		set{ safeInkValue.Set(value); }		
 	}
+
+	/// <summary>
+	/// The wire form of the stock (lego.Ink) with the same value and update time.
+	/// </summary>
+	public static implicit operator lego.Ink(Ink ink)
+	{
+		if (null == ink) return null;
+
+		return new lego.Ink { last_value = ink.inklastvalue, last_update = ink.inklastupdate };
+	}
 }

@@ -40,6 +40,33 @@ public class IntroState : GameState
 	{
 		GameMain.instance.currentSceneName = gameStateType.ToString();
 
+		// The intro screen (the logo the fading shows) is built like the login and loading
+		// screens: from Resources, with a GUIintro added when the prefab has no UIRootEx.
+		m_UIRootObjectPrefab = Resources.Load("Scene/intro") as GameObject;
+		if (null == m_UIRootObjectPrefab)
+		{
+			DebugFileLogger.LogError("Resources.Load fail intro.prefab");
+			return;
+		}
+
+		m_UIRootObject = GameObject.Instantiate(m_UIRootObjectPrefab) as GameObject;
+		if (null == m_UIRootObject)
+		{
+			DebugFileLogger.LogError("Instantiate fail intro.prefab");
+			return;
+		}
+
+		m_UIRootObject.name = "intro";
+		m_UIRootObject.SetActive(true);
+
+		m_UIRootEx = m_UIRootObject.GetComponent<UIRootEx>();
+		if (null == m_UIRootEx)
+		{
+			m_UIRootEx = m_UIRootObject.AddComponent<GUIintro>();
+		}
+
+		m_UIRootEx.Initialize();
+
 		// Completion and cancel callbacks only log; scene progress is driven by the coroutine
 		// itself.
 		CoroutineEx.StartCoroutineEx(this, "RundIntroFading", 

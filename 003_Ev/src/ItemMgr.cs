@@ -134,7 +134,7 @@ public class ItemMgr : MonoBehaviour
 					attackSpeed = tableEquip.attack_speed,
 					criticalRate = tableEquip.critical_rate,
 					sellPrice = tableEquip.sell_price,
-					status = ( int )EquipmentStatus.Active,
+					status = ( int )EquipmentStatus.Use,
 					rarity = tableEquip.rarity,
 					prefabname = tableEquip.prefabname,
 					name = tableEquip.equipment_locale,
@@ -201,7 +201,7 @@ public class ItemMgr : MonoBehaviour
 					attackSpeed = tableEquip.attack_speed,
 					criticalRate = tableEquip.critical_rate,
 					sellPrice = tableEquip.sell_price,
-					status = ( int )EquipmentStatus.Active,
+					status = ( int )EquipmentStatus.Use,
 					rarity = tableEquip.rarity,
 					prefabname = tableEquip.prefabname,
 					name = tableEquip.equipment_locale,
@@ -279,7 +279,7 @@ public class ItemMgr : MonoBehaviour
 					attackSpeed = tableEquip.attack_speed,
 					criticalRate = tableEquip.critical_rate,
 					sellPrice = tableEquip.sell_price,
-					status = ( int )EquipmentStatus.Active,
+					status = ( int )EquipmentStatus.Use,
 					rarity = tableEquip.rarity,
 					prefabname = tableEquip.prefabname,
 					name = tableEquip.equipment_locale,
@@ -315,7 +315,7 @@ public class ItemMgr : MonoBehaviour
 					attackSpeed = tableEquip.attack_speed,
 					criticalRate = tableEquip.critical_rate,
 					sellPrice = tableEquip.sell_price,
-					status = ( int )EquipmentStatus.Active,
+					status = ( int )EquipmentStatus.Use,
 					rarity = tableEquip.rarity,
 					prefabname = tableEquip.prefabname,
 					name = tableEquip.equipment_locale,
@@ -486,7 +486,7 @@ public class ItemMgr : MonoBehaviour
 					attackSpeed = tableEquip.attack_speed,
 					criticalRate = tableEquip.critical_rate,
 					sellPrice = tableEquip.sell_price,
-					status = ( int )EquipmentStatus.Active,
+					status = ( int )EquipmentStatus.Use,
 					rarity = tableEquip.rarity,
 					prefabname = tableEquip.prefabname,
 					name = tableEquip.equipment_locale,
@@ -1109,11 +1109,11 @@ public class ItemMgr : MonoBehaviour
 			// a slot also counts as worn.
 			setItemState.equips[ i ].state = IsWearedEquipment( setItemInfo.item_list[ i ], unitInfo ) == EquipmentStateTypes.Weared
 				? EquipmentStateTypes.Weared
-					: EquipmentStateTypes.UnWeared;
+					: EquipmentStateTypes.None;
 		}
 
-		setItemState.type = setItemInfo.setitem_type == SETITEM_TYPE.EPIC ?
-			SetItemTypes.Legend : setItemInfo.setitem_type == SETITEM_TYPE.NORMAL ? SetItemTypes.Normal : SetItemTypes.None;
+		setItemState.type = setItemInfo.setitem_type == lego.SETITEM_TYPE.LEGEND_SETITEM ?
+			SetItemTypes.Legend : setItemInfo.setitem_type == lego.SETITEM_TYPE.NORMAL_SETITEM ? SetItemTypes.Normal : SetItemTypes.None;
 
 		setItemState.setItemLocale = setItemInfo.setitem_locale;
 
@@ -1170,8 +1170,8 @@ public class ItemMgr : MonoBehaviour
 			setItemState.equips[ i ].equipData = GameMain.instance.gameData.m_safe_equipment.GetEquipmentData( x => x.equipment_id == setItemInfo.item_list[ i ] ).FirstOrDefault();
 		}
 
-		setItemState.type = setItemInfo.setitem_type == SETITEM_TYPE.EPIC ?
-			SetItemTypes.Legend : setItemInfo.setitem_type == SETITEM_TYPE.NORMAL ? SetItemTypes.Normal : SetItemTypes.None;
+		setItemState.type = setItemInfo.setitem_type == lego.SETITEM_TYPE.LEGEND_SETITEM ?
+			SetItemTypes.Legend : setItemInfo.setitem_type == lego.SETITEM_TYPE.NORMAL_SETITEM ? SetItemTypes.Normal : SetItemTypes.None;
 
 		setItemState.setItemLocale = setItemInfo.setitem_locale;
 
@@ -1196,7 +1196,7 @@ public class ItemMgr : MonoBehaviour
 		// This compares uids, so it identifies one specific owned copy rather than any item with
 		// the same id.
 		return unitInfo.armor == equipmentUid || unitInfo.weapon == equipmentUid
-			|| unitInfo.accessory1 == equipmentUid || unitInfo.accessory2 == equipmentUid ? EquipmentStateTypes.Weared : EquipmentStateTypes.UnWeared;
+			|| unitInfo.accessory1 == equipmentUid || unitInfo.accessory2 == equipmentUid ? EquipmentStateTypes.Weared : EquipmentStateTypes.None;
 	}
 
 	public EquipmentStateTypes IsWearedEquipment( int equipmentId, UnitInfo unitInfo )
@@ -1216,13 +1216,13 @@ public class ItemMgr : MonoBehaviour
 
 		// Weapon, armor and accessory ids are all compared, so an item in any slot counts as worn.
 		return unitInfo.armorId == equipmentId || unitInfo.weaponId == equipmentId
-			|| unitInfo.accessory1Id == equipmentId || unitInfo.accessory2Id == equipmentId ? EquipmentStateTypes.Weared : EquipmentStateTypes.UnWeared;
+			|| unitInfo.accessory1Id == equipmentId || unitInfo.accessory2Id == equipmentId ? EquipmentStateTypes.Weared : EquipmentStateTypes.None;
 	}
 
 	public EquipmentSlotTypes GetEquipmentSlot( int equipmentId, UnitInfo unitInfo )
 	{
 		// A result of None, from a null unit or a zero id, falls through to the slot checks.
-		if ( EquipmentStateTypes.UnWeared == IsWearedEquipment( equipmentId, unitInfo ) )
+		if ( EquipmentStateTypes.None == IsWearedEquipment( equipmentId, unitInfo ) )
 			return EquipmentSlotTypes.None;
 
 		if ( unitInfo.armorId == equipmentId )
@@ -1262,11 +1262,11 @@ public class ItemMgr : MonoBehaviour
 				return;
 			}
 
-			prevEquipmentData.status = ( int )EquipmentStatus.InActive;
+			prevEquipmentData.status = ( int )EquipmentStatus.Unused;
 			prevEquipmentData.characterUid = 0;
 		}
 
-		equipment.status = ( int )EquipmentStatus.Active;
+		equipment.status = ( int )EquipmentStatus.Use;
 		equipment.characterUid = targetUnit.characteruid;
 
 		if ( equipment.equipmentType == ( int )EquipmentTypes.Weapon )
@@ -1399,7 +1399,7 @@ public class ItemMgr : MonoBehaviour
 			}
 		}
 
-		equipmentData.status = ( int )EquipmentStatus.InActive;
+		equipmentData.status = ( int )EquipmentStatus.Unused;
 		equipmentData.characterUid = 0;
 
 		// The slot to empty is chosen by the global GameMain equipment type, not by

@@ -54,4 +54,17 @@ public class KakaoFriend
     public bool kakaoMessageBlocked = true;
     public bool kakaoSupportedDevice = true;
     public string kakaoHashedTalkUserID = string.Empty;
+
+    // The friend-info reply (PacketReciever OnRkakaoFriendInfo) writes these names; they are the
+    // same values as the fields above.
+    public string nickName { get { return nickname; } set { nickname = value; } }
+    public string userId { get { return kkuid; } set { kkuid = value; } }
+    public string profile_image_url { get { return kkURL; } set { kkURL = value; } }
+    public ulong friend_user_id { get { return useruid; } set { useruid = value; } }
+    public int playerLev { get { return level; } set { level = value; } }
+    public int supportCharacter { get { return lcharacterid; } set { lcharacterid = value; } }
+
+    public string typingurl = string.Empty;
+    public string friend_uuid = string.Empty;
+    public bool online = false;
 }

@@ -405,12 +405,12 @@ public class LobbyState : GameState
 		// 1.499927, -2998.8 - 0.7956543, 0.36 - 0.009435713) = (-1.335417, -2999.5956543,
 		// 0.350564287).
 		m_DefaultPosition[(int)PartyIndex.Leader] = pos + new Vector3(1.499927f, -0.7956543f, -0.009435713f);
-		m_DefaultPosition[(int)PartyIndex.Third] = pos + new Vector3(3.236683f, -0.6155272f, 1.027895f);
-		m_DefaultPosition[(int)PartyIndex.Second] = pos + new Vector3(-0.624222f, -0.6278206f, 0.8935016f);
+		m_DefaultPosition[(int)PartyIndex.Bench2] = pos + new Vector3(3.236683f, -0.6155272f, 1.027895f);
+		m_DefaultPosition[(int)PartyIndex.Bench1] = pos + new Vector3(-0.624222f, -0.6278206f, 0.8935016f);
 
 		m_DefaultRotation[(int)PartyIndex.Leader] = new Vector3(0.0f, 154.7458f, 0.0f);
-		m_DefaultRotation[(int)PartyIndex.Third] = new Vector3(0.0f, 174.6748f, 0.0f);
-		m_DefaultRotation[(int)PartyIndex.Second] = new Vector3(0.0f, 176.033f, 0.0f);
+		m_DefaultRotation[(int)PartyIndex.Bench2] = new Vector3(0.0f, 174.6748f, 0.0f);
+		m_DefaultRotation[(int)PartyIndex.Bench1] = new Vector3(0.0f, 176.033f, 0.0f);
 		CoroutineEx.StartCoroutineEx (this, "SetCharacterPosition", null, null);
     }
 
@@ -422,10 +422,10 @@ public class LobbyState : GameState
 		// placed before its new unit is in currentParty.
 		if(GameMain.instance.currentPartyInfo[(int)PartyIndex.Leader] != null)
 			yield return new Ev.WaitForCondition(() => GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Leader] != PartyChangeStates.Change);
-		if(GameMain.instance.currentPartyInfo[(int)PartyIndex.Second] != null)
-			yield return new Ev.WaitForCondition(() => GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Second] != PartyChangeStates.Change);
-		if(GameMain.instance.currentPartyInfo[(int)PartyIndex.Third] != null)
-			yield return new Ev.WaitForCondition(() => GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Third] != PartyChangeStates.Change);
+		if(GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench1] != null)
+			yield return new Ev.WaitForCondition(() => GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Bench1] != PartyChangeStates.Change);
+		if(GameMain.instance.currentPartyInfo[(int)PartyIndex.Bench2] != null)
+			yield return new Ev.WaitForCondition(() => GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Bench2] != PartyChangeStates.Change);
 
 		GameObject dummyPos1 = uiRoot.GetObject("lobby/AnchorCenter/pnl_Center/grp_leader/dummy_pos_1");
 		if ( null == dummyPos1 )
@@ -469,10 +469,10 @@ public class LobbyState : GameState
 		// this coroutine keeps the conversion from being applied to an already converted value.
 		Vector3 pos = GUIMgr.instance.ConvertPosition( this.uiRoot.camera, dummyPos1.transform.position, camera3D, m_DefaultPosition[(int)PartyIndex.Leader] );
 		m_DefaultPosition[(int)PartyIndex.Leader] = pos;
-		pos = GUIMgr.instance.ConvertPosition( this.uiRoot.camera, dummyPos2.transform.position, camera3D, m_DefaultPosition[(int)PartyIndex.Second] );
-		m_DefaultPosition[(int)PartyIndex.Second] = pos;
-		pos = GUIMgr.instance.ConvertPosition( this.uiRoot.camera, dummyPos3.transform.position, camera3D, m_DefaultPosition[(int)PartyIndex.Third] );
-		m_DefaultPosition[(int)PartyIndex.Third] = pos;
+		pos = GUIMgr.instance.ConvertPosition( this.uiRoot.camera, dummyPos2.transform.position, camera3D, m_DefaultPosition[(int)PartyIndex.Bench1] );
+		m_DefaultPosition[(int)PartyIndex.Bench1] = pos;
+		pos = GUIMgr.instance.ConvertPosition( this.uiRoot.camera, dummyPos3.transform.position, camera3D, m_DefaultPosition[(int)PartyIndex.Bench2] );
+		m_DefaultPosition[(int)PartyIndex.Bench2] = pos;
 
 		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Leader] )
 		{
@@ -480,16 +480,16 @@ public class LobbyState : GameState
 			GameMain.instance.currentParty[(int)PartyIndex.Leader].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Leader];
 		}
 
-		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Second] )
+		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Bench1] )
 		{
-			GameMain.instance.currentParty[(int)PartyIndex.Second].transform.position = m_DefaultPosition[(int)PartyIndex.Second];
-			GameMain.instance.currentParty[(int)PartyIndex.Second].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Second];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1].transform.position = m_DefaultPosition[(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Bench1];
 		}
 
-		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Third] )
+		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Bench2] )
 		{
-			GameMain.instance.currentParty[(int)PartyIndex.Third].transform.position = m_DefaultPosition[(int)PartyIndex.Third];
-			GameMain.instance.currentParty[(int)PartyIndex.Third].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Third];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2].transform.position = m_DefaultPosition[(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Bench2];
 		}
 	}
 
@@ -506,8 +506,8 @@ public class LobbyState : GameState
 			return;
 		}
 
-		if ( null == GameMain.instance.currentParty [(int)PartyIndex.Second] &&
-			 null == GameMain.instance.currentParty [(int)PartyIndex.Third ] )
+		if ( null == GameMain.instance.currentParty [(int)PartyIndex.Bench1] &&
+			 null == GameMain.instance.currentParty [(int)PartyIndex.Bench2 ] )
 		{
 			return;
 		}
@@ -522,26 +522,26 @@ public class LobbyState : GameState
 
 		// With exactly one follower present, both directions reduce to the same two-way swap
 		// between Leader and that follower.
-		if ( null == GameMain.instance.currentParty [(int)PartyIndex.Second] )
+		if ( null == GameMain.instance.currentParty [(int)PartyIndex.Bench1] )
 		{
 			m_TempUnit = GameMain.instance.currentParty [(int)PartyIndex.Leader];
-			GameMain.instance.currentParty [(int)PartyIndex.Leader] = GameMain.instance.currentParty [(int)PartyIndex.Third];
-			GameMain.instance.currentParty [(int)PartyIndex.Third] = m_TempUnit;
+			GameMain.instance.currentParty [(int)PartyIndex.Leader] = GameMain.instance.currentParty [(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty [(int)PartyIndex.Bench2] = m_TempUnit;
 		}
-		else if ( null == GameMain.instance.currentParty [(int)PartyIndex.Third ] )
+		else if ( null == GameMain.instance.currentParty [(int)PartyIndex.Bench2 ] )
 		{
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Second];
-			GameMain.instance.currentParty[(int)PartyIndex.Second] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1] = m_TempUnit;
 		}
 		else
 		{
 			// With all three slots filled this rotates left. For A, B, C in Leader, Second, Third,
 			// the result is B, C, A.
 			m_TempUnit = GameMain.instance.currentParty [(int)PartyIndex.Leader];
-			GameMain.instance.currentParty [(int)PartyIndex.Leader] = GameMain.instance.currentParty [(int)PartyIndex.Second];
-			GameMain.instance.currentParty [(int)PartyIndex.Second] = GameMain.instance.currentParty [(int)PartyIndex.Third];
-			GameMain.instance.currentParty [(int)PartyIndex.Third] = m_TempUnit;
+			GameMain.instance.currentParty [(int)PartyIndex.Leader] = GameMain.instance.currentParty [(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty [(int)PartyIndex.Bench1] = GameMain.instance.currentParty [(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty [(int)PartyIndex.Bench2] = m_TempUnit;
 		}
 
 		CharacterPositionSet();
@@ -561,8 +561,8 @@ public class LobbyState : GameState
 			return;
 		}
 
-		if ( null == GameMain.instance.currentParty [(int)PartyIndex.Second] &&
-			 null == GameMain.instance.currentParty [(int)PartyIndex.Third ] )
+		if ( null == GameMain.instance.currentParty [(int)PartyIndex.Bench1] &&
+			 null == GameMain.instance.currentParty [(int)PartyIndex.Bench2 ] )
 		{
 			return;
 		}
@@ -572,26 +572,26 @@ public class LobbyState : GameState
 			return;
 		}
 
-		if ( null == GameMain.instance.currentParty [(int)PartyIndex.Second] )
+		if ( null == GameMain.instance.currentParty [(int)PartyIndex.Bench1] )
 		{
 			m_TempUnit = GameMain.instance.currentParty [(int)PartyIndex.Leader];
-			GameMain.instance.currentParty [(int)PartyIndex.Leader] = GameMain.instance.currentParty [(int)PartyIndex.Third];
-			GameMain.instance.currentParty [(int)PartyIndex.Third] = m_TempUnit;
+			GameMain.instance.currentParty [(int)PartyIndex.Leader] = GameMain.instance.currentParty [(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty [(int)PartyIndex.Bench2] = m_TempUnit;
 		}
-		else if ( null == GameMain.instance.currentParty [(int)PartyIndex.Third ] )
+		else if ( null == GameMain.instance.currentParty [(int)PartyIndex.Bench2 ] )
 		{
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Second];
-			GameMain.instance.currentParty[(int)PartyIndex.Second] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1] = m_TempUnit;
 		}
 		else
 		{
 			// With all three slots filled this rotates right. For A, B, C in Leader, Second,
 			// Third, the result is C, A, B, which undoes MoveLeftCharacter.
 			m_TempUnit = GameMain.instance.currentParty[(int)PartyIndex.Leader];
-			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Third];
-			GameMain.instance.currentParty[(int)PartyIndex.Third] = GameMain.instance.currentParty[(int)PartyIndex.Second];
-			GameMain.instance.currentParty[(int)PartyIndex.Second] = m_TempUnit;
+			GameMain.instance.currentParty[(int)PartyIndex.Leader] = GameMain.instance.currentParty[(int)PartyIndex.Bench2];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2] = GameMain.instance.currentParty[(int)PartyIndex.Bench1];
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1] = m_TempUnit;
 		}
 
 		CharacterPositionSet();
@@ -629,24 +629,24 @@ public class LobbyState : GameState
 			GameMain.instance.currentParty[(int)PartyIndex.Leader].gameObject.transform.localEulerAngles = GameMain.instance.defaultRotation[(int)PartyIndex.Leader];	
 		}
 
-		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Second] )
+		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Bench1] )
 		{
-			pos = m_DefaultPosition[(int)PartyIndex.Second];
+			pos = m_DefaultPosition[(int)PartyIndex.Bench1];
 			System.Collections.Hashtable table2 = new System.Collections.Hashtable();
 			table2.Add("time", m_ChangeTime);
 			table2.Add("position",pos);
-			iTween.MoveTo(GameMain.instance.currentParty[(int)PartyIndex.Second].gameObject, table2);
-			GameMain.instance.currentParty[(int)PartyIndex.Second].gameObject.transform.localEulerAngles = GameMain.instance.defaultRotation[(int)PartyIndex.Second];
+			iTween.MoveTo(GameMain.instance.currentParty[(int)PartyIndex.Bench1].gameObject, table2);
+			GameMain.instance.currentParty[(int)PartyIndex.Bench1].gameObject.transform.localEulerAngles = GameMain.instance.defaultRotation[(int)PartyIndex.Bench1];
 		}
 
-		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Third] )
+		if ( null != GameMain.instance.currentParty[(int)PartyIndex.Bench2] )
 		{
-			pos = m_DefaultPosition[(int)PartyIndex.Third];
+			pos = m_DefaultPosition[(int)PartyIndex.Bench2];
 			System.Collections.Hashtable table3 = new System.Collections.Hashtable();
 			table3.Add("time", m_ChangeTime);
 			table3.Add("position",pos);
-			iTween.MoveTo(GameMain.instance.currentParty[(int)PartyIndex.Third].gameObject, table3);
-			GameMain.instance.currentParty[(int)PartyIndex.Third].gameObject.transform.localEulerAngles = GameMain.instance.defaultRotation[(int)PartyIndex.Third];
+			iTween.MoveTo(GameMain.instance.currentParty[(int)PartyIndex.Bench2].gameObject, table3);
+			GameMain.instance.currentParty[(int)PartyIndex.Bench2].gameObject.transform.localEulerAngles = GameMain.instance.defaultRotation[(int)PartyIndex.Bench2];
 		}
 	}
 

@@ -956,5 +956,41 @@ public enum LocalizingTextIndex
 	PACKAGE_EVENT_FAILED = 7560029,
 	VIP_NEXT_MSG = 7560000,
 	VIP_NEXT_MAX_MSG = 7560001,
-	VIP_LEVEL_REWARD_TICKET_MSG = 7560013
+	VIP_LEVEL_REWARD_TICKET_MSG = 7560013,
+
+	/// <summary>
+	/// Names the screens and replies use for texts listed above under another name. Those with no
+	/// known text are 0, like the others above.
+	/// </summary>
+	ErrTitle = ERROR_TASK_NAME,
+	POPUP_DEFAULT_TITLE = DLG_ONE_BTN_DEFAULT_TITLE,
+	NOT_ENOUGH_LUNA = NotEnoughLunaDlgMsg,
+	LESS_LUNA_FOR_POT_REWARD = LessLuna,
+	NotEnoughInk = NoInkMessage,
+	FriendInvited = InviteSendCompleteMessage,
+	CHARACTER_INVENTORY_EXTEND = ExtendCharacterInventoryDlgMsg,
+	EQUIPMENT_INVENTORY_EXTEND = ExtendItemInventoryDlgMsg,
+	INVENTORY_IS_EXTENDABLE = ExtendInventoryRemainCntDlgMsg,
+	CHARACTER_INVENTORY_ADD_NOTICE = ExtendCharacterInventorySuccessDlgMsg,
+	EQUIPMENT_INVENTORY_ADD_NOTICE = ExtendItemInventorySuccessDlgMsg,
+	VIPNEXT_HELPTEXT = VIP_NEXT_MSG,
+	VIPCOLLECTION_HELPTEXT = VIP_NEXT_MAX_MSG,
+	RANK_NUMBER1 = 7121016,
+	RANK_PERCENT_NUMBER = 7110045,
+	RANK_GIFT = 7121017,
+	AdvenheadyDlg = AddPotMessage,
+	SequenceWindowTextForCnt = ContinuousAdvRepetitionNum,
+	RANK_NUMBER2 = 0,
+	RANK_UNDER_RATIO = 0,
+	GOODS_NOT_ENOUGH_TEXT = 0,
+	ENCHANT_ENCHANT_SELECT = 0,
+	CheckConsumeLunaGoShop = 0,
+	AUTOMATION_MSG_PVP = 0,
+	AUTOMATION_MSG_INTF = 0,
+	MissionDescRepeat = 0,
+	BUY_ADT_CNT = 0,
+	AdvenheadyDlg2 = 0,
+	SEQUENCE_ADVENTURE_AVAILABLE = 0,
+	ReinforceUpperLowRarityMessage = 0,
+	ReinforceUpperFullRarityMessage = 0,
 }

@@ -25,7 +25,7 @@ public class LogMgr : MonoBehaviour
 		Max = 10,
 	}
 	
-	Queue<string> m_LogQueue = new Queue<string>();
+	System.Collections.Generic.Queue<string> m_LogQueue = new System.Collections.Generic.Queue<string>();
 
 	
 	private static LogMgr m_Singleton = null;

@@ -227,7 +227,7 @@ public class LoginState : GameState
         qLogin.loginid = GameMain.instance.loginId;
         qLogin.password = GameMain.instance.password;
 
-        qLogin.platform = lego.DEVICE_PLATFORM.ANDROID;
+        qLogin.platform = lego.DEVICE_PLATFORM.PLATFORM_ANDROID;
 
         Client.Send(qLogin, OnCompleteLogin);
     }
@@ -320,8 +320,8 @@ public class LoginState : GameState
             foreach (lego.CHARACTER_MASTER chr  in GameMain.instance.gameData.character_master)
             {
                 GameMain.instance.albumMap.Add(chr.character_id, new lego.Album { character_id = chr.character_id, 
-                                                                                                        max_level_reward = lego.REWARD_FLAG.DEFAULT, 
-                                                                                new_check = lego.NewCheck.NONE});
+                                                                                                        max_level_reward = lego.REWARD_FLAG.REWARD_NOT_GAIN, 
+                                                                                new_check = lego.NewCheck.NEW_CHECK_NONE});
             }
 
             foreach( lego.QUEST_INFO qInfo in GameMain.instance.gameData.quest_info ) 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using LineTypes = Pathfinding.LineTypes;
 
 /// <summary>
 /// Line type setting for a group of map elements.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using LineTypes = Pathfinding.LineTypes;
 
 [Serializable]
 public class MapInfo

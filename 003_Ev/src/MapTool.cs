@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using System.Xml;
+using LineTypes = Pathfinding.LineTypes;
 
 public class MapTool : MonoBehaviour
 {
@@ -868,7 +869,7 @@ public class MapTool : MonoBehaviour
 
         var mask = m_KeyEventChecker.GetKeyEventCheckingTypes();
         
-        if (KeyEventCheckerTypes.None != mask)
+        if (KeyEventCheckerTypes.eNone != mask)
         {
             var testPickingInfo = new TestPickingInfo(m_PickingEvent.m_PickingCamera, new Vector3(selectionInfo.area.x, selectionInfo.area.y, 0.0f), m_PickingEvent.m_PickingMaxDistance, null, new string[] { m_CheckPointLayerName });
 

@@ -157,6 +157,14 @@ public abstract class Mes : MonoBehaviour
 		m_DotTickTime	= mesInfo.dotTickTime;
 		m_DotDamageValue= mesInfo.dotDamageValue;
 	}
+
+	/// <summary>
+	/// Initialize with the info first; MesMgr sets up its loaded mes objects this way with no owner.
+	/// </summary>
+	public void Init( MesInfo.Mes mes, Unit owner )
+	{
+		Initialize( owner, mes );
+	}
 	
 	void Update()
 	{

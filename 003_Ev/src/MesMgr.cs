@@ -371,8 +371,21 @@ public class MesMgr : MonoBehaviour
 		GameObject mesRoot = null;
 		GameObject child = null;
 		int addCount = 0;
-		LoadingState state = LoadingState.NONE;
+		LoadingStateTypes state = LoadingStateTypes.NONE;
 		Mes mes = null;
+
+		// The Mes XML (bundle "xml_mes", asset "mes") fills m_MesInfo first.
+		while (null == AssetBundleMgr.instance || false == AssetBundleMgr.instance.completeLoad)
+		{
+			yield return null;
+		}
+
+		yield return new Ev.WaitForLoadAssetBundle("xml_mes", "mes", typeof(TextAsset));
+
+		if (XmlOperationMgr.Instance.LoadXmlData(m_MesInfo, "xml_mes", "mes"))
+		{
+			AssetBundleMgr.instance.UnLoad("xml_mes", false);
+		}
 
 		mesRoot = new GameObject("MesGroup");
 		mesRoot.transform.parent = transform;
@@ -418,7 +431,7 @@ public class MesMgr : MonoBehaviour
 
 			for(int i=0 ; i<5 ; ++i)
 			{
-				state = LoadingState.EFFECT_MES + stateIndex;
+				state = LoadingStateTypes.EFFECT_MES + stateIndex;
 				++stateIndex;
 				// Example with 4 entries: after the second (addCount 2) and i = 3, progress =
 				// (0.25 * 2) / 5 + 0.6 = 0.7.
@@ -435,7 +448,7 @@ public class MesMgr : MonoBehaviour
 			{
 				DestroyObject(add.gameObject);
 				
-				state = LoadingState.EFFECT_MES + stateIndex;
+				state = LoadingStateTypes.EFFECT_MES + stateIndex;
 				++stateIndex;
 			}
 		}

@@ -1,3 +1,4 @@
+using UnityEngine;
 /// <summary>
 /// Base for a stage goal. Subclasses report success through isClear, and most of them read counters
 /// kept by MissionMgr.

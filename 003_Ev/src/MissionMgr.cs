@@ -240,7 +240,7 @@ public class MissionMgr : MonoBehaviour
 			}
 		});
 
-		LoadingState loadState = LoadingState.Success;
+		LoadingStateTypes loadState = LoadingStateTypes.Success;
 		for(int i = 0; i < listParents.Count; ++i)
 		{
 			GameObject[] gameObjects = GameObject.FindGameObjectsWithTag(listParents[i].tag);
@@ -254,13 +254,13 @@ public class MissionMgr : MonoBehaviour
 						XmlOperationMgr.Instance.LoadXmlData(mission);
 						// Each success overwrites the state, so only the outcome of the last
 						// object decides whether the Error scene loads.
-						loadState = LoadingState.Success;
+						loadState = LoadingStateTypes.Success;
 					}
 					catch(Exception exception)
 					{
 						DebugFileLogger.LogError(mission.GetType());
 						DebugFileLogger.LogError(exception);
-						loadState = LoadingState.Failure_XmlParseFail;
+						loadState = LoadingStateTypes.Failure_XmlParseFail;
 					}
 
 					// Added even when parsing failed. A repeated id throws from Dictionary.Add.
@@ -269,14 +269,14 @@ public class MissionMgr : MonoBehaviour
 				else
 				{
 					DebugFileLogger.LogError("null == mission");
-					loadState = LoadingState.Failure_DeviceError;
+					loadState = LoadingStateTypes.Failure_DeviceError;
 				}
 			}
 		}
 		// Marked complete before the error check, so waiters continue even when loading failed.
 		completeLoad = true;
 
-		if(LoadingState.Success != loadState)
+		if(LoadingStateTypes.Success != loadState)
 		{
 			DebugFileLogger.LogError(loadState);
 			GameMain.LoadLevel("Error");
@@ -325,7 +325,7 @@ public class MissionMgr : MonoBehaviour
 		{
 			if((x.missionId == dungeonInfo.mission_uid1) || (x.missionId == dungeonInfo.mission_uid2) || (x.missionId == dungeonInfo.mission_uid3))
 			{
-				if((legos_missionstatus.OPENED == x.statas) && m_Missions.TryGetValue(x.missionId, out m_TempMission))
+				if((MissionStats.None == x.statas) && m_Missions.TryGetValue(x.missionId, out m_TempMission))
 				{
 					m_ActiveMissions.Add(m_TempMission);
 				}

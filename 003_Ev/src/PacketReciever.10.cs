@@ -34,7 +34,7 @@ public partial class PacketReciever : MonoBehaviour
 			return;
 		}
 
-		if (recv.res == ForceRankingResult.RESULT_OK)
+		if (recv.res == lego.ForceRankingResult.FORCE_RANKING_PACKET_RESULT_OK)
 		{
 			// The ranking objects are replaced or cleared even when the parts are missing, so
 			// stale data from an earlier reply never survives an OK result.
@@ -134,7 +134,7 @@ public partial class PacketReciever : MonoBehaviour
 			return;
 		}
 
-		if (rForceRankingGeneral.res == ForceRankingGeneralResult.RESULT_OK)
+		if (rForceRankingGeneral.res == lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_PACKET_RESULT_OK)
 		{
 			// An empty page keeps the current list and reports failure to the lobby state. Unlike
 			// the full ranking reply, ratio is not copied here.
@@ -182,7 +182,7 @@ public partial class PacketReciever : MonoBehaviour
 		if (rattendance.res < 0)
 		{
 			DebugFileLogger.LogError("rattendance.res != " + rattendance.res);
-			DebugFileLogger.LogError("rattendance.res != " + (int)AttendanceResult.RESULT_OK);
+			DebugFileLogger.LogError("rattendance.res != " + (int)lego.AttendanceResult.ATTENDANCE_PACKET_RESULT_OK);
 
 			PopupMgr.instance.Push(new PopupInfo {
 				taskName = GameMain.instance.GetLocaleString(8000339),
@@ -191,22 +191,22 @@ public partial class PacketReciever : MonoBehaviour
 			
 			return;
 		}
-		else if (rattendance.res != AttendanceResult.RESULT_OK && rattendance.res != AttendanceResult.ALREADY_TODAY_ONLY_GET_ATTENDANCE)
+		else if (rattendance.res != lego.AttendanceResult.ATTENDANCE_PACKET_RESULT_OK && rattendance.res != lego.AttendanceResult.ATTENDANCE_CHECK_ALREADY)
 		{
 			DebugFileLogger.LogError("rattendance.res != " + rattendance.res);
-			DebugFileLogger.LogError("rattendance.res != " + (int)AttendanceResult.RESULT_OK);
+			DebugFileLogger.LogError("rattendance.res != " + (int)lego.AttendanceResult.ATTENDANCE_PACKET_RESULT_OK);
 
 			return;
 		}
 
 		// The condition already means the flag is false, so this assignment does not change it.
 		// Only RESULT_OK sets the flag to true.
-		if (rattendance.res == AttendanceResult.ALREADY_TODAY_ONLY_GET_ATTENDANCE && !GameMain.instance.firestAttendance)
+		if (rattendance.res == lego.AttendanceResult.ATTENDANCE_CHECK_ALREADY && !GameMain.instance.firestAttendance)
 		{
 			GameMain.instance.firestAttendance = false;
 		}
 
-		if (rattendance.res == AttendanceResult.RESULT_OK)
+		if (rattendance.res == lego.AttendanceResult.ATTENDANCE_PACKET_RESULT_OK)
 		{
 			GameMain.instance.firestAttendance = true;
 			GameMain.instance.isBMDlgShowed = false;
@@ -241,11 +241,11 @@ public partial class PacketReciever : MonoBehaviour
 			// AddRange appends, so quests from earlier attendance replies stay in the list.
 			GameMain.instance.attendance.quest.AddRange(rattendance.quest);
 		}
-		GameMain.instance.attendance.NewAlbumCheck = rattendance.album_new_check;
+		GameMain.instance.attendance.NewAlbumCheck = (AttendanceNewCheck)rattendance.album_new_check;
 		DebugFileLogger.Log("attendance itemalbum : " + rattendance.item_album_new_check);
-		GameMain.instance.attendance.NewItemAlbumCheck = rattendance.item_album_new_check;
-		GameMain.instance.attendance.NewFriendCheck = rattendance.friend_new_check;
-		GameMain.instance.attendance.NewGiftCheck = rattendance.gift_new_check;
+		GameMain.instance.attendance.NewItemAlbumCheck = (AttendanceNewCheck)rattendance.item_album_new_check;
+		GameMain.instance.attendance.NewFriendCheck = (AttendanceNewCheck)rattendance.friend_new_check;
+		GameMain.instance.attendance.NewGiftCheck = (AttendanceNewCheck)rattendance.gift_new_check;
 		GameMain.instance.attendance.attendanceCount = rattendance.attendance_count;
 		// The raid ticket and the weekly shop list are updated only when a wallet is present.
 		if (rattendance.wallet != null)
@@ -509,7 +509,7 @@ public partial class PacketReciever : MonoBehaviour
 			{
 				// On a duplicate take, the local quest is marked status 3 and the wallet is
 				// synced. The generic error handling below still runs.
-				case QuestTakeResult.ERROR_DUPLICATE_TAKE_REWARD:
+				case lego.QuestTakeResult.QUESTTAKE_ALEADY_REWARD_GAIN_ERROR:
 				{
 					int index = GameMain.instance.currentQuestId;
 					if (GameMain.instance.questMap.ContainsKey(index))
@@ -594,11 +594,11 @@ public partial class PacketReciever : MonoBehaviour
 		
 		// ERROR_SOME_FAIL is negative but counts as a partial success. It applies the wallet and
 		// quest statuses and then takes its own UI path.
-		if (rQuestRewardTakeAll.res < 0 && rQuestRewardTakeAll.res != QuestTakeResult.ERROR_SOME_FAIL)
+		if (rQuestRewardTakeAll.res < 0 && rQuestRewardTakeAll.res != lego.QuestTakeResult.QUESTTAKE_REWARDED_IN_PART)
 		{
 			switch (rQuestRewardTakeAll.res)
 			{
-				case QuestTakeResult.ERROR_DUPLICATE_TAKE_REWARD:
+				case lego.QuestTakeResult.QUESTTAKE_ALEADY_REWARD_GAIN_ERROR:
 				{
 						Client.instance.SyncWallet (rQuestRewardTakeAll.wallet);
 					
@@ -636,7 +636,7 @@ public partial class PacketReciever : MonoBehaviour
 			return;
 		}
 
-		if (rQuestRewardTakeAll.res == QuestTakeResult.ERROR_SOME_FAIL)
+		if (rQuestRewardTakeAll.res == lego.QuestTakeResult.QUESTTAKE_REWARDED_IN_PART)
 		{
 			questState.OnRCompleteQuestRewardSomeFailed ();
 		}
@@ -687,7 +687,7 @@ public partial class PacketReciever : MonoBehaviour
 			{
 				// When no friend is found, only the state-specific handler runs and no generic
 				// error popup is shown.
-				case SendFriendPointResult.ERROR_THERE_IS_NO_FRIEND :
+				case lego.SendFriendPointResult.SEND_FRIENDPOINT_NO_FRIEND_ERROR :
 				{
 					if( friendLobbyState != null )
 					{

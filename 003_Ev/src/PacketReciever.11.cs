@@ -138,15 +138,15 @@ public partial class PacketReciever : MonoBehaviour
                 // The max-level reward is enabled only when the received character arrives already
                 // at its max level, for example level 60 with max_level 60.
                 if (protoRGifytTake.box.character.level == protoRGifytTake.box.character.max_level)
-                    GameMain.instance.albumMap[protoRGifytTake.box.character.character_id].max_level_reward = lego.REWARD_FLAG.ENABLED;
+                    GameMain.instance.albumMap[protoRGifytTake.box.character.character_id].max_level_reward = lego.REWARD_FLAG.REWARD_GAIN;
 
                 // A DISABLED new flag stays DISABLED, and any other value becomes ENABLED. A card
                 // already marked seen is never turned back to new.
                 GameMain.instance.albumMap[protoRGifytTake.box.character.character_id].new_check =
                     GameMain.instance.albumMap[protoRGifytTake.box.character.character_id].new_check ==
-                    lego.NewCheck.DISABLED
-                        ? lego.NewCheck.DISABLED
-                        : lego.NewCheck.ENABLED;
+                    lego.NewCheck.NEW_CHECK_NORMAL
+                        ? lego.NewCheck.NEW_CHECK_NORMAL
+                        : lego.NewCheck.NEW_CHECK_NEW;
             }
 
             seq = GachaSequence.Character;
@@ -370,7 +370,7 @@ public partial class PacketReciever : MonoBehaviour
 
         // A non-negative result other than SUCCEEDED marks the whole claim-all run as partial. The
         // flag persists across batches until the result is shown.
-        if (protoRGifytAllTake.res != lego.giftAllTakeResult.SUCCEEDED)
+        if (protoRGifytAllTake.res != lego.giftAllTakeResult.GIFT_ALL_TAKE_PACKET_RESULT_OK)
         {
             giftBoxState.giftAllTakeStats = false;
         }
@@ -606,7 +606,7 @@ public partial class PacketReciever : MonoBehaviour
         var res = GetProtoBuf<lego.RItemAlbumList>(arg);
         // A result that is neither SUCCESS nor negative changes nothing and does not switch
         // screens.
-        if (res.res == lego.AlbumListResult.SUCCESS)
+        if (res.res == lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK)
         {
             res.album.Each(x =>
             {
@@ -615,12 +615,12 @@ public partial class PacketReciever : MonoBehaviour
                 // are ignored.
                 if (GameMain.instance.equipAlbumMap.ContainsKey(x.item_id))
                 {
-                    // A DISABLED new flag maps to AlbumIndex.I, and every other value maps to
-                    // AlbumIndex.II.
+                    // A normal (not new) flag maps to AlbumIndex.None, and every other value maps to
+                    // AlbumIndex.New.
                     GameMain.instance.equipAlbumMap[x.item_id] = new EquipAlbumInfo
                     {
                         itemId = x.item_id,
-                        status = x.new_check == lego.NewCheck.DISABLED? global::AlbumIndex.I: global::AlbumIndex.II
+                        status = x.new_check == lego.NewCheck.NEW_CHECK_NORMAL? global::AlbumIndex.None: global::AlbumIndex.New
                     };
                 }
             });
@@ -651,7 +651,7 @@ public partial class PacketReciever : MonoBehaviour
         }
 
         var res = GetProtoBuf<lego.Ralbumlist>(arg);
-        if (res.res == lego.AlbumListResult.SUCCESS)
+        if (res.res == lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK)
         {
             res.album.Each(x =>
             {
@@ -664,9 +664,9 @@ public partial class PacketReciever : MonoBehaviour
                         character_id = x.character_id,
                         max_level_reward = x.max_level_reward,
                         new_check = x.new_check ==
-                            lego.NewCheck.DISABLED
-                                ? lego.NewCheck.DISABLED
-                                : lego.NewCheck.ENABLED
+                            lego.NewCheck.NEW_CHECK_NORMAL
+                                ? lego.NewCheck.NEW_CHECK_NORMAL
+                                : lego.NewCheck.NEW_CHECK_NEW
                     };
                 }
             });

@@ -88,7 +88,7 @@ public partial class PacketReciever : MonoBehaviour
             // rewardPotItemsName, rewardPotItemsType and rewardPotItemsId are parallel lists;
             // every reward adds to all three in the same order, or to none.
             GameMain.instance.rewardPotItemsName.Add(temp);
-            GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.CHARACTER);
+            GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_CHARACTER);
             GameMain.instance.rewardPotItemsId.Add(rewardPotChar.character_id);
 		}
 		
@@ -113,7 +113,7 @@ public partial class PacketReciever : MonoBehaviour
 				RewardPotInfo temp = new RewardPotInfo();
               	temp.iconName = "icon_" + equipmentData.prefabname;
                 GameMain.instance.rewardPotItemsName.Add(temp);
-                GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.EQUIPMENT);
+                GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT);
                 GameMain.instance.rewardPotItemsId.Add(rewardPotEquip.equipment_id);
 			}
 			else
@@ -162,7 +162,7 @@ public partial class PacketReciever : MonoBehaviour
 				                 .FirstOrDefault();
 				
 		        GameMain.instance.rewardPotItemsName.Add(temp);
-		        GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.ELEMENT);
+		        GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_ELEMENT);
 		        GameMain.instance.rewardPotItemsId.Add(rewardPotElement.element_id);
 		    }
 	    }
@@ -185,7 +185,7 @@ public partial class PacketReciever : MonoBehaviour
 			temp.iconName = "icon_silver";
 			
 			GameMain.instance.rewardPotItemsName.Add(temp);
-			GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.SILVER);
+			GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_SILVER);
 			// The id lists stay aligned by index with the name and type lists, so silver, which
 			// has no id, adds 0 to keep them the same length.
 			GameMain.instance.rewardPotItemsId.Add(0);
@@ -221,7 +221,7 @@ public partial class PacketReciever : MonoBehaviour
 				temp.rarity = scrollCharInfo.rarity;
 				
 		        GameMain.instance.rewardPotItemsName.Add(temp);
-		        GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.SCROLL);
+		        GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_SCROLL);
 		        GameMain.instance.rewardPotItemsId.Add(raddRewardPot.scroll.scroll_id);
 			}
 			else
@@ -332,9 +332,9 @@ public partial class PacketReciever : MonoBehaviour
 		// Mismatch, maintenance and timeout results release chat and start it again from scratch.
 		switch(rgetChatServer.res)
 		{
-		case lego.GetChatServerResult.INVALID_NICKNAME:
-		case lego.GetChatServerResult.ALREADY_LOGINED_PLAYER:
-		case lego.GetChatServerResult.ALREADY_REQUEST_CHATTINGSERVER:
+		case lego.GetChatServerResult.GET_CHATSERVER_INVALID_NICKNAME_ERROR:
+		case lego.GetChatServerResult.GET_CHATSERVER_ALREADY_LOGINED_PLAYER_ERROR:
+		case lego.GetChatServerResult.GET_CHATSERVER_ALREADY_REQUEST_ERROR:
 			string errMsg = GameMain.instance.GetResString(rgetChatServer.res.ToString());
 			PopupMgr.instance.Push(new PopupInfo{taskName = GameMain.instance.GetLocaleString(8000339), message = errMsg});
 
@@ -345,15 +345,15 @@ public partial class PacketReciever : MonoBehaviour
 				
 			break;
 			
-		case lego.GetChatServerResult.CHATTINGSERVER_MISSMATCH:
-		case lego.GetChatServerResult.SERVER_MAINTENANCE:
-		case lego.GetChatServerResult.TIMEOUT:	
+		case lego.GetChatServerResult.GET_CHATSERVER_MISMATCH_ERROR:
+		case lego.GetChatServerResult.GET_CHATSERVER_TURNED_OFF_ERROR:
+		case lego.GetChatServerResult.GET_CHATSERVER_TIMEOUT_ERROR:	
 
 			ChatMgr.instance.Release();
 			
 			ChatMgr.instance.StartChat();
 			break;
-		case lego.GetChatServerResult.SUCCESS:
+		case lego.GetChatServerResult.GET_CHATSERVER_PACKET_RESULT_OK:
 			
 			ChatMgr.instance.Connect2ChatServer(rgetChatServer.ip, rgetChatServer.port, rgetChatServer.token);
 			break;
@@ -410,8 +410,8 @@ public partial class PacketReciever : MonoBehaviour
 
 		switch(rChatLogin.res)
 		{
-		case lego.ChatLoginResult.INVALID_USER_INFORMAION:
-		case lego.ChatLoginResult.INSERT_PLAYER_FAILED:	
+		case lego.ChatLoginResult.CHAT_LOGIN_TOKEN_ERROR:
+		case lego.ChatLoginResult.CHAT_LOGIN_UNKNOWN_ERROR:	
 			PopupMgr.instance.Push(new PopupInfo{taskName = GameMain.instance.GetLocaleString(8000339),
 											message = GameMain.instance.GetLocaleString(rChatLogin.res.ToString())});
 
@@ -422,20 +422,20 @@ public partial class PacketReciever : MonoBehaviour
 			
 			break;
 			
-		case lego.ChatLoginResult.NOT_LOGIN_SERVER:
+		case lego.ChatLoginResult.CHAT_LOGIN_NOT_LOGIN_SERVER_ERROR:
 			ChatMgr.instance.Release();
 			ChatMgr.instance.StartChat();
 			break;
-		case lego.ChatLoginResult.SUCCESS:
-			lego.QJoinChannel qJoinChannel = new lego.QJoinChannel { 	random_channel = lego.RANDOM_CHANNEL.YES,
-			                                                       		want_history = lego.WANT_HISTORY.NO,
-			                                                       		notice_status = lego.NOTICE_STATUS.ON,
+		case lego.ChatLoginResult.CHAT_LOGIN_RESULT_OK:
+			lego.QJoinChannel qJoinChannel = new lego.QJoinChannel { 	random_channel = lego.RANDOM_CHANNEL.RANDOM_JOIN,
+			                                                       		want_history = lego.WANT_HISTORY.WANT_HISTORY_OFF,
+			                                                       		notice_status = lego.NOTICE_STATUS.NOTICE_STATUS_ON,
 			                                                       		user_info = new lego.USER_INFO{	useruid = GameMain.instance.clientInfo.useruId,
 			                                                                     	          			nickname = GameMain.instance.clientInfo.nickname }};
 			
 			// A pending moveChannel asks for that channel; otherwise the server picks one.
 			// moveChannel is cleared after sending so later logins go back to random channels.
-			qJoinChannel.random_channel = string.IsNullOrEmpty(ChatMgr.instance.moveChannel) ? lego.RANDOM_CHANNEL.YES : lego.RANDOM_CHANNEL.NO;
+			qJoinChannel.random_channel = string.IsNullOrEmpty(ChatMgr.instance.moveChannel) ? lego.RANDOM_CHANNEL.RANDOM_JOIN : lego.RANDOM_CHANNEL.NOTRANDOM_JOIN;
 			qJoinChannel.channel_uid = ChatMgr.instance.moveChannel;
 			
 			Client.SendChat(qJoinChannel);
@@ -465,7 +465,7 @@ public partial class PacketReciever : MonoBehaviour
 			return;
 		}
 		
-		if( nJoinChannelNotice.res == lego.JoinChannelNoticeResult.SUCCESS )
+		if( nJoinChannelNotice.res == lego.JoinChannelNoticeResult.JOIN_CHANNEL_NOTICE_RESULT_OK )
 		{
 		}
 		else if( nJoinChannelNotice.res < 0)
@@ -489,7 +489,7 @@ public partial class PacketReciever : MonoBehaviour
 			return;
 		}
 				
-		if( nSpeakChannel.res == lego.SpeakChannelResult.SUCCESS )
+		if( nSpeakChannel.res == lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_RESULT_OK )
 		{			
 			// The server echoes this client's own messages; they are skipped here.
 			if( nSpeakChannel.speaker.useruid == GameMain.instance.clientInfo.useruId)
@@ -531,7 +531,7 @@ public partial class PacketReciever : MonoBehaviour
 		DebugFileLogger.Log("rJoinChannel.res : " + rJoinChannel.res);
 		switch(rJoinChannel.res)
 		{
-		case lego.JoinChannelResult.SUCCESS:
+		case lego.ChannelJoinResult.CHANNEL_JOIN_RESULT_OK:
 			ChatMgr.instance.chattingChannel	= rJoinChannel.channel_uid;
 			
 			ChatMgr.instance.AddChat(new ChatInfo{chatType = ChatTypes.Alarm, msg = rJoinChannel.channel_uid, speaker = string.Empty});			
@@ -544,8 +544,8 @@ public partial class PacketReciever : MonoBehaviour
 			GameMain.instance.AddChatInTextList();
 			break;
 		
-		case lego.JoinChannelResult.CHANNEL_IS_CLOSING:
-		case lego.JoinChannelResult.UNKNOWNERROR:
+		case lego.ChannelJoinResult.CHANNEL_JOIN_NOT_EXIST_CHANNEL_ERROR:
+		case lego.ChannelJoinResult.CHANNEL_JOIN_UNKNOWN_ERROR:
 			PopupMgr.instance.Push(new PopupInfo{taskName = GameMain.instance.GetLocaleString(8000339),
 											message = GameMain.instance.GetLocaleString(rJoinChannel.res.ToString())});
 
@@ -556,13 +556,13 @@ public partial class PacketReciever : MonoBehaviour
 			break;
 		// Maintenance and full channels leave chat in its current state and let the user retry
 		// from the popup's OK button.
-		case lego.JoinChannelResult.SERVER_MAINTENANCE:
-		case lego.JoinChannelResult.CHANNEL_IS_FULL:
+		case lego.ChannelJoinResult.CHANNEL_JOIN_SERVER_MAINTENANCE_ERROR:
+		case lego.ChannelJoinResult.CHANNEL_JOIN_FAIL_SERVER_IS_FULL_ERROR:
 			PopupMgr.instance.Push(new PopupInfo{taskName = GameMain.instance.GetLocaleString(8000339),
 											message = GameMain.instance.GetLocaleString(rJoinChannel.res.ToString()),
 			                                okAction = ChatMgr.instance.ReTryStartChat});
 			break;
-		case lego.JoinChannelResult.PLAYER_REQUEST_TIME_IS_WRONG:
+		case lego.ChannelJoinResult.CHANNEL_JOIN_PLAYER_REQUEST_TIME_IS_WRONG_ERROR:
 			ChatMgr.instance.Release();
 			ChatMgr.instance.StartChat();
 			
@@ -589,7 +589,7 @@ public partial class PacketReciever : MonoBehaviour
 			return;
 		}
 		
-		if( rrollingnotice.res == lego.rollingnoticeResult.SUCCESS )
+		if( rrollingnotice.res == lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK )
 		{
 			int noticeCount = 0;
 			int alarmCount = 0;
@@ -742,28 +742,28 @@ public partial class PacketReciever : MonoBehaviour
 			DebugFileLogger.LogError(rzenvalorlogin.res.ToString());
 			
 			// A failed session check only clears the logged-in flag and shows nothing.
-			if (rzenvalorlogin.res == lego.zenvalorloginError.VERIFY_SESSION_FAIL)
+			if (rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_SESSIONID_ERROR)
 			{
 				DalrivikContainer.logged_in = false;
 			}
-			else if ( rzenvalorlogin.res ==  lego.zenvalorloginError.INVALID_CLIENT_VERSION)
+			else if ( rzenvalorlogin.res ==  lego.zenvalorloginError.ZENVALORLOGIN_GAMEDATA_VERSION_ERROR)
 			{
 				GameMain.instance.SendLogReport("[Not Match Game Data]");
 				PopupMgr.instance.Push(new PopupInfo{taskName = GameMain.instance.GetLocaleString(8000339),
 																		message = GameMain.instance.GetLocaleString(8000422),
 						                                                 okAction = () => DorlevioSDK.ApplicationQuit()});
 			}
-			else if( rzenvalorlogin.res == lego.zenvalorloginError.DUPLICATE_NICKNAME )
+			else if( rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_DUPLICATE_NICKNAME_ERROR )
 			{
 				GameMain.instance.NickNameDialogErrorMessage(LocalizingTextIndex.DuplicateNickName);
 			}
-			else if ( rzenvalorlogin.res == lego.zenvalorloginError.PACKET_INVALID_FOR_PRE_DEFINED_FIXED_PACKET_INDEX )
+			else if ( rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_PACKET_ERROR )
 			{
 				PopupMgr.instance.Push(new PopupInfo{taskName = GameMain.instance.GetLocaleString(8000339),																		
 						message = GameMain.instance.GetLocaleString(LocalizingTextIndex.HTTPERROR_PACKET_MAYBE_RUNNING.ToString()) + "\n" + "[ZENVALORLOGIN_COMMON_USER_LOGED_IN]",
 						okAction = () => DorlevioSDK.ApplicationQuit()});
 			}
-			else if( rzenvalorlogin.res == lego.zenvalorloginError.INVALID_NICKNAME || rzenvalorlogin.res == lego.zenvalorloginError.NICKNAME_LENGTH_ERROR )
+			else if( rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_INVALID_NICKNAME_ERROR || rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_NICKNAME_LENGTH_ERROR )
 			{
 				GameMain.instance.NickNameDialogErrorMessage(LocalizingTextIndex.NORTATORLOGIN_INVALID_NICKNAME_ERROR);
 			}
@@ -781,7 +781,7 @@ public partial class PacketReciever : MonoBehaviour
 						                                                 okAction = () => { DalrivikContainer.activateCode = string.Empty;
 																		 					GameMain.instance.RequestLogin(); } });
 			}
-			else if ( rzenvalorlogin.res == lego.zenvalorloginError.UNAUTHORIZED_USER )
+			else if ( rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_NOT_REGISTERED_WHITELIST )
 			{
 				// An unauthorized user is logged out of the SDK before the popup, whose OK button
 				// restarts the SDK login.
@@ -807,7 +807,7 @@ public partial class PacketReciever : MonoBehaviour
 			DalrivikContainer.userID = rzenvalorlogin.serveruid;
 		}
 		// 최초 로그인(activation code 체크)
-		if( rzenvalorlogin.res == zenvalorloginError.ACTIVATION_NOT_CHECKED)				
+		if( rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_INPUT_ACTIVATE_CODE)				
 		{
 			WebViewPrefabMgr.instance.OnOffWebViewPrefab(DranoRix.Dalrivik.WebViewType.ACTIVATION, true);
 			return;
@@ -818,7 +818,7 @@ public partial class PacketReciever : MonoBehaviour
 			DranoRix.Dalrivik.HeartBeat();
 		}
 			
-		if(rzenvalorlogin.res == zenvalorloginError.ACTIVATION_SUCCESS)
+		if(rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_RESULT_CREATE_NICKNAME)
 		{
 			DalrivikContainer.passActivate = true;
 	
@@ -847,7 +847,7 @@ public partial class PacketReciever : MonoBehaviour
 				GameMain.instance.attendanceCount = rzenvalorlogin.attendance_count;
 				// Only the FIRST_LOGIN_TODAY result marks the first attendance of the day;
 				// attendance_count is stored either way.
-				if(rzenvalorlogin.res == zenvalorloginError.FIRST_LOGIN_TODAY){
+				if(rzenvalorlogin.res == lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK_AND_ATTENDANCE){
 					GameMain.instance.firestAttendance = true;
 				}
 				GameMain.instance.RequestMyInfo();

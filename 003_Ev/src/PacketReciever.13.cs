@@ -16,10 +16,10 @@ public partial class PacketReciever : MonoBehaviour
 		DebugFileLogger.Log("res " + protoBuf.res);
 		// Result codes below SUCCESS are errors; codes at or above it (SUCCESS, NEW_USER, LEVEL_UP
 		// and the like) are the paths that go on with login.
-		if (protoBuf.res < nortatorloginError.SUCCESS)
+		if (protoBuf.res < lego.nortatorloginError.NORTATORLOGIN_RESULT_OK)
 		{
 			DebugFileLogger.LogError("rnortatorlogin.res != 0");
-			if (protoBuf.res == nortatorloginError.USER_SUSPENDED_ERROR)
+			if (protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_BAN_USER_ERROR)
 			{
 				PopupInfo popupInfo = new PopupInfo();
 				popupInfo.taskName = GameMain.instance.GetLocaleString(8000339);
@@ -29,7 +29,7 @@ public partial class PacketReciever : MonoBehaviour
 				// treats this user as logged out.
 				DalrivikContainer.logged_in = false;
 			}
-			else if (protoBuf.res == nortatorloginError.INVALID_GAME_HASH)
+			else if (protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_INVALID_GAME_HASH_ERROR)
 			{
 				// The report goes out before the popup, so it is sent even if the player never
 				// presses OK.
@@ -45,17 +45,17 @@ public partial class PacketReciever : MonoBehaviour
 				};
 				PopupMgr.instance.Push(popupInfo2);
 			}
-			else if (protoBuf.res == nortatorloginError.DUPLICATE_NICK_NAME_ERROR)
+			else if (protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_DUPLICATE_NICKNAME_ERROR)
 			{
 				// Nickname errors go back into the nickname dialog so the player can try another
 				// name, with no popup.
 				GameMain.instance.NickNameDialogErrorMessage(LocalizingTextIndex.DuplicateNickName);
 			}
-			else if (protoBuf.res == nortatorloginError.INVALID_NICK_NAME_ERROR || protoBuf.res == nortatorloginError.NICKNAME_MIN_LENGTH_ERROR)
+			else if (protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_INVALID_NICKNAME_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_NICKNAME_MIN_LENGTH_ERROR)
 			{
 				GameMain.instance.NickNameDialogErrorMessage(LocalizingTextIndex.NORTATORLOGIN_INVALID_NICKNAME_ERROR);
 			}
-			else if (protoBuf.res == nortatorloginError.GAME_SERVER_ERROR || protoBuf.res == nortatorloginError.SELECTED_D10_DIFFICULTY_LEVEL_ERROR || protoBuf.res == nortatorloginError.SELECTED_D12_DIFFICULTY_LEVEL_ERROR || protoBuf.res == nortatorloginError.SELECTED_D13_DIFFICULTY_LEVEL_ERROR || protoBuf.res == nortatorloginError.SELECTED_D19_DIFFICULTY_LEVEL_ERROR || protoBuf.res == nortatorloginError.SELECTED_W18_NORMAL_DIFFICULTY_LEVEL_ERROR || protoBuf.res == nortatorloginError.SELECTED_W18_HARD_DIFFICULTY_LEVEL_ERROR || protoBuf.res == nortatorloginError.SELECTED_W18_ELITE_DIFFICULTY_LEVEL_ERROR || protoBuf.res == nortatorloginError.GAME_SERVER_DID_LEVEL_UP_AFTER_FIRST_LOGIN_ATTEMPT_WARNING || protoBuf.res == nortatorloginError.SELECTED_D20_DIFFICULTY_LEVEL_ERROR || protoBuf.res == nortatorloginError.INVALID_UDID_ERROR)
+			else if (protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_UNKNOWN_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_SELECTED_D10_DIFFICULTY_LEVEL_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_SELECTED_D12_DIFFICULTY_LEVEL_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_SELECTED_D13_DIFFICULTY_LEVEL_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_SELECTED_D19_DIFFICULTY_LEVEL_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_SELECTED_W18_NORMAL_DIFFICULTY_LEVEL_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_SELECTED_W18_HARD_DIFFICULTY_LEVEL_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_SELECTED_W18_ELITE_DIFFICULTY_LEVEL_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_LEVEL_UP_AFTER_FIRST_LOGIN_ATTEMPT_WARNING || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_SELECTED_D20_DIFFICULTY_LEVEL_ERROR || protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_INVALID_UDID_ERROR)
 			{
 				// These server and difficulty errors all share one retry popup, and pressing OK
 				// sends the login request again.
@@ -91,7 +91,7 @@ public partial class PacketReciever : MonoBehaviour
 				DebugFileLogger.LogError("Notfound LocalizingTextIndex");
 			}
 		}
-		else if (protoBuf.res == nortatorloginError.NEW_USER)
+		else if (protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_RESULT_CREATE_NICKNAME)
 		{
 			// NEW_USER has no account yet, so the nickname dialog is shown and login goes on once
 			// a name is sent.
@@ -110,7 +110,7 @@ public partial class PacketReciever : MonoBehaviour
 			GameTime.SetUTCStandard(protoBuf.server_time);
 			GameMain.instance.attendanceCount = protoBuf.attendance_count;
 			// Only LEVEL_UP sets firestAttendance; other success codes leave it unchanged.
-			if (protoBuf.res == nortatorloginError.LEVEL_UP)
+			if (protoBuf.res == lego.nortatorloginError.NORTATORLOGIN_LEVEL_UP)
 			{
 				GameMain.instance.firestAttendance = true;
 			}
@@ -150,7 +150,7 @@ public partial class PacketReciever : MonoBehaviour
 				// success and failure.
 				gUIshop.canAcceptEvent = true;
 				Requipment_gacha protoBuf = this.GetProtoBuf<Requipment_gacha>(arg);
-				if (protoBuf.res == GachaResult.SUCCESS)
+				if (protoBuf.res == lego.GachaResult.GACHA_PACKET_OK)
 				{
 					// This quest pass and the one below do the same thing; each only replaces
 					// entries already in questMap, so unknown quest ids are skipped.
@@ -295,7 +295,7 @@ public partial class PacketReciever : MonoBehaviour
 			else
 			{
 				RuserInven protoBuf = this.GetProtoBuf<RuserInven>(arg);
-				if (protoBuf.res < userInvenResult.SUCCESS)
+				if (protoBuf.res < lego.UserInvenResult.USERINVEN_PACKET_RESULT_OK)
 				{
 					DefaultResHandle(protoBuf.res.ToString(), protoBuf.res);
 				}
@@ -306,7 +306,7 @@ public partial class PacketReciever : MonoBehaviour
 					{
 						protoBuf.user_inven.Each(delegate(UserInven x)
 						{
-							GameMain.instance.frinedsInven.Add(x);
+							AddFriendsInven(x);
 						});
 					}
 				}
@@ -326,8 +326,8 @@ public partial class PacketReciever : MonoBehaviour
 		GameState gameState = GameStateMgr.instance.currentGameState;
 		// The VIP grade is raised before res is checked, so a failed purchase still applies
 		// whatever grade came back.
-		GameMain.instance.vipMgr.UpgradeVIP(protoBuf.vip_grade);
-		if (protoBuf.res < buyCashResult.SUCCESS)
+		GameMain.instance.vipMgr.UpgradeVIP((int)protoBuf.vip_grade);
+		if (protoBuf.res < lego.BuyCashResult.BUYCASH_PACKET_RESULT_OK)
 		{
 			PopupInfo popupInfo = new PopupInfo();
 			popupInfo.taskName = GameMain.instance.GetLocaleString(8000339);
@@ -348,7 +348,7 @@ public partial class PacketReciever : MonoBehaviour
 			PlayerPrefs.DeleteKey(text + "user_id");
 			PlayerPrefs.DeleteKey(text + "buy_cash_target");
 			DebugFileLogger.Log("vip grade = " + protoBuf.vip_grade);
-			GameMain.instance.vipMgr.SetVIPReward(protoBuf.vip_grade);
+			GameMain.instance.vipMgr.SetVIPReward((int)protoBuf.vip_grade);
 			GameMain.instance.myInfo.user.vip_exp = protoBuf.vip_exp;
 			GameMain.instance.package_reward = protoBuf.package_reward;
 			if (protoBuf.wallet != null)
@@ -436,7 +436,7 @@ public partial class PacketReciever : MonoBehaviour
 	{
 		DebugFileLogger.Log("OnRShopList");
 		RShopList protoBuf = this.GetProtoBuf<RShopList>(arg);
-		if (protoBuf.res != ShopListResult.SUCCESS)
+		if (protoBuf.res != lego.ShopListResult.SHOPLIST_RESULT_OK)
 		{
 			DebugFileLogger.LogError("OnRShopList res : " + protoBuf.res);
 			DefaultResHandle(protoBuf.res.ToString(), protoBuf.res);
@@ -490,7 +490,7 @@ public partial class PacketReciever : MonoBehaviour
 		else
 		{
 			RkakaoFriendInfo protoBuf = this.GetProtoBuf<RkakaoFriendInfo>(arg);
-			if (protoBuf.res < kakaoFriendInfoResult.SUCCESS)
+			if (protoBuf.res < lego.KakaoFriendInfoResult.KAKAO_FRIEND_INFO_RESULT_OK)
 			{
 				// On error the list is still marked complete, so anything waiting on it does not
 				// wait forever.
@@ -505,20 +505,19 @@ public partial class PacketReciever : MonoBehaviour
 					// server fields are merged with the local url and profile fields.
 					GameMain.instance.kakaoFriendList.Each(delegate(KakaoFriend kakaoFriend)
 					{
-						KakaoFriendInfo x = protoBuf.kakao_friend.FirstOrDefault((KakaoFriendInfo y) => y.kakaouid == kakaoFriend.userId);
+						lego.KakaoFriend x = protoBuf.kakao_friend.FirstOrDefault((lego.KakaoFriend y) => y.memberNo == kakaoFriend.userId);
 						if (x != null)
 						{
 							kakaoFriendParsedList.Add(new KakaoFriend
 							{
 								nickName = x.nickname,
 								typingurl = kakaoFriend.typingurl,
-								online = x.online,
-								userId = x.kakaouid,
+								userId = x.memberNo,
 								profile_image_url = kakaoFriend.profile_image_url,
 								friend_uuid = kakaoFriend.friend_uuid,
 								friend_user_id = x.useruid,
 								playerLev = x.level,
-								supportCharacter = x.charid
+								supportCharacter = x.lcharacter_id
 							});
 						}
 					});
@@ -574,7 +573,7 @@ public partial class PacketReciever : MonoBehaviour
 					DebugFileLogger.LogError("rKakaoInvite.res != 0");
 					// NOT_INVITED_YET and ALREADY_INVITED give no popup; every error still ends
 					// the network loading screen.
-					if (protoBuf.res != KakaoInviteResult.NOT_INVITED_YET && protoBuf.res != KakaoInviteResult.ALREADY_INVITED)
+					if (protoBuf.res != lego.KakaoInviteResult.KAKAO_INVITE_NOT_INVITED_YET && protoBuf.res != lego.KakaoInviteResult.KAKAO_INVITE_ALREADY_INVITED)
 					{
 						PopupInfo popupInfo = new PopupInfo();
 						popupInfo.taskName = GameMain.instance.GetLocaleString(8000339);
@@ -620,7 +619,7 @@ public partial class PacketReciever : MonoBehaviour
 		{
 			DebugFileLogger.LogError(" null == currentState");
 		}
-		else if (protoBuf.res < buyGiftCashResult.SUCCESS)
+		else if (protoBuf.res < lego.BuyGiftCashResult.BUYGIFTCASH_PACKET_RESULT_OK)
 		{
 			DefaultResHandle(protoBuf.res.ToString(), protoBuf.res);
 		}
@@ -662,7 +661,7 @@ public partial class PacketReciever : MonoBehaviour
 			DebugFileLogger.Log("OnNChangeRaidMap");
 		}
 		NChangeRaidMap nChangeRaidMap = this.GetProtoBuf<NChangeRaidMap>(arg);
-		if (nChangeRaidMap.res < changeRaidMapResult.SUCCESS)
+		if (nChangeRaidMap.res < lego.ChangeRaidMapResult.CHANGE_RAID_MAP_PACKET_RESULT_OK)
 		{
 			DefaultResHandle(nChangeRaidMap.res.ToString(), nChangeRaidMap.res);
 		}
@@ -687,7 +686,7 @@ public partial class PacketReciever : MonoBehaviour
 				// must ready up again for the new map.
 				GameMain.instance.raidUsers.Each(delegate(RaidUser x)
 				{
-					x.state = UserState.NONE;
+					x.state = lego.UserState.ROOM_CLEAR;
 				});
 				GameMain.instance.isReadyRaid = false;
 				GameMain.instance.canStartRaid = false;
@@ -769,7 +768,7 @@ public partial class PacketReciever : MonoBehaviour
 			else
 			{
 				RInviteRaidFriend protoBuf = this.GetProtoBuf<RInviteRaidFriend>(arg);
-				if (protoBuf.res < InviteRaidFriendResult.SUCCESS)
+				if (protoBuf.res < lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_OK)
 				{
 					DefaultResHandle(protoBuf.res.ToString(), protoBuf.res);
 				}
@@ -791,7 +790,7 @@ public partial class PacketReciever : MonoBehaviour
 		else
 		{
 			RUserWithdraw protoBuf = this.GetProtoBuf<RUserWithdraw>(arg);
-			if (protoBuf.res < UserWithdrawResponseProto.userWithdrawResult.SUCCESS)
+			if (protoBuf.res < lego.UserWithdrawResult.USERWITHDRAW_PACKET_RESULT_OK)
 			{
 				DefaultResHandle(protoBuf.res.ToString(), protoBuf.res);
 			}
@@ -817,7 +816,7 @@ public partial class PacketReciever : MonoBehaviour
 		else
 		{
 			RKakaoBoastFp protoBuf = this.GetProtoBuf<RKakaoBoastFp>(arg);
-			if (protoBuf.res < kakaoBoastFpResult.SUCCESS)
+			if (protoBuf.res < lego.KakaoBoastFpResult.KAKAO_BOAST_FP_RESULT_OK)
 			{
 				DefaultResHandle(protoBuf.res.ToString(), protoBuf.res);
 			}
@@ -831,7 +830,7 @@ public partial class PacketReciever : MonoBehaviour
 			DebugFileLogger.Log("OnRCompleteTutorial");
 		}
 		RCompleteTutorial protoBuf = this.GetProtoBuf<RCompleteTutorial>(arg);
-		if (protoBuf.res < completeTutorialResult.SUCCESS)
+		if (protoBuf.res < lego.CompleteTutorialResult.COMPLETE_TUTORIAL_RESULT_OK)
 		{
 			DefaultResHandle(protoBuf.res.ToString(), protoBuf.res);
 		}
@@ -856,7 +855,7 @@ public partial class PacketReciever : MonoBehaviour
 			DebugFileLogger.Log("OnRPopup");
 		}
 		Rpopup protoBuf = this.GetProtoBuf<Rpopup>(arg);
-		if (protoBuf.res < popupResult.SUCCESS)
+		if (protoBuf.res < lego.PopupResult.POPUP_PACKET_RESULT_OK)
 		{
 			PopupInfo popupInfo = new PopupInfo();
 			popupInfo.taskName = GameMain.instance.GetLocaleString(8000339);
@@ -888,7 +887,7 @@ public partial class PacketReciever : MonoBehaviour
 			DebugFileLogger.Log("OnRFamePointShopList");
 		}
 		RFamePointShopList protoBuf = this.GetProtoBuf<RFamePointShopList>(arg);
-		if (protoBuf.res < getFamepointShopListResult.SUCCESS)
+		if (protoBuf.res < lego.FamePointShopListResult.FAMEPOINT_SHOP_LIST_PACKET_RESULT_OK)
 		{
 			PopupInfo popupInfo = new PopupInfo();
 			popupInfo.taskName = GameMain.instance.GetLocaleString(8000339);

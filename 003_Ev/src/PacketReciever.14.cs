@@ -276,7 +276,7 @@ public partial class PacketReciever : MonoBehaviour
 
         // This check runs only after res is known to be non-negative, so it catches
         // COMBINE_WALLET_ERROR only if that value is zero or more.
-        if (data.res == CorpsFightResult.COMBINE_WALLET_ERROR)
+        if (data.res == lego.CorpsFightResult.CORPS_FIGHT_COMBINE_WALLET_ERROR)
         {
             PopupMgr.instance.Push(new PopupInfo { taskName = GameMain.instance.GetLocaleString(8000339), message = GameMain.instance.GetLocaleString(data.res.ToString()) });
             return;
@@ -317,7 +317,7 @@ public partial class PacketReciever : MonoBehaviour
                 var equip = data.e_equipment.FirstOrDefault(y => y.equipmentuid == unitInfo[0].weapon);
                 if (null != equip)
                 {
-                    var equipData = equip.CreateEquipmentData();
+                    var equipData = EquipmentEx.CreateEquipmentData(equip);
                     if (equipData != null)
                         ItemMgr.instance.ApplyEquipAbility(unitInfo[0], equipData);
                     else
@@ -333,7 +333,7 @@ public partial class PacketReciever : MonoBehaviour
                 var equip = data.e_equipment.FirstOrDefault(y => y.equipmentuid == unitInfo[1].weapon);
                 if (null != equip)
                 {
-                    var equipData = equip.CreateEquipmentData();
+                    var equipData = EquipmentEx.CreateEquipmentData(equip);
                     if (equipData != null)
                         ItemMgr.instance.ApplyEquipAbility(unitInfo[1], equipData);
                     else
@@ -348,7 +348,7 @@ public partial class PacketReciever : MonoBehaviour
                 var equip = data.e_equipment.FirstOrDefault(y => y.equipmentuid == unitInfo[2].weapon);
                 if (null != equip)
                 {
-                    var equipData = equip.CreateEquipmentData();
+                    var equipData = EquipmentEx.CreateEquipmentData(equip);
                     if (equipData != null)
                         ItemMgr.instance.ApplyEquipAbility(unitInfo[2], equipData);
                     else
@@ -714,7 +714,7 @@ public partial class PacketReciever : MonoBehaviour
 
         Rgacha data = GetProtoBuf<lego.Rgacha>(arg);
 
-        if (data.res == global::lego.GachaResult.GACHA_SUCCESS)
+        if (data.res == lego.GachaResult.GACHA_PACKET_OK)
         {
             data.quest.Each(x =>
             {

@@ -96,7 +96,7 @@ public partial class PacketReciever : MonoBehaviour
 
         // Only an exact OK replaces the stored slang bytes; other non-negative results leave the
         // previous data in place.
-        if (rSlang.res == SlangResult.OK)
+        if (rSlang.res == lego.SlangResult.SLANG_PACKET_RESULT_OK)
         {
             // 현재 슬랭 1개씩이니까 갱신.
             GameMain.instance.updatedSlangDataBytes
@@ -160,7 +160,7 @@ public partial class PacketReciever : MonoBehaviour
 
         DebugFileLogger.Log("rCoupon.res" + recoupon.res);
         // OK shows a success popup; other non-negative results fall through silently.
-        if (recoupon.res == CouponResult.OK)
+        if (recoupon.res == lego.CouponResult.COUPON_RESULT_OK)
         {
             PopupMgr.instance.Push(new PopupInfo {
                 taskName = GameMain.instance.GetLocaleString(8000339),
@@ -200,7 +200,7 @@ public partial class PacketReciever : MonoBehaviour
         var rGuestBind = GetProtoBuf<Rguestbinding>(arg);
 
         DebugFileLogger.Log("rGuestBind.res" + rGuestBind.res);
-        if (rGuestBind.res == GuestBindingResult.OK)
+        if (rGuestBind.res == lego.GuestBindingResult.GUESTBINDING_RESULT_OK)
         {
             // The SDK user id is updated only after a successful bind so the local identity
             // follows the bound account.
@@ -340,8 +340,8 @@ public partial class PacketReciever : MonoBehaviour
     /// </summary>
     private static void ResetAlbumEntry(KeyValuePair<int, lego.Album> x)
     {
-        x.Value.max_level_reward = lego.REWARD_FLAG.NO;
-        x.Value.new_check = NewCheck.NONE;
+        x.Value.max_level_reward = lego.REWARD_FLAG.REWARD_NOT_GAIN;
+        x.Value.new_check = lego.NewCheck.NEW_CHECK_NONE;
     }
 
     private static void UpdateAlbumEntry(lego.Album x)
@@ -354,7 +354,7 @@ public partial class PacketReciever : MonoBehaviour
             {
                 character_id = x.character_id,
                 max_level_reward = x.max_level_reward,
-                new_check = (x.new_check == NewCheck.NO_NEW) ? NewCheck.NO_NEW : NewCheck.NEW,
+                new_check = (x.new_check == lego.NewCheck.NEW_CHECK_NORMAL) ? lego.NewCheck.NEW_CHECK_NORMAL : lego.NewCheck.NEW_CHECK_NEW,
             };
         }
     }
@@ -373,7 +373,7 @@ public partial class PacketReciever : MonoBehaviour
             GameMain.instance.equipAlbumMap[x.item_id] = new EquipAlbumInfo
             {
                 itemId = x.item_id,
-                status = (x.new_check == NewCheck.NO_NEW) ? 
+                status = (x.new_check == lego.NewCheck.NEW_CHECK_NORMAL) ? 
                             AlbumIndex.None : AlbumIndex.New,
             };
         }
@@ -668,7 +668,7 @@ public partial class PacketReciever : MonoBehaviour
 
     private static bool IsNotReady(lego.RaidUser x)
     {
-        return x.state != lego.UserState.READY;
+        return x.state != lego.UserState.ROOM_READY;
     }
 
     private static void ReleaseRaidConnection()
@@ -784,17 +784,17 @@ public partial class PacketReciever : MonoBehaviour
             friendsInven.rarity = m.rarity;
             friendsInven.characterPropertyType =
                     (int)m.character_property.FirstOrDefault();
-            friendsInven.jobSubType = m.job_subtype;
-            friendsInven.speciality = m.speciality;
-            // S maps to icon B, SS to A and SSS to S; every other speciality falls back to C.
+            friendsInven.jobSubType = (JobSubTypes)m.job_subtype;
+            friendsInven.speciality = (Speciality)m.speciality;
+            // S maps to the gold icon, SS to silver and SSS to bronze; every other speciality shows none.
             friendsInven.specialityIcon =
                 (friendsInven.speciality == Speciality.S) ?
-                SpecialityIcon.B :
+                SpecialityIcon.rare_gold :
                 (friendsInven.speciality == Speciality.SS) ?
-                    SpecialityIcon.A :
+                    SpecialityIcon.rare_silver :
                     (friendsInven.speciality == Speciality.SSS) ?
-                        SpecialityIcon.S :
-                            SpecialityIcon.C;
+                        SpecialityIcon.rare_bronze :
+                            SpecialityIcon.None;
 
             GameMain.instance.frinedsInven.Add(friendsInven);
         }

@@ -42,17 +42,17 @@ public partial class PacketReciever : MonoBehaviour
                 lego.CHARACTER_MASTER cmastr = GameMain.instance.gameData.character_master.FirstOrDefault(y => (y.character_id == x.lcharacter.character_id));
                 if (cmastr != null)
                 {
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER] = UnitInfo.Create(cmastr);
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER].criticalPower = x.lcharacter.character_critical;
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER].attackPower = x.lcharacter.character_ap;
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER].defencePoint = x.lcharacter.character_dp;
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER].hp = x.lcharacter.character_hp;
+                    partyInfo.unitInfo[(int)PartyIndex.Leader] = UnitInfo.Create(cmastr);
+                    partyInfo.unitInfo[(int)PartyIndex.Leader].criticalPower = x.lcharacter.character_critical;
+                    partyInfo.unitInfo[(int)PartyIndex.Leader].attackPower = x.lcharacter.character_ap;
+                    partyInfo.unitInfo[(int)PartyIndex.Leader].defencePoint = x.lcharacter.character_dp;
+                    partyInfo.unitInfo[(int)PartyIndex.Leader].hp = x.lcharacter.character_hp;
                     // maxHP is seeded from the same server hp, so each support unit starts at full
                     // health.
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER].maxHP = x.lcharacter.character_hp;
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER].weaponId = x.lcharacter.weapon_id;
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER].partySlot.Add((int)BasicUnitSlot.LEADER);
-                    partyInfo.unitInfo[(int)BasicUnitSlot.LEADER].partyIndex = (int)BasicUnitSlot.LEADER;
+                    partyInfo.unitInfo[(int)PartyIndex.Leader].maxHP = x.lcharacter.character_hp;
+                    partyInfo.unitInfo[(int)PartyIndex.Leader].weaponId = x.lcharacter.weapon_id;
+                    partyInfo.unitInfo[(int)PartyIndex.Leader].partySlot.Add((int)PartyIndex.Leader);
+                    partyInfo.unitInfo[(int)PartyIndex.Leader].partyIndex = (int)PartyIndex.Leader;
                 }
             }
             if (x.p1character != null)
@@ -69,7 +69,7 @@ public partial class PacketReciever : MonoBehaviour
                     partyInfo.unitInfo[1].weaponId = x.p1character.weapon_id;
                     // Every member records the leader slot in partySlot, while partyIndex carries
                     // its own position.
-                    partyInfo.unitInfo[1].partySlot.Add((int)BasicUnitSlot.LEADER);
+                    partyInfo.unitInfo[1].partySlot.Add((int)PartyIndex.Leader);
                     partyInfo.unitInfo[1].partyIndex = 1;
                 }
             }
@@ -85,7 +85,7 @@ public partial class PacketReciever : MonoBehaviour
                     partyInfo.unitInfo[2].hp = x.p2character.character_hp;
                     partyInfo.unitInfo[2].maxHP = x.p2character.character_hp;
                     partyInfo.unitInfo[2].weaponId = x.p2character.weapon_id;
-                    partyInfo.unitInfo[2].partySlot.Add((int)BasicUnitSlot.LEADER);
+                    partyInfo.unitInfo[2].partySlot.Add((int)PartyIndex.Leader);
                     partyInfo.unitInfo[2].partyIndex = 2;
                 }
             }
@@ -101,7 +101,7 @@ public partial class PacketReciever : MonoBehaviour
     private void AddCorpsRaidUser()
     {
         lego.REntCorpsFight rEntCorpsFight = GameMain.instance.enemyFindLegion;
-        rEntCorpsFight.legion.ForEach(delegate(lego.Party x)
+        rEntCorpsFight.e_party.ForEach(delegate(lego.Party x)
         {
             // Slots stay null when a character uid is not found in e_character, and SetLegionInfo
             // receives those nulls as they are.
@@ -115,7 +115,7 @@ public partial class PacketReciever : MonoBehaviour
                 lego.Equipment equipment = rEntCorpsFight.e_equipment.FirstOrDefault(y => y.equipmentuid == unitInfos[0].weapon);
                 if (equipment != null)
                 {
-                    var equipmentData = equipment.CreateEquipmentData();
+                    var equipmentData = EquipmentEx.CreateEquipmentData(equipment);
                     if (equipmentData != null)
                     {
                         ItemMgr.instance.ApplyEquipAbility(unitInfos[0], equipmentData);
@@ -129,7 +129,7 @@ public partial class PacketReciever : MonoBehaviour
                 lego.Equipment equipment2 = rEntCorpsFight.e_equipment.FirstOrDefault(y => y.equipmentuid == unitInfos[1].weapon);
                 if (equipment2 != null)
                 {
-                    var equipmentData2 = equipment2.CreateEquipmentData();
+                    var equipmentData2 = EquipmentEx.CreateEquipmentData(equipment2);
                     if (equipmentData2 != null)
                     {
                         ItemMgr.instance.ApplyEquipAbility(unitInfos[1], equipmentData2);
@@ -143,7 +143,7 @@ public partial class PacketReciever : MonoBehaviour
                 lego.Equipment equipment3 = rEntCorpsFight.e_equipment.FirstOrDefault(y => y.equipmentuid == unitInfos[2].weapon);
                 if (equipment3 != null)
                 {
-                    var equipmentData3 = equipment3.CreateEquipmentData();
+                    var equipmentData3 = EquipmentEx.CreateEquipmentData(equipment3);
                     if (equipmentData3 != null)
                     {
                         ItemMgr.instance.ApplyEquipAbility(unitInfos[2], equipmentData3);

@@ -20,13 +20,13 @@ public partial class PacketReciever : MonoBehaviour
             DebugFileLogger.LogError("OnREntStage res = " + resultRentalStage.res);
             switch (resultRentalStage.res)
             {
-                case lego.entStageResult.entStage_result_found_user_RESULT:
+                case lego.entStageResult.ENTER_STAGE_PARTY_NOTMATCH_ERROR:
                     GameMain.instance.HideNetworkdLoadingScreen();
                     // The reply carries the party, so the local party is resynced to the server's
                     // version.
-                    Client.instance.SyncParty(resultRentalStage.party, Blaz.Party.PartyType.Normal);
+                    Client.instance.SyncParty(resultRentalStage.party, PartyType.Normal);
                     break;
-                case lego.entStageResult.entStage_result_not_found_support_RESULT:
+                case lego.entStageResult.ENTER_STAGE_SUPPORT_CHARACTER_ERROR:
                     {
                         var uiroot = GameStateMgr.instance.currentGameState.uiRoot;
                         // The popup is only pushed when the current state has a UI root; otherwise
@@ -44,13 +44,13 @@ public partial class PacketReciever : MonoBehaviour
                         }
                     }
                     break;
-                case lego.entStageResult.entStage_result_currency_RESULT:
+                case lego.entStageResult.ENTER_STAGE_COST_NOT_ENOUGH_ERROR:
                     // On a currency error the wallet is refreshed from the reply so the shown
                     // balance matches the server before loading ends.
                     Client.instance.SyncWallet(resultRentalStage.wallet);
                     GameStateMgr.instance.OnEndNetworkdLoading();
                     break;
-                case lego.entStageResult.entStage_result_cant_find_friend_RESULT:
+                case lego.entStageResult.ENTER_STAGE_RETRY_SUPPORT_TIME_ERROR:
                     GameMain.instance.RefreshFriendData();
                     break;
                 default:
@@ -101,9 +101,9 @@ public partial class PacketReciever : MonoBehaviour
 
         GameMain.instance.currentStage.stageUid = resultRentalStage.stage_uid;
         GameMain.instance.currentStage.roundXmlName = d.round_xml_name;
-        GameMain.instance.currentStage.rewardType1 = d.reward_type1;
-        GameMain.instance.currentStage.rewardType2 = d.reward_type2;
-        GameMain.instance.currentStage.rewardType3 = d.reward_type3;
+        GameMain.instance.currentStage.rewardType1 = (StageRewardType)d.reward_type1;
+        GameMain.instance.currentStage.rewardType2 = (StageRewardType)d.reward_type2;
+        GameMain.instance.currentStage.rewardType3 = (StageRewardType)d.reward_type3;
         GameMain.instance.currentStage.rewardId1 = d.reward_id1;
         GameMain.instance.currentStage.rewardId2 = d.reward_id2;
         GameMain.instance.currentStage.rewardId3 = d.reward_id3;
@@ -173,7 +173,7 @@ public partial class PacketReciever : MonoBehaviour
                     // The chosen friend becomes unavailable as a helper for 12 hours from now; for
                     // example, a current UTC time of 1000 seconds gives an end time of 1000 +
                     // 43200 = 44200.
-                    selectData.supportEndtime = (long)(GameTime.GetCurrntUTCTime() + GameTime.Hours2Seconds(12));
+                    selectData.supportEndtime = (int)(long)(GameTime.GetCurrntUTCTime() + GameTime.Hours2Seconds(12));
                 }
             }
 

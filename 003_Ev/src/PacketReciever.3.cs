@@ -11,7 +11,7 @@ public partial class PacketReciever : MonoBehaviour
 		var response = GetProtoBuf<RstageResult>(arg);
 
 		// Result codes below Success are errors handed to the shared handler; nothing is applied.
-		if(response.res < stageResult.Success) {
+		if(response.res < lego.stageResult.STAGE_RESULT_PACKET_RESULT_OK) {
 			DebugFileLogger.LogError("rStageResult.res != 0");
 			DefaultResHandle(response.res.ToString(), response.res);
 			return;
@@ -188,7 +188,7 @@ public partial class PacketReciever : MonoBehaviour
 			// The reward display lists rewardItemsId, rewardItemsType and rewardItemsName in
 			// parallel, so every branch must add to all three in the same order.
 			GameMain.instance.rewardItemsId.Add(0);
-			GameMain.instance.rewardItemsType.Add(GIFT_TYPE.silver);
+			GameMain.instance.rewardItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_SILVER);
 			GameMain.instance.rewardItemsName.Add("icon_silver");
 		}
 
@@ -221,7 +221,7 @@ public partial class PacketReciever : MonoBehaviour
 						GameMain.instance.m_UnitDatas.Add(m_TempUnitInfo);
 						DebugFileLogger.Log("unit reward : " + m_TempUnitInfo.characterId);
 						GameMain.instance.rewardItemsId.Add(m_TempUnitInfo.characterId);
-						GameMain.instance.rewardItemsType.Add(GIFT_TYPE.unit);
+						GameMain.instance.rewardItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_CHARACTER);
 						GameMain.instance.rewardItemsName.Add("face_" + GameMain.instance.gameData.character_master.Where(y => y.character_id == x.character_id).Select(y => y.prefabname).FirstOrDefault());
 					}
 				});
@@ -242,7 +242,7 @@ public partial class PacketReciever : MonoBehaviour
 							if(null != equipData) {
 								GameMain.instance.m_EquipmentDatas.Add(equipData);
 								GameMain.instance.rewardItemsId.Add(equip.equipment_id);
-								GameMain.instance.rewardItemsType.Add(GIFT_TYPE.equipment);
+								GameMain.instance.rewardItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT);
 								GameMain.instance.rewardItemsName.Add("icon_" + equip.prefabname);
 							}
 						} else {
@@ -268,7 +268,7 @@ public partial class PacketReciever : MonoBehaviour
 						var elementIndex = GameMain.instance.m_ElementDatas.FindIndex(y => y.elementid == x.element_id);
 						GameMain.instance.m_ElementDatas[elementIndex].count++;
 						GameMain.instance.rewardItemsId.Add(x.element_id);
-						GameMain.instance.rewardItemsType.Add(GIFT_TYPE.element);
+						GameMain.instance.rewardItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_ELEMENT);
 						GameMain.instance.rewardItemsName.Add(GameMain.instance.gameData.element.Where(y => y.element_id == y.element_id).Select(y => y.element_locale).FirstOrDefault());
 					}
 				});
@@ -319,7 +319,7 @@ public partial class PacketReciever : MonoBehaviour
 			// The rewardPotItems lists are parallel as well; each branch adds exactly one entry to
 			// each.
 			GameMain.instance.rewardPotItemsId.Add(characterData.character_id);
-			GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.unit);
+			GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_CHARACTER);
 			GameMain.instance.rewardPotItemsName.Add(potInfo);
 		}
 		// リワードポットキャラ
@@ -344,7 +344,7 @@ public partial class PacketReciever : MonoBehaviour
 				var potInfo = new RewardPotInfo();
 				potInfo.iconName = "icon_" + equipmentData.prefabname;
 				GameMain.instance.rewardPotItemsName.Add(potInfo);
-				GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.equipment);
+				GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT);
 				GameMain.instance.rewardPotItemsId.Add(equipData.equipment_id);
 			} else {
 				DebugFileLogger.LogError("null != equipmentData in PacketReciever::OnRStageResult");
@@ -383,7 +383,7 @@ public partial class PacketReciever : MonoBehaviour
 				var potInfo = new RewardPotInfo();
 				potInfo.iconName = GameMain.instance.gameData.element.Where(x => x.element_id == eleData.element_id).Select(x => x.element_icon_name).FirstOrDefault();
 				GameMain.instance.rewardPotItemsName.Add(potInfo);
-				GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.element);
+				GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_ELEMENT);
 				GameMain.instance.rewardPotItemsId.Add(eleData.element_id);
 			} else {
 			}
@@ -418,7 +418,7 @@ public partial class PacketReciever : MonoBehaviour
 				var potInfo = new RewardPotInfo();
 				potInfo.iconName = "icon_silver";
 				GameMain.instance.rewardPotItemsName.Add(potInfo);
-				GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.silver);
+				GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_SILVER);
 				GameMain.instance.rewardPotItemsId.Add(0);
 			}
 		}
@@ -452,7 +452,7 @@ public partial class PacketReciever : MonoBehaviour
 				potInfo.iconName = string.Format("scroll/face_{0}", scrollCharInfo.prefabname);
 				potInfo.rarity = scrollCharInfo.rarity;
 				GameMain.instance.rewardPotItemsName.Add(potInfo);
-				GameMain.instance.rewardPotItemsType.Add(GIFT_TYPE.scroll);
+				GameMain.instance.rewardPotItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_SCROLL);
 				GameMain.instance.rewardPotItemsId.Add(response.scroll.scroll_id);
 				GameMain.instance.rewardPot = new RewardPot
 				{
@@ -558,7 +558,7 @@ public partial class PacketReciever : MonoBehaviour
 
 		var response = GetProtoBuf<Rlogerror>(arg);
 		if(DebugMessage) {
-			if(response.res == logerrorResult.Success) {
+			if(response.res == lego.logerrorResult.LOG_ERROR_PACKET_RESULT_OK) {
 				DebugFileLogger.Log("The Response is Success");
 			} else {
 				DebugFileLogger.Log("The Response is Failed");
@@ -566,7 +566,7 @@ public partial class PacketReciever : MonoBehaviour
 		}
 
 		// Only failure codes are acted on; success needs nothing more.
-		if(response.res < logerrorResult.Success) {
+		if(response.res < lego.logerrorResult.LOG_ERROR_PACKET_RESULT_OK) {
 			DebugFileLogger.Log("The Response is Failed");
 			DefaultResHandle(response.res.ToString(), response.res);
 		} else {
@@ -591,13 +591,13 @@ public partial class PacketReciever : MonoBehaviour
 
 		// Codes below Success are errors; any other non-Success code falls through and does
 		// nothing.
-		if(response.res < ReviewRewardResult.Success) {
+		if(response.res < lego.ReviewRewardResult.REVIEW_REWARD_RESULT_OK) {
 			DebugFileLogger.LogError("OnRReviewReward.res = " + response.res);
 			DefaultResHandle(response.res.ToString(), response.res);
 			return;
 		}
 		
-		if(response.res == ReviewRewardResult.Success) {
+		if(response.res == lego.ReviewRewardResult.REVIEW_REWARD_RESULT_OK) {
 			// Only luna is taken from the returned wallet.
 			GameMain.instance.clientInfo.wallet.luna = response.wallet.luna;
 

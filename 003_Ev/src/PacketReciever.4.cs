@@ -9,7 +9,7 @@ using lego;
 public partial class PacketReciever : MonoBehaviour
 {
     /// <summary>
-    /// Handles the sell reply. Failure codes sort below sellResult.SUCCESS, so a single "less than"
+    /// Handles the sell reply. Failure codes sort below lego.sellResult.SELL_PACKET_RESULT_OK, so a single "less than"
     /// test catches every failure. A failure is passed to DefaultResHandle and stops here. A result
     /// above SUCCESS skips the roster and wallet update but still reaches the party screen.
     /// </summary>
@@ -25,14 +25,14 @@ public partial class PacketReciever : MonoBehaviour
 
         // Any result ordered below SUCCESS counts as a failure. The individual cases below take no
         // action of their own, and every failure goes to the same shared handler.
-        if (rSellCharacter.res < sellResult.SUCCESS)
+        if (rSellCharacter.res < lego.sellResult.SELL_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("OnRsellCharacter res = " + rSellCharacter.res);
             switch (rSellCharacter.res)
             {
-                case sellResult.FAILURE_NOT_ENOUGH_SILVER:
+                case lego.sellResult.SELL_COST_NOT_MATCH_ERROR:
                     break;
-                case sellResult.FAILURE_TOO_MANY_SILVER:
+                case lego.sellResult.SELL_COST_ENOUGH_ERROR:
                     break;
             }
 
@@ -41,7 +41,7 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (rSellCharacter.res == sellResult.SUCCESS)
+        if (rSellCharacter.res == lego.sellResult.SELL_PACKET_RESULT_OK)
         {
             #region シリアライズ
 
@@ -155,14 +155,14 @@ public partial class PacketReciever : MonoBehaviour
 
         // A failure goes to the shared handler but does not return. Control falls into the block
         // below, where the success check keeps the client data unchanged for a failure.
-        if (rTranscendence.res < transcendenceResult.SUCCESS)
+        if (rTranscendence.res < lego.transcendenceResult.TRANSCENDENCE_RESULT_OK)
         {
             DebugFileLogger.LogError("OnRTranscendence res = " + rTranscendence.res);
             switch (rTranscendence.res)
             {
-                case transcendenceResult.FAILURE_IS_NOT_MAX_LEVEL:
+                case lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_LEVEL_ERROR:
                     break;
-                case transcendenceResult.FAILURE_CAN_NOT_TRANSCEND:
+                case lego.transcendenceResult.TRANSCENDENCE_BASECHARACTER_TRANSCENDENCE_COUNT_ERROR:
                     break;
             }
             
@@ -174,7 +174,7 @@ public partial class PacketReciever : MonoBehaviour
             // compare the old and new stats. With a null currentInvenCharacter, this clone and the
             // overwrites below depend on what UnitInfo.Clone does.
             var oldPlayerInfo = UnitInfo.Clone(GameMain.instance.currentInvenCharacter);
-            if (rTranscendence.res == transcendenceResult.SUCCESS)
+            if (rTranscendence.res == lego.transcendenceResult.TRANSCENDENCE_RESULT_OK)
             {
                 // Only silver and luna are taken from this reply. fp keeps its client value.
                 GameMain.instance.clientInfo.wallet.silver = rTranscendence.wallet.silver;
@@ -265,18 +265,18 @@ public partial class PacketReciever : MonoBehaviour
         
         // Failures stop here after the shared handler runs, so the wallet, quests and character
         // stay unchanged.
-        if (rCharacterReinforce.res < characterreinforceResult.SUCCESS)
+        if (rCharacterReinforce.res < lego.characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("OnRcharacterreinforce res = "+rCharacterReinforce.res);
             switch (rCharacterReinforce.res)
             {
-                case characterreinforceResult.FAILURE_NOT_ENOUGH_REINFORCE_POINT:
+                case lego.characterreinforceResult.CHARACTERREINFORCE_REINFORCE_POINT_NOT_ENOUGH_ERROR:
                     break;
-                case characterreinforceResult.FAILURE_TOO_MANY_REINFORCE_POINT:
+                case lego.characterreinforceResult.CHARACTERREINFORCE_REINFORCE_FIGURE_MAX_ERROR:
                     break;
-                case characterreinforceResult.FAILURE_NOT_ENOUGH_SILVER:
+                case lego.characterreinforceResult.CHARACTERREINFORCE_COST_NOT_ENOUGH_ERROR:
                     break;
-                case characterreinforceResult.FAILURE_TOO_MANY_SILVER:
+                case lego.characterreinforceResult.CHARACTERREINFORCE_COST_NOT_MATCHED_ERROR:
                     break;
             }
             
@@ -351,11 +351,11 @@ public partial class PacketReciever : MonoBehaviour
         // SUCCESS reports a normal level-up. MAX_LEVEL reports false with the same data, and the
         // state decides what to show. Any other non-failure result updates data but sends no
         // notification.
-        if (rCharacterReinforce.res == characterreinforceResult.SUCCESS)
+        if (rCharacterReinforce.res == lego.characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_OK)
         {
             currentState.RecieverPacket(true, oldPlayerInfo, rCharacterReinforce.character);
         }
-        else if (rCharacterReinforce.res == characterreinforceResult.MAX_LEVEL)
+        else if (rCharacterReinforce.res == lego.characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_FAILED)
         {
             currentState.RecieverPacket(false, oldPlayerInfo, rCharacterReinforce.character);
         }
@@ -404,16 +404,16 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
         
-        if (rCombinras.res < charactercombineResult.SUCCESS)
+        if (rCombinras.res < lego.charactercombineResult.CHARACTERCOMBINE_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("OnRcharactercombine res = "+rCombinras.res);
             // The screen hears about a failure before the shared handler runs.
             guiCombine.RecieverPacket(false, rCombinras.res.ToString(), null);
             switch (rCombinras.res)
             {
-                case charactercombineResult.FAILURE_NOT_ENOUGH_Silver:
+                case lego.charactercombineResult.CHARACTERCOMBINE_COST_NOT_ENOUGH_ERROR:
                     break;
-                case charactercombineResult.FAILURE_TOO_MANY_SILVER:
+                case lego.charactercombineResult.CHARACTERCOMBINE_COST_NOT_MATCHED_ERROR:
                     break;
             }
             
@@ -421,7 +421,7 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (rCombinras.res == charactercombineResult.SUCCESS)
+        if (rCombinras.res == lego.charactercombineResult.CHARACTERCOMBINE_PACKET_RESULT_OK)
         {
             var completeTutorial = rCombinras.complete_tutorial;
             
@@ -552,22 +552,22 @@ public partial class PacketReciever : MonoBehaviour
                                                                                             x.job_subtype).FirstOrDefault();
             
             GameMain.instance.combineResultCharacter.characterPropertyType = (int)charPropertyType;
-            GameMain.instance.combineResultCharacter.jobSubType = jobSubType;
+            GameMain.instance.combineResultCharacter.jobSubType = (JobSubTypes)jobSubType;
             GameMain.instance.combineResultCharacter.rarity =
                 GameMain.instance.gameData.character_master.Where(
                     x => x.character_id == rCombinras.character.character_id).Select(x =>
                                                                                             x.rarity).FirstOrDefault();
 
-            GameMain.instance.combineResultCharacter.speciality = charMaster.speciality;
+            GameMain.instance.combineResultCharacter.speciality = (Speciality)charMaster.speciality;
             // S, SS and SSS map to their icons. Any other speciality shows no icon.
             GameMain.instance.combineResultCharacter.specialityIcon =
                 GameMain.instance.combineResultCharacter.speciality == Speciality.S
-                ? SpecialityIcon.S
+                ? SpecialityIcon.rare_gold
                 : GameMain.instance.combineResultCharacter.speciality == Speciality.SS
-                  ? SpecialityIcon.SS
+                  ? SpecialityIcon.rare_silver
                   : GameMain.instance.combineResultCharacter.speciality == Speciality.SSS
-                    ? SpecialityIcon.SSS
-                    : SpecialityIcon.NONE;
+                    ? SpecialityIcon.rare_bronze
+                    : SpecialityIcon.None;
 
             // Fusion sends an empty message string on success.
             currentState.RecieverPacket(true, string.Empty, rCombinras.character);
@@ -586,7 +586,7 @@ public partial class PacketReciever : MonoBehaviour
             DebugFileLogger.Log("OnRCharacterRecombine");
 
         var rCombinras = this.GetProtoBuf<Rcharacter_recombine>(arg);
-        var currentState = GameStateMgr.instance.currentGameState as GameState_RecombineIndex;
+        var currentState = GameStateMgr.instance.currentGameState as CombineState;
         
         if (null == currentState)
         {
@@ -612,15 +612,15 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (rCombinras.res < character_recombineResult.SUCCESS)
+        if (rCombinras.res < lego.character_recombineResult.CHARACTERRECOMBINE_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("OnRCharacterRecombine res = " + rCombinras.res);
             guiCombine.RecieverPacket(false, rCombinras.res.ToString(), null);
             switch (rCombinras.res)
             {
-                case character_recombineResult.FAILURE_NOT_ENOUGH_LUNA:
+                case lego.character_recombineResult.CHARACTERRECOMBINE_COST_NOT_ENOUGH_ERROR:
                     break;
-                case character_recombineResult.FAILURE_TOO_MANY_LUNA:
+                case lego.character_recombineResult.CHARACTERRECOMBINE_COST_NOT_MATCH_ERROR:
                     break;
             }
             
@@ -628,17 +628,17 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (rCombinras.res == character_recombineResult.SUCCESS)
+        if (rCombinras.res == lego.character_recombineResult.CHARACTERRECOMBINE_PACKET_RESULT_OK)
         {
             // The network loading indicator is closed only on success. The failure path leaves
             // that to the shared handler.
             GameStateMgr.instance.OnEndNetworkdLoading();
             {
-                // The owner list swaps the first entry whose uid matches recombined_uid for the
+                // The owner list swaps the first entry whose uid matches the returned character's for the
                 // server copy. If none matches, the new character is still appended.
                 for (var i = 0; i < GameMain.instance.clientInfo.unit_list_owner.Count; i++)
                 {
-                    if (rCombinras.recombined_uid == GameMain.instance.clientInfo.unit_list_owner[i].characteruid)
+                    if (rCombinras.character.characteruid == GameMain.instance.clientInfo.unit_list_owner[i].characteruid)
                     {
                         GameMain.instance.clientInfo.unit_list_owner.RemoveAt(i);
                         break;
@@ -771,7 +771,7 @@ public partial class PacketReciever : MonoBehaviour
                                                                                                 x.job_subtype).FirstOrDefault();
             
                 GameMain.instance.combineResultCharacter.characterPropertyType = (int)charPropertyType;
-                GameMain.instance.combineResultCharacter.jobSubType = jobSubType;
+                GameMain.instance.combineResultCharacter.jobSubType = (JobSubTypes)jobSubType;
                 GameMain.instance.combineResultCharacter.rarity =
                     GameMain.instance.gameData.character_master.Where(
                         x => x.character_id == rCombinras.character.character_id).Select(x =>

@@ -37,7 +37,7 @@ public partial class PacketReciever : MonoBehaviour
 			return;
 		}
 		lego.Rcharacterawaken rAwaken = GetProtoBuf<lego.Rcharacterawaken>(arg);
-		if(rAwaken.res == lego.characterawakenResult.characterawaken_ok)
+		if(rAwaken.res == lego.characterawakenResult.CHARACTERAWAKEN_PACKET_RESULT_OK)
 		{
 			// Only quests the client already tracks are replaced; unknown quest ids are ignored.
 			// The flag tells the quest list to rebuild.
@@ -166,12 +166,12 @@ public partial class PacketReciever : MonoBehaviour
 			var characterPropertyType = GameMain.instance.gameData.character_master.Where(x => x.character_id == rAwaken.character.character_id).Select(x => x.character_property.FirstOrDefault()).FirstOrDefault();
 			var jobSubType = GameMain.instance.gameData.character_master.Where(x => x.character_id == rAwaken.character.character_id).Select(x => x.job_subtype).FirstOrDefault();
 			GameMain.instance.awakenResultCharacter.characterPropertyType = (int)characterPropertyType;
-			GameMain.instance.awakenResultCharacter.jobSubType = jobSubType;
+			GameMain.instance.awakenResultCharacter.jobSubType = (JobSubTypes)jobSubType;
 			var rarity = GameMain.instance.gameData.character_master.Where(x => x.character_id == rAwaken.character.character_id).Select(x => x.rarity).FirstOrDefault();
 			GameMain.instance.awakenResultCharacter.rarity = rarity;
-			GameMain.instance.awakenResultCharacter.speciality = charData.speciality;
+			GameMain.instance.awakenResultCharacter.speciality = (Speciality)charData.speciality;
 			// Only S, SS and SSS map to icons; every other speciality shows no icon.
-			GameMain.instance.awakenResultCharacter.specialityIcon = GameMain.instance.awakenResultCharacter.speciality == Speciality.S ? SpecialityIcon.S : GameMain.instance.awakenResultCharacter.speciality == Speciality.SS ? SpecialityIcon.SS : GameMain.instance.awakenResultCharacter.speciality == Speciality.SSS ? SpecialityIcon.SSS : SpecialityIcon.NONE;
+			GameMain.instance.awakenResultCharacter.specialityIcon = GameMain.instance.awakenResultCharacter.speciality == Speciality.S ? SpecialityIcon.rare_gold : GameMain.instance.awakenResultCharacter.speciality == Speciality.SS ? SpecialityIcon.rare_silver : GameMain.instance.awakenResultCharacter.speciality == Speciality.SSS ? SpecialityIcon.rare_bronze : SpecialityIcon.None;
 			guiawaken.RecieverPacket(true, string.Empty, rAwaken.character);
 			// The awaken request is sent again after both success and failure, and on success it
 			// goes after the screen has been updated.
@@ -221,7 +221,7 @@ public partial class PacketReciever : MonoBehaviour
 		}
 		guishop.canAcceptEvent = true;
 		lego.Rcharacter_gacha rCharacterGacha = GetProtoBuf<lego.Rcharacter_gacha>(arg);
-		if(rCharacterGacha.res == lego.GachaResult.Gacha_OK)
+		if(rCharacterGacha.res == lego.GachaResult.GACHA_PACKET_OK)
 		{
 			rCharacterGacha.quest.Each(x =>
 			{
@@ -354,7 +354,7 @@ public partial class PacketReciever : MonoBehaviour
             DebugFileLogger.LogError("null == guiItemCombine");
             return;
         }
-        if (rCombine.res == lego.equipmentcombineResult.equipmentcombine_ok)
+        if (rCombine.res == lego.equipmentcombineResult.EQUIPMENTCOMBINE_PACKET_RESULT_OK)
         {
             var idx = -1;
 
@@ -434,7 +434,7 @@ public partial class PacketReciever : MonoBehaviour
             DebugFileLogger.LogError("null == guiItemCombine");
             return;
         }
-        if (rReCombine.res == lego.equipment_recombineResult.recombine_success)
+        if (rReCombine.res == lego.equipment_recombineResult.EQUIPMENTRECOMBINE_PACKET_RESULT_OK)
         {
             var tempData = GameMain.instance.gameData.m_safe_equipment.GetEquipmentData(x => x.equipment_id == rReCombine.equipment.equipment_id).FirstOrDefault();
             GameMain.instance.combineREsultEquipment = EquipmentEx.CreateEquipmentData(rReCombine.equipment.equipmentuid, tempData, rReCombine.equipment.reinforce, rReCombine.equipment.rpoint, rReCombine.equipment.status, rReCombine.equipment.gettime, rReCombine.equipment.characteruid);
@@ -509,7 +509,7 @@ public partial class PacketReciever : MonoBehaviour
         data.criticalRate = GameMain.instance.currentInvenEquipment.criticalRate;
         data.criticalPower = GameMain.instance.currentInvenEquipment.criticalPower;
 
-        if (protoBuf.res == lego.ItemResult.Item_OK)
+        if (protoBuf.res == lego.ItemResult.ITEM_PACKET_RESULT_OK)
 		{
 			protoBuf.quest.Each(x =>
 			{
@@ -551,7 +551,7 @@ public partial class PacketReciever : MonoBehaviour
 
 		// On the max-rpoint error, or on result code -10, the material pieces were still used up
 		// on the server, so the client consumes them and applies the new rpoint.
-		if (protoBuf.res == lego.ItemResult.Item_ERR_EQUIPMENT_MAX_RPOINT || (int)protoBuf.res == -10 ) 
+		if (protoBuf.res == lego.ItemResult.ITEM_REINFORCE_FIGURE_MAX_ERROR || (int)protoBuf.res == -10 ) 
 		{
 			if ((int)protoBuf.res == -10)
             {
@@ -602,7 +602,7 @@ public partial class PacketReciever : MonoBehaviour
 			DebugFileLogger.Log("OnRequipmentInstall");
 		lego.RbuyExtension protoBuf = GetProtoBuf<lego.RbuyExtension>(arg);
 
-		if (protoBuf.res != lego.BuyExtensionResult.Extension_OK)
+		if (protoBuf.res != lego.BuyExtensionResult.BUYEXTENSION_PACKET_RESULT_OK)
 		{
 			DebugFileLogger.LogError("rBuyExtension.res != 0 : " + protoBuf.res);
 			PopupInfo pinfo = new PopupInfo
@@ -627,12 +627,12 @@ public partial class PacketReciever : MonoBehaviour
 		}
 		// Only character and equipment expansions change limits; any other inventory type changes
 		// only the wallet.
-		if(protoBuf.inven_type == lego.EXT_INVEN_TYPE.EXT_INVEN_CHARACTER)
+		if(protoBuf.inven_type == lego.EXT_INVEN_TYPE.CHARACTER)
 		{
 			GameMain.instance.clientInfo.maxcharacter = protoBuf.max_extension;
 			GameMain.instance.clientInfo.characterextensioncount = protoBuf.extension_count;
 		}
-		if(protoBuf.inven_type == lego.EXT_INVEN_TYPE.EXT_INVEN_EQUIPMENT)
+		if(protoBuf.inven_type == lego.EXT_INVEN_TYPE.ITEM)
 		{
 			GameMain.instance.clientInfo.maxequipment = protoBuf.max_extension;
 			GameMain.instance.clientInfo.equipmentextensioncount = protoBuf.extension_count;

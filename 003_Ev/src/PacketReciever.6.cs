@@ -21,7 +21,7 @@ public partial class PacketReciever
         // ITEM_STATUS_INSTALL_ERROR is handled as a partial success. The local equipment list is
         // replaced with the server's copy instead of applying the install locally. The tutorial,
         // quest and party-screen refresh below still run for both codes.
-        if (document.res == ItemResult.ITEM_STATUS_NO_ERROR || document.res == ItemResult.ITEM_STATUS_INSTALL_ERROR)
+        if (document.res == lego.ItemResult.ITEM_PACKET_RESULT_OK || document.res == ItemResult.ITEM_STATUS_INSTALL_ERROR)
         {
             //튜토리얼 진행
             if (document.complete_tutorial != null &&
@@ -91,7 +91,7 @@ public partial class PacketReciever
 
             guiParty.CharacterInfo();
         }
-        else if (document.res == ItemResult.ITEM_STATUS_DIFFERENT) // 클라이언트에 해당 정보가 없음
+        else if (document.res == lego.ItemResult.ITEM_DIFFRENT_ERROR) // 클라이언트에 해당 정보가 없음
         {
             //클라이언트 장비 리스트 갱신
             Client.instance.SyncEquipments(document.equipment);
@@ -117,7 +117,7 @@ public partial class PacketReciever
 
         // ITEM_STATUS_DIFFERENT takes the success path here, unlike in install. The client syncs
         // the single returned equipment and then refreshes the party screen anyway.
-        if (document.res == ItemResult.ITEM_STATUS_NO_ERROR || document.res == ItemResult.ITEM_STATUS_DIFFERENT)
+        if (document.res == lego.ItemResult.ITEM_PACKET_RESULT_OK || document.res == lego.ItemResult.ITEM_DIFFRENT_ERROR)
         {
             UnitInfo unitInfo = GameMain.instance.currentInvenCharacter; // 장착하는 유닛
             EquipmentData equipment = GameMain.instance.currentInvenEquipment; // 장착하는 장비
@@ -129,7 +129,7 @@ public partial class PacketReciever
                 return;
             }
 
-            if (document.res == ItemResult.ITEM_STATUS_DIFFERENT)
+            if (document.res == lego.ItemResult.ITEM_DIFFRENT_ERROR)
             {
                 //클라이언트 장비 리스트 갱신
                 Client.instance.SyncEquipment(document.equipment);
@@ -196,7 +196,7 @@ public partial class PacketReciever
 
         var rsellEquipment = GetProtoBuf<RsellEquipment>(arg);
 
-        if (rsellEquipment.res == sellResult.SELL_NO_ERROR)
+        if (rsellEquipment.res == lego.sellResult.SELL_PACKET_RESULT_OK)
         {            
             // The sold item is found by the uid of currentInvenEquipment, not by any uid in the
             // reply. This needs currentInvenEquipment to still point at the item that was sold.
@@ -263,7 +263,7 @@ public partial class PacketReciever
 
         if (DebugMessage) { DebugFileLogger.Log(string.Format("rFriendList.res : {0}", rFriendList.res)); }
 
-        if (rFriendList.res != friendResult.FRIEND_NO_ERROR)
+        if (rFriendList.res != lego.friendResult.FRIEND_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("rFriendList.res != 0");
             return;
@@ -433,7 +433,7 @@ public partial class PacketReciever
             DebugFileLogger.LogError("rFriendBreaking.res < 0");
             // FRIEND_OFFLINE is a failure that shows no popup. It still returns before the page
             // reset.
-            if (document.res == friendResult.FRIEND_OFFLINE)
+            if (document.res == lego.friendResult.FRIEND_OFFLINE_ERROR)
             {
             }
             else
@@ -462,10 +462,10 @@ public partial class PacketReciever
 
             // These four codes also reset the invite UI through FriendInvitePacketError, after the
             // general error popup has already been shown.
-            if (rFriendInvite.res == friendResult.FRIEND_USER_NOT_EXIST ||
-                rFriendInvite.res == friendResult.FRIEND_RECV_ALREADY ||
-                rFriendInvite.res == friendResult.FRIEND_SEND_ALREADY ||
-                rFriendInvite.res == friendResult.FRIEND_ALREADY_FRIEND)
+            if (rFriendInvite.res == lego.friendResult.FRIEND_USER_NOT_FOUND_ERROR ||
+                rFriendInvite.res == lego.friendResult.FRIEND_RECV_ALREADY_ERROR ||
+                rFriendInvite.res == lego.friendResult.FRIEND_ALREADY_INVITEFRIEND_ERROR ||
+                rFriendInvite.res == lego.friendResult.FRIEND_ALREADY_FRIEND_ERROR)
             {
                 FriendState friendState = GameStateMgr.instance.currentGameState as FriendState;
                 if (null == friendState)
@@ -595,7 +595,7 @@ public partial class PacketReciever
         if (DebugMessage) { DebugFileLogger.Log(string.Format("rNickNameSearch.res : {0}", rNickNameSearch.res)); }
 
         // 리스트 정상 받아옴
-        if (rNickNameSearch.res != nicknameSearchResult.NICKNAME_NO_ERROR)
+        if (rNickNameSearch.res != lego.nicknameSearchResult.NICKNAME_SEARCH_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("rNickNameSearch.res != 0 : " + rNickNameSearch.res.ToString());
             string message = GameMain.instance.GetLocaleString(rNickNameSearch.res.ToString());
@@ -740,7 +740,7 @@ public partial class PacketReciever
             {
                 // An over-limit purchase still returns the server wallet. It is synced before the
                 // error is shown so the displayed balance matches the server.
-                case BuyWalletResult.BUY_WALLET_OVER_BASE:
+                case lego.BuyWalletResult.BUYWALLET_INK_LIMIT_OVER_ERROR:
                     {
                         Client.instance.SyncWallet(rbuyWallet.wallet);
                         DefaultResHandle(rbuyWallet.res.ToString(), rbuyWallet.res, false);
@@ -931,7 +931,7 @@ public partial class PacketReciever
             return;
         }
 
-        if (document.res == retryEntStageResult.RETRY_ENT_STAGE_NO_ERROR)
+        if (document.res == lego.retryEntStageResult.RETRY_ENTER_STAGE_PACKET_RESULT_OK)
         {
             // The reply carries luna as a bare value with a different type, so it is cast to
             // ulong. If the value were negative, the unchecked cast would wrap it to a very large
@@ -985,7 +985,7 @@ public partial class PacketReciever
             return;
         }
 
-        if (document.res == RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NO_ERROR)
+        if (document.res == lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_RESULT_OK)
         {
             // Unlike the stage retry, this reply carries a full wallet, and only luna is copied
             // from it. A missing wallet would throw here.

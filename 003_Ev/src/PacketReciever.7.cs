@@ -19,12 +19,12 @@ public partial class PacketReciever : MonoBehaviour
         GameTime.SetUTCStandard(rEntSoloRaid.server_time);
         // Any code below SUCCESS is a failure; an insufficient stamp result still carries a
         // wallet, so the client balance is synced before returning.
-        if (rEntSoloRaid.res < lego.CommonResCode.SUCCESS)
+        if (rEntSoloRaid.res < lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_RESULT_OK)
         {
             switch (rEntSoloRaid.res)
             {
                 // 재화 부족
-                case lego.CommonResCode.IN_SUFFICIENT_STAMP:
+                case lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOT_ENOUGH_ERROR:
                     Client.instance.SyncWallet(rEntSoloRaid.wallet); break;
                 default:
                     DefaultResHandle(rEntSoloRaid.res.ToString(), rEntSoloRaid.res); break;
@@ -206,7 +206,7 @@ public partial class PacketReciever : MonoBehaviour
 
         // Any result below WIN is an error code, shown by name through the locale table. Above it,
         // only LOSE counts as a defeat; every other value shows as a win.
-        if (rSoloRaidResult.res < lego.SoloRaidResult.WIN)
+        if (rSoloRaidResult.res < lego.SoloRaidResult.SOLORAID_RESULT_PACKET_OK)
         {
             NGUIDebug.Log("rSoloRaidResult.res != 0");
             DebugFileLogger.LogError("rSoloRaidResult.res != 0" + rSoloRaidResult.res);
@@ -233,7 +233,7 @@ public partial class PacketReciever : MonoBehaviour
         GUIingame gui = GameMain.instance.GetCurrentRoot() as GUIingame;
         if (null != gui)
         {
-            if (rSoloRaidResult.res == lego.SoloRaidResult.LOSE)
+            if (rSoloRaidResult.res == lego.SoloRaidResult.SOLORAID_RESULT_LOSE)
             {
                 // Only the first reward entry is passed to the result window; it is null when the
                 // reward list is empty.
@@ -257,7 +257,7 @@ public partial class PacketReciever : MonoBehaviour
         if (nRoomStart == null)
             return;
 
-        if (nRoomStart.res < lego.BaseResCode.SUCCESS)
+        if (nRoomStart.res < lego.RoomStartResult.ROOM_START_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("nRoomStart.res != 0" + nRoomStart.res);
             // A popup is shown only when the result name also exists in LocalizingTextIndex; other
@@ -437,7 +437,7 @@ public partial class PacketReciever : MonoBehaviour
         GameMain.instance.AddBattleInfo(BattleInfo_Index.START_TIME, GameTime.GetCurrntUTCTime());
 
         // Every user starts a fresh room as not ready, whatever state the message carried.
-        GameMain.instance.raidUsers.Each((x) => { x.state = lego.UserState.NOT_READY; });
+        GameMain.instance.raidUsers.Each((x) => { x.state = lego.UserState.ROOM_CLEAR; });
         GameMain.instance.isReadyRaid = false;
         GameStateMgr.instance.SetState(GameStateTypes.GameRoom);
     }
@@ -455,14 +455,14 @@ public partial class PacketReciever : MonoBehaviour
 
         // This result answers a cancel that came too late; it is not an error, so no popup is
         // shown.
-        if (nRoomReady.res == lego.RaidReadyResult.RAID_IS_ALREADY_STARTED)
+        if (nRoomReady.res == lego.RoomReadyResult.ROOM_READY_GAME_ALREADY_STARTED_ERROR)
         {
             DebugFileLogger.Log("You Can't Cancel Ready Because Already Game Start");
             // ready 취소를 눌렀으나 서버에서 이미 시작했다는 메세지
             return;
         }
 
-        if (nRoomReady.res < lego.RaidReadyResult.OK)
+        if (nRoomReady.res < lego.RoomReadyResult.ROOM_READY_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("nRoomReady.res != 0");
             PopupMgr.instance.Push(new PopupInfo()
@@ -487,7 +487,7 @@ public partial class PacketReciever : MonoBehaviour
         GameMain.instance.raidUsers[index] = nRoomReady.user;
         // The chief (chief == 1) is left out, so the raid can start once every other member is
         // READY; with only the chief present, Any finds nothing and this is true.
-        GameMain.instance.canStartRaid = ((!GameMain.instance.raidUsers.Where(x => x.chief != 1).Any(x => x.state != lego.UserState.READY)));
+        GameMain.instance.canStartRaid = ((!GameMain.instance.raidUsers.Where(x => x.chief != 1).Any(x => x.state != lego.UserState.ROOM_READY)));
 
         {
             // A master's ready flag is not taken from the list; other members mirror their own
@@ -500,7 +500,7 @@ public partial class PacketReciever : MonoBehaviour
                     DebugFileLogger.LogError("null == raidUser");
                     return;
                 }
-                GameMain.instance.isReadyRaid = raidUser.state == lego.UserState.READY;
+                GameMain.instance.isReadyRaid = raidUser.state == lego.UserState.ROOM_READY;
             }
         }
 
@@ -542,7 +542,7 @@ public partial class PacketReciever : MonoBehaviour
             DebugFileLogger.LogError("null == nGameStart");
             return;
         }
-        if (nGameStart.res < lego.RaidReadyResult.OK)
+        if (nGameStart.res < lego.GameStartResult.GAME_START_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("nGameStart.res != 0");
             PopupMgr.instance.Push(new PopupInfo()
@@ -574,7 +574,7 @@ public partial class PacketReciever : MonoBehaviour
             DebugFileLogger.LogError("null == nMove");
             return;
         }
-        if (nMove.res < lego.RaidInGameResult.OK)
+        if (nMove.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             // Packet errors are logged only, with no popup, for moves, chases and skills alike.
             if (nMove.res == lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
@@ -626,7 +626,7 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (nChasing.res < lego.RaidInGameResult.OK)
+        if (nChasing.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nChasing.res == lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -696,7 +696,7 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (nSkill.res < lego.RaidInGameResult.OK)
+        if (nSkill.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nSkill.res == lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -748,7 +748,7 @@ public partial class PacketReciever : MonoBehaviour
         string resultCodeString = string.Empty;
 
         // The result text is looked up only for non-OK codes; for OK it stays empty.
-        if (nGameClear.res != lego.RaidInGameResult.OK)
+        if (nGameClear.res != lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             resultCodeString = GameMain.instance.GetResString(nGameClear.res.ToString());
         }
@@ -764,18 +764,18 @@ public partial class PacketReciever : MonoBehaviour
                     }, null);
                     // A packet error or a raid that has already ended both cancel the game and
                     // leave it after the popup.
-                    RoundMgr.instance.CancelGame(lego.ProtocolID.NULL_CLIENT_REQ);
+                    RoundMgr.instance.CancelGame(-1);
                     RoundMgr.instance.OutGame(1);
                 }
                 break;
-            case lego.RaidInGameResult.RAID_INGAME_ALREADY_END_RAID:
+            case lego.RaidInGameResult.RAID_INGAME_NO_ROOM_ERROR:
                 {
                     PopupMgr.instance.Push(new PopupInfo()
                     {
                         taskName = GameMain.instance.GetLocaleString(8000339),
                         message = resultCodeString
                     }, null);
-                    RoundMgr.instance.CancelGame(lego.ProtocolID.NULL_CLIENT_REQ);
+                    RoundMgr.instance.CancelGame(-1);
                     RoundMgr.instance.OutGame(1);
                 }
                 break;
@@ -822,7 +822,7 @@ public partial class PacketReciever : MonoBehaviour
             case lego.RaidInGameResult.RAID_INGAME_CLEAR_SUCCESS:
                 {
                     DefaultResHandle(nGameClear.res.ToString(), nGameClear.res);
-                    RoundMgr.instance.CancelGame(lego.ProtocolID.NULL_CLIENT_REQ);
+                    RoundMgr.instance.CancelGame(-1);
                 }
                 break;
             // Any other code, OK included, leaves the game at once.

@@ -18,7 +18,7 @@ public partial class PacketReciever : MonoBehaviour {
             return;
         }
         
-        if (nGameFail.res != RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nGameFail.res != lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             DebugFileLogger.LogError("nGameFail.res != 0");
             return;
@@ -26,7 +26,7 @@ public partial class PacketReciever : MonoBehaviour {
 
         switch (nGameFail.res)
         {
-            case RaidInGameResult.RAID_INGAME_CANT_MAATCH_INFO:
+            case lego.RaidInGameResult.RAID_INGAME_CANT_MATCH_INFO_ERROR:
                 PopupMgr.instance.Push(new PopupInfo
                 {
                     taskName = GameMain.instance.GetLocaleString(8000339),
@@ -42,7 +42,7 @@ public partial class PacketReciever : MonoBehaviour {
                 }, null);
                 RoundMgr.instance.CancelGame(-1);
                 break;
-            case RaidInGameResult.RAID_INGAME_SUCCESS:
+            case lego.RaidInGameResult.RAID_INGAME_RESULT_OK:
 
                 // The list of raid users is rebuilt from the packet before the result window reads
                 // it.
@@ -90,7 +90,7 @@ public partial class PacketReciever : MonoBehaviour {
 
         // Results below SUCCESS are errors. A packet error is only logged, while every other error
         // shows a localized popup keyed by the enum name.
-        if (nHealChar.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nHealChar.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nHealChar.res != lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -154,7 +154,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
 
         var nRaidPing = GetProtoBuf<lego.NRaidPing>(arg);
-        if (nRaidPing.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nRaidPing.res < lego.PingResult.RAID_PING_RESULT_OK)
         {
             DebugFileLogger.LogError("nRaidPing.res != 0");
             PopupMgr.instance.Push(new PopupInfo
@@ -238,7 +238,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
 
         var nOpenRaidRoom = GetProtoBuf<lego.NOpenRaidRoom>(arg);
-        if (nOpenRaidRoom.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nOpenRaidRoom.res < lego.OpenRaidRoomResult.RAID_OPEN_ROOM_RESULT_OK)
         {
             DebugFileLogger.LogError("nOpenRaidRoom.res != 0 : " + nOpenRaidRoom.res);
             PopupMgr.instance.Push(new PopupInfo
@@ -292,7 +292,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
         var nTarget = GetProtoBuf<lego.NTarget>(arg);
 
-        if (nTarget.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nTarget.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nTarget.res != lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -358,7 +358,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
         var nReturnToBase = GetProtoBuf<lego.NReturnToBase>(arg);
 
-        if (nReturnToBase.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nReturnToBase.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nReturnToBase.res != lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -397,7 +397,7 @@ public partial class PacketReciever : MonoBehaviour {
         //몹의 HP를 서버와 맞춘다.
         var nDamageMob = GetProtoBuf<lego.NDamageMob>(arg);
 
-        if (nDamageMob.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nDamageMob.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nDamageMob.res != lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -463,7 +463,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
         var nDamageChar = GetProtoBuf<lego.NDamageChar>(arg);
 
-        if (nDamageChar.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nDamageChar.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nDamageChar.res != lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -524,7 +524,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
         var nStartMes = GetProtoBuf<lego.NStartMes>(arg);
 
-        if (nStartMes.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nStartMes.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nStartMes.res != lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -579,7 +579,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
         var nEndMes = GetProtoBuf<lego.NEndMes>(arg);
 
-        if (nEndMes.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nEndMes.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nEndMes.res != lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -617,7 +617,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
         var nSwapCharacter = GetProtoBuf<lego.NSwapCharacter>(arg);
 
-        if (nSwapCharacter.res < lego.RaidInGameResult.RAID_INGAME_SUCCESS)
+        if (nSwapCharacter.res < lego.RaidInGameResult.RAID_INGAME_RESULT_OK)
         {
             if (nSwapCharacter.res != lego.RaidInGameResult.RAID_INGAME_PACKET_ERROR)
             {
@@ -759,7 +759,7 @@ public partial class PacketReciever : MonoBehaviour {
 
         // Ranking data is stored even when the infinite lobby is not the current screen. The
         // screen is notified only if it is.
-        if (rInfinityRank.res == lego.InfinityRankingResult.INFINITY_RANKING_SUCCESS)
+        if (rInfinityRank.res == lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK)
         {
             GameMain.instance.infinityFriendRank = rInfinityRank.friend_rank;
             GameMain.instance.infinityGeneralRank = rInfinityRank.general_rank;
@@ -782,7 +782,7 @@ public partial class PacketReciever : MonoBehaviour {
 
             infiniteLobbyState.RecieveRankingInfo();
         }
-        else if (rInfinityRank.res < lego.InfinityRankingResult.INFINITY_RANKING_SUCCESS)
+        else if (rInfinityRank.res < lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("rInfinityRanking = " + rInfinityRank.res);
             DefaultResHandle(rInfinityRank.res.ToString(), rInfinityRank.res);
@@ -802,7 +802,7 @@ public partial class PacketReciever : MonoBehaviour {
 
         InfiniteLobbyState infiniteLobbyState = GameStateMgr.instance.currentGameState as InfiniteLobbyState;
 
-        if (rInfinityInfinityRankingGeneral.res == lego.InfinityRankingResult.INFINITY_RANKING_SUCCESS)
+        if (rInfinityInfinityRankingGeneral.res == lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK)
         {
             if (infiniteLobbyState != null)
             {
@@ -831,7 +831,7 @@ public partial class PacketReciever : MonoBehaviour {
                 infiniteLobbyState.ReceiveRankGeneralResult(false);
             }
 
-            if (rInfinityInfinityRankingGeneral.res < lego.InfinityRankingResult.INFINITY_RANKING_SUCCESS)
+            if (rInfinityInfinityRankingGeneral.res < lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK)
             {
                 DebugFileLogger.LogError("rInfinityRankingGeneral.res < 0");
 
@@ -852,13 +852,13 @@ public partial class PacketReciever : MonoBehaviour {
         }
 
         var rEntInfinityFight = GetProtoBuf<lego.RentInfinityFight>(arg);
-        if (rEntInfinityFight.res < lego.EnterInfinityFightResult.ENT_INFINITY_FIGHT_SUCCESS)
+        if (rEntInfinityFight.res < lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("rEntInfinityFight.res != 0 : " + rEntInfinityFight.res);
 
             // When no key is left, the wallet is refreshed if one is sent. Closing the popup then
             // returns to the lobby.
-            if (rEntInfinityFight.res == EnterInfinityFightResult.ENT_INFINITY_FIGHT_NOT_ENOUGH_KEY)
+            if (rEntInfinityFight.res == lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR)
             {
                 if (null != rEntInfinityFight.wallet)
                 {
@@ -941,7 +941,7 @@ public partial class PacketReciever : MonoBehaviour {
         var rNextInfinityFight = GetProtoBuf<lego.RnextInfinityFight>(arg);
 
         // Any result other than SUCCESS cancels the game, including positive values.
-        if (rNextInfinityFight.res != lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_SUCCESS)
+        if (rNextInfinityFight.res != lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_RESULT_OK)
         {
             RoundMgr.instance.CancelGame(-1);
             DefaultResHandle(rNextInfinityFight.res.ToString(), rNextInfinityFight.res);
@@ -961,7 +961,7 @@ public partial class PacketReciever : MonoBehaviour {
         }
 
         var rResultInfinityFight = GetProtoBuf<lego.RresultInfinityFight>(arg);
-        if (rResultInfinityFight.res < lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_SUCCESS)
+        if (rResultInfinityFight.res < lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK)
         {
             DebugFileLogger.LogError("rResultInfinityFight.res != " + rResultInfinityFight.res);
             RoundMgr.instance.CancelGame(-1);

@@ -32,12 +32,12 @@ public partial class PacketReciever : MonoBehaviour
         }
         // Every failure returns before any team, wallet or battle data is touched, so the previous
         // opponent's data stays as it was.
-        if (rentForceFight.res != lego.EnterForceFightResult.IE_OK)
+        if (rentForceFight.res != lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PACKET_RESULT_OK)
         {
             lego.EnterForceFightResult res = rentForceFight.res;
             // Hitting the monthly limit still carries a wallet, so the balance is synced before
             // the pop-up. Pressing OK sends the player to the Lobby instead of one state back.
-            if (res == lego.EnterForceFightResult.IE_MONTH_LIMIT_OVER)
+            if (res == lego.EnterForceFightResult.ENTER_FORCE_FIGHT_MONTH_LIMIT_OVER_ERROR)
             {
                 Client.instance.SyncWallet(rentForceFight.wallet);
                 string message = GameMain.instance.GetResString(rentForceFight.res.ToString());
@@ -348,7 +348,7 @@ public partial class PacketReciever : MonoBehaviour
         {
             // Success in the lobby updates quests and score exactly as in the game room branch
             // below, but nothing on screen is told.
-            if (rresultForceFight.res == lego.ResultForceFightResult.RF_OK)
+            if (rresultForceFight.res == lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_RESULT_OK)
             {
                 rresultForceFight.quest.Each(delegate (lego.Quest x)
                 {
@@ -418,7 +418,7 @@ public partial class PacketReciever : MonoBehaviour
         }
         // Quests, score, cache and stage end are all updated before the UI is told of success, so
         // the result screen reads the new values.
-        if (rresultForceFight.res == lego.ResultForceFightResult.RF_OK)
+        if (rresultForceFight.res == lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_RESULT_OK)
         {
             rresultForceFight.quest.Each(delegate (lego.Quest x)
             {
@@ -496,7 +496,7 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (rCorpsRank.res == lego.CorpsFightResult.CF_OK)
+        if (rCorpsRank.res == lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK)
         {
             // The player's own rank entry is updated field by field on the existing object, and
             // only when the reply includes it.
@@ -600,7 +600,7 @@ public partial class PacketReciever : MonoBehaviour
 
         // An empty top list on success keeps the previously loaded ranking and reports no new
         // data. top_rank is read without a null check.
-        if (rCorpsTopRank.res == lego.CorpsFightResult.CF_OK)
+        if (rCorpsTopRank.res == lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK)
         {
             if (rCorpsTopRank.top_rank.Count == 0)
             {
@@ -653,7 +653,7 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (rCorpsFightReward.res == lego.CorpsFightResult.CF_OK)
+        if (rCorpsFightReward.res == lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK)
         {
             // The exchanged medals are taken out of yesterday's total. For example, 30 medals
             // minus 10 exchanged leaves 20. The amounts are also kept for the reward display.
@@ -701,7 +701,7 @@ public partial class PacketReciever : MonoBehaviour
             return;
         }
 
-        if (rCorpsHistory.res == lego.CorpsFightResult.CF_OK)
+        if (rCorpsHistory.res == lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK)
         {
             // Both histories are cleared and rebuilt newest first by etime, so index 0 is always
             // the latest fight. Ties keep the server order because OrderByDescending is stable.

@@ -242,7 +242,7 @@ public partial class PacketReciever
 			});
 			// Starting is allowed when every non-chief member is READY. With the chief alone, the
 			// filtered set is empty and canStartRaid is true.
-			GameMain.instance.canStartRaid = !GameMain.instance.raidUsers.Where((lego.RaidUser x) => x.chief != 1).Any((lego.RaidUser x) => x.state != UserState.READY);
+			GameMain.instance.canStartRaid = !GameMain.instance.raidUsers.Where((lego.RaidUser x) => x.chief != 1).Any((lego.RaidUser x) => x.state != lego.UserState.ROOM_READY);
 
 			RAIDMAP_INFO raidMapInfo = GameMain.instance.gameData.raidmap_info.FirstOrDefault((RAIDMAP_INFO x) => x.raidmap_id == GameMain.instance.raidRoomInfo.map_id);
 			if (null == raidMapInfo)
@@ -294,7 +294,7 @@ public partial class PacketReciever
 							}
 							// The room is reopened when the previous room was open or the player
 							// entered as open.
-							if (GameMain.instance.prevRaidRoomType == RoomState.OPEN || GameMain.instance.raidEnterType == JoinState.OPEN)
+							if (GameMain.instance.prevRaidRoomType == lego.RoomState.ROOM_OPEN || GameMain.instance.raidEnterType == lego.JoinState.MAKE_ROOM)
 							{
 								lego.QOpenRaidRoom packet = new lego.QOpenRaidRoom();
 								Client.SendTCP(packet);
@@ -349,7 +349,7 @@ public partial class PacketReciever
 		DebugFileLogger.Log("raidout res : " + nRaidOut.res.ToString());
 		switch (nRaidOut.res)
 		{
-		case RaidOutResult.RAID_OUT_SUCCESS:
+		case lego.RaidOutResult.RAID_OUT_PACKET_RESULT_OK:
 			if (nRaidOut.user.useruid == GameMain.instance.clientInfo.useruId)
 			{
 				GameMain.instance.isMaster = false;
@@ -418,7 +418,7 @@ public partial class PacketReciever
 						}
 						else
 						{
-							GameMain.instance.canStartRaid = !GameMain.instance.raidUsers.Where((lego.RaidUser x) => x.chief != 1).Any((lego.RaidUser x) => x.state != UserState.READY);
+							GameMain.instance.canStartRaid = !GameMain.instance.raidUsers.Where((lego.RaidUser x) => x.chief != 1).Any((lego.RaidUser x) => x.state != lego.UserState.ROOM_READY);
 							gUIraid_ready.RaidUsersSetting();
 						}
 					}
@@ -431,7 +431,7 @@ public partial class PacketReciever
 			break;
 		// On a penalty, the wallet is updated and the state switches to Lobby at once. Connection
 		// teardown waits for the popup's OK.
-		case RaidOutResult.RAID_OUT_PENALTY:
+		case lego.RaidOutResult.RAID_OUT_PENALTY:
 		{
 			GameMain.instance.SetWallet(nRaidOut.wallet);
 			string resString = GameMain.instance.GetResString(nRaidOut.res.ToString());
@@ -762,7 +762,7 @@ public partial class PacketReciever
 							{
 								// Another user's kick recomputes the start condition, since the
 								// remaining members may now all be ready.
-								GameMain.instance.canStartRaid = !GameMain.instance.raidUsers.Where((lego.RaidUser x) => x.chief != 1).Any((lego.RaidUser x) => x.state != UserState.READY);
+								GameMain.instance.canStartRaid = !GameMain.instance.raidUsers.Where((lego.RaidUser x) => x.chief != 1).Any((lego.RaidUser x) => x.state != lego.UserState.ROOM_READY);
 								gUIraid_ready.RaidUsersSetting();
 							}
 						}

@@ -315,7 +315,7 @@ public partial class PacketReciever : MonoBehaviour
 		// E_OK_FIRST passed the negative check above, so it is a success code that also marks the
 		// first attendance. Any other success code leaves firestAttendance unchanged, because this
 		// handler never resets it to false.
-		if (rlogin.res == lego.LoginResult.E_OK_FIRST)
+		if (rlogin.res == lego.LoginResult.LOGIN_RESULT_OK_AND_ATTENDANCE)
 		{
 			GameMain.instance.firestAttendance = true;
 		}

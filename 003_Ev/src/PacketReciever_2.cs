@@ -265,8 +265,8 @@ public partial class PacketReciever : MonoBehaviour
         {
             GameMain.instance.albumMap.Each(delegate(KeyValuePair<int, Album> x)
             {
-                x.Value.max_level_reward = REWARD_FLAG.REWARD_FLAG_NONE;
-                x.Value.new_check = NewCheck.NC_NONE;
+                x.Value.max_level_reward = lego.REWARD_FLAG.REWARD_NOT_GAIN;
+                x.Value.new_check = lego.NewCheck.NEW_CHECK_NONE;
             });
         }
         // Only character ids already present in albumMap are updated, and unknown ids from the
@@ -279,7 +279,7 @@ public partial class PacketReciever : MonoBehaviour
                 {
                     character_id = x.character_id,
                     max_level_reward = x.max_level_reward,
-                    new_check = ((x.new_check != NewCheck.NC_OLD) ? NewCheck.NC_NEW : NewCheck.NC_OLD)
+                    new_check = ((x.new_check != lego.NewCheck.NEW_CHECK_NORMAL) ? lego.NewCheck.NEW_CHECK_NEW : lego.NewCheck.NEW_CHECK_NORMAL)
                 };
             }
         });
@@ -310,7 +310,7 @@ public partial class PacketReciever : MonoBehaviour
                 GameMain.instance.equipAlbumMap[x.item_id] = new EquipAlbumInfo
                 {
                     itemId = x.item_id,
-                    status = ((x.new_check != NewCheck.NC_OLD) ? AlbumIndex.New : AlbumIndex.None)
+                    status = ((x.new_check != lego.NewCheck.NEW_CHECK_NORMAL) ? AlbumIndex.New : AlbumIndex.None)
                 };
             }
         });
@@ -358,11 +358,11 @@ public partial class PacketReciever : MonoBehaviour
         GameMain.instance.totalKakaoInviteCount = rMyinfo.total_invite_count;
         // Any push flag other than PUSH_ON is shown as off. The profile flag on the next line
         // follows the same rule.
-        GameMain.instance.currentSettingOptions.pushOnOff = ((rMyinfo.user.push_flag != PUSH_FLAG.PUSH_ON) ? PushOnOff.OFF : PushOnOff.ON);
-        GameMain.instance.currentSettingOptions.kakaoProfileFlag = ((rMyinfo.kakao_profile_flag != KAKAO_FLAG.KAKAO_ON) ? KakaoOnOff.OFF : KakaoOnOff.ON);
+        GameMain.instance.currentSettingOptions.pushOnOff = ((rMyinfo.user.push_flag != PUSH_FLAG.PUSH_ON) ? PushOnOff.off : PushOnOff.on);
+        GameMain.instance.currentSettingOptions.kakaoProfileFlag = ((rMyinfo.kakao_profile_flag != lego.KAKAO_FLAG.FLAG_ON) ? KakaoOnOff.off : KakaoOnOff.on);
         GameMain.instance.m_Missions.Clear();
         // Missions the server lists are marked cleared.
-        rMyinfo.mission.Each(delegate(Mission x)
+        rMyinfo.mission.Each(delegate(lego.Mission x)
         {
             GameMain.instance.m_Missions.Add(new MissionData
             {
@@ -434,7 +434,7 @@ public partial class PacketReciever : MonoBehaviour
         rworldMapList.dungeon.Each(delegate(Dungeon x)
         {
             GameMain.instance.Dungeon_event.Add(x.dungeon_id);
-            if (x.event_dungeon_type != EventDungeonType.EDT_NONE)
+            if (x.event_dungeon_type != lego.EventDungeonType.EVENT_DUNGEON_TYPE_NONE)
             {
                 // The entry is stored as "id@type", with the enum name as the type. Dungeon 1203
                 // with a type named A gives "1203@A".
@@ -445,7 +445,7 @@ public partial class PacketReciever : MonoBehaviour
         GameMain.instance.main_event_dungeon = rworldMapList.main_event_dungeon;
         if (DebugMessage)
         {
-            if (rworldMapList.res == worldMapResult.SUCCESS)
+            if (rworldMapList.res == lego.worldMapResult.WORLD_MAP_PACKET_RESULT_OK)
             {
                 DebugFileLogger.Log("The ResponseWorldmap is Success");
             }
@@ -454,7 +454,7 @@ public partial class PacketReciever : MonoBehaviour
                 DebugFileLogger.Log("The ResponseWorldmap is Failed");
             }
         }
-        if (rworldMapList.sticon_event == EventFlag.E_ON)
+        if (rworldMapList.sticon_event == lego.EventFlag.EVENT_ON)
         {
             GameMain.instance.bImagePopup = true;
         }
@@ -514,7 +514,7 @@ public partial class PacketReciever : MonoBehaviour
         GameStateMgr.instance.SetState(GameStateTypes.SuppressionWorldMap, true);
         if (DebugMessage)
         {
-            if (rSuppressionMap.res == SuppressionResult.SP_SUCCESS)
+            if (rSuppressionMap.res == lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK)
             {
                 DebugFileLogger.Log("The ResponseSuppressionMap is Success");
             }
@@ -540,10 +540,10 @@ public partial class PacketReciever : MonoBehaviour
             // The generic error handling runs afterwards.
             switch (rSuppressionEnter.res)
             {
-                case SuppressionResult.SP_JOIN_FAILED:
+                case lego.SuppressionResult.SUPPRESSION_STILL_PROGRESS_ERROR:
                     Client.instance.SyncSuppressionParty(rSuppressionEnter.party);
                     break;
-                case SuppressionResult.SP_PARTY_FAILED:
+                case lego.SuppressionResult.SUPPRESSION_PARTY_NOT_MATCHED_ERROR:
                     Client.instance.SyncParty(rSuppressionEnter.server_party, PartyType.Suppression);
                     break;
             }
@@ -594,7 +594,7 @@ public partial class PacketReciever : MonoBehaviour
         suppressionWorldMapState.ResetCurrentSuppression();
         if (DebugMessage)
         {
-            if (rSuppressionEnter.res == SuppressionResult.SP_SUCCESS)
+            if (rSuppressionEnter.res == lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK)
             {
                 DebugFileLogger.Log("The rSuppressionEnter is Success");
             }
@@ -677,10 +677,10 @@ public partial class PacketReciever : MonoBehaviour
         }
         // A join bonus gift takes precedence over a clear bonus gift. The amount passed below
         // checks the clear bonus first and falls back to -1 when neither exists.
-        GiftType giftType = (rSuppressionReward.join_bonus_reward != null && rSuppressionReward.join_bonus_reward.gift != GiftType.GIFT_NONE) ? rSuppressionReward.join_bonus_reward.gift : ((rSuppressionReward.clear_bonus_reward == null || rSuppressionReward.clear_bonus_reward.gift == GiftType.GIFT_NONE) ? GiftType.GIFT_NONE : rSuppressionReward.clear_bonus_reward.gift);
+        GiftType giftType = (rSuppressionReward.join_bonus_reward != null && rSuppressionReward.join_bonus_reward.gift != lego.GiftType.GIFT_TYPE_NONE) ? rSuppressionReward.join_bonus_reward.gift : ((rSuppressionReward.clear_bonus_reward == null || rSuppressionReward.clear_bonus_reward.gift == lego.GiftType.GIFT_TYPE_NONE) ? lego.GiftType.GIFT_TYPE_NONE : rSuppressionReward.clear_bonus_reward.gift);
         // With no bonus gift the reward is not shown. Wallet, boss hp, cancelled parties and
         // quests are already updated by this point.
-        if (giftType == GiftType.GIFT_NONE)
+        if (giftType == lego.GiftType.GIFT_TYPE_NONE)
         {
             DebugFileLogger.LogError("bonusWallet == null");
             return;
@@ -688,7 +688,7 @@ public partial class PacketReciever : MonoBehaviour
         suppressionWorldMapState.RecieveSuppressionReward(rSuppressionReward.boss_hp, giftType, rSuppressionReward.suppression_id, status, (rSuppressionReward.clear_bonus_reward != null) ? rSuppressionReward.clear_bonus_reward.amount : ((rSuppressionReward.join_bonus_reward != null) ? rSuppressionReward.join_bonus_reward.amount : -1));
         if (DebugMessage)
         {
-            if (rSuppressionReward.res == SuppressionResult.SP_SUCCESS)
+            if (rSuppressionReward.res == lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK)
             {
                 DebugFileLogger.Log("The rSuppressionReward is Success");
             }

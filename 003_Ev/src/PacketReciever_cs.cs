@@ -17,4 +17,15 @@ public partial class PacketReciever : UnityEngine.MonoBehaviour
 	/// </summary>
 	public bool DebugMessage = true;
 
+	/// <summary>
+	/// Resends of the request in flight after a time out; Client counts them and a reply sets it
+	/// back to 0.
+	/// </summary>
+	public int currentResponseRetryCount = 0;
+
+	/// <summary>
+	/// How many characters the last QsellCharacter sold; Client sets it when the request is posted.
+	/// </summary>
+	public int sellCharacterCount = 0;
+
 }

@@ -235,11 +235,11 @@ public class PartyState : GameState
         }
         if (GameMain.instance.currentPartyInfo[1] != null)
         {
-            yield return new WaitForCondition(() => {return GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Friend] != PartyChangeStates.Change; });
+            yield return new WaitForCondition(() => {return GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Bench1] != PartyChangeStates.Change; });
         }
         if (GameMain.instance.currentPartyInfo[2] != null)
         {
-            yield return new WaitForCondition(() => {return GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Member] != PartyChangeStates.Change; });
+            yield return new WaitForCondition(() => {return GameMain.instance.currentPartyChangeInfo[(int)PartyIndex.Bench2] != PartyChangeStates.Change; });
         }
 
         GameObject dummyPos1 = uiRoot.GetObject("party/AnchorCenter/pnl_Center/grp_left/grp_party/grp_ch_leader/dummy_pos_1");
@@ -309,15 +309,15 @@ public class PartyState : GameState
             GameMain.instance.currentParty[(int)PartyIndex.Leader].transform.position = m_DefaultPosition[(int)PartyIndex.Leader];
             GameMain.instance.currentParty[(int)PartyIndex.Leader].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Leader];
         }
-        if(GameMain.instance.currentParty[(int)PartyIndex.Friend] != null)
+        if(GameMain.instance.currentParty[(int)PartyIndex.Bench1] != null)
         {
-            GameMain.instance.currentParty[(int)PartyIndex.Friend].transform.position = m_DefaultPosition[(int)PartyIndex.Friend];
-            GameMain.instance.currentParty[(int)PartyIndex.Friend].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Friend];
+            GameMain.instance.currentParty[(int)PartyIndex.Bench1].transform.position = m_DefaultPosition[(int)PartyIndex.Bench1];
+            GameMain.instance.currentParty[(int)PartyIndex.Bench1].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Bench1];
         }
-        if(GameMain.instance.currentParty[(int)PartyIndex.Member] != null)
+        if(GameMain.instance.currentParty[(int)PartyIndex.Bench2] != null)
         {
-            GameMain.instance.currentParty[(int)PartyIndex.Member].transform.position = m_DefaultPosition[(int)PartyIndex.Member];
-            GameMain.instance.currentParty[(int)PartyIndex.Member].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Member];
+            GameMain.instance.currentParty[(int)PartyIndex.Bench2].transform.position = m_DefaultPosition[(int)PartyIndex.Bench2];
+            GameMain.instance.currentParty[(int)PartyIndex.Bench2].gameObject.transform.localEulerAngles = m_DefaultRotation[(int)PartyIndex.Bench2];
         }
     }
 
@@ -658,20 +658,20 @@ public class PartyState : GameState
                 party.lcharacteruid = 0;
             }
             
-            if (GameMain.instance.partyInfos[i].unitInfo[(int)PartyIndex.Friend] != null)
+            if (GameMain.instance.partyInfos[i].unitInfo[(int)PartyIndex.Bench1] != null)
             {
                 party.p1characteruid =
-                    GameMain.instance.partyInfos[i].unitInfo[(int)PartyIndex.Friend].characteruid;
+                    GameMain.instance.partyInfos[i].unitInfo[(int)PartyIndex.Bench1].characteruid;
             }
             else
             {
                 party.p1characteruid = 0;
             }
             
-            if (GameMain.instance.partyInfos[i].unitInfo[(int)PartyIndex.Member] != null)
+            if (GameMain.instance.partyInfos[i].unitInfo[(int)PartyIndex.Bench2] != null)
             {
                 party.p2characteruid =
-                    GameMain.instance.partyInfos[i].unitInfo[(int)PartyIndex.Member].characteruid;
+                    GameMain.instance.partyInfos[i].unitInfo[(int)PartyIndex.Bench2].characteruid;
             }
             else
             {
@@ -1399,7 +1399,7 @@ public class PartyState : GameState
     /// </summary>
     public void CompleteSellCharacter(RsellCharacter rSellCharacter)
     {
-        if (rSellCharacter.res == sellResult.ok)
+        if (rSellCharacter.res == sellResult.SELL_PACKET_RESULT_OK)
         {
             if (null != GameMain.instance.focusingUnit)
             {

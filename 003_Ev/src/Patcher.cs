@@ -258,8 +258,11 @@ public class Patcher : MonoBehaviour
 
         if (!configFileInfo.Exists)
         {
-            DebugFileLogger.Log("Patcher :: CheckConfig...configFile not found. call StartCoroutineEx (LoadConfig)");
-            this.StartCoroutineEx("LoadConfig", new object[] { config });
+            // Nothing is installed yet: every file Config.txt lists is patched against an empty
+            // record (one blank line).
+            DebugFileLogger.Log("Patcher :: CheckConfig...configFile not found. call StartCoroutineEx (CompareConfig)");
+            File.WriteAllBytes(assetBundlePath + "patchinfo", config.bytes);
+            this.StartCoroutineEx("CompareConfig", new object[] { config, System.Text.Encoding.Default.GetString(config.bytes), "\n" });
             DebugFileLogger.Log("Patcher :: CheckConfig Break");
             yield break;
         }
@@ -425,7 +428,7 @@ public class Patcher : MonoBehaviour
 
         var lines = config.text.Split(Environment.NewLine.ToCharArray());
 
-        lines.ForEach(x =>
+        lines.Each(x =>
         {
             if (!string.IsNullOrEmpty(x))
             {
@@ -461,7 +464,7 @@ public class Patcher : MonoBehaviour
             return null;
         }
         var result = new SortedDictionary<string, MD5Info>();
-        strArr.ForEach(x =>
+        strArr.Each(x =>
         {
             if (!string.IsNullOrEmpty(x))
             {
@@ -571,6 +574,10 @@ public class Patcher : MonoBehaviour
             if (null != OnCheckConfigEventComplete)
                 OnCheckConfigEventComplete();
         }
+
+        // The patched state becomes the local record, so the next start finds nothing to patch.
+        var recordPath = PathMgr.instance.GetAssetBundlePath(false);
+        File.Copy(recordPath + "patchinfo", recordPath + "config", true);
 
         completeLoad = true;
         if (GameMain.instance != null) GameMain.instance.completeData = completeLoad;

@@ -40,7 +40,7 @@ public class PointShopState : GameState {
 		
 		RequestGoodsList();
 		
-		StartCoroutineEx( "WaitForUIroot" );
+		this.StartCoroutineEx( "WaitForUIroot" );
 	}
 	
 	public override void OnLeave (GameState nextState) {
@@ -84,7 +84,7 @@ public class PointShopState : GameState {
 		
 		m_ItemGird						= GetGrid("pointshop/AnchorCenter/pnl_Center/grp_box/grp_sub_shop_list/grp_sub_shop_box_grid");
 		
-		StartCoroutineEx( "LoadItemList", () => {
+		this.StartCoroutineEx( "LoadItemList", () => {
 			
 			SetItemListForBuyList();
 			
@@ -179,7 +179,7 @@ public class PointShopState : GameState {
 		
 		// This sends the grid off to reposition. The unload below then runs on the template prefab
 		// right away, since the clones are separate objects.
-		StartCoroutineEx( "RePositioning", m_ItemGird );
+		this.StartCoroutineEx( "RePositioning", m_ItemGird );
 		
 		GUIMgr.instance.UnLoadItem( m_BuyItemUIroot, "itm_pointshop_list" );
 	}
@@ -353,7 +353,7 @@ public class PointShopState : GameState {
 			return;
 		}
 
-		StartCoroutineEx( "StartCharacterGacha", character );
+		this.StartCoroutineEx( "StartCharacterGacha", character );
 	}
 	
 	public void BuyGoodsResult( EquipmentData equipment ) {
@@ -362,7 +362,7 @@ public class PointShopState : GameState {
 			return;
 		}
 		
-		StartCoroutineEx( "StartEquipmentGacha", equipment );
+		this.StartCoroutineEx( "StartEquipmentGacha", equipment );
 	}
 	#endregion
 	#endregion

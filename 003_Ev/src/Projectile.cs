@@ -204,6 +204,13 @@ public class Projectile : MonoBehaviour {
 		CoroutineEx.StartCoroutineEx(this, "PauseTime", new object[] { time });
 	}
 
+	private IEnumerator PauseTime(float time)
+	{
+		yield return new Ev.WaitForSeccond(time);
+
+		Resume();
+	}
+
 	/// <summary>
 	/// 투사체 재생 재개
 	/// </summary>

@@ -71,6 +71,48 @@ public class ProjectileMgr : MonoBehaviour {
 	#endregion MonoBehaviour override method group
 
 	/// <summary>
+	/// Reads the projectile XML (bundle "xml_projectile", asset "projectile") and builds one
+	/// inactive template Projectile per entry, keyed by its name, then sets completeLoad.
+	/// GameMain.LoadXML starts it on entering the lobby.
+	/// </summary>
+	private IEnumerator LoadXML()
+	{
+		while( null == AssetBundleMgr.instance || false == AssetBundleMgr.instance.completeLoad )
+		{
+			yield return null;
+		}
+
+		yield return new Ev.WaitForLoadAssetBundle( "xml_projectile", "projectile", typeof( TextAsset ) );
+
+		if( XmlOperationMgr.Instance.LoadXmlData( m_ProjectileInfo, "xml_projectile", "projectile" ) )
+		{
+			foreach( var info in m_ProjectileInfo.projectiles.Values )
+			{
+				if( null == info || string.IsNullOrEmpty( info.projectileName ) || m_Projectiles.ContainsKey( info.projectileName ) )
+				{
+					DebugFileLogger.LogError( "projectile without a name or twice : " + ( null == info ? string.Empty : info.projectileName ) );
+					continue;
+				}
+
+				GameObject projectileObject = new GameObject( info.projectileName );
+				projectileObject.transform.parent = transform;
+
+				Projectile projectile = projectileObject.AddComponent<Projectile>();
+				projectile.Load( info );
+
+				// Templates stay inactive; GetProjectile activates each copy it hands out.
+				projectileObject.SetActive( false );
+
+				m_Projectiles.Add( info.projectileName, projectile );
+			}
+
+			AssetBundleMgr.instance.UnLoad( "xml_projectile", false );
+		}
+
+		completeLoad = true;
+	}
+
+	/// <summary>
 	/// 투사체 정보 가져오기
 	/// </summary>
 	/// <returns>The projectile info.</returns>

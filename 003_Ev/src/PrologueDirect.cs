@@ -46,7 +46,7 @@ public class PrologueDirect : MonoBehaviour {
 
     private void Start()
     {
-        StartCoroutineEx("ChangePrologueState");
+        this.StartCoroutineEx("ChangePrologueState");
     }
 
     public enum PrologueState

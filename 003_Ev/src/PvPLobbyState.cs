@@ -267,7 +267,7 @@ public class PvPLobbyState : GameState
 		});
 
         List<UIRootEx> slot = new List<UIRootEx>();
-		for (int i = 0; i < GameMain.instance.pvpAllRanker.Length; ++i)
+		for (int i = 0; i < GameMain.instance.pvpAllRanker.Count; ++i)
 		{
 			UIRootEx rootEx = null;
 			// Converts a slot index into an overall rank, at 5 entries per page. For example, i =
@@ -310,10 +310,10 @@ public class PvPLobbyState : GameState
 			yield return null;
 		}
 
-		DebugFileLogger.Log("PvPLobbyState : GameMain.instance.pvpAllRanker.Length => " + GameMain.instance.pvpAllRanker.Length);
+		DebugFileLogger.Log("PvPLobbyState : GameMain.instance.pvpAllRanker.Count => " + GameMain.instance.pvpAllRanker.Count);
 		DebugFileLogger.Log("PvPLobbyState : slot.Count => " + slot.Count);
 
-		for (int i = 0; i < GameMain.instance.pvpAllRanker.Length; ++i)
+		for (int i = 0; i < GameMain.instance.pvpAllRanker.Count; ++i)
 		{
 			while (GameMain.instance.characterMaster[i] == null)
 			{
@@ -373,6 +373,20 @@ public class PvPLobbyState : GameState
 		CoroutineEx.StopCoroutineEx(this, "WaitingAllRankList");
 	}
 
+	/// <summary>
+	/// Shows the model copy made for a ranking slot.
+	/// </summary>
+	private void FirstRankFuncCall(GameObject item)
+	{
+		if (null == item)
+		{
+			DebugFileLogger.LogError("null == item");
+			return;
+		}
+
+		item.SetActive(true);
+	}
+
 	public IEnumerator LoadPVPFriendsRanktem()
 	{
 		GUIMgr.instance.LoadItem("itm_pvp_lobby_friend_rank_list", x =>
@@ -409,7 +423,7 @@ public class PvPLobbyState : GameState
 	private IEnumerator WaitingFriendsRankList(UIRootEx friendsRankItem)
 	{
         List<UIRootEx> slot = new List<UIRootEx>();
-		for (int i = 0; i < GameMain.instance.pvpFriendsRanker.Length; ++i)
+		for (int i = 0; i < GameMain.instance.pvpFriendsRanker.Count; ++i)
 		{
 			UIRootEx rootEx = null;
 			int displayRanker = (i + 1) + (int)((guiPVPlobby.pageCount - 1) * 5);
@@ -448,10 +462,10 @@ public class PvPLobbyState : GameState
 			yield return null;
 		}
 
-		DebugFileLogger.Log("PvPLobbyState : GameMain.instance.pvpFriendsRanker.Length => " + GameMain.instance.pvpFriendsRanker.Length);
+		DebugFileLogger.Log("PvPLobbyState : GameMain.instance.pvpFriendsRanker.Count => " + GameMain.instance.pvpFriendsRanker.Count);
 		DebugFileLogger.Log("PvPLobbyState : slot.Count => " + slot.Count);
 
-		for (int i = 0; i < GameMain.instance.pvpFriendsRanker.Length; ++i)
+		for (int i = 0; i < GameMain.instance.pvpFriendsRanker.Count; ++i)
 		{
 			while (GameMain.instance.characterMaster[i] == null)
 			{
@@ -653,7 +667,7 @@ public class PvPLobbyState : GameState
 		{
 			// item_box_id counts from 1 while itemMaster is indexed from 0. For example, an id of
 			// 4 reads itemMaster[3].
-			lego.ITEM refItem = GameMain.instance.itemMaster[GameMain.instance.pvpRankRewards[i].item_box_id - 1];
+			lego.ITEM_MASTER refItem = GameMain.instance.itemMaster[GameMain.instance.pvpRankRewards[i].item_box_id - 1];
 
 			var rankReward = guiPVPlobby.m_GUIPVPRankReward;
 			var joinReward = guiPVPlobby.m_GUIPVPJoinReward;
@@ -826,7 +840,7 @@ public class PvPLobbyState : GameState
 		for (int i = 0; i < GameMain.instance.pvpRankRewardBoxInfo.Length; ++i)
 		{
 			// item_box_id counts from 1, so 1 is subtracted to index itemMaster.
-			lego.ITEM refItem = GameMain.instance.itemMaster[GameMain.instance.pvpRankRewards[i].item_box_id - 1];
+			lego.ITEM_MASTER refItem = GameMain.instance.itemMaster[GameMain.instance.pvpRankRewards[i].item_box_id - 1];
 
 			var rankReward = guiPVPlobby.m_GUIPVPRankReward;
 			var joinReward = guiPVPlobby.m_GUIPVPJoinReward;

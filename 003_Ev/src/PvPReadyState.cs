@@ -579,7 +579,7 @@ public class PvPReadyState : GameState
             forceFight.wallet.force_ticket = new Ink();
             // A ticket entry always spends exactly one ticket.
             forceFight.wallet.force_ticket.last_value = 1;
-            forceFight.enter_force_type = ENTER_WALLET_TYPE.FORCETICKET;
+            forceFight.enter_force_type = ENTER_WALLET_TYPE.ENTER_TICKET;
         }
         else if (EnterWalletType.EnterLuna == GameMain.instance.pvpEnterType)
         {
@@ -597,7 +597,7 @@ public class PvPReadyState : GameState
             // The positive-price check above keeps the cast to ulong from wrapping a negative
             // price.
             forceFight.wallet.luna = (ulong)enterPVPLuna;
-            forceFight.enter_force_type = ENTER_WALLET_TYPE.LUNA;
+            forceFight.enter_force_type = ENTER_WALLET_TYPE.ENTER_LUNA;
         } 
 
         // Only the first force_fight_info row is used; an empty table yields id 0 and a null round

@@ -116,7 +116,7 @@ public class QuestState : GameState
 		
 		m_QuestInfoType = GameMain.instance.gameData.quest_info
 						 .Where(x => x.quest_id == Quest_Info.quest_id)
-						 .Select(x => x.quest_type).FirstOrDefault();
+						 .Select(x => (QuestInfoTypes)x.quest_type).FirstOrDefault();
 		
 		itm_object.transform.parent = guiquest.dailyQuestList.transform;
 
@@ -344,7 +344,7 @@ public class QuestState : GameState
 		
 		m_QuestInfoType = GameMain.instance.gameData.quest_info
 						 .Where(x => x.quest_id == Quest_info.quest_id)
-						 .Select(x => x.quest_type).FirstOrDefault();
+						 .Select(x => (QuestInfoTypes)x.quest_type).FirstOrDefault();
 		
 		itm_object.transform.parent = guiquest.mainQuestList.transform;
 		
@@ -612,13 +612,13 @@ public class QuestState : GameState
 			{
 				uiRootEx.OnOffSet(string.Format("{0}/itm_quest_list${1}/grp_reward{2}/grp_rank", questTypeString, index + 1, i + 1), false, false);
 				
-				if(giftInfoList[i] == GIFT_TYPE.CHARACTER || giftInfoList[i] == GIFT_TYPE.EQUIPMENT)
+				if(giftInfoList[i] == GIFT_TYPE.GIFT_TYPE_CHARACTER || giftInfoList[i] == GIFT_TYPE.GIFT_TYPE_EQUIPMENT)
 				{
 					uiRootEx.OnOffSet(string.Format("{0}/itm_quest_list${1}/grp_reward{2}/grp_rank", questTypeString, index + 1, i + 1), true, false);
 					
 					int rarity = 0;
 					
-					if(giftInfoList[i] ==  GIFT_TYPE.CHARACTER)
+					if(giftInfoList[i] ==  GIFT_TYPE.GIFT_TYPE_CHARACTER)
 						rarity = GameMain.instance.gameData.character_master.Where(x => x.character_id == giftIdList[i]).FirstOrDefault().rarity;
 					else
 						rarity = GameMain.instance.gameData.equipment.Where(x => x.equipment_id == giftIdList[i]).FirstOrDefault().rarity;
@@ -921,7 +921,7 @@ public class QuestState : GameState
 		for(int index=0; index < curList.Count; ++index)
 		{
 			
-		m_QuestInfoType = GameMain.instance.gameData.quest_info.Where(x => x.quest_id == curList[index].quest_id).Select(x => x.quest_type).FirstOrDefault();
+		m_QuestInfoType = GameMain.instance.gameData.quest_info.Where(x => x.quest_id == curList[index].quest_id).Select(x => (QuestInfoTypes)x.quest_type).FirstOrDefault();
 
 			switch (m_QuestInfoType)
 			{

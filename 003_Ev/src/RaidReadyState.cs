@@ -1214,16 +1214,16 @@ public class RaidReadyState : GameState
 
         // Maps that are not open and maps opened by the server are never listed here. Period maps
         // depend on CheckOpenTimeRaid, and any other type is excluded.
-        if (raidInfo.open_type == lego.OPEN_TYPE.OPEN_TYPE_NOTOPEN
+        if (raidInfo.open_type == lego.OPEN_TYPE.CLOSED
                     || raidInfo.open_type == lego.OPEN_TYPE.OPEN_TYPE_SERVER)
         {
             return false;
         }
 
-        if (raidInfo.open_type == lego.OPEN_TYPE.OPEN_TYPE_PERIOD)
+        if (raidInfo.open_type == lego.OPEN_TYPE.TIMEOPEN)
             return GameMain.instance.CheckOpenTimeRaid(raidInfo);
 
-        if (raidInfo.open_type == lego.OPEN_TYPE.OPEN_TYPE_ALWAYSOPEN)
+        if (raidInfo.open_type == lego.OPEN_TYPE.OPEN)
             return true;
 
         return false;

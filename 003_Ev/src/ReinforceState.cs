@@ -857,7 +857,7 @@ public class ReinforceState : GameState
 			// OfferUnitSetting call.
 			qCharacterreinforce.silver = (ulong)Reinforce_Price;
 			
-			qCharacterreinforce.reinforce_type = GameMain.instance.reinforceSubType;
+			qCharacterreinforce.reinforce_type = (lego.ReinforceType)GameMain.instance.reinforceSubType;
 			
 			//튜토리얼
 			if(TutorialMgr.instance.currentTutorial != null && TutorialMgr.instance.currentTutorialName ==  TutorialNames.ChnForceTutoFive.ToString())

@@ -163,7 +163,7 @@ public class ResponseCache {
             {
                 // Marks the chosen friend as used until 43200 seconds (12 hours) from the current
                 // UTC time, matching the cached list to the new state without a new request.
-                type.support_friends.Where(x => x.useruid == GameMain.instance.selectFriendInfo.useruId).FirstOrDefault().support_endtime = (long)GameTime.GetCurrntUTCTime() + 43200;
+                type.support_friends.Where(x => x.useruid == GameMain.instance.selectFriendInfo.useruId).FirstOrDefault().support_endtime = (int)((long)GameTime.GetCurrntUTCTime() + 43200);
                 response = ProtoBufToByte(type);
                 this.expireDictionary.Set(qFriendSupportListName, response, (int)dueTime.TotalSeconds);
             }

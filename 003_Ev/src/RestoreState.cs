@@ -27,7 +27,7 @@ public class RestoreState : FSMState
         get
         {
             // Placed on the Restore layer.
-            return (int)FSMStateLayerTypes.Restore;
+            return (int)StateLayerTypes.Restore;
         }
     }
 

@@ -1211,7 +1211,7 @@ public class Round : MonoBehaviour
             });
             yield return new WaitForCondition(() => { return SpawnerMgr.instance.isSpawnning == false; });
             GameMain.instance.LegionPartySetting();
-            if (GameMain.instance.currentLegionSlot != LegionSlot.Leader)
+            if (GameMain.instance.currentLegionSlot != LegionSlot.First)
                 GameMain.instance.LegionActivePassiveSkill();
             yield return new WaitForCondition(() =>
             {

@@ -23,7 +23,7 @@ public class RoundMgr : MonoBehaviour
     /// <summary>
     /// 라운드의 모든 정보이다.
     /// </summary>
-    private Lookup<int, Round> m_Rounds = new Lookup<int, Round>();
+    private Ev.Lookup<int, Round> m_Rounds = new Ev.Lookup<int, Round>();
     /// <summary>
     /// 라운드 완료 여부, 라운드를 성공적 완료 하였을 경우에 on된다.
     /// </summary>
@@ -785,7 +785,7 @@ public class RoundMgr : MonoBehaviour
 		if(GameMain.instance.gameSubType == GameSubTypes.PVP)
 		{
 			lego.QresultForceFight send_fight_result = new lego.QresultForceFight();
-			send_fight_result.winlose = lego.ForceFightWinLoseResult.LOSE;
+			send_fight_result.winlose = lego.ForceFightWinLoseResult.FORCE_FIGHT_LOSE;
 			send_fight_result.battleinfo = GameMain.instance.m_battle_info;
 			send_fight_result.enemy_nickname = GameMain.instance.pvpUserName;
 			// Uses the first force fight id or 0 when the list is empty; the cancel is reported to
@@ -955,7 +955,7 @@ public class RoundMgr : MonoBehaviour
 				{
                     // partyIndex must be a valid slot in the ally party array, or the lookup
                     // throws.
-                    GameMain.instance.currentParty[spawner.partyIndex].isAlive = false;
+                    GameMain.instance.currentParty[(int)spawner.partyIndex].isAlive = false;
                     GameMain.instance.playerAllyDeathIndex++;
 					GameMain.instance.deathTeamTypes = TeamTypes.Ally;
 					GameMain.instance.SettingWinMark(TeamTypes.Enemy);
@@ -1018,7 +1018,7 @@ public class RoundMgr : MonoBehaviour
 			}
             // Enemy deaths update the duel only in PVP; in other modes the method returns here
             // before the round hears of it.
-            GameMain.instance.enemyPlayerParty[spawner.partyIndex].isAlive = false;
+            GameMain.instance.enemyPlayerParty[(int)spawner.partyIndex].isAlive = false;
             GameMain.instance.playerEnemyDeathIndex++;
 			GameMain.instance.deathTeamTypes = TeamTypes.Enemy;
 			GameMain.instance.SettingWinMark(TeamTypes.Ally);

@@ -55,7 +55,7 @@ public class RunPlayEffect : ExBehaviour
 	/// Copies the skill behaviour settings, including rotation type and direction; a null behave
 	/// leaves every field at its default.
 	/// </summary>
-	public override void			Initialize(Skill.Expression.Behaviour behave)
+	public override void			Initialize(SkillInfo.Skill.Expression.Behaviour behave)
 	{
 		if (behave == null)
 		{

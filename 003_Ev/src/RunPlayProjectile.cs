@@ -74,7 +74,7 @@ public class RunPlayProjectile : Ev.ExBehaviour
         // rather than Euler angles.
         if (this.m_EffectRotationDirection != EffectRotationDirection.All)
         {
-            if (this.m_EffectRotationDirection == EffectRotationDirection.X)
+            if (this.m_EffectRotationDirection == EffectRotationDirection.Y)
             {
                 lookRotation.x = 0.0f;
                 lookRotation.z = 0.0f;

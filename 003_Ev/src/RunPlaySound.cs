@@ -34,7 +34,7 @@ public class RunPlaySound : ExBehaviour
 		volume = behave.volume;
 	}
 
-	public override void			Initialize(Skill.Expression.Behaviour behave)
+	public override void			Initialize(SkillInfo.Skill.Expression.Behaviour behave)
 	{
 		if (behave == null)
 		{

@@ -27,7 +27,7 @@ public class RunPlaySpeak : ExBehaviour
 		}
 	}
 
-	public override void			Initialize(Skill.Expression.Behaviour behave)
+	public override void			Initialize(SkillInfo.Skill.Expression.Behaviour behave)
 	{
 		if (behave == null)
 		{

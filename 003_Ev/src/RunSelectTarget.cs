@@ -126,7 +126,7 @@ public class RunSelectTarget : Ev.ExBehaviour
         switch (selectTargetType)
         {
             case SelectTargetTypes.Distance:
-                if (orderType == OrderTypes.Min)
+                if (orderType == OrderTypes.Accending)
                     m_TempResult = validTargetList.MinBy(x => (x.Target.transform.position - m_TempPosition).magnitude);
                 else
                     m_TempResult = validTargetList.MaxBy(x => (x.Target.transform.position - m_TempPosition).magnitude);
@@ -156,7 +156,7 @@ public class RunSelectTarget : Ev.ExBehaviour
                 break;
 
             case SelectTargetTypes.Level:
-                if (orderType == OrderTypes.Min)
+                if (orderType == OrderTypes.Accending)
                     m_TempResult = validTargetList.MinBy(x => x.Target.curLevel);
                 else
                     m_TempResult = validTargetList.MaxBy(x => x.Target.curLevel);
@@ -177,7 +177,7 @@ public class RunSelectTarget : Ev.ExBehaviour
                 }
                 break;
             case SelectTargetTypes.HP:
-                if (orderType == OrderTypes.Min)
+                if (orderType == OrderTypes.Accending)
                     m_TempResult = validTargetList.MinBy(x => x.Target.curHP);
                 else
                     m_TempResult = validTargetList.MaxBy(x => x.Target.curHP);
@@ -202,7 +202,7 @@ public class RunSelectTarget : Ev.ExBehaviour
                 break;
 
             case SelectTargetTypes.DefencePoint:
-                if (orderType == OrderTypes.Min)
+                if (orderType == OrderTypes.Accending)
                     m_TempResult = validTargetList.MinBy(x => x.Target.curDefencePoint);
                 else
                     m_TempResult = validTargetList.MaxBy(x => x.Target.curDefencePoint);
@@ -224,7 +224,7 @@ public class RunSelectTarget : Ev.ExBehaviour
                 break;
 
             case SelectTargetTypes.SightRange:
-                if (orderType == OrderTypes.Min)
+                if (orderType == OrderTypes.Accending)
                 {
                     // Only candidates within sightRange, inclusive, count. When none do,
                     // m_TempResult still holds the unit from the previous run and that unit is

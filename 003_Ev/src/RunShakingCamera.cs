@@ -29,7 +29,7 @@ public class RunShakingCamera : ExBehaviour
 		time = behave.time;
 	}
 
-	public override void			Initialize(Skill.Expression.Behaviour behave)
+	public override void			Initialize(SkillInfo.Skill.Expression.Behaviour behave)
 	{
 		if (behave == null)
 		{

@@ -81,7 +81,7 @@ public class ShopState : GameState
 				= (float)1;
 			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/prb_vip_bar/lbl_vip_point", "Max");
 
-			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/lbl_vip_info", GameMain.instance.GetLocaleString(LocalizingTextIndex.VIPCOLLECTION_HELPTEXT));
+			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/lbl_vip_info", GameMain.instance.GetLocaleString((int)LocalizingTextIndex.VIPCOLLECTION_HELPTEXT));
 		}
 		else
 		{
@@ -92,7 +92,7 @@ public class ShopState : GameState
 			guiShop.GetObject("shop/AnchorCenter/pnl_Center/grp_vip_info/prb_vip_bar/Foreground").GetComponent<UISprite>().fillAmount 
 				= (float)myExp / (float)nextVipExp;
 			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/prb_vip_bar/lbl_vip_point", string.Format("{0}/{1}", myExp, nextVipExp));
-			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/lbl_vip_info", string.Format(GameMain.instance.GetLocaleString(LocalizingTextIndex.VIPNEXT_HELPTEXT), nextVipExp - myExp, nextvip));
+			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/lbl_vip_info", string.Format(GameMain.instance.GetLocaleString((int)LocalizingTextIndex.VIPNEXT_HELPTEXT), nextVipExp - myExp, nextvip));
 		}
 	}
 
@@ -1491,6 +1491,64 @@ public class ShopState : GameState
 		CoroutineEx.StartCoroutineEx(this, "WaitingItemList", new object[] { itemUiRootEx, type }, null, null);
 	}
 	
+	/// <summary>
+	/// Fills the shown tab's grid with one row per shop item of that category (SHOP_ plus type),
+	/// copied from the shop list template and named itm_shop_list$1, $2 ... in table order.
+	/// </summary>
+	private IEnumerator WaitingItemList(UIRootEx item, string type)
+	{
+		yield return new WaitForCondition(() => null != guiShop && null != guiShop.shopGrid && (null != item || null != itemUiRootEx));
+		if (gameObject.activeSelf == false)
+			yield break;
+
+		UIRootEx template = (null != item) ? item : itemUiRootEx;
+
+		lego.SHOP_CATEGORY category;
+		if (false == System.Enum.TryParse<lego.SHOP_CATEGORY>("SHOP_" + type, out category))
+		{
+			DebugFileLogger.LogError("unknown shop tab : " + type);
+			yield break;
+		}
+
+		while (guiShop.shopGrid.transform.childCount > 0)
+		{
+			GameObject.DestroyImmediate(guiShop.shopGrid.transform.GetChild(0).gameObject);
+		}
+
+		shopItemList.Clear();
+		shopItemList.AddRange(GameMain.instance.gameData.shopitem.Where(x => x.shop_category == category));
+
+		template.gameObject.SetActive(true);
+		for (int i = 0; i < shopItemList.Count; ++i)
+		{
+			var newListItem = (GameObject) Instantiate(template.gameObject);
+			newListItem.transform.parent = guiShop.shopGrid.transform;
+
+			UIPanel uipanel = newListItem.GetComponent<UIPanel>();
+			if (uipanel != null)
+			{
+				GameObject.DestroyImmediate(uipanel);
+			}
+
+			newListItem.name = string.Format("itm_shop_list${0}", (i + 1).ToString());
+
+			ITEMitm_shop_list listItem = newListItem.GetComponent<UIRootEx>() as ITEMitm_shop_list;
+			if (null == listItem)
+			{
+				DebugFileLogger.LogError("null == listItem");
+				continue;
+			}
+
+			listItem.myType = shopItemList[i];
+			listItem.UpdateGUIObjects();
+			listItem.transform.localScale = Vector3.one;
+		}
+		template.gameObject.SetActive(false);
+
+		guiShop.shopGrid.Reposition();
+		UpdateGridLuna();
+	}
+
 	public void UpdateGridLuna()
 	{
 		DebugFileLogger.Log("UpdateGridLuna");

@@ -370,7 +370,7 @@ public class Skill : MonoBehaviour
 
         // The skill type is taken from the name alone: any name containing "Normal" counts as a
         // normal attack.
-        m_Container.skilltype = (skillName.Contains("Normal")) ? Skill_Type.SkillType_Normal : Skill_Type.SkillType_Skill;
+        m_Container.skilltype = (skillName.Contains("Normal")) ? Skill_Type.Normal : Skill_Type.Skill;
 
         // All use expressions are checked against the container before any of them runs, so one
         // expression's effects cannot change which others pass in this call.

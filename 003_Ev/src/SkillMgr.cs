@@ -58,6 +58,97 @@ public class SkillMgr : MonoBehaviour
 		this.StopAllCoroutineEx();
 	}
 
+	/// <summary>
+	/// The skill bundles: each holds one XML asset (named as the bundle without "xml_") whose
+	/// "/Skills" node lists skills by id.
+	/// </summary>
+	private static readonly string[] s_SkillBundleNames = new string[]
+	{
+		"xml_Skill_Boss",
+		"xml_Skill_Buff",
+		"xml_Skill_Heal",
+		"xml_Skill_Normal",
+		"xml_Skill_PassiveSkill",
+		"xml_Skill_Projectile",
+		"xml_Skill_RaidBoss",
+		"xml_Skill_Striker",
+		"xml_Skill_TeamSkill",
+	};
+
+	/// <summary>
+	/// Builds one template Skill object per skill of the skill XMLs, keyed by id, then sets
+	/// completeLoad. LoadingState starts it after FSMMgr.LoadXML and waits for completeLoad.
+	/// </summary>
+	private IEnumerator LoadXML()
+	{
+		while( null == AssetBundleMgr.instance )
+		{
+			yield return null;
+		}
+
+		while( false == AssetBundleMgr.instance.completeLoad )
+		{
+			yield return null;
+		}
+
+		if( DebugMessage )
+		{
+			XmlLoader.DebugMessage = true;
+		}
+
+		LoadingState loadingState = FindObjectOfType<LoadingState>();
+
+		for( int index = 0; index < s_SkillBundleNames.Length; ++index )
+		{
+			string bundleName = s_SkillBundleNames[ index ];
+			string assetName = bundleName.Substring( "xml_".Length );
+
+			yield return new Ev.WaitForLoadAssetBundle( bundleName, assetName, typeof( TextAsset ) );
+
+			SkillInfo skillInfo = new SkillInfo();
+			if( false == XmlOperationMgr.Instance.LoadXmlData( skillInfo, bundleName, assetName ) )
+			{
+				continue;
+			}
+
+			foreach( var pair in skillInfo.skills )
+			{
+				if( m_Skills.ContainsKey( pair.Key ) )
+				{
+					DebugFileLogger.LogError( "duplicated skill id " + pair.Key.ToString() );
+					continue;
+				}
+
+				GameObject skillObject = new GameObject( string.Format( "Skill_{0}", pair.Key ) );
+				skillObject.transform.parent = this.transform;
+
+				Skill skill = skillObject.AddComponent<Skill>();
+				skill.id = pair.Key;
+				skill.Load( pair.Value );
+
+				m_Skills.Add( pair.Key, skill );
+			}
+
+			// The parsed XML is kept by XmlLoader; the bundle itself is no longer needed.
+			AssetBundleMgr.instance.UnLoad( bundleName, false );
+
+			if( null != loadingState )
+			{
+				loadingState.UpdateProgress( 0.7f + 0.3f * (float)( index + 1 ) / (float)s_SkillBundleNames.Length );
+			}
+
+			yield return null;
+		}
+
+		completeLoad = true;
+
+		if( DebugMessage )
+		{
+			DebugFileLogger.Log( "SkillMgr Load OK" );
+			XmlLoader.DebugMessage = false;
+		}
+	}
+
 	public void DeleteRestored()
 	{
 		if( null != m_RestoredSkill )
@@ -1663,7 +1754,7 @@ public class SkillMgr : MonoBehaviour
 			return SkillTypes.None;
 		}
 
-		return (SkillTypes)((skillindex < 20000) ? SkillTypes.Normal : SkillTypes.Effect);
+		return (SkillTypes)((skillindex < 20000) ? SkillTypes.Normal : SkillTypes.HealNBuff);
 	}
 
 	private SkillTypes GetSkillType(Unit unit)

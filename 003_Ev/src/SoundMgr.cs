@@ -80,8 +80,8 @@ public class SoundMgr : MonoBehaviour {
 		m_LoadList.transform.parent = this.transform;
 
 		// Both flags are set true unless the matching option is OFF.
-		m_MuteBGMSound = ( GameMain.instance.currentSettingOptions.bgmOnOff == RadioButtonType.OFF? false : true );
-		m_MuteEffectSound = ( GameMain.instance.currentSettingOptions.effectSoundOnOff == RadioButtonType.OFF? false : true );
+		m_MuteBGMSound = ( GameMain.instance.currentSettingOptions.bgmOnOff == BGMOnOff.off? false : true );
+		m_MuteEffectSound = ( GameMain.instance.currentSettingOptions.effectSoundOnOff == EffectSoundOnOff.off? false : true );
 	}
 
 	void OnApplicationQuit()

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
-using lego = Lego.Protocol;
 
 /// <summary>
 /// Places spawners for parties, friend and NPCs, and caches character and grow master tables; one

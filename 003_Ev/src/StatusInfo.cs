@@ -560,6 +560,36 @@ public class SafeVIP
 }
 
 /// <summary>
+/// Quest table rows keyed by quest_id. The first row for an id wins.
+/// </summary>
+public class SafeQuestInfo
+{
+	private Dictionary<int, QUEST_INFO> m_safe_data;
+
+	public SafeQuestInfo(GameData data)
+	{
+		m_safe_data = new Dictionary<int, QUEST_INFO>();
+
+		data.quest_info.Each(x =>
+		{
+			if (!m_safe_data.ContainsKey(x.quest_id))
+			{
+				m_safe_data.Add(x.quest_id, x);
+			}
+		});
+	}
+
+	/// <summary>
+	/// The row of a quest id, or null when the table has none.
+	/// </summary>
+	public QUEST_INFO GetQuestData(int questId)
+	{
+		QUEST_INFO questInfo;
+		return m_safe_data.TryGetValue(questId, out questInfo) ? questInfo : null;
+	}
+}
+
+/// <summary>
 /// 해킹의 위험이있기때문에 변수들의 메모리를 안전한곳에 카피하여서 사용할것.
 /// 조심해서 작성할것.
 /// </summary>
@@ -570,6 +600,7 @@ public class SafeGameData : GameData
 	public SafeReinforce m_safe_reinforce;
 	public SafeSetitemInfo m_safe_setiteminfo;
 	public SafeVIP m_safe_vip;
+	public SafeQuestInfo m_safe_quest;
 
 	/// <summary>
 	/// Copies every instance field of the source object onto this one by reflection, so this object
@@ -591,6 +622,7 @@ public class SafeGameData : GameData
 		m_safe_reinforce = new SafeReinforce(originData);
 		m_safe_setiteminfo = new SafeSetitemInfo(originData);
 		m_safe_vip = new SafeVIP(originData);
+		m_safe_quest = new SafeQuestInfo(originData);
 	}
 }
 

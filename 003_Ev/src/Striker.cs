@@ -247,11 +247,11 @@ public class Striker : MonoBehaviour
         // LockGUI.
         if (me == GameMain.instance.currentParty[1])
         {
-            lockType = IngameGUILockTypes.LockedStrikerSkill1;
+            lockType = IngameGUILockTypes.StrikerSkill1;
         }
         else if (me == GameMain.instance.currentParty[2])
         {
-            lockType = IngameGUILockTypes.LockedStrikerSkill2;
+            lockType = IngameGUILockTypes.StrikerSkill2;
         }
 
         GameMain.instance.LockGUI(lockType);

@@ -70,8 +70,8 @@ public class SuppressionWorldMapState : GameState
         }
 
         // Passive abilities are released before being applied again, so re-entering this state
-        // does not stack the same buffs on Battle2 to Battle4. OnLeave releases them again.
-        for (int i = (int)PartyIndex.Battle2; i <= (int)PartyIndex.Battle4; i++)
+        // does not stack the same buffs on the three suppression parties. OnLeave releases them again.
+        for (int i = (int)PartySlots.SuppressFirst; i <= (int)PartySlots.SuppressThird; i++)
         {
             UnitMgr.instance.ReleasePassiveAbility(GameMain.instance.partyInfos[i].unitInfo);
             UnitMgr.instance.ApplyPassiveAbility(GameMain.instance.partyInfos[i].unitInfo);
@@ -119,7 +119,7 @@ public class SuppressionWorldMapState : GameState
         }
 
             // 파티 버프(각성 등) 관련 처리.
-        for (int i = (int)PartyIndex.Battle2; i <= (int)PartyIndex.Battle4; i++)
+        for (int i = (int)PartySlots.SuppressFirst; i <= (int)PartySlots.SuppressThird; i++)
         {
             UnitMgr.instance.ReleasePassiveAbility(GameMain.instance.partyInfos[i].unitInfo);
         }
@@ -276,7 +276,7 @@ public class SuppressionWorldMapState : GameState
 
             // Each checked value is used directly as a partyInfos index. The slot sent to the
             // server is that index minus one.
-            enter.party.Add(new Party()
+            enter.party.Add(new lego.Party()
             {
                 slot = x - 1,
                 lcharacteruid = GameMain.instance.partyInfos[x].unitInfo[0].characteruid,
@@ -336,7 +336,7 @@ public class SuppressionWorldMapState : GameState
         reward.party = new SuppressionParty();
         // Empty unit positions are sent as character uid 0 rather than being left out, so the
         // party always has three positions.
-        reward.party.party = new Party()
+        reward.party.party = new lego.Party()
         {
             slot = partySlot - 1,
             lcharacteruid = (ulong)(GameMain.instance.partyInfos[partySlot].unitInfo[0] == null ? 0 : GameMain.instance.partyInfos[partySlot].unitInfo[0].characteruid),
@@ -362,7 +362,7 @@ public class SuppressionWorldMapState : GameState
         // wallet holds less than that price, a shop popup is shown and no request is sent.
         if (lunaClearType == SuppressionRewardTypes.Luna)
         {
-            var priceInfo = GameMain.instance.gameData.consume_luna.FirstOrDefault(x => x.consumeluna_id == (int)ServerConsumeLunaTypes.SuppressionClear);
+            var priceInfo = GameMain.instance.gameData.consume_luna.FirstOrDefault(x => x.consumeluna_id == (int)ConsumeLunaId.SuppressionComplete);
             if (priceInfo == null)
             {
                 DebugFileLogger.LogError("priceInfo == null");
@@ -373,7 +373,7 @@ public class SuppressionWorldMapState : GameState
             {
                 var popup = new PopupInfo()
                 {
-                    taskName = GameMain.instance.GetLocaleString((long)LocalizingTextIndex.CheckConsumeLunaGoShop),
+                    taskName = GameMain.instance.GetLocaleString((int)LocalizingTextIndex.CheckConsumeLunaGoShop),
                     message = GameMain.instance.GetLocaleString(LocalizingTextIndex.GotoShopForBuyLuna.ToString()),
                     popupType = PopupTypes.OKCANCEL,
                     okAction = () => { GoShopForBuyLuna(); },
@@ -413,6 +413,25 @@ public class SuppressionWorldMapState : GameState
         }
 
         currentRewardPartySlot = partySlot;
+    }
+
+    /// <summary>
+    /// The reward reply of a suppression: its outcome is kept for the success dialog, and the clear
+    /// animation that opens that dialog is played.
+    /// </summary>
+    public void RecieveSuppressionReward(int bossHp, lego.GiftType giftType, int suppressionId, SuppressionStatusTypes status, int amount)
+    {
+        currentClearType = status;
+
+        DebugFileLogger.Log(string.Format("suppression {0} : {1}, boss hp {2}, bonus {3} x {4}", suppressionId, status, bossHp, giftType, amount));
+
+        if (guiWorldMap == null)
+        {
+            DebugFileLogger.LogError("guiWorldMap == null");
+            return;
+        }
+
+        CoroutineEx.StartCoroutineEx(this, "ClearAnimationPlay");
     }
 
     public IEnumerator ClearAnimationPlay()
@@ -507,9 +526,9 @@ public class SuppressionWorldMapState : GameState
 
         // Each of the three battle parties fills its own panel. The panel number is the party
         // index minus one.
-        UpdateSuppressionReadyPartyInfo((int)PartyIndex.Battle2, suppressionId);
-        UpdateSuppressionReadyPartyInfo((int)PartyIndex.Battle3, suppressionId);
-        UpdateSuppressionReadyPartyInfo((int)PartyIndex.Battle4, suppressionId);
+        UpdateSuppressionReadyPartyInfo((int)PartySlots.SuppressFirst, suppressionId);
+        UpdateSuppressionReadyPartyInfo((int)PartySlots.SuppressSecond, suppressionId);
+        UpdateSuppressionReadyPartyInfo((int)PartySlots.SuppressThird, suppressionId);
     }
 
     public void UpdateSuppressionReadyPartyInfo(int partyindex, int suppressionId)

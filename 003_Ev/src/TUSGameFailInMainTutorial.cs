@@ -34,7 +34,7 @@ public class TUSGameFailInMainTutorial : TutorialState
         this.m_Tutorial.root.OnOffSet("tu_main/AnchorCenter/pnl_Center/grp_19_2", false);
 
         // Completing here, with a notice, is what ends the main tutorial after a failed game.
-        TutorialMgr.instance.CompleteTutorial(isNotice : true);
+        TutorialMgr.instance.CompleteTutorial(true);
     }
 
     public override void OnLeave()

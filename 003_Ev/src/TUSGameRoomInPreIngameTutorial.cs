@@ -1123,9 +1123,9 @@ public class TUSGameRoomInPreIngameTutorial : TutorialState
         }
         GameMain.instance.currentStage.stageUid = tutorialStage.stage_uid;
         GameMain.instance.currentStage.roundXmlName = tutorialStage.round_xml_name;
-        GameMain.instance.currentStage.rewardType1 = tutorialStage.reward_type1;
-        GameMain.instance.currentStage.rewardType2 = tutorialStage.reward_type2;
-        GameMain.instance.currentStage.rewardType3 = tutorialStage.reward_type3;
+        GameMain.instance.currentStage.rewardType1 = (StageRewardType)tutorialStage.reward_type1;
+        GameMain.instance.currentStage.rewardType2 = (StageRewardType)tutorialStage.reward_type2;
+        GameMain.instance.currentStage.rewardType3 = (StageRewardType)tutorialStage.reward_type3;
         GameMain.instance.currentStage.rewardId1 = tutorialStage.reward_id1;
         GameMain.instance.currentStage.rewardId2 = tutorialStage.reward_id2;
         GameMain.instance.currentStage.rewardId3 = tutorialStage.reward_id3;

@@ -452,7 +452,7 @@ public class TutorialMgr : UnityEngine.MonoBehaviour
         }
 
         m_CompleteTutorials.Clear();
-        lines.ForEach( ( _n ) => {
+        lines.Each( ( _n ) => {
             if( false == string.IsNullOrEmpty( _n ) ) {
                 m_CompleteTutorials.Add( _n );
             }

@@ -29,7 +29,7 @@ public class UIIcon : MonoBehaviour
 		if (parentTR == null)
 		{
 			// 허용하지 않음
-			Ev.DebugFileLogger.LogError("parentTR == null");
+			DebugFileLogger.LogError("parentTR == null");
 			return;
 		}
 		gameObject.transform.parent = parentTR;
@@ -55,7 +55,7 @@ public class UIIcon : MonoBehaviour
 		Texture loadTextureObject = obj as Texture;
 		if (loadTextureObject == null)
 		{
-			Ev.DebugFileLogger.LogError("loadTextureObject == null");
+			DebugFileLogger.LogError("loadTextureObject == null");
 			yield break;
 		}
 		m_Texture = loadTextureObject;
@@ -75,7 +75,7 @@ public class UIIcon : MonoBehaviour
 			{
 				GameMain.instance.HideNetworkdLoadingScreen();
 			}
-			Ev.DebugFileLogger.LogError("fileName is Empty");
+			DebugFileLogger.LogError("fileName is Empty");
 			yield break;
 		}
 
@@ -116,7 +116,7 @@ public class UIIcon : MonoBehaviour
 	{
 		if (null == uiTex)
 		{
-			Ev.DebugFileLogger.LogError("null == uiTex");
+			DebugFileLogger.LogError("null == uiTex");
 			yield break;
 		}
 		
@@ -199,7 +199,7 @@ public class UIIcon : MonoBehaviour
 
 		if (m_Textures.Contains(uiTex) == false)
 		{
-			Ev.DebugFileLogger.LogError("m_Textures is not contain " + uiTex.name);
+			DebugFileLogger.LogError("m_Textures is not contain " + uiTex.name);
 			return;
 		}
 

@@ -22,7 +22,7 @@ public class UIRootEx : MonoBehaviour
 
     public bool canAcceptEvent;
 
-	protected Lookup<string, GameObject> m_GUIObjects = new Lookup<string, GameObject> ();
+	protected Ev.Lookup<string, GameObject> m_GUIObjects = new Ev.Lookup<string, GameObject> ();
 
     public List<GameObject> m_UILabels = new List<GameObject> ();
 
@@ -56,6 +56,11 @@ public class UIRootEx : MonoBehaviour
 
 
 	private List<GameObject> m_KeepObjects = new List<GameObject> ();
+
+	/// <summary>
+	/// Copies made from this item (a loaded list-row template), kept by the state that made them.
+	/// </summary>
+	public List<GameObject> item_list = new List<GameObject>();
 
     public Dictionary<string, bool> m_loaded_atlas = new Dictionary<string,bool>();
 
@@ -975,7 +980,7 @@ public class UIRootEx : MonoBehaviour
         uiLabel.text = m_TempText;
     }
 
-    public void OnOffSet(string path, bool isActive, bool hasTweenAlpha = false, bool hasTweenScale = false)
+    public void OnOffSet(string path, bool isActive = true, bool hasTweenAlpha = false, bool hasTweenScale = false)
 	{
 		if (string.IsNullOrEmpty(path))
 		{
@@ -2291,7 +2296,7 @@ public class UIRootEx : MonoBehaviour
 		uiGrid = null;
 	}
 	
-	Queue<UIRootEx> poolingItems = new Queue<UIRootEx>();
+	System.Collections.Generic.Queue<UIRootEx> poolingItems = new System.Collections.Generic.Queue<UIRootEx>();
 	public void Pooling(UIGrid uigrid)
 	{
 		if (null == uigrid)
@@ -2340,5 +2345,172 @@ public class UIRootEx : MonoBehaviour
 		UIRootEx uir = poolingItems.Dequeue();
 		uir.gameObject.SetActive(true);
 		return uir;
+	}
+
+	/// <summary>
+	/// Sub-roots registered under a UIRootEx (see parent); SubRoot finds one by object name.
+	/// </summary>
+	public class SubRootList : List<UIRootEx>
+	{
+		private UIRootEx m_Owner;
+
+		public SubRootList(UIRootEx owner)
+		{
+			m_Owner = owner;
+		}
+
+		/// <summary>
+		/// Sets result to the sub-root named name: a registered one, else the control of that
+		/// name under the owner. Returns false, leaving result as it was, when there is none.
+		/// </summary>
+		public bool SubRoot(string name, ref UIRootEx result)
+		{
+			UIRootEx found = this.FirstOrDefault(x => null != x && x.gameObject.name == name);
+
+			if (null == found && null != m_Owner)
+			{
+				found = m_Owner.FindCtrl(name);
+			}
+
+			if (null == found)
+			{
+				return false;
+			}
+
+			result = found;
+			return true;
+		}
+	}
+
+	private UIRootEx m_Parent;
+
+	private SubRootList m_SubRoots;
+
+	public SubRootList subRoots
+	{
+		get
+		{
+			if (null == m_SubRoots)
+			{
+				m_SubRoots = new SubRootList(this);
+			}
+
+			return m_SubRoots;
+		}
+	}
+
+	/// <summary>
+	/// The UIRootEx this one is registered under. Setting it moves the registration; the
+	/// objects themselves stay where they are.
+	/// </summary>
+	public UIRootEx parent
+	{
+		get { return m_Parent; }
+		set
+		{
+			if (m_Parent == value || value == this)
+			{
+				return;
+			}
+
+			if (null != m_Parent)
+			{
+				m_Parent.subRoots.Remove(this);
+			}
+
+			m_Parent = value;
+
+			if (null != m_Parent && !m_Parent.subRoots.Contains(this))
+			{
+				m_Parent.subRoots.Add(this);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The top of the parent chain (this one when it has no parent).
+	/// </summary>
+	public UIRootEx root
+	{
+		get
+		{
+			UIRootEx top = this;
+			HashSet<UIRootEx> seen = new HashSet<UIRootEx>();
+
+			while (null != top.parent && seen.Add(top))
+			{
+				top = top.parent;
+			}
+
+			return top;
+		}
+	}
+
+	// The object named name (or at the relative path name) at or under this one.
+	private GameObject FindChildObject(string name)
+	{
+		if (string.IsNullOrEmpty(name))
+		{
+			return null;
+		}
+
+		if (gameObject.name == name)
+		{
+			return gameObject;
+		}
+
+		Transform found = transform.Find(name);
+
+		if (null == found)
+		{
+			TransformEx.DoRecursively(transform, x =>
+			{
+				if (null == found && x.gameObject.name == name)
+				{
+					found = x;
+				}
+			});
+		}
+
+		return (null != found) ? found.gameObject : null;
+	}
+
+	/// <summary>
+	/// The control named name under this one, as a UIRootEx (one is added to a plain object).
+	/// </summary>
+	public UIRootEx FindCtrl(string name)
+	{
+		GameObject ctrl = FindChildObject(name);
+
+		if (null == ctrl)
+		{
+			DebugFileLogger.LogError("Failed FindCtrl(" + name + ")");
+			return null;
+		}
+
+		UIRootEx ctrlRoot = ctrl.GetComponent<UIRootEx>();
+
+		if (null == ctrlRoot)
+		{
+			ctrlRoot = ctrl.AddComponent<UIRootEx>();
+		}
+
+		return ctrlRoot;
+	}
+
+	/// <summary>
+	/// The widget of type T on the object named (or at the relative path) path under this one.
+	/// </summary>
+	public T FindUIWidget<T>(string path) where T : Component
+	{
+		GameObject widgetObject = FindChildObject(path);
+
+		if (null == widgetObject)
+		{
+			DebugFileLogger.LogError("Failed FindUIWidget(" + path + ")");
+			return null;
+		}
+
+		return widgetObject.GetComponent<T>();
 	}
 }

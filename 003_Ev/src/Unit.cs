@@ -58,10 +58,10 @@ public class Unit : MonoBehaviour
 	[SerializeField]	SafeInt m_BuffMaxHP = new SafeInt(0);
 	[SerializeField]	RaceTypes m_RaceType = RaceTypes.HUMAN;
 	[SerializeField]	CharacterTypes m_CharacterType = CharacterTypes.NPC;
-	[SerializeField]	JobTypes m_JobType = JobTypes.FIGHTER;
-	[SerializeField]	JobSubTypes m_JobSubType = JobSubTypes.FIGHTER_FIGHTER;
+	[SerializeField]	JobTypes m_JobType = JobTypes.MELEE;
+	[SerializeField]	JobSubTypes m_JobSubType = JobSubTypes.WARRIOR;
 	[SerializeField]	int m_CharacterPropertyType = 0; // 캐릭터 속성 타입.
-	[SerializeField]	NPCTypes m_NPCType = NPCTypes.NORMAL;
+	[SerializeField]	NPCTypes m_NPCType = NPCTypes.Normal;
 	[SerializeField]	TeamTypes m_TeamType = TeamTypes.Neutrality;
 	[SerializeField]	Vector3 m_BornPosition = Vector3.zero;
 	[SerializeField]	SafeInt m_AttackPower = new SafeInt(0);
@@ -1634,7 +1634,7 @@ public class Unit : MonoBehaviour
 		
 		m_TempDummyTypes.Each( x =>
 		{
-			if( DummyTypes.none != x ) {
+			if( DummyTypes.None != x ) {
 				m_TempDummy = gameObject.FindDescendantsByName( x.ToString().Replace("__", " ") );
 				if( null != m_TempDummy ) {
 					m_Dummeis.Add( x, m_TempDummy );

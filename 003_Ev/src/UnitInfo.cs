@@ -915,9 +915,9 @@ public class UnitInfo
 
         info.unitInfoId                 = characterData.character_id;
         info.unitName                   = characterData.character_name_locale;
-        info.raceType                   = characterData.race;
-        info.jobType                    = characterData.job_type;
-        info.jobSubType                 = characterData.job_subtype;
+        info.raceType                   = (RaceTypes)characterData.race;
+        info.jobType                    = (JobTypes)characterData.job_type;
+        info.jobSubType                 = (JobSubTypes)characterData.job_subtype;
         info.prefabName                 = characterData.prefabname;
 
         // Only a master value of exactly 1 turns a resistance on; 0, 2 or any other value leaves
@@ -964,7 +964,7 @@ public class UnitInfo
         info.attackRange                = characterData.attack_range / 100.0f;
         info.attackWidth                = characterData.attack_width / 100.0f;
 
-        info.sexType                    = characterData.sex_type;
+        info.sexType                    = (SexTypes)characterData.sex_type;
 
         info.charFsmId                  = characterData.char_fsm_id;
         info.npcFsmId                   = characterData.npc_fsm_id;
@@ -976,7 +976,7 @@ public class UnitInfo
         info.chaseRange                 = characterData.chase_range / 100.0f;
 
         info.baseWeaponId               = characterData.base_weapon_id;
-        info.weaponAttach               = characterData.weapon_attach;
+        info.weaponAttach               = (WeaponAttachTypes)characterData.weapon_attach;
 
         info.attackId                   = characterData.attack_id;
 
@@ -1050,16 +1050,16 @@ public class UnitInfo
 
         info.silver             = characterData.gain_silver;
 
-        info.speciality         = characterData.speciality;
+        info.speciality         = (Speciality)characterData.speciality;
 
-        info.specialityIcon = (info.speciality == Speciality.S ? SpecialityIcon.SSS :
-                               info.speciality == Speciality.SS ? SpecialityIcon.SS :
-                               info.speciality == Speciality.SSS ? SpecialityIcon.S :
-                               SpecialityIcon.NONE);
+        info.specialityIcon = (info.speciality == Speciality.S ? SpecialityIcon.rare_gold :
+                               info.speciality == Speciality.SS ? SpecialityIcon.rare_silver :
+                               info.speciality == Speciality.SSS ? SpecialityIcon.rare_bronze :
+                               SpecialityIcon.None);
 
-        info.specialityFrameIcon = (info.speciality == Speciality.S ? SpecialityFrameIcon.S :
-                                    info.speciality == Speciality.SS ? SpecialityFrameIcon.SS :
-                                    SpecialityFrameIcon.NONE);
+        info.specialityFrameIcon = (info.speciality == Speciality.S ? SpecialityFrameIcon.f_gold :
+                                    info.speciality == Speciality.SS ? SpecialityFrameIcon.f_silver :
+                                    SpecialityFrameIcon.None);
 
         return info;
     }
@@ -1096,9 +1096,9 @@ public class UnitInfo
         info.unitInfoId                 = characterData.character_id;
         info.characterId                = characterData.character_id;
         info.unitName                   = characterData.character_name_locale;
-        info.raceType                   = characterData.race;
-        info.jobType                    = characterData.job_type;
-        info.jobSubType                 = characterData.job_subtype;
+        info.raceType                   = (RaceTypes)characterData.race;
+        info.jobType                    = (JobTypes)characterData.job_type;
+        info.jobSubType                 = (JobSubTypes)characterData.job_subtype;
         info.prefabName                 = characterData.prefabname;
 
 
@@ -1126,7 +1126,7 @@ public class UnitInfo
         info.attackRange                = characterData.attack_range / 100.0f;
         info.attackWidth                = characterData.attack_width / 100.0f;
 
-        info.sexType                    = characterData.sex_type;
+        info.sexType                    = (SexTypes)characterData.sex_type;
 
         info.charFsmId                  = characterData.char_fsm_id;
         info.npcFsmId                   = characterData.npc_fsm_id;
@@ -1137,7 +1137,7 @@ public class UnitInfo
         info.chaseRange                 = characterData.chase_range / 100.0f;
 
         info.baseWeaponId               = characterData.base_weapon_id;
-        info.weaponAttach               = characterData.weapon_attach;
+        info.weaponAttach               = (WeaponAttachTypes)characterData.weapon_attach;
 
         info.attackId                   = characterData.attack_id;
 
@@ -1219,17 +1219,17 @@ public class UnitInfo
 
         info.silver                     = characterData.gain_silver;
 
-        info.speciality                 = characterData.speciality;
+        info.speciality                 = (Speciality)characterData.speciality;
 
-        info.specialityIcon = ( info.speciality == Speciality.S ? SpecialityIcon.SSS :
-                                info.speciality == Speciality.SS ? SpecialityIcon.SS :
-                                info.speciality == Speciality.SSS ? SpecialityIcon.S :
-                                SpecialityIcon.NONE
+        info.specialityIcon = ( info.speciality == Speciality.S ? SpecialityIcon.rare_gold :
+                                info.speciality == Speciality.SS ? SpecialityIcon.rare_silver :
+                                info.speciality == Speciality.SSS ? SpecialityIcon.rare_bronze :
+                                SpecialityIcon.None
                                );
 
-        info.specialityFrameIcon = ( info.speciality == Speciality.S ? SpecialityFrameIcon.S :
-                                     info.speciality == Speciality.SS ? SpecialityFrameIcon.SS :
-                                     SpecialityFrameIcon.NONE
+        info.specialityFrameIcon = ( info.speciality == Speciality.S ? SpecialityFrameIcon.f_gold :
+                                     info.speciality == Speciality.SS ? SpecialityFrameIcon.f_silver :
+                                     SpecialityFrameIcon.None
                                    );
 
         return info;
@@ -1281,9 +1281,9 @@ public class UnitInfo
 
         info.unitInfoId         = characterData.character_id;
         info.unitName           = characterData.character_name_locale;
-        info.raceType           = characterData.race;
-        info.jobType            = characterData.job_type;
-        info.jobSubType         = characterData.job_subtype;
+        info.raceType           = (RaceTypes)characterData.race;
+        info.jobType            = (JobTypes)characterData.job_type;
+        info.jobSubType         = (JobSubTypes)characterData.job_subtype;
         info.prefabName         = characterData.prefabname;
 
         info.antiBurnNPC                = (characterData.anti_burn_npc == 1) ? true : false;
@@ -1328,7 +1328,7 @@ public class UnitInfo
         info.attackRange                = characterData.attack_range / 100.0f;
         info.attackWidth                = characterData.attack_width / 100.0f;
 
-        info.sexType                    = characterData.sex_type;
+        info.sexType                    = (SexTypes)characterData.sex_type;
 
         info.charFsmId                  = characterData.char_fsm_id;
         info.npcFsmId                   = characterData.npc_fsm_id;
@@ -1339,7 +1339,7 @@ public class UnitInfo
         info.chaseRange                 = characterData.chase_range / 100.0f;
 
         info.baseWeaponId               = characterData.base_weapon_id;
-        info.weaponAttach               = characterData.weapon_attach;
+        info.weaponAttach               = (WeaponAttachTypes)characterData.weapon_attach;
 
         info.attackId                   = characterData.attack_id;
 
@@ -1409,17 +1409,17 @@ public class UnitInfo
 
         info.silver                     = characterData.gain_silver;
 
-        info.speciality                 = characterData.speciality;
+        info.speciality                 = (Speciality)characterData.speciality;
 
-        info.specialityIcon             = (info.speciality == Speciality.S ? SpecialityIcon.SSS :
-                                           info.speciality == Speciality.SS ? SpecialityIcon.SS :
-                                           info.speciality == Speciality.SSS ? SpecialityIcon.S :
-                                           SpecialityIcon.NONE
+        info.specialityIcon             = (info.speciality == Speciality.S ? SpecialityIcon.rare_gold :
+                                           info.speciality == Speciality.SS ? SpecialityIcon.rare_silver :
+                                           info.speciality == Speciality.SSS ? SpecialityIcon.rare_bronze :
+                                           SpecialityIcon.None
                                           );
 
-        info.specialityFrameIcon        = (info.speciality == Speciality.S ? SpecialityFrameIcon.S :
-                                           info.speciality == Speciality.SS ? SpecialityFrameIcon.SS :
-                                           SpecialityFrameIcon.NONE
+        info.specialityFrameIcon        = (info.speciality == Speciality.S ? SpecialityFrameIcon.f_gold :
+                                           info.speciality == Speciality.SS ? SpecialityFrameIcon.f_silver :
+                                           SpecialityFrameIcon.None
                                           );
 
         return info;
@@ -1487,9 +1487,9 @@ public class UnitInfo
 
         info.unitInfoId                     = characterData.character_id;
         info.unitName                       = characterData.character_name_locale;
-        info.raceType                       = characterData.race;
-        info.jobType                        = characterData.job_type;
-        info.jobSubType                     = characterData.job_subtype;
+        info.raceType                       = (RaceTypes)characterData.race;
+        info.jobType                        = (JobTypes)characterData.job_type;
+        info.jobSubType                     = (JobSubTypes)characterData.job_subtype;
         info.prefabName                     = characterData.prefabname;
 
         info.antiBurnNPC                    = (characterData.anti_burn_npc == 1) ? true : false;
@@ -1527,7 +1527,7 @@ public class UnitInfo
         info.attackHeightEnd                = characterData.attack_height_end / 100.0f;
         info.attackRange                    = characterData.attack_range / 100.0f;
         info.attackWidth                    = characterData.attack_width / 100.0f;
-        info.sexType                        = characterData.sex_type;
+        info.sexType                        = (SexTypes)characterData.sex_type;
         info.charFsmId                      = characterData.char_fsm_id;
         info.npcFsmId                       = characterData.npc_fsm_id;
         info.charAIId                       = characterData.char_ai_id;
@@ -1535,7 +1535,7 @@ public class UnitInfo
         info.sightRange                     = characterData.sight_range / 100.0f;
         info.chaseRange                     = characterData.chase_range / 100.0f;
         info.baseWeaponId                   = characterData.base_weapon_id;
-        info.weaponAttach                   = characterData.weapon_attach;
+        info.weaponAttach                   = (WeaponAttachTypes)characterData.weapon_attach;
         info.attackId                       = characterData.attack_id;
         info.skillNormal1                   = characterData.skill_normal1;
         info.skillNormal2                   = characterData.skill_normal2;
@@ -1595,16 +1595,16 @@ public class UnitInfo
         info.dashAbleTime                   = characterData.dash_able_time;
         info.groupNum                       = characterData.group_num;
         info.silver                         = characterData.gain_silver;
-        info.speciality                     = characterData.speciality;
-        info.specialityIcon                 = (info.speciality == Speciality.S ? SpecialityIcon.SSS :
-                                               info.speciality == Speciality.SS ? SpecialityIcon.SS :
-                                               info.speciality == Speciality.SSS ? SpecialityIcon.S :
-                                               SpecialityIcon.NONE
+        info.speciality                     = (Speciality)characterData.speciality;
+        info.specialityIcon                 = (info.speciality == Speciality.S ? SpecialityIcon.rare_gold :
+                                               info.speciality == Speciality.SS ? SpecialityIcon.rare_silver :
+                                               info.speciality == Speciality.SSS ? SpecialityIcon.rare_bronze :
+                                               SpecialityIcon.None
                                               );
 
-        info.specialityFrameIcon            = (info.speciality == Speciality.S ? SpecialityFrameIcon.S :
-                                               info.speciality == Speciality.SS ? SpecialityFrameIcon.SS :
-                                               SpecialityFrameIcon.NONE
+        info.specialityFrameIcon            = (info.speciality == Speciality.S ? SpecialityFrameIcon.f_gold :
+                                               info.speciality == Speciality.SS ? SpecialityFrameIcon.f_silver :
+                                               SpecialityFrameIcon.None
                                               );
 
         return info;

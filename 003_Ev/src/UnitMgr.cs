@@ -13,6 +13,27 @@ public class UnitMgr : MonoBehaviour
 	/// Singleton set in Awake. Only the first instance registers itself and survives scene loads.
 	/// </summary>
 	static UnitMgr m_UnitMgr = null;
+
+	/// <summary>
+	/// Units in one party: the leader and two members.
+	/// </summary>
+	public const int partyUnitCount = 3;
+
+	/// <summary>
+	/// First of the suppression parties in GameMain.partyInfos; the parties from it on are sent out
+	/// on suppressions.
+	/// </summary>
+	public const int suppressPartyIndex = (int)PartySlots.SuppressFirst;
+
+	/// <summary>
+	/// A character's status (UnitInfo.status): kept in store, free to sell or use as material, or
+	/// placed in a team.
+	/// </summary>
+	public enum UnitStatus
+	{
+		Store = 0,
+		InTeam = 1,
+	}
 	
 	public bool	DebugMessage = false;
 	
@@ -26,7 +47,7 @@ public class UnitMgr : MonoBehaviour
 	/// Live units keyed by id. Recycled units live in m_RestoredUnits and pool templates live in
 	/// m_unit_pool_dic, and a unit is only ever in one of these.
 	/// </summary>
-	Lookup<int, Unit> m_Units = new Lookup<int, Unit>();
+	Ev.Lookup<int, Unit> m_Units = new Ev.Lookup<int, Unit>();
 	List<Unit>	m_RestoredUnits = new List<Unit>();
 	
 	
@@ -2120,7 +2141,7 @@ public class UnitMgr : MonoBehaviour
 								}).Where(x => x.group_num == character.group_num)
 								.Where(x => 
 								{
-									if (x.property == GROUP_PROPERTY.NONE)
+									if (x.property == GROUP_PROPERTY.PROPERTY_NONE)
 									{
 										return true;
 									}
@@ -2263,7 +2284,7 @@ public class UnitMgr : MonoBehaviour
 											}).Where(x => x.group_num == character.group_num)
 												.Where(x => 
 												{
-													if (x.property == GROUP_PROPERTY.NONE)
+													if (x.property == GROUP_PROPERTY.PROPERTY_NONE)
 													{
 														return true;
 													}
@@ -2334,7 +2355,7 @@ public class UnitMgr : MonoBehaviour
 									// matches only if every party character is on that list.
 									// Groups with no album category pass this filter regardless of
 									// their list.
-									return x.album_category == ALBUM_CATEGORY.NONE || (x.album_category != ALBUM_CATEGORY.NONE && (characters.Any(c => x.unique_char_list.Contains(c.character_id) == false) == false));
+									return x.album_category == ALBUM_CATEGORY.BASE || (x.album_category != ALBUM_CATEGORY.BASE && (characters.Any(c => x.unique_char_list.Contains(c.character_id) == false) == false));
 								}
 								return true;
 							});
@@ -2345,7 +2366,7 @@ public class UnitMgr : MonoBehaviour
 							
 		var resultgroup = temp.Where(x => 
 				{
-					if (x.property == GROUP_PROPERTY.NONE)
+					if (x.property == GROUP_PROPERTY.PROPERTY_NONE)
 					{
 						return true;
 					}
@@ -2435,13 +2456,13 @@ public class UnitMgr : MonoBehaviour
 			return null;
 		}
 		
-		var temp = GameMain.instance.gameData.group_info.Where(x => x.album_category == ALBUM_CATEGORY.NONE);
+		var temp = GameMain.instance.gameData.group_info.Where(x => x.album_category == ALBUM_CATEGORY.BASE);
 		
 		List<lego.GROUP_INFO> resultgroups = new List<lego.GROUP_INFO>();
 		
 		temp.Each(x =>
 			{
-				if (x.album_sub_category == ALBUM_SUB_CATEGORY.JOB)
+				if (x.album_sub_category == ALBUM_SUB_CATEGORY.SUB_JOB)
 				{
 					var resultgroup = GetBasicTemplerAboutProperty(unitInfos, x);
 					
@@ -2459,7 +2480,7 @@ public class UnitMgr : MonoBehaviour
 						AddBasic(resultgroups, resultgroup);
 					}
 				}
-				else if (x.album_sub_category == ALBUM_SUB_CATEGORY.RARITY)
+				else if (x.album_sub_category == ALBUM_SUB_CATEGORY.SUB_RARITY)
 				{
 					var resultgroup = GetBasicTemplerAboutRarity(unitInfos, x);
 					
@@ -2468,7 +2489,7 @@ public class UnitMgr : MonoBehaviour
 						AddBasic(resultgroups, resultgroup);
 					}
 				}
-				else if (x.album_sub_category == ALBUM_SUB_CATEGORY.SPECIALITY)
+				else if (x.album_sub_category == ALBUM_SUB_CATEGORY.SUB_SPECIALITY)
 				{
 					var resultgroup = GetBasicTemplerAboutSpeciality(unitInfos, x);
 					
@@ -2574,22 +2595,22 @@ public class UnitMgr : MonoBehaviour
 
 		switch (groupInfo.property)
 		{
-			case GROUP_PROPERTY.ARCHER:
+			case GROUP_PROPERTY.PROPERTY_ARCHER:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.jobSubType == JobSubTypes.ARCHER ));
 				break;
-			case GROUP_PROPERTY.BEAST:
+			case GROUP_PROPERTY.PROPERTY_BEAST:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.jobSubType == JobSubTypes.BEAST ));
 				break;
-			case GROUP_PROPERTY.KNIGHT:
+			case GROUP_PROPERTY.PROPERTY_KNIGHT:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.jobSubType == JobSubTypes.KNIGHT ));
 				break;
-			case GROUP_PROPERTY.MAGICIAN:
+			case GROUP_PROPERTY.PROPERTY_MAGICIAN:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.jobSubType == JobSubTypes.MAGICIAN ));
 				break;
-			case GROUP_PROPERTY.PRIEST:
+			case GROUP_PROPERTY.PROPERTY_PRIEST:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.jobSubType == JobSubTypes.PRIEST ));
 				break;
-			case GROUP_PROPERTY.WARRIOR:
+			case GROUP_PROPERTY.PROPERTY_WARRIOR:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.jobSubType == JobSubTypes.WARRIOR ));
 				break;
 			default:
@@ -2701,7 +2722,7 @@ public class UnitMgr : MonoBehaviour
 			case GROUP_PROPERTY.Snone:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.speciality == Speciality.SS));
 				break;
-			case GROUP_PROPERTY.S:
+			case GROUP_PROPERTY.PROPERTY_S:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.speciality == Speciality.SSS));
 				break;
 			case GROUP_PROPERTY.SS:
@@ -3521,7 +3542,7 @@ public class UnitMgr : MonoBehaviour
 			groupProperty == lego.GROUP_PROPERTY.YELLOW ? lego.CHARACTER_PROPERTY.YELLOW :
 			groupProperty == lego.GROUP_PROPERTY.WHITE ? lego.CHARACTER_PROPERTY.WHITE :
 			groupProperty == lego.GROUP_PROPERTY.BLACK ? lego.CHARACTER_PROPERTY.BLACK : 
-			lego.CHARACTER_PROPERTY.NONE;
+			lego.CHARACTER_PROPERTY.PROPERTY_EMPTY;
 
 		return cp;
 	}

@@ -26,7 +26,7 @@ public class WaitState : FSMState
         get
         {
             // Uses the Wait layer, while WaitAction reports BattleIdle.
-            return (int)FSMStateLayerTypes.Wait;
+            return (int)StateLayerTypes.Wait;
         }
     }
 

@@ -60,7 +60,7 @@ public class WaitingState : GameState
 
 	public void ReciveCheckCash (Rgetorder rGetorder)
 	{
-		if (rGetorder.res == lego.getorderResult.SUCCESS) {
+		if (rGetorder.res == lego.getorderResult.GETORDER_RESULT_OK) {
 			var removeList = new List<BrivoRix.Unity3d.NtOrderInfo> ();
 			foreach (var order in orders) {
 				// An order the server does not list in order_info is treated as unknown and
@@ -84,7 +84,7 @@ public class WaitingState : GameState
 
 			// Runs even when no orders remain, in which case WaitForOrder ends at once and the
 			// lobby load starts.
-			StartCoroutineEx ("WaitForOrder");
+			this.StartCoroutineEx ("WaitForOrder");
 		} else {
 			// If the order check fails, pending orders are kept in the SDK list and the lobby load
 			// goes ahead.
@@ -103,10 +103,10 @@ public class WaitingState : GameState
 		// An order type other than NORMAL or BINGO sends nothing, so that order stays at orders[0]
 		// and WaitForOrder keeps waiting.
 		switch (orderInfo.order_type) {
-		case BeginOrderType.NORMAL:
+		case BeginOrderType.BEGINORDER_BUYCASH:
 			GameMain.instance.SendQbuyCash (order.orderId, order.transactionReceipt);
 			break;
-		case BeginOrderType.BINGO:
+		case BeginOrderType.BEGINORDER_BUYBM:
 			GameMain.instance.SendQbuyBMCash (order.orderId, order.transactionReceipt);
 			break;
 		}

@@ -45,4 +45,24 @@ public class Wallet
 		get{ return safeFamePoint.Get(); }
 		set{ safeFamePoint.Set(value); }		
 	}
+
+	/// <summary>
+	/// The wire form of the wallet (lego.Wallet) with the same amounts.
+	/// </summary>
+	public static implicit operator lego.Wallet(Wallet wallet)
+	{
+		if (null == wallet) return null;
+
+		return new lego.Wallet
+		{
+			luna = wallet.luna,
+			silver = wallet.silver,
+			fp = wallet.fp,
+			ink = wallet.ink,
+			infinity_ticket = wallet.infinityTicket,
+			force_ticket = wallet.forceTicket,
+			raid_ticket = wallet.raidTicket,
+			fame_point = wallet.famePoint,
+		};
+	}
 }

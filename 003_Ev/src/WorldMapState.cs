@@ -95,9 +95,9 @@ public class WorldMapState : GameState
 		// A dungeonId of 0 clears any previously selected dungeon.
 		GameMain.instance.currentDungeon.dungeonId = 0;
 
-		StartCoroutineEx ("LoadWorldMapItems");
-		StartCoroutineEx ("WaitingAllLoadingMapComplete");
-		StartCoroutineEx ("WaitForUIRoot");
+		this.StartCoroutineEx ("LoadWorldMapItems");
+		this.StartCoroutineEx ("WaitingAllLoadingMapComplete");
+		this.StartCoroutineEx ("WaitForUIRoot");
 		if (GameMain.instance.bImagePopup && PlayerPrefs.GetInt ("Sticon") <= 0) {
 			PopupMgr.instance.Push(new PopupInfo {popupType=PopupTypes.CUSTOM , customPopupName="imagepopup" , message="imagepopup" , image="sticon"},null);
 		}
@@ -247,7 +247,7 @@ public class WorldMapState : GameState
 			return ;
 		}
 
-		StartCoroutineEx ("WaitingForLoadingRoot" , worldmapItem , num );
+		this.StartCoroutineEx ("WaitingForLoadingRoot" , worldmapItem , num );
 	}
 
 	IEnumerator WaitingForLoadingRoot (UIRootEx worldmapItem,int worldmapItemNum)

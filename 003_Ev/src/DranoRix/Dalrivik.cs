@@ -490,7 +490,7 @@ namespace DranoRix
 
 			// The config request is sent before either wait starts; both coroutines then race
 			// against the same configinfo dictionary.
-			HTTP_QR.Instance.Qgetconfiginfo(GameID, clientVersion, GetPlatform(), servermode);
+			HTTP_QR.Instance.Qgetconfiginfo(GameID, clientVersion, GetPlatform(), servermode, new string[] { "serverUrl", "patchUrl", "gamedataUrl", "noticeUrl", "homepageUrl", "updateUrl", "eulaUrl", "popupUrl", "review" });
 
 			// Two coroutines share one callback: the success path fires as soon as configinfo has
 			// any entry, and the failure path fires after 10 seconds only if init has not

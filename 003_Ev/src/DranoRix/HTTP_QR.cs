@@ -183,9 +183,9 @@ namespace DranoRix
 			
 			switch (res)
 			{
-				case (int)Dalrivik.ErrCode.SUCCESS:
+				case (int)Dalrivik.ErrCode.E_OK:
 					break;
-				case (int)Dalrivik.ErrCode.MAINTENANCE:
+				case (int)Dalrivik.ErrCode.E_MAINTENANCE:
 					// Maintenance type 1 is urgent and 2 is regular; other values notify no one.
 					int maintenanceType = (int)Dalrivik_Ex.Get(jdic, "maintenance", null);
 					string maintenanceURL = (string)Dalrivik_Ex.Get(jdic, "murl", null);
@@ -195,7 +195,7 @@ namespace DranoRix
 						Dalrivik.CallSystemListener(new Dalrivik.SystemModel(Dalrivik.SystemMonitor.MAINTENANCE_REGULAR, maintenanceURL));
 					}
 					break;
-				case (int)Dalrivik.ErrCode.UPDATE:
+				case (int)Dalrivik.ErrCode.E_NEED_UPDATE:
 					// Only update type 2 raises a forced update, using the URL from remote config;
 					// any other value is ignored.
 					int updateType = (int)Dalrivik_Ex.Get(jdic, "update", null);
@@ -206,7 +206,7 @@ namespace DranoRix
 						Dalrivik.CallSystemListener(new Dalrivik.SystemModel(Dalrivik.SystemMonitor.UPDATE_COMPULSORY, updateURL));
 					}
 					break;
-				case (int)Dalrivik.ErrCode.BAN:
+				case (int)Dalrivik.ErrCode.E_BLACKLIST:
 					Dictionary<string, object> banData = (Dictionary<string, object>)Dalrivik_Ex.Get(jdic, "ban", null);
 					int createTime = (int)Dalrivik_Ex.Get(banData, "ctime", null);
 					int banFrom = (int)Dalrivik_Ex.Get(banData, "begintime", null);
@@ -229,14 +229,14 @@ namespace DranoRix
 			
 			switch (res)
 			{
-				case (int)Dalrivik.ErrCode.SUCCESS:
+				case (int)Dalrivik.ErrCode.E_OK:
 					// Stores the interval and the time of this reply so the next heartbeat can be
 					// timed from it.
 					Dalrivik.HeartBeatTime = hearttime;
 					Dalrivik.nowTime = Time.time;
 					Dalrivik.isHeartBeat = true;
 					break;
-				case (int)Dalrivik.ErrCode.MAINTENANCE:
+				case (int)Dalrivik.ErrCode.E_MAINTENANCE:
 					int maintenanceType = (int)Dalrivik_Ex.Get(jdic, "maintenance", null);
 					string maintenanceURL = (string)Dalrivik_Ex.Get(jdic, "murl", null);
 					if(maintenanceType == 1){
@@ -245,7 +245,7 @@ namespace DranoRix
 						Dalrivik.CallSystemListener(new Dalrivik.SystemModel(Dalrivik.SystemMonitor.MAINTENANCE_REGULAR, maintenanceURL));
 					}
 					break;
-				case (int)Dalrivik.ErrCode.UPDATE:
+				case (int)Dalrivik.ErrCode.E_NEED_UPDATE:
 					int updateType = (int)Dalrivik_Ex.Get(jdic, "update", null);
 					string updateURL = Dalrivik.updateURL;
 					
@@ -254,7 +254,7 @@ namespace DranoRix
 						Dalrivik.CallSystemListener(new Dalrivik.SystemModel(Dalrivik.SystemMonitor.UPDATE_COMPULSORY, updateURL));
 					}
 					break;
-				case (int)Dalrivik.ErrCode.BAN:
+				case (int)Dalrivik.ErrCode.E_BLACKLIST:
 					Dictionary<string, object> banData = (Dictionary<string, object>)Dalrivik_Ex.Get(jdic, "ban", null);
 					int createTime = (int)Dalrivik_Ex.Get(banData, "ctime", null);
 					int banFrom = (int)Dalrivik_Ex.Get(banData, "begintime", null);
@@ -275,7 +275,7 @@ namespace DranoRix
 			
 			switch (res)
 			{
-				case (int)Dalrivik.ErrCode.SUCCESS:
+				case (int)Dalrivik.ErrCode.E_OK:
 					// Marks the config as received before the fields are parsed, so a parse
 					// failure still leaves it set.
 					Dalrivik.onRConfig = true;
@@ -318,7 +318,7 @@ namespace DranoRix
 						Dalrivik.CallSystemListener (new Dalrivik.SystemModel (Dalrivik.SystemMonitor.REVIEW, string.Empty));
 					}
 					break;
-				case (int)Dalrivik.ErrCode.MAINTENANCE:
+				case (int)Dalrivik.ErrCode.E_MAINTENANCE:
 					int maintenanceType = (int)Dalrivik_Ex.Get(jdic, "maintenance", null);
 					string maintenanceURL = (string)Dalrivik_Ex.Get(jdic, "murl", null);
 					if(maintenanceType == 1){
@@ -327,7 +327,7 @@ namespace DranoRix
 						Dalrivik.CallSystemListener(new Dalrivik.SystemModel(Dalrivik.SystemMonitor.MAINTENANCE_REGULAR, maintenanceURL));
 					}
 					break;
-				case (int)Dalrivik.ErrCode.UPDATE:
+				case (int)Dalrivik.ErrCode.E_NEED_UPDATE:
 					int updateType = (int)Dalrivik_Ex.Get(jdic, "update", null);
 					string updateURL = Dalrivik.updateURL;
 					
@@ -347,7 +347,7 @@ namespace DranoRix
 		/// </summary>
 		private void ResposeError(int res)
 		{
-			if (res == (int)Dalrivik.ErrCode.SUCCESS)
+			if (res == (int)Dalrivik.ErrCode.E_OK)
 			{
 				return;	
 			}

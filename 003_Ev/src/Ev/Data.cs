@@ -257,7 +257,7 @@ namespace Ev
         }
     }
 
-    public abstract class CoroutineCondition
+    public abstract class CoroutineCondition : IEnumerator
     {
         /// <summary>
         /// Subclasses report through check whether the condition is met; pause is a flag kept
@@ -270,6 +270,29 @@ namespace Ev
         public bool pause = false;
 
         protected CoroutineCondition()
+        {
+
+        }
+
+        /// <summary>
+        /// Yielded from a coroutine, this is asked once a frame and the coroutine goes on once check
+        /// is met. check is asked while paused too, so that timed waits can hold their time.
+        /// </summary>
+        public bool MoveNext()
+        {
+            bool met = this.check;
+            return this.pause || false == met;
+        }
+
+        public object Current
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public void Reset()
         {
 
         }

@@ -1,0 +1,8 @@
+/// <summary>
+/// How a fallen party is revived.
+/// </summary>
+public enum RevivalTypes
+{
+	Free,
+	Luna,
+}

@@ -1,0 +1,20 @@
+// Stand-in for NGUI 2.x UITextList: a list of text lines (a chat log) shown in a label no wider than maxWidth.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UITextList : MonoBehaviour
+{
+	public float maxWidth = 0f;
+
+	List<string> mParagraphs = new List<string>();
+
+	public void Add(string text)
+	{
+		mParagraphs.Add(text ?? string.Empty);
+	}
+
+	public void Clear()
+	{
+		mParagraphs.Clear();
+	}
+}
