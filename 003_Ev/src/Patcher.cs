@@ -33,7 +33,7 @@ public class Patcher : MonoBehaviour
 
     public bool DebugMessage = false;
     public bool completeLoad = false;
-    public bool patchingOnAwake = true;
+    public bool patchingOnAwake = false;
 
     private GameObject m_PrograssBarObject = null;
     private GameObject m_PrograssBarTextObject = null;

@@ -21,8 +21,10 @@ public class PathMgr : MonoBehaviour
     [SerializeField]
     private string m_GameDataServerURL = "http://patch.example:8011/gamedata/";
     
+    [SerializeField]
     private string m_DoppioServerHttpURL = "http://login.example:9080";
 
+    [SerializeField]
     private string m_DoppioServerHttpsURL = "https://login.example:9090";    
     
     [SerializeField]
