@@ -243,9 +243,9 @@ public class XmlLoader
 						}
 					}
 					// If no node matches, the field keeps its current value.
-					if ( ( element.XPathEvaluate( movement + tryAttr.movement ) as XPathNodeIterator ).Count == 0 )
+					if ( ( element.CreateNavigator().Evaluate( movement + tryAttr.movement ) as XPathNodeIterator ).Count == 0 )
 						continue;
-					var valueTypeString = ( element.XPathEvaluate( movement + tryAttr.movement ) as XPathNodeIterator ).Cast<XPathNavigator>().Select( x => x.Value );
+					var valueTypeString = ( element.CreateNavigator().Evaluate( movement + tryAttr.movement ) as XPathNodeIterator ).Cast<XPathNavigator>().Select( x => x.Value );
 					if ( tryAttr.commaSeparated )
 					{
 						// Only the first match is split, so "1,2,3" yields three values.
