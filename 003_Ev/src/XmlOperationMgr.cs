@@ -29,18 +29,30 @@ public class XmlOperationMgr
 
 	/// <summary>
 	/// Fills target from the XML asset assetName of the bundle bundleName, which must be loaded
-	/// already (Ev.WaitForLoadAssetBundle). False when the bundle has no such asset.
+	/// already (Ev.WaitForLoadAssetBundle). False when the bundle has no such asset or it is no
+	/// XML, so that the loading goes on without that data (as MissionMgr does on a parse failure).
 	/// </summary>
 	public bool LoadXmlData(object target, string bundleName, string assetName)
 	{
-		if (null == AssetBundleMgr.instance ||
-			null == AssetBundleMgr.instance.GetAsset(bundleName, assetName, typeof(UnityEngine.TextAsset)))
+		UnityEngine.TextAsset textAsset = (null == AssetBundleMgr.instance) ? null :
+			AssetBundleMgr.instance.GetAsset(bundleName, assetName, typeof(UnityEngine.TextAsset)) as UnityEngine.TextAsset;
+		if (null == textAsset || null == textAsset.bytes || 0 == textAsset.bytes.Length)
 		{
 			DebugFileLogger.LogError("xml not found : " + bundleName + "/" + assetName);
 			return false;
 		}
 
-		m_XmlLoader.Load(target, new XmlOperator.XmlValueSet(string.Empty) { xmlAssetName = bundleName, xmlType = assetName });
+		try
+		{
+			m_XmlLoader.Load(target, new XmlOperator.XmlValueSet(string.Empty) { xmlAssetName = bundleName, xmlType = assetName });
+		}
+		catch (System.Xml.XmlException exception)
+		{
+			DebugFileLogger.LogError("xml parse fail : " + bundleName + "/" + assetName);
+			DebugFileLogger.LogError(exception);
+			return false;
+		}
+
 		return true;
 	}
 }

@@ -7,6 +7,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
+// [Serializable]/[NonSerialized] are what Unity's serializer reads; the obsolete note is about BinaryFormatter.
+#pragma warning disable SYSLIB0050
+
 namespace UnityEngine
 {
 	internal static class Cloner

@@ -1,0 +1,262 @@
+// Part of the game-server stand-in: the replies to the requests the client sends from login to the lobby.
+// Each reply carries the fields the client's PacketReciever handler reads.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Servers
+{
+	internal sealed partial class GameService
+	{
+		/// <summary>When set, a new account without a nickname is answered CREATE_NICKNAME (the client then asks for one).</summary>
+		public bool AskNickname;
+		/// <summary>Attendance days in a month (the attendance_info rows of one month).</summary>
+		const int AttendanceDays = 28;
+		/// <summary>Players whose attendance was counted at their latest login and not yet reported by Qattendance.</summary>
+		readonly HashSet<ulong> m_AttendancePending = new HashSet<ulong>();
+
+		object Login(Call call)
+		{
+			lego.Qzenvalorlogin q = (lego.Qzenvalorlogin)call.Request;
+			lego.Rzenvalorlogin r = new lego.Rzenvalorlogin();
+
+			if ((q.gamedata_version ?? string.Empty) != (m_Data.GameData.gamedata_version ?? string.Empty))
+			{
+				m_Server.Write("login: gamedata version " + q.gamedata_version + " is not " + m_Data.GameData.gamedata_version);
+				r.res = lego.zenvalorloginError.ZENVALORLOGIN_GAMEDATA_VERSION_ERROR;
+				return r;
+			}
+			if (string.IsNullOrEmpty(q.username))
+			{
+				r.res = lego.zenvalorloginError.ZENVALORLOGIN_INVALID_LOGINID_ERROR;
+				return r;
+			}
+			if (string.IsNullOrEmpty(q.sessionid))
+			{
+				r.res = lego.zenvalorloginError.ZENVALORLOGIN_SESSIONID_ERROR;
+				return r;
+			}
+
+			PlayerState player = m_Server.Players.Find(q.username);
+			if (player == null)
+			{
+				if (!string.IsNullOrEmpty(q.nickname))
+				{
+					lego.zenvalorloginError nicknameError = CheckNickname(q.nickname);
+					if (nicknameError != lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK)
+					{
+						r.res = nicknameError;
+						return r;
+					}
+				}
+				else if (AskNickname)
+				{
+					r.res = lego.zenvalorloginError.ZENVALORLOGIN_RESULT_CREATE_NICKNAME;
+					return r;
+				}
+				player = m_Server.Players.Create(q.username, q.sessionid, q.udid, q.nickname);
+				m_Server.Write("login: new account " + player.useruid + " '" + player.nickname + "' for " + q.username);
+			}
+			else
+			{
+				m_Server.Write("login: " + q.username + " is account " + player.useruid);
+			}
+			// There is no sign-in service to check the SDK session with; the latest one is kept.
+			player.sessionid = q.sessionid;
+			player.last_seq = 0;
+			player.last_reply = null;
+
+			r.res = lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK;
+			long today = Today();
+			if (player.last_attendance_day < today)
+			{
+				// The count runs through the days of a month (attendance_info has 28 per month) and starts again each month.
+				DateTime last = DateTimeOffset.FromUnixTimeSeconds(Math.Max(0, player.last_attendance_day) * 86400).UtcDateTime;
+				DateTime now = DateTime.UtcNow;
+				if (player.last_attendance_day < 0 || last.Month != now.Month || last.Year != now.Year || player.attendance_count >= AttendanceDays)
+					player.attendance_count = 0;
+				player.last_attendance_day = today;
+				player.attendance_count++;
+				m_AttendancePending.Add(player.useruid);
+				r.res = lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK_AND_ATTENDANCE;
+			}
+
+			string token = Guid.NewGuid().ToString("N");
+			m_Server.Players.Bind(token, player);
+			call.Headers["Set-Cookie"] = SessionCookie + "=" + token + "; Path=/";
+			call.Player = player;
+			m_LastPlayer = player;
+			m_Server.Players.Save();
+
+			r.useruid = player.useruid;
+			r.serveruid = player.username;
+			r.username = player.username;
+			r.server_time = Now();
+			r.attendance_count = player.attendance_count;
+			return r;
+		}
+
+		lego.zenvalorloginError CheckNickname(string nickname)
+		{
+			if (nickname.Length < 2 || nickname.Length > 12)
+				return lego.zenvalorloginError.ZENVALORLOGIN_NICKNAME_LENGTH_ERROR;
+			if (nickname.Any(c => char.IsWhiteSpace(c) || char.IsControl(c)))
+				return lego.zenvalorloginError.ZENVALORLOGIN_INVALID_NICKNAME_ERROR;
+			if (m_Data.SlangData.nickname.Concat(m_Data.SlangData.common).Any(x => !string.IsNullOrEmpty(x) && nickname.IndexOf(x, StringComparison.OrdinalIgnoreCase) >= 0))
+				return lego.zenvalorloginError.ZENVALORLOGIN_SLANG_NICKNAME_ERROR;
+			if (m_Server.Players.All.Any(x => string.Equals(x.nickname, nickname, StringComparison.OrdinalIgnoreCase)))
+				return lego.zenvalorloginError.ZENVALORLOGIN_DUPLICATE_NICKNAME_ERROR;
+			return lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK;
+		}
+
+		object MyInfo(Call call)
+		{
+			lego.Rmyinfo r = new lego.Rmyinfo();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = (lego.MyinfoResult)ErrorCode(typeof(lego.MyinfoResult));
+				return r;
+			}
+			NewPlayerInfo limits = m_Data.NewPlayer;
+			lego.Party leaderParty = player.party.FirstOrDefault();
+			lego.Character leader = leaderParty == null ? null : player.characters.FirstOrDefault(x => x.characteruid == leaderParty.lcharacteruid);
+			r.user = new lego.User
+			{
+				useruid = player.useruid,
+				nickname = player.nickname,
+				wallet = player.wallet,
+				exp_potion = player.exp_potion,
+				num_character = player.characters.Count,
+				max_character = limits.max_character,
+				num_equipment = 0,
+				max_equipment = limits.max_equipment,
+				num_element = 0,
+				max_element = limits.max_element,
+				lcharacteruid = leader != null ? leader.characteruid : 0,
+				lcharacter_id = leader != null ? leader.character_id : 0,
+				last_clear_stage_id = player.last_clear_stage_id,
+				memberNo = player.username,
+				push_flag = lego.PUSH_FLAG.PUSH_ON,
+				num_friend = 0,
+				max_friend = limits.max_friend,
+				num_invite = 0,
+				max_invite = limits.max_invite,
+			};
+			r.user.complete_tutorial.AddRange(player.complete_tutorial);
+			r.character.AddRange(player.characters);
+			r.party.AddRange(player.party);
+			foreach (int characterId in player.characters.Select(x => x.character_id).Distinct())
+				r.album.Add(new lego.Album { character_id = characterId, max_level_reward = lego.REWARD_FLAG.REWARD_NOT_GAIN, new_check = lego.NewCheck.NEW_CHECK_NORMAL });
+			r.fever = Fever();
+			r.rolling_interval_time = limits.rolling_interval_time;
+			return r;
+		}
+
+		lego.Fever Fever()
+		{
+			return new lego.Fever { is_fever = lego.IS_FEVER.FEVER_OFF, max_fever = m_Data.NewPlayer.max_fever, current_fever = 0 };
+		}
+
+		object Slang(Call call)
+		{
+			// A copy, so that the stored reply is not shared with the data.
+			lego.Rslang r = new lego.Rslang { res = lego.SlangResult.SLANG_PACKET_RESULT_OK, version = m_Data.SlangUpdate.version };
+			r.slang.AddRange(m_Data.SlangUpdate.slang);
+			return r;
+		}
+
+		object MainLobby(Call call)
+		{
+			lego.Rmainlobby r = new lego.Rmainlobby();
+			if (call.Player == null)
+			{
+				r.res = (lego.mainlobbyResult)ErrorCode(typeof(lego.mainlobbyResult));
+				return r;
+			}
+			r.res = lego.mainlobbyResult.MAINLOBBY_RESULT_OK;
+			r.dungeon_event = lego.EventFlag.EVENT_OFF;
+			r.shop_event = lego.EventFlag.EVENT_OFF;
+			r.fever = Fever();
+			r.suppression_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			return r;
+		}
+
+		object Attendance(Call call)
+		{
+			lego.Rattendance r = new lego.Rattendance();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.AttendanceResult.ATTENDANCE_UNKNOWN_ERROR;
+				return r;
+			}
+			// The day's attendance is counted at login; the first Qattendance after it reports it.
+			r.res = m_AttendancePending.Remove(player.useruid) ? lego.AttendanceResult.ATTENDANCE_PACKET_RESULT_OK : lego.AttendanceResult.ATTENDANCE_CHECK_ALREADY;
+			r.servertime = (int)Now();
+			r.attendance_count = player.attendance_count;
+			r.album_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			r.gift_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			r.friend_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			r.item_album_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			r.review_flag = 0;
+			r.wallet = player.wallet;
+			r.fever = Fever();
+			return r;
+		}
+
+		object FriendList(Call call)
+		{
+			// No other player is anyone's friend here: the list is empty.
+			lego.RfriendList r = new lego.RfriendList();
+			r.res = call.Player == null ? lego.friendResult.FRIEND_UNKNOWN_ERROR : lego.friendResult.FRIEND_PACKET_RESULT_OK;
+			return r;
+		}
+
+		object RollingNotice(Call call)
+		{
+			lego.Rrollingnotice r = new lego.Rrollingnotice();
+			r.res = lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK;
+			r.rolling_interval_time = m_Data.NewPlayer.rolling_interval_time;
+			return r;
+		}
+
+		object CompleteTutorial(Call call)
+		{
+			lego.QCompleteTutorial q = (lego.QCompleteTutorial)call.Request;
+			lego.RCompleteTutorial r = new lego.RCompleteTutorial();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.CompleteTutorialResult.COMPLETE_TUTORIAL_UNKNOW_ERROR;
+				return r;
+			}
+			if (player.complete_tutorial.Contains(q.complete_tutorial_id))
+			{
+				r.res = lego.CompleteTutorialResult.COMPLETE_TUTORIAL_DUPLICATE_ERROR;
+				return r;
+			}
+			player.complete_tutorial.Add(q.complete_tutorial_id);
+			m_Server.Players.Save();
+			r.res = lego.CompleteTutorialResult.COMPLETE_TUTORIAL_RESULT_OK;
+			r.complete_tutorial.AddRange(player.complete_tutorial);
+			return r;
+		}
+
+		object GetChatServer(Call call)
+		{
+			lego.RgetChatServer r = new lego.RgetChatServer();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.GetChatServerResult.GET_CHATSERVER_UNKNOWN_ERROR;
+				return r;
+			}
+			r.res = lego.GetChatServerResult.GET_CHATSERVER_PACKET_RESULT_OK;
+			r.ip = "127.0.0.1";
+			r.port = m_Server.ChatPort;
+			r.token = m_Server.IssueTcpToken(player);
+			return r;
+		}
+	}
+}
