@@ -79,9 +79,9 @@ public class SoundMgr : MonoBehaviour {
 		
 		m_LoadList.transform.parent = this.transform;
 
-		// Both flags are set true unless the matching option is OFF.
-		m_MuteBGMSound = ( GameMain.instance.currentSettingOptions.bgmOnOff == BGMOnOff.off? false : true );
-		m_MuteEffectSound = ( GameMain.instance.currentSettingOptions.effectSoundOnOff == EffectSoundOnOff.off? false : true );
+		// A flag is set only when the matching option is OFF.
+		m_MuteBGMSound = ( GameMain.instance.currentSettingOptions.bgmOnOff == BGMOnOff.off? true : false );
+		m_MuteEffectSound = ( GameMain.instance.currentSettingOptions.effectSoundOnOff == EffectSoundOnOff.off? true : false );
 	}
 
 	void OnApplicationQuit()

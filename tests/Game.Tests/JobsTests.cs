@@ -1,0 +1,399 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// The jobs that run without a game server (flow.md §4): the option dialog (B9), the crash report (A15), DumpViewer's
+// decoding of a saved crash log (I3), the user camera preset (I5) and the re-serialized reply cache (J4). Each goes
+// through the game's components on GameObjects, driven by PlayerLoop.RunFrame, with the files under a temporary
+// persistentDataPath. (MapTool and PreSetTool, I1/I2, take their input from IMGUI, which the stand-in does not run.)
+[Collection("game")]
+public class JobsTests
+{
+    private static readonly ProtoBufDLL model = new ProtoBufDLL();
+
+    // B9: a click on a radio button of the option dialog stores the option in PlayerPrefs; the next start reads it back.
+    [Fact]
+    public void OptionDialogStoresSoundAndGraphicsOptionsAndTheNextStartReadsThemBack()
+    {
+        PlayerLoop.Reset();
+        string folder = UsePersistentFolder();
+        try
+        {
+            new GameObject("GameMain").AddComponent<GameMain>();
+            new GameObject("SoundMgr").AddComponent<SoundMgr>();
+            GameObject dialog = new GameObject("dlg_option");
+            dialog.AddComponent<OptionDialog>();
+            GameObject bgmOff = Radio(dialog, "grp_radio_bgm_btn", "bgm", "on", "off");
+            GameObject graphicLow = Radio(dialog, "grp_radio_graphic_btn", "graphic", "high", "mid", "low");
+            PlayerLoop.RunFrame();
+
+            bgmOff.SendMessage("OnClick");
+            graphicLow.SendMessage("OnClick");
+            Assert.True(SoundMgr.instance.muteBGM);
+
+            // Next start: a new GameMain, and IntroState reads the options back.
+            PlayerLoop.Reset();
+            new GameObject("GameMain").AddComponent<GameMain>();
+            new GameObject("IntroState").AddComponent<IntroState>();
+            PlayerLoop.RunFrame();
+
+            SettingOptions options = GameMain.instance.currentSettingOptions;
+            Assert.Equal(BGMOnOff.off, options.bgmOnOff);
+            Assert.Equal(QualityLevels.low, options.qualityLevel);
+            Assert.Equal(EffectSoundOnOff.on, options.effectSoundOnOff);
+        }
+        finally
+        {
+            EndRun(folder);
+        }
+    }
+
+    // B9, applied at start: SoundMgr takes the sound options from GameMain when it wakes; with music and effects on
+    // (the options' default), nothing is muted.
+    [Fact]
+    public void SoundMgrAtStartLeavesMusicAndEffectsOnWhenTheirOptionsAreOn()
+    {
+        PlayerLoop.Reset();
+        string folder = UsePersistentFolder();
+        try
+        {
+            new GameObject("GameMain").AddComponent<GameMain>();
+            new GameObject("SoundMgr").AddComponent<SoundMgr>();
+            PlayerLoop.RunFrame();
+
+            Assert.Equal(BGMOnOff.on, GameMain.instance.currentSettingOptions.bgmOnOff);
+            Assert.Equal(EffectSoundOnOff.on, GameMain.instance.currentSettingOptions.effectSoundOnOff);
+            Assert.False(SoundMgr.instance.muteBGM);
+            Assert.False(SoundMgr.instance.muteEffect);
+        }
+        finally
+        {
+            EndRun(folder);
+        }
+    }
+
+    // A15: an exception thrown by a component reaches LogMgr's log handler, which hands it to the crash SDK.
+    [Fact]
+    public void ExceptionInAComponentIsPostedToTheCrashSdkWithItsStackTrace()
+    {
+        PlayerLoop.Reset();
+        string folder = UsePersistentFolder();
+        try
+        {
+            new GameObject("LogMgr").AddComponent<LogMgr>();
+            PlayerLoop.RunFrame();
+
+            int before = BrivoRix.Unity3d.SdkU3d.calls.Count;
+            new GameObject("Broken").AddComponent<ThrowsInUpdate>();
+            PlayerLoop.RunFrame();
+
+            var posted = BrivoRix.Unity3d.SdkU3d.calls.GetRange(before, BrivoRix.Unity3d.SdkU3d.calls.Count - before)
+                .Find(c => c.Key == "postExceptionMessage");
+            Assert.NotNull(posted.Value);
+            Assert.Equal("InvalidOperationException: save data lost", posted.Value[0]);
+            string report = (string)posted.Value[1];
+            Assert.StartsWith("InvalidOperationException: save data lost" + Environment.NewLine, report);
+            Assert.Contains(nameof(ThrowsInUpdate), report);
+        }
+        finally
+        {
+            EndRun(folder);
+        }
+    }
+
+    // I3: a crash log that LogMgr built (its queued messages, the system info, the last stack trace, a screenshot) and
+    // saved Base64-encoded is picked in DumpViewer, which decodes it through LogMgr.GetLogFileInfo and shows the
+    // screenshot on the main camera's "LogScreen".
+    [Fact]
+    public void DumpViewerDecodesACrashLogThatLogMgrSaved()
+    {
+        PlayerLoop.Reset();
+        string folder = UsePersistentFolder();
+        try
+        {
+            LogMgr logMgr = new GameObject("LogMgr").AddComponent<LogMgr>();
+            PlayerLoop.RunFrame();
+            logMgr.SaveLogMessage("enter lobby");
+            logMgr.SaveLogMessage("open shop");
+
+            // LogMgr's report writer (nothing in the code calls it yet, so it is reached by name).
+            LogStackTraceInfo last = new LogStackTraceInfo { message = "NullReferenceException", stackTrace = "GUIshop.Update () (at Assets/GUIshop.cs:12)", type = LogType.Exception };
+            LogFileInfo written = (LogFileInfo)Call(logMgr, "GetLogFileInfo", last);
+            written.image = (byte[])Call(logMgr, "GetScreenShotByteData");
+            byte[] report = (byte[])Call(logMgr, "GetLogFileInfoByte", written);
+            string logFile = Path.Combine(folder, "crash.log");
+            Assert.True(logMgr.ByteArrayToFile(logFile, Encoding.Default.GetBytes(Convert.ToBase64String(report))));
+
+            GameObject camera = new GameObject("Main Camera");
+            camera.tag = "MainCamera";
+            camera.AddComponent<Camera>();
+            GameObject logScreen = new GameObject("LogScreen");
+            logScreen.transform.parent = camera.transform;
+            GUITexture shown = logScreen.AddComponent<GUITexture>();
+            DumpViewer viewer = new GameObject("DumpViewer").AddComponent<DumpViewer>();
+            PlayerLoop.RunFrame();
+
+            // The file browser hands the picked file to this callback.
+            Call(viewer, "FileSelectedCallback", logFile);
+
+            LogFileInfo read = (LogFileInfo)typeof(DumpViewer).GetField("m_LogFileInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(viewer);
+            Assert.Equal("enter lobby\nopen shop\n", read.log);
+            Assert.Equal("NullReferenceException", read.lastStackTrace.message);
+            Assert.Equal("GUIshop.Update () (at Assets/GUIshop.cs:12)", read.lastStackTrace.stackTrace);
+            Assert.Equal(LogType.Exception, read.lastStackTrace.type);
+            Assert.Equal(SystemInfo.deviceModel, read.systemInfo.deviceModel);
+            Assert.Equal(SystemInfo.processorCount, read.systemInfo.processorCount);
+            Assert.Equal(Screen.width, read.displayInfo.width);
+            Assert.True(read.stateInfo.connectionInfo.lastConnection);
+            Assert.NotNull(shown.texture);
+            Assert.Equal(Screen.width, shown.texture.width);
+            Assert.Equal(Screen.height, shown.texture.height);
+        }
+        finally
+        {
+            EndRun(folder);
+        }
+    }
+
+    // J4: after an invite succeeds, the cached recommendation list is decoded, the invited player dropped and the
+    // list re-serialized into the cache, so the next cached answer no longer offers that player.
+    [Fact]
+    public void InviteDropsTheInvitedPlayerFromTheCachedRecommendationList()
+    {
+        PlayerLoop.Reset();
+        ResponseCache.instance.Clear();
+        string folder = UsePersistentFolder();
+        using (HttpListener listener = StartListener(out string url))
+        {
+            try
+            {
+                StartGame(url);
+                new GameObject("GameStateMgr").AddComponent<GameStateMgr>();
+
+                bool listed = false;
+                Client.Send(new lego.QrecommendFriendList(), () => { listed = true; });
+                HttpListenerContext first = Receive(listener);
+                lego.RrecommendFriendList recommended = new lego.RrecommendFriendList();
+                recommended.recommend_user.Add(new lego.Friend { useruid = 11, nickname = "kept" });
+                recommended.recommend_user.Add(new lego.Friend { useruid = 22, nickname = "invited" });
+                first.Response.Headers.Add("cache", "60");
+                Write(first, 200, recommended);
+                Assert.True(RunUntil(() => listed), "the recommendation list never arrived");
+
+                // FriendState.ClickRequestFriend marks the player whose row was clicked, then invites them.
+                GameMain.instance.currentUserInfoUid = 22;
+                bool invited = false;
+                Client.Send(new lego.QfriendInvite { accept_useruid = 22 }, () => { invited = true; });
+                HttpListenerContext invite = Receive(listener);
+                Assert.Equal("/QfriendInvite", invite.Request.Url.AbsolutePath);
+                // The reply carries the invite quest's progress (a reply with every field at its default is an empty
+                // body, which the client does not hand on).
+                lego.RfriendInvite accepted = new lego.RfriendInvite();
+                accepted.quest.Add(new lego.Quest { quest_id = 1, count = 1 });
+                Write(invite, 200, accepted);
+                Assert.True(RunUntil(() => invited), "the invite's reply never arrived");
+
+                ExpireDictionary cache = (ExpireDictionary)typeof(ResponseCache).GetField("expireDictionary", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ResponseCache.instance);
+                ExpireDictionary.Pair cached = cache.Get("lego.QrecommendFriendList");
+                Assert.NotNull(cached);
+                Assert.True(cached.ExpiredTime <= DateTime.Now.AddSeconds(60), "rewriting the entry extended its lifetime");
+                lego.RrecommendFriendList rewritten;
+                using (MemoryStream stream = new MemoryStream(cached.Response))
+                {
+                    rewritten = (lego.RrecommendFriendList)model.Deserialize(stream, null, typeof(lego.RrecommendFriendList));
+                }
+                Assert.Single(rewritten.recommend_user);
+                Assert.Equal(11UL, rewritten.recommend_user[0].useruid);
+                Assert.Equal("kept", rewritten.recommend_user[0].nickname);
+            }
+            finally
+            {
+                ResponseCache.instance.Clear();
+                EndRun(folder);
+            }
+        }
+    }
+
+    // I5: the battle camera loads the player's Stay preset from UserCameraPreset.xml; after a pinch, a long press on
+    // btn_stay keeps the zoom as the player's preset and saves it to the same file.
+    [Fact]
+    public void CameraPresetIsLoadedFromTheFileAndAPinchedZoomIsSavedBack()
+    {
+        PlayerLoop.Reset();
+        string folder = UsePersistentFolder();
+        try
+        {
+            string file = Path.Combine(folder, "UserCameraPreset.xml");
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Root><UserPreset><_0>"
+                + "<IsDefault Value=\"True\" /><Distance Value=\"4\" /><Rotation Value=\"30\" /><Height Value=\"2\" />"
+                + "<Damping Value=\"3\" /><LerpTime Value=\"0\" /><UserPresetInfoTypes Value=\"Stay\" /></_0></UserPreset></Root>");
+
+            new GameObject("GameMain").AddComponent<GameMain>();
+            new GameObject("PathMgr").AddComponent<PathMgr>();
+            new GameObject("SpawnerMgr").AddComponent<SpawnerMgr>();
+            new GameObject("GameStateMgr").AddComponent<GameStateMgr>();
+            GameObject camera = new GameObject("Main Camera");
+            camera.AddComponent<Camera>();
+            camera.AddComponent<CameraMgr>();
+            // The preset file is read through WWW; the camera's own BuildCameraInfo waits on this flag the same way.
+            FieldInfo loaded = typeof(CameraMgr).GetField("m_UserCameraLoadComplete", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.True(RunUntil(() => (bool)loaded.GetValue(CameraMgr.instance)), "the preset file was never read");
+
+            // Auto camera in Stay mode (GUIingame), the player pinches (the recognizer's message), then long-presses btn_stay.
+            CameraMgr.instance.cameraType = CameraTypes.Auto;
+            CameraMgr.instance.cameraMode = CameraMode.Stay;
+            CameraMgr.instance.InitCameraPosition(CameraMode.Stay);
+            camera.SendMessage("OnPinch", new PinchGesture { Delta = 50f });
+            CameraMgr.instance.UserCameraPresetData(UserPresetInfoTypes.Stay);
+
+            System.Xml.Linq.XElement stay = System.Xml.Linq.XElement.Load(file).Element("UserPreset").Element("_0");
+            Assert.Equal("False", stay.Element("IsDefault").Attribute("Value").Value);
+            Assert.Equal(4f - 50f * 0.02f * 0.3f, float.Parse(stay.Element("Distance").Attribute("Value").Value), 3);
+            Assert.Equal(30f, float.Parse(stay.Element("Rotation").Attribute("Value").Value));
+            Assert.Equal(2f, float.Parse(stay.Element("Height").Attribute("Value").Value));
+            Assert.Equal(3f, float.Parse(stay.Element("Damping").Attribute("Value").Value));
+            Assert.Equal("Stay", stay.Element("UserPresetInfoTypes").Attribute("Value").Value);
+        }
+        finally
+        {
+            EndRun(folder);
+        }
+    }
+
+    ////////////////////////////////////////////////////////////////
+    // helpers
+
+    private class ThrowsInUpdate : MonoBehaviour
+    {
+        void Update()
+        {
+            throw new InvalidOperationException("save data lost");
+        }
+    }
+
+    // A radio group of the option prefab, "dlg_option/<group>/chb_radio_<kind>_<value>", each box sending
+    // OnCheckBox_chb_radio_<kind>_<value> to the dialog; the first value starts checked. Returns the last box.
+    private static GameObject Radio(GameObject dialog, string group, string kind, params string[] values)
+    {
+        GameObject root = new GameObject(group);
+        root.transform.parent = dialog.transform;
+        GameObject box = null;
+        for (int i = 0; i < values.Length; i++)
+        {
+            box = new GameObject("chb_radio_" + kind + "_" + values[i]);
+            box.transform.parent = root.transform;
+            UICheckbox checkbox = box.AddComponent<UICheckbox>();
+            checkbox.radioButtonRoot = root.transform;
+            checkbox.startsChecked = i == 0;
+            checkbox.eventReceiver = dialog;
+            checkbox.functionName = "OnCheckBox_" + box.name;
+        }
+        return box;
+    }
+
+    private static string UsePersistentFolder()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "jobtests-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", folder);
+        return folder;
+    }
+
+    // The player quits (OnApplicationQuit: LogMgr lets go of the log callback), and the folder goes.
+    private static void EndRun(string folder)
+    {
+        Application.Quit();
+        PlayerLoop.RunFrame();
+        PlayerLoop.Reset();
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
+        try { Directory.Delete(folder, true); } catch (IOException) { }
+    }
+
+    private static object Call(object target, string method, params object[] args)
+    {
+        Type[] types = Array.ConvertAll(args, a => a.GetType());
+        MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
+        try
+        {
+            return info.Invoke(target, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    // The boot scene holds GameMain and PopupMgr; PathMgr takes the game server's address from the platform config.
+    private static void StartGame(string url)
+    {
+        new GameObject("GameMain").AddComponent<GameMain>();
+        new GameObject("GUIMgr").AddComponent<GUIMgr>();
+        new GameObject("PopupMgr").AddComponent<PopupMgr>();
+        var configInfo = DalrivikContainer.configInfo;
+        DalrivikContainer.configInfo = new System.Collections.Generic.Dictionary<string, string> { { "serverUrl", url } };
+        try
+        {
+            new GameObject("PathMgr").AddComponent<PathMgr>();
+            Assert.True(RunUntil(() => PathMgr.instance.clientServerURL == url), "PathMgr never took serverUrl");
+        }
+        finally
+        {
+            DalrivikContainer.configInfo = configInfo;
+        }
+    }
+
+    private static bool RunUntil(Func<bool> done, int maxFrames = 1000)
+    {
+        for (int frame = 0; frame < maxFrames; frame++)
+        {
+            if (done())
+            {
+                return true;
+            }
+            PlayerLoop.RunFrame();
+            Thread.Sleep(5);
+        }
+        return done();
+    }
+
+    private static HttpListener StartListener(out string url)
+    {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+
+        url = "http://127.0.0.1:" + port + "/";
+        HttpListener listener = new HttpListener();
+        listener.Prefixes.Add(url);
+        listener.Start();
+        return listener;
+    }
+
+    private static HttpListenerContext Receive(HttpListener listener)
+    {
+        var pending = listener.GetContextAsync();
+        Assert.True(RunUntil(() => pending.IsCompleted), "no request reached the server");
+        return pending.Result;
+    }
+
+    private static void Write(HttpListenerContext context, int status, object message)
+    {
+        byte[] body;
+        using (MemoryStream stream = new MemoryStream())
+        {
+            model.Serialize(stream, message);
+            body = stream.ToArray();
+        }
+        context.Response.StatusCode = status;
+        context.Response.ContentLength64 = body.Length;
+        context.Response.OutputStream.Write(body, 0, body.Length);
+        context.Response.Close();
+    }
+}
