@@ -73,7 +73,9 @@ namespace Servers
 
 				int seq;
 				int.TryParse(request.Headers["seq"], out seq);
-				if (call.Player != null && seq != 0 && seq == call.Player.last_seq && typeName == call.Player.last_seq_type && call.Player.last_reply != null)
+				// A login is always answered afresh: after a logout the client starts again at seq 1.
+				if (call.Player != null && seq != 0 && seq == call.Player.last_seq && typeName == call.Player.last_seq_type && call.Player.last_reply != null
+				    && typeName != "Qzenvalorlogin")
 				{
 					m_Server.Write("game: " + typeName + " seq " + seq + " again; same reply");
 					return Reply.Bytes(call.Player.last_reply);
@@ -91,6 +93,8 @@ namespace Servers
 					if (reply == null) return Reply.Text(404, "no reply type for " + typeName);
 				}
 
+				PropertyInfo resProperty = reply.GetType().GetProperty("res");
+				m_Server.Write("game: " + typeName + " seq " + seq + " -> " + reply.GetType().Name + (resProperty != null ? " " + resProperty.GetValue(reply) : string.Empty));
 				byte[] bytes = Encode(reply);
 				if (call.Player != null && seq != 0 && typeName != "Qrollingnotice")
 				{

@@ -211,6 +211,7 @@ namespace Servers
 				foreach (TcpConnection member in m_Members.Where(x => x.Channel == connection.Channel))
 					reply.user_info.Add(Info(member));
 				connection.Send(reply);
+				m_Server.Write("chat: " + connection.Player.nickname + " joins channel " + connection.Channel);
 				foreach (TcpConnection member in m_Members.Where(x => x != connection && x.Channel == connection.Channel))
 					member.Send(new lego.NJoinChannelNotice { res = lego.JoinChannelNoticeResult.JOIN_CHANNEL_NOTICE_RESULT_OK, channel_uid = connection.Channel, user_info = Info(connection) });
 				return;

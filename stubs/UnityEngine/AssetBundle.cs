@@ -1,8 +1,9 @@
 // Stand-in for UnityEngine.AssetBundle and AssetBundleCreateRequest/AssetBundleRequest (Unity 4.x), in the stand-in's
 // own plain format: a zip (System.IO.Compression) whose entries are the named assets, an asset's name being the entry's
 // file name with or without its extension ("gamedata.bytes" is asset "gamedata"). An entry read as a TextAsset gives
-// its bytes and text; a GameObject or art asset comes back as a blank object of that name (its entry may be empty:
-// being there is what makes Contains true). The first entry is mainAsset.
+// its bytes and text; an entry read as a GameObject (a ".prefab" entry, or any entry asked for as a GameObject) is a
+// prefab built from its text (Assets.Prefab: "components: ClassA, ClassB" and "child a/b: ClassC" lines; empty gives a
+// blank prefab); an art asset comes back as a blank object of that name. The first entry is mainAsset.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -94,7 +95,10 @@ namespace UnityEngine
 			Object found;
 			if (m_Loaded.TryGetValue(key, out found) && !IsNull(found)) return found;
 			Object result = null;
-			if (entry != null && (type == typeof(Object) || type == typeof(TextAsset)))
+			bool prefab = entry != null && Assets.IsPrefabFile(entry);
+			if (entry != null && (type == typeof(GameObject) || prefab && type == typeof(Object)))
+				result = Assets.Prefab(assetName, m_Entries[entry]);
+			else if (entry != null && !prefab && (type == typeof(Object) || type == typeof(TextAsset)))
 				result = new TextAsset(assetName, m_Entries[entry]);
 			else if (type != typeof(TextAsset))
 				result = Assets.Placeholder(assetName, type);
