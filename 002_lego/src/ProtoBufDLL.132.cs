@@ -5,12 +5,12 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel {
 /// Writes one value to the protobuf stream, picking the typed Write overload from the numeric key.
 /// The key must match the key assigned to value's runtime type, because each case casts value to
 /// one fixed type. A key that does not match the type throws InvalidCastException from the cast,
-/// before anything is written to dest. A key outside 0 to 634 matches no case, so the call returns
+/// before anything is written to dest. A key outside 0 to 635 matches no case, so the call returns
 /// and nothing is written to dest. The caller gets no signal that the value was skipped.
 /// </summary>
 protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
     {
-        // Keys are dense, running 0 to 634 with no gaps, so the compiler can emit this switch as a
+        // Keys are dense, running 0 to 635 with no gaps, so the compiler can emit this switch as a
         // jump table. The cost of a lookup stays flat however many message types are listed. Keys
         // are positional and follow the alphabetical, case-insensitive order of the type names,
         // with Q requests, R replies and N notifications falling where their names sort. Adding,
@@ -683,10 +683,9 @@ protected override void Serialize(int key, object value, global::ProtoBuf.ProtoW
             case 631: Write((WeeklyShopItem)value, dest); break;
             case 632: Write((WinFlag)value, dest); break;
             case 633: Write((WORLDMAP_INFO)value, dest); break;
-            // 634 is the highest key, and any higher key is skipped silently like an unknown one.
-            // A new type added after worldMapResult in name order can take 635 without shifting
-            // others. A new type anywhere else renumbers the rest of the list.
             case 634: Write((worldMapResult)value, dest); break;
+            // 635 is the highest key, and any higher key is skipped silently like an unknown one.
+            case 635: Write((ITEM_MASTER)value, dest); break;
         }
     }
 }

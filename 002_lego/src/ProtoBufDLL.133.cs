@@ -5,7 +5,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 {
     /// <summary>
     /// Reads one object whose type is picked by key, either filling the instance passed in as value
-    /// or starting a new one. The key is a dense index from 0 to 634; each number maps to exactly
+    /// or starting a new one. The key is a dense index from 0 to 635; each number maps to exactly
     /// one reader, and that mapping exists only in this switch. Renumbering, inserting or removing
     /// a case shifts which reader a key reaches, so data stored under an old key would be read as
     /// the wrong type.
@@ -670,8 +670,9 @@ public sealed partial class ProtoBufDLL : TypeModel
             case 632: return _632(value, source);
             case 633: return Read((WORLDMAP_INFO)value, source);
             case 634: return _634(value, source);
+            case 635: return Read((ITEM_MASTER)value, source);
         }
-        // Any key outside 0 to 634 ends up here. The method returns null without reading from
+        // Any key outside 0 to 635 ends up here. The method returns null without reading from
         // source and without throwing, so the caller has to treat null as an unknown key, not as
         // an empty object.
         return null;

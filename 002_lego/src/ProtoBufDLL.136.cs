@@ -9,15 +9,15 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
     /// instance of ProtoBufDLL, and the runtime does not let it run twice at the same time. The
     /// table is therefore complete before any lookup and is never filled again. If any statement
     /// here throws, the type cannot be initialized, and every later use of ProtoBufDLL fails with a
-    /// TypeInitializationException. This file then holds the whole table: 635 types numbered
-    /// densely from 0 to 634, with no gaps and no repeats.
+    /// TypeInitializationException. This file then holds the whole table: 636 types numbered
+    /// densely from 0 to 635, with no gaps and no repeats.
     /// </summary>
     static ProtoBufDLL() {
-        // The capacity of 635 is the exact number of entries added below, so the dictionary never
+        // The capacity of 636 is the exact number of entries added below, so the dictionary never
         // has to grow while it is filled. If types are added or removed, keep this number equal to
         // the final count. A smaller number still works but costs a resize, and a larger one only
         // wastes space. The capacity does not limit how many entries can be added.
-        knownTypes = new System.Collections.Generic.Dictionary<System.Type, int>(635);
+        knownTypes = new System.Collections.Generic.Dictionary<System.Type, int>(636);
         // Each type maps to a fixed integer, and every use of knownTypes resolves a type to that
         // number. Inserting a type in the middle shifts every later number by one. For example,
         // adding an entry after AccessorySlot would move ADD_POT_ID from 1 to 2 and worldMapResult
@@ -699,5 +699,6 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel {
         // minus one, and the total count is 635. A new type appended after this line takes 635 and
         // leaves every existing number unchanged, but then the capacity above must become 636.
         knownTypes.Add(typeof(lego.worldMapResult), 634);
+        knownTypes.Add(typeof(lego.ITEM_MASTER), 635);
     }
 }

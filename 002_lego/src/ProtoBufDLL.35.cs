@@ -819,13 +819,24 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
                 ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
         }
-        // Field 73 is the highest field number written by this method.
         System.Collections.Generic.List<lego.PACKAGE_REWARD> packageRewards = value.package_reward;
         if (packageRewards != null)
         {
             foreach (lego.PACKAGE_REWARD item in packageRewards)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(73, ProtoBuf.WireType.String, writer);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+                Write(item, writer);
+                ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+            }
+        }
+        // Field 74 is the highest field number written by this method.
+        System.Collections.Generic.List<lego.ITEM_MASTER> itemMasters = value.item_master;
+        if (itemMasters != null)
+        {
+            foreach (lego.ITEM_MASTER item in itemMasters)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(74, ProtoBuf.WireType.String, writer);
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
                 Write(item, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(token, writer);

@@ -5,7 +5,7 @@ using ProtoBuf.Meta;
 public sealed partial class ProtoBufDLL : TypeModel
 {
   /// <summary>
-  /// Writes one reward as protobuf fields 1 through 11. Every field number is below 16, so each
+  /// Writes one reward as protobuf fields 1 through 12. Every field number is below 16, so each
   /// field header fits in a single byte. The reward must not be null, because the GetType call
   /// below would throw on it.
   /// </summary>
@@ -289,6 +289,13 @@ public sealed partial class ProtoBufDLL : TypeModel
     {
       ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
       ProtoWriter.WriteInt32(giftAwaken, writer);
+    }
+
+    int itemId = reward.item_id;
+    if (itemId != 0)
+    {
+      ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
+      ProtoWriter.WriteInt32(itemId, writer);
     }
 
     // Unknown fields that were kept from an earlier read are written back after the known fields,

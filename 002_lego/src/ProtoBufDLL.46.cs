@@ -41,22 +41,34 @@ public sealed partial class ProtoBufDLL: TypeModel {
 												{
 													if (num != 11)
 													{
-														// Field numbers above 11, or any not handled here,
-														// are not dropped. They are kept as extension data
-														// on the instance so a later Write can emit them
-														// again and an unchanged message round-trips.
-														if (instance == null)
+														if (num != 12)
 														{
-															// The object is registered with the reader as soon
-															// as it is created, before any payload is read, so
-															// reference tracking sees the same object the caller
-															// will get back.
-															ProtoReader.NoteObject(instance = new INFINITY_CLEAR_REWARD(), source);
+															// Field numbers above 12, or any not handled here,
+															// are not dropped. They are kept as extension data
+															// on the instance so a later Write can emit them
+															// again and an unchanged message round-trips.
+															if (instance == null)
+															{
+																// The object is registered with the reader as soon
+																// as it is created, before any payload is read, so
+																// reference tracking sees the same object the caller
+																// will get back.
+																ProtoReader.NoteObject(instance = new INFINITY_CLEAR_REWARD(), source);
+															}
+															// Creating the instance first is required here,
+															// since the extension data has to be stored on an
+															// existing object.
+															source.AppendExtensionData(instance);
 														}
-														// Creating the instance first is required here,
-														// since the extension data has to be stored on an
-														// existing object.
-														source.AppendExtensionData(instance);
+														else
+														{
+															if (instance == null)
+															{
+																ProtoReader.NoteObject(instance = new INFINITY_CLEAR_REWARD(), source);
+															}
+															int itemId = source.ReadInt32();
+															instance.item_id = itemId;
+														}
 													}
 													else
 													{

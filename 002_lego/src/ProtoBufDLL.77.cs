@@ -83,6 +83,36 @@ public sealed partial class ProtoBufDLL : TypeModel {
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
+		num = obj.phase;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		num = obj.contributionCount;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		num = obj.cleared_datetime;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		num = obj.received_datetime;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		num = obj.bonus_reward_flag;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
 		// Extension data goes after the known fields so that fields kept from an earlier read come
 		// back in the output.
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -107,6 +137,26 @@ public sealed partial class ProtoBufDLL : TypeModel {
 			case 3:
 			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
 			instance.status = source.ReadInt32();
+			break;
+			case 4:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			instance.phase = source.ReadInt32();
+			break;
+			case 5:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			instance.contributionCount = source.ReadInt32();
+			break;
+			case 6:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			instance.cleared_datetime = source.ReadInt32();
+			break;
+			case 7:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			instance.received_datetime = source.ReadInt32();
+			break;
+			case 8:
+			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
+			instance.bonus_reward_flag = source.ReadInt32();
 			break;
 			default:
 			if (instance == null) { instance = new lego.Quest(); ProtoReader.NoteObject(instance, source); }
@@ -600,7 +650,19 @@ public sealed partial class ProtoBufDLL : TypeModel {
 			ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
 			ProtoWriter.WriteString(text, writer);
 		}
-		// Unknown fields read earlier are written after field 11 regardless of their numbers.
+		num = obj.judge_type;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		num = obj.time_value;
+		if (num != default(int))
+		{
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		// Unknown fields read earlier are written after field 13 regardless of their numbers.
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 }

@@ -664,10 +664,32 @@ public sealed partial class ProtoBufDLL : TypeModel
 							instance.quest_event_day = text;
 						}
 					}
+					else if (fieldNumber == 12)
+					{
+						if (instance == null)
+						{
+							lego.QUEST_INFO qUEST_INFO13 = new lego.QUEST_INFO();
+							ProtoReader.NoteObject(qUEST_INFO13, source);
+							instance = qUEST_INFO13;
+						}
+						num2 = source.ReadInt32();
+						instance.judge_type = num2;
+					}
+					else if (fieldNumber == 13)
+					{
+						if (instance == null)
+						{
+							lego.QUEST_INFO qUEST_INFO14 = new lego.QUEST_INFO();
+							ProtoReader.NoteObject(qUEST_INFO14, source);
+							instance = qUEST_INFO14;
+						}
+						num2 = source.ReadInt32();
+						instance.time_value = num2;
+					}
 					else
 					{
 						// Every field number not handled above lands here, including 6 and
-						// anything above 11. The raw field is kept on the instance as extension
+						// anything above 13. The raw field is kept on the instance as extension
 						// data instead of being dropped. This lets newer data files load, and the
 						// unknown fields can be written back out.
 						if (instance == null)

@@ -111,6 +111,16 @@ public class ProtocolTests
         tree.monthly_appear.Add(1);
         tree.monthly_appear.Add(12);
         sent.gold_tree.Add(tree);
+        lego.ITEM_MASTER itemRow = new lego.ITEM_MASTER();
+        itemRow.item_id = 5001;
+        itemRow.prefabname = "item_5001";
+        itemRow.item_value = 30;
+        sent.item_master.Add(itemRow);
+        lego.QUEST_INFO quest = new lego.QUEST_INFO();
+        quest.quest_id = 77;
+        quest.judge_type = 2;
+        quest.time_value = 600;
+        sent.quest_info.Add(quest);
 
         lego.GameData got = RoundTrip(sent);
 
@@ -130,6 +140,13 @@ public class ProtocolTests
         lego.GOLD_TREE gotTree = Assert.Single(got.gold_tree);
         Assert.Equal(lego.GIFT_TYPE.GIFT_TYPE_SILVER, gotTree.gold_tree_item_type);
         Assert.Equal(new[] { 1, 12 }, gotTree.monthly_appear);
+        lego.ITEM_MASTER gotItem = Assert.Single(got.item_master);
+        Assert.Equal(5001, gotItem.item_id);
+        Assert.Equal("item_5001", gotItem.prefabname);
+        Assert.Equal(30, gotItem.item_value);
+        lego.QUEST_INFO gotQuest = Assert.Single(got.quest_info);
+        Assert.Equal(2, gotQuest.judge_type);
+        Assert.Equal(600, gotQuest.time_value);
         Assert.Empty(got.gacha);
     }
 

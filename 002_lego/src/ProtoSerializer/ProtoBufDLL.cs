@@ -1432,9 +1432,7 @@ using lego;
 						if(instance == null) {
 							ProtoBuf.ProtoReader.NoteObject(instance = new lego.GameData(), source);
 						}
-						// Same pattern as field 3, for PACKAGE_REWARD entries. This is the highest
-						// field number with its own case; anything above 73 goes to the default
-						// branch.
+						// Same pattern as field 3, for PACKAGE_REWARD entries.
 						List<lego.PACKAGE_REWARD> list = instance.package_reward;
 						if(list == null) {
 							list = new List<lego.PACKAGE_REWARD>();
@@ -1450,8 +1448,30 @@ using lego;
 						} while(source.TryReadFieldHeader(fieldNum));
 						break;
 					}
+					case 74: {
+						if(instance == null) {
+							ProtoBuf.ProtoReader.NoteObject(instance = new lego.GameData(), source);
+						}
+						// Same pattern as field 3, for ITEM_MASTER entries. This is the highest
+						// field number with its own case; anything above 74 goes to the default
+						// branch.
+						List<lego.ITEM_MASTER> list = instance.item_master;
+						if(list == null) {
+							list = new List<lego.ITEM_MASTER>();
+						}
+						int fieldNum = source.FieldNumber;
+						do {
+							global::System.Collections.Generic.List<global::lego.ITEM_MASTER> target = list;
+							SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+							global::lego.ITEM_MASTER item = Read(
+							(global::lego.ITEM_MASTER)null, source);
+							ProtoBuf.ProtoReader.EndSubItem(token, source);
+							target.Add(item);
+						} while(source.TryReadFieldHeader(fieldNum));
+						break;
+					}
 					// Any number without a case lands here, including the gaps 25 and 43 and
-					// anything above 73.
+					// anything above 74.
 					default: {
 						// The object must exist before extension data can be attached to it, so it
 						// is created here as in the other cases.
