@@ -77,6 +77,21 @@ namespace Servers
 					player.attendance_count = 0;
 				player.last_attendance_day = today;
 				player.attendance_count++;
+				// The day's attendance reward goes to the gift box.
+				lego.ATTENDANCE_INFO reward = m_Data.GameData.attendance_info.FirstOrDefault(x => x.month == now.Month && x.attendance_count == player.attendance_count);
+				if (reward != null)
+					player.gifts.Add(new lego.Gift
+					{
+						giftboxuid = player.next_uid++,
+						wuseruid = 0,
+						atype = (int)reward.gift_type,
+						aqty = reward.gift_amount,
+						id = reward.gift_object_id,
+						level = reward.gift_level,
+						reinforce = reward.gift_reinforce,
+						awaken = reward.gift_awaken,
+						gettime = (int)Now(),
+					});
 				m_AttendancePending.Add(player.useruid);
 				r.res = lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK_AND_ATTENDANCE;
 			}
@@ -150,6 +165,7 @@ namespace Servers
 				r.album.Add(new lego.Album { character_id = characterId, max_level_reward = lego.REWARD_FLAG.REWARD_NOT_GAIN, new_check = lego.NewCheck.NEW_CHECK_NORMAL });
 			r.fever = Fever();
 			r.rolling_interval_time = limits.rolling_interval_time;
+			r.treeitem.AddRange(TreeItems(player));
 			return r;
 		}
 
@@ -240,6 +256,100 @@ namespace Servers
 			m_Server.Players.Save();
 			r.res = lego.CompleteTutorialResult.COMPLETE_TUTORIAL_RESULT_OK;
 			r.complete_tutorial.AddRange(player.complete_tutorial);
+			return r;
+		}
+
+		/// <summary>
+		/// The player's items of the gold trees the game data has this month (a tree with no monthly_appear is there every
+		/// month); a tree the player has no item of yet starts empty at the account's creation.
+		/// </summary>
+		List<lego.TreeItem> TreeItems(PlayerState player)
+		{
+			int month = DateTime.UtcNow.Month;
+			List<lego.TreeItem> items = new List<lego.TreeItem>();
+			foreach (lego.GOLD_TREE tree in m_Data.GameData.gold_tree)
+			{
+				if (tree.monthly_appear.Count > 0 && !tree.monthly_appear.Contains(month)) continue;
+				lego.TreeItem item = player.treeitem.FirstOrDefault(x => x.gold_tree_id == tree.gold_tree_id);
+				if (item == null)
+				{
+					item = new lego.TreeItem { gold_tree_id = tree.gold_tree_id, last_update_value = 0, last_update_time = player.created };
+					player.treeitem.Add(item);
+				}
+				item.secs_per_tick = tree.secs_per_tick;
+				item.replenish_amount = tree.replenish_amount;
+				item.max_item = tree.max_value;
+				items.Add(item);
+			}
+			return items;
+		}
+
+		object GoldTree(Call call)
+		{
+			lego.RgoldTree r = new lego.RgoldTree();
+			if (call.Player == null)
+			{
+				r.res = lego.goldTreeResult.GOLDTREELIST_UNKNOWN_ERROR;
+				return r;
+			}
+			r.res = lego.goldTreeResult.GOLDTREELIST_RESULT_OK;
+			r.treeitem.AddRange(TreeItems(call.Player));
+			return r;
+		}
+
+		/// <summary>
+		/// The dungeons open to the player: the first of the world map, and each one whose previous dungeon (in
+		/// dungeon_id order) has its last stage cleared (last_clear_stage_id).
+		/// </summary>
+		object WorldMapList(Call call)
+		{
+			lego.RworldMapList r = new lego.RworldMapList();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.worldMapResult.WORLD_MAP_UNKNOWN_ERROR;
+				return r;
+			}
+			r.res = lego.worldMapResult.WORLD_MAP_PACKET_RESULT_OK;
+			int previousLastStage = 0;
+			foreach (lego.WORLDMAP_INFO dungeon in m_Data.GameData.worldmap_info.OrderBy(x => x.dungeon_id))
+			{
+				if (previousLastStage > player.last_clear_stage_id) break;
+				r.dungeon_id.Add(dungeon.dungeon_id);
+				r.dungeon.Add(new lego.Dungeon { dungeon_id = dungeon.dungeon_id, event_dungeon_type = lego.EventDungeonType.EVENT_DUNGEON_TYPE_NONE });
+				previousLastStage = m_Data.GameData.dungeon_info.Where(x => x.dungeon_id == dungeon.dungeon_id).Select(x => x.stage_id).DefaultIfEmpty(0).Max();
+			}
+			r.sticon_event = lego.EventFlag.EVENT_OFF;
+			r.main_event_dungeon = 0;
+			return r;
+		}
+
+		/// <summary>The album of each character the player owns; no special albums or scrolls.</summary>
+		object AlbumList(Call call)
+		{
+			lego.Ralbumlist r = new lego.Ralbumlist();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.AlbumListResult.ALBUMLIST_UNKNOWN_ERROR;
+				return r;
+			}
+			r.res = lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK;
+			foreach (int characterId in player.characters.Select(x => x.character_id).Distinct())
+				r.album.Add(new lego.Album { character_id = characterId, max_level_reward = lego.REWARD_FLAG.REWARD_NOT_GAIN, new_check = lego.NewCheck.NEW_CHECK_NORMAL });
+			return r;
+		}
+
+		object GiftList(Call call)
+		{
+			lego.RgiftList r = new lego.RgiftList();
+			if (call.Player == null)
+			{
+				r.res = lego.giftListResult.GIFT_LIST_UNKNOWN_ERROR;
+				return r;
+			}
+			r.res = lego.giftListResult.GIFT_LIST_PACKET_RESULT_OK;
+			r.gift.AddRange(call.Player.gifts);
 			return r;
 		}
 

@@ -43,6 +43,10 @@ namespace Servers
 			m_Handlers["Qrollingnotice"] = RollingNotice;
 			m_Handlers["QCompleteTutorial"] = CompleteTutorial;
 			m_Handlers["QgetChatServer"] = GetChatServer;
+			m_Handlers["QgoldTree"] = GoldTree;
+			m_Handlers["QworldMapList"] = WorldMapList;
+			m_Handlers["Qalbumlist"] = AlbumList;
+			m_Handlers["QgiftList"] = GiftList;
 		}
 
 		public Reply Handle(string typeName, byte[] body, HttpListenerRequest request)

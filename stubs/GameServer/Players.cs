@@ -21,6 +21,10 @@ namespace Servers
 		public List<lego.Character> characters { get; set; } = new List<lego.Character>();
 		public List<lego.Party> party { get; set; } = new List<lego.Party>();
 		public List<int> complete_tutorial { get; set; } = new List<int>();
+		/// <summary>The player's gift box (rewards waiting to be taken).</summary>
+		public List<lego.Gift> gifts { get; set; } = new List<lego.Gift>();
+		/// <summary>The player's gold trees: what each held at its last update and when that was.</summary>
+		public List<lego.TreeItem> treeitem { get; set; } = new List<lego.TreeItem>();
 		public int exp_potion { get; set; }
 		public int last_clear_stage_id { get; set; }
 		public int attendance_count { get; set; }
