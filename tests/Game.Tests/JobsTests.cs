@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using static NetworkTests;
 
 // The jobs that run without a game server (flow.md §4): the option dialog (B9), the crash report (A15), DumpViewer's
 // decoding of a saved crash log (I3), the user camera preset (I5) and the re-serialized reply cache (J4). Each goes
@@ -327,73 +328,5 @@ public class JobsTests
         {
             throw e.InnerException;
         }
-    }
-
-    // The boot scene holds GameMain and PopupMgr; PathMgr takes the game server's address from the platform config.
-    private static void StartGame(string url)
-    {
-        new GameObject("GameMain").AddComponent<GameMain>();
-        new GameObject("GUIMgr").AddComponent<GUIMgr>();
-        new GameObject("PopupMgr").AddComponent<PopupMgr>();
-        var configInfo = DalrivikContainer.configInfo;
-        DalrivikContainer.configInfo = new System.Collections.Generic.Dictionary<string, string> { { "serverUrl", url } };
-        try
-        {
-            new GameObject("PathMgr").AddComponent<PathMgr>();
-            Assert.True(RunUntil(() => PathMgr.instance.clientServerURL == url), "PathMgr never took serverUrl");
-        }
-        finally
-        {
-            DalrivikContainer.configInfo = configInfo;
-        }
-    }
-
-    private static bool RunUntil(Func<bool> done, int maxFrames = 1000)
-    {
-        for (int frame = 0; frame < maxFrames; frame++)
-        {
-            if (done())
-            {
-                return true;
-            }
-            PlayerLoop.RunFrame();
-            Thread.Sleep(5);
-        }
-        return done();
-    }
-
-    private static HttpListener StartListener(out string url)
-    {
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-
-        url = "http://127.0.0.1:" + port + "/";
-        HttpListener listener = new HttpListener();
-        listener.Prefixes.Add(url);
-        listener.Start();
-        return listener;
-    }
-
-    private static HttpListenerContext Receive(HttpListener listener)
-    {
-        var pending = listener.GetContextAsync();
-        Assert.True(RunUntil(() => pending.IsCompleted), "no request reached the server");
-        return pending.Result;
-    }
-
-    private static void Write(HttpListenerContext context, int status, object message)
-    {
-        byte[] body;
-        using (MemoryStream stream = new MemoryStream())
-        {
-            model.Serialize(stream, message);
-            body = stream.ToArray();
-        }
-        context.Response.StatusCode = status;
-        context.Response.ContentLength64 = body.Length;
-        context.Response.OutputStream.Write(body, 0, body.Length);
-        context.Response.Close();
     }
 }

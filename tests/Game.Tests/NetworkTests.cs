@@ -211,7 +211,7 @@ public class NetworkTests
 
     // The boot scene holds GameMain and PopupMgr; PathMgr takes the game server's address from the
     // platform config's "serverUrl".
-    private static void StartGame(string url)
+    internal static void StartGame(string url)
     {
         new GameObject("GameMain").AddComponent<GameMain>();
         new GameObject("GUIMgr").AddComponent<GUIMgr>();
@@ -229,7 +229,7 @@ public class NetworkTests
         }
     }
 
-    private static bool RunUntil(Func<bool> done, int maxFrames = 1000)
+    internal static bool RunUntil(Func<bool> done, int maxFrames = 1000)
     {
         for (int frame = 0; frame < maxFrames; frame++)
         {
@@ -290,7 +290,7 @@ public class NetworkTests
         }
     }
 
-    private static HttpListener StartListener(out string url)
+    internal static HttpListener StartListener(out string url)
     {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -305,7 +305,7 @@ public class NetworkTests
     }
 
     // Runs frames while the client posts; returns the request the server got.
-    private static HttpListenerContext Receive(HttpListener listener)
+    internal static HttpListenerContext Receive(HttpListener listener)
     {
         var pending = listener.GetContextAsync();
         Assert.True(RunUntil(() => pending.IsCompleted), "no request reached the server");
@@ -322,7 +322,7 @@ public class NetworkTests
         }
     }
 
-    private static void Write(HttpListenerContext context, int status, object message)
+    internal static void Write(HttpListenerContext context, int status, object message)
     {
         byte[] body = Serialize(message);
         context.Response.StatusCode = status;
