@@ -52,7 +52,7 @@ public class BootTests
     }
 
     // 003_Ev/Data (the server stand-in's data and the player's StreamingAssets), found from this file's place.
-    private static string DataFolder([CallerFilePath] string source = "")
+    internal static string DataFolder([CallerFilePath] string source = "")
     {
         return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "..", "003_Ev", "Data"));
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Servers;
 using UnityEngine;
 using Xunit;
@@ -108,7 +107,7 @@ public class LobbyJobsTests
     private void InLobby(Action<GameServer, PlayerState> job)
     {
         string folder = Path.Combine(Path.GetTempPath(), "lobbyjobs-" + Guid.NewGuid().ToString("N"));
-        string data = DataFolder();
+        string data = BootTests.DataFolder();
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", folder);
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(data, "StreamingAssets"));
         PlayerLoop.Reset();
@@ -184,11 +183,5 @@ public class LobbyJobsTests
     {
         Player.Program.Run(maxFrames, new Queue<string>(), done, s => { });
         return done();
-    }
-
-    // 003_Ev/Data (the server stand-in's data and the player's StreamingAssets), found from this file's place.
-    private static string DataFolder([CallerFilePath] string source = "")
-    {
-        return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "..", "003_Ev", "Data"));
     }
 }
