@@ -1,10 +1,8 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 using static NetworkTests;
