@@ -47,7 +47,29 @@ namespace Servers
 			m_Handlers["QworldMapList"] = WorldMapList;
 			m_Handlers["Qalbumlist"] = AlbumList;
 			m_Handlers["QgiftList"] = GiftList;
+			// Each job group's handlers (GameService.<Group>.cs) add themselves.
+			AddSessionHandlers();
+			AddLobbyHandlers();
+			AddGrowthHandlers();
+			AddAdventureHandlers();
+			AddBattleHandlers();
+			AddModeHandlers();
+			AddRaidHandlers();
+			AddSocialHandlers();
+			AddEconomyHandlers();
+			AddTutorialHandlers();
 		}
+
+		partial void AddSessionHandlers();
+		partial void AddLobbyHandlers();
+		partial void AddGrowthHandlers();
+		partial void AddAdventureHandlers();
+		partial void AddBattleHandlers();
+		partial void AddModeHandlers();
+		partial void AddRaidHandlers();
+		partial void AddSocialHandlers();
+		partial void AddEconomyHandlers();
+		partial void AddTutorialHandlers();
 
 		public Reply Handle(string typeName, byte[] body, HttpListenerRequest request)
 		{

@@ -9,7 +9,8 @@ using System.Text.Json;
 
 namespace Servers
 {
-	public sealed class PlayerState
+	/// <summary>One account. Each job group keeps what it adds to the account beside its handlers (partial).</summary>
+	public sealed partial class PlayerState
 	{
 		public string username { get; set; }
 		public string sessionid { get; set; }

@@ -15,7 +15,7 @@ namespace Player
 {
 	public static class Program
 	{
-		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID]... [--tap screen/btn_name]... [--log]";
+		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--log]";
 
 		public static int Main(string[] args)
 		{
@@ -35,7 +35,12 @@ namespace Player
 					case "--data": data = value; i++; break;
 					case "--server-data": serverData = value; i++; break;
 					case "--state": state = value; i++; break;
-					case "--complete-tutorial": tutorials.Add(int.Parse(value)); i++; break;
+					case "--complete-tutorial":
+						// "all": every tutorial the game names (TutorialNames past 0), so that none takes the lobby.
+						if (value == "all") tutorials.AddRange(Enum.GetValues(typeof(TutorialNames)).Cast<int>().Where(x => x > 0));
+						else tutorials.Add(int.Parse(value));
+						i++;
+						break;
 					case "--tap": taps.Enqueue(value); i++; break;
 					default: Console.Error.WriteLine(Usage); return 2;
 				}
@@ -71,7 +76,10 @@ namespace Player
 			Application.LoadLevel(0);
 		}
 
-		// Runs frames (no faster than game time passes on the wall clock) until `until` holds, Application.Quit or
+		// How many times faster than the wall clock game time may pass (the tests run the game faster; 1 = real time).
+		public static double Speed = 1;
+
+		// Runs frames (no faster than game time passes on the wall clock, times Speed) until `until` holds, Application.Quit or
 		// maxFrames; prints each scene, state and tutorial change, and presses each tap once its screen is up.
 		public static int Run(int maxFrames, Queue<string> taps, Func<bool> until, Action<string> print)
 		{
@@ -84,7 +92,7 @@ namespace Player
 			{
 				PlayerLoop.RunFrame();
 				frame++;
-				double ahead = Time.time - start - clock.Elapsed.TotalSeconds;
+				double ahead = (Time.time - start) / Speed - clock.Elapsed.TotalSeconds;
 				if (ahead > 0) Thread.Sleep(TimeSpan.FromSeconds(ahead));
 
 				if (Application.loadedLevelName != scene) print("[player] frame " + frame + ": scene " + (scene = Application.loadedLevelName));
@@ -101,13 +109,16 @@ namespace Player
 		}
 
 		// What UIButtonMessage does for a button named btn_name under the screen: the screen's root gets
-		// OnButton_btn_name(button). False while that screen is not up.
+		// OnButton_btn_name(button). False while that screen is not up or does not take input yet: NGUI drops a press
+		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
 		public static bool Tap(string path)
 		{
 			int slash = path.IndexOf('/');
 			string screen = path.Substring(0, slash), button = path.Substring(slash + 1);
 			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen);
-			if (root == null) return false;
+			if (root == null || !UICamera.enableInput) return false;
+			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
+			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
 			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;

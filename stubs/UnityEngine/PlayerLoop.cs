@@ -104,12 +104,27 @@ namespace UnityEngine
 			}
 		}
 
-		// One frame: Start for new components, FixedUpdate, Update, coroutines and Invoke, LateUpdate, end of frame,
+		// One frame: Start for new components, the work posted to the main thread, FixedUpdate, Update, coroutines and Invoke, LateUpdate, end of frame,
 		// end-of-frame destroys and level loads; game time advances by the fixed step.
 		public static void RunFrame()
 		{
+			System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+			System.Threading.SynchronizationContext.SetSynchronizationContext(MainThreadContext.s_Instance);
+			try
+			{
+				RunFrameSteps();
+			}
+			finally
+			{
+				System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+			}
+		}
+
+		static void RunFrameSteps()
+		{
 			Time.Advance();
 			RunStarts();
+			MainThreadContext.s_Instance.RunPending();
 			Coroutines.Run(Coroutines.Phase.Fixed);
 			RunCallback("FixedUpdate");
 			RunCallback("Update");
@@ -144,6 +159,7 @@ namespace UnityEngine
 		{
 			Coroutines.Reset();
 			Invokes.Reset();
+			MainThreadContext.s_Instance.Clear();
 			Scene.Reset();
 			s_PendingLoads.Clear();
 			s_QuitRequested = false;
