@@ -548,6 +548,21 @@ public sealed partial class ProtoBufDLL : TypeModel
 				ProtoWriter.WriteInt32(6, dest);
 				break;
 			}
+			case PACKAGE_TYPE.LEVEL:
+			{
+				ProtoWriter.WriteInt32(7, dest);
+				break;
+			}
+			case PACKAGE_TYPE.LIMITED_TIME:
+			{
+				ProtoWriter.WriteInt32(8, dest);
+				break;
+			}
+			case PACKAGE_TYPE.STAGE:
+			{
+				ProtoWriter.WriteInt32(9, dest);
+				break;
+			}
 			default:
 			{
 				ProtoWriter.ThrowEnumException(dest, packageType);
@@ -626,7 +641,7 @@ public sealed partial class ProtoBufDLL : TypeModel
 				}
 				PACKAGE_TYPE package_type;
 				int typeValue = source.ReadInt32();
-				// Same 1 to 6 mapping as the standalone PACKAGE_TYPE reader; an unknown value
+				// Same 1 to 9 mapping as the standalone PACKAGE_TYPE reader; an unknown value
 				// throws instead of being stored.
 				switch (typeValue)
 				{
@@ -658,6 +673,21 @@ public sealed partial class ProtoBufDLL : TypeModel
 				case 6:
 				{
 					package_type = PACKAGE_TYPE.NONE;
+					break;
+				}
+				case 7:
+				{
+					package_type = PACKAGE_TYPE.LEVEL;
+					break;
+				}
+				case 8:
+				{
+					package_type = PACKAGE_TYPE.LIMITED_TIME;
+					break;
+				}
+				case 9:
+				{
+					package_type = PACKAGE_TYPE.STAGE;
 					break;
 				}
 				default:
@@ -759,8 +789,8 @@ public sealed partial class ProtoBufDLL : TypeModel
 
 	private static void Write(PACKAGE_TYPE value, ProtoWriter dest)
 	{
-		// Enum members map to 1 to 6. There is no wire value 0, so default(PACKAGE_TYPE) can be
-		// written only if it is one of these six members.
+		// Enum members map to 1 to 9. There is no wire value 0, so default(PACKAGE_TYPE) can be
+		// written only if it is one of these nine members.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
@@ -792,6 +822,21 @@ public sealed partial class ProtoBufDLL : TypeModel
 		case PACKAGE_TYPE.NONE:
 		{
 			ProtoWriter.WriteInt32(6, dest);
+			break;
+		}
+		case PACKAGE_TYPE.LEVEL:
+		{
+			ProtoWriter.WriteInt32(7, dest);
+			break;
+		}
+		case PACKAGE_TYPE.LIMITED_TIME:
+		{
+			ProtoWriter.WriteInt32(8, dest);
+			break;
+		}
+		case PACKAGE_TYPE.STAGE:
+		{
+			ProtoWriter.WriteInt32(9, dest);
 			break;
 		}
 		default:
@@ -830,6 +875,18 @@ public sealed partial class ProtoBufDLL : TypeModel
 		case 6:
 		{
 			return PACKAGE_TYPE.NONE;
+		}
+		case 7:
+		{
+			return PACKAGE_TYPE.LEVEL;
+		}
+		case 8:
+		{
+			return PACKAGE_TYPE.LIMITED_TIME;
+		}
+		case 9:
+		{
+			return PACKAGE_TYPE.STAGE;
 		}
 		default:
 		{

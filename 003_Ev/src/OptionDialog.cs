@@ -73,7 +73,7 @@ public class OptionDialog : UIRootEx
 		GameMain.instance.HideOptionDialog();
 	}
 
-	public void OnButton_btn_option_cupon(GameObject btnobject)
+	public void OnButton_btn_option_coupon(GameObject btnobject)
 	{
 		WebViewPrefabMgr.instance.OnOffWebViewPrefab(DranoRix.Dalrivik.WebViewType.COUPON, true);
 	}

@@ -601,6 +601,8 @@ public partial class PacketReciever : MonoBehaviour
 			if( rrollingnotice.notice.Count > 0 )
 			{
 				rrollingnotice.notice.Each(x => {
+					ChatMgr.instance.AddChat(new ChatInfo{chatType = ChatTypes.Notice, noticeType = NoticeTypes.RollingNotice, msg = x.msg, speaker = GameMain.instance.GetLocaleString(8000339)});
+					GameMain.instance.AddChatInTextList();
 				});
 			}
 			else if( rrollingnotice.alarm.Count > 0 )

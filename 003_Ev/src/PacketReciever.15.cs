@@ -138,7 +138,7 @@ public partial class PacketReciever : MonoBehaviour
         // from there.
         GameMain.instance.clientInfo.token = rnpcToken.token;
 
-        var live_url  = "https://portal.example/";
+        var live_url  = PathMgr.instance.npcServerURL;
 
         var baseUrl = live_url;
 

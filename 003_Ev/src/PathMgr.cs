@@ -29,6 +29,9 @@ public class PathMgr : MonoBehaviour
     
     [SerializeField]
     public string clientServerURL = @"http://192.168.0.153:7788/";
+
+    [SerializeField]
+    public string npcServerURL = "https://portal.example/";
     
     #region singleton pattern
 

@@ -388,7 +388,7 @@ public class TopMenu : UIRootEx
 
 			SetLabel("dlg_top_menu/grp_chat/lbl_chat", msg);
 
-			On("");
+			On("dlg_top_menu/grp_chat/lbl_chat");
 			yield return new Ev.WaitForSeccond(4f);
 			ChatMgr.instance.RemoveRollingNotice();
 			Off("dlg_top_menu/grp_chat/lbl_chat");

@@ -166,6 +166,7 @@ namespace Servers
 			r.fever = Fever();
 			r.rolling_interval_time = limits.rolling_interval_time;
 			r.treeitem.AddRange(TreeItems(player));
+			r.package_reward.AddRange(PackageStatus(player));
 			return r;
 		}
 
@@ -191,10 +192,11 @@ namespace Servers
 				return r;
 			}
 			r.res = lego.mainlobbyResult.MAINLOBBY_RESULT_OK;
-			r.dungeon_event = lego.EventFlag.EVENT_OFF;
-			r.shop_event = lego.EventFlag.EVENT_OFF;
+			r.dungeon_event = Lobby.dungeon_event;
+			r.shop_event = Lobby.shop_event;
 			r.fever = Fever();
 			r.suppression_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			r.contentsoff.AddRange(Lobby.contents_off);
 			return r;
 		}
 
@@ -215,7 +217,7 @@ namespace Servers
 			r.gift_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
 			r.friend_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
 			r.item_album_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
-			r.review_flag = 0;
+			r.review_flag = player.review_rewarded ? 0 : 1;
 			r.wallet = player.wallet;
 			r.fever = Fever();
 			return r;
@@ -233,6 +235,7 @@ namespace Servers
 		{
 			lego.Rrollingnotice r = new lego.Rrollingnotice();
 			r.res = lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK;
+			r.notice.AddRange(Notices());
 			r.rolling_interval_time = m_Data.NewPlayer.rolling_interval_time;
 			return r;
 		}

@@ -228,6 +228,7 @@ namespace Servers
 					connection.Send(new lego.NSpeakChannel { res = lego.SpeakChannelResult.SPEAK_CHANNEL_NOTIN_ERROR, channel_uid = speak.channel_uid });
 					return;
 				}
+				m_Server.Write("chat: " + speaker.nickname + " in channel " + channel + ": " + (speak.msg != null ? speak.msg.msg : string.Empty));
 				foreach (TcpConnection member in m_Members.Where(x => x.Channel == channel))
 					member.Send(new lego.NSpeakChannel { res = lego.SpeakChannelResult.SPEAK_CHANNEL_PACKET_RESULT_OK, channel_uid = channel, speaker = speaker });
 				return;
@@ -235,12 +236,22 @@ namespace Servers
 
 			if (message is lego.QQuitChannel)
 			{
+				string left = connection.Channel;
+				connection.Send(new lego.RQuitChannel { res = left != null ? lego.QuitChannelResult.QUIT_CHANNEL_RESULT_OK : lego.QuitChannelResult.QUIT_CHANNEL_NOTEXIST_CHANNEL_ERROR, channel_uid = left });
 				connection.Channel = null;
 				m_Members.Remove(connection);
+				foreach (TcpConnection member in m_Members.Where(x => left != null && x.Channel == left))
+					member.Send(new lego.NQuitChannelNotice { res = lego.QuitChannelNoticeResult.QUIT_CHANNEL_NOTICE_RESULT_OK, channel_uid = left, user_info = Info(connection) });
+				m_Server.Write("chat: " + connection.Player.nickname + " quits channel " + left);
 				return;
 			}
 			if (message is lego.QChatLogout)
 			{
+				// The others in the channel hear that the player left; the player's connection ends.
+				foreach (TcpConnection member in m_Members.Where(x => x != connection && connection.Channel != null && x.Channel == connection.Channel))
+					member.Send(new lego.NChatLogout { res = lego.ChatLogoutResult.CHAT_LOGOUT_RESULT_OK, user_info = Info(connection) });
+				m_Members.Remove(connection);
+				m_Server.Write("chat: " + connection.Player.nickname + " logs out");
 				connection.Close();
 				return;
 			}

@@ -1,7 +1,7 @@
 // Stands in for the Unity player executable: starts the server stand-in on loopback, points the scenes' addresses at
 // it, loads scene 0 and runs the player loop at the wall clock's pace, printing each scene and state change.
 // A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
-// screen's UIRootEx.
+// screen's UIRootEx. "screen/input_name=text" types the text into that UIInput (in place of what it held) and presses Enter, as the keyboard does.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -15,7 +15,7 @@ namespace Player
 {
 	public static class Program
 	{
-		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--log]";
+		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name|screen/input_name=text]... [--log]";
 
 		public static int Main(string[] args)
 		{
@@ -72,6 +72,7 @@ namespace Player
 			Scenes.gameServerUrl = server.GameUrl;
 			Scenes.patchUrl = server.PatchUrl;
 			Scenes.gameDataUrl = server.GameDataUrl;
+			Scenes.webUrl = server.WebUrl;
 			Scenes.Register();
 			Application.LoadLevel(0);
 		}
@@ -113,13 +114,21 @@ namespace Player
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
 		public static bool Tap(string path)
 		{
-			int slash = path.IndexOf('/');
-			string screen = path.Substring(0, slash), button = path.Substring(slash + 1);
+			int slash = path.IndexOf('/'), eq = path.IndexOf('=');
+			string screen = path.Substring(0, slash), button = path.Substring(slash + 1, (eq < 0 ? path.Length : eq) - slash - 1);
 			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen);
 			if (root == null || !UICamera.enableInput) return false;
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
+			UIInput input = eq < 0 || target == null ? null : target.GetComponent<UIInput>();
+			if (input != null)
+			{
+				input.text = string.Empty;
+				input.selected = true;
+				input.SendMessage("OnInput", path.Substring(eq + 1) + "\n");
+				return true;
+			}
 			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
 		}
