@@ -152,7 +152,7 @@ namespace Servers
 				lcharacter_id = leader != null ? leader.character_id : 0,
 				last_clear_stage_id = player.last_clear_stage_id,
 				memberNo = player.username,
-				push_flag = lego.PUSH_FLAG.PUSH_ON,
+				push_flag = player.game_push_flag,
 				num_friend = 0,
 				max_friend = limits.max_friend,
 				num_invite = 0,

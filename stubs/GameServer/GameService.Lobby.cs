@@ -1,8 +1,9 @@
 // Part of the game-server stand-in: the lobby jobs' replies (flow.md §4 B2-B11) besides those of GameService.Handlers.cs:
-// the gold tree reward, the package (user event) reward, the review reward, the NPC help token and coupons. The
-// operator's side of the lobby (features switched off, event flags, rolling notices, coupons, the review reward) is
-// read from server/lobby.json; the package rows are the game data's package_reward table. Rewards the client expects
-// in the gift box (its reply handler drops the cached gift list or tells the player to look there) go to the gift box.
+// the gold tree reward, the package (user event) reward, the review reward, the NPC help token, coupons and the option
+// dialog's settings. The operator's side of the lobby (features switched off, event flags, rolling notices, coupons,
+// the review reward) is read from server/lobby.json; the package rows are the game data's package_reward table. Rewards
+// the client expects in the gift box (its reply handler drops the cached gift list or tells the player to look there)
+// go to the gift box.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -71,6 +72,8 @@ namespace Servers
 		public bool review_rewarded { get; set; }
 		/// <summary>The latest NPC help token (the help page's login).</summary>
 		public string npc_token { get; set; }
+		/// <summary>The game push setting of the option dialog (QSystemOption).</summary>
+		public lego.PUSH_FLAG game_push_flag { get; set; } = lego.PUSH_FLAG.PUSH_ON;
 	}
 
 	internal sealed partial class GameService
@@ -85,6 +88,7 @@ namespace Servers
 			m_Handlers["QReviewReward"] = ReviewReward;
 			m_Handlers["QNPCToken"] = NpcToken;
 			m_Handlers["QCoupon"] = Coupon;
+			m_Handlers["QSystemOption"] = SystemOption;
 		}
 
 		/// <summary>A reward into the player's gift box.</summary>
@@ -118,7 +122,7 @@ namespace Servers
 			bool single = q.treeitem != null && q.treeitem.gold_tree_id != 0;
 			List<int> asked = single ? new List<int> { q.treeitem.gold_tree_id } : q.treeitems.Select(x => x.gold_tree_id).Distinct().ToList();
 			List<lego.TreeItem> items = TreeItems(player);
-			if (asked.Count == 0 || asked.Any(id => items.All(x => x.gold_tree_id != id)))
+			if (asked.Any(id => items.All(x => x.gold_tree_id != id)))
 			{
 				r.res = lego.goldTreeRewardResult.GOLDTREEREWARD_NOT_MATCHED_TREEITEM_ERROR;
 				return r;
@@ -129,7 +133,7 @@ namespace Servers
 				item,
 				value = (int)Math.Min(item.max_item, item.last_update_value + (now - item.last_update_time) / item.secs_per_tick * item.replenish_amount),
 			}).ToList();
-			if (grown.Any(x => x.value <= 0))
+			if (grown.Count == 0 || grown.Any(x => x.value <= 0))
 			{
 				r.res = lego.goldTreeRewardResult.GOLDTREEREWARD_NO_REWARD_VALUE_ERROR;
 				return r;
@@ -275,7 +279,21 @@ namespace Servers
 				m_Server.Players.Save();
 				r.res = lego.CouponResult.COUPON_RESULT_OK;
 			}
-			m_Server.Write("coupon '" + q.key + "' for " + player.useruid + ": " + r.res);
+			return r;
+		}
+
+		/// <summary>The option dialog's settings the server keeps: the game push setting (Rmyinfo's push_flag).</summary>
+		object SystemOption(Call call)
+		{
+			lego.RSystemOption r = new lego.RSystemOption();
+			if (call.Player == null)
+			{
+				r.res = lego.SystemOptionResult.SYSTEM_OPTION_PACKET_ERROR;
+				return r;
+			}
+			call.Player.game_push_flag = ((lego.QSystemOption)call.Request).game_push_flag;
+			m_Server.Players.Save();
+			r.res = lego.SystemOptionResult.SYSTEM_OPTION_RESULT_OK;
 			return r;
 		}
 

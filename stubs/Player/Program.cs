@@ -1,5 +1,6 @@
 // Stands in for the Unity player executable: starts the server stand-in on loopback, points the scenes' addresses at
-// it, loads scene 0 and runs the player loop at the wall clock's pace, printing each scene and state change.
+// it, loads scene 0 and runs the player loop at the wall clock's pace, printing each scene and state change and each
+// popup the game shows.
 // A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
 // screen's UIRootEx. "screen/input_name=text" types the text into that UIInput (in place of what it held) and presses Enter, as the keyboard does.
 using System;
@@ -88,6 +89,7 @@ namespace Player
 			float start = Time.time;
 			string scene = null, state = null, tutorial = null;
 			lego.Rmyinfo shown = null;
+			PopupInfo popup = null;
 			int frame = 0;
 			while (frame < maxFrames && !PlayerLoop.QuitRequested && !until())
 			{
@@ -104,6 +106,8 @@ namespace Player
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
 				string tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorialName;
 				if (!string.IsNullOrEmpty(tu) && tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tutorial = tu));
+				PopupInfo shownPopup = PopupMgr.instance == null ? null : PopupMgr.instance.currentPopupInfo;
+				if (shownPopup != null && shownPopup != popup) print("[player] frame " + frame + ": popup \"" + (popup = shownPopup).message + "\"");
 				if (taps.Count > 0 && Tap(taps.Peek())) print("[player] frame " + frame + ": tap " + taps.Dequeue());
 			}
 			return frame;

@@ -263,7 +263,7 @@ public class LobbyTests : IClassFixture<LobbyRun>
     }
 
     // B9: the option dialog's help button asks QNPCToken; the NPC web view opens the help page at the server stand-in
-    // with the player's token.
+    // with the player's token. Closing the dialog sends its settings (QSystemOption): the server keeps the push setting.
     [Fact]
     public void OptionHelpOpensTheNpcPageWithTheServersToken()
     {
@@ -274,7 +274,11 @@ public class LobbyTests : IClassFixture<LobbyRun>
         Assert.Equal(run.Server.WebUrl + "cgi-bin/csa/guide_csa.py?act=do_login_with_token&token=" + Me.npc_token + "&refer=/sprite.html?tjl", page.url);
         Assert.True(GameRun.RunUntil(() => DranoRix.Dalrivik.wvtype == DranoRix.Dalrivik.WebViewType.NPC), "the NPC page did not load");
         CloseWebView();
-        GameRun.Tap("dlg_option/btn_option_confirm");
+        PushOnOff push = GameMain.instance.currentSettingOptions.pushOnOff == PushOnOff.on ? PushOnOff.off : PushOnOff.on;
+        Root("dlg_option").GetObject("dlg_option/grp_radio_push_btn/chb_radio_push_" + push).SendMessage("OnClick");
+        int saved = ServerCount("QSystemOption");
+        Assert.True(GameRun.TapAndRunUntil("dlg_option/btn_option_confirm", () => ServerCount("QSystemOption") > saved), "no QSystemOption");
+        Assert.Equal((lego.PUSH_FLAG)push, Me.game_push_flag);
     }
 
     // B10: the top menu shows the player and the wallet, counts the ink down from the wallet's last ink time (one
