@@ -106,9 +106,17 @@ public class MapMgr : MonoBehaviour
             return;
         }
     }
+    /// <summary>
+    /// Reads a map that MapTool saved. Null when the file cannot be read or holds no map (no Map under its Infos).
+    /// </summary>
     public MapInfo GetMapInfo(string xmlFileFullPath)
     {
-        return null;
+        MapInfo mapInfo = new MapInfo();
+
+        if (false == XmlOperationMgr.Instance.LoadXmlFile(mapInfo, xmlFileFullPath) || null == mapInfo.info.map.name)
+            return null;
+
+        return mapInfo;
     }
 
 

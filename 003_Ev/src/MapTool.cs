@@ -748,7 +748,104 @@ public class MapTool : MonoBehaviour
 
         BindingCommand();
 
+        // The tool's windows: the point tree, the map file, the selected point's properties, the patterns (the pattern
+        // editor opens on a pick) and the system messages.
+        m_TreeGUI = rootObject.AddComponent<TreeGUI>();
+        m_TreeGUI.mTree = root;
+        m_TreeGUI.theSkin = m_TreeGUISkin;
+        m_TreeGUI.position = new Rect(0f, 420f, 300f, 300f);
+        m_TreeGUI.isVisible = true;
+        m_LoadMapDialog = Dialog.CreateDialog(new CreateDialogInfo(true, "LoadMapDialog", new Rect(0f, 0f, 300f, 120f), OnLoadMapDialog));
+        m_PropertyDialog = Dialog.CreateDialog(new CreateDialogInfo(true, "PropertyDialog", new Rect(0f, 120f, 300f, 100f), OnPropertyDialog));
+        m_PatternDialog = Dialog.CreateDialog(new CreateDialogInfo(true, "PatternDialog", new Rect(0f, 220f, 300f, 100f), OnPatternDialog));
+        m_PatternEditDialog = Dialog.CreateDialog(new CreateDialogInfo(true, "PatternEditDialog", new Rect(0f, 320f, 300f, 100f), OnPatternEditDialog));
+        m_PatternEditDialog.SetActive(false);
+        m_SystemMessageDialog = Dialog.CreateDialog(new CreateDialogInfo(true, "SystemMessageDialog", new Rect(980f, 0f, 300f, 200f), id =>
+        {
+            m_SystemMessageScrollPosition = GUILayout.BeginScrollView(m_SystemMessageScrollPosition);
+            m_SystemMessage.Each(x => GUILayout.Label(x.msg));
+            GUILayout.EndScrollView();
+        }));
+        m_Dialogs.AddRange(new[] { m_LoadMapDialog, m_PropertyDialog, m_PatternDialog, m_PatternEditDialog, m_SystemMessageDialog });
+
         AddSystemMessage("Complete Initializing");
+    }
+
+    /// <summary>
+    /// The map's name and prefab; Load Map puts the prefab in, Save writes Design/XML/Map/name.xml under the data path and
+    /// Load reads it back.
+    /// </summary>
+    void OnLoadMapDialog(int id)
+    {
+        GUI.SetNextControlName("Name");
+        m_Name = GUILayout.TextField(m_Name);
+        GUI.SetNextControlName("Map");
+        m_LoadMapPrefabName = GUILayout.TextField(m_LoadMapPrefabName);
+
+        if (GUILayout.Button("Load Map"))
+            OnCommand(MapToolCommandTypes.OnLoadMap, null);
+
+        if (GUILayout.Button("Save"))
+            OnCommand(MapToolCommandTypes.OnSave, null);
+
+        if (GUILayout.Button("Load"))
+        {
+            m_LoadXMLName = Application.dataPath + "/Design/XML/Map/" + m_Name + ".xml";
+            OnCommand(MapToolCommandTypes.OnLoad, null);
+        }
+    }
+
+    /// <summary>
+    /// The type of the one selected point, and for a spawn point the character it spawns.
+    /// </summary>
+    void OnPropertyDialog(int id)
+    {
+        if (1 != m_SelectedPoints.Count)
+            return;
+
+        MapPoint point = m_SelectedPoints[0];
+        GUILayout.Label(point.name);
+        point.mapPointType = (MapPointTypes)GUILayout.Toolbar((int)point.mapPointType, m_MapPointTypesStr);
+
+        if (point.mapPointType == MapPointTypes.SapwnPoint)
+            point.mapSpawnInfo.characterType = (CharacterTypes)GUILayout.Toolbar((int)point.mapSpawnInfo.characterType, m_CharacterTypesStr);
+    }
+
+    /// <summary>
+    /// New Pattern adds a pattern; picking one makes it the current pattern and opens the pattern editor.
+    /// </summary>
+    void OnPatternDialog(int id)
+    {
+        if (GUILayout.Button("New Pattern"))
+            OnCommand(MapToolCommandTypes.OnNewPattern, null);
+
+        string[] names = m_MapPattern.Keys.ToArray();
+        int picked = GUILayout.Toolbar(-1, names);
+
+        if (0 <= picked)
+        {
+            m_PatternPoupIndex = picked;
+            m_CurrentPatternName = names[picked];
+            m_PatternEditDialog.SetActive(true);
+            m_PatternEditDialog.SendMessage("OnRenderState", true);
+        }
+    }
+
+    /// <summary>
+    /// The current pattern: its camera point (a point's name) and its start points (the selected Player spawn points).
+    /// </summary>
+    void OnPatternEditDialog(int id)
+    {
+        if (false == m_MapPattern.ContainsKey(m_CurrentPatternName))
+            return;
+
+        GUILayout.Label(m_CurrentPatternName);
+        MapPattern mapPattern = m_MapPattern[m_CurrentPatternName];
+        GUI.SetNextControlName("Camera Point");
+        mapPattern.patternInfo.startCameraPoint = GUILayout.TextField(mapPattern.patternInfo.startCameraPoint);
+
+        if (GUILayout.Button("Add Start Point"))
+            OnCommand(MapToolCommandTypes.OnAddStartPoint, null);
     }
 
     /// <summary>
@@ -1804,9 +1901,7 @@ public class MapTool : MonoBehaviour
             m_Map = null;
         }
 
-        DebugFileLogger.LogError("Don't play any device mode. this program is only support to editor mode.");
-
-        GameObject mapPrefab = null;
+        GameObject mapPrefab = Resources.Load(m_LoadMapPrefabName) as GameObject;
 
         if (null == mapPrefab)
         {
@@ -3529,7 +3624,7 @@ public class MapTool : MonoBehaviour
 
         GameObject go = new GameObject(patternName);
         MapPattern mapPattern = go.AddComponent<MapPattern>();
-        mapPattern.name = patternName;
+        mapPattern.patternName = patternName;
         mapPattern.patternInfo.id = m_PatternCount++;
 
         return mapPattern;

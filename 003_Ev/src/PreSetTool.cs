@@ -153,6 +153,35 @@ public class PreSetTool : MonoBehaviour
 		m_Dialogs.Add(rootTree);
 		
 		BindingCommand();
+
+		// The point tree, and the preset file's dialog: its name, the kind of the next point, Add (a point at the
+		// camera's pose), Save (Design/XML/Camera/name.xml under the data path) and Load.
+		m_TreeGUI = rootTree.AddComponent<TreeGUI>();
+		m_TreeGUI.mTree = root;
+		m_TreeGUI.theSkin = m_TreeGUISkin;
+		m_TreeGUI.position = new Rect(0f, 200f, 300f, 300f);
+		m_TreeGUI.isVisible = true;
+		m_LoadMapDialog = Dialog.CreateDialog(new CreateDialogInfo(true, "LoadPresetDialog", new Rect(0f, 0f, 300f, 200f), OnLoadPresetDialog));
+		m_Dialogs.Add(m_LoadMapDialog);
+	}
+
+	private void OnLoadPresetDialog(int id)
+	{
+		GUI.SetNextControlName("Name");
+		m_Name = GUILayout.TextField(m_Name);
+		cameraPresetDefaultTypes = (CameraPresetDefaultTypes)GUILayout.Toolbar((int)cameraPresetDefaultTypes, CameraPresetDefaultTypesStr);
+
+		if (GUILayout.Button("Add"))
+			OnCommand(PreSetCommandTypes.OnAdd, null);
+
+		if (GUILayout.Button("Save"))
+			OnCommand(PreSetCommandTypes.OnSave, null);
+
+		if (GUILayout.Button("Load"))
+		{
+			m_LoadXMLName = Application.dataPath + "/Design/XML/Camera/" + m_Name + ".xml";
+			OnCommand(PreSetCommandTypes.OnLoad, null);
+		}
 	}
 
 	/// <summary>
@@ -538,7 +567,9 @@ public class PreSetTool : MonoBehaviour
 		
 		ClearObjects();
 		
-		PreSetInfo presetInfo = null;
+		PreSetInfo presetInfo = new PreSetInfo();
+		if (false == XmlOperationMgr.Instance.LoadXmlFile(presetInfo, m_LoadXMLName))
+			presetInfo = null;
 		
 		if (null == presetInfo)
 		{

@@ -55,4 +55,40 @@ public class XmlOperationMgr
 
 		return true;
 	}
+
+	/// <summary>
+	/// Fills target from an XML file (a tool's saved map or camera preset), read afresh. False when the file cannot be
+	/// read or is no XML.
+	/// </summary>
+	public bool LoadXmlFile(object target, string path)
+	{
+		UnityEngine.WWW file = new UnityEngine.WWW("file://" + path);
+		while (false == file.isDone)
+		{
+			System.Threading.Thread.Sleep(1);
+		}
+
+		if (null != file.error)
+		{
+			DebugFileLogger.LogError("xml not found : " + path);
+			return false;
+		}
+
+		XmlLoader.UnLoad(path);
+		XmlLoader xmlLoader = new XmlLoader();
+		xmlLoader.loadUnit = new FileLoadUnit(file);
+
+		try
+		{
+			xmlLoader.Load(target, new XmlOperator.XmlValueSet(string.Empty) { xmlAssetName = string.Empty, xmlType = path });
+		}
+		catch (System.Xml.XmlException exception)
+		{
+			DebugFileLogger.LogError("xml parse fail : " + path);
+			DebugFileLogger.LogError(exception);
+			return false;
+		}
+
+		return true;
+	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for the IMGUI FileBrowser asset that DumpViewer opens: in its OnGUI it lists the folders
 // and the files of the current folder that match SelectionPattern, lets a folder be entered and a
-// file be picked, and reports the picked file's path (or null on Cancel) to the callback.
+// file be picked, and reports the picked file's path (or null on Cancel) to the callback. It opens in the working
+// folder, or with the file that the host names (FileBrowser.pick, the Player's --pick) picked in that file's folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +16,7 @@ public class FileBrowser
 	public Texture2D FileImage;
 	/// <summary>Files with these extensions are not listed.</summary>
 	public string[] ignoreExtentionFiles = new string[0];
+	public static string pick;
 
 	private readonly Rect screenRect;
 	private readonly string name;
@@ -27,7 +29,8 @@ public class FileBrowser
 		this.screenRect = screenRect;
 		this.name = name;
 		this.callback = callback;
-		currentDirectory = Directory.GetCurrentDirectory();
+		currentDirectory = pick == null ? Directory.GetCurrentDirectory() : Path.GetDirectoryName(Path.GetFullPath(pick));
+		selectedFile = pick == null ? null : Path.GetFileName(pick);
 	}
 
 	/// <summary>The folders of the current folder, the parent first.</summary>
@@ -77,7 +80,7 @@ public class FileBrowser
 		GUILayout.BeginHorizontal();
 		if (GUILayout.Button("Cancel"))
 			callback(null);
-		if (selectedFile != null && GUILayout.Button("Select"))
+		if (selectedFile != null && Files().Contains(selectedFile) && GUILayout.Button("Select"))
 			callback(Path.Combine(currentDirectory, selectedFile));
 		GUILayout.EndHorizontal();
 		GUILayout.EndArea();

@@ -1,10 +1,13 @@
 // Stands in for the Unity player executable: starts the server stand-in on loopback, points the scenes' addresses at
 // it, loads scene 0 and runs the player loop at the wall clock's pace, printing each scene and state change.
 // A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
-// screen's UIRootEx.
+// screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
+// --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
+// field Name), a left click at a screen point, a key pressed and released.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -15,12 +18,13 @@ namespace Player
 {
 	public static class Program
 	{
-		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--log]";
+		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--log]"
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]";
 
 		public static int Main(string[] args)
 		{
 			int frames = 900;
-			string data = null, serverData = null, state = null;
+			string data = null, serverData = null, state = null, scene = null;
 			bool log = false;
 			Queue<string> taps = new Queue<string>();
 			List<int> tutorials = new List<int>();
@@ -42,6 +46,9 @@ namespace Player
 						i++;
 						break;
 					case "--tap": taps.Enqueue(value); i++; break;
+					case "--scene": scene = value; i++; break;
+					case "--gui": case "--click": case "--key": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
+					case "--pick": FileBrowser.pick = Path.GetFullPath(value); i++; break;
 					default: Console.Error.WriteLine(Usage); return 2;
 				}
 			}
@@ -57,7 +64,7 @@ namespace Player
 			{
 				// --complete-tutorial: a new account starts with these tutorials done (past the pre-ingame one).
 				if (tutorials.Count > 0) server.NewPlayerCompleteTutorial = tutorials;
-				Start(server);
+				Start(server, scene);
 				// --log: the game's own log, which GameMain.Awake switches off, stays on.
 				int run = Run(frames, taps, () => { if (log) DebugFileLogger.is_use_origin_logger = true; return false; }, Console.WriteLine);
 				Console.WriteLine("[player] stopped after " + run + " frames");
@@ -65,15 +72,16 @@ namespace Player
 			return 0;
 		}
 
-		// Points the scenes at the server, registers them and asks for scene 0 (built on the first frame).
-		public static void Start(GameServer server)
+		// Points the scenes at the server, registers them and asks for scene 0, or the named one (built on the first frame).
+		public static void Start(GameServer server, string scene = null)
 		{
 			Scenes.platformUrl = server.PlatformUrl;
 			Scenes.gameServerUrl = server.GameUrl;
 			Scenes.patchUrl = server.PatchUrl;
 			Scenes.gameDataUrl = server.GameDataUrl;
 			Scenes.Register();
-			Application.LoadLevel(0);
+			if (scene == null) Application.LoadLevel(0);
+			else Application.LoadLevel(scene);
 		}
 
 		// How many times faster than the wall clock game time may pass (the tests run the game faster; 1 = real time).
@@ -87,6 +95,7 @@ namespace Player
 			float start = Time.time;
 			string scene = null, state = null, tutorial = null;
 			lego.Rmyinfo shown = null;
+			List<string> shownBefore = new List<string>();
 			int frame = 0;
 			while (frame < maxFrames && !PlayerLoop.QuitRequested && !until())
 			{
@@ -103,7 +112,9 @@ namespace Player
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
 				string tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorialName;
 				if (!string.IsNullOrEmpty(tu) && tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tutorial = tu));
-				if (taps.Count > 0 && Tap(taps.Peek())) print("[player] frame " + frame + ": tap " + taps.Dequeue());
+				if (taps.Count > 0 && Press(taps.Peek())) print("[player] frame " + frame + ": " + (taps.Peek().Contains(':') ? "" : "tap ") + taps.Dequeue());
+				foreach (string text in GUI.shown.Except(shownBefore).Where(t => t.Trim().Length > 0)) print("[player] frame " + frame + ": shows " + text);
+				shownBefore = GUI.shown.ToList();
 			}
 			return frame;
 		}
@@ -121,6 +132,35 @@ namespace Player
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
 			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
+			return true;
+		}
+
+		// One step of a queued input; true once it is done. "gui:TEXT": GUI.pressed is set, and done once a control took it;
+		// "click:X,Y" and "key:KEY": the key (the left mouse button at X,Y) goes down in one frame and up in the next.
+		static int s_Step;
+		static bool Press(string input)
+		{
+			int colon = input.IndexOf(':');
+			if (colon < 0) return Tap(input);
+			string kind = input.Substring(0, colon), value = input.Substring(colon + 1);
+			if (kind == "gui")
+			{
+				if (s_Step == 0) GUI.pressed = value;
+				s_Step = GUI.pressed == null ? 0 : 1;
+				return s_Step == 0;
+			}
+			KeyCode key = KeyCode.Mouse0;
+			if (kind == "click")
+			{
+				string[] xy = value.Split(',');
+				Input.mousePosition = new Vector3(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture), 0f);
+			}
+			else key = (KeyCode)Enum.Parse(typeof(KeyCode), value, true);
+			s_Step++;
+			Input.down = s_Step == 1 ? key : KeyCode.None;
+			Input.up = s_Step == 2 ? key : KeyCode.None;
+			if (s_Step < 3) return false;
+			s_Step = 0;
 			return true;
 		}
 

@@ -171,7 +171,12 @@ namespace UnityEngine
 			foreach (KeyValuePair<string, Vector2> p in source.m_Scales) m_Scales[p.Key] = p.Value;
 		}
 
-		public Material(string contents) { }
+		// A material of the shader its source names (Shader "name" {...}), blank as every shader here.
+		public Material(string contents)
+		{
+			int a = contents.IndexOf('"'), b = a < 0 ? -1 : contents.IndexOf('"', a + 1);
+			shader = Shader.Find(b < 0 ? "" : contents.Substring(a + 1, b - a - 1));
+		}
 
 		public Shader shader { get; set; }
 

@@ -94,10 +94,14 @@ namespace UnityEngine
 		public void Stop() { }
 	}
 
-	// No keyboard, mouse or touch screen: nothing is ever pressed.
+	// No keyboard, mouse or touch screen: only the host's clicks and keys (the Player's) are pressed, a key or mouse
+	// button at a time: it goes down in one frame (held from then on) and up in a later one.
 	public static class Input
 	{
-		public static Vector3 mousePosition { get { return Vector3.zero; } }
+		public static Vector3 mousePosition { get; set; }
+		static KeyCode s_Down, s_Up, s_Held;
+		public static KeyCode down { get { return s_Down; } set { s_Down = value; if (value != KeyCode.None) s_Held = value; } }
+		public static KeyCode up { get { return s_Up; } set { s_Up = value; if (value == s_Held) s_Held = KeyCode.None; } }
 		public static Vector3 acceleration { get { return Vector3.zero; } }
 		public static int touchCount { get { return 0; } }
 		public static Touch[] touches { get { return new Touch[0]; } }
@@ -111,15 +115,15 @@ namespace UnityEngine
 		public static LocationService location { get; } = new LocationService();
 
 		public static Touch GetTouch(int index) { throw new ArgumentOutOfRangeException("index", "There are no touches."); }
-		public static bool GetKey(KeyCode key) { return false; }
+		public static bool GetKey(KeyCode key) { return key != KeyCode.None && key == s_Held; }
 		public static bool GetKey(string name) { return false; }
-		public static bool GetKeyDown(KeyCode key) { return false; }
+		public static bool GetKeyDown(KeyCode key) { return key != KeyCode.None && key == down; }
 		public static bool GetKeyDown(string name) { return false; }
-		public static bool GetKeyUp(KeyCode key) { return false; }
+		public static bool GetKeyUp(KeyCode key) { return key != KeyCode.None && key == up; }
 		public static bool GetKeyUp(string name) { return false; }
-		public static bool GetMouseButton(int button) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
-		public static bool GetMouseButtonUp(int button) { return false; }
+		public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
+		public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
+		public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 		public static bool GetButton(string buttonName) { return false; }
 		public static bool GetButtonDown(string buttonName) { return false; }
 		public static bool GetButtonUp(string buttonName) { return false; }
@@ -193,7 +197,7 @@ namespace UnityEngine
 		public static NetworkPlayer player { get { return new NetworkPlayer(); } }
 	}
 
-	// No physics world: every cast misses.
+	// No physics world (no bodies move); Raycast with a layer mask meets the colliders, every other cast misses.
 	public static class Physics
 	{
 		public const int DefaultRaycastLayers = -5;
@@ -202,7 +206,31 @@ namespace UnityEngine
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { hitInfo = new RaycastHit(); return false; }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask) { hitInfo = new RaycastHit(); return false; }
+		// The nearest collider of an active object on the mask's layers that the ray meets within distance (a sphere as a
+		// sphere, any other collider as its bounds box).
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
+		{
+			hitInfo = new RaycastHit();
+			bool hit = false;
+			foreach (Collider c in Object.FindObjectsOfType<Collider>())
+			{
+				float d;
+				if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0 || !Cast(c, ray, out d) || d > distance || (hit && d >= hitInfo.distance)) continue;
+				hitInfo = new RaycastHit { point = ray.GetPoint(d), distance = d, collider = c };
+				hit = true;
+			}
+			return hit;
+		}
+
+		static bool Cast(Collider c, Ray ray, out float distance)
+		{
+			SphereCollider s = c as SphereCollider;
+			if (s == null) return c.bounds.IntersectRay(ray, out distance);
+			Vector3 to = s.bounds.center - ray.origin;
+			float r = s.bounds.extents.x, along = Vector3.Dot(to, ray.direction), miss = to.sqrMagnitude - along * along;
+			distance = Math.Max(0f, along - (float)Math.Sqrt(Math.Max(0f, r * r - miss)));
+			return miss <= r * r && along + r >= 0f;
+		}
 		public static bool Raycast(Ray ray, float distance) { return false; }
 		public static bool Raycast(Ray ray, float distance, int layerMask) { return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }

@@ -1,7 +1,10 @@
 // Stand-in for Unity's immediate-mode GUI (Unity 4.x): GUI, GUILayout, GUIStyle, GUISkin, GUIContent, GUIUtility,
-// Event and the key/event enums. There is no screen: nothing is drawn, buttons return false, text fields return
-// the text they were given, windows and scroll views return the position they were given.
+// Event and the key/event enums. There is no screen: nothing is drawn; the text of each label, box, button, field and
+// area of the last OnGUI pass is kept in GUI.shown. The host clicks a control by its text (GUI.pressed): that button (or
+// toolbar cell) answers true once; "Name=text" types text into the field named Name (SetNextControlName) once.
+// Otherwise buttons return false and fields the text they were given; windows run their function and keep their place.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -100,35 +103,67 @@ namespace UnityEngine
 		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
 		public static int depth { get; set; }
 		public static bool enabled { get; set; } = true;
+		public static string pressed { get; set; }
+		public static readonly List<string> shown = new List<string>();
+
+		internal static bool Press(string text)
+		{
+			s_NextControlName = null;
+			Show(text);
+			if (pressed == null || pressed != text) return false;
+			pressed = null;
+			return true;
+		}
+
+		internal static string Typed(string text)
+		{
+			string name = s_NextControlName;
+			s_NextControlName = null;
+			if (pressed != null && name != null && pressed.StartsWith(name + "=", StringComparison.Ordinal))
+			{
+				text = pressed.Substring(name.Length + 1);
+				pressed = null;
+			}
+			Show(text);
+			return text;
+		}
+
+		internal static void Show(string text) { shown.Add(text); }
+
+		public static int Toolbar(Rect position, int selected, string[] texts)
+		{
+			for (int i = 0; i < texts.Length; i++) if (Press(texts[i])) selected = i;
+			return selected;
+		}
 		public static bool changed { get; set; }
 		public static string tooltip { get; set; } = "";
 
-		public static void Label(Rect position, string text) { }
-		public static void Label(Rect position, string text, GUIStyle style) { }
+		public static void Label(Rect position, string text) { Show(text); }
+		public static void Label(Rect position, string text, GUIStyle style) { Show(text); }
 		public static void Label(Rect position, Texture image) { }
-		public static void Label(Rect position, GUIContent content) { }
-		public static void Label(Rect position, GUIContent content, GUIStyle style) { }
-		public static void Box(Rect position, string text) { }
-		public static void Box(Rect position, string text, GUIStyle style) { }
-		public static void Box(Rect position, GUIContent content) { }
-		public static bool Button(Rect position, string text) { return false; }
-		public static bool Button(Rect position, string text, GUIStyle style) { return false; }
+		public static void Label(Rect position, GUIContent content) { Show(content.text); }
+		public static void Label(Rect position, GUIContent content, GUIStyle style) { Show(content.text); }
+		public static void Box(Rect position, string text) { Show(text); }
+		public static void Box(Rect position, string text, GUIStyle style) { Show(text); }
+		public static void Box(Rect position, GUIContent content) { Show(content.text); }
+		public static bool Button(Rect position, string text) { return Press(text); }
+		public static bool Button(Rect position, string text, GUIStyle style) { return Press(text); }
 		public static bool Button(Rect position, Texture image) { return false; }
 		public static bool Button(Rect position, Texture image, GUIStyle style) { return false; }
-		public static bool Button(Rect position, GUIContent content) { return false; }
-		public static bool Button(Rect position, GUIContent content, GUIStyle style) { return false; }
-		public static bool RepeatButton(Rect position, string text) { return false; }
+		public static bool Button(Rect position, GUIContent content) { return Press(content.text); }
+		public static bool Button(Rect position, GUIContent content, GUIStyle style) { return Press(content.text); }
+		public static bool RepeatButton(Rect position, string text) { return Press(text); }
 		public static bool Toggle(Rect position, bool value, string text) { return value; }
 		public static bool Toggle(Rect position, bool value, string text, GUIStyle style) { return value; }
-		public static string TextField(Rect position, string text) { return text; }
-		public static string TextField(Rect position, string text, int maxLength) { return text; }
-		public static string TextField(Rect position, string text, GUIStyle style) { return text; }
-		public static string TextField(Rect position, string text, int maxLength, GUIStyle style) { return text; }
+		public static string TextField(Rect position, string text) { return Typed(text); }
+		public static string TextField(Rect position, string text, int maxLength) { return Typed(text); }
+		public static string TextField(Rect position, string text, GUIStyle style) { return Typed(text); }
+		public static string TextField(Rect position, string text, int maxLength, GUIStyle style) { return Typed(text); }
 		public static string PasswordField(Rect position, string password, char maskChar) { return password; }
-		public static string TextArea(Rect position, string text) { return text; }
-		public static string TextArea(Rect position, string text, int maxLength) { return text; }
-		public static string TextArea(Rect position, string text, GUIStyle style) { return text; }
-		public static string TextArea(Rect position, string text, int maxLength, GUIStyle style) { return text; }
+		public static string TextArea(Rect position, string text) { return Typed(text); }
+		public static string TextArea(Rect position, string text, int maxLength) { return Typed(text); }
+		public static string TextArea(Rect position, string text, GUIStyle style) { return Typed(text); }
+		public static string TextArea(Rect position, string text, int maxLength, GUIStyle style) { return Typed(text); }
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue) { return value; }
 		public static float VerticalSlider(Rect position, float value, float topValue, float bottomValue) { return value; }
 		public static void DrawTexture(Rect position, Texture image) { }
@@ -140,8 +175,8 @@ namespace UnityEngine
 		public static void EndGroup() { }
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect) { return scrollPosition; }
 		public static void EndScrollView() { }
-		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { return clientRect; }
-		public static Rect Window(int id, Rect clientRect, WindowFunction func, GUIContent content) { return clientRect; }
+		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { func(id); return clientRect; }
+		public static Rect Window(int id, Rect clientRect, WindowFunction func, GUIContent content) { func(id); return clientRect; }
 		public static void DragWindow() { }
 		public static void DragWindow(Rect position) { }
 		public static void FocusControl(string name) { }
@@ -153,28 +188,29 @@ namespace UnityEngine
 
 	public static class GUILayout
 	{
-		public static void Label(string text, params GUILayoutOption[] options) { }
-		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { }
+		public static void Label(string text, params GUILayoutOption[] options) { GUI.Show(text); }
+		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Show(text); }
 		public static void Label(Texture image, params GUILayoutOption[] options) { }
-		public static void Label(GUIContent content, params GUILayoutOption[] options) { }
-		public static void Label(GUIContent content, GUIStyle style, params GUILayoutOption[] options) { }
-		public static void Box(string text, params GUILayoutOption[] options) { }
-		public static void Box(string text, GUIStyle style, params GUILayoutOption[] options) { }
+		public static void Label(GUIContent content, params GUILayoutOption[] options) { GUI.Show(content.text); }
+		public static void Label(GUIContent content, GUIStyle style, params GUILayoutOption[] options) { GUI.Show(content.text); }
+		public static void Box(string text, params GUILayoutOption[] options) { GUI.Show(text); }
+		public static void Box(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.Show(text); }
 		public static void Box(Texture image, params GUILayoutOption[] options) { }
-		public static void Box(GUIContent content, params GUILayoutOption[] options) { }
-		public static bool Button(string text, params GUILayoutOption[] options) { return false; }
-		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return false; }
+		public static void Box(GUIContent content, params GUILayoutOption[] options) { GUI.Show(content.text); }
+		public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Press(text); }
+		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return GUI.Press(text); }
 		public static bool Button(Texture image, params GUILayoutOption[] options) { return false; }
-		public static bool Button(GUIContent content, params GUILayoutOption[] options) { return false; }
-		public static bool Button(GUIContent content, GUIStyle style, params GUILayoutOption[] options) { return false; }
+		public static bool Button(GUIContent content, params GUILayoutOption[] options) { return GUI.Press(content.text); }
+		public static bool Button(GUIContent content, GUIStyle style, params GUILayoutOption[] options) { return GUI.Press(content.text); }
 		public static bool Toggle(bool value, string text, params GUILayoutOption[] options) { return value; }
-		public static string TextField(string text, params GUILayoutOption[] options) { return text; }
-		public static string TextField(string text, int maxLength, params GUILayoutOption[] options) { return text; }
-		public static string TextField(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
-		public static string TextField(string text, int maxLength, GUIStyle style, params GUILayoutOption[] options) { return text; }
-		public static string TextArea(string text, params GUILayoutOption[] options) { return text; }
-		public static string TextArea(string text, GUIStyle style, params GUILayoutOption[] options) { return text; }
+		public static string TextField(string text, params GUILayoutOption[] options) { return GUI.Typed(text); }
+		public static string TextField(string text, int maxLength, params GUILayoutOption[] options) { return GUI.Typed(text); }
+		public static string TextField(string text, GUIStyle style, params GUILayoutOption[] options) { return GUI.Typed(text); }
+		public static string TextField(string text, int maxLength, GUIStyle style, params GUILayoutOption[] options) { return GUI.Typed(text); }
+		public static string TextArea(string text, params GUILayoutOption[] options) { return GUI.Typed(text); }
+		public static string TextArea(string text, GUIStyle style, params GUILayoutOption[] options) { return GUI.Typed(text); }
 		public static float HorizontalSlider(float value, float leftValue, float rightValue, params GUILayoutOption[] options) { return value; }
+		public static int Toolbar(int selected, string[] texts, params GUILayoutOption[] options) { return GUI.Toolbar(new Rect(), selected, texts); }
 		public static void Space(float pixels) { }
 		public static void FlexibleSpace() { }
 		public static void BeginArea(Rect screenRect) { }
@@ -192,8 +228,8 @@ namespace UnityEngine
 		public static Vector2 BeginScrollView(Vector2 scrollPosition, bool alwaysShowHorizontal, bool alwaysShowVertical, params GUILayoutOption[] options) { return scrollPosition; }
 		public static Vector2 BeginScrollView(Vector2 scrollPosition, bool alwaysShowHorizontal, bool alwaysShowVertical, GUIStyle horizontalScrollbar, GUIStyle verticalScrollbar, GUIStyle background, params GUILayoutOption[] options) { return scrollPosition; }
 		public static void EndScrollView() { }
-		public static Rect Window(int id, Rect screenRect, GUI.WindowFunction func, string text, params GUILayoutOption[] options) { return screenRect; }
-		public static Rect Window(int id, Rect screenRect, GUI.WindowFunction func, GUIContent content, params GUILayoutOption[] options) { return screenRect; }
+		public static Rect Window(int id, Rect screenRect, GUI.WindowFunction func, string text, params GUILayoutOption[] options) { func(id); return screenRect; }
+		public static Rect Window(int id, Rect screenRect, GUI.WindowFunction func, GUIContent content, params GUILayoutOption[] options) { func(id); return screenRect; }
 		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
 		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
 		public static GUILayoutOption MinWidth(float minWidth) { return new GUILayoutOption(); }
@@ -245,10 +281,24 @@ namespace UnityEngine
 	[Flags]
 	public enum EventModifiers { None = 0, Shift = 1, Control = 2, Alt = 4, Command = 8, Numeric = 16, CapsLock = 32, FunctionKey = 64 }
 
-	// An input event of the immediate-mode GUI; with no OnGUI pass here, current is an empty layout event.
+	// An input event of the immediate-mode GUI. The player loop runs one OnGUI pass a frame, with the key or mouse button
+	// that goes down or up in that frame (Input's), else a repaint.
 	public sealed class Event
 	{
 		public static Event current { get; set; } = new Event { type = EventType.Layout };
+
+		internal static void BeginPass()
+		{
+			GUI.shown.Clear();
+			Vector3 m = Input.mousePosition;
+			Event e = new Event { type = EventType.Repaint, mousePosition = new Vector2(m.x, Screen.height - m.y) };
+			KeyCode k = Input.down != KeyCode.None ? Input.down : Input.up;
+			bool mouse = k >= KeyCode.Mouse0 && k <= KeyCode.Mouse2;
+			if (k != KeyCode.None) e.type = Input.down != KeyCode.None ? (mouse ? EventType.MouseDown : EventType.KeyDown) : (mouse ? EventType.MouseUp : EventType.KeyUp);
+			if (mouse) e.button = k - KeyCode.Mouse0;
+			else e.keyCode = k;
+			current = e;
+		}
 
 		public EventType type { get; set; }
 		public EventType rawType { get { return type; } }

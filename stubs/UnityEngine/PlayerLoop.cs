@@ -1,5 +1,5 @@
 // Stand-in for the Unity player's main loop (no Unity API; the host's interface): runs frames (Start, FixedUpdate,
-// Update, coroutines, Invoke, LateUpdate, end of frame, destroys, level loads), hands each loaded scene to the
+// Update, coroutines, Invoke, LateUpdate, OnGUI, end of frame, destroys, level loads), hands each loaded scene to the
 // host's builder, and resets everything between runs.
 using System;
 using System.Collections.Generic;
@@ -104,7 +104,7 @@ namespace UnityEngine
 			}
 		}
 
-		// One frame: Start for new components, the work posted to the main thread, FixedUpdate, Update, coroutines and Invoke, LateUpdate, end of frame,
+		// One frame: Start for new components, the work posted to the main thread, FixedUpdate, Update, coroutines and Invoke, LateUpdate, OnGUI, end of frame,
 		// end-of-frame destroys and level loads; game time advances by the fixed step.
 		public static void RunFrame()
 		{
@@ -131,6 +131,8 @@ namespace UnityEngine
 			Invokes.Run();
 			Coroutines.Run(Coroutines.Phase.Update);
 			RunCallback("LateUpdate");
+			Event.BeginPass();
+			RunCallback("OnGUI");
 			Coroutines.Run(Coroutines.Phase.EndOfFrame);
 			Scene.FlushDestroys();
 			LoadPending();
@@ -168,6 +170,7 @@ namespace UnityEngine
 			Application.loadedLevelName = "";
 			Application.loadedLevel = -1;
 			Resources.Reset();
+			GUI.pressed = null;
 		}
 	}
 }

@@ -95,6 +95,26 @@ namespace UnityEngine
 			return a.x <= d.x && b.x >= c.x && a.y <= d.y && b.y >= c.y && a.z <= d.z && b.z >= c.z;
 		}
 
+		// Where the ray enters the box (0 from inside it), by the slabs of its three axes.
+		public bool IntersectRay(Ray ray, out float distance)
+		{
+			float near = 0f, far = float.MaxValue;
+			Vector3 a = min, b = max, o = ray.origin, d = ray.direction;
+			for (int i = 0; i < 3; i++)
+			{
+				if (Math.Abs(d[i]) < 1e-9f)
+				{
+					if (o[i] < a[i] || o[i] > b[i]) { distance = 0f; return false; }
+					continue;
+				}
+				float t1 = (a[i] - o[i]) / d[i], t2 = (b[i] - o[i]) / d[i];
+				near = Math.Max(near, Math.Min(t1, t2));
+				far = Math.Min(far, Math.Max(t1, t2));
+			}
+			distance = near;
+			return near <= far;
+		}
+
 		public static bool operator ==(Bounds a, Bounds b) { return a.m_Center == b.m_Center && a.m_Extents == b.m_Extents; }
 		public static bool operator !=(Bounds a, Bounds b) { return !(a == b); }
 		public override bool Equals(object other) { return other is Bounds && this == (Bounds)other; }
@@ -118,7 +138,7 @@ namespace UnityEngine
 		public override string ToString() { return "Origin: " + m_Origin + ", Dir: " + m_Direction; }
 	}
 
-	// No physics here: a RaycastHit is only ever the empty value.
+	// What Physics.Raycast met (the empty value on a miss).
 	public struct RaycastHit
 	{
 		public Vector3 point { get; set; }

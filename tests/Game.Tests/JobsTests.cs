@@ -2,15 +2,14 @@ using System;
 using System.IO;
 using System.Net;
 using System.Reflection;
-using System.Text;
 using UnityEngine;
 using Xunit;
 using static NetworkTests;
 
-// The jobs that run without a game server (flow.md §4): the option dialog (B9), the crash report (A15), DumpViewer's
-// decoding of a saved crash log (I3), the user camera preset (I5) and the re-serialized reply cache (J4). Each goes
-// through the game's components on GameObjects, driven by PlayerLoop.RunFrame, with the files under a temporary
-// persistentDataPath. (MapTool and PreSetTool, I1/I2, take their input from IMGUI, which the stand-in does not run.)
+// The jobs that run without a game server (flow.md §4): the option dialog (B9), the crash report (A15), the user camera
+// preset (I5) and the re-serialized reply cache (J4). Each goes through the game's components on GameObjects, driven
+// by PlayerLoop.RunFrame, with the files under a temporary persistentDataPath. (The tools I1-I4 run from the Player's
+// scenes: ToolsTests.)
 [Collection("game")]
 public class JobsTests
 {
@@ -99,60 +98,6 @@ public class JobsTests
             string report = (string)posted.Value[1];
             Assert.StartsWith("InvalidOperationException: save data lost" + Environment.NewLine, report);
             Assert.Contains(nameof(ThrowsInUpdate), report);
-        }
-        finally
-        {
-            EndRun(folder);
-        }
-    }
-
-    // I3: a crash log that LogMgr built (its queued messages, the system info, the last stack trace, a screenshot) and
-    // saved Base64-encoded is picked in DumpViewer, which decodes it through LogMgr.GetLogFileInfo and shows the
-    // screenshot on the main camera's "LogScreen".
-    [Fact]
-    public void DumpViewerDecodesACrashLogThatLogMgrSaved()
-    {
-        PlayerLoop.Reset();
-        string folder = UsePersistentFolder();
-        try
-        {
-            LogMgr logMgr = new GameObject("LogMgr").AddComponent<LogMgr>();
-            PlayerLoop.RunFrame();
-            logMgr.SaveLogMessage("enter lobby");
-            logMgr.SaveLogMessage("open shop");
-
-            // LogMgr's report writer (nothing in the code calls it yet, so it is reached by name).
-            LogStackTraceInfo last = new LogStackTraceInfo { message = "NullReferenceException", stackTrace = "GUIshop.Update () (at Assets/GUIshop.cs:12)", type = LogType.Exception };
-            LogFileInfo written = (LogFileInfo)Call(logMgr, "GetLogFileInfo", last);
-            written.image = (byte[])Call(logMgr, "GetScreenShotByteData");
-            byte[] report = (byte[])Call(logMgr, "GetLogFileInfoByte", written);
-            string logFile = Path.Combine(folder, "crash.log");
-            Assert.True(logMgr.ByteArrayToFile(logFile, Encoding.Default.GetBytes(Convert.ToBase64String(report))));
-
-            GameObject camera = new GameObject("Main Camera");
-            camera.tag = "MainCamera";
-            camera.AddComponent<Camera>();
-            GameObject logScreen = new GameObject("LogScreen");
-            logScreen.transform.parent = camera.transform;
-            GUITexture shown = logScreen.AddComponent<GUITexture>();
-            DumpViewer viewer = new GameObject("DumpViewer").AddComponent<DumpViewer>();
-            PlayerLoop.RunFrame();
-
-            // The file browser hands the picked file to this callback.
-            Call(viewer, "FileSelectedCallback", logFile);
-
-            LogFileInfo read = (LogFileInfo)typeof(DumpViewer).GetField("m_LogFileInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(viewer);
-            Assert.Equal("enter lobby\nopen shop\n", read.log);
-            Assert.Equal("NullReferenceException", read.lastStackTrace.message);
-            Assert.Equal("GUIshop.Update () (at Assets/GUIshop.cs:12)", read.lastStackTrace.stackTrace);
-            Assert.Equal(LogType.Exception, read.lastStackTrace.type);
-            Assert.Equal(SystemInfo.deviceModel, read.systemInfo.deviceModel);
-            Assert.Equal(SystemInfo.processorCount, read.systemInfo.processorCount);
-            Assert.Equal(Screen.width, read.displayInfo.width);
-            Assert.True(read.stateInfo.connectionInfo.lastConnection);
-            Assert.NotNull(shown.texture);
-            Assert.Equal(Screen.width, shown.texture.width);
-            Assert.Equal(Screen.height, shown.texture.height);
         }
         finally
         {
@@ -312,19 +257,5 @@ public class JobsTests
         PlayerLoop.Reset();
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
         try { Directory.Delete(folder, true); } catch (IOException) { }
-    }
-
-    private static object Call(object target, string method, params object[] args)
-    {
-        Type[] types = Array.ConvertAll(args, a => a.GetType());
-        MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
-        try
-        {
-            return info.Invoke(target, args);
-        }
-        catch (TargetInvocationException e)
-        {
-            throw e.InnerException;
-        }
     }
 }
