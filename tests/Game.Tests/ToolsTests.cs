@@ -118,6 +118,18 @@ public class ToolsTests : IDisposable
         Assert.Equal(CameraPresetDefaultTypes.Dynamic, GameObject.Find("Node2").GetComponent<PresetPoint>().cameraPresetDefaultTypes);
     }
 
+    // A file that is no preset (no XML at all) is refused: no point is loaded.
+    [Fact]
+    public void PreSetToolRefusesAFileThatIsNoPreset()
+    {
+        Directory.CreateDirectory(Path.Combine(folder, "Design", "XML", "Camera"));
+        File.WriteAllText(Path.Combine(folder, "Design", "XML", "Camera", "broken.xml"), "Node1 2.00,5.40,2.00");
+        Scene("PreSetTool", "gui:Name=broken", "gui:Load");
+
+        Assert.False(PreSetTool.instance.m_LoadComplete);
+        Assert.Empty(UnityEngine.Object.FindObjectsOfType<PresetPoint>());
+    }
+
     // I3: a crash log that LogMgr built (its queued messages, the system info, the last stack trace, a screenshot) and
     // saved Base64-encoded is picked in DumpViewer's file browser; it opens on the stack trace, its Log and SystemInfo
     // tabs show the log and the device, and the screenshot is on the main camera's "LogScreen".
