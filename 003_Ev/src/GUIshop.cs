@@ -199,7 +199,8 @@ public class GUIshop : UIRootEx
 		}
 
 		m_NowShopId = shopId;
-		m_BillingId = billingId ?? string.Empty;
+		// A store row (one with a billing id) is bought with cash whatever tab it is on.
+		m_BillingId = string.IsNullOrEmpty(billingId) ? shopItem.live_billing_id ?? string.Empty : billingId;
 
 		if (IsGacha(shopItem) && CheckFullEquipment())
 		{

@@ -166,6 +166,7 @@ namespace Servers
 			r.fever = Fever();
 			r.rolling_interval_time = limits.rolling_interval_time;
 			r.treeitem.AddRange(TreeItems(player));
+			EconomyInfo(player, r);
 			return r;
 		}
 

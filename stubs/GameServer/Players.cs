@@ -135,7 +135,7 @@ namespace Servers
 		}
 
 		/// <summary>A level-1 character of character_master id, its stats from its character_grow row.</summary>
-		lego.Character NewCharacter(PlayerState player, int characterId, int now)
+		internal lego.Character NewCharacter(PlayerState player, int characterId, int now)
 		{
 			lego.CHARACTER_MASTER master = m_Data.GameData.character_master.FirstOrDefault(x => x.character_id == characterId);
 			if (master == null) return null;
