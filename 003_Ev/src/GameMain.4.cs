@@ -699,7 +699,7 @@ public partial class GameMain : MonoBehaviour
         SortQuest( eventQuestList );
         yield return 0;
 
-        if( mainQuestList.Count <= 1 )
+        if( mainQuestList.Count == 1 )
         {
             QUEST_INFO firstMainQuestInfo = safeQuestInfo.GetQuestData( mainQuestList[ 0 ].quest_id );
             if( firstMainQuestInfo == null )
@@ -722,6 +722,7 @@ public partial class GameMain : MonoBehaviour
                 newMainQuest.quest_id = mainQuestInfo.quest_id;
                 newMainQuest.status = (int)QUEST_STATUS.Ready;
                 newMainQuest.contributionCount = 0;
+                mainQuestList.Add( newMainQuest );
             }
         }
     }

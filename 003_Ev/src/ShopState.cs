@@ -197,6 +197,7 @@ public class ShopState : GameState
 	void RequestBM()
 	{
 		lego.QBMList qBmData = new lego.QBMList();
+		Client.Send(qBmData, OnCompleteQBMList);
 	}
 
 	
