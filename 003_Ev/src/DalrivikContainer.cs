@@ -547,7 +547,9 @@ public class DalrivikContainer : MonoBehaviour
 					}
 					else
 					{
-						GameMain.instance.SendQbuyCash(model.orderID);
+						// The store's receipt of the paid order goes with the purchase, as WaitingState sends it.
+						BrivoRix.Unity3d.NtOrderInfo paid = Array.Find(BrivoRix.Unity3d.SdkU3d.getCheckedOrders(), x => x.orderId == model.orderID);
+						GameMain.instance.SendQbuyCash(model.orderID, null != paid ? paid.transactionReceipt : string.Empty);
 					}
 				}
 			}

@@ -461,6 +461,7 @@ public partial class GameMain : MonoBehaviour {
         lego.QbuyCash qbuyCash = new lego.QbuyCash();
         qbuyCash.shop_id = instance.shopItemId;
         qbuyCash.order_id = orderId;
+        qbuyCash.receipt = receipt;
         // The pending order is saved per user id before sending, so an interrupted purchase can be
         // matched to its shop item, order and target after a restart.
         PlayerPrefs.SetInt(string.Format("{0}_shop_id",instance.clientInfo.useruId), instance.shopItemId);
@@ -501,6 +502,7 @@ public partial class GameMain : MonoBehaviour {
         lego.QbuyBMCash qbuyCash = new lego.QbuyBMCash();
         qbuyCash.bm_model_id = instance.bmModelID;
         qbuyCash.order_id = orderId;       
+        qbuyCash.receipt = receipt;
         // Model-based purchases store bm_model_id in place of shop_id, and only this callback
         // hides the network loading screen.
         PlayerPrefs.SetInt(string.Format("{0}_bm_model_id", instance.clientInfo.useruId), instance.bmModelID);

@@ -109,7 +109,7 @@ namespace Player
 		}
 
 		// What UIButtonMessage does for a button named btn_name under the screen: the screen's root gets
-		// OnButton_btn_name(button). False while that screen is not up or does not take input yet: NGUI drops a press
+		// OnButton_btn_name(button); a checkbox gets the click. False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
 		public static bool Tap(string path)
 		{
@@ -120,6 +120,12 @@ namespace Player
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
+			// A checkbox (a tab) takes the click itself, as NGUI's UICheckbox does, and tells the screen.
+			if (target != null && target.GetComponent<UICheckbox>() != null)
+			{
+				target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+				return true;
+			}
 			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
 		}
