@@ -154,7 +154,8 @@ public class EconomyTests : IClassFixture<LobbyRun>
     // G3 cash: the luna row opens an order (Qbeginorder) and hands it to the store SDK, which answers unpaid: the game
     // says the payment was not completed and nothing is paid. Once the store has the order paid (the test's own
     // setOrderPaid), the SDK answers again and the purchase (QbuyCash with the store's receipt) pays the luna; the next
-    // shop visit offers the banner model (QBMList). An order sent with no paid receipt is refused and shown.
+    // shop visit offers the banner model (QBMList). An order sent with no paid receipt, and the paid one sent again as a
+    // banner model (QbuyBMCash), are refused and shown.
     [Fact]
     public void CashOrderPaysOnlyWhenTheStoreHasItPaid()
     {
@@ -181,6 +182,9 @@ public class EconomyTests : IClassFixture<LobbyRun>
         GameMain.instance.SendQbuyCash(account.orders.Last().order_id);
         Assert.True(GameRun.RunUntil(() => Shows(shown, "The purchase could not be completed.")), "no refusal shown; popup " + Popup);
         Assert.False(account.orders.Last().taken);
+        shown = PopupMgr.instance.currentPopupInfo;
+        GameMain.instance.SendQbuyBMCash(order.order_id, "receipt-" + order.order_id);
+        Assert.True(GameRun.RunUntil(() => Shows(shown, "This order cannot be bought.")), "the paid order was taken again as a banner model; popup " + Popup);
         Assert.Equal(luna + 100, account.wallet.luna);
     }
 
