@@ -22,6 +22,7 @@ public partial class GameMain : MonoBehaviour {
         kakaoManageRecommandList = new List<KakaoFriend>();
         currentFriendNickname = string.Empty;
         friendUserInfo = new PartyInfo[5];
+        for (int i = 0; i < friendUserInfo.Length; i++) friendUserInfo[i] = new PartyInfo();
         canEnterFriendsLobby = true;
         frinedsInven = new List<FrinedsInven>();
         inviteFriendInfo = new List<InviteFriendInfo>();

@@ -63,6 +63,7 @@ namespace Servers
 			}
 			// There is no sign-in service to check the SDK session with; the latest one is kept.
 			player.sessionid = q.sessionid;
+			player.last_login = Now();
 			player.last_seq = 0;
 			player.last_reply = null;
 
@@ -153,9 +154,9 @@ namespace Servers
 				last_clear_stage_id = player.last_clear_stage_id,
 				memberNo = player.username,
 				push_flag = lego.PUSH_FLAG.PUSH_ON,
-				num_friend = 0,
+				num_friend = player.friends.Count,
 				max_friend = limits.max_friend,
-				num_invite = 0,
+				num_invite = player.invites.Count,
 				max_invite = limits.max_invite,
 			};
 			r.user.complete_tutorial.AddRange(player.complete_tutorial);
@@ -218,14 +219,6 @@ namespace Servers
 			r.review_flag = 0;
 			r.wallet = player.wallet;
 			r.fever = Fever();
-			return r;
-		}
-
-		object FriendList(Call call)
-		{
-			// No other player is anyone's friend here: the list is empty.
-			lego.RfriendList r = new lego.RfriendList();
-			r.res = call.Player == null ? lego.friendResult.FRIEND_UNKNOWN_ERROR : lego.friendResult.FRIEND_PACKET_RESULT_OK;
 			return r;
 		}
 

@@ -61,6 +61,9 @@ namespace Servers
 			m_StateFile = string.IsNullOrEmpty(stateFile) ? null : Path.GetFullPath(stateFile);
 			if (m_StateFile != null && File.Exists(m_StateFile))
 				m_Store = JsonSerializer.Deserialize<Store>(File.ReadAllText(m_StateFile), GameDataStore.JsonOptions) ?? new Store();
+			// The other players the server starts with (server/social.json), made once like new accounts.
+			foreach (SocialInfo.ListedPlayer listed in SocialInfo.Load(data.Folder).players)
+				if (Find(listed.username) == null) Create(listed.username, null, null, listed.nickname);
 		}
 
 		public IReadOnlyList<PlayerState> All { get { lock (m_Lock) return m_Store.players.ToList(); } }

@@ -15,7 +15,7 @@ namespace Player
 {
 	public static class Program
 	{
-		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--log]";
+		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]";
 
 		public static int Main(string[] args)
 		{
@@ -42,6 +42,8 @@ namespace Player
 						i++;
 						break;
 					case "--tap": taps.Enqueue(value); i++; break;
+					// Typed text: taken in order with the taps, once the screen is up (screen/input_name=text).
+					case "--type": taps.Enqueue(value); i++; break;
 					default: Console.Error.WriteLine(Usage); return 2;
 				}
 			}
@@ -119,7 +121,12 @@ namespace Player
 			if (root == null || !UICamera.enableInput) return false;
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
-			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
+			int equals = button.IndexOf('=');
+			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
+			// Typed text goes into the input (or label) of that name; a checkbox (chb_*) gets NGUI's click.
+			if (equals >= 0 && target != null && target.GetComponent<UIInput>() != null) { target.GetComponent<UIInput>().text = button.Substring(equals + 1); return true; }
+			if (equals >= 0 && target != null && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
+			if (target != null && target.GetComponent<UICheckbox>() != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
 			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
 		}

@@ -17,7 +17,7 @@ public class BootTests
             Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => GameStateMgr.instance != null && GameStateMgr.instance.currentGameState is LobbyState, 1500),
                 "no Lobby; state " + GameRun.State() + "\n" + run.ServerLog());
 
-            PlayerState account = Assert.Single(run.Server.Players.All);
+            PlayerState account = Assert.Single(run.Server.Players.All, x => x.sessionid != null); // the one that logged in
             lego.Rmyinfo info = GameMain.instance.myInfo;
             Assert.Equal(account.useruid, info.user.useruid);
             Assert.Equal(account.nickname, info.user.nickname);
