@@ -214,7 +214,7 @@ namespace Servers
 			r.attendance_count = player.attendance_count;
 			r.album_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
 			r.gift_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
-			r.friend_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			r.friend_new_check = player.invites.Count > 0 ? lego.NewCheck.NEW_CHECK_NEW : lego.NewCheck.NEW_CHECK_NORMAL;
 			r.item_album_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
 			r.review_flag = 0;
 			r.wallet = player.wallet;
