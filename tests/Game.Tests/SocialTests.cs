@@ -14,6 +14,7 @@ using Xunit;
 [Collection("game")]
 public class SocialTests : IClassFixture<LobbyRun>
 {
+    private static readonly SocialInfo social = SocialInfo.Load(GameRun.DataFolder());
     private readonly LobbyRun run;
     private readonly PlayerState me, aria, bran;
 
@@ -133,7 +134,7 @@ public class SocialTests : IClassFixture<LobbyRun>
         Assert.Equal(aria.useruid, Assert.Single(GameMain.instance.IDSearchList).useruId);
     }
 
-    // F1: the friend point button of a friend's row (QsendFriendPoint) pays the friend 10 points and starts the day's
+    // F1: the friend point button of a friend's row (QsendFriendPoint) pays the friend the friend points of social.json and starts the day's
     // wait shown on the row; a second press the same day is refused and shown, and pays nothing.
     [Fact]
     public void FriendPointIsPaidToTheFriendOnceADay()
@@ -142,12 +143,12 @@ public class SocialTests : IClassFixture<LobbyRun>
         ulong before = aria.wallet.fp;
         OpenFriends();
         Assert.True(GameRun.TapAndRunUntil("itm_game_friend_list$1/btn_game_friend_list_fp", () => GameMain.instance.friendsList[0].fpendtime > 0), "the friend point was never answered");
-        Assert.Equal(before + 10, aria.wallet.fp);
-        Assert.InRange(GameMain.instance.friendsList[0].fpendtime - GameTime.GetCurrntUTCTime(), 86000, 86400);
+        Assert.Equal(before + (ulong)social.friend_point, aria.wallet.fp);
+        Assert.InRange(GameMain.instance.friendsList[0].fpendtime - GameTime.GetCurrntUTCTime(), social.friend_point_interval - 60, social.friend_point_interval);
 
         GameRun.Tap("itm_game_friend_list$1/btn_game_friend_list_fp");
         Assert.Equal(GameMain.instance.GetResString(lego.SendFriendPointResult.SEND_FRIENDPOINT_NOT_BACKTIME_ERROR.ToString()), PopupMessage());
-        Assert.Equal(before + 10, aria.wallet.fp);
+        Assert.Equal(before + (ulong)social.friend_point, aria.wallet.fp);
     }
 
     // F2: the info button of a friend's row (QuserInfo) opens that friend's lobby with the friend's party; the lobby
@@ -164,7 +165,7 @@ public class SocialTests : IClassFixture<LobbyRun>
         Assert.Equal(new[] { party.lcharacteruid, party.p1characteruid, party.p2characteruid }, GameMain.instance.friendUserInfo[0].unitInfo.Select(x => x.characteruid));
         Assert.True(GameRun.RunUntil(() => GameMain.instance.frinedsInven.Count == bran.characters.Count), "the friend's characters never came");
 
-        Assert.True(GameRun.TapAndRunUntil("friend_lobby/btn_fp", () => bran.wallet.fp == before + 10), "no friend point from the friend's lobby");
+        Assert.True(GameRun.TapAndRunUntil("friend_lobby/btn_fp", () => bran.wallet.fp == before + (ulong)social.friend_point), "no friend point from the friend's lobby");
     }
 
     // F2: a player found by nickname is not a friend: the lobby visited from the search row offers a friend request
@@ -204,7 +205,7 @@ public class SocialTests : IClassFixture<LobbyRun>
         ulong before = me.wallet.fp;
         GameRun.Tap("itm_dlg_boast_friend_list$1/btn_send");
         Assert.True(GameRun.TapAndRunUntil("okcancelpopup/btn_ok", () => run.ServerAnswered("QKakaoBoastFp")), "no boast sent");
-        Assert.Equal(before + (ulong)SocialInfo.Load(GameRun.DataFolder()).boast_fp, me.wallet.fp);
+        Assert.Equal(before + (ulong)social.boast_fp, me.wallet.fp);
         UnityEngine.Object.Destroy(row.gameObject);
     }
 
@@ -234,7 +235,7 @@ public class SocialTests : IClassFixture<LobbyRun>
             lego.RsendFriendPoint second = b.Send<lego.RsendFriendPoint>(new lego.QsendFriendPoint { receive_useruid = aria.useruid, send_fp = 10 });
             Assert.Equal((lego.SendFriendPointResult.SEND_FRIENDPOINT_PACKET_RESULT_OK, lego.SendFriendPointResult.SEND_FRIENDPOINT_NOT_BACKTIME_ERROR), (first.res, second.res));
             Assert.Equal(first.fp_endtime, second.fp_endtime);
-            Assert.Equal(before + 10, aria.wallet.fp);
+            Assert.Equal(before + (ulong)social.friend_point, aria.wallet.fp);
 
             Assert.Equal(lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_INPUT_NICKNAME, a.Send<lego.RnicknameSearch>(new lego.QnicknameSearch { nickname = " " }).res);
             Assert.Equal(lego.nicknameSearchResult.NICKNAME_SEARCH_NOT_FOUND_USER, a.Send<lego.RnicknameSearch>(new lego.QnicknameSearch { nickname = aria.nickname }).res);
