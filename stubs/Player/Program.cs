@@ -3,7 +3,8 @@
 // A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
 // screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
 // --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
-// field Name), a left click at a screen point, a key pressed and released.
+// field Name), a left click at a screen point, a key pressed and released. --type "screen/input_name=text" types into
+// that screen's NGUI input; a tap on a checkbox (chb_*) clicks it. It also prints the message of each popup shown.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -95,7 +96,7 @@ namespace Player
 		{
 			Stopwatch clock = Stopwatch.StartNew();
 			float start = Time.time;
-			string scene = null, state = null, tutorial = null;
+			string scene = null, state = null, tutorial = null, popup = null;
 			lego.Rmyinfo shown = null;
 			List<string> shownBefore = new List<string>();
 			int frame = 0;
@@ -114,6 +115,8 @@ namespace Player
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
 				string tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorialName;
 				if (!string.IsNullOrEmpty(tu) && tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tutorial = tu));
+				string message = Popup();
+				if (message != popup && (popup = message) != null) print("[player] frame " + frame + ": popup \"" + message + "\"");
 				if (taps.Count > 0 && Press(taps.Peek())) print("[player] frame " + frame + ": " + (taps.Peek().Contains(':') ? "" : "tap ") + taps.Dequeue());
 				foreach (string text in GUI.shown.Except(shownBefore).Where(t => t.Trim().Length > 0)) print("[player] frame " + frame + ": shows " + text);
 				shownBefore = GUI.shown.ToList();
@@ -169,6 +172,18 @@ namespace Player
 			if (s_Step < 3) return false;
 			s_Step = 0;
 			return true;
+		}
+
+		// The message of the popup PopupMgr shows (its OK or OK/Cancel dialog); null while none is up.
+		static string Popup()
+		{
+			if (PopupMgr.instance == null) return null;
+			foreach (string dialog in new[] { "okpopup", "okcancelpopup" })
+			{
+				Transform label = PopupMgr.instance.transform.Find(dialog + "/AnchorCenter/pnl_Center/lbl_notice");
+				if (label != null && label.gameObject.activeInHierarchy) return label.GetComponent<UILabel>().text;
+			}
+			return null;
 		}
 
 		// The account, wallet and party the game holds (GameMain.myInfo).
