@@ -1,11 +1,14 @@
 // Stands in for the Unity player executable: starts the server stand-in on loopback, points the scenes' addresses at
-// it, loads scene 0 and runs the player loop at the wall clock's pace, printing each scene and state change and each
-// popup the game shows.
+// it, loads scene 0 and runs the player loop at the wall clock's pace, printing each scene and state change.
 // A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
-// screen's UIRootEx. "screen/input_name=text" types the text into that UIInput (in place of what it held) and presses Enter, as the keyboard does.
+// screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
+// --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
+// field Name), a left click at a screen point, a key pressed and released. --type "screen/input_name=text" types into
+// that screen's NGUI input; a tap on a checkbox (chb_*) clicks it. It also prints the message of each popup shown.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -16,12 +19,13 @@ namespace Player
 {
 	public static class Program
 	{
-		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name|screen/input_name=text]... [--log]";
+		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]";
 
 		public static int Main(string[] args)
 		{
 			int frames = 900;
-			string data = null, serverData = null, state = null;
+			string data = null, serverData = null, state = null, scene = null;
 			bool log = false;
 			Queue<string> taps = new Queue<string>();
 			List<int> tutorials = new List<int>();
@@ -43,6 +47,11 @@ namespace Player
 						i++;
 						break;
 					case "--tap": taps.Enqueue(value); i++; break;
+					// Typed text: taken in order with the taps, once the screen is up (screen/input_name=text).
+					case "--type": taps.Enqueue(value); i++; break;
+					case "--scene": scene = value; i++; break;
+					case "--gui": case "--click": case "--key": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
+					case "--pick": FileBrowser.pick = Path.GetFullPath(value); i++; break;
 					default: Console.Error.WriteLine(Usage); return 2;
 				}
 			}
@@ -58,7 +67,7 @@ namespace Player
 			{
 				// --complete-tutorial: a new account starts with these tutorials done (past the pre-ingame one).
 				if (tutorials.Count > 0) server.NewPlayerCompleteTutorial = tutorials;
-				Start(server);
+				Start(server, scene);
 				// --log: the game's own log, which GameMain.Awake switches off, stays on.
 				int run = Run(frames, taps, () => { if (log) DebugFileLogger.is_use_origin_logger = true; return false; }, Console.WriteLine);
 				Console.WriteLine("[player] stopped after " + run + " frames");
@@ -66,8 +75,8 @@ namespace Player
 			return 0;
 		}
 
-		// Points the scenes at the server, registers them and asks for scene 0 (built on the first frame).
-		public static void Start(GameServer server)
+		// Points the scenes at the server, registers them and asks for scene 0, or the named one (built on the first frame).
+		public static void Start(GameServer server, string scene = null)
 		{
 			Scenes.platformUrl = server.PlatformUrl;
 			Scenes.gameServerUrl = server.GameUrl;
@@ -75,7 +84,8 @@ namespace Player
 			Scenes.gameDataUrl = server.GameDataUrl;
 			Scenes.webUrl = server.WebUrl;
 			Scenes.Register();
-			Application.LoadLevel(0);
+			if (scene == null) Application.LoadLevel(0);
+			else Application.LoadLevel(scene);
 		}
 
 		// How many times faster than the wall clock game time may pass (the tests run the game faster; 1 = real time).
@@ -87,9 +97,9 @@ namespace Player
 		{
 			Stopwatch clock = Stopwatch.StartNew();
 			float start = Time.time;
-			string scene = null, state = null, tutorial = null;
+			string scene = null, state = null, tutorial = null, popup = null;
 			lego.Rmyinfo shown = null;
-			PopupInfo popup = null;
+			List<string> shownBefore = new List<string>();
 			int frame = 0;
 			while (frame < maxFrames && !PlayerLoop.QuitRequested && !until())
 			{
@@ -106,35 +116,82 @@ namespace Player
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
 				string tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorialName;
 				if (!string.IsNullOrEmpty(tu) && tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tutorial = tu));
-				PopupInfo shownPopup = PopupMgr.instance == null ? null : PopupMgr.instance.currentPopupInfo;
-				if (shownPopup != null && shownPopup != popup) print("[player] frame " + frame + ": popup \"" + (popup = shownPopup).message + "\"");
-				if (taps.Count > 0 && Tap(taps.Peek())) print("[player] frame " + frame + ": tap " + taps.Dequeue());
+				string message = Popup();
+				if (message != popup && (popup = message) != null) print("[player] frame " + frame + ": popup \"" + message + "\"");
+				if (taps.Count > 0 && Press(taps.Peek())) print("[player] frame " + frame + ": " + (taps.Peek().Contains(':') ? "" : "tap ") + taps.Dequeue());
+				foreach (string text in GUI.shown.Except(shownBefore).Where(t => t.Trim().Length > 0)) print("[player] frame " + frame + ": shows " + text);
+				shownBefore = GUI.shown.ToList();
 			}
 			return frame;
 		}
 
 		// What UIButtonMessage does for a button named btn_name under the screen: the screen's root gets
-		// OnButton_btn_name(button). False while that screen is not up or does not take input yet: NGUI drops a press
+		// OnButton_btn_name(button); a checkbox gets the click. False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
 		public static bool Tap(string path)
 		{
-			int slash = path.IndexOf('/'), eq = path.IndexOf('=');
-			string screen = path.Substring(0, slash), button = path.Substring(slash + 1, (eq < 0 ? path.Length : eq) - slash - 1);
+			int slash = path.IndexOf('/');
+			string screen = path.Substring(0, slash), button = path.Substring(slash + 1);
 			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen);
 			if (root == null || !UICamera.enableInput) return false;
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
-			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
-			UIInput input = eq < 0 || target == null ? null : target.GetComponent<UIInput>();
+			int equals = button.IndexOf('=');
+			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
+			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
+			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
+			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();
 			if (input != null)
 			{
-				input.text = string.Empty;
-				input.selected = true;
-				input.SendMessage("OnInput", path.Substring(eq + 1) + "\n");
+				input.text = button.Substring(equals + 1);
+				if (!string.IsNullOrEmpty(input.functionName)) { input.selected = true; input.SendMessage("OnInput", "\n"); }
 				return true;
 			}
+			if (equals >= 0 && target != null && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
+			if (target != null && target.GetComponent<UICheckbox>() != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
 			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
+		}
+
+		// One step of a queued input; true once it is done. "gui:TEXT": GUI.pressed is set, and done once a control took it;
+		// "click:X,Y" and "key:KEY": the key (the left mouse button at X,Y) goes down in one frame and up in the next.
+		static int s_Step;
+		static bool Press(string input)
+		{
+			int colon = input.IndexOf(':');
+			if (colon < 0) return Tap(input);
+			string kind = input.Substring(0, colon), value = input.Substring(colon + 1);
+			if (kind == "gui")
+			{
+				if (s_Step == 0) GUI.pressed = value;
+				s_Step = GUI.pressed == null ? 0 : 1;
+				return s_Step == 0;
+			}
+			KeyCode key = KeyCode.Mouse0;
+			if (kind == "click")
+			{
+				string[] xy = value.Split(',');
+				Input.mousePosition = new Vector3(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture), 0f);
+			}
+			else key = (KeyCode)Enum.Parse(typeof(KeyCode), value, true);
+			s_Step++;
+			Input.down = s_Step == 1 ? key : KeyCode.None;
+			Input.up = s_Step == 2 ? key : KeyCode.None;
+			if (s_Step < 3) return false;
+			s_Step = 0;
+			return true;
+		}
+
+		// The message of the popup PopupMgr shows (its OK or OK/Cancel dialog); null while none is up.
+		static string Popup()
+		{
+			if (PopupMgr.instance == null) return null;
+			foreach (string dialog in new[] { "okpopup", "okcancelpopup" })
+			{
+				Transform label = PopupMgr.instance.transform.Find(dialog + "/AnchorCenter/pnl_Center/lbl_notice");
+				if (label != null && label.gameObject.activeInHierarchy) return label.GetComponent<UILabel>().text;
+			}
+			return null;
 		}
 
 		// The account, wallet and party the game holds (GameMain.myInfo).

@@ -24,8 +24,8 @@ public class LobbyTests : IClassFixture<LobbyRun>
         run.BackToLobby();
     }
 
-    // The game's account (a test may log a second player in, who then is the newest).
-    private PlayerState Me { get { return run.Server.Players.All.First(); } }
+    // The game's account (the server holds other players too, and a test may log one more in).
+    private PlayerState Me { get { return run.Server.Players.All.Single(x => x.useruid == GameMain.instance.clientInfo.useruId); } }
 
     private static UIRootEx Root(string name)
     {
