@@ -247,12 +247,13 @@ namespace Servers
 			}
 			if (message is lego.QChatLogout)
 			{
-				// The others in the channel hear that the player left; the player's connection ends.
+				// The others in the channel hear that the player left; the connection is logged out (the client closes it).
 				foreach (TcpConnection member in m_Members.Where(x => x != connection && connection.Channel != null && x.Channel == connection.Channel))
 					member.Send(new lego.NChatLogout { res = lego.ChatLogoutResult.CHAT_LOGOUT_RESULT_OK, user_info = Info(connection) });
 				m_Members.Remove(connection);
 				m_Server.Write("chat: " + connection.Player.nickname + " logs out");
-				connection.Close();
+				connection.Player = null;
+				connection.Channel = null;
 				return;
 			}
 			if (message is lego.RChatPing)
