@@ -307,8 +307,8 @@ public class LobbyTests : IClassFixture<LobbyRun>
         GameRun.Tap("dlg_chat/btn_chat_close");
     }
 
-    // B11: the lobby's coupon button opens the coupon view; a code the server holds pays its rewards into the gift box
-    // once, a used or unknown code is refused and the game says why.
+    // B11: the lobby's (or the option dialog's) coupon button opens the coupon view; a code the server holds pays its
+    // rewards into the gift box once, a used or unknown code is refused and the game says why.
     [Fact]
     public void CouponCodePaysOnceAndUnknownOrUsedCodesAreRefused()
     {
@@ -321,9 +321,10 @@ public class LobbyTests : IClassFixture<LobbyRun>
         Assert.Equal(coupon.rewards.Select(x => ((int)x.gift_type, x.amount)), me.gifts.Skip(gifts).Select(x => (x.atype, x.aqty)));
         Assert.True(GameRun.RunUntil(() => Popup() == GameMain.instance.GetLocaleString(7020013)));
 
-        foreach ((string code, string why) in new[] { (coupon.key, "COUPON_ALREADY_USED"), ("NO-SUCH-CODE", "COUPON_INVALID_COUPON_ERROR") })
+        // The option dialog's coupon button opens the same view.
+        foreach ((string opens, string code, string why) in new[] { ("lobby/btn_setting dlg_option/btn_option_coupon", coupon.key, "COUPON_ALREADY_USED"), ("lobby/btn_coupon", "NO-SUCH-CODE", "COUPON_INVALID_COUPON_ERROR") })
         {
-            GameRun.Tap("lobby/btn_coupon");
+            Assert.True(GameRun.TapAndRunUntil(opens, () => Root("coupon(Clone)") != null), opens + ": no coupon view");
             GameRun.Tap("coupon(Clone)/input_code=" + code);
             Assert.True(GameRun.TapAndRunUntil("coupon(Clone)/btn_ok", () => Popup() == Locale(why)), code + ": no refusal shown; popup " + Popup());
         }
