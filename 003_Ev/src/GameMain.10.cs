@@ -461,9 +461,11 @@ public partial class GameMain : MonoBehaviour {
         lego.QbuyCash qbuyCash = new lego.QbuyCash();
         qbuyCash.shop_id = instance.shopItemId;
         qbuyCash.order_id = orderId;
+        qbuyCash.receipt = receipt;
         // The pending order is saved per user id before sending, so an interrupted purchase can be
-        // matched to its shop item, order and target after a restart.
+        // matched to its shop item, order, receipt and target after a restart.
         PlayerPrefs.SetInt(string.Format("{0}_shop_id",instance.clientInfo.useruId), instance.shopItemId);
+        PlayerPrefs.SetString(string.Format("{0}_receipt", instance.clientInfo.useruId), receipt);
         // The user id is cast to int for storage; ids beyond the int range would be stored
         // wrapped.
         PlayerPrefs.SetInt(string.Format("{0}_user_id", instance.clientInfo.useruId), (int)instance.clientInfo.useruId);       

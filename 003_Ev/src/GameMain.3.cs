@@ -371,9 +371,9 @@ public partial class GameMain : MonoBehaviour {
             });
         }
 
-        // The current state must be an SDKLoginState. Any other state makes the cast yield null.
+        // From SDKLoginState the state is marked; ReentranceState (ReLoginScene) starts this with no current state.
         SDKLoginState sdkLoiginState = GameStateMgr.instance.currentGameState as SDKLoginState;
-        sdkLoiginState.endInit = true;
+        if (sdkLoiginState != null) sdkLoiginState.endInit = true;
         instance.jc.Login();
         DebugFileLogger.Log("GameMain :: SDKLogin  WaitForCondition DalrivikContainer.logged_in");
 

@@ -864,7 +864,8 @@ public class LobbyState : GameState
 
     void CheckBuyCashExceptional()
     {
-        if (PlayerPrefs.HasKey("buy_cash_target") == false)
+        // The Send*Cash calls keep the order under keys prefixed with the user id ("<useruId>_buy_cash_target" ...).
+        if (PlayerPrefs.HasKey(string.Format("{0}_buy_cash_target", GameMain.instance.clientInfo.useruId)) == false)
         {
             DebugFileLogger.Log("Not Exception");
             return;
@@ -881,9 +882,9 @@ public class LobbyState : GameState
 
         string postString = string.Format("{0}_", GameMain.instance.clientInfo.useruId);
         GameMain.instance.buyCashTarget = (BuyCashTarget)PlayerPrefs.GetInt(postString + "buy_cash_target");
-        // The unprefixed flag is deleted before the data is validated. Each saved flag therefore
-        // allows at most one resend attempt, even when the checks below return early.
-        PlayerPrefs.DeleteKey("buy_cash_target");
+        // The flag is deleted before the data is validated. Each saved flag therefore allows at
+        // most one resend attempt, even when the checks below return early.
+        PlayerPrefs.DeleteKey(postString + "buy_cash_target");
 
         string orderID = string.Empty;
         string receipt = string.Empty;

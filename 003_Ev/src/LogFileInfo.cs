@@ -13,4 +13,10 @@ public class LogFileInfo
 	public DisplayInfo displayInfo = new DisplayInfo();
 	public LogStackTraceInfo lastStackTrace = new LogStackTraceInfo();
 	public LogStateInfo stateInfo = new LogStateInfo();
+
+	/// <summary>The report as the game server gets it (LogMgr.DetectError): the exception with its stack trace, then the last log lines.</summary>
+	public override string ToString()
+	{
+		return lastStackTrace.stackTrace + "\n" + log;
+	}
 }

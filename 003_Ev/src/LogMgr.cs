@@ -54,6 +54,10 @@ public class LogMgr : MonoBehaviour
 				DebugFileLogger.Log("RegisterLogCallback OK");
 				Application.RegisterLogCallback(LogHandler);
 			}
+			if(useWriteLog2File)
+			{
+				StartCoroutine(ErasePrevLog());
+			}
 		}
 	}
 
@@ -120,10 +124,12 @@ public class LogMgr : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Only exceptions are forwarded to the crash SDK. Every other log type is ignored here.
+	/// Every message is kept (SaveLogMessage). Exceptions are forwarded to the crash SDK, and the
+	/// first one from each place (GetExceptionKey) is reported to the game server.
 	/// </summary>
 	public void LogHandler(string message, string stackTrace, LogType type)
 	{
+		SaveLogMessage(message);
 		switch (type)
 		{
 			case LogType.Exception:
@@ -131,6 +137,10 @@ public class LogMgr : MonoBehaviour
 				// The message goes in front of the trace, so the SDK gets both in one text.
 				stackTrace = message + Environment.NewLine + stackTrace;
 				BrivoRix.Unity3d.SdkU3d.postExceptionMessage(message, stackTrace);
+				if(m_Exceptions.Add(GetExceptionKey(stackTrace)))
+				{
+					DetectError(new LogStackTraceInfo { message = message, stackTrace = stackTrace, type = type });
+				}
 				break;
 		}
 		

@@ -631,9 +631,7 @@ public partial class PacketReciever : MonoBehaviour
 			PlayerPrefs.DeleteKey(text + "receipt");
 			PlayerPrefs.DeleteKey(text + "order_id");
 			PlayerPrefs.DeleteKey(text + "receive_useruid");
-			// This key has no user prefix, unlike the keys above, so it is not the per-user
-			// "buy_cash_target" removed in the cash handler.
-			PlayerPrefs.DeleteKey("buy_cash_target");
+			PlayerPrefs.DeleteKey(text + "buy_cash_target");
 			if (currentGameState.gameStateType == GameStateTypes.Shop)
 			{
 				ShopState shopState = GameStateMgr.instance.currentGameState as ShopState;

@@ -41,6 +41,8 @@ namespace Servers
 		public System.Collections.Generic.List<int> NewPlayerCompleteTutorial { get { return Players.NewPlayerCompleteTutorial; } set { Players.NewPlayerCompleteTutorial = value; } }
 		/// <summary>When set, a new account without a nickname is answered CREATE_NICKNAME, so the client asks for one.</summary>
 		public bool AskNickname { get { return m_Game.AskNickname; } set { m_Game.AskNickname = value; } }
+		/// <summary>The platform service's switches: maintenance, forced update, ban, heartbeat interval, activation code.</summary>
+		public PlatformSettings Platform { get; set; } = new PlatformSettings();
 		/// <summary>Where the server logs; Console.Out by default, null for silence.</summary>
 		public Action<string> Log = s => Console.WriteLine("[server] " + s);
 

@@ -40,11 +40,21 @@ namespace Servers
 			PlayerState player = m_Server.Players.Find(q.username);
 			if (player == null)
 			{
+				// With an activation code set, a new account needs it: without it or with a wrong one the client is asked
+				// for the code (again). (The protocol's codes end at -14: it has no wire value for a "wrong code" reply.)
+				string code = m_Server.Platform.ActivationCode;
+				if (!string.IsNullOrEmpty(code) && q.activate_code != code)
+				{
+					m_Server.Write("login: activation code " + (string.IsNullOrEmpty(q.activate_code) ? "asked" : "'" + q.activate_code + "' refused") + " for " + q.username);
+					r.res = lego.zenvalorloginError.ZENVALORLOGIN_INPUT_ACTIVATE_CODE;
+					return r;
+				}
 				if (!string.IsNullOrEmpty(q.nickname))
 				{
 					lego.zenvalorloginError nicknameError = CheckNickname(q.nickname);
 					if (nicknameError != lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK)
 					{
+						m_Server.Write("login: nickname '" + q.nickname + "' refused: " + nicknameError);
 						r.res = nicknameError;
 						return r;
 					}
@@ -114,11 +124,11 @@ namespace Servers
 		lego.zenvalorloginError CheckNickname(string nickname)
 		{
 			if (nickname.Length < 2 || nickname.Length > 12)
-				return lego.zenvalorloginError.ZENVALORLOGIN_NICKNAME_LENGTH_ERROR;
+				return lego.zenvalorloginError.ZENVALORLOGIN_INVALID_NICKNAME_ERROR; // (the protocol has no wire value for the length error)
 			if (nickname.Any(c => char.IsWhiteSpace(c) || char.IsControl(c)))
 				return lego.zenvalorloginError.ZENVALORLOGIN_INVALID_NICKNAME_ERROR;
 			if (m_Data.SlangData.nickname.Concat(m_Data.SlangData.common).Any(x => !string.IsNullOrEmpty(x) && nickname.IndexOf(x, StringComparison.OrdinalIgnoreCase) >= 0))
-				return lego.zenvalorloginError.ZENVALORLOGIN_SLANG_NICKNAME_ERROR;
+				return lego.zenvalorloginError.ZENVALORLOGIN_INVALID_NICKNAME_ERROR; // the client shows this one in its nickname dialog
 			if (m_Server.Players.All.Any(x => string.Equals(x.nickname, nickname, StringComparison.OrdinalIgnoreCase)))
 				return lego.zenvalorloginError.ZENVALORLOGIN_DUPLICATE_NICKNAME_ERROR;
 			return lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK;

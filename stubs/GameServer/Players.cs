@@ -85,6 +85,16 @@ namespace Servers
 			lock (m_Lock) m_BySession[token] = player;
 		}
 
+		/// <summary>Drops an account (a withdrawal): its state and its sessions go; the next login makes a new one.</summary>
+		internal void Remove(PlayerState player)
+		{
+			lock (m_Lock)
+			{
+				m_Store.players.Remove(player);
+				foreach (string token in m_BySession.Where(x => x.Value == player).Select(x => x.Key).ToList()) m_BySession.Remove(token);
+			}
+		}
+
 		/// <summary>Makes a new account: a user id, a wallet and the starting party from new_player.json.</summary>
 		internal PlayerState Create(string username, string sessionid, string udid, string nickname)
 		{

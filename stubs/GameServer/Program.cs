@@ -1,6 +1,8 @@
 // Console entry of the game-server stand-in: starts it on 127.0.0.1 and prints what it serves.
 //   dotnet run --project stubs/GameServer -- [--port N] [--data 003_Ev/Data] [--state players.json] [--ask-nickname]
 //                                            [--complete-tutorial 3,4]   (tutorial ids a new account has completed)
+//                                            [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON]
+//                                            [--heartbeat SECONDS]       (the platform's switches, PlatformSettings)
 using System;
 using System.IO;
 using System.Threading;
@@ -16,6 +18,7 @@ namespace Servers
 			string state = null;
 			bool askNickname = false;
 			System.Collections.Generic.List<int> tutorials = null;
+			PlatformSettings platform = new PlatformSettings();
 			for (int i = 0; i < args.Length; i++)
 			{
 				string arg = args[i];
@@ -23,11 +26,17 @@ namespace Servers
 				else if (arg == "--data" && i + 1 < args.Length) data = args[++i];
 				else if (arg == "--state" && i + 1 < args.Length) state = args[++i];
 				else if (arg == "--ask-nickname") askNickname = true;
+				else if (arg == "--activation-code" && i + 1 < args.Length) platform.ActivationCode = args[++i];
+				else if (arg == "--maintenance" && i + 1 < args.Length) platform.Maintenance = int.Parse(args[++i]);
+				else if (arg == "--update" && i + 1 < args.Length) platform.Update = int.Parse(args[++i]);
+				else if (arg == "--ban" && i + 1 < args.Length) platform.BanReason = args[++i];
+				else if (arg == "--heartbeat" && i + 1 < args.Length) platform.HeartbeatSeconds = int.Parse(args[++i]);
 				else if (arg == "--complete-tutorial" && i + 1 < args.Length)
 					tutorials = new System.Collections.Generic.List<int>(Array.ConvertAll(args[++i].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), int.Parse));
 				else
 				{
-					Console.Error.WriteLine("usage: GameServer [--port N] [--data <folder>] [--state <file>] [--ask-nickname] [--complete-tutorial id,id]");
+					Console.Error.WriteLine("usage: GameServer [--port N] [--data <folder>] [--state <file>] [--ask-nickname] [--complete-tutorial id,id]"
+						+ " [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]");
 					return 2;
 				}
 			}
@@ -40,6 +49,7 @@ namespace Servers
 
 			GameServer server = GameServer.Start(data, port, state);
 			server.AskNickname = askNickname;
+			server.Platform = platform;
 			if (tutorials != null) server.NewPlayerCompleteTutorial = tutorials;
 			Console.WriteLine("data        " + server.DataFolder);
 			Console.WriteLine("platform    " + server.PlatformUrl + "  (/getconfiginfo /activate /heartbeat)");

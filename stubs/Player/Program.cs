@@ -15,7 +15,8 @@ namespace Player
 {
 	public static class Program
 	{
-		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--log]";
+		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--type screen/input=text]... [--log]"
+			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
 		public static int Main(string[] args)
 		{
@@ -24,10 +25,13 @@ namespace Player
 			bool log = false;
 			Queue<string> taps = new Queue<string>();
 			List<int> tutorials = new List<int>();
+			PlatformSettings platform = new PlatformSettings();
+			bool askNickname = false;
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : null;
 				if (args[i] == "--log") { log = true; continue; }
+				if (args[i] == "--ask-nickname") { askNickname = true; continue; }
 				if (value == null) { Console.Error.WriteLine(Usage); return 2; }
 				switch (args[i])
 				{
@@ -42,6 +46,14 @@ namespace Player
 						i++;
 						break;
 					case "--tap": taps.Enqueue(value); i++; break;
+					// Typing into a screen's text field, in order with the taps ("screen/input=text", see Tap).
+					case "--type": taps.Enqueue(value); i++; break;
+					// The platform operator's switches (PlatformSettings) and the server's new-account questions.
+					case "--activation-code": platform.ActivationCode = value; i++; break;
+					case "--maintenance": platform.Maintenance = int.Parse(value); i++; break;
+					case "--update": platform.Update = int.Parse(value); i++; break;
+					case "--ban": platform.BanReason = value; i++; break;
+					case "--heartbeat": platform.HeartbeatSeconds = int.Parse(value); i++; break;
 					default: Console.Error.WriteLine(Usage); return 2;
 				}
 			}
@@ -57,10 +69,12 @@ namespace Player
 			{
 				// --complete-tutorial: a new account starts with these tutorials done (past the pre-ingame one).
 				if (tutorials.Count > 0) server.NewPlayerCompleteTutorial = tutorials;
+				server.AskNickname = askNickname;
+				server.Platform = platform;
 				Start(server);
 				// --log: the game's own log, which GameMain.Awake switches off, stays on.
 				int run = Run(frames, taps, () => { if (log) DebugFileLogger.is_use_origin_logger = true; return false; }, Console.WriteLine);
-				Console.WriteLine("[player] stopped after " + run + " frames");
+				Console.WriteLine("[player] " + (PlayerLoop.QuitRequested ? "the game quit" : "stopped") + " after " + run + " frames");
 			}
 			return 0;
 		}
@@ -103,7 +117,7 @@ namespace Player
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
 				string tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorialName;
 				if (!string.IsNullOrEmpty(tu) && tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tutorial = tu));
-				if (taps.Count > 0 && Tap(taps.Peek())) print("[player] frame " + frame + ": tap " + taps.Dequeue());
+				if (taps.Count > 0 && Tap(taps.Peek())) print("[player] frame " + frame + (taps.Peek().Contains('=') ? ": type " : ": tap ") + taps.Dequeue());
 			}
 			return frame;
 		}
@@ -111,15 +125,26 @@ namespace Player
 		// What UIButtonMessage does for a button named btn_name under the screen: the screen's root gets
 		// OnButton_btn_name(button). False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
+		// "screen/input=text" types the text into the field named input instead (its UIInput, or its label), as the
+		// keyboard does. A screen instantiated from a prefab (the platform's web-view screens) goes by its prefab's name.
 		public static bool Tap(string path)
 		{
-			int slash = path.IndexOf('/');
-			string screen = path.Substring(0, slash), button = path.Substring(slash + 1);
-			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen);
+			int slash = path.IndexOf('/'), eq = path.IndexOf('=');
+			string screen = path.Substring(0, slash), button = path.Substring(slash + 1, (eq < 0 ? path.Length : eq) - slash - 1);
+			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen || r.gameObject.name == screen + "(Clone)");
 			if (root == null || !UICamera.enableInput) return false;
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
+			if (eq >= 0)
+			{
+				UIInput input = target == null ? null : target.GetComponent<UIInput>();
+				UILabel label = target == null ? null : target.GetComponentInChildren<UILabel>();
+				if (input != null) input.text = path.Substring(eq + 1);
+				else if (label != null) label.text = path.Substring(eq + 1);
+				else return false;
+				return true;
+			}
 			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
 		}

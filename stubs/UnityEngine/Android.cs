@@ -1,6 +1,7 @@
 // Stand-in for Unity's Android bridge (Unity 4.x): AndroidJavaObject and AndroidJavaClass. There is no device and no
 // Java: calls do nothing and return default values (a Java object result is a blank AndroidJavaObject of no class,
-// so that a chain of calls goes on returning defaults).
+// so that a chain of calls goes on returning defaults). One call does what the game's activity does: "exitApp" (its
+// DorlevioSDK.ApplicationQuit) ends the application, as Application.Quit does.
 using System;
 
 namespace UnityEngine
@@ -20,7 +21,7 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public void Call(string methodName, params object[] args) { }
+		public void Call(string methodName, params object[] args) { if (methodName == "exitApp") Application.Quit(); }
 		public T Call<T>(string methodName, params object[] args) { return Default<T>(); }
 		public void CallStatic(string methodName, params object[] args) { }
 		public T CallStatic<T>(string methodName, params object[] args) { return Default<T>(); }

@@ -17,7 +17,15 @@ namespace UnityEngine
 
 		public static void LogException(Exception exception)
 		{
-			Application.Write(LogType.Exception, exception == null ? "null" : exception.GetType().Name + ": " + exception.Message, exception == null ? "" : exception.StackTrace);
+			Application.Write(LogType.Exception, exception == null ? "null" : exception.GetType().Name + ": " + exception.Message, exception == null ? "" : UnityStackTrace(exception.StackTrace));
+		}
+
+		// A .NET stack trace in Unity's form, one frame a line: "Type.Method (args) (at path:line)" (LogMgr keys reports by "(at").
+		static string UnityStackTrace(string trace)
+		{
+			if (trace == null) return "";
+			trace = System.Text.RegularExpressions.Regex.Replace(trace, @"^\s*at (.+?) in (.+):line (\d+)\r?$", "$1 (at $2:$3)", System.Text.RegularExpressions.RegexOptions.Multiline);
+			return System.Text.RegularExpressions.Regex.Replace(trace, @"^\s*at ", "", System.Text.RegularExpressions.RegexOptions.Multiline);
 		}
 
 		public static void LogException(Exception exception, Object context) { LogException(exception); }
