@@ -96,7 +96,7 @@ namespace Servers
 		}
 
 		/// <summary>Makes a new account: a user id, a wallet and the starting party from new_player.json.</summary>
-		internal PlayerState Create(string username, string sessionid, string udid, string nickname)
+		public PlayerState Create(string username, string sessionid, string udid, string nickname)
 		{
 			lock (m_Lock)
 			{

@@ -117,7 +117,9 @@ namespace Player
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
 				string tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorialName;
 				if (!string.IsNullOrEmpty(tu) && tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tutorial = tu));
-				if (taps.Count > 0 && Tap(taps.Peek())) print("[player] frame " + frame + (taps.Peek().Contains('=') ? ": type " : ": tap ") + taps.Dequeue());
+				// Typing fills a field at once; a tap presses one button a frame.
+				while (taps.Count > 0 && taps.Peek().Contains('=') && Tap(taps.Peek())) print("[player] frame " + frame + ": type " + taps.Dequeue());
+				if (taps.Count > 0 && Tap(taps.Peek())) print("[player] frame " + frame + ": tap " + taps.Dequeue());
 			}
 			return frame;
 		}

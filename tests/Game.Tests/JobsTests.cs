@@ -7,10 +7,11 @@ using UnityEngine;
 using Xunit;
 using static NetworkTests;
 
-// The jobs that run without a game server (flow.md §4): the option dialog (B9), the crash report (A15), DumpViewer's
+// The jobs that run without a game server (flow.md §4): the option dialog (B9), DumpViewer's
 // decoding of a saved crash log (I3), the user camera preset (I5) and the re-serialized reply cache (J4). Each goes
 // through the game's components on GameObjects, driven by PlayerLoop.RunFrame, with the files under a temporary
 // persistentDataPath. (MapTool and PreSetTool, I1/I2, take their input from IMGUI, which the stand-in does not run.)
+// The crash report (A15) runs in the Player's scenes against the server stand-in (GameRun).
 [Collection("game")]
 public class JobsTests
 {
@@ -77,20 +78,19 @@ public class JobsTests
         }
     }
 
-    // A15: an exception thrown by a component reaches LogMgr's log handler, which hands it to the crash SDK.
+    // A15: LogMgr sits in the Player's scene 0, as in the game. An exception thrown in a frame reaches its log handler,
+    // which hands it to the crash SDK with its stack trace and reports it to the game server (Qlogerror, answered
+    // Rlogerror) once per place that throws; the game's log goes to legoLog.txt.
     [Fact]
-    public void ExceptionInAComponentIsPostedToTheCrashSdkWithItsStackTrace()
+    public void ExceptionInAFrameIsPostedToTheCrashSdkAndReportedOnceToTheServer()
     {
-        PlayerLoop.Reset();
-        string folder = UsePersistentFolder();
-        try
+        using (GameRun run = new GameRun())
         {
-            new GameObject("LogMgr").AddComponent<LogMgr>();
-            PlayerLoop.RunFrame();
-
+            Assert.True(GameRun.RunUntil(() => Application.loadedLevelName == "LoginScene", 400), "no login scene");
             int before = BrivoRix.Unity3d.SdkU3d.calls.Count;
             new GameObject("Broken").AddComponent<ThrowsInUpdate>();
-            PlayerLoop.RunFrame();
+            Assert.True(GameRun.RunUntil(() => run.ServerLog().Contains("game: Qlogerror seq ")), "no Qlogerror; " + run.ServerLog());
+            GameRun.RunUntil(() => false, 10);
 
             var posted = BrivoRix.Unity3d.SdkU3d.calls.GetRange(before, BrivoRix.Unity3d.SdkU3d.calls.Count - before)
                 .Find(c => c.Key == "postExceptionMessage");
@@ -99,10 +99,9 @@ public class JobsTests
             string report = (string)posted.Value[1];
             Assert.StartsWith("InvalidOperationException: save data lost" + Environment.NewLine, report);
             Assert.Contains(nameof(ThrowsInUpdate), report);
-        }
-        finally
-        {
-            EndRun(folder);
+            Assert.Single(run.ServerLog().Split('\n'), x => x.StartsWith("game: Qlogerror seq ") && x.EndsWith("-> Rlogerror LOG_ERROR_PACKET_RESULT_OK"));
+            Assert.Contains("logerror from a device not logged in (", run.ServerLog());
+            Assert.Contains("InvalidOperationException: save data lost", File.ReadAllText(Path.Combine(run.Folder, "legoLog.txt")));
         }
     }
 
