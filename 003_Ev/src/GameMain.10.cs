@@ -503,6 +503,7 @@ public partial class GameMain : MonoBehaviour {
         lego.QbuyBMCash qbuyCash = new lego.QbuyBMCash();
         qbuyCash.bm_model_id = instance.bmModelID;
         qbuyCash.order_id = orderId;       
+        qbuyCash.receipt = receipt;
         // Model-based purchases store bm_model_id in place of shop_id, and only this callback
         // hides the network loading screen.
         PlayerPrefs.SetInt(string.Format("{0}_bm_model_id", instance.clientInfo.useruId), instance.bmModelID);

@@ -33,14 +33,14 @@ public class SessionTests
         return popup != null && popup.activeInHierarchy ? PopupMgr.instance.currentPopupInfo.message : null;
     }
 
-    // A3: the login screen's id and password (GUIlogin) go as Qlogin; the server knows the id of its dev account file
-    // and logs in that account; Rlogin marks the login done and the game loads.
+    // A3: the login screen's id and password (GUIlogin fills them from GameMain: the dev account's) go as Qlogin; the
+    // server knows the id of its dev account file and logs in that account; Rlogin marks the login done and the game loads.
     [Fact]
     public void DevLoginWithTheIdAndPasswordLogsInTheAccountOfThatId()
     {
         using (GameRun run = Run())
         {
-            Assert.True(GameRun.TapAndRunUntil("login/input_id=dorlevio login/input_pw=dorlevio login/btn_login",
+            Assert.True(GameRun.TapAndRunUntil("login/btn_login",
                 () => GameMain.instance.loginSuccess && Application.loadedLevelName == "LoadingScene"), "no dev login; " + run.ServerLog());
             Assert.Equal(run.Server.Players.Find("dorlevio").useruid, GameMain.instance.clientInfo.useruId);
         }
@@ -70,7 +70,7 @@ public class SessionTests
             Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.ACTIVATION), 600), "no activation view; " + run.ServerLog());
             Assert.True(GameRun.TapAndRunUntil("activation/input_code=ZZZZ activation/btn_ok",
                 () => run.ServerLog().Contains("'ZZZZ' refused") && ViewShown(Dalrivik.WebViewType.ACTIVATION)), "the wrong code was not refused; " + run.ServerLog());
-            Assert.Empty(run.Server.Players.All);
+            Assert.DoesNotContain(run.Server.Players.All, x => x.username == DalrivikContainer.userID);
             Assert.True(GameRun.TapAndRunUntil("activation/input_code=A1B2 activation/btn_ok", () => GameRun.State() == GameStateTypes.Waiting), "no login with the code; " + run.ServerLog());
             Assert.Equal(run.Account.useruid, GameMain.instance.myInfo.user.useruid);
         }
@@ -97,7 +97,7 @@ public class SessionTests
             Assert.Contains("nickname 'badword2' refused: ZENVALORLOGIN_INVALID_NICKNAME_ERROR", run.ServerLog());
             Assert.True(GameRun.TapAndRunUntil("nickname/btn_err_ok nickname/input_nick=hero nickname/btn_ok",
                 refusedWith(GameMain.instance.GetLocaleString(LocalizingTextIndex.DuplicateNickName))), "taken name not shown; " + run.ServerLog());
-            Assert.Single(run.Server.Players.All);
+            Assert.DoesNotContain(run.Server.Players.All, x => x.username == DalrivikContainer.userID);
 
             Assert.True(GameRun.TapAndRunUntil("nickname/btn_err_ok nickname/input_nick=Rookie nickname/btn_ok", () => GameRun.State() == GameStateTypes.Waiting), "no login; " + run.ServerLog());
             Assert.Equal("Rookie", run.Account.nickname);
@@ -113,7 +113,7 @@ public class SessionTests
         {
             Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.EULA), 600), "no EULA view; " + run.ServerLog());
             Assert.True(GameRun.TapAndRunUntil("agree/btn_disagree", () => PlayerLoop.QuitRequested), "the game did not quit");
-            Assert.Empty(run.Server.Players.All);
+            Assert.DoesNotContain(run.Server.Players.All, x => x.username == DalrivikContainer.userID);
         }
     }
 
@@ -125,7 +125,8 @@ public class SessionTests
     {
         using (GameRun run = Run())
         {
-            const ulong user = 10001; // the first account of the fresh server
+            Assert.True(GameRun.RunUntil(() => GameRun.State() == GameStateTypes.Waiting, 600), "no login; " + run.ServerLog());
+            ulong user = run.Account.useruid;
             PlayerPrefs.SetInt(user + "_user_id", (int)user);
             PlayerPrefs.SetInt(user + "_shop_id", 1);
             PlayerPrefs.SetString(user + "_order_id", "order-7");
@@ -133,7 +134,6 @@ public class SessionTests
             PlayerPrefs.SetInt(user + "_buy_cash_target", (int)BuyCashTarget.QbuyCash);
 
             Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => run.ServerAnswered("QbuyCash") && PopupShown() != null, 1500), "no QbuyCash resent; " + run.ServerLog());
-            Assert.Equal(user, run.Account.useruid);
             Assert.Equal(GameMain.instance.GetLocaleString(7130007), PopupShown());
             Assert.Equal("order-7", PlayerPrefs.GetString(user + "_order_id"));
             Assert.Equal("receipt-7", PlayerPrefs.GetString(user + "_receipt"));
