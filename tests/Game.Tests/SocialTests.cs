@@ -28,7 +28,12 @@ public class SocialTests : IClassFixture<LobbyRun>
             account.invites.Clear();
             account.fp_endtime.Clear();
         }
-        // The invites the client remembers having sent in this session (it refuses to send them again).
+        // The lists the client keeps from earlier replies (so that each wait below is for this test's reply), and the
+        // invites it remembers having sent in this session (it refuses to send them again).
+        GameMain.instance.friendsList.Clear();
+        GameMain.instance.recommendFriendList.Clear();
+        GameMain.instance.friendInviteList.Clear();
+        GameMain.instance.IDSearchList.Clear();
         GameMain.instance.requestFriendList.Clear();
         me = run.Account;
         aria = Listed("Aria");
@@ -70,7 +75,7 @@ public class SocialTests : IClassFixture<LobbyRun>
     public void RecommendedPlayerIsInvitedAndSeesTheRequest()
     {
         OpenFriends();
-        Assert.True(GameRun.TapAndRunUntil("friend/chb_game_friend_manage", () => GameMain.instance.recommendFriendList.Count == 2 && run.ServerAnswered("QfriendInviteList")),
+        Assert.True(GameRun.TapAndRunUntil("friend/chb_game_friend_manage", () => GameMain.instance.recommendFriendList.Count == 2),
             "no recommendations; " + GameMain.instance.recommendFriendList.Count);
         Assert.DoesNotContain(GameMain.instance.recommendFriendList, x => x.useruId == me.useruid);
         int row = GameMain.instance.recommendFriendList.FindIndex(x => x.useruId == aria.useruid) + 1;
@@ -123,8 +128,8 @@ public class SocialTests : IClassFixture<LobbyRun>
     {
         OpenFriends();
         GameRun.Tap("friend/chb_id_serch");
-        Assert.True(GameRun.TapAndRunUntil("friend/input_id_serch=aria friend/btn_id_serch", () => GameMain.instance.IDSearchList.Any(x => x.useruId == aria.useruid)), "no search result");
-        Assert.Single(GameMain.instance.IDSearchList);
+        Assert.True(GameRun.TapAndRunUntil("friend/input_id_serch=aria friend/btn_id_serch", () => GameMain.instance.IDSearchList.Count > 0), "no search result");
+        Assert.Equal(aria.useruid, Assert.Single(GameMain.instance.IDSearchList).useruId);
 
         GUIfriend screen = (GUIfriend)GameStateMgr.instance.currentGameState.uiRoot;
         Assert.True(GameRun.RunUntil(() => !CoroutineEx.IsCoroutineEx(screen, "PreventTime")), "the search stays locked");
