@@ -125,7 +125,7 @@ namespace Player
 		}
 
 		// What UIButtonMessage does for a button named btn_name under the screen: the screen's root gets
-		// OnButton_btn_name(button). False while that screen is not up or does not take input yet: NGUI drops a press
+		// OnButton_btn_name(button); a checkbox gets the click. False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
 		public static bool Tap(string path)
 		{
