@@ -186,32 +186,28 @@ public class SocialTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.TapAndRunUntil("friend_lobby/btn_send", () => bran.invites.Contains(me.useruid)), "no friend request from the lobby");
     }
 
-    // F3: the messenger friends (GameMain.kakaoFriendList, which the messenger SDK fills: nothing in this build does)
-    // are looked up through the shop's callback for them (ShopState.OnCompleteKakaoFriends, which the SDK calls: no
-    // code here does): QkakaoFriendInfo gives each its account. A boast to one from the boast list (the row's send, then
-    // OK on the game's confirmation) sends QKakaoBoastFp, which pays the player the boast's friend points.
+    // F3: in the shop, the messenger friends (GameMain.kakaoFriendList, which the messenger SDK fills: nothing in this
+    // build does) are looked up through the shop's callback for them (ShopState.OnCompleteKakaoFriends, which the SDK
+    // calls: no code here does): QkakaoFriendInfo gives each its account. The boast list opens with them (GameMain's
+    // BoastFriendSetting and BoastFreindOn, as a combine or awaken result opens it); a boast from its row (send, then OK
+    // on the game's confirmation) sends QKakaoBoastFp, which pays the player the boast's friend points.
     [Fact]
     public void MessengerFriendsAreLookedUpAndABoastPaysFriendPoints()
     {
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_shop", () => GameRun.State() == GameStateTypes.Shop && GameStateMgr.instance.currentGameState.uiRoot != null
+            && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no shop; state " + GameRun.State());
         GameMain.instance.kakaoFriendList.Clear();
         GameMain.instance.kakaoFriendList.Add(new KakaoFriend { MemberNo = long.Parse(aria.username), kkuid = aria.username, kknick = "aria" });
-        GameStateMgr.instance.GetComponentsInChildren<ShopState>(true).Single().OnCompleteKakaoFriends();
+        ((ShopState)GameStateMgr.instance.currentGameState).OnCompleteKakaoFriends();
         Assert.True(GameRun.RunUntil(() => GameMain.instance.kakaoFriendList.Count == 1 && GameMain.instance.kakaoFriendList[0].useruid == aria.useruid), "no messenger friend info");
         Assert.Equal(aria.nickname, GameMain.instance.kakaoFriendList[0].nickname);
 
-        // The boast list opens (GameMain.BoastFreindOn, as the combine and awaken results open it: three boasts
-        // allowed) with its row, loaded and named as GameMain.WaitingBoastFriendList names the first one.
+        GameMain.instance.BoastFriendSetting();
         GameMain.instance.BoastFreindOn();
-        UIRootEx row = null;
-        GUIMgr.instance.LoadItem("itm_dlg_boast_friend_list", item => { row = (UIRootEx)UnityEngine.Object.Instantiate(item); });
-        Assert.True(GameRun.RunUntil(() => row != null), "the boast row never loaded");
-        row.name = "itm_dlg_boast_friend_list$1";
-        row.gameObject.SetActive(true);
         ulong before = me.wallet.fp;
-        GameRun.Tap("itm_dlg_boast_friend_list$1/btn_send");
-        Assert.True(GameRun.TapAndRunUntil("okcancelpopup/btn_ok", () => run.ServerAnswered("QKakaoBoastFp")), "no boast sent");
+        Assert.True(GameRun.TapAndRunUntil("itm_dlg_boast_friend_list$1/btn_send okcancelpopup/btn_ok", () => run.ServerAnswered("QKakaoBoastFp")), "no boast sent");
         Assert.Equal(before + (ulong)social.boast_fp, me.wallet.fp);
-        UnityEngine.Object.Destroy(row.gameObject);
+        GameMain.instance.BoastFreindOff();
     }
 
     // The server's rules behind the friend jobs, asked by two players' own clients: a request to oneself, to a friend,
