@@ -128,6 +128,7 @@ public class EconomyTests : IClassFixture<LobbyRun>
 
         Assert.True(GameRun.TapAndRunUntil("shop/btn_ch_gacha_ok itm_shop_list$3/btn_sell_icon shop/btn_really_confirm", () => GameMain.instance.equipmentGachaDatas.Count == 1), "no equipment drawn");
         Assert.Equal(account.equipment.Last().equipmentuid, GameMain.instance.equipmentGachaDatas[0].equipmentUid);
+        Assert.True(GameRun.TapAndRunUntil("dlg_item_info/btn_item_gacha_ok", () => PopupMgr.instance.customDialog == null), "the equipment's view never closed");
     }
 
     // G3: potions (the etc tab) and silver (the silver tab) are paid for and paid out (QbuyPotion, QbuyWallet); silver
