@@ -720,7 +720,7 @@ public class GUIadv_adventureready : UIRootEx
     /// </summary>
     public void Select_Buf_Check()
     {
-        for (int i = 0; i < (int)EnchantIndex.Max; ++i)
+        for (int i = 0; i < GameMain.instance.enchantOnOff.Length; ++i)
         {
             if (GameMain.instance.enchantOnOff[i])
             {

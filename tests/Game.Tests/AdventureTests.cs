@@ -1,0 +1,87 @@
+using System.Linq;
+using Servers;
+using Xunit;
+
+// The adventure jobs (flow.md §4 D2, D3): from the lobby's world map a dungeon, its stage list, a stage's adventure
+// ready screen and the start button, as the Player taps them, against the server stand-in.
+[Collection("game")]
+public class AdventureTests : IClassFixture<LobbyRun>
+{
+    private readonly LobbyRun run;
+
+    public AdventureTests(LobbyRun run)
+    {
+        this.run = run;
+        run.BackToLobby();
+    }
+
+    // Lobby -> world map -> the dungeon's stage list -> the first stage's ready screen (the Player's taps).
+    public static void OpenFirstStage(GameRun run)
+    {
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_adventure itm_worldmap_1/btn_ep_1", () => GameRun.State() == GameStateTypes.Dungeon
+            && run.ServerAnswered("QstageList")), "no Dungeon after the world map's dungeon; state " + GameRun.State());
+        Assert.True(GameRun.TapAndRunUntil("itm_adv_dungeon_stage_list$1/btn_enter", () => GameRun.State() == GameStateTypes.AdventureReady
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent),
+            "no AdventureReady after the stage's btn_enter; state " + GameRun.State());
+    }
+
+    // D2: a world-map dungeon enters Dungeon, which asks QstageList for it; the server answers the stages open to the
+    // player (a new account: the dungeon's first only), the screen lists them, and a stage row enters AdventureReady
+    // with that stage.
+    [Fact]
+    public void DungeonListsTheOpenStagesAndAStageOpensItsReadyScreen()
+    {
+        OpenFirstStage(run);
+        int first = GameMain.instance.gameData.dungeon_info.Where(x => x.dungeon_id == 1).Min(x => x.stage_id);
+        Assert.Equal(new[] { first }, GameMain.instance.stageList.Select(x => x.stage_id));
+        Assert.Equal((1, first), (GameMain.instance.currentDungeon.dungeonId, GameMain.instance.currentDungeon.stageId));
+    }
+
+    // D3: the start button and the helper dialog's "alone" send QentStage; the server spends the stage's ink and
+    // answers the stage it drew; the game keeps the wallet and the stage and enters GameRoom.
+    [Fact]
+    public void StartButtonSpendsTheStagesInkAndEntersTheGameRoom()
+    {
+        PlayerState account = run.Account;
+        OpenFirstStage(run);
+        int ink = account.wallet.ink.last_value;
+        lego.DUNGEON_INFO stage = GameMain.instance.gameData.dungeon_info.First(x => x.stage_id == GameMain.instance.currentDungeon.stageId);
+        Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_help_friend_alone", () => GameRun.State() == GameStateTypes.GameRoom, 600),
+            "no GameRoom after the start button; state " + GameRun.State() + "\n" + run.ServerLog());
+        Assert.True(run.ServerAnswered("QfriendSupportList"));
+        Assert.Equal(ink - stage.entry_ink, account.wallet.ink.last_value);
+        Assert.Equal(account.wallet.ink.last_value, GameMain.instance.clientInfo.wallet.ink.inklastvalue);
+        Assert.Equal(stage.stage_id, GameMain.instance.currentStage.stageID);
+        Assert.Equal(account.stage_entry.stage_uid, GameMain.instance.currentStage.stageUid);
+    }
+
+    // D3 refusal: with less ink than the stage costs the server refuses the entry and answers the wallet, which the
+    // game takes; the next start is refused by the game itself with its "not enough ink" dialog. It stays on the
+    // ready screen.
+    [Fact]
+    public void TooLittleInkIsRefusedAndShown()
+    {
+        PlayerState account = run.Account;
+        OpenFirstStage(run);
+        int before = account.wallet.ink.last_value;
+        account.wallet.ink.last_value = 1;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_help_friend_alone",
+                () => GameMain.instance.clientInfo.wallet.ink.inklastvalue == 1, 300), "the refusal's wallet never came\n" + run.ServerLog());
+            Assert.Contains("QentStage seq " + account.last_seq + " -> RentStage ENTER_STAGE_COST_NOT_ENOUGH_ERROR", run.ServerLog());
+            UIRootEx ready = GameStateMgr.instance.currentGameState.uiRoot;
+            Assert.False(ready.GetObject("adv_adventureready/AnchorCenter/dlg_two_btn").activeSelf);
+            int seq = account.last_seq;
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_help_friend_alone",
+                () => ready.GetObject("adv_adventureready/AnchorCenter/dlg_two_btn").activeSelf), "no not-enough-ink dialog");
+            Assert.Equal(seq, account.last_seq);
+            Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
+        }
+        finally
+        {
+            account.wallet.ink.last_value = before;
+            Client.instance.SyncWallet(account.wallet);
+        }
+    }
+}
