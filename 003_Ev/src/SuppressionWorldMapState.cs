@@ -239,6 +239,7 @@ public class SuppressionWorldMapState : GameState
         // point itemRoot is null.
         m_MapItem = worldmapItem;
 
+        itemRoot.Initialize();
         itemRoot.UpdateGUIObjects();
         itemRoot.UpdateSuppreessionWorldMap();
         itemRoot.UpdateActiveSuppression();

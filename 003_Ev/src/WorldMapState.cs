@@ -279,6 +279,7 @@ public class WorldMapState : GameState
 			yield return "break" ;
 
 		worldmapItem.transform.localScale = new Vector3(1,1,1);
+		worldmapItem.Initialize();
 		m_MapItems .Add (worldmapItemNum, worldmapItem);
 	}
 }

@@ -17,6 +17,9 @@ namespace Servers
 			m_Handlers["QstageList"] = StageList;
 			m_Handlers["QfriendSupportList"] = FriendSupportList;
 			m_Handlers["QentStage"] = EnterStage;
+			m_Handlers["QSuppressionMap"] = SuppressionMapList;
+			m_Handlers["QSuppressionEnter"] = SuppressionEnter;
+			m_Handlers["QSuppressionReward"] = SuppressionReward;
 		}
 
 		/// <summary>The stages of a dungeon in stage_id order, each with the player's clears.</summary>
@@ -196,6 +199,192 @@ namespace Servers
 			return r;
 		}
 
+		/// <summary>A suppression season runs a week, Monday to Monday (UTC); the bosses' hp start again each season.</summary>
+		static int SeasonEnd()
+		{
+			DateTime now = DateTime.UtcNow;
+			DateTime monday = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
+			return (int)new DateTimeOffset(monday.AddDays(7), TimeSpan.Zero).ToUnixTimeSeconds();
+		}
+
+		/// <summary>The boss hp the player has left on a suppression map this season.</summary>
+		static int BossHp(PlayerState player, lego.SUPPRESSION_INFO map)
+		{
+			if (player.suppression_season != SeasonEnd())
+			{
+				player.suppression_season = SeasonEnd();
+				player.suppression_boss_hp.Clear();
+			}
+			int hp;
+			return player.suppression_boss_hp.TryGetValue(map.combat_id, out hp) ? hp : map.boss_hp;
+		}
+
+		/// <summary>The suppression maps with the player's boss hp, the parties out on them and the season's end.</summary>
+		object SuppressionMapList(Call call)
+		{
+			lego.RSuppressionMap r = new lego.RSuppressionMap { server_time = Now() };
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.SuppressionResult.SUPPRESSION_UNKNOWN_ERROR;
+				return r;
+			}
+			r.res = lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK;
+			foreach (lego.SUPPRESSION_INFO map in m_Data.GameData.suppression_info.OrderBy(x => x.combat_id))
+				r.maps.Add(new lego.SuppressionMap { id = map.combat_id, boss_hp = BossHp(player, map) });
+			r.partys.AddRange(player.suppressions);
+			r.season_endtime = SeasonEnd();
+			return r;
+		}
+
+		/// <summary>
+		/// Sends parties (dispatch slots 1-3, the player's own characters, none already out) on a suppression map for
+		/// its combat_time; a map whose boss is down or a season's last hour is refused.
+		/// </summary>
+		object SuppressionEnter(Call call)
+		{
+			lego.QSuppressionEnter q = (lego.QSuppressionEnter)call.Request;
+			lego.RSuppressionEnter r = new lego.RSuppressionEnter { server_time = Now() };
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.SuppressionResult.SUPPRESSION_UNKNOWN_ERROR;
+				return r;
+			}
+			lego.SUPPRESSION_INFO map = m_Data.GameData.suppression_info.FirstOrDefault(x => x.combat_id == q.suppression_id);
+			if (map == null || q.party.Count == 0)
+			{
+				r.res = lego.SuppressionResult.SUPPRESSION_IMPOSSIBLE_STAGE_ID_ERROR;
+				return r;
+			}
+			if (Now() >= SeasonEnd() - 3600)
+			{
+				r.res = lego.SuppressionResult.SUPPRESSION_CLOSED_TIME_ERROR;
+				return r;
+			}
+			if (BossHp(player, map) <= 0)
+			{
+				r.res = lego.SuppressionResult.SUPPRESSION_ALREADY_CLEARED_ERROR;
+				return r;
+			}
+			foreach (lego.Party party in q.party)
+			{
+				ulong[] uids = { party.lcharacteruid, party.p1characteruid, party.p2characteruid };
+				if (party.slot < 1 || party.slot > 3 || uids[0] == 0 || uids.Any(u => u != 0 && !player.characters.Any(c => c.characteruid == u)))
+				{
+					r.res = lego.SuppressionResult.SUPPRESSION_PARTY_NOT_MATCHED_ERROR;
+					r.server_party = party;
+					return r;
+				}
+				if (player.suppressions.Any(x => x.party.slot == party.slot))
+				{
+					r.res = lego.SuppressionResult.SUPPRESSION_STILL_PROGRESS_ERROR;
+					r.party.AddRange(player.suppressions);
+					return r;
+				}
+			}
+			foreach (lego.Party party in q.party)
+			{
+				lego.SuppressionParty sent = new lego.SuppressionParty { map_id = map.combat_id, party = party, start_time = (int)Now(), suppression_duration = map.combat_time };
+				player.suppressions.Add(sent);
+				r.party.Add(sent);
+			}
+			m_Server.Players.Save();
+			r.res = lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK;
+			return r;
+		}
+
+		/// <summary>
+		/// Brings a party back from its suppression once its time is over (or at once for consume_luna's price): it
+		/// deals its characters' attack (with the buffs sent) less the boss's defence to the boss and earns the join
+		/// reward and bonus; the party that brings the boss down earns the clear reward and bonus, and the other parties
+		/// on that map come back with nothing (cancel_partys).
+		/// </summary>
+		object SuppressionReward(Call call)
+		{
+			lego.QSuppressionReward q = (lego.QSuppressionReward)call.Request;
+			lego.RSuppressionReward r = new lego.RSuppressionReward { server_time = Now() };
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.SuppressionResult.SUPPRESSION_UNKNOWN_ERROR;
+				return r;
+			}
+			lego.SuppressionParty sent = q.party == null || q.party.party == null ? null : player.suppressions.FirstOrDefault(x => x.party.slot == q.party.party.slot);
+			lego.SUPPRESSION_INFO map = sent == null ? null : m_Data.GameData.suppression_info.FirstOrDefault(x => x.combat_id == sent.map_id);
+			if (map == null)
+			{
+				r.res = lego.SuppressionResult.SUPPRESSION_NOT_DISPATCHED_PARTY_ERROR;
+				return r;
+			}
+			if (q.luna_clear > 0)
+			{
+				lego.CONSUME_LUNA price = m_Data.GameData.consume_luna.FirstOrDefault(x => x.consumeluna_id == 6000);
+				if (price == null || price.price != q.luna_clear)
+				{
+					r.res = lego.SuppressionResult.SUPPRESSION_COST_NOT_MATCH_ERROR;
+					return r;
+				}
+				if (player.wallet.luna < (ulong)price.price)
+				{
+					r.res = lego.SuppressionResult.SUPPRESSION_COST_NOT_ENOUGH_ERROR;
+					return r;
+				}
+				player.wallet.luna -= (ulong)price.price;
+			}
+			else if (Now() < sent.start_time + sent.suppression_duration)
+			{
+				r.res = lego.SuppressionResult.SUPPRESSION_STILL_PROGRESS_ERROR;
+				return r;
+			}
+			player.suppressions.Remove(sent);
+			int hp = BossHp(player, map);
+			int attack = new[] { sent.party.lcharacteruid, sent.party.p1characteruid, sent.party.p2characteruid }
+				.Select(u => player.characters.FirstOrDefault(c => c.characteruid == u)).Where(c => c != null)
+				.Sum(c => c.ap + q.party.characters.Where(b => b.characteruid == c.characteruid).Sum(b => b.ap));
+			hp = Math.Max(0, hp - Math.Max(1, attack - map.boss_dp));
+			player.suppression_boss_hp[map.combat_id] = hp;
+			r.join_reward = PayReward(player, map.reward_join_type);
+			r.join_bonus_reward = PayReward(player, map.reward_join_bonus);
+			if (hp == 0)
+			{
+				r.clear_reward = PayReward(player, map.clear_reward_type);
+				r.clear_bonus_reward = PayReward(player, map.clear_reward_bonus);
+				foreach (lego.SuppressionParty other in player.suppressions.Where(x => x.map_id == map.combat_id).ToList())
+				{
+					r.cancel_partys.Add(other.party.slot);
+					player.suppressions.Remove(other);
+				}
+			}
+			m_Server.Players.Save();
+			r.res = lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK;
+			r.suppression_id = map.combat_id;
+			r.boss_hp = hp;
+			r.wallet = player.wallet;
+			return r;
+		}
+
+		/// <summary>Pays a reward of the data's JSON form ({"silver": 100}, {"luna": 5}, ...) into the wallet; null if none.</summary>
+		static lego.Reward PayReward(PlayerState player, string reward)
+		{
+			if (string.IsNullOrEmpty(reward)) return null;
+			using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(reward))
+			{
+				System.Text.Json.JsonProperty p = doc.RootElement.EnumerateObject().FirstOrDefault();
+				if (p.Value.ValueKind != System.Text.Json.JsonValueKind.Number) return null;
+				int amount = p.Value.GetInt32();
+				switch (p.Name)
+				{
+					case "silver": player.wallet.silver += (ulong)amount; return new lego.Reward { gift = lego.GiftType.GIFT_TYPE_SILVER, amount = amount };
+					case "luna": player.wallet.luna += (ulong)amount; return new lego.Reward { gift = lego.GiftType.GIFT_TYPE_LUNA, amount = amount };
+					case "fp": player.wallet.fp += (ulong)amount; return new lego.Reward { gift = lego.GiftType.GIFT_TYPE_FP, amount = amount };
+					case "fame_point": player.wallet.fame_point += (ulong)amount; return new lego.Reward { gift = lego.GiftType.GIFT_TYPE_FAME_POINT, amount = amount };
+					case "ink": CurrentInk(player).last_value += amount; return new lego.Reward { gift = lego.GiftType.GIFT_TYPE_INK, amount = amount };
+				}
+			}
+			return null;
+		}
+
 		/// <summary>One stage_info row of a stage, drawn by the rows' prob weights.</summary>
 		static lego.STAGE_INFO Draw(List<lego.STAGE_INFO> rows)
 		{
@@ -226,5 +415,10 @@ namespace Servers
 		public StageEntry stage_entry { get; set; }
 		/// <summary>Per helper account, until when (unix seconds) it cannot help again.</summary>
 		public Dictionary<ulong, int> support_used { get; set; } = new Dictionary<ulong, int>();
+		/// <summary>The parties out on suppression maps.</summary>
+		public List<lego.SuppressionParty> suppressions { get; set; } = new List<lego.SuppressionParty>();
+		/// <summary>The boss hp left per suppression map (combat_id) in the season that ends at suppression_season.</summary>
+		public Dictionary<int, int> suppression_boss_hp { get; set; } = new Dictionary<int, int>();
+		public int suppression_season { get; set; }
 	}
 }

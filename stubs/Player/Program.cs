@@ -1,7 +1,7 @@
 // Stands in for the Unity player executable: starts the server stand-in on loopback, points the scenes' addresses at
 // it, loads scene 0 and runs the player loop at the wall clock's pace, printing each scene and state change.
 // A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
-// screen's UIRootEx.
+// screen's UIRootEx; a tap on "screen/chb_name" ticks that checkbox (OnCheckBox_chb_name(true), as UICheckbox sends it).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -120,7 +120,9 @@ namespace Player
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
-			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
+			// A checkbox (chb_*) sends what UICheckbox sends when ticked: OnCheckBox_chb_name(true).
+			if (button.StartsWith("chb_")) root.gameObject.SendMessage("OnCheckBox_" + button, true, SendMessageOptions.RequireReceiver);
+			else root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
 		}
 

@@ -84,4 +84,25 @@ public class AdventureTests : IClassFixture<LobbyRun>
             Client.instance.SyncWallet(account.wallet);
         }
     }
+
+    // D5: btn_subjugate asks QSuppressionMap; the server answers the suppression maps with the player's boss hp and the
+    // season's end; the game enters SuppressionWorldMap; a boss opens its ready dialog, and the map's point shop entry
+    // enters PointShop.
+    [Fact]
+    public void SubjugateButtonOpensTheSuppressionMapAndItsPointShop()
+    {
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_subjugate", () => GameRun.State() == GameStateTypes.SuppressionWorldMap
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent),
+            "no SuppressionWorldMap after btn_subjugate; state " + GameRun.State());
+        lego.SUPPRESSION_INFO map = Assert.Single(GameMain.instance.gameData.suppression_info);
+        SuppressionMap shown = Assert.Single(GameMain.instance.suppressionDungeon);
+        Assert.Equal((map.combat_id, map.boss_hp), (shown.mapId, shown.bossHp));
+        Assert.True(GameMain.instance.SuppressionResetTime > GameTime.GetCurrntUTCTime());
+        UIRootEx screen = GameStateMgr.instance.currentGameState.uiRoot;
+        Assert.True(GameRun.TapAndRunUntil("itm_sub_worldmap/btn_boss_1", () => screen.GetObject("sub_worldmap/AnchorCenter/dlg_subjugate_ready").activeSelf),
+            "the boss's ready dialog never opened");
+        Assert.Equal(map.combat_id, GameMain.instance.selectDungeonIndex);
+        Assert.True(GameRun.TapAndRunUntil("sub_worldmap/btn_subjugate_ready_cancel itm_sub_worldmap/btn_pointshop", () => GameRun.State() == GameStateTypes.PointShop),
+            "no PointShop after the map's point shop entry; state " + GameRun.State());
+    }
 }
