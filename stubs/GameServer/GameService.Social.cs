@@ -287,7 +287,7 @@ namespace Servers
 			foreach (lego.Party party in other.party)
 				r.dungeon_user_info.Add(new lego.UserInfo
 				{
-					slot = party.slot + 1,
+					slot = party.slot,
 					lcharacter = CharacterInfo(other, party.lcharacteruid),
 					p1character = CharacterInfo(other, party.p1characteruid),
 					p2character = CharacterInfo(other, party.p2characteruid),

@@ -4,7 +4,8 @@
 // screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
 // --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
 // field Name), a left click at a screen point, a key pressed and released. --type "screen/input_name=text" types into
-// that screen's NGUI input; a tap on a checkbox (chb_*) clicks it. It also prints the message of each popup shown.
+// that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
+// sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -141,7 +142,8 @@ namespace Player
 			if (equals >= 0 && target != null && target.GetComponent<UIInput>() != null) { target.GetComponent<UIInput>().text = button.Substring(equals + 1); return true; }
 			if (equals >= 0 && target != null && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
 			if (target != null && target.GetComponent<UICheckbox>() != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
-			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
+			if (button.StartsWith("chb_")) root.gameObject.SendMessage("OnCheckBox_" + button, true, SendMessageOptions.RequireReceiver);
+			else root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
 		}
 
