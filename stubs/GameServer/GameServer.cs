@@ -43,6 +43,8 @@ namespace Servers
 		public bool AskNickname { get { return m_Game.AskNickname; } set { m_Game.AskNickname = value; } }
 		/// <summary>The operator's lobby settings (server/lobby.json: features off, events, notices, coupons), read at start.</summary>
 		public LobbyData Lobby { get { return m_Game.Lobby; } }
+		/// <summary>The platform service's switches: maintenance, forced update, ban, heartbeat interval, activation code.</summary>
+		public PlatformSettings Platform { get; set; } = new PlatformSettings();
 		/// <summary>Where the server logs; Console.Out by default, null for silence.</summary>
 		public Action<string> Log = s => Console.WriteLine("[server] " + s);
 

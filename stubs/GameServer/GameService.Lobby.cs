@@ -1,9 +1,8 @@
 // Part of the game-server stand-in: the lobby jobs' replies (flow.md §4 B2-B11) besides those of GameService.Handlers.cs:
-// the gold tree reward, the package (user event) reward, the review reward, the NPC help token, coupons and the option
-// dialog's settings. The operator's side of the lobby (features switched off, event flags, rolling notices, coupons,
-// the review reward) is read from server/lobby.json; the package rows are the game data's package_reward table. Rewards
-// the client expects in the gift box (its reply handler drops the cached gift list or tells the player to look there)
-// go to the gift box.
+// the gold tree reward, the package (user event) reward, the review reward, the NPC help token and coupons. The
+// operator's side of the lobby (features switched off, event flags, rolling notices, coupons, the review reward) is
+// read from server/lobby.json; the package rows are the game data's package_reward table. Rewards the client expects
+// in the gift box (its reply handler drops the cached gift list or tells the player to look there) go to the gift box.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -72,8 +71,6 @@ namespace Servers
 		public bool review_rewarded { get; set; }
 		/// <summary>The latest NPC help token (the help page's login).</summary>
 		public string npc_token { get; set; }
-		/// <summary>The game push setting of the option dialog (QSystemOption).</summary>
-		public lego.PUSH_FLAG game_push_flag { get; set; } = lego.PUSH_FLAG.PUSH_ON;
 	}
 
 	internal sealed partial class GameService
@@ -88,7 +85,6 @@ namespace Servers
 			m_Handlers["QReviewReward"] = ReviewReward;
 			m_Handlers["QNPCToken"] = NpcToken;
 			m_Handlers["QCoupon"] = Coupon;
-			m_Handlers["QSystemOption"] = SystemOption;
 		}
 
 		/// <summary>A reward into the player's gift box.</summary>
@@ -279,21 +275,6 @@ namespace Servers
 				m_Server.Players.Save();
 				r.res = lego.CouponResult.COUPON_RESULT_OK;
 			}
-			return r;
-		}
-
-		/// <summary>The option dialog's settings the server keeps: the game push setting (Rmyinfo's push_flag).</summary>
-		object SystemOption(Call call)
-		{
-			lego.RSystemOption r = new lego.RSystemOption();
-			if (call.Player == null)
-			{
-				r.res = lego.SystemOptionResult.SYSTEM_OPTION_PACKET_ERROR;
-				return r;
-			}
-			call.Player.game_push_flag = ((lego.QSystemOption)call.Request).game_push_flag;
-			m_Server.Players.Save();
-			r.res = lego.SystemOptionResult.SYSTEM_OPTION_RESULT_OK;
 			return r;
 		}
 

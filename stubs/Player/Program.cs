@@ -4,7 +4,8 @@
 // screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
 // --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
 // field Name), a left click at a screen point, a key pressed and released. --type "screen/input_name=text" types into
-// that screen's NGUI input; a tap on a checkbox (chb_*) clicks it. It also prints the message of each popup shown.
+// that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
+// sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -20,7 +21,8 @@ namespace Player
 	public static class Program
 	{
 		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
-			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]";
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]"
+			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
 		public static int Main(string[] args)
 		{
@@ -29,10 +31,13 @@ namespace Player
 			bool log = false;
 			Queue<string> taps = new Queue<string>();
 			List<int> tutorials = new List<int>();
+			PlatformSettings platform = new PlatformSettings();
+			bool askNickname = false;
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : null;
 				if (args[i] == "--log") { log = true; continue; }
+				if (args[i] == "--ask-nickname") { askNickname = true; continue; }
 				if (value == null) { Console.Error.WriteLine(Usage); return 2; }
 				switch (args[i])
 				{
@@ -52,6 +57,12 @@ namespace Player
 					case "--scene": scene = value; i++; break;
 					case "--gui": case "--click": case "--key": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
 					case "--pick": FileBrowser.pick = Path.GetFullPath(value); i++; break;
+					// The platform operator's switches (PlatformSettings).
+					case "--activation-code": platform.ActivationCode = value; i++; break;
+					case "--maintenance": platform.Maintenance = int.Parse(value); i++; break;
+					case "--update": platform.Update = int.Parse(value); i++; break;
+					case "--ban": platform.BanReason = value; i++; break;
+					case "--heartbeat": platform.HeartbeatSeconds = int.Parse(value); i++; break;
 					default: Console.Error.WriteLine(Usage); return 2;
 				}
 			}
@@ -67,10 +78,12 @@ namespace Player
 			{
 				// --complete-tutorial: a new account starts with these tutorials done (past the pre-ingame one).
 				if (tutorials.Count > 0) server.NewPlayerCompleteTutorial = tutorials;
+				server.AskNickname = askNickname;
+				server.Platform = platform;
 				Start(server, scene);
 				// --log: the game's own log, which GameMain.Awake switches off, stays on.
 				int run = Run(frames, taps, () => { if (log) DebugFileLogger.is_use_origin_logger = true; return false; }, Console.WriteLine);
-				Console.WriteLine("[player] stopped after " + run + " frames");
+				Console.WriteLine("[player] " + (PlayerLoop.QuitRequested ? "the game quit" : "stopped") + " after " + run + " frames");
 			}
 			return 0;
 		}
@@ -128,11 +141,12 @@ namespace Player
 		// What UIButtonMessage does for a button named btn_name under the screen: the screen's root gets
 		// OnButton_btn_name(button); a checkbox gets the click. False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
+		// A screen instantiated from a prefab (the platform's web-view screens, "agree(Clone)") goes by its prefab's name.
 		public static bool Tap(string path)
 		{
 			int slash = path.IndexOf('/');
 			string screen = path.Substring(0, slash), button = path.Substring(slash + 1);
-			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen);
+			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen || r.gameObject.name == screen + "(Clone)");
 			if (root == null || !UICamera.enableInput) return false;
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
@@ -149,7 +163,8 @@ namespace Player
 			}
 			if (equals >= 0 && target != null && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
 			if (target != null && target.GetComponent<UICheckbox>() != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
-			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
+			if (button.StartsWith("chb_")) root.gameObject.SendMessage("OnCheckBox_" + button, true, SendMessageOptions.RequireReceiver);
+			else root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
 		}
 
