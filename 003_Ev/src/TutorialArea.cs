@@ -204,8 +204,9 @@ public class TutorialMgr : UnityEngine.MonoBehaviour
 
         m_Tutorial = tempTutorial;
 
-        GUIMgr.instance.Load( m_Tutorial.tutorialInfo.guiPrefabName, null, ( uiRoot ) => {
-            OnCompleteLoadTutorial( uiRoot );
+        // The steps act on the screen's objects as they enter, so they start once GUIMgr has initialized the screen.
+        GUIMgr.instance.Load( m_Tutorial.tutorialInfo.guiPrefabName, () => {
+            OnCompleteLoadTutorial( GUIMgr.instance.GetRoot( m_Tutorial.tutorialInfo.guiPrefabName ) );
         } );
     }
 

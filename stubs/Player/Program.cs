@@ -127,8 +127,9 @@ namespace Player
 				if (now != state && now != null) print("[player] frame " + frame + ": state " + (state = now));
 				lego.Rmyinfo info = GameMain.instance == null ? null : GameMain.instance.myInfo;
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
-				string tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorialName;
-				if (!string.IsNullOrEmpty(tu) && tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tutorial = tu));
+				string tu = TutorialMgr.instance == null || TutorialMgr.instance.currentTutorialName == "" ? null : TutorialMgr.instance.currentTutorialName;
+				if (tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tu ?? tutorial + " ends"));
+				tutorial = tu;
 				string message = Popup();
 				if (message != popup && (popup = message) != null) print("[player] frame " + frame + ": popup \"" + message + "\"");
 				if (taps.Count > 0 && Press(taps.Peek())) print("[player] frame " + frame + ": " + (taps.Peek().Contains(':') ? "" : "tap ") + taps.Dequeue());
@@ -152,6 +153,12 @@ namespace Player
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			int equals = button.IndexOf('=');
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
+			// A tutorial's step screen shows the button of the step it waits for: the tap waits until that button is shown.
+			if (root is UITutorial && target != null)
+			{
+				target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button && t.gameObject.activeInHierarchy);
+				if (target == null) return false;
+			}
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
 			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
 			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();

@@ -1,8 +1,12 @@
+using System;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The tutorials (flow.md §4 H1): the feature overlays tu_<prefab> that a screen opens on its first visit, as the
-// Player taps them, against the server stand-in.
+// The tutorials (flow.md §4 H1): the TutorialMgr tutorials (xml_tu_<name>: the steps; gui_tu_<prefab>: their screen)
+// and the feature overlays tu_<prefab> that a screen opens on its first visit, as the Player taps them, against the
+// server stand-in.
 [Collection("game")]
 public class TutorialTests
 {
@@ -27,6 +31,40 @@ public class TutorialTests
             run.BackToLobby();
             Assert.Equal(string.Empty, GameStateMgr.instance.currentGameState.tutorialPrefabName);
             Assert.Null(GUIMgr.instance.GetRoot("tu_lobby"));
+        }
+    }
+
+    // Every tutorial done but these (TutorialNames past 0).
+    static GameRun NewAccountWithout(params TutorialNames[] open)
+    {
+        return new GameRun(server => server.NewPlayerCompleteTutorial = Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>()
+            .Where(x => x > 0 && !open.Contains(x)).Cast<int>().ToList());
+    }
+
+    static string Playing() { return TutorialMgr.instance.currentTutorialName; }
+
+    // The adventure ready screen's tutorial (its seven steps) ends with QCompleteTutorial: the server keeps it, the game
+    // writes tutorial.txt and takes the server's list; the next visit of the screen starts it no more.
+    [Fact]
+    public void ACompletedTutorialIsNotShownAgain()
+    {
+        using (GameRun run = NewAccountWithout(TutorialNames.AdventureReady))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => GameRun.State() == GameStateTypes.Lobby, 1500));
+            AdventureTests.OpenFirstStage(run);
+            Assert.Equal("AdventureReady", Playing());
+            string steps = "tu_adv_adventureready/btn_next" + string.Concat(Enumerable.Range(1, 6).Select(i => " tu_adv_adventureready/btn_grp_28_" + i));
+            Assert.True(GameRun.TapAndRunUntil(steps, () => Playing() == "" && run.ServerAnswered("QCompleteTutorial")),
+                "the tutorial did not end; playing " + Playing() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.AdventureReady, run.Account.complete_tutorial);
+            Assert.Equal("AdventureReady\n", File.ReadAllText(Path.Combine(run.Folder, "tutorial.txt")));
+            Assert.False(TutorialMgr.instance.CheckCompleteTutorial("AdventureReady"));
+            Assert.Null(GUIMgr.instance.GetRoot("tu_adv_adventureready"));
+
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_back", () => GameRun.State() == GameStateTypes.Dungeon));
+            Assert.True(GameRun.TapAndRunUntil("itm_adv_dungeon_stage_list$1/btn_enter", () => GameRun.State() == GameStateTypes.AdventureReady
+                && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent));
+            Assert.Equal("", Playing());
         }
     }
 }
