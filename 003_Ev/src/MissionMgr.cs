@@ -232,9 +232,9 @@ public class MissionMgr : MonoBehaviour
 		GameObject folderMissionClear = folderRestoreData.transform.FindChild("IsMissionClear").gameObject;
 
 		List<Transform> listParents = new List<Transform>();
-		folderMissionClear.transform.parent.parent.GetComponentsInChildren<Transform>().Each(x =>
+		folderMissionClear.transform.parent.GetComponentsInChildren<Transform>().Each(x =>
 		{
-			if(x != folderMissionClear.transform)
+			if(x != folderMissionClear.transform && x != folderRestoreData.transform)
 			{
 				listParents.Add(x);
 			}

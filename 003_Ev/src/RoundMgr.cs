@@ -180,10 +180,14 @@ public class RoundMgr : MonoBehaviour
             // Every round starts inactive; SetRound activates only the selected one, so at most
             // one round object is active at a time.
             round.gameObject.SetActive(false);
+            // The round's actions and end infos are its child objects (RoundActionInfoObject, RoundEndInfoObject ...).
+            round.Initialize();
             // Rounds are keyed by their own id, not by child order, so the index passed to
             // SetRound and StartRound must match a Round.id in the bundle.
             m_Rounds.Add(round.id, round);
         }
+        // Every round of the stage is in place: GameRoomState.WaitingForLoadRound starts round 1.
+        this.completeLoad = true;
     }
 
     public void StartRound(int roundIndex)

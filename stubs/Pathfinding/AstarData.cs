@@ -1,6 +1,15 @@
 // Stand-in for the A* Pathfinding Project's AstarData: holds the serialized graph data the map loads
-// and the graphs built from it. This stand-in has no reader for the A* graph format, so the data is
-// kept and no graph is built from it.
+// (the map_asd_<map> bundle) and the graphs built from it. The stand-in reads its own plain form of a
+// saved grid graph, not the A* Project's binary one:
+//   graph0        JSON settings: {"width": W, "depth": D, "nodeSize": S, "center": {"x":..,"y":..,"z":..}}
+//   meta          JSON: {"graphs": N}, the number of graphs saved (this form saves one, graph0)
+//   graph0_nodes  D lines of W characters, one per node from the -z, -x corner: '.' walkable, '#' not
+//   graph0_conns  D lines of W characters, the links of each node to its walkable neighbours:
+//                 '8' all eight, '4' the four straight ones, '0' none; empty: '8' everywhere
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Text.Json;
 using Pathfinding.Serialization;
 
 namespace Pathfinding
@@ -26,11 +35,37 @@ namespace Pathfinding
 			connectionBytes = conns;
 		}
 
+		/// <summary>Builds the grid graph from the kept data (none without data); a malformed part is logged.</summary>
 		internal void BuildGraphs()
 		{
-			int size = (graphText ?? "").Length + (metaText ?? "").Length + (nodeBytes != null ? nodeBytes.Length : 0) + (connectionBytes != null ? connectionBytes.Length : 0);
-			if (size > 0 && graphs.Length == 0)
-				UnityEngine.Debug.LogWarning("AstarData: " + size + " bytes of graph data kept; this stand-in builds no graph from them");
+			if (string.IsNullOrEmpty(graphText) || graphs.Length > 0)
+				return;
+			try
+			{
+				using (JsonDocument meta = JsonDocument.Parse(string.IsNullOrEmpty(metaText) ? "{}" : metaText))
+				{
+					JsonElement count;
+					if (meta.RootElement.TryGetProperty("graphs", out count) && count.GetInt32() != 1)
+						throw new FormatException("this form holds one graph, the meta names " + count.GetInt32());
+				}
+				using (JsonDocument doc = JsonDocument.Parse(graphText))
+				{
+					JsonElement r = doc.RootElement, c = r.GetProperty("center");
+					var center = new UnityEngine.Vector3(c.GetProperty("x").GetSingle(), c.GetProperty("y").GetSingle(), c.GetProperty("z").GetSingle());
+					graphs = new NavGraph[] { new GridGraph(r.GetProperty("width").GetInt32(), r.GetProperty("depth").GetInt32(),
+						r.GetProperty("nodeSize").GetSingle(), center, Rows(nodeBytes), Rows(connectionBytes)) };
+				}
+			}
+			catch (Exception e) when (e is FormatException || e is JsonException || e is KeyNotFoundException || e is InvalidOperationException)
+			{
+				UnityEngine.Debug.LogError("AstarData: the graph data does not read: " + e.Message);
+			}
+		}
+
+		static string[] Rows(byte[] bytes)
+		{
+			string text = bytes == null ? "" : Encoding.UTF8.GetString(bytes);
+			return text.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
 		}
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the A* Pathfinding Project's AstarPath component (only the members the game calls).
-// It keeps the graph data the map hands it; this stand-in has no reader for that data, so no graph
-// is built, GetNearest finds no node and each path request ends with an error through its callback.
+// It builds the graph from the data the map hands it (AstarData), finds the nearest node of a point and
+// searches each path request with A* on the next frame, handing it back through its callback.
 using System.Collections.Generic;
 using UnityEngine;
 using Pathfinding;
@@ -36,7 +36,7 @@ public class AstarPath : MonoBehaviour
 			active = null;
 	}
 
-	/// <summary>Builds the graphs from scene geometry; with no graph settings there is none to build.</summary>
+	/// <summary>Builds the graphs from the graph data given to astarData; with none there is none to build.</summary>
 	public void Scan()
 	{
 		if (astarData == null)

@@ -52,7 +52,7 @@ public class LobbyJobsTests : IClassFixture<LobbyRun>
         GameRun.Tap("lobby/btn_album");
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_album_ch", () => GameRun.State() == GameStateTypes.Album), "no Album after btn_album_ch; state " + GameRun.State());
         Assert.True(GameRun.RunUntil(() => GameMain.instance.IsReceiveScroll()), "the album request's callback never ran");
-        Assert.Equal(account.characters.Select(c => c.character_id).Distinct().OrderBy(x => x), GameMain.instance.albumMap.Keys.OrderBy(x => x));
+        Assert.All(account.characters.Select(c => c.character_id).Distinct(), id => Assert.Equal(lego.NewCheck.NEW_CHECK_NORMAL, GameMain.instance.albumMap[id].new_check));
         Assert.Empty(GameMain.instance.m_ScrollInfo);
     }
 

@@ -177,6 +177,12 @@ namespace Ev
                 if (null != nested)
                 {
                     this.m_Stack.Push(nested);
+                    // A wait (CoroutineCondition) is first asked on the next frame, as a yield in Unity always waits
+                    // for one: a wait already met never lets a routine go on in the frame it yielded.
+                    if (nested is CoroutineCondition)
+                    {
+                        yield return null;
+                    }
                     continue;
                 }
 
