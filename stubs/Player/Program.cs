@@ -143,6 +143,10 @@ namespace Player
 		// OnButton_btn_name(button); a checkbox gets the click. False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
 		// A screen instantiated from a prefab (the platform's web-view screens, "agree(Clone)") goes by its prefab's name.
+		static Transform s_Shown;
+		static int s_ShownFrames;
+		const int ReadingFrames = 10;
+
 		public static bool Tap(string path)
 		{
 			int slash = path.IndexOf('/');
@@ -153,11 +157,15 @@ namespace Player
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			int equals = button.IndexOf('=');
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
-			// A tutorial's step screen shows the button of the step it waits for: the tap waits until that button is shown.
+			// A tutorial's step screen shows the button of the step it waits for over the state's screen: the tap waits until
+			// that button is shown and the screen below takes input, and the player reads the step's hint for a moment.
 			if (root is UITutorial && target != null)
 			{
+				if (current != null && current.uiRoot != null && !current.uiRoot.canAcceptEvent) return false;
 				target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button && t.gameObject.activeInHierarchy);
-				if (target == null) return false;
+				if (target == null || target != s_Shown) { s_Shown = target; s_ShownFrames = 0; return false; }
+				if (++s_ShownFrames < ReadingFrames) return false;
+				s_Shown = null;
 			}
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
 			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
