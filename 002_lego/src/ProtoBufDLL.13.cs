@@ -785,7 +785,7 @@ public sealed partial class ProtoBufDLL : TypeModel
     }
 
     /// <summary>
-    /// Only 1 and 2 are valid. There is no 0, so an unset value throws on write.
+    /// 1 to 4 are valid. There is no 0, so an unset value throws on write.
     /// </summary>
     private static void Write(ContinueFlag a, ProtoWriter b)
     {
@@ -797,6 +797,11 @@ public sealed partial class ProtoBufDLL : TypeModel
         else if (a == ContinueFlag.ContinueOFF)
         {
             ProtoWriter.WriteInt32(2, b);
+        }
+        else if (a == ContinueFlag.ContinueWithMine || a == ContinueFlag.Default)
+        {
+            // The members the game sets when an adventure starts (normal or in sequence) travel as their own numbers.
+            ProtoWriter.WriteInt32((int)a, b);
         }
         else
         {
@@ -818,6 +823,10 @@ public sealed partial class ProtoBufDLL : TypeModel
         else if (num == 2)
         {
             result = ContinueFlag.ContinueOFF;
+        }
+        else if (num == (int)ContinueFlag.ContinueWithMine || num == (int)ContinueFlag.Default)
+        {
+            result = (ContinueFlag)num;
         }
         else
         {

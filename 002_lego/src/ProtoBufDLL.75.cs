@@ -844,6 +844,11 @@ public sealed partial class ProtoBufDLL : TypeModel
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
+                case ContinueFlag.ContinueWithMine:
+                case ContinueFlag.Default:
+                    ProtoWriter.WriteInt32((int)continueflag, writer);
+                    break;
+
                 default:
                     ProtoWriter.ThrowEnumException(writer, continueflag);
                     break;

@@ -182,7 +182,8 @@ public sealed partial class ProtoBufDLL : TypeModel
             ProtoReader.NoteObject(qstageResult, source);
             instance = qstageResult;
           }
-          // ContinueFlag follows the same 1/2 mapping as AutoFlag, and any other number throws.
+          // ContinueFlag follows the same 1/2 mapping as AutoFlag, plus the members an adventure's start sets (3, 4);
+          // any other number throws.
           int fieldNumber4 = source.ReadInt32();
           switch (fieldNumber4)
           {
@@ -191,6 +192,10 @@ public sealed partial class ProtoBufDLL : TypeModel
               break;
             case 2:
               continueFlag1 = ContinueFlag.ContinueOFF;
+              break;
+            case (int)ContinueFlag.ContinueWithMine:
+            case (int)ContinueFlag.Default:
+              continueFlag1 = (ContinueFlag)fieldNumber4;
               break;
             default:
               source.ThrowEnumException(typeof (ContinueFlag), fieldNumber4);

@@ -120,6 +120,8 @@ namespace Player
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
+			// A button that is hidden (not active in the hierarchy, e.g. on a closed dialog) cannot be pressed yet.
+			if (target != null && !target.gameObject.activeInHierarchy) return false;
 			// A checkbox (chb_*) sends what UICheckbox sends when ticked: OnCheckBox_chb_name(true).
 			if (button.StartsWith("chb_")) root.gameObject.SendMessage("OnCheckBox_" + button, true, SendMessageOptions.RequireReceiver);
 			else root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);

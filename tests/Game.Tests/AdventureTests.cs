@@ -46,7 +46,7 @@ public class AdventureTests : IClassFixture<LobbyRun>
         OpenFirstStage(run);
         int ink = account.wallet.ink.last_value;
         lego.DUNGEON_INFO stage = GameMain.instance.gameData.dungeon_info.First(x => x.stage_id == GameMain.instance.currentDungeon.stageId);
-        Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_help_friend_alone", () => GameRun.State() == GameStateTypes.GameRoom, 600),
+        Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_adv_normal", () => GameRun.State() == GameStateTypes.GameRoom, 600),
             "no GameRoom after the start button; state " + GameRun.State() + "\n" + run.ServerLog());
         Assert.True(run.ServerAnswered("QfriendSupportList"));
         Assert.Equal(ink - stage.entry_ink, account.wallet.ink.last_value);
@@ -67,13 +67,13 @@ public class AdventureTests : IClassFixture<LobbyRun>
         account.wallet.ink.last_value = 1;
         try
         {
-            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_help_friend_alone",
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_adv_normal",
                 () => GameMain.instance.clientInfo.wallet.ink.inklastvalue == 1, 300), "the refusal's wallet never came\n" + run.ServerLog());
             Assert.Contains("QentStage seq " + account.last_seq + " -> RentStage ENTER_STAGE_COST_NOT_ENOUGH_ERROR", run.ServerLog());
             UIRootEx ready = GameStateMgr.instance.currentGameState.uiRoot;
             Assert.False(ready.GetObject("adv_adventureready/AnchorCenter/dlg_two_btn").activeSelf);
             int seq = account.last_seq;
-            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_help_friend_alone",
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_adv_normal",
                 () => ready.GetObject("adv_adventureready/AnchorCenter/dlg_two_btn").activeSelf), "no not-enough-ink dialog");
             Assert.Equal(seq, account.last_seq);
             Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
