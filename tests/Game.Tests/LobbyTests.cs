@@ -157,6 +157,11 @@ public class LobbyTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_reward_all", () => me.gifts.Count == gifts + 1 + others), "btn_reward_all paid not the other trees");
         Assert.All(me.treeitem, x => Assert.Equal(0, x.last_update_value));
 
+        // A tree the dialog shows grown, but taken meanwhile on another device, is refused.
+        GameRun.Tap("lobby/btn_goldtree_ok");
+        foreach (lego.TreeItem item in me.treeitem) item.last_update_time -= 3 * item.secs_per_tick;
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_gold_tree", () => Shown("lobby/AnchorCenter/dlg_goldtree_reward/btn_reward_all")), "the gold tree dialog shows nothing to take");
+        foreach (lego.TreeItem item in me.treeitem) item.last_update_time = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         Assert.True(GameRun.TapAndRunUntil("itm_goldtree_reward_list$1/btn_reward_get", () => Popup() == Locale("GOLDTREEREWARD_NO_REWARD_VALUE_ERROR")), "an empty tree was not refused");
         Assert.Equal(gifts + 1 + others, me.gifts.Count);
         GameRun.Tap("lobby/btn_goldtree_ok");
