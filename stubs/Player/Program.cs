@@ -167,6 +167,8 @@ namespace Player
 				if (++s_ShownFrames < ReadingFrames) return false;
 				s_Shown = null;
 			}
+			// A button that is hidden (not active in the hierarchy, e.g. on a closed dialog) cannot be pressed yet.
+			if (target != null && !target.gameObject.activeInHierarchy) return false;
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
 			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
 			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();
