@@ -381,6 +381,8 @@ public class RoundMgr : MonoBehaviour
             } 
         }
 
+        // The round is set up and entered: the steps and inputs that wait for a ready round go on.
+        readyRound = true;
         DebugFileLogger.Log("SetRound_end");  
     }
 
