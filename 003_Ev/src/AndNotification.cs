@@ -67,7 +67,7 @@ public class AndNotification : MonoBehaviour
 
 		string persisitalPath = Application.persistentDataPath + "/";
 
-        string raidInviteFilePath = string.Format("{0}raidInvite.txt", persisitalPath);
+        string raidInviteFilePath = string.Format("{0}raidinvite.txt", persisitalPath);
         if (string.IsNullOrEmpty(raidInviteFilePath))
         {
             DebugFileLogger.LogError("raidInviteFilePath is null or empty");

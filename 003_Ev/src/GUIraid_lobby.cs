@@ -34,8 +34,8 @@ public class GUIraid_lobby : UIRootEx
 		canAcceptEvent = false;
 
 		// The join type must be set before SendRaidLogin so the login handling knows this is a
-		// quick join.
-		GameMain.instance.raidEnterType = JoinState.AUTO_JOIN;
+		// quick join (JOIN_ROOM: the protocol's join into any open room).
+		GameMain.instance.raidEnterType = JoinState.JOIN_ROOM;
 		
 		RaidLobbyState raidLobbyState = GameStateMgr.instance.currentGameState as RaidLobbyState;
 		if(null == raidLobbyState)

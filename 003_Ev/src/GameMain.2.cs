@@ -75,6 +75,7 @@ public partial class GameMain : MonoBehaviour {
         prevRaidRoomType = global::lego.RoomState.EQUAL;
         raidPlayUserIds = new List<ulong>();
         raidUsers = new List<RaidUser>();
+        raidRoomInfo = new global::lego.RaidRoom();
         raidUserPartyInfo = new PartyInfo[5];
         raidUserParty = new Party[5];
         raidRoundXmlName = string.Empty;

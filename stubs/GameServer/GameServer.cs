@@ -39,6 +39,8 @@ namespace Servers
 		/// WaitingState goes to the lobby). null (the default) = the complete_tutorial list of new_player.json.
 		/// </summary>
 		public System.Collections.Generic.List<int> NewPlayerCompleteTutorial { get { return Players.NewPlayerCompleteTutorial; } set { Players.NewPlayerCompleteTutorial = value; } }
+		/// <summary>The stage a new account has cleared up to (e.g. 25 opens the raid invite and the timed raid); 0 = none.</summary>
+		public int NewPlayerLastClearStage { get { return Players.NewPlayerLastClearStage; } set { Players.NewPlayerLastClearStage = value; } }
 		/// <summary>When set, a new account without a nickname is answered CREATE_NICKNAME, so the client asks for one.</summary>
 		public bool AskNickname { get { return m_Game.AskNickname; } set { m_Game.AskNickname = value; } }
 		/// <summary>Where the server logs; Console.Out by default, null for silence.</summary>
@@ -58,7 +60,7 @@ namespace Servers
 			server.Players = new Players(data, stateFile);
 			server.m_Patch = new PatchCdn(data, server);
 			server.m_Chat = new TcpService(server, new ChatHandler(server));
-			server.m_Raid = new TcpService(server, new RaidHandler(server));
+			server.m_Raid = new TcpService(server, new RaidHandler(server, data));
 			server.m_Platform = new PlatformService(server);
 			server.m_Game = new GameService(server, data);
 			server.Listen(port);
@@ -141,6 +143,8 @@ namespace Servers
 					reply = m_Patch.Handle(parts);
 				else if (parts[0] == "gamedata")
 					reply = m_Patch.HandleGameData(parts);
+				else if (parts[0] == "push")
+					reply = m_Game.TakePushes(parts.Length > 1 ? parts[1] : null);
 				else if (parts[0] == "web")
 					reply = Reply.Text(200, "<html><body>" + WebUtility.HtmlEncode(string.Join("/", parts)) + "</body></html>", "text/html");
 				else if (parts.Length == 1)

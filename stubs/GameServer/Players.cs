@@ -54,6 +54,8 @@ namespace Servers
 
 		/// <summary>The tutorial ids a new account starts with; null = complete_tutorial of new_player.json.</summary>
 		public List<int> NewPlayerCompleteTutorial { get; set; }
+		/// <summary>The stage a new account has cleared up to (last_clear_stage_id); 0 = none.</summary>
+		public int NewPlayerLastClearStage { get; set; }
 
 		internal Players(GameDataStore data, string stateFile)
 		{
@@ -103,6 +105,7 @@ namespace Servers
 					useruid = m_Store.next_useruid++,
 					created = now,
 					exp_potion = info.exp_potion,
+					last_clear_stage_id = NewPlayerLastClearStage,
 				};
 				player.nickname = string.IsNullOrEmpty(nickname) ? info.nickname_prefix + player.useruid : nickname;
 				player.wallet = new lego.Wallet

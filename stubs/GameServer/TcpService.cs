@@ -254,34 +254,4 @@ namespace Servers
 			m_Members.Remove(connection);
 		}
 	}
-
-	/// <summary>Raid: only login by token and ping are served; the rest is logged.</summary>
-	internal sealed class RaidHandler : ITcpHandler
-	{
-		readonly GameServer m_Server;
-
-		public RaidHandler(GameServer server) { m_Server = server; }
-
-		public string Name { get { return "raid"; } }
-
-		public void OnMessage(TcpConnection connection, object message)
-		{
-			lego.QRaidLogin login = message as lego.QRaidLogin;
-			if (login != null)
-			{
-				connection.Player = m_Server.TakeTcpToken(login.token);
-				connection.Send(new lego.RRaidLogin { res = connection.Player != null ? lego.RaidLoginResult.RAID_LOGIN_PACKET_RESULT_OK : lego.RaidLoginResult.RAID_LOGIN_TOKEN_ERROR });
-				return;
-			}
-			lego.QRaidPing ping = message as lego.QRaidPing;
-			if (ping != null && connection.Player != null)
-			{
-				connection.Send(new lego.NRaidPing { res = lego.PingResult.RAID_PING_RESULT_OK, useruid = connection.Player.useruid, latency = ping.latency });
-				return;
-			}
-			m_Server.Write("raid: not served: " + message.GetType().Name);
-		}
-
-		public void OnClosed(TcpConnection connection) { }
-	}
 }

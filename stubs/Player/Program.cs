@@ -5,7 +5,9 @@
 // --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
 // field Name), a left click at a screen point, a key pressed and released. --type "screen/input_name=text" types into
 // that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
-// sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown.
+// sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown. --server URL joins the server another
+// Player started (it prints its URL) instead of starting one, so that two players meet there (a raid room); either way the
+// Player fetches the pushes the server sends its device and hands them to the SDK stand-in, as a phone's push service does.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -20,13 +22,14 @@ namespace Player
 {
 	public static class Program
 	{
-		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
+		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
 			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]";
 
 		public static int Main(string[] args)
 		{
 			int frames = 900;
-			string data = null, serverData = null, state = null, scene = null;
+			string data = null, serverData = null, state = null, scene = null, serverUrl = null;
+			int lastClearStage = 0;
 			bool log = false;
 			Queue<string> taps = new Queue<string>();
 			List<int> tutorials = new List<int>();
@@ -43,10 +46,13 @@ namespace Player
 					case "--state": state = value; i++; break;
 					case "--complete-tutorial":
 						// "all": every tutorial the game names (TutorialNames past 0), so that none takes the lobby.
-						if (value == "all") tutorials.AddRange(Enum.GetValues(typeof(TutorialNames)).Cast<int>().Where(x => x > 0));
+						// The Flow* ids (the raid invite's and the timed raid's way to the raid) are no tutorials to complete.
+						if (value == "all") tutorials.AddRange(Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>().Where(x => (int)x > 0 && !x.ToString().StartsWith("Flow")).Cast<int>());
 						else tutorials.Add(int.Parse(value));
 						i++;
 						break;
+					case "--last-clear-stage": lastClearStage = int.Parse(value); i++; break;
+					case "--server": serverUrl = value; i++; break;
 					case "--tap": taps.Enqueue(value); i++; break;
 					// Typed text: taken in order with the taps, once the screen is up (screen/input_name=text).
 					case "--type": taps.Enqueue(value); i++; break;
@@ -63,9 +69,20 @@ namespace Player
 			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH")))
 				Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(serverData, "StreamingAssets"));
 
+			// --server: the game plays on another Player's server (its accounts, rooms and settings).
+			if (serverUrl != null)
+			{
+				Start(serverUrl, scene);
+				int joined = Run(frames, taps, () => { if (log) DebugFileLogger.is_use_origin_logger = true; return false; }, Console.WriteLine);
+				Console.WriteLine("[player] stopped after " + joined + " frames");
+				return 0;
+			}
 			// --state: the server keeps its accounts in this file, so a later start logs in the same player again.
 			using (GameServer server = GameServer.Start(serverData, 0, state))
 			{
+				Console.WriteLine("[player] server " + server.BaseUrl);
+				// --last-clear-stage: a new account has cleared the stages up to this one.
+				server.NewPlayerLastClearStage = lastClearStage;
 				// --complete-tutorial: a new account starts with these tutorials done (past the pre-ingame one).
 				if (tutorials.Count > 0) server.NewPlayerCompleteTutorial = tutorials;
 				Start(server, scene);
@@ -79,10 +96,18 @@ namespace Player
 		// Points the scenes at the server, registers them and asks for scene 0, or the named one (built on the first frame).
 		public static void Start(GameServer server, string scene = null)
 		{
-			Scenes.platformUrl = server.PlatformUrl;
-			Scenes.gameServerUrl = server.GameUrl;
-			Scenes.patchUrl = server.PatchUrl;
-			Scenes.gameDataUrl = server.GameDataUrl;
+			Start(server.BaseUrl, scene);
+		}
+
+		// The same for a running server's base URL (GameServer.BaseUrl): its services at the paths GameServer serves them.
+		public static void Start(string serverUrl, string scene = null)
+		{
+			string baseUrl = serverUrl.TrimEnd('/') + "/";
+			Scenes.platformUrl = baseUrl.TrimEnd('/');
+			Scenes.gameServerUrl = baseUrl + "game/";
+			Scenes.patchUrl = baseUrl + "bundle/";
+			Scenes.gameDataUrl = baseUrl + "gamedata/";
+			PushUrl = baseUrl + "push/";
 			Scenes.Register();
 			if (scene == null) Application.LoadLevel(0);
 			else Application.LoadLevel(scene);
@@ -105,6 +130,7 @@ namespace Player
 			{
 				PlayerLoop.RunFrame();
 				frame++;
+				if (PushUrl != null && frame % 30 == 0) Pushes(frame, print);
 				double ahead = (Time.time - start) / Speed - clock.Elapsed.TotalSeconds;
 				if (ahead > 0) Thread.Sleep(TimeSpan.FromSeconds(ahead));
 
@@ -174,6 +200,25 @@ namespace Player
 			if (s_Step < 3) return false;
 			s_Step = 0;
 			return true;
+		}
+
+		// Where the server hands out the pushes waiting for a device (GET <PushUrl><udid>: one "title|msg|ext" line each).
+		public static string PushUrl;
+		static readonly System.Net.Http.HttpClient s_Http = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(5) };
+
+		// Fetches this device's pushes and hands each to the SDK, which delivers it to the game's push listener.
+		static void Pushes(int frame, Action<string> print)
+		{
+			string text;
+			try { text = s_Http.GetStringAsync(PushUrl + BrivoRix.Unity3d.SdkU3d.getUdid()).Result; }
+			catch (Exception) { return; }
+			foreach (string line in text.Split('\n', StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] parts = line.Split('|', 3);
+				if (parts.Length < 3) continue;
+				print("[player] frame " + frame + ": push \"" + parts[1] + "\" (" + parts[2] + ")");
+				BrivoRix.Unity3d.SdkU3d.receivePush(parts[0], parts[1], parts[2]);
+			}
 		}
 
 		// The message of the popup PopupMgr shows (its OK or OK/Cancel dialog); null while none is up.

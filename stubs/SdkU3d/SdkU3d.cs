@@ -3,7 +3,7 @@
 // in 003_Ev/src/BrivoRix/Unity3d). There is no SDK service here: login gives a guest session, every
 // order stays unpaid unless a test calls setOrderPaid, and the other calls record what they are given.
 // Answers reach the game as the SDK's do: a JSON message sent to OnSdkMsgCallback of the object named
-// by setCallbackModule, on the next frame.
+// by setCallbackModule, on the next frame; a push the device receives goes to Dalrivik.CallPushListener.
 using System;
 using System.Collections.Generic;
 using LitJson;
@@ -28,6 +28,7 @@ namespace BrivoRix.Unity3d
 		private static readonly Dictionary<string, NtOrderInfo> orders = new Dictionary<string, NtOrderInfo>();
 		private static readonly List<NtOrderInfo> checkedOrders = new List<NtOrderInfo>();
 		private static readonly Queue<string> pending = new Queue<string>();
+		private static readonly Queue<string> pushes = new Queue<string>();
 		private static string callbackModule;
 		private static bool loggedIn;
 
@@ -259,6 +260,17 @@ namespace BrivoRix.Unity3d
 			Dispatcher.Ensure();
 		}
 
+		/// <summary>
+		/// A push the platform's push service brought this device (the host fetches them from the server): the SDK hands it
+		/// to the game as its native side does, "title|msg|ext" to Dalrivik.CallPushListener, on the next frame.
+		/// </summary>
+		public static void receivePush(string title, string msg, string ext)
+		{
+			Log("push " + title + ": " + msg + " (" + ext + ")");
+			pushes.Enqueue(title + "|" + msg + "|" + ext);
+			Dispatcher.Ensure();
+		}
+
 		private static void Record(string call, params object[] args)
 		{
 			calls.Add(new KeyValuePair<string, object[]>(call, args));
@@ -296,6 +308,15 @@ namespace BrivoRix.Unity3d
 						continue;
 					}
 					target.SendMessage("OnSdkMsgCallback", message, SendMessageOptions.DontRequireReceiver);
+				}
+				while (pushes.Count > 0)
+				{
+					string push = pushes.Dequeue();
+					DranoRix.Dalrivik sdk = FindObjectOfType<DranoRix.Dalrivik>();
+					if (sdk == null)
+						UnityEngine.Debug.LogWarning("SdkU3d: no SDK object for the push " + push);
+					else
+						sdk.gameObject.SendMessage("CallPushListener", push, SendMessageOptions.DontRequireReceiver);
 				}
 			}
 
