@@ -420,6 +420,8 @@ public partial class PacketReciever : MonoBehaviour
                 });
                 // The local slot shares the currentPartyInfo array itself, so later changes to
                 // either are seen by both.
+                if (null == GameMain.instance.raidUserPartyInfo[x.slot])
+                    GameMain.instance.raidUserPartyInfo[x.slot] = new PartyInfo();
                 GameMain.instance.raidUserPartyInfo[x.slot].unitInfo = GameMain.instance.currentPartyInfo;
             }
         });

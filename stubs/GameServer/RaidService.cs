@@ -61,6 +61,13 @@ namespace Servers
 			if (login != null)
 			{
 				connection.Player = m_Server.TakeTcpToken(login.token);
+				// A new login of a player takes the place of its earlier connection (which a client drops without a word).
+				foreach (Room stale in m_Rooms.ToList())
+					foreach (Member earlier in stale.Members.Where(m => connection.Player != null && m.Player == connection.Player && m.Connection != connection).ToList())
+					{
+						Leave(stale, earlier);
+						earlier.Connection.Close();
+					}
 				connection.Send(new lego.RRaidLogin { res = connection.Player != null ? lego.RaidLoginResult.RAID_LOGIN_PACKET_RESULT_OK : lego.RaidLoginResult.RAID_LOGIN_TOKEN_ERROR });
 				m_Server.Write("raid: login " + (connection.Player != null ? connection.Player.nickname : "refused (token)"));
 				return;
@@ -262,6 +269,7 @@ namespace Servers
 			}
 			room.Info.map_id = mapId;
 			foreach (Member m in room.Members) { m.User.state = lego.UserState.ROOM_CLEAR; m.Cost = new lego.Wallet(); }
+			m_Server.Write("raid: room " + room.Info.roomid + " takes map " + mapId);
 			Notify(room, new lego.NChangeRaidMap { res = lego.ChangeRaidMapResult.CHANGE_RAID_MAP_PACKET_RESULT_OK, room = room.Info });
 		}
 

@@ -1,0 +1,367 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading;
+using Servers;
+using UnityEngine;
+using Xunit;
+
+// The raid (flow.md §4 E5, E7, E8): one run booted to the Lobby for an account past every tutorial and stage 25 (the
+// raid invite and the timed raid need it). The other member of a room is another player of the server (Aria of
+// server/social.json) whose client logs in over HTTP and speaks the raid TCP frames itself, as a second Player would.
+[Collection("game")]
+public class RaidTests : IClassFixture<RaidTests.RaidRun>
+{
+    private readonly RaidRun run;
+    private readonly PlayerState me;
+
+    public RaidTests(RaidRun run)
+    {
+        this.run = run;
+        run.BackToLobby();
+        me = run.Account;
+        foreach (PlayerState account in run.Server.Players.All) account.raid_partners.Clear();
+        GameMain.instance.raidUsers.Clear();
+    }
+
+    // The room's rules: a login with a bad token is refused; the chief's start while a member is not ready is refused and
+    // shown; only the chief kicks, and the kicked member is told; when the chief leaves, the next member is chief.
+    [Fact]
+    public void RoomRules()
+    {
+        using (RaidPeer aria = new RaidPeer(run, "Aria"))
+        {
+            Assert.Equal(lego.RaidLoginResult.RAID_LOGIN_TOKEN_ERROR, aria.Login("not-a-token").res);
+            Assert.Equal(lego.RaidLoginResult.RAID_LOGIN_PACKET_RESULT_OK, aria.Login().res);
+
+            EnterRoomByQuickJoin(run);
+            aria.Send(new lego.QRaidIn { user = RaidPeer.Party(aria.Account), state = lego.JoinState.JOIN_ROOM });
+            Assert.True(GameRun.RunUntil(() => GameMain.instance.raidUsers.Count == 2), "Aria never came in\n" + run.ServerLog());
+
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_raid_start", () => Popup() != null), "no refusal shown\n" + run.ServerLog());
+            Assert.Equal(Locale(7110231), Popup());
+            Assert.Equal(GameStateTypes.RaidReady, GameRun.State());
+            ClosePopup();
+
+            aria.Send(new lego.QKickUser { kick_useruid = me.useruid });
+            Assert.Equal(lego.KickUserResult.KICK_USER_PACKET_ERROR, aria.Wait<lego.NKickUser>().res);
+
+            // The chief's kick: Aria's slot, its dialog's out button.
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_user_list_2 raid_ready/btn_user_btn_out", () => GameMain.instance.raidUsers.Count == 1), "no kick\n" + run.ServerLog());
+            lego.NKickUser kick = aria.Wait<lego.NKickUser>(x => x.res == lego.KickUserResult.KICK_USER_PACKET_RESULT_OK);
+            Assert.Equal(aria.Account.useruid, kick.user.useruid);
+
+            // Aria's own open room, which the player joins by the quick join; Aria leaves and the player is chief.
+            run.BackToLobby();
+            aria.Clear();
+            aria.Send(new lego.QRaidIn { user = RaidPeer.Party(aria.Account), state = lego.JoinState.JOIN_ROOM });
+            aria.Wait<lego.NRaidIn>();
+            EnterRoomByQuickJoin(run, 2);
+            Assert.False(GameMain.instance.isMaster);
+            aria.Send(new lego.QRaidOut());
+            Assert.True(GameRun.RunUntil(() => GameMain.instance.isMaster && GameMain.instance.raidUsers.Count == 1
+                && Shown("dspr_chief_" + (GameMain.instance.raidUsers[0].slot + 1))), "the chief did not pass\n" + run.ServerLog());
+            Assert.Equal(1, GameMain.instance.raidUsers.Single().chief);
+        }
+    }
+
+    // E7: Aria (in a room of its own) invites the player; the push reaches the game's push listener, dlg_raid_yesno opens,
+    // yes goes the FlowGotoRaid way (lobby, battle ready, QgetRaidServer) into Aria's room by QRaidInvite.
+    [Fact]
+    public void RaidInviteByPush()
+    {
+        using (RaidPeer aria = new RaidPeer(run, "Aria"))
+        {
+            Assert.Equal(lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_PACKET_ERROR,
+                aria.Call<lego.RInviteRaidFriend>(new lego.QInviteRaidFriend { ip = "127.0.0.1", port = run.Server.RaidPort, friend_useruid = me.useruid }).res);
+            aria.Account.raid_partners.Add(me.useruid);
+            aria.Login();
+            aria.Send(new lego.QRaidIn { user = RaidPeer.Party(aria.Account), state = lego.JoinState.MAKE_ROOM });
+            aria.Wait<lego.NRaidIn>();
+            Assert.Equal(lego.InviteRaidFriendResult.INVITE_RAID_FRIEND_RESULT_OK,
+                aria.Call<lego.RInviteRaidFriend>(new lego.QInviteRaidFriend { ip = "127.0.0.1", port = run.Server.RaidPort, friend_useruid = me.useruid }).res);
+
+            Assert.True(GameRun.RunUntil(() => Label("dlg_raid_yesno", "lbl_notice") == string.Format(Locale("raid_invite_push"), aria.Account.nickname)), "no invite dialog");
+            Assert.Equal(aria.Account.useruid, GameMain.instance.raidInviteInfo.friendUid);
+            Assert.True(GameRun.TapAndRunUntil("dlg_raid_yesno/btn_dlg_raid_yes", () => GameRun.State() == GameStateTypes.RaidReady && GameMain.instance.raidUsers.Count == 2, 600),
+                "not in Aria's room; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal(me.useruid, aria.Wait<lego.NRaidIn>(x => x.user.Count == 2).host_useruid);
+            Assert.False(GameMain.instance.isMaster);
+        }
+    }
+
+    // E8: the lobby's timed raid button (FlowGotoOpenTimeRaid): battle ready, QgetRaidServer, the raid lobby's quick join,
+    // and the chief takes the timed raid's map.
+    [Fact]
+    public void TimedRaidFromTheLobby()
+    {
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_raid_time", () => GameRun.State() == GameStateTypes.RaidReady
+            && GameMain.instance.currentRaidInfo == TimedMap() && GameStateMgr.instance.currentGameState.uiRoot != null, 600),
+            "no timed raid room; state " + GameRun.State() + "\n" + run.ServerLog());
+        Assert.True(run.ServerAnswered("QgetRaidServer"));
+        Assert.Contains("raid: room " + GameMain.instance.raidRoomInfo.roomid + " takes map " + TimedMap().raidmap_id, run.ServerLog());
+    }
+
+    // ---- helpers ----
+
+    // lobby -> battle ready -> raid lobby -> quick join -> the room screen with that many members.
+    internal static void EnterRoomByQuickJoin(GameRun run, int members = 1)
+    {
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_raid raid_lobby/btn_fast", () => GameRun.State() == GameStateTypes.RaidReady
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent
+            && GameMain.instance.raidUsers.Count == members, 600), "not in a raid room; state " + GameRun.State() + "\n" + run.ServerLog());
+    }
+
+    internal static lego.RAIDMAP_INFO TimedMap()
+    {
+        return GameMain.instance.gameData.raidmap_info.First(x => x.open_type == lego.OPEN_TYPE.TIMEOPEN);
+    }
+
+    internal static lego.Wallet Ticket()
+    {
+        return new lego.Wallet { raid_ticket = new lego.Ink { last_value = 1 } };
+    }
+
+    internal static string Locale(object id)
+    {
+        return File.ReadAllLines(Path.Combine(GameRun.DataFolder(), "locale", "raid.txt")).First(x => x.StartsWith(id + "=")).Substring(id.ToString().Length + 1);
+    }
+
+    internal static Transform Find(string screen, string name)
+    {
+        UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen);
+        return root == null ? null : root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == name);
+    }
+
+    // Whether that object of the room screen is shown.
+    internal static bool Shown(string name)
+    {
+        Transform t = Find("raid_ready", name);
+        return t != null && t.gameObject.activeInHierarchy;
+    }
+
+    internal static string Label(string screen, string name)
+    {
+        Transform t = Find(screen, name);
+        return t != null && t.gameObject.activeInHierarchy ? t.GetComponent<UILabel>().text : null;
+    }
+
+    // The message of the popup shown (PopupMgr's OK or OK/Cancel dialog) and that dialog's name; null while none is up.
+    internal static string Popup()
+    {
+        return PopupDialog() == null ? null : PopupMgr.instance.transform.Find(PopupDialog() + "/AnchorCenter/pnl_Center/lbl_notice").GetComponent<UILabel>().text;
+    }
+
+    private static string PopupDialog()
+    {
+        return new[] { "okpopup", "okcancelpopup" }.FirstOrDefault(dialog =>
+        {
+            Transform label = PopupMgr.instance.transform.Find(dialog + "/AnchorCenter/pnl_Center/lbl_notice");
+            return label != null && label.gameObject.activeInHierarchy;
+        });
+    }
+
+    internal static void ClosePopup()
+    {
+        GameRun.Tap(PopupDialog() + "/btn_ok");
+        Assert.True(GameRun.RunUntil(() => Popup() == null), "the popup stays");
+    }
+
+    // The run: booted to the Lobby for an account past every tutorial (the Flow* ones are ways into the raid, not tutorials
+    // to complete) and past stage 25.
+    public sealed class RaidRun : GameRun
+    {
+        public RaidRun() : base(server =>
+        {
+            server.NewPlayerCompleteTutorial = Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>().Where(x => (int)x > 0 && !x.ToString().StartsWith("Flow")).Cast<int>().ToList();
+            server.NewPlayerLastClearStage = 25;
+        })
+        {
+            Assert.True(TapAndRunUntil("waiting/btn_touch_screen", () => State() == GameStateTypes.Lobby, 1500), "the lobby never came; state " + State() + "\n" + ServerLog());
+        }
+
+        public void BackToLobby()
+        {
+            if (State() != GameStateTypes.Lobby) GameStateMgr.instance.SetState(GameStateTypes.Lobby);
+            Assert.True(RunUntil(() => State() == GameStateTypes.Lobby && GameStateMgr.instance.currentGameState.uiRoot != null
+                && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent && !Client.instance.isRaidTCP), "not back in the lobby; state " + State());
+        }
+    }
+
+    // Another player's client: HTTP requests as the game sends them (the session cookie of its login), and the raid TCP
+    // frames (4-byte big-endian length, 4-byte big-endian lego.OPCODE, the ProtoBufDLL body) both ways.
+    internal sealed class RaidPeer : IDisposable
+    {
+        private static readonly ProtoBufDLL model = new ProtoBufDLL();
+        private readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+        private readonly string url;
+        private readonly List<object> received = new List<object>();
+        private TcpClient tcp;
+        public readonly PlayerState Account;
+
+        public RaidPeer(GameRun run, string nickname)
+        {
+            url = run.Server.GameUrl;
+            Account = run.Server.Players.All.Single(x => x.nickname == nickname);
+            lego.Rzenvalorlogin login = Call<lego.Rzenvalorlogin>(new lego.Qzenvalorlogin
+            {
+                username = Account.username, sessionid = "raid-peer", gamedata_version = GameMain.instance.gameData.gamedata_version,
+            });
+            Assert.Equal(Account.useruid, login.useruid);
+        }
+
+        public T Call<T>(object request) where T : class
+        {
+            using (MemoryStream body = new MemoryStream())
+            {
+                model.Serialize(body, request);
+                HttpResponseMessage response = http.PostAsync(url + request.GetType().Name, new ByteArrayContent(body.ToArray())).Result;
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                using (Stream reply = response.Content.ReadAsStream())
+                    return model.Deserialize(reply, null, typeof(T)) as T;
+            }
+        }
+
+        // QgetRaidServer, a new connection to the raid service and QRaidLogin with its token (or the one given).
+        public lego.RRaidLogin Login(string token = null)
+        {
+            lego.RgetRaidServer server = Call<lego.RgetRaidServer>(new lego.QgetRaidServer { req = 1 });
+            if (tcp != null) tcp.Close();
+            tcp = new TcpClient(server.ip, server.port);
+            TcpClient connection = tcp;
+            new Thread(() => Read(connection)) { IsBackground = true }.Start();
+            Clear();
+            Send(new lego.QRaidLogin { token = token ?? server.token });
+            return Wait<lego.RRaidLogin>();
+        }
+
+        public void Send(object message)
+        {
+            byte[] body;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                model.Serialize(ms, message);
+                body = ms.ToArray();
+            }
+            int opcode = (int)Enum.Parse(typeof(lego.OPCODE), "E_" + message.GetType().Name);
+            byte[] frame = new byte[8 + body.Length];
+            for (int i = 0; i < 4; i++)
+            {
+                frame[i] = (byte)(body.Length >> (24 - 8 * i));
+                frame[4 + i] = (byte)(opcode >> (24 - 8 * i));
+            }
+            Buffer.BlockCopy(body, 0, frame, 8, body.Length);
+            tcp.GetStream().Write(frame, 0, frame.Length);
+        }
+
+        private void Read(TcpClient connection)
+        {
+            try
+            {
+                Stream stream = connection.GetStream();
+                byte[] header = new byte[8];
+                while (ReadFull(stream, header))
+                {
+                    int length = (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3];
+                    int opcode = (header[4] << 24) | (header[5] << 16) | (header[6] << 8) | header[7];
+                    byte[] body = new byte[length];
+                    if (!ReadFull(stream, body)) return;
+                    Type type = typeof(lego.GameData).Assembly.GetType("lego." + Enum.GetName(typeof(lego.OPCODE), opcode).Substring(2));
+                    object message;
+                    using (MemoryStream ms = new MemoryStream(body)) message = model.Deserialize(ms, null, type);
+                    lock (received) received.Add(message);
+                }
+            }
+            catch (Exception) { }
+        }
+
+        private static bool ReadFull(Stream stream, byte[] buffer)
+        {
+            for (int read = 0, n; read < buffer.Length; read += n)
+                if ((n = stream.Read(buffer, read, buffer.Length - read)) <= 0) return false;
+            return true;
+        }
+
+        public void Clear()
+        {
+            lock (received) received.Clear();
+        }
+
+        // The latest message of that type (that matches) received, running the game's frames until one comes.
+        public T Wait<T>(Func<T, bool> match = null) where T : class
+        {
+            Func<T> find = () => { lock (received) return received.OfType<T>().LastOrDefault(x => match == null || match(x)); };
+            Assert.True(GameRun.RunUntil(() => find() != null), "no " + typeof(T).Name + " for " + Account.nickname);
+            return find();
+        }
+
+        // The account's party (slot 1) as the client's RaidUser carries it.
+        public static lego.RaidUser Party(PlayerState account)
+        {
+            lego.Party party = account.party.First();
+            Func<ulong, lego.RaidCharacter> unit = uid =>
+            {
+                lego.Character c = account.characters.FirstOrDefault(x => x.characteruid == uid);
+                return c == null ? null : new lego.RaidCharacter { character_id = c.character_id, character_hp = c.hp, character_ap = c.ap, character_dp = c.dp, character_level = c.level };
+            };
+            return new lego.RaidUser { lcharacter = unit(party.lcharacteruid), p1character = unit(party.p1characteruid), p2character = unit(party.p2characteruid) };
+        }
+
+        public void Dispose()
+        {
+            if (tcp != null) tcp.Close();
+            http.Dispose();
+        }
+    }
+}
+
+// E5 with a second member, from btn_raid to the fight: a run of its own (the game room is left only by the fight's end).
+[Collection("game")]
+public class RaidFightTests : IClassFixture<RaidTests.RaidRun>
+{
+    private readonly RaidTests.RaidRun run;
+    private readonly PlayerState me;
+
+    public RaidFightTests(RaidTests.RaidRun run)
+    {
+        this.run = run;
+        run.BackToLobby();
+        me = run.Account;
+    }
+
+    // E5: lobby btn_battle -> battle_ready btn_raid (QgetRaidServer) -> raid lobby btn_fast (TCP login, QRaidIn) -> the
+    // room, Aria joins and readies, the chief starts (one raid ticket each) -> GameRoom.
+    [Fact]
+    public void RaidFromBtnRaidWithASecondMember()
+    {
+        int myTickets = me.wallet.raid_ticket.last_value;
+        using (RaidTests.RaidPeer aria = new RaidTests.RaidPeer(run, "Aria"))
+        {
+            int ariaTickets = aria.Account.wallet.raid_ticket.last_value;
+            RaidTests.EnterRoomByQuickJoin(run);
+            Assert.True(GameMain.instance.isMaster);
+            Assert.True(RaidTests.TimedMap() == GameMain.instance.currentRaidInfo, run.ServerLog());
+
+            aria.Login();
+            aria.Send(new lego.QRaidIn { user = RaidTests.RaidPeer.Party(aria.Account), state = lego.JoinState.JOIN_ROOM });
+            Assert.True(GameRun.RunUntil(() => GameMain.instance.raidUsers.Count == 2), "Aria never came in\n" + run.ServerLog());
+            Assert.Equal(2, aria.Wait<lego.NRaidIn>(x => x.user.Count == 2).user.Count);
+            Assert.False(RaidTests.Shown("grp_btn_raid_start"));
+
+            aria.Send(new lego.QRoomReady { state = lego.UserState.ROOM_READY, enter_wallet = RaidTests.Ticket() });
+            Assert.True(GameRun.RunUntil(() => RaidTests.Shown("grp_btn_raid_start") && RaidTests.Shown("dspr_user_list_ready_2")), "the start never showed\n" + run.ServerLog());
+
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_raid_start", () => GameRun.State() == GameStateTypes.GameRoom), "no game room; state " + GameRun.State() + "\n" + run.ServerLog());
+            lego.NRoomStart start = aria.Wait<lego.NRoomStart>();
+            Assert.Equal(lego.RoomStartResult.ROOM_START_PACKET_RESULT_OK, start.res);
+            Assert.Equal(ariaTickets - 1, start.wallet.raid_ticket.last_value);
+            Assert.Equal(myTickets - 1, me.wallet.raid_ticket.last_value);
+            Assert.Equal(myTickets - 1, GameMain.instance.clientInfo.wallet.raidTicket.inklastvalue);
+            Assert.Equal(new[] { aria.Account.useruid }, me.raid_partners);
+        }
+    }
+}
