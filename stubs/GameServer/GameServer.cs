@@ -43,6 +43,10 @@ namespace Servers
 		public int NewPlayerLastClearStage { get { return Players.NewPlayerLastClearStage; } set { Players.NewPlayerLastClearStage = value; } }
 		/// <summary>When set, a new account without a nickname is answered CREATE_NICKNAME, so the client asks for one.</summary>
 		public bool AskNickname { get { return m_Game.AskNickname; } set { m_Game.AskNickname = value; } }
+		/// <summary>The operator's lobby settings (server/lobby.json: features off, events, notices, coupons), read at start.</summary>
+		public LobbyData Lobby { get { return m_Game.Lobby; } }
+		/// <summary>The platform service's switches: maintenance, forced update, ban, heartbeat interval, activation code.</summary>
+		public PlatformSettings Platform { get; set; } = new PlatformSettings();
 		/// <summary>Where the server logs; Console.Out by default, null for silence.</summary>
 		public Action<string> Log = s => Console.WriteLine("[server] " + s);
 

@@ -24,7 +24,8 @@ namespace Player
 	public static class Program
 	{
 		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
-			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--wait screen/object]... [--pick FILE]";
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--wait screen/object]... [--pick FILE]"
+			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
 		public static int Main(string[] args)
 		{
@@ -34,10 +35,13 @@ namespace Player
 			bool log = false;
 			Queue<string> taps = new Queue<string>();
 			List<int> tutorials = new List<int>();
+			PlatformSettings platform = new PlatformSettings();
+			bool askNickname = false;
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : null;
 				if (args[i] == "--log") { log = true; continue; }
+				if (args[i] == "--ask-nickname") { askNickname = true; continue; }
 				if (value == null) { Console.Error.WriteLine(Usage); return 2; }
 				switch (args[i])
 				{
@@ -61,6 +65,12 @@ namespace Player
 					// --wait screen/object: the next taps wait until that object of the screen is shown (another player's doing).
 					case "--gui": case "--click": case "--key": case "--wait": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
 					case "--pick": FileBrowser.pick = Path.GetFullPath(value); i++; break;
+					// The platform operator's switches (PlatformSettings).
+					case "--activation-code": platform.ActivationCode = value; i++; break;
+					case "--maintenance": platform.Maintenance = int.Parse(value); i++; break;
+					case "--update": platform.Update = int.Parse(value); i++; break;
+					case "--ban": platform.BanReason = value; i++; break;
+					case "--heartbeat": platform.HeartbeatSeconds = int.Parse(value); i++; break;
 					default: Console.Error.WriteLine(Usage); return 2;
 				}
 			}
@@ -87,10 +97,12 @@ namespace Player
 				server.NewPlayerLastClearStage = lastClearStage;
 				// --complete-tutorial: a new account starts with these tutorials done (past the pre-ingame one).
 				if (tutorials.Count > 0) server.NewPlayerCompleteTutorial = tutorials;
+				server.AskNickname = askNickname;
+				server.Platform = platform;
 				Start(server, scene);
 				// --log: the game's own log, which GameMain.Awake switches off, stays on.
 				int run = Run(frames, taps, () => { if (log) DebugFileLogger.is_use_origin_logger = true; return false; }, Console.WriteLine);
-				Console.WriteLine("[player] stopped after " + run + " frames");
+				Console.WriteLine("[player] " + (PlayerLoop.QuitRequested ? "the game quit" : "stopped") + " after " + run + " frames");
 			}
 			return 0;
 		}
@@ -109,6 +121,7 @@ namespace Player
 			Scenes.gameServerUrl = baseUrl + "game/";
 			Scenes.patchUrl = baseUrl + "bundle/";
 			Scenes.gameDataUrl = baseUrl + "gamedata/";
+			Scenes.webUrl = baseUrl + "web/";
 			PushUrl = baseUrl + "push/";
 			Scenes.Register();
 			if (scene == null) Application.LoadLevel(0);
@@ -156,18 +169,26 @@ namespace Player
 		// What UIButtonMessage does for a button named btn_name under the screen: the screen's root gets
 		// OnButton_btn_name(button); a checkbox gets the click. False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
+		// A screen instantiated from a prefab (the platform's web-view screens, "agree(Clone)") goes by its prefab's name.
 		public static bool Tap(string path)
 		{
 			int slash = path.IndexOf('/');
 			string screen = path.Substring(0, slash), button = path.Substring(slash + 1);
-			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen);
+			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen || r.gameObject.name == screen + "(Clone)");
 			if (root == null || !UICamera.enableInput) return false;
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			int equals = button.IndexOf('=');
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
-			// Typed text goes into the input (or label) of that name; a checkbox (chb_*) gets NGUI's click.
-			if (equals >= 0 && target != null && target.GetComponent<UIInput>() != null) { target.GetComponent<UIInput>().text = button.Substring(equals + 1); return true; }
+			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
+			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
+			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();
+			if (input != null)
+			{
+				input.text = button.Substring(equals + 1);
+				if (!string.IsNullOrEmpty(input.functionName)) { input.selected = true; input.SendMessage("OnInput", "\n"); }
+				return true;
+			}
 			if (equals >= 0 && target != null && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
 			if (target != null && target.GetComponent<UICheckbox>() != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
 			if (button.StartsWith("chb_")) root.gameObject.SendMessage("OnCheckBox_" + button, true, SendMessageOptions.RequireReceiver);
