@@ -106,6 +106,63 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
         Assert.Contains("raid: room " + GameMain.instance.raidRoomInfo.roomid + " takes map " + TimedMap().raidmap_id, run.ServerLog());
     }
 
+    // The fight's rules on the raid service, between two clients of the test (Aria the chief, Bran): the game starts once
+    // both are ready; each member's move reaches the other; the boss's hit points (its raid map's boss at level 1) go
+    // down by each hit and its element damage, and at 0 NGameClear ranks the members by the damage their units dealt; a
+    // member whose three units are down gets NDie, and NGameFail follows once every member is down.
+    [Fact]
+    public void FightRelayAndHitPoints()
+    {
+        using (RaidPeer aria = new RaidPeer(run, "Aria"))
+        using (RaidPeer bran = new RaidPeer(run, "Bran"))
+        {
+            StartFight(aria, bran);
+            aria.Send(new lego.QMove { unit_id = 1, target = new lego.Position { p = { 1f, 0f, 2f } } });
+            Assert.Equal(aria.Account.useruid, bran.Wait<lego.NMove>().useruid);
+
+            lego.RAIDMAP_INFO map = GameMain.instance.gameData.raidmap_info.First(x => x.open_type == lego.OPEN_TYPE.OPEN);
+            lego.CHARACTER_MASTER boss = GameMain.instance.gameData.character_master.First(x => x.character_id == map.boss_id);
+            int hp = GameMain.instance.gameData.character_grow.First(x => x.grow_id == boss.growth_pattern && x.level == 1).hp;
+            // Bran's leader (unit 4: slot 1) hits with a property hit; Aria's (unit 1) finishes the boss.
+            aria.Send(new lego.QDamageMob { unit_id = 100, attacker = 4, damage = 1000, element_damage = 500, isProperty = true });
+            Assert.Equal(hp - 1500, bran.Wait<lego.NDamageMob>().health);
+            Assert.Equal(hp - 1500, aria.Wait<lego.NDamageMob>().health);
+            Assert.Null(aria.Find<lego.NMove>());
+            aria.Send(new lego.QDamageMob { unit_id = 100, attacker = 1, damage = hp - 1500 });
+            lego.NGameClear clear = bran.Wait<lego.NGameClear>();
+            Assert.Equal(0, bran.Wait<lego.NDamageMob>(x => x.attacker == 1).health);
+            Assert.Equal(new[] { Math.Max(hp - 1500, 1500), Math.Min(hp - 1500, 1500) }, clear.user.OrderBy(x => x.rank).Select(x => x.total_damage));
+            Assert.Equal(aria.Account.useruid, clear.user.Single(x => x.total_damage == hp - 1500).useruid);
+
+            StartFight(aria, bran);
+            foreach (int unit in new[] { 1, 2, 3 }) aria.Send(new lego.QDamageChar { unit_id = unit, damage = 100000 });
+            Assert.Equal(aria.Account.useruid, bran.Wait<lego.NDie>().useruid);
+            Assert.Equal(0, bran.Wait<lego.NDamageChar>(x => x.unit_id == 3).health);
+            Assert.Null(bran.Find<lego.NGameFail>());
+            foreach (int unit in new[] { 4, 5, 6 }) bran.Send(new lego.QDamageChar { unit_id = unit, damage = 100000 });
+            Assert.Equal(new[] { aria.Account.useruid, bran.Account.useruid }, aria.Wait<lego.NGameFail>().user.OrderBy(x => x));
+        }
+    }
+
+    // Aria's room, Bran in it (as invited) and ready, Aria's start, both loaded: the fight is on.
+    private static void StartFight(RaidPeer aria, RaidPeer bran)
+    {
+        aria.Login();
+        bran.Login();
+        aria.Send(new lego.QRaidIn { user = RaidPeer.Party(aria.Account), state = lego.JoinState.MAKE_ROOM });
+        aria.Wait<lego.NRaidIn>();
+        bran.Send(new lego.QRaidInvite { user = RaidPeer.Party(bran.Account), invite_useruid = aria.Account.useruid });
+        aria.Wait<lego.NRaidIn>(x => x.user.Count == 2);
+        bran.Send(new lego.QRoomReady { state = lego.UserState.ROOM_READY, enter_wallet = Ticket() });
+        aria.Wait<lego.NRoomReady>();
+        aria.Send(new lego.QRoomStart { enter_wallet = Ticket() });
+        Assert.Equal(lego.RoomStartResult.ROOM_START_PACKET_RESULT_OK, bran.Wait<lego.NRoomStart>().res);
+        aria.Send(new lego.QGameReady());
+        bran.Send(new lego.QGameReady());
+        Assert.Equal(2, aria.Wait<lego.NGameStart>().user.Count);
+        bran.Wait<lego.NGameStart>();
+    }
+
     // ---- helpers ----
 
     // lobby -> battle ready -> raid lobby -> quick join -> the room screen with that many members.
@@ -294,9 +351,13 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
         // The latest message of that type (that matches) received, running the game's frames until one comes.
         public T Wait<T>(Func<T, bool> match = null) where T : class
         {
-            Func<T> find = () => { lock (received) return received.OfType<T>().LastOrDefault(x => match == null || match(x)); };
-            Assert.True(GameRun.RunUntil(() => find() != null), "no " + typeof(T).Name + " for " + Account.nickname);
-            return find();
+            Assert.True(GameRun.RunUntil(() => Find(match) != null), "no " + typeof(T).Name + " for " + Account.nickname);
+            return Find(match);
+        }
+
+        public T Find<T>(Func<T, bool> match = null) where T : class
+        {
+            lock (received) return received.OfType<T>().LastOrDefault(x => match == null || match(x));
         }
 
         // The account's party (slot 1) as the client's RaidUser carries it.
