@@ -42,8 +42,10 @@ namespace Servers
 		{
 			public lego.RaidRoom Info = new lego.RaidRoom();
 			public readonly List<Member> Members = new List<Member>();
-			/// <summary>Set by NRoomStart (no one joins or readies any more), Playing by NGameStart, Ended by its result.</summary>
-			public bool Started, Playing, Ended;
+			/// <summary>Set by NRoomStart (no one joins or readies any more), Playing by NGameStart; both cleared by its result.</summary>
+			public bool Started, Playing;
+			/// <summary>Whether the room was open or closed before its start (it is again after the game).</summary>
+			public lego.RoomState Waiting;
 			public long BossHp;
 		}
 
@@ -104,7 +106,7 @@ namespace Servers
 			else if (message is lego.QRoomReady) Ready(room, member, (lego.QRoomReady)message);
 			else if (message is lego.QRoomStart) Start(room, member, (lego.QRoomStart)message);
 			else if (message is lego.QGameReady) GameReady(room, member);
-			else if (!room.Playing || room.Ended) m_Server.Write("raid: " + name + " outside the fight");
+			else if (!room.Playing) m_Server.Write("raid: " + name + " outside the fight");
 			else if (message is lego.QDamageMob) DamageMob(room, member, (lego.QDamageMob)message);
 			else if (message is lego.QDamageChar) DamageChar(room, member, (lego.QDamageChar)message);
 			else if (message is lego.QHealChar) HealChar(room, member, (lego.QHealChar)message);
@@ -410,6 +412,7 @@ namespace Servers
 			member.User.enchant_id.AddRange(q.enchant_id.Distinct());
 			member.User.bless_id = Bless(q.bless_type);
 			room.Started = true;
+			room.Waiting = room.Info.state;
 			room.Info.state = lego.RoomState.Start;
 			room.BossHp = BossHp(room.Info.map_id);
 			int slot = 0;
@@ -524,7 +527,6 @@ namespace Servers
 			notice.health = (int)room.BossHp;
 			Notify(room, notice);
 			if (room.BossHp > 0) return;
-			room.Ended = true;
 			// The members by damage dealt, rank 1 first; RAID_INGAME_CLEAR_FAILURE (1) is the value whose handler shows the result.
 			lego.NGameClear clear = new lego.NGameClear { res = lego.RaidInGameResult.RAID_INGAME_CLEAR_FAILURE };
 			int rank = 0;
@@ -538,17 +540,34 @@ namespace Servers
 			m_Server.Players.Save();
 			m_Server.Write("raid: room " + room.Info.roomid + " cleared");
 			Notify(room, clear);
+			EndGame(room);
 		}
 
 		/// <summary>Every member down (or gone): NGameFail with the members' uids.</summary>
 		void CheckFail(Room room)
 		{
-			if (room.Ended || room.Members.Any(x => !x.Dead)) return;
-			room.Ended = true;
+			if (room.Members.Any(x => !x.Dead)) return;
 			lego.NGameFail fail = new lego.NGameFail { res = lego.RaidInGameResult.RAID_INGAME_RESULT_OK };
 			fail.user.AddRange(room.Members.Select(x => x.Player.useruid));
 			m_Server.Write("raid: room " + room.Info.roomid + " failed");
 			Notify(room, fail);
+			EndGame(room);
+		}
+
+		/// <summary>After its result the room is a waiting room again (the result screen's way back): no one ready, nothing paid.</summary>
+		static void EndGame(Room room)
+		{
+			room.Started = room.Playing = false;
+			room.Info.state = room.Waiting;
+			foreach (Member m in room.Members)
+			{
+				m.User.state = lego.UserState.ROOM_CLEAR;
+				m.Cost = new lego.Wallet();
+				m.Dead = false;
+				m.Damage = 0;
+				m.User.rank = m.User.total_damage = 0;
+				m.User.reward = null;
+			}
 		}
 
 		/// <summary>The reward of a rank on a map (raid_reward_info): its silver and luna, added to the player's wallet.</summary>

@@ -134,7 +134,8 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
             Assert.Equal(new[] { Math.Max(hp - 1500, 1500), Math.Min(hp - 1500, 1500) }, clear.user.OrderBy(x => x.rank).Select(x => x.total_damage));
             Assert.Equal(aria.Account.useruid, clear.user.Single(x => x.total_damage == hp - 1500).useruid);
 
-            StartFight(aria, bran);
+            // The room waits again after its result: the next start is another fight.
+            Start(aria, bran);
             foreach (int unit in new[] { 1, 2, 3 }) aria.Send(new lego.QDamageChar { unit_id = unit, damage = 100000 });
             Assert.Equal(aria.Account.useruid, bran.Wait<lego.NDie>().useruid);
             Assert.Equal(0, bran.Wait<lego.NDamageChar>(x => x.unit_id == 3).health);
@@ -153,6 +154,13 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
         aria.Wait<lego.NRaidIn>();
         bran.Send(new lego.QRaidInvite { user = RaidPeer.Party(bran.Account), invite_useruid = aria.Account.useruid });
         aria.Wait<lego.NRaidIn>(x => x.user.Count == 2);
+        Start(aria, bran);
+    }
+
+    private static void Start(RaidPeer aria, RaidPeer bran)
+    {
+        aria.Clear();
+        bran.Clear();
         bran.Send(new lego.QRoomReady { state = lego.UserState.ROOM_READY, enter_wallet = Ticket() });
         aria.Wait<lego.NRoomReady>();
         aria.Send(new lego.QRoomStart { enter_wallet = Ticket() });
