@@ -124,15 +124,21 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
             lego.CHARACTER_MASTER boss = GameMain.instance.gameData.character_master.First(x => x.character_id == map.boss_id);
             int hp = GameMain.instance.gameData.character_grow.First(x => x.grow_id == boss.growth_pattern && x.level == 1).hp;
             // Bran's leader (unit 4: slot 1) hits with a property hit; Aria's (unit 1) finishes the boss.
-            aria.Send(new lego.QDamageMob { unit_id = 100, attacker = 4, damage = 1000, element_damage = 500, isProperty = true });
-            Assert.Equal(hp - 1500, bran.Wait<lego.NDamageMob>().health);
-            Assert.Equal(hp - 1500, aria.Wait<lego.NDamageMob>().health);
+            aria.Send(new lego.QDamageMob { unit_id = 100, attacker = 4, damage = 100, element_damage = 50, isProperty = true });
+            Assert.Equal(hp - 150, bran.Wait<lego.NDamageMob>().health);
+            Assert.Equal(hp - 150, aria.Wait<lego.NDamageMob>().health);
             Assert.Null(aria.Find<lego.NMove>());
-            aria.Send(new lego.QDamageMob { unit_id = 100, attacker = 1, damage = hp - 1500 });
+            ulong silver = aria.Account.wallet.silver;
+            aria.Send(new lego.QDamageMob { unit_id = 100, attacker = 1, damage = hp - 150 });
             lego.NGameClear clear = bran.Wait<lego.NGameClear>();
             Assert.Equal(0, bran.Wait<lego.NDamageMob>(x => x.attacker == 1).health);
-            Assert.Equal(new[] { Math.Max(hp - 1500, 1500), Math.Min(hp - 1500, 1500) }, clear.user.OrderBy(x => x.rank).Select(x => x.total_damage));
-            Assert.Equal(aria.Account.useruid, clear.user.Single(x => x.total_damage == hp - 1500).useruid);
+            Assert.Equal(new[] { Math.Max(hp - 150, 150), Math.Min(hp - 150, 150) }, clear.user.OrderBy(x => x.rank).Select(x => x.total_damage));
+            lego.RaidUser first = clear.user.Single(x => x.rank == 1);
+            Assert.Equal(aria.Account.useruid, first.useruid);
+            // The first rank's reward on the room's map (raid_reward_info), paid into the wallet.
+            lego.RAID_REWARD_INFO reward = GameMain.instance.gameData.raid_reward_info.Single(x => x.raidmap_id == map.raidmap_id && x.rank_id == 1);
+            Assert.Equal((ulong)reward.rank_reward_count_1, first.reward.wallet.silver);
+            Assert.Equal(silver + (ulong)reward.rank_reward_count_1, aria.Account.wallet.silver);
 
             // The room waits again after its result: the next start is another fight.
             Start(aria, bran);
