@@ -180,6 +180,8 @@ namespace Player
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			int equals = button.IndexOf('=');
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
+			// A button that is hidden (not active in the hierarchy, e.g. on a closed dialog) cannot be pressed yet.
+			if (target != null && !target.gameObject.activeInHierarchy) return false;
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
 			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
 			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();
