@@ -33,6 +33,8 @@ namespace Servers
 			public bool Ticket;
 			/// <summary>Hit points of the member's three units (leader, bench 1, bench 2) in the fight, and their maximum.</summary>
 			public int[] Hp = new int[3], MaxHp = new int[3];
+			/// <summary>The unit the member plays (the leader until a swap); the member is down when it is (a swap needs it alive).</summary>
+			public int Active;
 			public bool Dead;
 			public int Damage;
 			public PlayerState Player { get { return Connection.Player; } }
@@ -113,7 +115,7 @@ namespace Servers
 			else if (s_Relayed.Contains(name))
 			{
 				lego.QSwapCharacter swap = message as lego.QSwapCharacter;
-				if (swap != null) SetHp(room, swap.unit_id, swap.character_hp);
+				if (swap != null) Swap(room, member, swap);
 				object notice = Relay(message, "N" + name.Substring(1), connection.Player.useruid);
 				foreach (Member other in room.Members.Where(x => x != member)) other.Connection.Send(notice);
 			}
@@ -363,6 +365,7 @@ namespace Servers
 			else res = lego.RoomReadyResult.ROOM_READY_PACKET_ERROR;
 			if (res != lego.RoomReadyResult.ROOM_READY_PACKET_RESULT_OK)
 			{
+				m_Server.Write("raid: ready of " + member.User.nickname + " refused: " + res);
 				member.Connection.Send(new lego.NRoomReady { res = res, user = member.User });
 				return;
 			}
@@ -474,11 +477,13 @@ namespace Servers
 			return unitId < 1 ? null : room.Members.FirstOrDefault(x => x.User.slot == slot);
 		}
 
-		void SetHp(Room room, int unitId, int hp)
+		/// <summary>A member's swap to another unit of its party (a living one): that unit, with the hp it has, is the one it plays.</summary>
+		static void Swap(Room room, Member member, lego.QSwapCharacter q)
 		{
 			int index;
-			Member owner = Unit(room, unitId, out index);
-			if (owner != null) owner.Hp[index] = Math.Max(0, Math.Min(hp, owner.MaxHp[index]));
+			if (Unit(room, q.next_unit_id, out index) != member || member.Hp[member.Active] <= 0) return;
+			member.Active = index;
+			member.Hp[index] = Math.Max(0, Math.Min(q.character_hp, member.MaxHp[index]));
 		}
 
 		void DamageChar(Room room, Member member, lego.QDamageChar q)
@@ -494,7 +499,7 @@ namespace Servers
 			lego.NDamageChar notice = (lego.NDamageChar)Relay(q, "NDamageChar", member.Player.useruid);
 			notice.health = owner.Hp[index];
 			Notify(room, notice);
-			if (!owner.Dead && owner.Hp.All(x => x <= 0))
+			if (!owner.Dead && index == owner.Active && owner.Hp[index] <= 0)
 			{
 				owner.Dead = true;
 				Notify(room, new lego.NDie { useruid = owner.Player.useruid, res = lego.RaidInGameResult.RAID_INGAME_RESULT_OK });
@@ -565,6 +570,7 @@ namespace Servers
 				m.Cost = new lego.Wallet();
 				m.Dead = false;
 				m.Damage = 0;
+				m.Active = 0;
 				m.User.rank = m.User.total_damage = 0;
 				m.User.reward = null;
 			}

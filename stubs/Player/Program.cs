@@ -6,8 +6,7 @@
 // field Name), a left click at a screen point, a key pressed and released. --type "screen/input_name=text" types into
 // that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
 // sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown. --server URL joins the server another
-// Player started (it prints its URL) instead of starting one, so that two players meet there (a raid room; --wait
-// screen/object holds the next taps until that object is shown, e.g. the start button once the other is ready); either way the
+// Player started (it prints its URL) instead of starting one, so that two players meet there (a raid room); either way the
 // Player fetches the pushes the server sends its device and hands them to the SDK stand-in, as a phone's push service does.
 using System;
 using System.Collections.Generic;
@@ -24,7 +23,7 @@ namespace Player
 	public static class Program
 	{
 		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
-			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--wait screen/object]... [--pick FILE]"
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]"
 			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
 		public static int Main(string[] args)
@@ -62,8 +61,7 @@ namespace Player
 					// Typed text: taken in order with the taps, once the screen is up (screen/input_name=text).
 					case "--type": taps.Enqueue(value); i++; break;
 					case "--scene": scene = value; i++; break;
-					// --wait screen/object: the next taps wait until that object of the screen is shown (another player's doing).
-					case "--gui": case "--click": case "--key": case "--wait": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
+					case "--gui": case "--click": case "--key": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
 					case "--pick": FileBrowser.pick = Path.GetFullPath(value); i++; break;
 					// The platform operator's switches (PlatformSettings).
 					case "--activation-code": platform.ActivationCode = value; i++; break;
@@ -206,12 +204,6 @@ namespace Player
 			int colon = input.IndexOf(':');
 			if (colon < 0) return Tap(input);
 			string kind = input.Substring(0, colon), value = input.Substring(colon + 1);
-			if (kind == "wait")
-			{
-				UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == value.Substring(0, value.IndexOf('/')));
-				string name = value.Substring(value.LastIndexOf('/') + 1);
-				return root != null && root.transform.GetComponentsInChildren<Transform>(true).Any(t => t.name == name && t.gameObject.activeInHierarchy);
-			}
 			if (kind == "gui")
 			{
 				if (s_Step == 0) GUI.pressed = value;

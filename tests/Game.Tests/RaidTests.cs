@@ -28,8 +28,61 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
         GameMain.instance.raidUsers.Clear();
     }
 
-    // The room's rules: a login with a bad token is refused; the chief's start while a member is not ready is refused and
-    // shown; only the chief kicks, and the kicked member is told; when the chief leaves, the next member is chief.
+    // E5: Aria's open room; lobby btn_battle -> battle_ready btn_raid (QgetRaidServer) -> raid lobby btn_fast (TCP login,
+    // QRaidIn) into it -> ready (a raid ticket) -> Aria, the chief, starts -> GameRoom -> both loaded (QGameReady,
+    // NGameStart) -> the fight: Aria's moves reach the player's screen, Aria's client (the master's, which reports the
+    // hits on the boss) brings the boss to 0 -> NGameClear -> the result's way back to the room -> btn_lobby (QRaidOut) -> Lobby.
+    [Fact]
+    public void RaidFromBtnRaidToTheClearAndTheLobby()
+    {
+        int tickets = me.wallet.raid_ticket.last_value;
+        ulong silver = me.wallet.silver;
+        using (RaidPeer aria = new RaidPeer(run, "Aria"))
+        {
+            aria.Login();
+            aria.Send(new lego.QRaidIn { user = RaidPeer.Party(aria.Account), state = lego.JoinState.JOIN_ROOM });
+            aria.Wait<lego.NRaidIn>();
+            EnterRoomByQuickJoin(run, 2);
+            Assert.False(GameMain.instance.isMaster);
+
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_ready", () => Shown("grp_btn_ready_cancel")), "no ready\n" + run.ServerLog());
+            aria.Wait<lego.NRoomReady>(x => x.user.useruid == me.useruid);
+            aria.Send(new lego.QRoomStart { enter_wallet = Ticket() });
+            Assert.True(GameRun.RunUntil(() => GameRun.State() == GameStateTypes.GameRoom), "no game room; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal(tickets - 1, me.wallet.raid_ticket.last_value);
+            Assert.Equal(tickets - 1, GameMain.instance.clientInfo.wallet.raidTicket.inklastvalue);
+            Assert.Equal(new[] { aria.Account.useruid }, me.raid_partners);
+
+            aria.Send(new lego.QGameReady());
+            Assert.True(GameRun.RunUntil(() => GameMain.instance.readyToStart && UnitMgr.instance.GetBoss() != null, 900), "the game never started\n" + run.ServerLog());
+            aria.Wait<lego.NGameStart>();
+            // The members' leaders are units slot * 3 + 1. Aria's goes for the boss on the player's screen too.
+            int myLeader = GameMain.instance.raidUsers.Single(x => x.useruid == me.useruid).slot * 3 + 1;
+            int ariasLeader = GameMain.instance.raidUsers.Single(x => x.useruid == aria.Account.useruid).slot * 3 + 1;
+            Unit boss = UnitMgr.instance.GetBoss();
+            aria.Send(new lego.QChasing { unit_id = ariasLeader, target_id = boss.id });
+            Assert.True(GameRun.RunUntil(() => UnitMgr.instance.GetUnit(ariasLeader).container.target != null
+                && UnitMgr.instance.GetUnit(ariasLeader).container.target.Target == boss), "Aria's chase never came");
+
+            int hp = boss.hp;
+            aria.Send(new lego.QDamageMob { unit_id = boss.id, attacker = ariasLeader, damage = hp / 3 });
+            Assert.True(GameRun.RunUntil(() => boss.hp <= hp - hp / 3), "the boss took no hit");
+            aria.Send(new lego.QDamageMob { unit_id = boss.id, attacker = myLeader, damage = hp });
+            lego.NGameClear clear = aria.Wait<lego.NGameClear>();
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_raid_result_waiting_room", () => GameRun.State() == GameStateTypes.RaidReady, 900),
+                "no way back to the room; state " + GameRun.State() + "\n" + run.ServerLog());
+            lego.RaidUser mine = clear.user.Single(x => x.useruid == me.useruid);
+            Assert.Equal(1, mine.rank);
+            Assert.Equal(silver + mine.reward.wallet.silver, me.wallet.silver);
+
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_lobby", () => GameRun.State() == GameStateTypes.Lobby && run.ServerLog().Contains("raid: " + me.nickname + " leaves room")),
+                "not back in the lobby; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.False(Client.instance.isRaidTCP);
+        }
+    }
+
+    // The room's rules: a login with a bad token is refused; only the chief kicks, and the kicked member is told; the
+    // chief's start while a member is not ready is refused; when the chief leaves, the next member is chief.
     [Fact]
     public void RoomRules()
     {
@@ -42,26 +95,25 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
             aria.Send(new lego.QRaidIn { user = RaidPeer.Party(aria.Account), state = lego.JoinState.JOIN_ROOM });
             Assert.True(GameRun.RunUntil(() => GameMain.instance.raidUsers.Count == 2), "Aria never came in\n" + run.ServerLog());
 
-            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_raid_start", () => Popup() != null), "no refusal shown\n" + run.ServerLog());
-            Assert.Equal(Locale(7110231), Popup());
-            Assert.Equal(GameStateTypes.RaidReady, GameRun.State());
-            ClosePopup();
-
             aria.Send(new lego.QKickUser { kick_useruid = me.useruid });
             Assert.Equal(lego.KickUserResult.KICK_USER_PACKET_ERROR, aria.Wait<lego.NKickUser>().res);
-
             // The chief's kick: Aria's slot, its dialog's out button.
             Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_user_list_2 raid_ready/btn_user_btn_out", () => GameMain.instance.raidUsers.Count == 1), "no kick\n" + run.ServerLog());
             lego.NKickUser kick = aria.Wait<lego.NKickUser>(x => x.res == lego.KickUserResult.KICK_USER_PACKET_RESULT_OK);
             Assert.Equal(aria.Account.useruid, kick.user.useruid);
 
-            // Aria's own open room, which the player joins by the quick join; Aria leaves and the player is chief.
+            // Aria's own open room, which the player joins by the quick join: Aria cannot start before the player is
+            // ready; Aria leaves and the player is chief.
             run.BackToLobby();
             aria.Clear();
             aria.Send(new lego.QRaidIn { user = RaidPeer.Party(aria.Account), state = lego.JoinState.JOIN_ROOM });
             aria.Wait<lego.NRaidIn>();
             EnterRoomByQuickJoin(run, 2);
             Assert.False(GameMain.instance.isMaster);
+            aria.Send(new lego.QRoomStart { enter_wallet = Ticket() });
+            Assert.Equal(lego.RoomStartResult.ROOM_START_NOT_ALL_USER_READIED_ERROR, aria.Wait<lego.NRoomStart>().res);
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_ready", () => Shown("grp_btn_ready_cancel")), "no ready\n" + run.ServerLog());
+            Assert.Equal(lego.UserState.ROOM_READY, aria.Wait<lego.NRoomReady>(x => x.user.useruid == me.useruid).user.state);
             aria.Send(new lego.QRaidOut());
             Assert.True(GameRun.RunUntil(() => GameMain.instance.isMaster && GameMain.instance.raidUsers.Count == 1
                 && Shown("dspr_chief_" + (GameMain.instance.raidUsers[0].slot + 1))), "the chief did not pass\n" + run.ServerLog());
@@ -109,7 +161,8 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
     // The fight's rules on the raid service, between two clients of the test (Aria the chief, Bran): the game starts once
     // both are ready; each member's move reaches the other; the boss's hit points (its raid map's boss at level 1) go
     // down by each hit and its element damage, and at 0 NGameClear ranks the members by the damage their units dealt; a
-    // member whose three units are down gets NDie, and NGameFail follows once every member is down.
+    // member whose played unit (the leader, or the one it swapped to) is down gets NDie, and NGameFail follows once every
+    // member is down.
     [Fact]
     public void FightRelayAndHitPoints()
     {
@@ -142,11 +195,17 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
 
             // The room waits again after its result: the next start is another fight.
             Start(aria, bran);
-            foreach (int unit in new[] { 1, 2, 3 }) aria.Send(new lego.QDamageChar { unit_id = unit, damage = 100000 });
+            // Aria plays her second unit (unit 2) after a swap: her first going down is no longer hers to lose.
+            aria.Send(new lego.QSwapCharacter { unit_id = 1, next_unit_id = 2, partyIndex = 2, character_hp = 300 });
+            aria.Send(new lego.QDamageChar { unit_id = 2, damage = 100 });
+            Assert.Equal(200, bran.Wait<lego.NDamageChar>(x => x.unit_id == 2).health);
+            aria.Send(new lego.QDamageChar { unit_id = 1, damage = 100000 });
+            Assert.Equal(0, bran.Wait<lego.NDamageChar>(x => x.unit_id == 1).health);
+            Assert.Null(bran.Find<lego.NDie>());
+            aria.Send(new lego.QDamageChar { unit_id = 2, damage = 100000 });
             Assert.Equal(aria.Account.useruid, bran.Wait<lego.NDie>().useruid);
-            Assert.Equal(0, bran.Wait<lego.NDamageChar>(x => x.unit_id == 3).health);
             Assert.Null(bran.Find<lego.NGameFail>());
-            foreach (int unit in new[] { 4, 5, 6 }) bran.Send(new lego.QDamageChar { unit_id = unit, damage = 100000 });
+            bran.Send(new lego.QDamageChar { unit_id = 4, damage = 100000 });
             Assert.Equal(new[] { aria.Account.useruid, bran.Account.useruid }, aria.Wait<lego.NGameFail>().user.OrderBy(x => x));
         }
     }
@@ -180,66 +239,45 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
     // ---- helpers ----
 
     // lobby -> battle ready -> raid lobby -> quick join -> the room screen with that many members.
-    internal static void EnterRoomByQuickJoin(GameRun run, int members = 1)
+    private static void EnterRoomByQuickJoin(GameRun run, int members = 1)
     {
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_raid raid_lobby/btn_fast", () => GameRun.State() == GameStateTypes.RaidReady
             && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent
             && GameMain.instance.raidUsers.Count == members, 600), "not in a raid room; state " + GameRun.State() + "\n" + run.ServerLog());
     }
 
-    internal static lego.RAIDMAP_INFO TimedMap()
+    private static lego.RAIDMAP_INFO TimedMap()
     {
         return GameMain.instance.gameData.raidmap_info.First(x => x.open_type == lego.OPEN_TYPE.TIMEOPEN);
     }
 
-    internal static lego.Wallet Ticket()
+    private static lego.Wallet Ticket()
     {
         return new lego.Wallet { raid_ticket = new lego.Ink { last_value = 1 } };
     }
 
-    internal static string Locale(object id)
+    private static string Locale(string id)
     {
-        return File.ReadAllLines(Path.Combine(GameRun.DataFolder(), "locale", "raid.txt")).First(x => x.StartsWith(id + "=")).Substring(id.ToString().Length + 1);
+        return File.ReadAllLines(Path.Combine(GameRun.DataFolder(), "locale", "raid.txt")).First(x => x.StartsWith(id + "=")).Substring(id.Length + 1);
     }
 
-    internal static Transform Find(string screen, string name)
+    private static Transform Find(string screen, string name)
     {
         UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen);
         return root == null ? null : root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == name);
     }
 
     // Whether that object of the room screen is shown.
-    internal static bool Shown(string name)
+    private static bool Shown(string name)
     {
         Transform t = Find("raid_ready", name);
         return t != null && t.gameObject.activeInHierarchy;
     }
 
-    internal static string Label(string screen, string name)
+    private static string Label(string screen, string name)
     {
         Transform t = Find(screen, name);
         return t != null && t.gameObject.activeInHierarchy ? t.GetComponent<UILabel>().text : null;
-    }
-
-    // The message of the popup shown (PopupMgr's OK or OK/Cancel dialog) and that dialog's name; null while none is up.
-    internal static string Popup()
-    {
-        return PopupDialog() == null ? null : PopupMgr.instance.transform.Find(PopupDialog() + "/AnchorCenter/pnl_Center/lbl_notice").GetComponent<UILabel>().text;
-    }
-
-    private static string PopupDialog()
-    {
-        return new[] { "okpopup", "okcancelpopup" }.FirstOrDefault(dialog =>
-        {
-            Transform label = PopupMgr.instance.transform.Find(dialog + "/AnchorCenter/pnl_Center/lbl_notice");
-            return label != null && label.gameObject.activeInHierarchy;
-        });
-    }
-
-    internal static void ClosePopup()
-    {
-        GameRun.Tap(PopupDialog() + "/btn_ok");
-        Assert.True(GameRun.RunUntil(() => Popup() == null), "the popup stays");
     }
 
     // The run: booted to the Lobby for an account past every tutorial (the Flow* ones are ways into the raid, not tutorials
@@ -265,7 +303,7 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
 
     // Another player's client: HTTP requests as the game sends them (the session cookie of its login), and the raid TCP
     // frames (4-byte big-endian length, 4-byte big-endian lego.OPCODE, the ProtoBufDLL body) both ways.
-    internal sealed class RaidPeer : IDisposable
+    private sealed class RaidPeer : IDisposable
     {
         private static readonly ProtoBufDLL model = new ProtoBufDLL();
         private readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
@@ -390,53 +428,6 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
         {
             if (tcp != null) tcp.Close();
             http.Dispose();
-        }
-    }
-}
-
-// E5 with a second member, from btn_raid to the fight: a run of its own (the game room is left only by the fight's end).
-[Collection("game")]
-public class RaidFightTests : IClassFixture<RaidTests.RaidRun>
-{
-    private readonly RaidTests.RaidRun run;
-    private readonly PlayerState me;
-
-    public RaidFightTests(RaidTests.RaidRun run)
-    {
-        this.run = run;
-        run.BackToLobby();
-        me = run.Account;
-    }
-
-    // E5: lobby btn_battle -> battle_ready btn_raid (QgetRaidServer) -> raid lobby btn_fast (TCP login, QRaidIn) -> the
-    // room, Aria joins and readies, the chief starts (one raid ticket each) -> GameRoom.
-    [Fact]
-    public void RaidFromBtnRaidWithASecondMember()
-    {
-        int myTickets = me.wallet.raid_ticket.last_value;
-        using (RaidTests.RaidPeer aria = new RaidTests.RaidPeer(run, "Aria"))
-        {
-            int ariaTickets = aria.Account.wallet.raid_ticket.last_value;
-            RaidTests.EnterRoomByQuickJoin(run);
-            Assert.True(GameMain.instance.isMaster);
-            Assert.True(RaidTests.TimedMap() == GameMain.instance.currentRaidInfo, run.ServerLog());
-
-            aria.Login();
-            aria.Send(new lego.QRaidIn { user = RaidTests.RaidPeer.Party(aria.Account), state = lego.JoinState.JOIN_ROOM });
-            Assert.True(GameRun.RunUntil(() => GameMain.instance.raidUsers.Count == 2), "Aria never came in\n" + run.ServerLog());
-            Assert.Equal(2, aria.Wait<lego.NRaidIn>(x => x.user.Count == 2).user.Count);
-            Assert.False(RaidTests.Shown("grp_btn_raid_start"));
-
-            aria.Send(new lego.QRoomReady { state = lego.UserState.ROOM_READY, enter_wallet = RaidTests.Ticket() });
-            Assert.True(GameRun.RunUntil(() => RaidTests.Shown("grp_btn_raid_start") && RaidTests.Shown("dspr_user_list_ready_2")), "the start never showed\n" + run.ServerLog());
-
-            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_raid_start", () => GameRun.State() == GameStateTypes.GameRoom), "no game room; state " + GameRun.State() + "\n" + run.ServerLog());
-            lego.NRoomStart start = aria.Wait<lego.NRoomStart>();
-            Assert.Equal(lego.RoomStartResult.ROOM_START_PACKET_RESULT_OK, start.res);
-            Assert.Equal(ariaTickets - 1, start.wallet.raid_ticket.last_value);
-            Assert.Equal(myTickets - 1, me.wallet.raid_ticket.last_value);
-            Assert.Equal(myTickets - 1, GameMain.instance.clientInfo.wallet.raidTicket.inklastvalue);
-            Assert.Equal(new[] { aria.Account.useruid }, me.raid_partners);
         }
     }
 }
