@@ -108,7 +108,7 @@ namespace Servers
 			else if (message is lego.QRoomReady) Ready(room, member, (lego.QRoomReady)message);
 			else if (message is lego.QRoomStart) Start(room, member, (lego.QRoomStart)message);
 			else if (message is lego.QGameReady) GameReady(room, member);
-			else if (!room.Playing) m_Server.Write("raid: " + name + " outside the fight");
+			else if (!room.Playing) { } // the fight's messages that come after its result (a client's last moves) are dropped
 			else if (message is lego.QDamageMob) DamageMob(room, member, (lego.QDamageMob)message);
 			else if (message is lego.QDamageChar) DamageChar(room, member, (lego.QDamageChar)message);
 			else if (message is lego.QHealChar) HealChar(room, member, (lego.QHealChar)message);
