@@ -75,7 +75,9 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
             Assert.Equal(1, mine.rank);
             Assert.Equal(silver + mine.reward.wallet.silver, me.wallet.silver);
 
-            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_lobby", () => GameRun.State() == GameStateTypes.Lobby && run.ServerLog().Contains("raid: " + me.nickname + " leaves room")),
+            Func<int> leaves = () => run.ServerLog().Split('\n').Count(x => x.StartsWith("raid: " + me.nickname + " leaves room"));
+            int left = leaves();
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_lobby", () => GameRun.State() == GameStateTypes.Lobby && leaves() > left),
                 "not back in the lobby; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.False(Client.instance.isRaidTCP);
         }
