@@ -19,12 +19,6 @@ namespace lego
         R_EQUIPMENT_ADDPOINT = 4,
 		[global::ProtoBuf.ProtoEnum(Name = @"EXP", Value = 5)]
 		EXP = 5,
-		[global::ProtoBuf.ProtoEnum(Name = @"REINFORCE_TYPE_ADD", Value = 6)]
-		REINFORCE_TYPE_ADD = 6,
-		[global::ProtoBuf.ProtoEnum(Name = @"REINFORCE_TYPE_REINFORCE", Value = 7)]
-		REINFORCE_TYPE_REINFORCE = 7,
-		[global::ProtoBuf.ProtoEnum(Name = @"REINFORCE_TYPE_UPPER", Value = 8)]
-		REINFORCE_TYPE_UPPER = 8,
 		[global::ProtoBuf.ProtoEnum(Name = @"SILVER", Value = 9)]
 		SILVER = 9,
     }

@@ -101,7 +101,7 @@ public class EquipmentReinforceState : GameState
             if (m_OfferItemList.Count > i)
             {
                 SetItemInfoGUI(string.Format("item_reinforce/AnchorCenter/pnl_Center/grp_left/grp_material/grp_item_slot/grp_slot_{0}", i + 1), m_OfferItemList[i]);
-                int addpoint = GameMain.instance.GetCombinePoint(m_OfferItemList[i].rarity, m_OfferItemList[i].reinforce, REINFORCE_TYPE.REINFORCE_TYPE_ADD);
+                int addpoint = GameMain.instance.GetCombinePoint(m_OfferItemList[i].rarity, m_OfferItemList[i].reinforce, REINFORCE_TYPE.R_EQUIPMENT_ADDPOINT);
                 offerPoint += addpoint;
 
                 // Silver cost grows with the points each material adds. For example, addpoint 20

@@ -305,8 +305,8 @@ public class ReinforceState : GameState
 				SetUnitInfoGUI("reinforce/AnchorCenter/pnl_Center/grp_left/grp_party/grp_ch_material" , m_OffetUnitList[0]);
 				
 				// The upper mode uses only the first material. Its price is the cost constant
-				// times that unit's UPPER combine points at reinforce 0.
-				Reinforce_Price = GameMain.instance.GetIntConstantValue(ConstantValues.character_reinforce_cost.ToString()) * GameMain.instance.GetCombinePoint(m_OffetUnitList[0].rarity , 0 , REINFORCE_TYPE.REINFORCE_TYPE_UPPER);
+				// times that unit's R_CHARACTER_ADDPOINT points at reinforce 0.
+				Reinforce_Price = GameMain.instance.GetIntConstantValue(ConstantValues.character_reinforce_cost.ToString()) * GameMain.instance.GetCombinePoint(m_OffetUnitList[0].rarity , 0 , REINFORCE_TYPE.R_CHARACTER_ADDPOINT);
 			}
 			else
 			{
@@ -349,7 +349,7 @@ public class ReinforceState : GameState
 		curRCount = GameMain.instance.currentInvenCharacter.rpoint;
 		addRCount = 0;
 				
-		int totalRCount = GameMain.instance.GetCombinePoint(GameMain.instance.currentInvenCharacter.rarity , GameMain.instance.currentInvenCharacter.reinforce , REINFORCE_TYPE.REINFORCE_TYPE_REINFORCE);
+		int totalRCount = GameMain.instance.GetCombinePoint(GameMain.instance.currentInvenCharacter.rarity , GameMain.instance.currentInvenCharacter.reinforce , REINFORCE_TYPE.R_CHARACTER_NEEDPOINT);
 		
 		int reinforcePrice = 0;
 		
@@ -361,9 +361,9 @@ public class ReinforceState : GameState
 			if (m_OffetUnitList.Count > i)
 			{
 				SetUnitInfoGUI("reinforce/AnchorCenter/pnl_Center/grp_left/grp_reinforce/grp_ch_material/grp_ch_slot/grp_slot_" + (i + 1) , m_OffetUnitList[i]);
-				// A material's value is looked up with the UPPER combine type and its own
-				// reinforce level. The base character's total uses the REINFORCE type.
-				int curCount = GameMain.instance.GetCombinePoint(m_OffetUnitList[i].rarity , m_OffetUnitList[i].reinforce , REINFORCE_TYPE.REINFORCE_TYPE_UPPER);
+				// A material's value is looked up with the R_CHARACTER_ADDPOINT type and its own
+				// reinforce level. The base character's total uses R_CHARACTER_NEEDPOINT.
+				int curCount = GameMain.instance.GetCombinePoint(m_OffetUnitList[i].rarity , m_OffetUnitList[i].reinforce , REINFORCE_TYPE.R_CHARACTER_ADDPOINT);
 				
 				addRCount += curCount;
 				// The cost per material is its combine points times the constant

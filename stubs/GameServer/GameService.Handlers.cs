@@ -166,8 +166,11 @@ namespace Servers
 			r.fever = Fever();
 			r.rolling_interval_time = limits.rolling_interval_time;
 			r.treeitem.AddRange(TreeItems(player));
+			MyInfoGrowth(player, r);
 			return r;
 		}
+
+		partial void MyInfoGrowth(PlayerState player, lego.Rmyinfo r);
 
 		lego.Fever Fever()
 		{
@@ -337,8 +340,11 @@ namespace Servers
 			r.res = lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK;
 			foreach (int characterId in player.characters.Select(x => x.character_id).Distinct())
 				r.album.Add(new lego.Album { character_id = characterId, max_level_reward = lego.REWARD_FLAG.REWARD_NOT_GAIN, new_check = lego.NewCheck.NEW_CHECK_NORMAL });
+			AlbumListGrowth(player, r);
 			return r;
 		}
+
+		partial void AlbumListGrowth(PlayerState player, lego.Ralbumlist r);
 
 		object GiftList(Call call)
 		{

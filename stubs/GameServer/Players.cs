@@ -52,6 +52,9 @@ namespace Servers
 			public List<PlayerState> players { get; set; } = new List<PlayerState>();
 		}
 
+		/// <summary>Runs for each new account before it is stored (a job group adds what the account starts with).</summary>
+		internal event Action<PlayerState> Created;
+
 		/// <summary>The tutorial ids a new account starts with; null = complete_tutorial of new_player.json.</summary>
 		public List<int> NewPlayerCompleteTutorial { get; set; }
 
@@ -129,6 +132,7 @@ namespace Servers
 					p1characteruid = partyUids.ElementAtOrDefault(1),
 					p2characteruid = partyUids.ElementAtOrDefault(2),
 				});
+				if (Created != null) Created(player);
 				m_Store.players.Add(player);
 				return player;
 			}
