@@ -1084,6 +1084,9 @@ public class PartyState : GameState
     public IEnumerator LoadEquipmentItem()
     {
         GameMain.instance.currentInvenEquipment = null;
+        // The rows: the player's equipment of the slot's type; with sortCanUseItem, only what the character can wear.
+        GameMain.instance.receiveEquipmentDatas = GameMain.instance.m_EquipmentDatas.Where(x => x.equipmentType == (int)GameMain.instance.equipmentTypes
+            && (!m_SortCanUseItem || ItemMgr.instance.CheckWearable(x, GameMain.instance.currentInvenCharacter))).ToList();
 
         GUIMgr.instance.LoadItem("itm_party_dlg_item_have_list", delegate (UIRootEx x)
         {
@@ -1134,6 +1137,9 @@ public class PartyState : GameState
     /// </summary>
     IEnumerator WaitingEquipmentList(UIRootEx equipmentItem)
     {
+        // The template is held (its rows are kept in its item_list) and shown, so the rows cloned from it are shown too.
+        m_GUIEquipmentItem = equipmentItem;
+        m_GUIEquipmentItem.gameObject.SetActive(true);
         List<UIRootEx> equipmentItemList = new List<UIRootEx>();
         
         if (guiparty.userEquipmentList == null)
@@ -1225,6 +1231,7 @@ public class PartyState : GameState
             
             ITEMitm_party_dlg_item_have_list itm = (ITEMitm_party_dlg_item_have_list)uiRootEx;
             itm.EquipmentUid = GameMain.instance.receiveEquipmentDatas[i].equipmentUid;
+            itm.equipmentData = GameMain.instance.receiveEquipmentDatas[i];
             itm.Index = i;
         }
         

@@ -111,6 +111,8 @@ namespace Player
 		// What UIButtonMessage does for a button named btn_name under the screen: the screen's root gets
 		// OnButton_btn_name(button). False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
+		static Transform s_SeenCheckbox;
+
 		public static bool Tap(string path)
 		{
 			int slash = path.IndexOf('/');
@@ -120,6 +122,15 @@ namespace Player
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button);
+			// A checkbox (chb_name) is clicked as NGUI clicks it: its UICheckbox flips and sends OnCheckBox_chb_name. It can be
+			// clicked once it is drawn, from the frame after the one it is first seen in.
+			if (button.StartsWith("chb_") && target != null && target.GetComponent<UICheckbox>() != null)
+			{
+				if (s_SeenCheckbox != target) { s_SeenCheckbox = target; return false; }
+				s_SeenCheckbox = null;
+				target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+				return true;
+			}
 			root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
 		}
