@@ -85,4 +85,115 @@ public class GrowthTests : IClassFixture<LobbyRun>
         Assert.Equal(new[] { bench, leader }, GameMain.instance.partyInfos[0].unitInfo.Take(2).Select(x => x.characteruid));
         Assert.All(account.characters.Where(c => c.characteruid == bench || c.characteruid == leader), c => Assert.Equal(1, c.status));
     }
+
+    // C1: taking the leader out of the party (btn_team_out) leaves it without one: the server refuses it and the game shows
+    // the refusal; putting the leader back (its row, btn_team_in, the leader's place) is kept.
+    [Fact]
+    public void PartyWithoutLeaderIsRefusedAndPuttingTheLeaderBackIsKept()
+    {
+        PlayerState account = run.Account;
+        ulong leader = account.party[0].lcharacteruid;
+        OpenParty();
+        GameRun.Tap("party/btn_leader");
+        TapUntilAnswered("party/btn_team_out", "Qsetparty");
+        Assert.Contains("Rsetparty SETPARTY_STATUS_ERROR", run.ServerLog());
+        Assert.Equal(GameMain.instance.GetLocaleString((int)LocalizingTextIndex.SETPARTY_STATUS_ERROR), Refusal().message);
+        Assert.Equal(leader, account.party[0].lcharacteruid);
+
+        GameRun.Tap(CharacterRow(leader) + "/btn_leader");
+        GameRun.Tap("party/btn_team_in");
+        TapUntilAnswered("party/btn_leader", "Qsetparty");
+        Assert.EndsWith("Rsetparty SETPARTY_RESULT_OK", run.ServerLog().Split('\n').Last(x => x.Contains("Rsetparty")));
+        Assert.Equal(leader, account.party[0].lcharacteruid);
+        Assert.Equal(leader, GameMain.instance.partyInfos[0].unitInfo[0].characteruid);
+    }
+
+    // C1: a spare character's row, btn_ch_sell and the confirmation send QsellCharacter; the server pays its sell_character
+    // price and removes it, and the screen shows the price.
+    [Fact]
+    public void SellingASpareCharacterPaysItsPriceAndRemovesIt()
+    {
+        PlayerState account = run.Account;
+        lego.Character sold = account.characters.First(c => c.status == 0 && c.weaponuid == 0 && c.level == 1);
+        int rarity = GameMain.instance.gameData.character_master.First(m => m.character_id == sold.character_id).rarity;
+        ulong price = (ulong)GameMain.instance.gameData.sell_character.First(s => s.rarity == rarity && s.reinforce == sold.reinforce).silver;
+        ulong silver = account.wallet.silver;
+        OpenParty();
+        GameRun.Tap(CharacterRow(sold.characteruid) + "/btn_leader");
+        GameRun.Tap("party/btn_ch_sell");
+        TapUntilAnswered("party/btn_sell_btn_confirm", "QsellCharacter");
+
+        Assert.DoesNotContain(account.characters, c => c.characteruid == sold.characteruid);
+        Assert.Equal(silver + price, account.wallet.silver);
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.m_UnitDatas.All(u => u.characteruid != sold.characteruid)), "the game kept the sold character");
+        Assert.Equal(account.wallet.silver, GameMain.instance.clientInfo.wallet.silver);
+        Assert.Equal(price.ToString(), ((GUIparty)GameStateMgr.instance.currentGameState.uiRoot).GetObject("party/AnchorCenter/dlg_sell_item/grp_cost/lbl_cost").GetComponent<UILabel>().text);
+    }
+
+    // C1: in a character's popup, the weapon slot lists the weapons; one chosen and btn_ch_put send QEquipmentInstall, and
+    // btn_remove then QEquipmentClear: the server moves the piece onto the character and off again.
+    [Fact]
+    public void EquipmentGoesOnACharacterAndComesOffAgain()
+    {
+        PlayerState account = run.Account;
+        lego.Character wearer = account.characters.First(c => c.character_id == 2001 && c.status == 0 && c.weaponuid == 0 && c.level == 1);
+        lego.Equipment weapon = account.equipment.First(e => e.characteruid == 0 && e.reinforce == 0);
+        OpenParty();
+        GameRun.Tap(CharacterRow(wearer.characteruid) + "/btn_leader");
+        GameRun.Tap("party/btn_go_weapon_info");
+        GameRun.Tap(EquipmentRow(weapon.equipmentuid) + "/chb_select");
+        TapUntilAnswered("party/btn_ch_put", "QEquipmentInstall");
+        Assert.Equal((weapon.equipmentuid, wearer.characteruid, 1), (wearer.weaponuid, weapon.characteruid, weapon.status));
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenCharacter.weapon == weapon.equipmentuid), "the game did not put the weapon on");
+
+        TapUntilAnswered("party/btn_remove", "QEquipmentClear");
+        Assert.Equal((0UL, 0UL, 0), (wearer.weaponuid, weapon.characteruid, weapon.status));
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenCharacter.weapon == 0), "the game did not take the weapon off");
+    }
+
+    // C1: a piece chosen in the weapon list, btn_sell and the confirmation send QsellEquipment: the server pays its
+    // sell_price and removes it.
+    [Fact]
+    public void SellingEquipmentPaysItsPriceAndRemovesIt()
+    {
+        PlayerState account = run.Account;
+        lego.Character owner = account.characters.First(c => c.character_id == 2001 && c.status == 0 && c.level == 1);
+        lego.Equipment sold = account.equipment.Last(e => e.characteruid == 0 && e.reinforce == 0);
+        ulong silver = account.wallet.silver;
+        OpenParty();
+        GameRun.Tap(CharacterRow(owner.characteruid) + "/btn_leader");
+        GameRun.Tap("party/btn_go_weapon_info");
+        GameRun.Tap(EquipmentRow(sold.equipmentuid) + "/chb_select");
+        GameRun.Tap("party/btn_sell");
+        TapUntilAnswered("party/btn_sell_btn_confirm", "QsellEquipment");
+
+        Assert.DoesNotContain(account.equipment, e => e.equipmentuid == sold.equipmentuid);
+        Assert.Equal(silver + (ulong)GameMain.instance.gameData.equipment.First(x => x.equipment_id == sold.equipment_id).sell_price, account.wallet.silver);
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.m_EquipmentDatas.All(x => x.equipmentUid != sold.equipmentuid)), "the game kept the sold piece");
+    }
+
+    // C1: btn_ch_inventory and its confirmation send QbuyExtension: the server takes the inven row's luna and adds its
+    // slots; with too little luna on the server's side it refuses and the game shows it.
+    [Fact]
+    public void BuyingCharacterSlotsSpendsLunaAndTooLittleLunaIsRefused()
+    {
+        PlayerState account = run.Account;
+        int count = account.character_extension_count;
+        lego.INVEN row = GameMain.instance.gameData.inven.First(x => x.inven_id == count + 1);
+        ulong luna = account.wallet.luna;
+        int max = GameMain.instance.clientInfo.maxcharacter;
+        OpenParty();
+        GameRun.Tap("party/btn_ch_inventory");
+        TapUntilAnswered("party/btn_inventory_really_ok", "QbuyExtension");
+        Assert.Equal((count + 1, luna - (ulong)row.price), (account.character_extension_count, account.wallet.luna));
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.clientInfo.maxcharacter == max + row.inven_cnt), "the game did not take the new size");
+
+        account.wallet.luna = 0;
+        GameRun.Tap("party/btn_ch_inventory");
+        TapUntilAnswered("party/btn_inventory_really_ok", "QbuyExtension");
+        Assert.Contains("RbuyExtension BUYEXTENSION_COST_NOT_ENOUGH_ERROR", run.ServerLog());
+        Assert.Equal("BUYEXTENSION_COST_NOT_ENOUGH_ERROR", Refusal().message);
+        Assert.Equal(count + 1, account.character_extension_count);
+        account.wallet.luna = luna;
+    }
 }
