@@ -561,7 +561,7 @@ public class CombineState : GameState
 		// The prefix "cha_" is always added, so this check never passes.
 		if(String.IsNullOrEmpty(pcAssetName) == true)
 		{
-			CoroutineEx.StartCoroutineEx(this, "CharacterInfo");
+			guicombine.LoadBaseCharacter();
 		}
 
 		yield return new WaitForLoadAssetBundle(pcAssetName, pcAssetName, typeof(GameObject));

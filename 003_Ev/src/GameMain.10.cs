@@ -701,4 +701,16 @@ public partial class GameMain : MonoBehaviour {
         SetCharProperty(unitInfo.characterPropertyType, uiRoot, basePath);
         SetCharJobType(unitInfo.jobSubType, uiRoot, basePath);
     }
+
+    /// <summary>
+    /// Shows the reinforce level of the equipment in the item dialog that EquipPopupOn pushed, once that dialog is up.
+    /// </summary>
+    public System.Collections.IEnumerator ItemRaritySetting(int reinforce)
+    {
+        yield return new Ev.WaitForCondition(() => null != PopupMgr.instance.customDialog);
+
+        UIRootEx customDlg = PopupMgr.instance.customDialog;
+        SetEquipReinforce(reinforce, customDlg, "dlg_item_info/grp_result/grp_item_card/grp_item_info");
+        customDlg.SetLabel("dlg_item_info/grp_result/grp_reinforce/lbl_reinforce_count", reinforce.ToString());
+    }
 }

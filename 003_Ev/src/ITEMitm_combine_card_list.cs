@@ -61,8 +61,8 @@ public class ITEMitm_combine_card_list : UIRootEx
 			return;
 		}
 
-		// The load starts only after the selection is stored in GameMain, because the coroutine
+		// The load starts only after the selection is stored in GameMain, because the combine screen
 		// reads it from there.
-		combineState.StartCoroutineEx("LoadOfferCharacter");
+		((GUIcombine)combineState.uiRoot).LoadOfferCharacter();
 	} 
 }

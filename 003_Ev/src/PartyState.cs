@@ -1476,7 +1476,7 @@ public class PartyState : GameState
 
         if (pcAssetName == null)
         {
-            this.StartCoroutineEx("CharacterInfo");
+            guiparty.CharacterInfo();
         }
         yield return new WaitForLoadAssetBundle(pcAssetName, pcAssetName, typeof(GameObject));
 

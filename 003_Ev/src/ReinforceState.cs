@@ -463,6 +463,9 @@ public class ReinforceState : GameState
 		m_CurrentObject = itmobj.gameObject;
 		
 		m_OffetUnitList.Add(selectunit);
+		// The transcendence reply takes the material out of the lists under these names.
+		GameMain.instance.reinforceOfferCharacter = selectunit;
+		GameMain.instance.currentReinforceCharacterId = index;
 		
 		itmobj.Check_Click(true);
 		
@@ -526,8 +529,21 @@ public class ReinforceState : GameState
 		}
 		
 		UnitListLoad = true;
+		// The reinforce list is the one the transcendence reply removes its material from.
+		GameMain.instance.m_ReinforceUnitDatas = m_SelectUnitList;
 		
 		SetReinforceList();
+	}
+
+	/// <summary>
+	/// Shows the material a card row chose (reinforceOfferCharacter) as the one material.
+	/// </summary>
+	private IEnumerator LoadOfferCharacter()
+	{
+		m_OffetUnitList.Clear();
+		m_OffetUnitList.Add(GameMain.instance.reinforceOfferCharacter);
+		OfferUnitSetting();
+		yield break;
 	}
 	
 	public void SetReinforceList()

@@ -58,6 +58,13 @@ public class GrowthTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.TapAndRunUntil(taps, () => Answered(request, before)), "no " + request + " after " + taps + "; state " + GameRun.State() + "\n" + run.ServerLog());
     }
 
+    // The result the server answered the request with last (its res).
+    private string LastAnswer(string request)
+    {
+        string line = run.ServerLog().Split('\n').Last(x => x.StartsWith("game: " + request + " seq "));
+        return line.Substring(line.LastIndexOf(' ') + 1);
+    }
+
     // The refusal the game shows (PopupMgr's popup), closed with its OK button.
     private static PopupInfo Refusal()
     {
@@ -96,14 +103,14 @@ public class GrowthTests : IClassFixture<LobbyRun>
         OpenParty();
         GameRun.Tap("party/btn_leader");
         TapUntilAnswered("party/btn_team_out", "Qsetparty");
-        Assert.Contains("Rsetparty SETPARTY_STATUS_ERROR", run.ServerLog());
+        Assert.Equal("SETPARTY_STATUS_ERROR", LastAnswer("Qsetparty"));
         Assert.Equal(GameMain.instance.GetLocaleString((int)LocalizingTextIndex.SETPARTY_STATUS_ERROR), Refusal().message);
         Assert.Equal(leader, account.party[0].lcharacteruid);
 
         GameRun.Tap(CharacterRow(leader) + "/btn_leader");
         GameRun.Tap("party/btn_team_in");
         TapUntilAnswered("party/btn_leader", "Qsetparty");
-        Assert.EndsWith("Rsetparty SETPARTY_RESULT_OK", run.ServerLog().Split('\n').Last(x => x.Contains("Rsetparty")));
+        Assert.Equal("SETPARTY_RESULT_OK", LastAnswer("Qsetparty"));
         Assert.Equal(leader, account.party[0].lcharacteruid);
         Assert.Equal(leader, GameMain.instance.partyInfos[0].unitInfo[0].characteruid);
     }
@@ -191,9 +198,86 @@ public class GrowthTests : IClassFixture<LobbyRun>
         account.wallet.luna = 0;
         GameRun.Tap("party/btn_ch_inventory");
         TapUntilAnswered("party/btn_inventory_really_ok", "QbuyExtension");
-        Assert.Contains("RbuyExtension BUYEXTENSION_COST_NOT_ENOUGH_ERROR", run.ServerLog());
+        Assert.Equal("BUYEXTENSION_COST_NOT_ENOUGH_ERROR", LastAnswer("QbuyExtension"));
         Assert.Equal("BUYEXTENSION_COST_NOT_ENOUGH_ERROR", Refusal().message);
         Assert.Equal(count + 1, account.character_extension_count);
         account.wallet.luna = luna;
+    }
+
+    // The reinforce screen for a character: its row on the party screen, btn_reinforce, then the kind in the
+    // reinforce dialog (btn_reinforce, btn_super_reinforce for transcendence).
+    private static void OpenReinforce(ulong characteruid, string kind)
+    {
+        OpenParty();
+        GameRun.Tap(CharacterRow(characteruid) + "/btn_leader");
+        GameRun.Tap("party/btn_reinforce");
+        Assert.True(GameRun.TapAndRunUntil("dlg_reinforce_ready/" + kind, () => GameRun.State() == GameStateTypes.Reinforce
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no reinforce screen; state " + GameRun.State());
+    }
+
+    // The reinforce screen's row of a material.
+    private static string MaterialRow(ulong characteruid)
+    {
+        int index = GameMain.instance.m_ReinforceUnitDatas.FindIndex(x => x.characteruid == characteruid);
+        Assert.True(index >= 0, "character " + characteruid + " is no material here");
+        return "itm_reinforce_ch_list$" + (index + 1);
+    }
+
+    // C2: a material chosen on the reinforce screen, btn_reinforce and the confirmation send Qcharacterreinforce: the
+    // server takes the material and its silver (points x character_reinforce_cost) and raises the reinforce level
+    // the points buy, which the result dialog shows. With too little silver on the server's side it refuses.
+    [Fact]
+    public void ReinforceSpendsMaterialAndSilverAndRaisesTheLevelAndTooLittleSilverIsRefused()
+    {
+        PlayerState account = run.Account;
+        lego.Character[] spare = account.characters.Where(c => c.character_id == 2001 && c.level == 1 && c.status == 0 && c.weaponuid == 0).Take(3).ToArray();
+        lego.Character character = spare[0];
+        ulong silver = account.wallet.silver;
+        OpenReinforce(character.characteruid, "btn_reinforce");
+        GameRun.Tap(MaterialRow(spare[1].characteruid) + "/btn_leader");
+        GameRun.Tap("reinforce/btn_reinforce");
+        TapUntilAnswered("okcancelpopup/btn_ok", "Qcharacterreinforce");
+
+        Assert.Equal(1, character.reinforce);
+        Assert.DoesNotContain(account.characters, c => c.characteruid == spare[1].characteruid);
+        Assert.Equal(silver - 100, account.wallet.silver);
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenCharacter.reinforce == 1), "the game did not take the reinforce");
+        Assert.True(((GUIreinforce)GameStateMgr.instance.currentGameState.uiRoot).GetObject("reinforce/AnchorCenter/dlg_ch_reinforce").activeSelf, "no result dialog");
+
+        // The result dialog closes once its effect has played.
+        Assert.True(GameRun.RunUntil(() => ((ReinforceState)GameStateMgr.instance.currentGameState).reinforceEnd), "the reinforce effect never ended");
+        GameRun.Tap("reinforce/btn_ok_combine");
+
+        account.wallet.silver = 0;
+        GameRun.Tap(MaterialRow(spare[2].characteruid) + "/btn_leader");
+        GameRun.Tap("reinforce/btn_reinforce");
+        TapUntilAnswered("okcancelpopup/btn_ok", "Qcharacterreinforce");
+        Assert.Equal("CHARACTERREINFORCE_COST_NOT_ENOUGH_ERROR", LastAnswer("Qcharacterreinforce"));
+        Assert.Equal(GameMain.instance.GetResString("CHARACTERREINFORCE_COST_NOT_ENOUGH_ERROR"), Refusal().message);
+        Assert.Contains(account.characters, c => c.characteruid == spare[2].characteruid);
+        Assert.Equal(1, character.reinforce);
+        account.wallet.silver = silver - 100;
+    }
+
+    // C2: an awakened character of rarity 6 at its max level, btn_super_reinforce, its awakened copy and the
+    // confirmation send Qtranscendence: the server takes the copy and the transcendence row's price and raises the
+    // max level by the row's plus.
+    [Fact]
+    public void TranscendenceSpendsTheCopyAndRaisesTheMaxLevel()
+    {
+        PlayerState account = run.Account;
+        lego.Character[] pair = account.characters.Where(c => c.character_id == 2004).ToArray();
+        lego.TRANSCENDENCE row = GameMain.instance.gameData.transcendence.First(x => x.transcendence_add == 1);
+        int maxLevel = pair[0].max_level;
+        ulong silver = account.wallet.silver;
+        OpenReinforce(pair[0].characteruid, "btn_super_reinforce");
+        GameRun.Tap(MaterialRow(pair[1].characteruid) + "/btn_leader");
+        GameRun.Tap("reinforce/btn_super_reinforce");
+        TapUntilAnswered("okcancelpopup/btn_ok", "Qtranscendence");
+
+        Assert.Equal((1, maxLevel + row.transcendence_max_level_plus), (pair[0].transcendence_count, pair[0].max_level));
+        Assert.DoesNotContain(account.characters, c => c.characteruid == pair[1].characteruid);
+        Assert.Equal(silver - (ulong)row.transcendence_price, account.wallet.silver);
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenCharacter.MaxLevel == pair[0].max_level), "the game did not take the transcendence");
     }
 }
