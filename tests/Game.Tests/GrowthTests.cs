@@ -280,4 +280,29 @@ public class GrowthTests : IClassFixture<LobbyRun>
         Assert.Equal(silver - (ulong)row.transcendence_price, account.wallet.silver);
         Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenCharacter.MaxLevel == pair[0].max_level), "the game did not take the transcendence");
     }
+
+    // C3: a character at its max level and reinforce 5, btn_combine, a partner of its rarity and speciality (its row on
+    // the combine screen), btn_combine and the confirmation send Qcharactercombine: the server takes both and gives the
+    // first character of the next rarity, which the result dialog shows.
+    [Fact]
+    public void CombineTurnsTwoMaxedCharactersIntoOneOfTheNextRarity()
+    {
+        PlayerState account = run.Account;
+        lego.Character[] pair = account.characters.Where(c => c.character_id == 2001 && c.level == 30 && c.reinforce == 5).Take(2).ToArray();
+        lego.CHARACTER_MASTER result = GameMain.instance.gameData.character_master.Where(m => m.rarity == 2 && m.speciality == lego.SPECIALITY.B).OrderBy(m => m.character_id).First();
+        OpenParty();
+        GameRun.Tap(CharacterRow(pair[0].characteruid) + "/btn_leader");
+        Assert.True(GameRun.TapAndRunUntil("party/btn_combine", () => GameRun.State() == GameStateTypes.Combine
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no combine screen; state " + GameRun.State());
+        GameRun.Tap("itm_combine_ch_list$" + (GameMain.instance.m_CombineUnitDatas.FindIndex(u => u.characteruid == pair[1].characteruid) + 1) + "/btn_leader");
+        GameRun.Tap("combine/btn_combine");
+        TapUntilAnswered("okcancelpopup/btn_ok", "Qcharactercombine");
+
+        Assert.DoesNotContain(account.characters, c => c.characteruid == pair[0].characteruid || c.characteruid == pair[1].characteruid);
+        lego.Character made = account.characters.Last();
+        Assert.Equal((result.character_id, 1), (made.character_id, made.level));
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.combineResultCharacter.characteruid == made.characteruid), "the game did not take the result");
+        Assert.Contains(GameMain.instance.m_UnitDatas, u => u.characteruid == made.characteruid);
+        Assert.True(((GUIcombine)GameStateMgr.instance.currentGameState.uiRoot).GetObject("combine/AnchorCenter/dlg_ch_combine").activeSelf, "no result dialog");
+    }
 }
