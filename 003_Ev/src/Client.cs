@@ -867,13 +867,26 @@ public class Client : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Called when an awaken reply has been handled; the reply itself already updated the client.
+	/// Called when an awaken reply has been handled. A success replaced the awakened character's roster entry with the
+	/// server's copy, so the current character becomes the roster's entry of its uid again.
 	/// </summary>
 	public void characterawaken()
 	{
 		if (DebugMessage)
 		{
 			DebugFileLogger.Log("Client.characterawaken");
+		}
+
+		UnitInfo current = GameMain.instance.currentInvenCharacter;
+		if (null == current)
+		{
+			return;
+		}
+
+		UnitInfo entry = GameMain.instance.m_UnitDatas.Find(x => x.characteruid == current.characteruid);
+		if (null != entry)
+		{
+			GameMain.instance.currentInvenCharacter = entry;
 		}
 	}
 }

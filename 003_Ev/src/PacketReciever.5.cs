@@ -173,8 +173,8 @@ public partial class PacketReciever : MonoBehaviour
 			// Only S, SS and SSS map to icons; every other speciality shows no icon.
 			GameMain.instance.awakenResultCharacter.specialityIcon = GameMain.instance.awakenResultCharacter.speciality == Speciality.S ? SpecialityIcon.rare_gold : GameMain.instance.awakenResultCharacter.speciality == Speciality.SS ? SpecialityIcon.rare_silver : GameMain.instance.awakenResultCharacter.speciality == Speciality.SSS ? SpecialityIcon.rare_bronze : SpecialityIcon.None;
 			guiawaken.RecieverPacket(true, string.Empty, rAwaken.character);
-			// The awaken request is sent again after both success and failure, and on success it
-			// goes after the screen has been updated.
+			// The client's current character is pointed at its roster entry after both success and
+			// failure; on success that is the awakened copy, after the screen has been updated.
 			Client.instance.characterawaken();
 		}
 		else

@@ -305,4 +305,44 @@ public class GrowthTests : IClassFixture<LobbyRun>
         Assert.Contains(GameMain.instance.m_UnitDatas, u => u.characteruid == made.characteruid);
         Assert.True(((GUIcombine)GameStateMgr.instance.currentGameState.uiRoot).GetObject("combine/AnchorCenter/dlg_ch_combine").activeSelf, "no result dialog");
     }
+
+    // C4: a character with an awakened form (another_ver), btn_awaken and the awaken screen's btn_awaken send
+    // Qcharacterawaken with the elements its awaken rows ask: the server takes them and turns the character into its
+    // awakened form, which the result dialog shows. With an element missing on the server's side it refuses.
+    [Fact]
+    public void AwakenSpendsTheElementsAndTurnsTheCharacterIntoItsAwakenedFormAndMissingElementsAreRefused()
+    {
+        PlayerState account = run.Account;
+        lego.Character[] spare = account.characters.Where(c => c.character_id == 2001 && c.level == 1 && c.status == 0 && c.weaponuid == 0).Take(2).ToArray();
+        lego.AWAKEN[] rows = GameMain.instance.gameData.awaken.Where(x => x.char_id == 2001).ToArray();
+        int[] before = rows.Select(x => account.element.First(e => e.element_id == x.element_type).count).ToArray();
+        OpenAwaken(spare[0].characteruid);
+        TapUntilAnswered("awaken/btn_awaken", "Qcharacterawaken");
+
+        Assert.Equal((2002, 1), (spare[0].character_id, spare[0].awaken));
+        Assert.Equal(before.Zip(rows, (n, x) => n - x.need_num), rows.Select(x => account.element.First(e => e.element_id == x.element_type).count));
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.m_UnitDatas.Any(u => u.characteruid == spare[0].characteruid && u.unitInfoId == 2002)), "the game did not take the awakened form");
+        Assert.Equal(2002, GameMain.instance.currentInvenCharacter.unitInfoId);
+        Assert.True(((GUIawaken)GameStateMgr.instance.currentGameState.uiRoot).GetObject("awaken/AnchorCenter/dlg_ch_awaken").activeSelf, "no result dialog");
+
+        lego.Element first = account.element.First(e => e.element_id == rows[0].element_type);
+        int kept = first.count;
+        first.count = 0;
+        run.BackToLobby();
+        OpenAwaken(spare[1].characteruid);
+        TapUntilAnswered("awaken/btn_awaken", "Qcharacterawaken");
+        Assert.Equal("CHARACTERAWAKEN_ELEMENT_COUNT_NOT_ENOUGH_ERROR", LastAnswer("Qcharacterawaken"));
+        Assert.Equal(2001, spare[1].character_id);
+        Assert.True(GameRun.RunUntil(() => ((GUIawaken)GameStateMgr.instance.currentGameState.uiRoot).GetObject("awaken/AnchorCenter/dlg_error_btn").activeSelf), "the game did not show the refusal");
+        first.count = kept;
+    }
+
+    // The awaken screen for a character: its row on the party screen, then btn_awaken.
+    private static void OpenAwaken(ulong characteruid)
+    {
+        OpenParty();
+        GameRun.Tap(CharacterRow(characteruid) + "/btn_leader");
+        Assert.True(GameRun.TapAndRunUntil("party/btn_awaken", () => GameRun.State() == GameStateTypes.Awaken
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no awaken screen; state " + GameRun.State());
+    }
 }
