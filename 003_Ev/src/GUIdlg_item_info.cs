@@ -268,6 +268,14 @@ public class GUIdlg_item_info : UIRootEx
                     uiState.ReallyPopUp(uiState.GetNowShopId, true, string.Empty);
                 }
                 break;
+            case GameStateTypes.EquipmentCombine:
+                // Again on an equipment combine's result makes the piece again (the recombine).
+                GUIitem_combine combine = state.uiRoot as GUIitem_combine;
+                if (combine != null)
+                {
+                    combine.SendRetryCombine();
+                }
+                break;
         }
     }
 

@@ -41,6 +41,17 @@ public class GrowthTests : IClassFixture<LobbyRun>
         return UnityEngine.Object.FindObjectsOfType<ITEMitm_party_dlg_item_have_list>().First(x => x.equipmentUid == equipmentuid).gameObject.name;
     }
 
+    // A piece chosen in the character popup's list: its chb_select clicked (again, when the click took a check left from
+    // an earlier visit off).
+    private static void ChooseEquipment(ulong equipmentuid)
+    {
+        string row = EquipmentRow(equipmentuid);
+        GameRun.Tap(row + "/chb_select");
+        if (GameMain.instance.currentInvenEquipment == null || GameMain.instance.currentInvenEquipment.equipmentUid != equipmentuid)
+            GameRun.Tap(row + "/chb_select");
+        Assert.Equal(equipmentuid, GameMain.instance.currentInvenEquipment.equipmentUid);
+    }
+
     private bool Answered(string request, int before)
     {
         return run.ServerLog().Split('\n').Count(x => x.StartsWith("game: " + request + " seq ")) > before;
@@ -148,7 +159,7 @@ public class GrowthTests : IClassFixture<LobbyRun>
         OpenParty();
         GameRun.Tap(CharacterRow(wearer.characteruid) + "/btn_leader");
         GameRun.Tap("party/btn_go_weapon_info");
-        GameRun.Tap(EquipmentRow(weapon.equipmentuid) + "/chb_select");
+        ChooseEquipment(weapon.equipmentuid);
         TapUntilAnswered("party/btn_ch_put", "QEquipmentInstall");
         Assert.Equal((weapon.equipmentuid, wearer.characteruid, 1), (wearer.weaponuid, weapon.characteruid, weapon.status));
         Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenCharacter.weapon == weapon.equipmentuid), "the game did not put the weapon on");
@@ -170,7 +181,7 @@ public class GrowthTests : IClassFixture<LobbyRun>
         OpenParty();
         GameRun.Tap(CharacterRow(owner.characteruid) + "/btn_leader");
         GameRun.Tap("party/btn_go_weapon_info");
-        GameRun.Tap(EquipmentRow(sold.equipmentuid) + "/chb_select");
+        ChooseEquipment(sold.equipmentuid);
         GameRun.Tap("party/btn_sell");
         TapUntilAnswered("party/btn_sell_btn_confirm", "QsellEquipment");
 
@@ -335,6 +346,93 @@ public class GrowthTests : IClassFixture<LobbyRun>
         Assert.Equal(2001, spare[1].character_id);
         Assert.True(GameRun.RunUntil(() => ((GUIawaken)GameStateMgr.instance.currentGameState.uiRoot).GetObject("awaken/AnchorCenter/dlg_error_btn").activeSelf), "the game did not show the refusal");
         first.count = kept;
+    }
+
+    // The weapon list of a character's popup with a piece chosen, then a button of the popup's item part leading to
+    // a screen (btn_upgrade: equipment reinforce, btn_item_combine: equipment combine).
+    private static void OpenEquipmentScreen(ulong characteruid, ulong equipmentuid, string button, GameStateTypes screen)
+    {
+        OpenParty();
+        GameRun.Tap(CharacterRow(characteruid) + "/btn_leader");
+        GameRun.Tap("party/btn_go_weapon_info");
+        ChooseEquipment(equipmentuid);
+        Assert.True(GameRun.TapAndRunUntil("party/" + button, () => GameRun.State() == screen
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no " + screen + " screen; state " + GameRun.State());
+    }
+
+    // C6: a weapon chosen in a character's popup, btn_upgrade, a material piece (its row on the equipment reinforce
+    // screen), btn_reinforce and the confirmation send QEquipmentReinforce: the server takes the material and its silver
+    // and raises the reinforce level its points buy. With too little silver on the server's side it refuses.
+    [Fact]
+    public void EquipmentReinforceSpendsMaterialAndSilverAndRaisesTheLevelAndTooLittleSilverIsRefused()
+    {
+        PlayerState account = run.Account;
+        lego.Character owner = account.characters.First(c => c.character_id == 2001 && c.status == 0);
+        lego.Equipment[] pieces = account.equipment.Where(e => e.characteruid == 0 && e.reinforce == 0).Take(3).ToArray();
+        ulong silver = account.wallet.silver;
+        OpenEquipmentScreen(owner.characteruid, pieces[0].equipmentuid, "btn_upgrade", GameStateTypes.EquipmentReinforce);
+        GameRun.Tap(ReinforceMaterialRow(pieces[1].equipmentuid) + "/btn_have_item");
+        GameRun.Tap("item_reinforce/btn_reinforce");
+        TapUntilAnswered("okcancelpopup/btn_ok", "QEquipmentReinforce");
+
+        Assert.Equal((1, 0), (pieces[0].reinforce, pieces[0].rpoint));
+        Assert.DoesNotContain(account.equipment, e => e.equipmentuid == pieces[1].equipmentuid);
+        Assert.Equal(silver - 50, account.wallet.silver);
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenEquipment.reinforce == 1), "the game did not take the reinforce");
+        Assert.True(((GUIitem_reinforce)GameStateMgr.instance.currentGameState.uiRoot).GetObject("item_reinforce/AnchorCenter/dlg_item_reinforce").activeSelf, "no result dialog");
+
+        // The result dialog's btn_confirm closes it once the effect has played.
+        Assert.True(GameRun.RunUntil(() => ((GUIitem_reinforce)GameStateMgr.instance.currentGameState.uiRoot).GetObject("item_reinforce/AnchorCenter/dlg_item_reinforce/btn_confirm").activeSelf), "the effect never ended");
+        GameRun.Tap("item_reinforce/btn_confirm");
+
+        account.wallet.silver = 0;
+        GameRun.Tap(ReinforceMaterialRow(pieces[2].equipmentuid) + "/btn_have_item");
+        GameRun.Tap("item_reinforce/btn_reinforce");
+        TapUntilAnswered("okcancelpopup/btn_ok", "QEquipmentReinforce");
+        Assert.Equal("ITEM_COST_NOT_ENOUGH_ERROR", LastAnswer("QEquipmentReinforce"));
+        Assert.Equal(GameMain.instance.GetResString("ITEM_COST_NOT_ENOUGH_ERROR"), Refusal().message);
+        Assert.Contains(account.equipment, e => e.equipmentuid == pieces[2].equipmentuid);
+        account.wallet.silver = silver - 50;
+    }
+
+    // C7: a piece at reinforce 5 chosen in a character's popup, btn_item_combine, a partner piece (its row on the
+    // equipment combine screen) and btn_combine send Qequipmentcombine: the server takes both and gives the first piece
+    // of their type at the next rarity. The result popup's btn_item_again sends Qequipment_recombine: the server takes
+    // the try's luna and makes the next piece of that rarity in its place.
+    [Fact]
+    public void EquipmentCombineGivesAPieceOfTheNextRarityAndRecombineMakesItAgainForLuna()
+    {
+        PlayerState account = run.Account;
+        lego.Character owner = account.characters.First(c => c.character_id == 2001 && c.status == 0);
+        lego.Equipment[] pair = account.equipment.Where(e => e.reinforce == 5 && e.characteruid == 0).Take(2).ToArray();
+        ulong luna = account.wallet.luna;
+        OpenEquipmentScreen(owner.characteruid, pair[0].equipmentuid, "btn_item_combine", GameStateTypes.EquipmentCombine);
+        GameRun.Tap("itm_item_combine_material_list$" + (GameMain.instance.combineEquipmentDatas.FindIndex(x => x.equipmentUid == pair[1].equipmentuid) + 1) + "/btn_have_item");
+        TapUntilAnswered("item_combine/btn_combine", "Qequipmentcombine");
+
+        Assert.DoesNotContain(account.equipment, e => e.equipmentuid == pair[0].equipmentuid || e.equipmentuid == pair[1].equipmentuid);
+        lego.Equipment made = account.equipment.Last();
+        Assert.Equal(5102, made.equipment_id);
+        Assert.Contains(5102, account.item_album);
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.m_EquipmentDatas.Any(x => x.equipmentUid == made.equipmentuid)), "the game did not take the result");
+
+        // The result popup comes after the combine effect.
+        Assert.True(GameRun.RunUntil(() => PopupMgr.instance.customDialog != null && PopupMgr.instance.customDialog.gameObject.name == "dlg_item_info"), "no result popup");
+        TapUntilAnswered("dlg_item_info/btn_item_again", "Qequipment_recombine");
+        Assert.DoesNotContain(account.equipment, e => e.equipmentuid == made.equipmentuid);
+        lego.Equipment again = account.equipment.Last();
+        Assert.Equal(5103, again.equipment_id);
+        Assert.Equal(luna - 5, account.wallet.luna);
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.m_EquipmentDatas.Any(x => x.equipmentUid == again.equipmentuid)), "the game did not take the new result");
+    }
+
+    // The equipment reinforce screen's row of a material piece (it lists the player's other pieces not in use).
+    private static string ReinforceMaterialRow(ulong equipmentuid)
+    {
+        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectsOfType<ITEMitm_item_reinforce_material_list>().Length > 0), "no material rows");
+        int index = GameMain.instance.m_EquipmentDatas.Where(x => x.equipmentUid != GameMain.instance.currentInvenEquipment.equipmentUid && x.status != 1)
+            .ToList().FindIndex(x => x.equipmentUid == equipmentuid);
+        return "itm_item_reinforce_material_list$" + (index + 1);
     }
 
     // The awaken screen for a character: its row on the party screen, then btn_awaken.
