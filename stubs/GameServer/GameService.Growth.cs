@@ -56,6 +56,12 @@ namespace Servers
 			r.item_album.AddRange(ItemAlbum(player));
 		}
 
+		/// <summary>The lobby's note of new equipment in the album: pieces had since the album was last listed.</summary>
+		partial void AttendanceGrowth(PlayerState player, lego.Rattendance r)
+		{
+			if (player.item_album.Except(player.item_album_listed).Any()) r.item_album_new_check = lego.NewCheck.NEW_CHECK_NEW;
+		}
+
 		/// <summary>The scrolls the album shows beside the characters.</summary>
 		partial void AlbumListGrowth(PlayerState player, lego.Ralbumlist r)
 		{
@@ -649,7 +655,7 @@ namespace Servers
 			return r;
 		}
 
-		/// <summary>Every equipment the player has had.</summary>
+		/// <summary>Every equipment the player has had; from now on none of it is new to the album.</summary>
 		object ItemAlbumList(Call call)
 		{
 			lego.RItemAlbumList r = new lego.RItemAlbumList();
@@ -660,6 +666,8 @@ namespace Servers
 			}
 			r.res = lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK;
 			r.album.AddRange(ItemAlbum(call.Player));
+			call.Player.item_album_listed = call.Player.item_album.ToList();
+			m_Server.Players.Save();
 			return r;
 		}
 
@@ -810,9 +818,10 @@ namespace Servers
 			return m_Data.GameData.equipment.Where(x => x.rarity == row.rarity + 1 && x.equipment_type == row.equipment_type).OrderBy(x => x.equipment_id).ToList();
 		}
 
+		/// <summary>The album entries of the equipment the player has had (the client shows an entry not marked new as never had).</summary>
 		static IEnumerable<lego.ItemAlbum> ItemAlbum(PlayerState player)
 		{
-			return player.item_album.Select(x => new lego.ItemAlbum { item_id = x, new_check = lego.NewCheck.NEW_CHECK_NORMAL });
+			return player.item_album.Select(x => new lego.ItemAlbum { item_id = x, new_check = lego.NewCheck.NEW_CHECK_NEW });
 		}
 
 		/// <summary>
@@ -872,6 +881,8 @@ namespace Servers
 		public int equipment_extension_count { get; set; }
 		/// <summary>The equipment ids the player has had (the equipment album).</summary>
 		public List<int> item_album { get; set; } = new List<int>();
+		/// <summary>The equipment ids the last QItemAlbumList listed.</summary>
+		public List<int> item_album_listed { get; set; } = new List<int>();
 		/// <summary>The last equipment combine's result, and how often it was made again since.</summary>
 		public ulong recombine_equipmentuid { get; set; }
 		public int recombine_count { get; set; }

@@ -221,8 +221,11 @@ namespace Servers
 			r.review_flag = 0;
 			r.wallet = player.wallet;
 			r.fever = Fever();
+			AttendanceGrowth(player, r);
 			return r;
 		}
+
+		partial void AttendanceGrowth(PlayerState player, lego.Rattendance r);
 
 		object FriendList(Call call)
 		{

@@ -426,6 +426,31 @@ public class GrowthTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.RunUntil(() => GameMain.instance.m_EquipmentDatas.Any(x => x.equipmentUid == again.equipmentuid)), "the game did not take the new result");
     }
 
+    // C9: with equipment new to the album (the lobby's attendance tells it), the lobby's album choice and btn_album_item
+    // send QItemAlbumList; the reply's handler marks the equipment the player has had and enters the equipment album,
+    // whose rows show those pieces (no dark overlay) and the others dark. Listed once, nothing is new any more.
+    [Fact]
+    public void EquipmentAlbumShowsTheEquipmentThePlayerHasHad()
+    {
+        PlayerState account = run.Account;
+        Assert.Equal(AttendanceNewCheck.New, GameMain.instance.attendance.NewItemAlbumCheck);
+        GameRun.Tap("lobby/btn_album");
+        int before = Count("QItemAlbumList");
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_album_item", () => GameRun.State() == GameStateTypes.EquipmentAlbum && Answered("QItemAlbumList", before)
+            && UnityEngine.Object.FindObjectsOfType<ITEMitm_equipment_album>().Any(x => x.gameObject.name.Contains("$"))), "no equipment album; state " + GameRun.State());
+
+        Assert.NotEmpty(account.item_album);
+        Assert.All(GameMain.instance.equipAlbumMap.Values, x => Assert.Equal(account.item_album.Contains(x.itemId) ? AlbumIndex.New : AlbumIndex.None, x.status));
+        // The weapon tab: a row per weapon of the album, lit for each one the player has had.
+        int[] weapons = GameMain.instance.equipAlbumMap.Keys.Where(id => GameMain.instance.gameData.equipment.First(e => e.equipment_id == id).equipment_type == lego.EQUIPMENT_TYPE.WEAPON).ToArray();
+        ITEMitm_equipment_album[] rows = UnityEngine.Object.FindObjectsOfType<ITEMitm_equipment_album>().Where(x => x.gameObject.name.Contains("$") && x.gameObject.activeInHierarchy).ToArray();
+        Assert.Equal(weapons.Length, rows.Length);
+        Assert.Equal(weapons.Count(id => account.item_album.Contains(id)), rows.Count(x => !x.transform.Find("grp_item_card/dspr_dark").gameObject.activeSelf));
+
+        run.BackToLobby();
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.attendance.NewItemAlbumCheck == AttendanceNewCheck.Normal), "the album still has new equipment");
+    }
+
     // The equipment reinforce screen's row of a material piece (it lists the player's other pieces not in use).
     private static string ReinforceMaterialRow(ulong equipmentuid)
     {
