@@ -2,7 +2,8 @@
 //   gamedata/version.json      the scalar fields of lego.GameData (major_ver, minor_ver, gamedata_version)
 //   gamedata/<table>.json      the rows of the GameData list property of that name (a JSON array of rows,
 //                              field names = the lego row class's property names, enums by name or number)
-//   locale/localedata.txt      lego.LocaleData: one "locale_id=locale_text" per line ("\n" in the text is a line break)
+//   locale/*.txt               lego.LocaleData: one "locale_id=locale_text" per line ("\n" in the text is a line break);
+//                              localedata.txt, then a file per job group, in name order
 //   slang/slangdata.json       lego.SlangData (common, nickname, block, chat word lists)
 //   slang/update.json          the lego.Rslang that Qslang is answered with (version, slang words)
 //   server/new_player.json     what a new account starts with (NewPlayerInfo)
@@ -46,7 +47,10 @@ namespace Servers
 				throw new DirectoryNotFoundException("game data folder not found: " + folder);
 			GameDataStore store = new GameDataStore { Folder = folder };
 			store.LoadGameData(Path.Combine(folder, "gamedata"));
-			store.LoadLocale(Path.Combine(folder, "locale", "localedata.txt"));
+			string locale = Path.Combine(folder, "locale");
+			if (Directory.Exists(locale))
+				foreach (string file in Directory.GetFiles(locale, "*.txt").OrderBy(x => Path.GetFileName(x) == "localedata.txt" ? "" : Path.GetFileName(x), StringComparer.Ordinal))
+					store.LoadLocale(file);
 			store.SlangData = ReadJson<lego.SlangData>(Path.Combine(folder, "slang", "slangdata.json")) ?? new lego.SlangData();
 			store.SlangUpdate = ReadJson<lego.Rslang>(Path.Combine(folder, "slang", "update.json")) ?? new lego.Rslang();
 			store.NewPlayer = ReadJson<NewPlayerInfo>(Path.Combine(folder, "server", "new_player.json")) ?? new NewPlayerInfo();

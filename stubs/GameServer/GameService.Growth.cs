@@ -38,19 +38,15 @@ namespace Servers
 			m_Server.Players.Created += GiveGrowthStart;
 		}
 
-		/// <summary>What myinfo carries of the growth state: equipment, elements, the other parties, the inventory sizes, the item album.</summary>
+		/// <summary>What myinfo carries of the growth state: the other parties, the inventory sizes, the item album.</summary>
 		partial void MyInfoGrowth(PlayerState player, lego.Rmyinfo r)
 		{
 			SyncStatus(player);
 			NewPlayerInfo limits = m_Data.NewPlayer;
-			r.user.num_equipment = player.equipment.Count;
-			r.user.num_element = player.element.Sum(x => x.count);
 			r.user.character_extension_count = player.character_extension_count;
 			r.user.equipment_extension_count = player.equipment_extension_count;
 			r.user.max_character = limits.max_character + ExtensionSlots(0, player.character_extension_count);
 			r.user.max_equipment = limits.max_equipment + ExtensionSlots(100, player.equipment_extension_count);
-			r.equipment.AddRange(player.equipment);
-			r.element.AddRange(player.element);
 			r.pvp_party.AddRange(player.pvp_party);
 			r.dispatch_party.AddRange(player.dispatch_party);
 			r.item_album.AddRange(ItemAlbum(player));
@@ -59,7 +55,7 @@ namespace Servers
 		/// <summary>The lobby's note of new equipment in the album: pieces had since the album was last listed.</summary>
 		partial void AttendanceGrowth(PlayerState player, lego.Rattendance r)
 		{
-			if (player.item_album.Except(player.item_album_listed).Any()) r.item_album_new_check = lego.NewCheck.NEW_CHECK_NEW;
+			if (HadEquipment(player).Except(player.item_album_listed).Any()) r.item_album_new_check = lego.NewCheck.NEW_CHECK_NEW;
 		}
 
 		/// <summary>The scrolls the album shows beside the characters.</summary>
@@ -483,12 +479,12 @@ namespace Servers
 			else if (character.status != 0) r.res = lego.characterawakenResult.CHARACTERAWAKEN_CHARACTER_STATUS_NOT_NORMAL_ERROR;
 			else if (rows.Any(x => !q.element.Any(e => e.element_id == x.element_type))) r.res = lego.characterawakenResult.CHARACTERAWAKEN_ELEMENT_DIFFRENT_ERROR;
 			else if (rows.Any(x => q.element.First(e => e.element_id == x.element_type).count != x.need_num)) r.res = lego.characterawakenResult.CHARACTERAWAKEN_ELEMENT_COUNT_NOT_MATCHED_ERROR;
-			else if (rows.Any(x => player.element.Where(e => e.element_id == x.element_type).Sum(e => e.count) < x.need_num)) r.res = lego.characterawakenResult.CHARACTERAWAKEN_ELEMENT_COUNT_NOT_ENOUGH_ERROR;
+			else if (rows.Any(x => player.elements.Where(e => e.element_id == x.element_type).Sum(e => e.count) < x.need_num)) r.res = lego.characterawakenResult.CHARACTERAWAKEN_ELEMENT_COUNT_NOT_ENOUGH_ERROR;
 			if (r.res != lego.characterawakenResult.CHARACTERAWAKEN_PACKET_RESULT_OK) return r;
 
 			foreach (lego.AWAKEN row in rows)
 			{
-				lego.Element element = player.element.First(e => e.element_id == row.element_type);
+				lego.Element element = player.elements.First(e => e.element_id == row.element_type);
 				element.count -= row.need_num;
 				r.element.Add(element);
 			}
@@ -666,7 +662,7 @@ namespace Servers
 			}
 			r.res = lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK;
 			r.album.AddRange(ItemAlbum(call.Player));
-			call.Player.item_album_listed = call.Player.item_album.ToList();
+			call.Player.item_album_listed = HadEquipment(call.Player).ToList();
 			m_Server.Players.Save();
 			return r;
 		}
@@ -746,20 +742,6 @@ namespace Servers
 			}
 		}
 
-		/// <summary>Takes the price from the player's wallet in that currency; false (nothing taken) when it holds less.</summary>
-		static bool Spend(PlayerState player, string type, int price)
-		{
-			lego.Wallet w = player.wallet;
-			ulong cost = (ulong)Math.Max(0, price);
-			switch (type)
-			{
-				case "silver": if (w.silver < cost) return false; w.silver -= cost; return true;
-				case "luna": if (w.luna < cost) return false; w.luna -= cost; return true;
-				case "fp": if (w.fp < cost) return false; w.fp -= cost; return true;
-				default: return false;
-			}
-		}
-
 		/// <summary>A character's stats: its character_grow row at its level plus its reinforce row at its reinforce level.</summary>
 		void SetStats(lego.Character c)
 		{
@@ -821,7 +803,13 @@ namespace Servers
 		/// <summary>The album entries of the equipment the player has had (the client shows an entry not marked new as never had).</summary>
 		static IEnumerable<lego.ItemAlbum> ItemAlbum(PlayerState player)
 		{
-			return player.item_album.Select(x => new lego.ItemAlbum { item_id = x, new_check = lego.NewCheck.NEW_CHECK_NEW });
+			return HadEquipment(player).Select(x => new lego.ItemAlbum { item_id = x, new_check = lego.NewCheck.NEW_CHECK_NEW });
+		}
+
+		/// <summary>The equipment ids the player has had: the pieces held now and those made or held before.</summary>
+		static IEnumerable<int> HadEquipment(PlayerState player)
+		{
+			return player.item_album.Union(player.equipment.Select(x => x.equipment_id));
 		}
 
 		/// <summary>
@@ -837,7 +825,7 @@ namespace Servers
 			foreach (GrowthStart.Item e in start.equipment)
 				for (int i = 0; i < Math.Max(1, e.count); i++)
 					AddEquipment(player, e.id, e.reinforce);
-			player.element.AddRange(start.element.Select(x => new lego.Element { element_id = x.id, count = x.count }));
+			player.elements.AddRange(start.element.Select(x => new lego.Element { element_id = x.id, count = x.count }));
 			player.scroll.AddRange(start.scroll.Select(x => new lego.Scroll { scroll_id = x.id, amount = x.count }));
 		}
 
@@ -872,8 +860,6 @@ namespace Servers
 	/// <summary>The growth state of an account.</summary>
 	public sealed partial class PlayerState
 	{
-		public List<lego.Equipment> equipment { get; set; } = new List<lego.Equipment>();
-		public List<lego.Element> element { get; set; } = new List<lego.Element>();
 		public List<lego.Scroll> scroll { get; set; } = new List<lego.Scroll>();
 		public List<lego.Party> pvp_party { get; set; } = new List<lego.Party>();
 		public List<lego.Party> dispatch_party { get; set; } = new List<lego.Party>();

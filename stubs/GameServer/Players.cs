@@ -64,6 +64,9 @@ namespace Servers
 			m_StateFile = string.IsNullOrEmpty(stateFile) ? null : Path.GetFullPath(stateFile);
 			if (m_StateFile != null && File.Exists(m_StateFile))
 				m_Store = JsonSerializer.Deserialize<Store>(File.ReadAllText(m_StateFile), GameDataStore.JsonOptions) ?? new Store();
+			// The other players the server starts with (server/social.json), made once like new accounts.
+			foreach (SocialInfo.ListedPlayer listed in SocialInfo.Load(data.Folder).players)
+				if (Find(listed.username) == null) Create(listed.username, null, null, listed.nickname);
 		}
 
 		public IReadOnlyList<PlayerState> All { get { lock (m_Lock) return m_Store.players.ToList(); } }
@@ -88,8 +91,18 @@ namespace Servers
 			lock (m_Lock) m_BySession[token] = player;
 		}
 
+		/// <summary>Drops an account (a withdrawal): its state and its sessions go; the next login makes a new one.</summary>
+		internal void Remove(PlayerState player)
+		{
+			lock (m_Lock)
+			{
+				m_Store.players.Remove(player);
+				foreach (string token in m_BySession.Where(x => x.Value == player).Select(x => x.Key).ToList()) m_BySession.Remove(token);
+			}
+		}
+
 		/// <summary>Makes a new account: a user id, a wallet and the starting party from new_player.json.</summary>
-		internal PlayerState Create(string username, string sessionid, string udid, string nickname)
+		public PlayerState Create(string username, string sessionid, string udid, string nickname)
 		{
 			lock (m_Lock)
 			{
@@ -127,7 +140,7 @@ namespace Servers
 				}
 				player.party.Add(new lego.Party
 				{
-					slot = 0,
+					slot = 1, // the client numbers the parties it sends from 1 (GameMain.6.cs, PartyState)
 					lcharacteruid = partyUids.ElementAtOrDefault(0),
 					p1characteruid = partyUids.ElementAtOrDefault(1),
 					p2characteruid = partyUids.ElementAtOrDefault(2),
@@ -139,7 +152,7 @@ namespace Servers
 		}
 
 		/// <summary>A level-1 character of character_master id, its stats from its character_grow row.</summary>
-		lego.Character NewCharacter(PlayerState player, int characterId, int now)
+		internal lego.Character NewCharacter(PlayerState player, int characterId, int now)
 		{
 			lego.CHARACTER_MASTER master = m_Data.GameData.character_master.FirstOrDefault(x => x.character_id == characterId);
 			if (master == null) return null;

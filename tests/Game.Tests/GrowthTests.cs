@@ -46,7 +46,7 @@ public class GrowthTests : IClassFixture<LobbyRun>
     private static void ChooseEquipment(ulong equipmentuid)
     {
         string row = EquipmentRow(equipmentuid);
-        GameRun.Tap(row + "/chb_select");
+        Assert.True(GameRun.TapAndRunUntil(row + "/chb_select", () => true, 900), row + " never took the click");
         if (GameMain.instance.currentInvenEquipment == null || GameMain.instance.currentInvenEquipment.equipmentUid != equipmentuid)
             GameRun.Tap(row + "/chb_select");
         Assert.Equal(equipmentuid, GameMain.instance.currentInvenEquipment.equipmentUid);
@@ -326,17 +326,17 @@ public class GrowthTests : IClassFixture<LobbyRun>
         PlayerState account = run.Account;
         lego.Character[] spare = account.characters.Where(c => c.character_id == 2001 && c.level == 1 && c.status == 0 && c.weaponuid == 0).Take(2).ToArray();
         lego.AWAKEN[] rows = GameMain.instance.gameData.awaken.Where(x => x.char_id == 2001).ToArray();
-        int[] before = rows.Select(x => account.element.First(e => e.element_id == x.element_type).count).ToArray();
+        int[] before = rows.Select(x => account.elements.First(e => e.element_id == x.element_type).count).ToArray();
         OpenAwaken(spare[0].characteruid);
         TapUntilAnswered("awaken/btn_awaken", "Qcharacterawaken");
 
         Assert.Equal((2002, 1), (spare[0].character_id, spare[0].awaken));
-        Assert.Equal(before.Zip(rows, (n, x) => n - x.need_num), rows.Select(x => account.element.First(e => e.element_id == x.element_type).count));
+        Assert.Equal(before.Zip(rows, (n, x) => n - x.need_num), rows.Select(x => account.elements.First(e => e.element_id == x.element_type).count));
         Assert.True(GameRun.RunUntil(() => GameMain.instance.m_UnitDatas.Any(u => u.characteruid == spare[0].characteruid && u.unitInfoId == 2002)), "the game did not take the awakened form");
         Assert.Equal(2002, GameMain.instance.currentInvenCharacter.unitInfoId);
         Assert.True(((GUIawaken)GameStateMgr.instance.currentGameState.uiRoot).GetObject("awaken/AnchorCenter/dlg_ch_awaken").activeSelf, "no result dialog");
 
-        lego.Element first = account.element.First(e => e.element_id == rows[0].element_type);
+        lego.Element first = account.elements.First(e => e.element_id == rows[0].element_type);
         int kept = first.count;
         first.count = 0;
         run.BackToLobby();
