@@ -52,8 +52,9 @@ public class LobbyJobsTests : IClassFixture<LobbyRun>
         GameRun.Tap("lobby/btn_album");
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_album_ch", () => GameRun.State() == GameStateTypes.Album), "no Album after btn_album_ch; state " + GameRun.State());
         Assert.True(GameRun.RunUntil(() => GameMain.instance.IsReceiveScroll()), "the album request's callback never ran");
-        Assert.Equal(account.characters.Select(c => c.character_id).Distinct().OrderBy(x => x), GameMain.instance.albumMap.Keys.OrderBy(x => x));
-        Assert.Empty(GameMain.instance.m_ScrollInfo);
+        Assert.Equal(account.characters.Select(c => c.character_id).Distinct().OrderBy(x => x),
+            GameMain.instance.albumMap.Where(x => x.Value.new_check == lego.NewCheck.NEW_CHECK_NORMAL).Select(x => x.Key).OrderBy(x => x));
+        Assert.Equal(account.scroll.Select(x => (x.scroll_id, x.amount)), GameMain.instance.m_ScrollInfo.Select(x => (x.scroll_id, x.amount)));
     }
 
     // B4: btn_gold_tree sends QgoldTree; the reply's handler has the lobby show the tree, which takes one item per
