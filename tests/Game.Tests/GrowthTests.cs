@@ -460,6 +460,62 @@ public class GrowthTests : IClassFixture<LobbyRun>
         return "itm_item_reinforce_material_list$" + (index + 1);
     }
 
+    // C5: the character album's fire tab, the scroll character's card and btn_scroll_combine open the scroll combine;
+    // its material slot, two maxed characters one rarity below (their rows), btn_scroll_combine and the confirmation
+    // send Qscrollcombine: the server takes both, the scrolls and the silver of the scroll_combine row and gives the
+    // scroll character. With the scrolls gone on the server's side it refuses and the game shows it.
+    [Fact]
+    public void ScrollCombineTurnsTwoMaterialsAndScrollsIntoTheScrollCharacterAndMissingScrollsAreRefused()
+    {
+        PlayerState account = run.Account;
+        lego.SCROLL_COMBINE row = GameMain.instance.gameData.scroll_combine.First(x => x.scroll_type == "warrior");
+        lego.Scroll scroll = account.scroll.First(x => x.scroll_id == 2003);
+        int scrolls = scroll.amount;
+        ulong silver = account.wallet.silver;
+        int before = account.characters.Count(c => c.character_id == 2001 && c.level == 30 && c.reinforce == 5 && c.status == 0);
+        OpenScrollCombine(2003);
+        GameRun.Tap("combine_scroll/btn_empty_material");
+        GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
+        GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
+        GameRun.Tap("combine_scroll/btn_scroll_combine");
+        TapUntilAnswered("okcancelpopup/btn_ok", "Qscrollcombine");
+
+        Assert.Equal("SCROLLCOMBINE_RESULT_OK", LastAnswer("Qscrollcombine"));
+        Assert.Equal((scrolls - row.need_scroll, silver - (ulong)row.need_price), (scroll.amount, account.wallet.silver));
+        Assert.Equal(before - 2, account.characters.Count(c => c.character_id == 2001 && c.level == 30 && c.reinforce == 5 && c.status == 0));
+        Assert.Equal(2003, account.characters.Last().character_id);
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.m_ScrollInfo.Single(x => x.scroll_id == 2003).amount == scroll.amount), "the game did not take the scrolls");
+
+        scroll.amount = 0;
+        run.BackToLobby();
+        OpenScrollCombine(2003);
+        GameRun.Tap("combine_scroll/btn_empty_material");
+        GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
+        GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
+        GameRun.Tap("combine_scroll/btn_scroll_combine");
+        TapUntilAnswered("okcancelpopup/btn_ok", "Qscrollcombine");
+        Assert.Equal("SCROLLCOMBINE_SCROLL_NOT_ENOUGH_ERROR", LastAnswer("Qscrollcombine"));
+        Assert.Equal(GameMain.instance.GetLocaleString("SCROLLCOMBINE_SCROLL_NOT_ENOUGH_ERROR"), Refusal().message);
+        Assert.Equal(before - 2, account.characters.Count(c => c.character_id == 2001 && c.level == 30 && c.reinforce == 5 && c.status == 0));
+    }
+
+    // The scroll combine of a character: the lobby's album choice, btn_album_ch, the fire tab, the character's card
+    // (found by clicking the cards in turn), btn_scroll_combine.
+    private static void OpenScrollCombine(int characterId)
+    {
+        GameRun.Tap("lobby/btn_album");
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_album_ch", () => GameRun.State() == GameStateTypes.Album
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no album; state " + GameRun.State());
+        GameRun.Tap("album/chb_red");
+        for (int i = 1; GameMain.instance.currentAlbumCharacter.characterId != characterId; i++)
+        {
+            Assert.True(i < 20, "no card of character " + characterId);
+            GameRun.Tap("itm_character_album$" + i + "/btn_leader");
+        }
+        Assert.True(GameRun.TapAndRunUntil("album/btn_scroll_combine", () => GameRun.State() == GameStateTypes.CombineScroll
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no scroll combine; state " + GameRun.State());
+    }
+
     // The awaken screen for a character: its row on the party screen, then btn_awaken.
     private static void OpenAwaken(ulong characteruid)
     {
