@@ -1057,7 +1057,7 @@ public class AlbumState : GameState
 		string pcAssetName = "cha_" + albuminfo.prefabName;
 		if (pcAssetName == null)
 		{
-			CoroutineEx.StartCoroutineEx(this, "CharacterInfo", null, null);
+			CharacterInfo(albuminfo);
 		}
 
 		yield return new Ev.WaitForLoadAssetBundle(pcAssetName, pcAssetName, typeof(GameObject));

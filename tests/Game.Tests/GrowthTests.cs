@@ -460,6 +460,24 @@ public class GrowthTests : IClassFixture<LobbyRun>
         return "itm_item_reinforce_material_list$" + (index + 1);
     }
 
+    // C7: an equipment combine whose partner is gone from the server's account (used elsewhere) is refused, nothing is
+    // taken, and the game shows it.
+    [Fact]
+    public void EquipmentCombineWithThePartnerGoneFromTheAccountIsRefusedAndShown()
+    {
+        PlayerState account = run.Account;
+        lego.Character owner = account.characters.First(c => c.character_id == 2001 && c.status == 0);
+        lego.Equipment[] pieces = account.equipment.Where(e => e.reinforce == 5 && e.characteruid == 0).Take(2).ToArray();
+        OpenEquipmentScreen(owner.characteruid, pieces[0].equipmentuid, "btn_item_combine", GameStateTypes.EquipmentCombine);
+        GameRun.Tap("itm_item_combine_material_list$" + (GameMain.instance.combineEquipmentDatas.FindIndex(x => x.equipmentUid == pieces[1].equipmentuid) + 1) + "/btn_have_item");
+        account.equipment.Remove(pieces[1]);
+        TapUntilAnswered("item_combine/btn_combine", "Qequipmentcombine");
+        account.equipment.Add(pieces[1]);
+        Assert.Equal("EQUIPMENTCOMBINE_UNKNOWN_ERROR", LastAnswer("Qequipmentcombine"));
+        Assert.Contains(pieces[0], account.equipment);
+        Assert.Equal(GameMain.instance.GetResString("EQUIPMENTCOMBINE_UNKNOWN_ERROR"), Refusal().message);
+    }
+
     // C5: the character album's fire tab, the scroll character's card and btn_scroll_combine open the scroll combine;
     // its material slot, two maxed characters one rarity below (their rows), btn_scroll_combine and the confirmation
     // send Qscrollcombine: the server takes both, the scrolls and the silver of the scroll_combine row and gives the
