@@ -492,9 +492,7 @@ public class GrowthTests : IClassFixture<LobbyRun>
         ulong silver = account.wallet.silver;
         int before = account.characters.Count(c => c.character_id == 2001 && c.level == 30 && c.reinforce == 5 && c.status == 0);
         OpenScrollCombine(2003);
-        GameRun.Tap("combine_scroll/btn_empty_material");
-        GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
-        GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
+        ChooseScrollMaterials();
         GameRun.Tap("combine_scroll/btn_scroll_combine");
         TapUntilAnswered("okcancelpopup/btn_ok", "Qscrollcombine");
 
@@ -507,14 +505,24 @@ public class GrowthTests : IClassFixture<LobbyRun>
         scroll.amount = 0;
         run.BackToLobby();
         OpenScrollCombine(2003);
-        GameRun.Tap("combine_scroll/btn_empty_material");
-        GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
-        GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
+        ChooseScrollMaterials();
         GameRun.Tap("combine_scroll/btn_scroll_combine");
         TapUntilAnswered("okcancelpopup/btn_ok", "Qscrollcombine");
         Assert.Equal("SCROLLCOMBINE_SCROLL_NOT_ENOUGH_ERROR", LastAnswer("Qscrollcombine"));
         Assert.Equal(GameMain.instance.GetLocaleString("SCROLLCOMBINE_SCROLL_NOT_ENOUGH_ERROR"), Refusal().message);
         Assert.Equal(before - 2, account.characters.Count(c => c.character_id == 2001 && c.level == 30 && c.reinforce == 5 && c.status == 0));
+    }
+
+    // The two materials of the scroll combine: its material slot, then the first row of the list, twice (the second
+    // list, of the partners, comes once the first one's model has loaded).
+    private static void ChooseScrollMaterials()
+    {
+        GameRun.Tap("combine_scroll/btn_empty_material");
+        foreach (string slot in new[] { "first", "second" })
+        {
+            GameRun.Tap("itm_combine_scroll_ch_list/btn_leader");
+            Assert.True(GameRun.RunUntil(() => !GameStateMgr.instance.currentGameState.IsCoroutineEx("LoadCharacterNow")), "the " + slot + " material never loaded");
+        }
     }
 
     // The scroll combine of a character: the lobby's album choice, btn_album_ch, the fire tab, the character's card
