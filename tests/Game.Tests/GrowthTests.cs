@@ -104,26 +104,24 @@ public class GrowthTests : IClassFixture<LobbyRun>
         Assert.All(account.characters.Where(c => c.characteruid == bench || c.characteruid == leader), c => Assert.Equal(1, c.status));
     }
 
-    // C1: taking the leader out of the party (btn_team_out) leaves it without one: the server refuses it and the game shows
-    // the refusal; putting the leader back (its row, btn_team_in, the leader's place) is kept.
+    // C1: the party screen lets no leader go (its popup hides btn_team_out for the leader), and the server refuses a
+    // party without one all the same: sent through the game's client, it is refused, the game shows it, and the
+    // server keeps the party it had.
     [Fact]
-    public void PartyWithoutLeaderIsRefusedAndPuttingTheLeaderBackIsKept()
+    public void PartyWithoutLeaderIsRefusedAndShown()
     {
         PlayerState account = run.Account;
-        ulong leader = account.party[0].lcharacteruid;
+        lego.Party kept = account.party[0];
+        ulong leader = kept.lcharacteruid, bench = kept.p1characteruid;
         OpenParty();
-        GameRun.Tap("party/btn_leader");
-        TapUntilAnswered("party/btn_team_out", "Qsetparty");
+        lego.Qsetparty q = new lego.Qsetparty();
+        q.dungeon_party.Add(new lego.Party { slot = 1, lcharacteruid = 0, p1characteruid = bench, p2characteruid = kept.p2characteruid });
+        int before = Count("Qsetparty");
+        Client.Send(q);
+        Assert.True(GameRun.RunUntil(() => Answered("Qsetparty", before)), "no Qsetparty answer");
         Assert.Equal("SETPARTY_STATUS_ERROR", LastAnswer("Qsetparty"));
         Assert.Equal(GameMain.instance.GetLocaleString((int)LocalizingTextIndex.SETPARTY_STATUS_ERROR), Refusal().message);
-        Assert.Equal(leader, account.party[0].lcharacteruid);
-
-        GameRun.Tap(CharacterRow(leader) + "/btn_leader");
-        GameRun.Tap("party/btn_team_in");
-        TapUntilAnswered("party/btn_leader", "Qsetparty");
-        Assert.Equal("SETPARTY_RESULT_OK", LastAnswer("Qsetparty"));
-        Assert.Equal(leader, account.party[0].lcharacteruid);
-        Assert.Equal(leader, GameMain.instance.partyInfos[0].unitInfo[0].characteruid);
+        Assert.Equal((leader, bench), (account.party[0].lcharacteruid, account.party[0].p1characteruid));
     }
 
     // C1: a spare character's row, btn_ch_sell and the confirmation send QsellCharacter; the server pays its sell_character
