@@ -168,20 +168,25 @@ namespace Player
 		// OnButton_btn_name(button); a checkbox gets the click. False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
 		// A screen instantiated from a prefab (the platform's web-view screens, "agree(Clone)") goes by its prefab's name.
+		static string s_Seen;
+
 		public static bool Tap(string path)
 		{
 			int slash = path.IndexOf('/');
 			string screen = path.Substring(0, slash), button = path.Substring(slash + 1);
 			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen || r.gameObject.name == screen + "(Clone)");
-			if (root == null || !UICamera.enableInput) return false;
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
-			if (current != null && current.uiRoot == root && !root.canAcceptEvent) return false;
+			if (root == null || !UICamera.enableInput || (current != null && current.uiRoot == root && !root.canAcceptEvent)) { s_Seen = null; return false; }
 			int equals = button.IndexOf('=');
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
 			// A button that is hidden (not active in the hierarchy, e.g. on a closed dialog) cannot be pressed yet.
 			if (target != null && !target.gameObject.activeInHierarchy) return false;
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
 			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
+			// A press comes a frame after its screen was seen taking input (the screen finishes what it shows first); a
+			// checkbox, made with its list, is drawn from the frame after it is first seen.
+			if (s_Seen != path) { s_Seen = path; return false; }
+			s_Seen = null;
 			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();
 			if (input != null)
 			{
