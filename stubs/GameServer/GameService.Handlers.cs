@@ -179,8 +179,11 @@ namespace Servers
 			r.treeitem.AddRange(TreeItems(player));
 			r.package_reward.AddRange(PackageStatus(player));
 			EconomyInfo(player, r);
+			MyInfoGrowth(player, r);
 			return r;
 		}
+
+		partial void MyInfoGrowth(PlayerState player, lego.Rmyinfo r);
 
 		lego.Fever Fever()
 		{
@@ -232,8 +235,11 @@ namespace Servers
 			r.review_flag = player.review_rewarded ? 0 : 1;
 			r.wallet = player.wallet;
 			r.fever = Fever();
+			AttendanceGrowth(player, r);
 			return r;
 		}
+
+		partial void AttendanceGrowth(PlayerState player, lego.Rattendance r);
 
 		object RollingNotice(Call call)
 		{
@@ -344,8 +350,11 @@ namespace Servers
 			r.res = lego.AlbumListResult.ALBUMLIST_PACKET_RESULT_OK;
 			foreach (int characterId in player.characters.Select(x => x.character_id).Distinct())
 				r.album.Add(new lego.Album { character_id = characterId, max_level_reward = lego.REWARD_FLAG.REWARD_NOT_GAIN, new_check = lego.NewCheck.NEW_CHECK_NORMAL });
+			AlbumListGrowth(player, r);
 			return r;
 		}
+
+		partial void AlbumListGrowth(PlayerState player, lego.Ralbumlist r);
 
 		object GiftList(Call call)
 		{
