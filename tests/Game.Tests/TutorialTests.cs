@@ -67,4 +67,33 @@ public class TutorialTests
             Assert.Equal("", Playing());
         }
     }
+
+    // The Player's taps on a tutorial screen's step buttons, in order ("btn_next*5": five times).
+    static string Steps(string screen, string buttons)
+    {
+        return string.Join(" ", buttons.Split(' ').SelectMany(b => b.Contains('*')
+            ? Enumerable.Repeat(b.Split('*')[0], int.Parse(b.Split('*')[1])) : new[] { b }).Select(b => screen + "/" + b));
+    }
+
+    // H1b: an account past the pre-ingame tutorial meets the forced tutorials in the lobby: ChnForceTutoOne takes it to
+    // the party screen to put a third character in (Qsetparty reports it done), ChnForceTutoTwo follows there and
+    // equips a weapon (QEquipmentInstall reports it); back in the lobby ChnForceTutoThree leads through the world map,
+    // the dungeon and the adventure ready screen into the stage battle, where its battle steps show.
+    [Fact]
+    public void ForcedTutorialsRunFromTheLobby()
+    {
+        using (GameRun run = new GameRun(server => server.NewPlayerCompleteTutorial = new System.Collections.Generic.List<int> { (int)TutorialNames.PreIngameTutorial }))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => Playing() == "ChnForceTutoOne", 1500));
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_1", "btn_next btn_party btn_normal_party btn_next btn_leader btn_team_in btn_empty_ch3 btn_next"),
+                () => Playing() == "ChnForceTutoTwo", 900), "ChnForceTutoOne did not end; playing " + Playing() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.ChnForceTutoOne, run.Account.complete_tutorial);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_2", "btn_next btn_leader btn_next btn_go_weapon_info btn_next chb_select btn_next*3 btn_ch_put btn_item_back btn_close btn_next")
+                + " party/btn_back", () => Playing() == "ChnForceTutoThree", 900), "ChnForceTutoTwo did not end; playing " + Playing() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.ChnForceTutoTwo, run.Account.complete_tutorial);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_3", "btn_next btn_adventure btn_next*5 btn_ep_1 btn_next*2 btn_enter btn_next*5 btn_start btn_adv_normal"),
+                () => GameRun.State() == GameStateTypes.GameRoom && GUIMgr.instance.GetRoot("tu_step_3").GetObject("tu_step_3/AnchorBottom/pnl_Bottom/grp_19").activeInHierarchy, 1500),
+                "ChnForceTutoThree did not reach its battle steps; state " + GameRun.State() + "\n" + run.ServerLog());
+        }
+    }
 }
