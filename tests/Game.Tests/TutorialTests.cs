@@ -96,4 +96,20 @@ public class TutorialTests
                 "ChnForceTutoThree did not reach its battle steps; state " + GameRun.State() + "\n" + run.ServerLog());
         }
     }
+
+    // H1a: a new account (the README's first start) starts PreIngameTutorial at the waiting screen's touch: the
+    // practice stage's battle with the tutorial's three heroes, its steps taking the Player's taps up to the marked
+    // monster the leader is to attack.
+    [Fact]
+    public void NewAccountPlaysThePreIngameTutorialsBattle()
+    {
+        using (GameRun run = new GameRun())
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => Playing() == "PreIngameTutorial" && GameRun.State() == GameStateTypes.GameRoom, 1500));
+            Assert.Equal(99999, GameMain.instance.currentStage.stageID);
+            Assert.Equal(new[] { 100001, 100002, 100003 }, GameMain.instance.currentPartyInfo.Select(x => x.characterId));
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_pre_ingame", "btn_next*4 btn_3 btn_next*2") + " tu_finger_point/btn_finger",
+                () => UnitMgr.instance.me.Target.container.target.Target.id == 6, 1500), "the steps did not reach the marked monster\n" + run.ServerLog());
+        }
+    }
 }
