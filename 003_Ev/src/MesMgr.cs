@@ -427,6 +427,9 @@ public class MesMgr : MonoBehaviour
 			mes.Init(mesInfo.Value, null);
 			child.transform.parent = mesRoot.transform;
 
+			// The template GetMes clones, by name (as BuffMgr and ProjectileMgr keep theirs).
+			m_Mess[mesInfo.Value.mesName] = mes;
+
 			addCount++;
 
 			for(int i=0 ; i<5 ; ++i)

@@ -1766,6 +1766,10 @@ public class UnitMgr : MonoBehaviour
 		// Waits until the current game state has a UI root, because HP bars are parented to its
 		// camera.
 		yield return new WaitForCondition( ()=>(GameStateMgr.instance.currentGameState.uiRoot != null) );
+
+		// A unit can spawn before MakeHpObjectNow has built the template it is cloned from (the
+		// unit's bundles already loaded), so the bar waits for the template.
+		yield return new WaitForCondition( ()=>(null != m_base_hp_bar) );
 			
 		if (null == target)
 		{

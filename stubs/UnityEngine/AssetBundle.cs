@@ -3,7 +3,9 @@
 // file name with or without its extension ("gamedata.bytes" is asset "gamedata"). An entry read as a TextAsset gives
 // its bytes and text; an entry read as a GameObject (a ".prefab" entry, or any entry asked for as a GameObject) is a
 // prefab built from its text (Assets.Prefab: "components: ClassA, ClassB" and "child a/b: ClassC" lines; empty gives a
-// blank prefab); an art asset comes back as a blank object of that name. The first entry is mainAsset.
+// blank prefab); an entry asked for as an AnimationClip is a clip with no curves whose "length: seconds" and
+// "wrapMode: Loop" lines give its timing (Assets.Clip); other art comes back as a blank object of that name. The first
+// entry is mainAsset.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -98,6 +100,8 @@ namespace UnityEngine
 			bool prefab = entry != null && Assets.IsPrefabFile(entry);
 			if (entry != null && (type == typeof(GameObject) || prefab && type == typeof(Object)))
 				result = Assets.Prefab(assetName, m_Entries[entry]);
+			else if (entry != null && type == typeof(AnimationClip))
+				result = Assets.Clip(assetName, m_Entries[entry]);
 			else if (entry != null && !prefab && (type == typeof(Object) || type == typeof(TextAsset)))
 				result = new TextAsset(assetName, m_Entries[entry]);
 			else if (type != typeof(TextAsset))
