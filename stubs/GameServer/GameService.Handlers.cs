@@ -40,11 +40,21 @@ namespace Servers
 			PlayerState player = m_Server.Players.Find(q.username);
 			if (player == null)
 			{
+				// With an activation code set, a new account needs it: without it or with a wrong one the client is asked
+				// for the code (again). (The protocol's codes end at -14: it has no wire value for a "wrong code" reply.)
+				string code = m_Server.Platform.ActivationCode;
+				if (!string.IsNullOrEmpty(code) && q.activate_code != code)
+				{
+					m_Server.Write("login: activation code " + (string.IsNullOrEmpty(q.activate_code) ? "asked" : "'" + q.activate_code + "' refused") + " for " + q.username);
+					r.res = lego.zenvalorloginError.ZENVALORLOGIN_INPUT_ACTIVATE_CODE;
+					return r;
+				}
 				if (!string.IsNullOrEmpty(q.nickname))
 				{
 					lego.zenvalorloginError nicknameError = CheckNickname(q.nickname);
 					if (nicknameError != lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK)
 					{
+						m_Server.Write("login: nickname '" + q.nickname + "' refused: " + nicknameError);
 						r.res = nicknameError;
 						return r;
 					}
@@ -63,6 +73,7 @@ namespace Servers
 			}
 			// There is no sign-in service to check the SDK session with; the latest one is kept.
 			player.sessionid = q.sessionid;
+			player.last_login = Now();
 			player.last_seq = 0;
 			player.last_reply = null;
 
@@ -114,11 +125,11 @@ namespace Servers
 		lego.zenvalorloginError CheckNickname(string nickname)
 		{
 			if (nickname.Length < 2 || nickname.Length > 12)
-				return lego.zenvalorloginError.ZENVALORLOGIN_NICKNAME_LENGTH_ERROR;
+				return lego.zenvalorloginError.ZENVALORLOGIN_INVALID_NICKNAME_ERROR; // (the protocol has no wire value for the length error)
 			if (nickname.Any(c => char.IsWhiteSpace(c) || char.IsControl(c)))
 				return lego.zenvalorloginError.ZENVALORLOGIN_INVALID_NICKNAME_ERROR;
 			if (m_Data.SlangData.nickname.Concat(m_Data.SlangData.common).Any(x => !string.IsNullOrEmpty(x) && nickname.IndexOf(x, StringComparison.OrdinalIgnoreCase) >= 0))
-				return lego.zenvalorloginError.ZENVALORLOGIN_SLANG_NICKNAME_ERROR;
+				return lego.zenvalorloginError.ZENVALORLOGIN_INVALID_NICKNAME_ERROR; // the client shows this one in its nickname dialog
 			if (m_Server.Players.All.Any(x => string.Equals(x.nickname, nickname, StringComparison.OrdinalIgnoreCase)))
 				return lego.zenvalorloginError.ZENVALORLOGIN_DUPLICATE_NICKNAME_ERROR;
 			return lego.zenvalorloginError.ZENVALORLOGIN_RESULT_OK;
@@ -153,9 +164,9 @@ namespace Servers
 				last_clear_stage_id = player.last_clear_stage_id,
 				memberNo = player.username,
 				push_flag = lego.PUSH_FLAG.PUSH_ON,
-				num_friend = 0,
+				num_friend = player.friends.Count,
 				max_friend = limits.max_friend,
-				num_invite = 0,
+				num_invite = player.invites.Count,
 				max_invite = limits.max_invite,
 			};
 			r.user.complete_tutorial.AddRange(player.complete_tutorial);
@@ -166,6 +177,8 @@ namespace Servers
 			r.fever = Fever();
 			r.rolling_interval_time = limits.rolling_interval_time;
 			r.treeitem.AddRange(TreeItems(player));
+			r.package_reward.AddRange(PackageStatus(player));
+			EconomyInfo(player, r);
 			return r;
 		}
 
@@ -191,10 +204,11 @@ namespace Servers
 				return r;
 			}
 			r.res = lego.mainlobbyResult.MAINLOBBY_RESULT_OK;
-			r.dungeon_event = lego.EventFlag.EVENT_OFF;
-			r.shop_event = lego.EventFlag.EVENT_OFF;
+			r.dungeon_event = Lobby.dungeon_event;
+			r.shop_event = Lobby.shop_event;
 			r.fever = Fever();
 			r.suppression_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			r.contentsoff.AddRange(Lobby.contents_off);
 			return r;
 		}
 
@@ -213,19 +227,11 @@ namespace Servers
 			r.attendance_count = player.attendance_count;
 			r.album_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
 			r.gift_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
-			r.friend_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
+			r.friend_new_check = player.invites.Count > 0 ? lego.NewCheck.NEW_CHECK_NEW : lego.NewCheck.NEW_CHECK_NORMAL;
 			r.item_album_new_check = lego.NewCheck.NEW_CHECK_NORMAL;
-			r.review_flag = 0;
+			r.review_flag = player.review_rewarded ? 0 : 1;
 			r.wallet = player.wallet;
 			r.fever = Fever();
-			return r;
-		}
-
-		object FriendList(Call call)
-		{
-			// No other player is anyone's friend here: the list is empty.
-			lego.RfriendList r = new lego.RfriendList();
-			r.res = call.Player == null ? lego.friendResult.FRIEND_UNKNOWN_ERROR : lego.friendResult.FRIEND_PACKET_RESULT_OK;
 			return r;
 		}
 
@@ -233,6 +239,7 @@ namespace Servers
 		{
 			lego.Rrollingnotice r = new lego.Rrollingnotice();
 			r.res = lego.rollingnoticeResult.ROLLINGNOTICE_PACKET_RESULT_OK;
+			r.notice.AddRange(Notices());
 			r.rolling_interval_time = m_Data.NewPlayer.rolling_interval_time;
 			return r;
 		}
