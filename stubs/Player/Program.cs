@@ -12,6 +12,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Servers;
 using UnityEngine;
@@ -164,7 +165,11 @@ namespace Player
 				return true;
 			}
 			if (equals >= 0 && target != null && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
-			if (target != null && target.GetComponent<UICheckbox>() != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
+			// A checkbox takes the click once it has started (Unity runs Start before a frame's input; before it the
+			// click would flip NGUI's unset state and send nothing).
+			UICheckbox box = target == null ? null : target.GetComponent<UICheckbox>();
+			if (box != null && !(bool)typeof(UICheckbox).GetField("mStarted", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)) return false;
+			if (box != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
 			if (button.StartsWith("chb_")) root.gameObject.SendMessage("OnCheckBox_" + button, true, SendMessageOptions.RequireReceiver);
 			else root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;

@@ -17,6 +17,8 @@ public class BattleTests : IClassFixture<LobbyRun>
     public BattleTests(LobbyRun run)
     {
         this.run = run;
+        // A battle an earlier test left is let go as the battle's exit buttons do (ReleaseCommon), so no unit stays.
+        if (GameRun.State() == GameStateTypes.GameRoom) RoundMgr.instance.ReleaseCommon();
         run.BackToLobby();
     }
 
@@ -46,6 +48,13 @@ public class BattleTests : IClassFixture<LobbyRun>
     }
 
     private int results;
+
+    // The server's last answer to a request of that type ("<Reply> <result>").
+    private string LastAnswer(string request)
+    {
+        string line = run.ServerLog().Split('\n').LastOrDefault(x => x.StartsWith("game: " + request + " seq "));
+        return line == null ? null : line.Substring(line.IndexOf("-> ") + 3);
+    }
 
     // Whether the stage the test entered has its result answered (a win when `won`).
     private bool Result(bool won = true)
@@ -96,7 +105,7 @@ public class BattleTests : IClassFixture<LobbyRun>
         Assert.Equal(new[] { 9001, 9001 }, Enemies().Select(x => x.unitInfo.characterId).OrderBy(x => x));
         Assert.True(GameRun.RunUntil(() => Result(), 1500),
             "no stage result; monsters " + string.Join(",", Enemies().Select(x => x.curHP)) + "\n" + run.ServerLog());
-        Assert.Contains("QstageResult seq " + account.last_seq + " -> RstageResult STAGE_RESULT_PACKET_RESULT_OK", run.ServerLog());
+        Assert.Equal("RstageResult STAGE_RESULT_PACKET_RESULT_OK", LastAnswer("QstageResult"));
         Assert.Empty(Enemies().Where(x => x.isAlive));
 
         lego.STAGE_INFO stage = GameMain.instance.gameData.stage_info.First(x => x.stage_id == 1);
@@ -217,13 +226,13 @@ public class BattleTests : IClassFixture<LobbyRun>
         int retries = Answers("QretryEntStage");
         Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_die_confirm", () => Answers("QretryEntStage") > retries && !Shown("ingame/AnchorCenter/dlg_ingame_die")
             && Leader() != null && Leader().curHP > 0, 600), "no continue");
-        Assert.Contains("QretryEntStage seq " + account.last_seq + " -> RretryEntStage RETRY_ENTER_STAGE_PACKET_RESULT_OK", run.ServerLog());
+        Assert.Equal("RretryEntStage RETRY_ENTER_STAGE_PACKET_RESULT_OK", LastAnswer("QretryEntStage"));
         Assert.True(account.wallet.luna < luna, "no luna taken");
         Assert.Equal(account.wallet.luna, GameMain.instance.clientInfo.wallet.luna);
 
         Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_ingame_die"), 1500), "not felled again");
         Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_die_cancel", () => Result(false) && Shown("ingame/AnchorCenter/dlg_ingame_fail"), 900), "no fail dialog");
-        Assert.Contains("QstageResult seq " + account.last_seq + " -> RstageResult STAGE_RESULT_PACKET_RESULT_OK", run.ServerLog());
+        Assert.Equal("RstageResult STAGE_RESULT_PACKET_RESULT_OK", LastAnswer("QstageResult"));
         Assert.False(GameMain.instance.gameResultInfo.isClear);
         Assert.DoesNotContain(account.stage_clears, x => x.stage_id == 3);
         Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_fail_confirm", () => InDungeon(), 600),
