@@ -76,6 +76,7 @@ namespace Servers
 			player.last_clear_stage_id = Math.Max(player.last_clear_stage_id, stage.stage_id);
 			r.last_clear_stage_id = player.last_clear_stage_id;
 			r.clear_sum = clear.clear_sum;
+			r.quest.AddRange(QuestProgress(player, lego.QUEST_SUBTYPE.QUEST_DUNGEON_CLEAR));
 			m_Server.Players.Save();
 			return r;
 		}

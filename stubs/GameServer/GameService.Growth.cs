@@ -372,6 +372,7 @@ namespace Servers
 				player.complete_tutorial.Add(q.complete_tutorial_id);
 				r.complete_tutorial.AddRange(player.complete_tutorial);
 			}
+			r.quest.AddRange(QuestProgress(player, lego.QUEST_SUBTYPE.QUEST_CHARACTER_REINFORCE));
 			m_Server.Players.Save();
 			r.res = character.reinforce > before ? lego.characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_OK : lego.characterreinforceResult.CHARACTERREINFORCE_PACKET_RESULT_FAILED;
 			r.character = character;

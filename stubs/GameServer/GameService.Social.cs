@@ -137,6 +137,7 @@ namespace Servers
 				m_Server.Players.Save();
 				m_Server.Write("social: " + player.nickname + " asks " + other.nickname + " to be friends");
 				r.res = lego.friendResult.FRIEND_PACKET_RESULT_OK;
+				r.quest.AddRange(QuestProgress(player, lego.QUEST_SUBTYPE.QUEST_INVITE_FRIEND));
 			}
 			return r;
 		}

@@ -101,6 +101,8 @@ public class BattleTests : IClassFixture<LobbyRun>
         lego.Party party = account.party.First();
         Dictionary<ulong, int> exp = account.characters.ToDictionary(x => x.characteruid, x => x.exp);
         int clears = account.stage_clears.Where(x => x.stage_id == 1).Select(x => x.clear_sum).FirstOrDefault();
+        // The quest that counts cleared stages (G2) counts this one.
+        int counted = account.quests.Where(x => x.quest_id == 100002).Select(x => x.count).FirstOrDefault();
         EnterStage(1);
         Assert.Equal(new[] { 9001, 9001 }, Enemies().Select(x => x.unitInfo.characterId).OrderBy(x => x));
         Assert.True(GameRun.RunUntil(() => Result(), 1500),
@@ -116,6 +118,7 @@ public class BattleTests : IClassFixture<LobbyRun>
             Assert.True(c.exp >= exp[uid] + stage.clear_exp || c.level > 1, "no exp for " + uid);
         }
         Assert.Equal(clears + 1, account.stage_clears.First(x => x.stage_id == 1).clear_sum);
+        Assert.Equal(Math.Min(3, counted + 1), account.quests.Single(x => x.quest_id == 100002).count);
 
         Assert.True(GameRun.TapAndRunUntil("dlg_card_1/btn_card_1 dlg_card_1/btn_card_ok", () => Shown("ingame/AnchorCenter/dlg_ingame_success")),
             "no success dialog after the reward card");
