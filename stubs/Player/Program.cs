@@ -23,7 +23,7 @@ namespace Player
 {
 	public static class Program
 	{
-		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
+		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all|-ID]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
 			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]"
 			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
@@ -53,6 +53,8 @@ namespace Player
 						// "all": every tutorial the game names (TutorialNames past 0), so that none takes the lobby.
 						// The Flow* ids (the raid invite's and the timed raid's way to the raid) are no tutorials to complete.
 						if (value == "all") tutorials.AddRange(Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>().Where(x => (int)x > 0 && !x.ToString().StartsWith("Flow")).Cast<int>());
+						// "-ID" (after "all"): that tutorial left to play.
+						else if (value.StartsWith("-")) tutorials.Remove(-int.Parse(value));
 						else tutorials.Add(int.Parse(value));
 						i++;
 						break;
@@ -194,6 +196,11 @@ namespace Player
 				if (++s_ShownFrames < ReadingFrames) return false;
 				s_Shown = null;
 			}
+			// A tutorial that has left its last step is closing (its end goes to the server): the player waits for its
+			// screen to go before tapping the screen below, where the next tutorial may start.
+			Tutorial tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorial;
+			int at = tu == null || tu.m_keyStrings == null ? -1 : tu.m_keyStrings.IndexOf(tu.currentStateName);
+			if (!(root is UITutorial) && at >= 0 && tu.m_ValueTutorialState[at].tutorial == null) return false;
 			// A button that is hidden (not active in the hierarchy, e.g. on a closed dialog) cannot be pressed yet.
 			if (target != null && !target.gameObject.activeInHierarchy) return false;
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
