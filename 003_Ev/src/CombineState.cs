@@ -657,9 +657,12 @@ public class CombineState : GameState
 	{
 		GameMain.instance.upgradeEffectName = "eff_upgrade_4";
 
+		// Played once where OnUpgradeEffectLoad places it: the result shows when it ends.
 		var info = new RequestEffectInfo()
 		{
 			source = GameMain.instance.upgradeEffectName,
+			attachType = EffectAttachTypes.World,
+			playType = EffectPlayTypes.Once,
 		};
 	
 		EffectMgr.instance.PlayEffect(info, null, x => OnUpgradeEffectLoad(x));
