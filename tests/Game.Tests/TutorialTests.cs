@@ -112,4 +112,79 @@ public class TutorialTests
                 () => UnitMgr.instance.me.Target.container.target.Target.id == 6, 1500), "the steps did not reach the marked monster\n" + run.ServerLog());
         }
     }
+
+    // The lobby again (GameStateMgr's own move, as the screens' home buttons do), ready for taps.
+    static void BackToLobby()
+    {
+        GameStateMgr.instance.SetState(GameStateTypes.Lobby);
+        Assert.True(GameRun.RunUntil(() => GameRun.State() == GameStateTypes.Lobby && GameStateMgr.instance.currentGameState.uiRoot != null
+            && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "not back in the lobby; state " + GameRun.State());
+    }
+
+    // Taps, then frames until no tutorial plays and the server keeps the given one done.
+    static void PlayToTheEnd(GameRun run, TutorialNames name, string taps, int frames = 900)
+    {
+        Assert.True(GameRun.TapAndRunUntil(taps, () => Playing() == "" && run.Account.complete_tutorial.Contains((int)name), frames),
+            name + " did not end; playing " + Playing() + "\n" + run.ServerLog());
+    }
+
+    // H1c, the feature tutorials a screen starts by code: the party screen's (Party) and a character's popup's
+    // (PartyCharacter) each play to their end at the Player's taps and send QCompleteTutorial, which the server keeps;
+    // the next visit of the party screen and a popup start none.
+    [Fact]
+    public void PartyScreenTutorialsEndAndAreNotShownAgain()
+    {
+        using (GameRun run = NewAccountWithout(TutorialNames.Party, TutorialNames.PartyCharacter))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => GameRun.State() == GameStateTypes.Lobby, 1500));
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_party lobby/btn_normal_party", () => Playing() == "Party"), "no Party; state " + GameRun.State());
+            PlayToTheEnd(run, TutorialNames.Party, Steps("tu_party_29", "btn_next*3"));
+            Assert.True(GameRun.TapAndRunUntil("itm_party_ch_list$1/btn_leader", () => Playing() == "PartyCharacter"), "no PartyCharacter");
+            PlayToTheEnd(run, TutorialNames.PartyCharacter, string.Join(" ", Enumerable.Range(1, 7).Select(i => "tu_party_30/btn_grp_30_" + i)));
+            Assert.True(run.ServerLog().Split('\n').Count(x => x.StartsWith("game: QCompleteTutorial seq ") && x.EndsWith("COMPLETE_TUTORIAL_RESULT_OK")) == 2, run.ServerLog());
+
+            BackToLobby();
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_party lobby/btn_normal_party itm_party_ch_list$1/btn_leader", () => GameRun.State() == GameStateTypes.Party));
+            Assert.False(GameRun.RunUntil(() => Playing() != "", 60), "a completed tutorial started again: " + Playing());
+        }
+    }
+
+    // H1c: the combine screen's tutorial (Combine) and, after a combine, its result's (CombineSuccess): the result
+    // shows once the combine's effect has played, and CombineSuccess starts there and ends with QCompleteTutorial.
+    [Fact]
+    public void CombineTutorialsEndWithTheCombinesResult()
+    {
+        using (GameRun run = NewAccountWithout(TutorialNames.Combine, TutorialNames.CombineSuccess))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen lobby/btn_party lobby/btn_normal_party", () => GameRun.State() == GameStateTypes.Party
+                && UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().Length > 0, 1500));
+            ulong maxed = run.Account.characters.First(c => c.level == 30 && c.reinforce == 5).characteruid;
+            string row = UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().First(x => x.charUid == maxed).gameObject.name;
+            Assert.True(GameRun.TapAndRunUntil(row + "/btn_leader party/btn_combine", () => Playing() == "Combine"), "no Combine; state " + GameRun.State());
+            PlayToTheEnd(run, TutorialNames.Combine, Steps("tu_combine_32", "btn_next*4"));
+            Assert.True(GameRun.TapAndRunUntil("itm_combine_ch_list$1/btn_leader combine/btn_combine okcancelpopup/btn_ok", () => Playing() == "CombineSuccess", 600),
+                "no CombineSuccess after the combine\n" + run.ServerLog());
+            Assert.True(((GUIcombine)GameStateMgr.instance.currentGameState.uiRoot).GetObject("combine/AnchorCenter/dlg_ch_combine/btn_ok_combine").activeSelf);
+            PlayToTheEnd(run, TutorialNames.CombineSuccess, Steps("tu_combine_33", "btn_next*2"));
+        }
+    }
+
+    // H1c: the battle choice's tutorial (BattleReady) and the raid lobby's, which goes on in the room the player makes
+    // (RaidReady), end with QCompleteTutorial; the next battle choice and raid lobby start none.
+    [Fact]
+    public void BattleAndRaidTutorialsEndAndAreNotShownAgain()
+    {
+        using (GameRun run = NewAccountWithout(TutorialNames.BattleReady, TutorialNames.RaidReady))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen lobby/btn_battle", () => Playing() == "BattleReady", 1500), "no BattleReady");
+            PlayToTheEnd(run, TutorialNames.BattleReady, Steps("tu_battle_ready", "btn_next*13"));
+            Assert.True(GameRun.TapAndRunUntil("battle_ready/btn_raid", () => Playing() == "RaidReady"), "no RaidReady");
+            PlayToTheEnd(run, TutorialNames.RaidReady, Steps("tu_raid_ready", "btn_next btn_make btn_next btn_37_2 btn_37_3 btn_37_4 btn_37_5 btn_37_6 btn_37_7 btn_next btn_back"));
+            Assert.Equal(GameStateTypes.RaidLobby, GameRun.State());
+
+            BackToLobby();
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_raid", () => GameRun.State() == GameStateTypes.RaidLobby));
+            Assert.False(GameRun.RunUntil(() => Playing() != "", 60), "a completed tutorial started again: " + Playing());
+        }
+    }
 }
