@@ -135,6 +135,7 @@ public class InfiniteLobbyState : GameState
 		RankInfoSetting();
 		LoadInfinityAllRankItem();
 		LoadInfinityFriendsRanktem();
+		EndLoading();
 	}
 
 	#region AllRank

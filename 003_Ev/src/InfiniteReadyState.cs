@@ -115,7 +115,7 @@ public class InfiniteReadyState : GameState
 			if (GameMain.instance.clientInfo.wallet.infinityTicket.inklastvalue >= inkMaxCount)
 			{
 				GameMain.instance.StopTicketUpdate();
-				guiInfinityReady.SetLabel("infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_join_time/grp_charge/lbl_time", string.Format("00:00"));
+				guiInfinityReady.SetLabel("infinity_ready/AnchorCenter/pnl_Center/grp_join_time/grp_charge/lbl_time", string.Format("00:00"));
 			}
 			else
 			{
