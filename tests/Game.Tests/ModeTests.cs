@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+using Servers;
+using Xunit;
+
+// The battle modes (flow.md §4 E1-E4, E6): from the lobby's btn_battle each mode's lobby and ready screens, as the
+// Player taps them, against the server stand-in, whose rankings are computed over its accounts.
+[Collection("game")]
+public class ModeTests : IClassFixture<LobbyRun>
+{
+    private readonly LobbyRun run;
+
+    public ModeTests(LobbyRun run)
+    {
+        this.run = run;
+        run.BackToLobby();
+    }
+
+    // The end of the season weeksBack weeks before this one (the server's weeks run Monday to Monday, UTC).
+    private static int Season(int weeksBack)
+    {
+        DateTime now = DateTime.UtcNow;
+        DateTime monday = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
+        return (int)new DateTimeOffset(monday.AddDays(7 - 7 * weeksBack), TimeSpan.Zero).ToUnixTimeSeconds();
+    }
+
+    private PlayerState Other(string nickname) { return run.Server.Players.All.First(x => x.nickname == nickname); }
+
+    private static ModeRecord Entered(PlayerState player, string mode, int season, int score)
+    {
+        ModeRecord record = new ModeRecord { mode = mode, season = season, score = score, enter_count = 1 };
+        player.mode_records.Add(record);
+        return record;
+    }
+
+    private static bool Up(GameStateTypes state)
+    {
+        return GameRun.State() == state && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent;
+    }
+
+    private static bool Shown(string path) { return GameStateMgr.instance.currentGameState.uiRoot.GetObject(path).activeSelf; }
+
+    private static string Label(string path) { return GameStateMgr.instance.currentGameState.uiRoot.GetObject(path).GetComponent<UILabel>().text; }
+
+    private static string Popup { get { return PopupMgr.instance.currentPopupInfo == null ? null : PopupMgr.instance.currentPopupInfo.message; } }
+
+    private void OpenInfinityReady()
+    {
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_infinity infinity_lobby/btn_ready", () => Up(GameStateTypes.InfiniteReady)),
+            "no InfiniteReady; state " + GameRun.State());
+    }
+
+    // E1: btn_infinity enters InfiniteLobby, which asks QInfinityRanking; the server ranks this week's records of its
+    // accounts (all, and the player's friends) and owes the player last week's rank reward; QgetReward pays it into the
+    // gift box and the reward dialog shows it; back in the lobby again the server owes nothing more.
+    [Fact]
+    public void InfinityLobbyRanksTheAccountsAndPaysLastWeeksRewardOnce()
+    {
+        PlayerState me = run.Account, aria = Other("Aria"), bran = Other("Bran");
+        Entered(aria, "infinity", Season(0), 900);
+        Entered(bran, "infinity", Season(0), 300);
+        Entered(me, "infinity", Season(1), 500);
+        Entered(aria, "infinity", Season(1), 400);
+        me.friends.Add(bran.useruid);
+        int gifts = me.gifts.Count;
+        Func<int> rankings = () => run.ServerLog().Split('\n').Count(x => x.Contains("-> RInfinityRanking"));
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_infinity", () => Up(GameStateTypes.InfiniteLobby)), "no InfiniteLobby; state " + GameRun.State());
+            Assert.Equal(new[] { ("Aria", 1, 900), ("Bran", 2, 300) }, GameMain.instance.infinityGeneralRank.Select(x => (x.nickname, x.rank, x.score)));
+            Assert.Equal(new[] { "Bran" }, GameMain.instance.infinityFriendRank.Select(x => x.nickname));
+            Assert.Equal(0, GameMain.instance.infinityMyRank.rank);
+            Assert.Equal(lego.DoseNotReward.HAVE_REWARD, GameMain.instance.isGetReward);
+            Assert.True(Shown("infinity_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get"));
+
+            Assert.True(GameRun.TapAndRunUntil("infinity_lobby/btn_reward_get", () => Shown("infinity_lobby/AnchorCenter/dlg_reward_get")), "no reward dialog\n" + run.ServerLog());
+            // Rank 1 of 2: the top-3 row (30 luna) and the every-rank row (1000 silver).
+            Assert.Equal(new[] { (1, 30), (2, 1000) }, me.gifts.Skip(gifts).Select(x => (x.atype, x.aqty)));
+            Assert.Equal("1000", Label("infinity_lobby/AnchorCenter/dlg_reward_get/grp_reward/lbl_count"));
+
+            int asked = rankings();
+            Assert.True(GameRun.TapAndRunUntil("infinity_lobby/btn_confirm infinity_lobby/btn_back battle_ready/btn_infinity",
+                () => Up(GameStateTypes.InfiniteLobby) && rankings() == asked + 1), "not back in InfiniteLobby; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal(lego.DoseNotReward.NOT_REWARD, GameMain.instance.isGetReward);
+            Assert.False(Shown("infinity_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get"));
+            Assert.Equal(gifts + 2, me.gifts.Count);
+        }
+        finally
+        {
+            foreach (PlayerState p in new[] { me, aria, bran }) p.mode_records.Clear();
+            me.friends.Remove(bran.useruid);
+        }
+    }
+
+    // E2: InfiniteReady's start sends QentInfinityFight with the party; the server spends a ticket, starts the run at
+    // round 1 and the game enters GameRoom with the wallet it answered.
+    [Fact]
+    public void InfinityStartSpendsATicketAndEntersTheGameRoom()
+    {
+        PlayerState me = run.Account;
+        OpenInfinityReady();
+        int tickets = me.wallet.infinity_ticket.last_value;
+        Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
+        Assert.Equal(tickets - 1, me.wallet.infinity_ticket.last_value);
+        Assert.Equal(me.wallet.infinity_ticket.last_value, GameMain.instance.clientInfo.wallet.infinityTicket.inklastvalue);
+        Assert.Equal((1, 1, 0), (me.infinity_run.inf_fight_id, me.infinity_run.round, me.infinity_run.score));
+    }
+
+    // E2 refusal: with no ticket left on the server the entry is refused with the wallet and shown; the game takes
+    // the wallet, and its next start offers the luna entry instead (consume_luna 3000) without asking the server.
+    [Fact]
+    public void InfinityEntryWithoutATicketIsRefusedAndShown()
+    {
+        PlayerState me = run.Account;
+        OpenInfinityReady();
+        int tickets = me.wallet.infinity_ticket.last_value;
+        me.wallet.infinity_ticket.last_value = 0;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Popup == "You do not have enough to enter."), "no refusal shown; popup " + Popup + "\n" + run.ServerLog());
+            Assert.Equal(0, GameMain.instance.clientInfo.wallet.infinityTicket.inklastvalue);
+            Assert.Equal(GameStateTypes.InfiniteReady, GameRun.State());
+            int seq = me.last_seq;
+            Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Shown("infinity_ready/AnchorCenter/dlg_use_luna")), "no luna entry dialog");
+            Assert.Equal("5", Label("infinity_ready/AnchorCenter/dlg_use_luna/lbl_cost"));
+            Assert.Equal(seq, me.last_seq);
+        }
+        finally
+        {
+            me.wallet.infinity_ticket.last_value = tickets;
+            Client.instance.SyncWallet(me.wallet);
+        }
+    }
+}
