@@ -22,6 +22,19 @@ namespace Servers
 			m_Handlers["QInfinityRankingGeneral"] = InfinityRankingGeneral;
 			m_Handlers["QgetReward"] = GetReward;
 			m_Handlers["QentInfinityFight"] = EnterInfinityFight;
+			m_Handlers["QnextInfinityFight"] = NextInfinityFight;
+			m_Handlers["QresultInfinityFight"] = ResultInfinityFight;
+			m_Handlers["QretryInfinityFight"] = RetryInfinityFight;
+			m_Handlers["QForceRanking"] = ForceRanking;
+			m_Handlers["QForceRankingGeneral"] = ForceRankingGeneral;
+			m_Handlers["QentForceFight"] = EnterForceFight;
+			m_Handlers["QresultForceFight"] = ResultForceFight;
+			m_Handlers["QCorpsRank"] = CorpsRank;
+			m_Handlers["QCorpsTopRank"] = CorpsTopRank;
+			m_Handlers["QCorpsHistory"] = CorpsHistoryList;
+			m_Handlers["QCorpsFightReward"] = CorpsFightReward;
+			m_Handlers["QEntCorpsFight"] = EnterCorpsFight;
+			m_Handlers["QResultCorpsFight"] = ResultCorpsFight;
 		}
 
 		#region Seasons, records and rankings
@@ -37,14 +50,14 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// The ranked records of a mode's season among the given accounts (every account when null): those that entered,
-		/// by score, then the shorter best time. Rank 1 and up; the ratio is the rank's percent of the ranked.
+		/// The ranked records of a mode's season among the given accounts (every account when null): those with a record
+		/// (made by an entry, or by being fought), by score, then the shorter best time. Rank 1 and up; the ratio is the rank's percent of the ranked.
 		/// </summary>
 		List<Ranked> Ranking(string mode, int season, IEnumerable<PlayerState> among = null)
 		{
 			List<Ranked> ranked = (among ?? m_Server.Players.All)
 				.Select(p => new Ranked { player = p, record = Record(p, mode, season, false) })
-				.Where(x => x.record != null && x.record.enter_count > 0)
+				.Where(x => x.record != null)
 				.OrderByDescending(x => x.record.score).ThenBy(x => x.record.best_time).ThenBy(x => x.player.useruid).ToList();
 			for (int i = 0; i < ranked.Count; i++)
 			{
@@ -345,11 +358,604 @@ namespace Servers
 			player.wallet.luna -= luna;
 			player.wallet.silver -= cost.silver;
 			player.wallet.fp -= cost.fp;
+			Record(player, Infinity, Season(0), true).enter_count++;
 			player.infinity_run = new InfinityRun { inf_fight_id = dungeon.inf_fight_id, round = 1, started = (int)Now() };
 			m_Server.Players.Save();
 			r.res = lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK;
 			r.wallet = player.wallet;
 			r.bless_id = q.bless_type != lego.Bless_type.NONE_BLESS && m_Data.GameData.bless_info.Count > 0 ? m_Data.GameData.bless_info[0].bless_id : 0;
+			return r;
+		}
+
+		/// <summary>The round row of a round number: the dungeon's rounds in order, the last one standing for every later round.</summary>
+		lego.INFINITY_ROUND_INFO InfinityRound(int infFightId, int round)
+		{
+			List<lego.INFINITY_ROUND_INFO> rounds = m_Data.GameData.infinity_round_info.Where(x => x.inf_fight_id == infFightId).OrderBy(x => x.round_id).ToList();
+			return rounds.Count == 0 ? null : rounds[Math.Min(Math.Max(round, 1), rounds.Count) - 1];
+		}
+
+		/// <summary>The run under way in that dungeon, or null.</summary>
+		static InfinityRun Run(PlayerState player, int infFightId)
+		{
+			return player.infinity_run != null && player.infinity_run.inf_fight_id == infFightId ? player.infinity_run : null;
+		}
+
+		/// <summary>
+		/// A floor cleared: it must be the run's round, its score at most the round's max_score; the score adds up, the
+		/// round's silver (max_silver) is earned and the run goes on to the next round.
+		/// </summary>
+		object NextInfinityFight(Call call)
+		{
+			lego.QnextInfinityFight q = (lego.QnextInfinityFight)call.Request;
+			lego.RnextInfinityFight r = new lego.RnextInfinityFight();
+			PlayerState player = call.Player;
+			InfinityRun run = player == null ? null : Run(player, q.inf_fight_id);
+			lego.INFINITY_ROUND_INFO round = run == null ? null : InfinityRound(run.inf_fight_id, run.round);
+			if (player == null) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_UNKNOWN_ERROR;
+			else if (run == null || round == null) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_NOT_ONGOING_ERROR;
+			else if (q.round_number != run.round) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_ROUND_NUMBER_ERROR;
+			else if (q.round_score < 0 || q.round_score > round.max_score) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR;
+			else
+			{
+				run.score += q.round_score;
+				run.silver += round.max_silver;
+				run.round++;
+				m_Server.Players.Save();
+				r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_RESULT_OK;
+			}
+			return r;
+		}
+
+		/// <summary>
+		/// The run's end: the last round's score (at most its max_score) adds to the run's; a cleared last round counts as
+		/// cleared. The record of the week keeps the best score (with its round and time) and adds up the total; the
+		/// silver of the cleared rounds is paid into the wallet.
+		/// </summary>
+		object ResultInfinityFight(Call call)
+		{
+			lego.QresultInfinityFight q = (lego.QresultInfinityFight)call.Request;
+			lego.RresultInfinityFight r = new lego.RresultInfinityFight();
+			PlayerState player = call.Player;
+			InfinityRun run = player == null ? null : Run(player, q.inf_fight_id);
+			lego.INFINITY_ROUND_INFO round = run == null ? null : InfinityRound(run.inf_fight_id, run.round);
+			if (player == null) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_UNKNOWN_ERROR;
+			else if (run == null || round == null) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_ONGOING_ERROR;
+			else if (q.round_number != run.round) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_ROUND_NUMBER_ERROR;
+			else if (q.round_score < 0 || q.round_score > round.max_score) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR;
+			if (r.res != lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK) return r;
+
+			int score = run.score + q.round_score, silver = run.silver + (q.clear_game ? round.max_silver : 0);
+			int cleared = q.clear_game ? run.round : run.round - 1;
+			ModeRecord record = Record(player, Infinity, Season(0), true);
+			r.before_total_score = record.total_score;
+			record.total_score += score;
+			if (score > record.score || (score == record.score && record.best_time > 0 && q.clear_time < record.best_time))
+			{
+				record.score = score;
+				record.best_round = cleared;
+				record.best_time = q.clear_time;
+			}
+			player.wallet.silver += (ulong)silver;
+			player.infinity_run = null;
+			m_Server.Players.Save();
+			m_Server.Write("mode: " + player.nickname + " ends an infinity run at round " + cleared + " with " + score + " (best " + record.score + ")");
+			r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK;
+			r.clear_round = cleared;
+			r.score = score;
+			r.best_score = record.score;
+			r.best_time = record.best_time;
+			r.progress_time = q.clear_time;
+			r.get_silver = silver;
+			r.total_score = record.total_score;
+			r.wallet = player.wallet;
+			return r;
+		}
+
+		/// <summary>
+		/// Fights a lost round again for the round's consume_luna price (the wallet sent must name it), once a round.
+		/// </summary>
+		object RetryInfinityFight(Call call)
+		{
+			lego.QretryInfinityFight q = (lego.QretryInfinityFight)call.Request;
+			lego.RretryInfinityFight r = new lego.RretryInfinityFight();
+			PlayerState player = call.Player;
+			InfinityRun run = player == null ? null : Run(player, q.inf_fight_id);
+			lego.INFINITY_ROUND_INFO round = run == null ? null : InfinityRound(run.inf_fight_id, run.round);
+			lego.CONSUME_LUNA price = round == null ? null : m_Data.GameData.consume_luna.FirstOrDefault(x => x.consumeluna_id == round.consumeluna_id);
+			if (player == null) r.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_UNKNOWN_ERROR;
+			else if (run == null || round == null) r.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_NOT_ONGOING_ERROR;
+			else if (q.round_number != run.round) r.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ROUND_NUMBER_ERROR;
+			else if (run.retried_round == run.round) r.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ALREADY_RETRY_ERROR;
+			else if (price == null || q.wallet == null || q.wallet.luna != (ulong)price.price) r.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_MATCHED_ERROR;
+			else if (player.wallet.luna < (ulong)price.price) r.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_COST_NOT_ENOUGH_ERROR;
+			else
+			{
+				player.wallet.luna -= (ulong)price.price;
+				run.retried_round = run.round;
+				m_Server.Players.Save();
+				r.res = lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_RESULT_OK;
+			}
+			if (player != null) r.wallet = player.wallet;
+			return r;
+		}
+		#endregion
+
+		#region E3: PvP (force)
+		/// <summary>A PvP record starts the week at this score; a fight moves both scores by the Elo rule with this factor.</summary>
+		const int ForceStartScore = 1000, ForceK = 32;
+
+		/// <summary>An int of the constant table (0 when missing or not a number).</summary>
+		int Constant(string name)
+		{
+			lego.CONSTANT row = m_Data.GameData.constant.FirstOrDefault(x => x.constant_name == name);
+			int value;
+			return row != null && int.TryParse(row.constant_value, out value) ? value : 0;
+		}
+
+		/// <summary>A record of this week in a mode, made on first use with the mode's starting score.</summary>
+		static ModeRecord WeekRecord(PlayerState player, string mode)
+		{
+			ModeRecord record = Record(player, mode, Season(0), false);
+			if (record == null)
+			{
+				record = Record(player, mode, Season(0), true);
+				record.score = mode == Force ? ForceStartScore : 0;
+			}
+			return record;
+		}
+
+		/// <summary>The score an account has (or would start the week with) in a mode.</summary>
+		static int WeekScore(PlayerState player, string mode)
+		{
+			ModeRecord record = Record(player, mode, Season(0), false);
+			return record != null ? record.score : mode == Force ? ForceStartScore : 0;
+		}
+
+		/// <summary>The party an account defends with: its first party (with a leader), or null.</summary>
+		static lego.Party DefenceParty(PlayerState player)
+		{
+			lego.Party party = player.party.FirstOrDefault();
+			return party != null && player.characters.Any(x => x.characteruid == party.lcharacteruid) ? party : null;
+		}
+
+		/// <summary>The opponent for the player in a mode: the other account with a party whose score is nearest.</summary>
+		PlayerState Opponent(PlayerState player, string mode)
+		{
+			int mine = WeekScore(player, mode);
+			return m_Server.Players.All.Where(x => x.useruid != player.useruid && DefenceParty(x) != null)
+				.OrderBy(x => Math.Abs(WeekScore(x, mode) - mine)).ThenBy(x => x.useruid).FirstOrDefault();
+		}
+
+		/// <summary>The party sent has a leader and only the player's own characters, each once.</summary>
+		static bool OwnCharacters(PlayerState player, lego.Party party)
+		{
+			if (party == null || party.lcharacteruid == 0) return false;
+			List<ulong> uids = new[] { party.lcharacteruid, party.p1characteruid, party.p2characteruid }.Where(x => x != 0).ToList();
+			return uids.Distinct().Count() == uids.Count && uids.All(u => player.characters.Any(c => c.characteruid == u));
+		}
+
+		lego.Ink ForceTicket(PlayerState player)
+		{
+			lego.VIP_REWARD vip = Vip(player);
+			return CurrentTicket(player.wallet.force_ticket ?? (player.wallet.force_ticket = new lego.Ink { last_update = (int)Now() }), vip == null ? 0 : vip.add_team_ink);
+		}
+
+		lego.ForceRanker ForceRow(Ranked x)
+		{
+			return new lego.ForceRanker { useruid = x.player.useruid, nickname = x.player.nickname, lcharacter_id = LeaderId(x.player), score = x.record.score, rank = x.rank, rank_ratio = x.ratio };
+		}
+
+		static lego.ForceFightInfo ForceInfo(ModeRecord record)
+		{
+			return new lego.ForceFightInfo { current_score = record.score, enter_count = record.enter_count, win_count = record.win_count, current_continue_win_count = record.continue_win_count };
+		}
+
+		/// <summary>The PvP rankings of this week (as the infinity ones), the player's record and the reward owed.</summary>
+		object ForceRanking(Call call)
+		{
+			lego.RForceRanking r = new lego.RForceRanking();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.ForceRankingResult.FORCE_RANKING_UNKNOWN_ERROR;
+				return r;
+			}
+			List<Ranked> all = Ranking(Force, Season(0));
+			Ranked mine = all.FirstOrDefault(x => x.player.useruid == player.useruid);
+			r.my_rank = mine != null ? ForceRow(mine) : new lego.ForceRanker { useruid = player.useruid, nickname = player.nickname, lcharacter_id = LeaderId(player), score = ForceStartScore };
+			r.general_rank.AddRange(all.Take(RankPage).Select(ForceRow));
+			r.friend_rank.AddRange(Ranking(Force, Season(0), WithFriends(player)).Select(ForceRow));
+			if (mine != null) r.force_fight_my_info = ForceInfo(mine.record);
+			r.reward = RewardOwed(player, lego.RewardType.FORCE_REWARD);
+			r.res = lego.ForceRankingResult.FORCE_RANKING_PACKET_RESULT_OK;
+			return r;
+		}
+
+		object ForceRankingGeneral(Call call)
+		{
+			lego.QForceRankingGeneral q = (lego.QForceRankingGeneral)call.Request;
+			lego.RForceRankingGeneral r = new lego.RForceRankingGeneral();
+			if (call.Player == null)
+			{
+				r.res = lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_UNKNOWN_ERROR;
+				return r;
+			}
+			r.general_rank.AddRange(Ranking(Force, Season(0)).Skip(Math.Max(0, q.page_num - 1) * RankPage).Take(RankPage).Select(ForceRow));
+			r.res = lego.ForceRankingGeneralResult.FORCE_RANKING_GENERAL_PACKET_RESULT_OK;
+			return r;
+		}
+
+		/// <summary>
+		/// Enters a PvP fight: the open force_fight_info row, a party of the player's own; one PvP ticket (ENTER_TICKET) or
+		/// consume_luna 4000's price (ENTER_LUNA) with the enchants; too little is refused with the wallet. The opponent
+		/// is the other account nearest in score; its first party fights (e_*).
+		/// </summary>
+		object EnterForceFight(Call call)
+		{
+			lego.QentForceFight q = (lego.QentForceFight)call.Request;
+			lego.RentForceFight r = new lego.RentForceFight();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.EnterForceFightResult.ENTER_FORCE_FIGHT_UNKNOWN_ERROR;
+				return r;
+			}
+			lego.FORCE_FIGHT_INFO fight = m_Data.GameData.force_fight_info.FirstOrDefault(x => x.force_fight_id == q.force_fight_id);
+			if (fight == null || fight.open_type != lego.OPEN_TYPE.OPEN)
+			{
+				r.res = lego.EnterForceFightResult.ENTER_FORCE_FIGHT_NOT_OPEN_ERROR;
+				return r;
+			}
+			if (!OwnCharacters(player, q.party))
+			{
+				r.res = lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PARTY_NOT_MATCH_ERROR;
+				return r;
+			}
+			lego.Wallet cost = ExtrasCost(q.enchant_id, q.enchant_wallet, q.bless_type, q.bless_wallet);
+			lego.CONSUME_LUNA price = m_Data.GameData.consume_luna.FirstOrDefault(x => x.consumeluna_id == 4000);
+			bool byLuna = q.enter_force_type == lego.ENTER_WALLET_TYPE.ENTER_LUNA;
+			ulong luna = byLuna && price != null ? (ulong)price.price : 0;
+			if (cost == null || (byLuna && (price == null || q.wallet == null || q.wallet.luna != luna)) || (!byLuna && q.enter_force_type != lego.ENTER_WALLET_TYPE.ENTER_TICKET))
+			{
+				r.res = lego.EnterForceFightResult.ENTER_FORCE_FIGHT_COST_NOT_MATCH_ERROR;
+				return r;
+			}
+			lego.Ink ticket = ForceTicket(player);
+			if ((!byLuna && ticket.last_value < 1) || player.wallet.luna < luna || player.wallet.silver < cost.silver || player.wallet.fp < cost.fp)
+			{
+				r.res = lego.EnterForceFightResult.ENTER_FORCE_FIGHT_COST_NOT_ENOUGH_ERROR;
+				r.wallet = player.wallet;
+				return r;
+			}
+			PlayerState opponent = Opponent(player, Force);
+			if (opponent == null)
+			{
+				r.res = lego.EnterForceFightResult.ENTER_FORCE_FIGHT_MATCHING_FAILED;
+				return r;
+			}
+			if (!byLuna) SpendTicket(ticket, Vip(player) == null ? 0 : Vip(player).add_team_ink);
+			player.wallet.luna -= luna;
+			player.wallet.silver -= cost.silver;
+			player.wallet.fp -= cost.fp;
+			WeekRecord(player, Force).enter_count++;
+			player.mode_fight = new ModeFight { mode = Force, opponent = opponent.useruid, started = (int)Now() };
+			m_Server.Players.Save();
+			m_Server.Write("mode: " + player.nickname + " fights " + opponent.nickname + " (PvP)");
+
+			lego.Party party = DefenceParty(opponent);
+			r.res = lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PACKET_RESULT_OK;
+			r.wallet = player.wallet;
+			r.e_nickname = opponent.nickname;
+			r.e_lcharacter = opponent.characters.FirstOrDefault(x => x.characteruid == party.lcharacteruid);
+			r.e_p1character = opponent.characters.FirstOrDefault(x => x.characteruid != 0 && x.characteruid == party.p1characteruid);
+			r.e_p2character = opponent.characters.FirstOrDefault(x => x.characteruid != 0 && x.characteruid == party.p2characteruid);
+			r.e_score = WeekScore(opponent, Force);
+			return r;
+		}
+
+		/// <summary>
+		/// A PvP fight's end: both scores move by the Elo rule (a draw counts half), the winner's gain times the best
+		/// force_streak_info bonus its win streak reaches; wins and the streak are counted and the fp of the
+		/// teamforce_win_fp or teamforce_lose_fp constant is paid.
+		/// </summary>
+		object ResultForceFight(Call call)
+		{
+			lego.QresultForceFight q = (lego.QresultForceFight)call.Request;
+			lego.RresultForceFight r = new lego.RresultForceFight();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_UNKNOWN_ERROR;
+				return r;
+			}
+			PlayerState opponent = player.mode_fight == null || player.mode_fight.mode != Force ? null
+				: m_Server.Players.All.FirstOrDefault(x => x.useruid == player.mode_fight.opponent);
+			if (opponent == null)
+			{
+				r.res = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_ONGOING_ERROR;
+				return r;
+			}
+			if (!m_Data.GameData.force_fight_info.Any(x => x.force_fight_id == q.force_fight_id && x.open_type == lego.OPEN_TYPE.OPEN))
+			{
+				r.res = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_OPEN_ERROR;
+				return r;
+			}
+			ModeRecord mine = WeekRecord(player, Force), theirs = WeekRecord(opponent, Force);
+			bool win = q.winlose == lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN, lose = q.winlose == lego.ForceFightWinLoseResult.FORCE_FIGHT_LOSE;
+			mine.continue_win_count = win ? mine.continue_win_count + 1 : 0;
+			if (win) mine.win_count++;
+			double expected = 1 / (1 + Math.Pow(10, (theirs.score - mine.score) / 400.0));
+			double bonus = win ? m_Data.GameData.force_streak_info.Where(x => x.streak_num_count <= mine.continue_win_count).Select(x => (double)x.streak_bonus_diameter).DefaultIfEmpty(1).Max() : 1;
+			int delta = (int)Math.Round(ForceK * ((win ? 1 : lose ? 0 : 0.5) - expected) * bonus);
+			mine.score = Math.Max(0, mine.score + delta);
+			theirs.score = Math.Max(0, theirs.score - delta);
+			player.wallet.fp += (ulong)Math.Max(0, Constant(win ? "teamforce_win_fp" : "teamforce_lose_fp"));
+			player.mode_fight = null;
+			m_Server.Players.Save();
+			m_Server.Write("mode: " + player.nickname + (win ? " wins" : lose ? " loses" : " draws") + " against " + opponent.nickname + ": " + mine.score + " / " + theirs.score);
+			r.res = lego.ResultForceFightResult.RESULT_FORCE_FIGHT_PACKET_RESULT_OK;
+			r.force_fight_my_info = ForceInfo(mine);
+			return r;
+		}
+		#endregion
+
+		#region E4: corps (legion)
+		/// <summary>The player's corps day (medals, entries) as of today: a new day keeps yesterday's medals to exchange.</summary>
+		static CorpsDay CorpsToday(PlayerState player)
+		{
+			CorpsDay day = player.corps ?? (player.corps = new CorpsDay { day = Today() });
+			if (day.day != Today())
+			{
+				day.yesterday_medal = day.day == Today() - 1 ? day.today_medal : 0;
+				day.today_medal = 0;
+				day.today_enter_count = 0;
+				day.day = Today();
+			}
+			return day;
+		}
+
+		lego.CorpsRanker CorpsRow(Ranked x)
+		{
+			return new lego.CorpsRanker { useruid = x.player.useruid, nickname = x.player.nickname, lcharacter_id = LeaderId(x.player), score = x.record.score, rank = x.rank, rank_ratio = x.ratio };
+		}
+
+		static lego.CorpsFightInfo CorpsInfo(PlayerState player)
+		{
+			ModeRecord record = Record(player, Corps, Season(0), false) ?? new ModeRecord();
+			CorpsDay day = CorpsToday(player);
+			return new lego.CorpsFightInfo
+			{
+				current_score = record.score, enter_count = record.enter_count, today_enter_count = day.today_enter_count, win_count = record.win_count,
+				current_continue_win_count = record.continue_win_count, today_medal = day.today_medal, yesterday_medal = day.yesterday_medal,
+			};
+		}
+
+		/// <summary>The corps rankings of this week (score: the week's medals), the player's day and the reward owed.</summary>
+		object CorpsRank(Call call)
+		{
+			lego.RCorpsRank r = new lego.RCorpsRank();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR;
+				return r;
+			}
+			List<Ranked> all = Ranking(Corps, Season(0));
+			Ranked mine = all.FirstOrDefault(x => x.player.useruid == player.useruid);
+			r.my_rank = mine != null ? CorpsRow(mine) : new lego.CorpsRanker { useruid = player.useruid, nickname = player.nickname, lcharacter_id = LeaderId(player) };
+			r.top_rank.AddRange(all.Take(RankPage).Select(CorpsRow));
+			r.friend_rank.AddRange(Ranking(Corps, Season(0), WithFriends(player)).Select(CorpsRow));
+			r.corps_fight_info = CorpsInfo(player);
+			r.reward = RewardOwed(player, lego.RewardType.CORPS_REWARD);
+			r.res = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK;
+			return r;
+		}
+
+		object CorpsTopRank(Call call)
+		{
+			lego.QCorpsTopRank q = (lego.QCorpsTopRank)call.Request;
+			lego.RCorpsTopRank r = new lego.RCorpsTopRank();
+			if (call.Player == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR;
+				return r;
+			}
+			r.top_rank.AddRange(Ranking(Corps, Season(0)).Skip(Math.Max(0, q.page_num - 1) * RankPage).Take(RankPage).Select(CorpsRow));
+			r.res = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK;
+			return r;
+		}
+
+		/// <summary>The player's fights won and lost (attacking, avenging and defending), those avenged left out.</summary>
+		object CorpsHistoryList(Call call)
+		{
+			lego.RCorpsHistory r = new lego.RCorpsHistory();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR;
+				return r;
+			}
+			CorpsDay day = CorpsToday(player);
+			foreach (lego.CorpsHistory history in day.history.Where(x => !day.avenged.Contains(x.history_id)))
+			{
+				bool won = history.status == lego.CorpsHistroyStatus.NORMAL_WIN || history.status == lego.CorpsHistroyStatus.REVENGE_WIN || history.status == lego.CorpsHistroyStatus.ATTACKED_WIN;
+				(won ? r.win_history : r.lose_history).Add(history);
+			}
+			r.res = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK;
+			return r;
+		}
+
+		/// <summary>Exchanges yesterday's medals (up to those left) for fame points, one a medal.</summary>
+		object CorpsFightReward(Call call)
+		{
+			lego.QCorpsFightReward q = (lego.QCorpsFightReward)call.Request;
+			lego.RCorpsFightReward r = new lego.RCorpsFightReward();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR;
+				return r;
+			}
+			CorpsDay day = CorpsToday(player);
+			if (q.medal <= 0 || q.medal > day.yesterday_medal)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR;
+				return r;
+			}
+			day.yesterday_medal -= q.medal;
+			player.wallet.fame_point += (ulong)q.medal;
+			m_Server.Players.Save();
+			r.res = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK;
+			r.medal = q.medal;
+			r.fame_point = q.medal;
+			r.wallet = player.wallet;
+			return r;
+		}
+
+		/// <summary>
+		/// Enters a corps fight within the command_time hours (UTC): parties (slots 1-3) of the player's own characters,
+		/// one at least with a leader; vip_reward's add_corps_ink entries a day, more for consume_luna 7000's price
+		/// (luna_enter); command_silver (command_revenge_silver to avenge a lost defence, history_id) is spent, too little
+		/// is refused with the wallet. The opponent (the other account nearest in medals, or the one avenged) defends
+		/// with its first party.
+		/// </summary>
+		object EnterCorpsFight(Call call)
+		{
+			lego.QEntCorpsFight q = (lego.QEntCorpsFight)call.Request;
+			lego.REntCorpsFight r = new lego.REntCorpsFight();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR;
+				return r;
+			}
+			CorpsDay day = CorpsToday(player);
+			r.today_enter_count = day.today_enter_count;
+			lego.CONSTANT hours = m_Data.GameData.constant.FirstOrDefault(x => x.constant_name == "command_time");
+			string[] span = hours == null ? new string[0] : hours.constant_value.Split(',');
+			int from, to, hour = DateTime.UtcNow.Hour;
+			if (span.Length != 2 || !int.TryParse(span[0], out from) || !int.TryParse(span[1], out to) || hour < from || hour > to)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_IS_CLOSED_ERROR;
+				return r;
+			}
+			List<lego.Party> parties = q.party.Where(x => x.lcharacteruid != 0).ToList();
+			if (parties.Count == 0 || parties.Any(x => x.slot < 1 || x.slot > 3 || !OwnCharacters(player, x))
+			    || parties.SelectMany(x => new[] { x.lcharacteruid, x.p1characteruid, x.p2characteruid }).Where(x => x != 0).GroupBy(x => x).Any(g => g.Count() > 1))
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_PARTY_NOT_MATCH_ERROR;
+				return r;
+			}
+			lego.CorpsHistory avenged = q.history_id == 0 ? null
+				: day.history.FirstOrDefault(x => x.history_id == q.history_id && x.status == lego.CorpsHistroyStatus.ATTACKED_LOSE && !day.avenged.Contains(x.history_id));
+			if (q.history_id != 0 && avenged == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR;
+				return r;
+			}
+			lego.VIP_REWARD vip = Vip(player);
+			lego.CONSUME_LUNA price = m_Data.GameData.consume_luna.FirstOrDefault(x => x.consumeluna_id == 7000);
+			bool over = day.today_enter_count >= (vip == null ? 0 : vip.add_corps_ink);
+			if (q.luna_enter != 0 && (price == null || q.luna_enter != price.price))
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_MATCH_ERROR;
+				return r;
+			}
+			if (over && q.luna_enter == 0)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_ENTER_COUNT_LIMIT_OVER_ERROR;
+				r.wallet = player.wallet;
+				return r;
+			}
+			ulong luna = over ? (ulong)q.luna_enter : 0, silver = (ulong)Math.Max(0, Constant(avenged != null ? "command_revenge_silver" : "command_silver"));
+			if (player.wallet.luna < luna || player.wallet.silver < silver)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_COST_NOT_ENOUGH_ERROR;
+				r.wallet = player.wallet;
+				return r;
+			}
+			PlayerState opponent = avenged != null ? m_Server.Players.All.FirstOrDefault(x => x.useruid == (ulong)avenged.enemyuid && DefenceParty(x) != null) : Opponent(player, Corps);
+			if (opponent == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED;
+				return r;
+			}
+			player.wallet.luna -= luna;
+			player.wallet.silver -= silver;
+			day.today_enter_count++;
+			WeekRecord(player, Corps).enter_count++;
+			player.mode_fight = new ModeFight { mode = Corps, opponent = opponent.useruid, history_id = avenged != null ? avenged.history_id : 0, started = (int)Now() };
+			m_Server.Players.Save();
+			m_Server.Write("mode: " + player.nickname + (avenged != null ? " avenges on " : " fights ") + opponent.nickname + " (corps)");
+
+			lego.Party party = DefenceParty(opponent);
+			r.res = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK;
+			r.wallet = player.wallet;
+			r.today_enter_count = day.today_enter_count;
+			r.e_nickname = opponent.nickname;
+			r.e_party.Add(new lego.Party { slot = 1, lcharacteruid = party.lcharacteruid, p1characteruid = party.p1characteruid, p2characteruid = party.p2characteruid });
+			r.e_character.AddRange(opponent.characters.Where(x => x.characteruid == party.lcharacteruid || x.characteruid == party.p1characteruid || x.characteruid == party.p2characteruid));
+			r.e_score = WeekScore(opponent, Corps);
+			return r;
+		}
+
+		/// <summary>
+		/// A corps fight's end (CLOSE_DEFEAT, the give-up, counts as lost): the player earns the medals of the
+		/// command_(revenge_)win_order or _lose_order constant, today's medals at most order_max; the defender earns
+		/// command_defence_lose_order or _win_order. Both keep the fight in their history (an avenged one is done) and
+		/// the week's score adds the medals.
+		/// </summary>
+		object ResultCorpsFight(Call call)
+		{
+			lego.QResultCorpsFight q = (lego.QResultCorpsFight)call.Request;
+			lego.RResultCorpsFight r = new lego.RResultCorpsFight();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_UNKNOWN_ERROR;
+				return r;
+			}
+			ModeFight fight = player.mode_fight != null && player.mode_fight.mode == Corps ? player.mode_fight : null;
+			PlayerState opponent = fight == null ? null : m_Server.Players.All.FirstOrDefault(x => x.useruid == fight.opponent);
+			if (opponent == null)
+			{
+				r.res = lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR;
+				return r;
+			}
+			bool win = q.result == lego.FightResult.FIGHT_WIN, revenge = fight.history_id != 0;
+			CorpsDay day = CorpsToday(player), theirs = CorpsToday(opponent);
+			int max = Constant("order_max");
+			int medals = Constant("command_" + (revenge ? "revenge_" : "") + (win ? "win" : "lose") + "_order");
+			medals = Math.Max(0, Math.Min(medals, max - day.today_medal));
+			int defence = Constant(win ? "command_defence_lose_order" : "command_defence_win_order");
+			defence = Math.Max(0, Math.Min(defence, max - theirs.today_medal));
+			day.today_medal += medals;
+			theirs.today_medal += defence;
+			ModeRecord mine = WeekRecord(player, Corps), record = WeekRecord(opponent, Corps);
+			mine.score += medals;
+			record.score += defence;
+			mine.continue_win_count = win ? mine.continue_win_count + 1 : 0;
+			if (win) mine.win_count++;
+			if (revenge) day.avenged.Add(fight.history_id);
+			lego.CorpsHistory history = new lego.CorpsHistory
+			{
+				history_id = (long)player.next_uid++, enemyuid = (int)opponent.useruid, medal_change = medals, etime = Now(), enemy_nickname = opponent.nickname,
+				enemy_lcharacter_id = LeaderId(opponent),
+				status = revenge ? (win ? lego.CorpsHistroyStatus.REVENGE_WIN : lego.CorpsHistroyStatus.REVENGE_LOSE) : (win ? lego.CorpsHistroyStatus.NORMAL_WIN : lego.CorpsHistroyStatus.NORMAL_LOSE),
+			};
+			day.history.Add(history);
+			theirs.history.Add(new lego.CorpsHistory
+			{
+				history_id = (long)opponent.next_uid++, enemyuid = (int)player.useruid, medal_change = defence, etime = Now(), enemy_nickname = player.nickname,
+				enemy_lcharacter_id = LeaderId(player), status = win ? lego.CorpsHistroyStatus.ATTACKED_LOSE : lego.CorpsHistroyStatus.ATTACKED_WIN,
+			});
+			player.mode_fight = null;
+			m_Server.Players.Save();
+			m_Server.Write("mode: " + player.nickname + (win ? " wins" : " loses") + " the corps fight against " + opponent.nickname + ": " + medals + " medals");
+			r.res = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK;
+			r.corps_fight_info = CorpsInfo(player);
+			r.history = history;
+			r.medal_change = medals;
 			return r;
 		}
 		#endregion
@@ -384,7 +990,32 @@ namespace Servers
 		public int inf_fight_id { get; set; }
 		public int round { get; set; }
 		public int score { get; set; }
+		/// <summary>The silver of the rounds cleared, paid at the run's end.</summary>
+		public int silver { get; set; }
+		/// <summary>The round last fought again for luna (a round may be fought again once).</summary>
+		public int retried_round { get; set; }
 		public int started { get; set; }
+	}
+
+	/// <summary>A PvP or corps fight under way: the mode, the account fought and the history avenged (corps; 0 when none).</summary>
+	public sealed class ModeFight
+	{
+		public string mode { get; set; }
+		public ulong opponent { get; set; }
+		public long history_id { get; set; }
+		public int started { get; set; }
+	}
+
+	/// <summary>An account's corps day: the medals and entries of today (day: days since 1970-01-01, UTC), yesterday's
+	/// medals left to exchange, the fights fought and defended, and the lost defences avenged.</summary>
+	public sealed class CorpsDay
+	{
+		public long day { get; set; }
+		public int today_medal { get; set; }
+		public int today_enter_count { get; set; }
+		public int yesterday_medal { get; set; }
+		public List<lego.CorpsHistory> history { get; set; } = new List<lego.CorpsHistory>();
+		public List<long> avenged { get; set; } = new List<long>();
 	}
 
 	public sealed partial class PlayerState
@@ -395,5 +1026,9 @@ namespace Servers
 		public List<string> rewards_taken { get; set; } = new List<string>();
 		/// <summary>The infinity run under way (null when none).</summary>
 		public InfinityRun infinity_run { get; set; }
+		/// <summary>The PvP or corps fight under way (null when none).</summary>
+		public ModeFight mode_fight { get; set; }
+		/// <summary>The corps day (null until the first corps request).</summary>
+		public CorpsDay corps { get; set; }
 	}
 }
