@@ -1238,7 +1238,7 @@ public class GameRoomState : GameState
 
     GameMain.instance.canStartRaid = false;
     GameMain.instance.isReadyRaid = false;
-    GameMain.instance.raidUserParty.Each(x => x.units = null);
+    GameMain.instance.raidUserParty.Where(x => null != x).Each(x => x.units = null);
     GameMain.instance.displayRoundTimeInfo = null;
 
     var atlases = GUIMgr.instance.m_Atlases.Select(x => x.Value.name).ToList();

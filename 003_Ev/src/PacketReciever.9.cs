@@ -255,6 +255,7 @@ public partial class PacketReciever : MonoBehaviour
             });
             // Slot 0 is the leader and slots 1 and 2 are the partners. A uid of 0 marks a slot the
             // opponent left empty.
+            if (GameMain.instance.enemypartyInfos[0] == null) GameMain.instance.enemypartyInfos[0] = new PartyInfo();
             var ids = new ulong[3];
             ids[0] = 0;
             ids[1] = 0;

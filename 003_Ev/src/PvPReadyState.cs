@@ -564,7 +564,7 @@ public class PvPReadyState : GameState
 
         forceFight.wallet = new Wallet();
         forceFight.bless_wallet = new Wallet();
-        forceFight.bless_type = Bless_type.BaseCamp;
+        forceFight.bless_type = Bless_type.NONE_BLESS; // the wire (ProtoBufDLL) carries only NONE_BLESS and NORMAL_BLESS
         forceFight.bless_wallet.silver = 0;
 
         // With no entry type chosen the request is dropped before sending; the boosts below are
@@ -643,7 +643,7 @@ public class PvPReadyState : GameState
                         if (currentEnchantIndex == 3)
                         {
                             forceFight.bless_wallet = new Wallet();
-                            forceFight.bless_type = Bless_type.Awaken;
+                            forceFight.bless_type = Bless_type.NORMAL_BLESS;
 
                             if (GameMain.instance.gameData.bless_info.Select(x => x.sell_type).FirstOrDefault() == "silver")
                             {

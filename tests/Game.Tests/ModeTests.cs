@@ -131,4 +131,64 @@ public class ModeTests : IClassFixture<LobbyRun>
             Client.instance.SyncWallet(me.wallet);
         }
     }
+
+    // The account's PvP party (the main one), as the party screen would have set it (Client.SyncParty of a reply).
+    private void PvpParty() { Client.instance.SyncParty(run.Account.party[0], PartyType.Pvp); }
+
+    // E3: btn_pvp enters PvPLobby, which asks QForceRanking (this week's PvP scores of the accounts); PvPReady's
+    // start sends QentForceFight with the PvP party; the server spends a ticket and matches the account nearest in
+    // score, whose party the game takes as the enemy before it enters GameRoom.
+    [Fact]
+    public void PvpLobbyRanksTheAccountsAndStartFightsTheNearestOne()
+    {
+        PlayerState me = run.Account, aria = Other("Aria"), bran = Other("Bran");
+        Entered(aria, "force", Season(0), 1100);
+        Entered(bran, "force", Season(0), 800);
+        PvpParty();
+        int tickets = me.wallet.force_ticket.last_value;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp", () => Up(GameStateTypes.PvPLobby) && run.ServerAnswered("QForceRanking")),
+                "no PvPLobby; state " + GameRun.State());
+            Assert.Equal(new[] { ("Aria", 1, 1100), ("Bran", 2, 800) }, GameMain.instance.pvpAllRanker.Select(x => (x.nickname, x.rank, x.score)));
+            Assert.Equal(0, GameMain.instance.pvpMyRankerInfo.rank);
+
+            Assert.True(GameRun.TapAndRunUntil("pvp_lobby/btn_ready pvp_ready/btn_start", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
+            Assert.Equal("Aria", GameMain.instance.pvpUserName);
+            lego.Party theirs = aria.party[0];
+            Assert.Equal(new[] { theirs.lcharacteruid, theirs.p1characteruid, theirs.p2characteruid }, GameMain.instance.m_PVPUserUnitDatas.Select(x => x.characteruid));
+            Assert.Equal(tickets - 1, me.wallet.force_ticket.last_value);
+            Assert.Equal(tickets - 1, GameMain.instance.clientInfo.wallet.forceTicket.inklastvalue);
+            Assert.Equal((1000, 1), (me.mode_records.Single(x => x.mode == "force").score, me.mode_records.Single(x => x.mode == "force").enter_count));
+        }
+        finally
+        {
+            foreach (PlayerState p in new[] { me, aria, bran }) p.mode_records.Clear();
+            me.mode_fight = null;
+        }
+    }
+
+    // E3 refusal: with no PvP ticket left on the server the entry is refused; the game goes back to the PvP lobby and
+    // shows the refusal.
+    [Fact]
+    public void PvpEntryWithoutATicketIsRefusedAndShown()
+    {
+        PlayerState me = run.Account;
+        PvpParty();
+        int tickets = me.wallet.force_ticket.last_value;
+        me.wallet.force_ticket.last_value = 0;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp pvp_lobby/btn_ready", () => Up(GameStateTypes.PvPReady)), "no PvPReady");
+            Assert.True(GameRun.TapAndRunUntil("pvp_ready/btn_start", () => Popup == "You do not have enough to enter." && GameRun.State() == GameStateTypes.PvPLobby),
+                "no refusal shown; popup " + Popup + "; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Empty(me.mode_records);
+            Assert.Null(me.mode_fight);
+        }
+        finally
+        {
+            me.wallet.force_ticket.last_value = tickets;
+            me.mode_records.Clear();
+        }
+    }
 }
