@@ -381,8 +381,8 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// A floor cleared: it must be the run's round, its score at most the round's max_score; the score adds up, the
-		/// round's silver (max_silver) is earned and the run goes on to the next round.
+		/// A floor cleared: it must be the run's round; the run's score the client sends (its running total) may grow by
+		/// at most the round's max_score; the round's silver (max_silver) is earned and the run goes on to the next round.
 		/// </summary>
 		object NextInfinityFight(Call call)
 		{
@@ -394,10 +394,10 @@ namespace Servers
 			if (player == null) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_UNKNOWN_ERROR;
 			else if (run == null || round == null) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_NOT_ONGOING_ERROR;
 			else if (q.round_number != run.round) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_ROUND_NUMBER_ERROR;
-			else if (q.round_score < 0 || q.round_score > round.max_score) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR;
+			else if (q.round_score < run.score || q.round_score > run.score + round.max_score) r.res = lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR;
 			else
 			{
-				run.score += q.round_score;
+				run.score = q.round_score;
 				run.silver += round.max_silver;
 				run.round++;
 				m_Server.Players.Save();
@@ -407,8 +407,8 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// The run's end: the last round's score (at most its max_score) adds to the run's; a cleared last round counts as
-		/// cleared. The record of the week keeps the best score (with its round and time) and adds up the total; the
+		/// The run's end: the run's score (the client's running total, grown by at most the round's max_score); a cleared
+		/// last round counts as cleared. The record of the week keeps the best score (with its round and time) and adds up the total; the
 		/// silver of the cleared rounds is paid into the wallet.
 		/// </summary>
 		object ResultInfinityFight(Call call)
@@ -421,10 +421,10 @@ namespace Servers
 			if (player == null) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_UNKNOWN_ERROR;
 			else if (run == null || round == null) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_NOT_ONGOING_ERROR;
 			else if (q.round_number != run.round) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_ROUND_NUMBER_ERROR;
-			else if (q.round_score < 0 || q.round_score > round.max_score) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR;
+			else if (q.round_score < run.score || q.round_score > run.score + round.max_score) r.res = lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR;
 			if (r.res != lego.ResultInfinityFightResult.RESULT_INFINITY_FIGHT_PACKET_RESULT_OK) return r;
 
-			int score = run.score + q.round_score, silver = run.silver + (q.clear_game ? round.max_silver : 0);
+			int score = q.round_score, silver = run.silver + (q.clear_game ? round.max_silver : 0);
 			int cleared = q.clear_game ? run.round : run.round - 1;
 			ModeRecord record = Record(player, Infinity, Season(0), true);
 			r.before_total_score = record.total_score;

@@ -44,6 +44,9 @@ public class ModeTests : IClassFixture<LobbyRun>
 
     private static string Popup { get { return PopupMgr.instance.currentPopupInfo == null ? null : PopupMgr.instance.currentPopupInfo.message; } }
 
+    // Whether the game shows a popup with that message other than the one it showed before.
+    private static bool Shows(PopupInfo before, string message) { return PopupMgr.instance.currentPopupInfo != before && Popup == message; }
+
     private void OpenInfinityReady()
     {
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_infinity infinity_lobby/btn_ready", () => Up(GameStateTypes.InfiniteReady)),
@@ -117,7 +120,8 @@ public class ModeTests : IClassFixture<LobbyRun>
         me.wallet.infinity_ticket.last_value = 0;
         try
         {
-            Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Popup == "You do not have enough to enter."), "no refusal shown; popup " + Popup + "\n" + run.ServerLog());
+            PopupInfo shown = PopupMgr.instance.currentPopupInfo;
+            Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Shows(shown, "You do not have enough to enter.")), "no refusal shown; popup " + Popup + "\n" + run.ServerLog());
             Assert.Equal(0, GameMain.instance.clientInfo.wallet.infinityTicket.inklastvalue);
             Assert.Equal(GameStateTypes.InfiniteReady, GameRun.State());
             int seq = me.last_seq;
@@ -180,7 +184,8 @@ public class ModeTests : IClassFixture<LobbyRun>
         try
         {
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp pvp_lobby/btn_ready", () => Up(GameStateTypes.PvPReady)), "no PvPReady");
-            Assert.True(GameRun.TapAndRunUntil("pvp_ready/btn_start", () => Popup == "You do not have enough to enter." && GameRun.State() == GameStateTypes.PvPLobby),
+            PopupInfo shown = PopupMgr.instance.currentPopupInfo;
+            Assert.True(GameRun.TapAndRunUntil("pvp_ready/btn_start", () => Shows(shown, "You do not have enough to enter.") && GameRun.State() == GameStateTypes.PvPLobby),
                 "no refusal shown; popup " + Popup + "; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Empty(me.mode_records);
             Assert.Null(me.mode_fight);
