@@ -196,4 +196,73 @@ public class ModeTests : IClassFixture<LobbyRun>
             me.mode_records.Clear();
         }
     }
+
+    // The account's first corps party (the main one's members), as the party screen would have set it.
+    private void CorpsParty()
+    {
+        lego.Party main = run.Account.party[0];
+        Client.instance.SyncParty(new lego.Party { slot = 1, lcharacteruid = main.lcharacteruid, p1characteruid = main.p1characteruid, p2characteruid = main.p2characteruid }, PartyType.Suppression);
+    }
+
+    // E4: btn_corps enters CorpsLobby, which asks QCorpsRank (this week's medals of the accounts) and QCorpsHistory;
+    // btn_corps_ready (confirming the empty corps parties) starts the legion mode: QEntCorpsFight with the corps
+    // parties; the server spends command_silver, counts the day's entry and matches the account nearest in medals,
+    // whose party the game sets up as the enemy legion before it enters GameRoom.
+    [Fact]
+    public void CorpsLobbyRanksTheAccountsAndStartFightsTheNearestOne()
+    {
+        PlayerState me = run.Account, aria = Other("Aria"), bran = Other("Bran");
+        Entered(aria, "corps", Season(0), 30);
+        Entered(bran, "corps", Season(0), 10);
+        CorpsParty();
+        ulong silver = me.wallet.silver;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps", () => Up(GameStateTypes.CorpsLobby)), "no CorpsLobby; state " + GameRun.State());
+            Assert.Equal(new[] { ("Aria", 1, 30), ("Bran", 2, 10) }, GameMain.instance.corpsAllRanker.Select(x => (x.nickname, x.rank, x.score)));
+            Assert.True(run.ServerAnswered("QCorpsHistory"));
+
+            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
+            Assert.Equal("Bran", GameMain.instance.currentEnemyLegionInfo.playerNickName);
+            Assert.Equal(bran.party[0].lcharacteruid, GameMain.instance.currentEnemyLegionInfo.partyinfos[0].unitInfo.Single(x => x != null && x.characteruid != 0 && x.partyIndex == 0).characteruid);
+            Assert.Equal(silver - 100, me.wallet.silver);
+            Assert.Equal(me.wallet.silver, GameMain.instance.clientInfo.wallet.silver);
+            Assert.Equal((1, 1), (me.corps.today_enter_count, GameMain.instance.corpsPlayerInfo.todayEnterCount));
+            Assert.Equal(bran.useruid, me.mode_fight.opponent);
+        }
+        finally
+        {
+            foreach (PlayerState p in new[] { me, aria, bran }) p.mode_records.Clear();
+            me.mode_fight = null;
+            me.corps = null;
+            me.wallet.silver = silver;
+            Client.instance.SyncWallet(me.wallet);
+        }
+    }
+
+    // E4 refusal: without the command_silver the corps entry is refused; the game takes the wallet and shows it.
+    [Fact]
+    public void CorpsEntryWithoutTheSilverIsRefusedAndShown()
+    {
+        PlayerState me = run.Account;
+        CorpsParty();
+        ulong silver = me.wallet.silver;
+        me.wallet.silver = 50;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps", () => Up(GameStateTypes.CorpsLobby)), "no CorpsLobby");
+            PopupInfo shown = PopupMgr.instance.currentPopupInfo;
+            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => Shows(shown, "CORPS_FIGHT_COST_NOT_ENOUGH_ERROR")),
+                "no refusal shown; popup " + Popup + "\n" + run.ServerLog());
+            Assert.Equal(50UL, GameMain.instance.clientInfo.wallet.silver);
+            Assert.Equal(GameStateTypes.CorpsLobby, GameRun.State());
+            Assert.Null(me.mode_fight);
+        }
+        finally
+        {
+            me.wallet.silver = silver;
+            me.corps = null;
+            Client.instance.SyncWallet(me.wallet);
+        }
+    }
 }
