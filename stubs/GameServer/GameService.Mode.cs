@@ -35,6 +35,9 @@ namespace Servers
 			m_Handlers["QCorpsFightReward"] = CorpsFightReward;
 			m_Handlers["QEntCorpsFight"] = EnterCorpsFight;
 			m_Handlers["QResultCorpsFight"] = ResultCorpsFight;
+			m_Handlers["QSoloRaidFriendList"] = SoloRaidFriendList;
+			m_Handlers["QEntSoloRaid"] = EnterSoloRaid;
+			m_Handlers["QSoloRaidResult"] = SoloRaidResult;
 		}
 
 		#region Seasons, records and rankings
@@ -960,6 +963,183 @@ namespace Servers
 		}
 		#endregion
 
+		#region E6: solo (auto) raid
+		/// <summary>A raid map is open: OPEN, or TIMEOPEN within one of its "hh:mm-hh:mm" windows (UTC).</summary>
+		static bool RaidMapOpen(lego.RAIDMAP_INFO map)
+		{
+			if (map == null) return false;
+			if (map.open_type == lego.OPEN_TYPE.OPEN) return true;
+			if (map.open_type != lego.OPEN_TYPE.TIMEOPEN) return false;
+			TimeSpan now = DateTime.UtcNow.TimeOfDay;
+			foreach (string window in new[] { map.open_time_1, map.open_time_2, map.open_time_3, map.open_time_4, map.open_time_5, map.open_time_6, map.open_time_7, map.open_time_8, map.open_time_9, map.open_time_10 })
+			{
+				string[] parts = (window ?? string.Empty).Split('-');
+				TimeSpan from, to;
+				if (parts.Length == 2 && TimeSpan.TryParse(parts[0], out from) && TimeSpan.TryParse(parts[1], out to) && now >= from && now <= to.Add(TimeSpan.FromSeconds(59))) return true;
+			}
+			return false;
+		}
+
+		/// <summary>The characters of an account's first party, leader first (none missing).</summary>
+		static List<lego.Character> PartyCharacters(PlayerState player)
+		{
+			lego.Party party = DefenceParty(player);
+			return party == null ? new List<lego.Character>()
+				: new[] { party.lcharacteruid, party.p1characteruid, party.p2characteruid }.Select(u => player.characters.FirstOrDefault(c => u != 0 && c.characteruid == u)).Where(c => c != null).ToList();
+		}
+
+		/// <summary>The helpers a solo raid may take: every other account's first party, with when it may help again.</summary>
+		object SoloRaidFriendList(Call call)
+		{
+			lego.RSoloRaidFriendList r = new lego.RSoloRaidFriendList();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.SoloRaidFriendListResult.SOLORAID_FRIEND_LIST_UNKNOWN_ERROR;
+				return r;
+			}
+			foreach (PlayerState other in m_Server.Players.All.Where(x => x.useruid != player.useruid && DefenceParty(x) != null))
+			{
+				List<lego.SoloRaidFriend> members = PartyCharacters(other).Select(c => new lego.SoloRaidFriend { character_id = c.character_id, characteruid = c.characteruid, level = c.level, reinforce = c.reinforce }).ToList();
+				int until;
+				player.support_used.TryGetValue(other.useruid, out until);
+				r.soloraid_friend_list.Add(new lego.SoloRaidFriendList
+				{
+					useruid = other.useruid, nickname = other.nickname, support_endtime = until > Now() ? until : 0,
+					lcharacter = members.ElementAtOrDefault(0), p1character = members.ElementAtOrDefault(1), p2character = members.ElementAtOrDefault(2),
+				});
+			}
+			r.res = lego.SoloRaidFriendListResult.SOLORAID_FRIEND_LIST_PACKET_RESULT_OK;
+			return r;
+		}
+
+		lego.RaidCharacter RaidCharacter(lego.Character c)
+		{
+			lego.CHARACTER_MASTER master = m_Data.GameData.character_master.FirstOrDefault(x => x.character_id == c.character_id);
+			return new lego.RaidCharacter
+			{
+				character_id = c.character_id, character_hp = c.hp, weapon_id = c.weapon_id, character_ap = c.ap, character_dp = c.dp, character_critical = c.critpower,
+				character_level = c.level, character_reinforce = c.reinforce, character_transcendence = c.transcendence_count, character_rarity = master != null ? master.rarity : 0,
+				armor_id = c.armor_id, accessory_id1 = c.accessory_id1, accessory_id2 = c.accessory_id2,
+			};
+		}
+
+		/// <summary>
+		/// Enters a raid map alone (auto): the map open; one raid ticket or the map's entry_luna (ENTER_LUNA) with the
+		/// enchants; too little is refused with the wallet. The helpers (other accounts, each not used in the last 12
+		/// hours) bring their first parties.
+		/// </summary>
+		object EnterSoloRaid(Call call)
+		{
+			lego.QEntSoloRaid q = (lego.QEntSoloRaid)call.Request;
+			lego.REntSoloRaid r = new lego.REntSoloRaid { server_time = Now() };
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.EntSoloRaidResult.ENTER_SOLORAID_UNKNOWN_ERROR;
+				return r;
+			}
+			lego.RAIDMAP_INFO map = m_Data.GameData.raidmap_info.FirstOrDefault(x => x.raidmap_id == q.map_id);
+			if (!RaidMapOpen(map))
+			{
+				r.res = lego.EntSoloRaidResult.ENTER_SOLORAID_GAMEDATA_KEY_ERROR;
+				return r;
+			}
+			bool byLuna = q.enter_type == lego.ENTER_WALLET_TYPE.ENTER_LUNA;
+			lego.Wallet cost = ExtrasCost(q.enchant_id, q.enchant_wallet, q.bless_type, q.bless_wallet);
+			if (cost == null || q.enter_wallet == null || (byLuna ? q.enter_wallet.luna != (ulong)map.entry_luna : q.enter_wallet.raid_ticket == null || q.enter_wallet.raid_ticket.last_value != 1))
+			{
+				r.res = lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOTMATCH_ERROR;
+				return r;
+			}
+			List<PlayerState> helpers = q.supportuseruid.Select(u => m_Server.Players.All.FirstOrDefault(x => x.useruid == u && x.useruid != player.useruid && DefenceParty(x) != null)).ToList();
+			if (helpers.Any(x => x == null) || helpers.Distinct().Count() != helpers.Count)
+			{
+				r.res = lego.EntSoloRaidResult.ENTER_SOLORAID_SUPPORT_CHARACTER_ERROR;
+				return r;
+			}
+			int until;
+			if (helpers.Any(x => player.support_used.TryGetValue(x.useruid, out until) && until > Now()))
+			{
+				r.res = lego.EntSoloRaidResult.ENTER_SOLORAID_RETRY_SUPPORTTIME_ERROR;
+				return r;
+			}
+			lego.VIP_REWARD vip = Vip(player);
+			lego.Ink ticket = CurrentTicket(player.wallet.raid_ticket ?? (player.wallet.raid_ticket = new lego.Ink { last_update = (int)Now() }), vip == null ? 0 : vip.add_raid_ink);
+			ulong luna = byLuna ? (ulong)map.entry_luna : 0;
+			if ((!byLuna && ticket.last_value < 1) || player.wallet.luna < luna || player.wallet.silver < cost.silver || player.wallet.fp < cost.fp)
+			{
+				r.res = lego.EntSoloRaidResult.ENTER_SOLORAID_COST_NOT_ENOUGH_ERROR;
+				r.wallet = player.wallet;
+				return r;
+			}
+			if (!byLuna) SpendTicket(ticket, vip == null ? 0 : vip.add_raid_ink);
+			player.wallet.luna -= luna;
+			player.wallet.silver -= cost.silver;
+			player.wallet.fp -= cost.fp;
+			for (int i = 0; i < helpers.Count; i++)
+			{
+				player.support_used[helpers[i].useruid] = (int)Now() + 12 * 3600;
+				List<lego.Character> members = PartyCharacters(helpers[i]);
+				r.support_partys.Add(new lego.SupportParty
+				{
+					slot = i + 1, lcharacter = RaidCharacter(members[0]),
+					p1character = members.Count > 1 ? RaidCharacter(members[1]) : null, p2character = members.Count > 2 ? RaidCharacter(members[2]) : null,
+				});
+			}
+			player.solo_raid = map.raidmap_id;
+			m_Server.Players.Save();
+			m_Server.Write("mode: " + player.nickname + " raids map " + map.raidmap_id + " alone with " + helpers.Count + " helpers");
+			r.res = lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_RESULT_OK;
+			r.wallet = player.wallet;
+			r.bless_id = q.bless_type != lego.Bless_type.NONE_BLESS && m_Data.GameData.bless_info.Count > 0 ? m_Data.GameData.bless_info[0].bless_id : 0;
+			return r;
+		}
+
+		/// <summary>
+		/// A solo raid's end: a win pays the silver and luna of the map's first raid_reward_info rank into the wallet;
+		/// anything else is SOLORAID_RESULT_LOSE without a reward.
+		/// </summary>
+		object SoloRaidResult(Call call)
+		{
+			lego.QSoloRaidResult q = (lego.QSoloRaidResult)call.Request;
+			lego.RSoloRaidResult r = new lego.RSoloRaidResult();
+			PlayerState player = call.Player;
+			if (player == null)
+			{
+				r.res = lego.SoloRaidResult.SOLORAID_RESULT_UNKNOW_ERROR;
+				return r;
+			}
+			if (player.solo_raid == 0 || player.solo_raid != q.map_id)
+			{
+				r.res = lego.SoloRaidResult.SOLORAID_RESULT_NOT_ACCESS_ERROR;
+				return r;
+			}
+			player.solo_raid = 0;
+			if (q.winflag != lego.WinFlag.WIN)
+			{
+				m_Server.Players.Save();
+				r.res = lego.SoloRaidResult.SOLORAID_RESULT_LOSE;
+				return r;
+			}
+			lego.RaidReward reward = new lego.RaidReward { wallet = new lego.Wallet() };
+			lego.RAID_REWARD_INFO row = m_Data.GameData.raid_reward_info.Where(x => x.raidmap_id == q.map_id).OrderBy(x => x.rank_id).FirstOrDefault();
+			if (row != null)
+				foreach (var item in new[] { Tuple.Create(row.rank_reward_type_1, row.rank_reward_count_1), Tuple.Create(row.rank_reward_type_2, row.rank_reward_count_2), Tuple.Create(row.rank_reward_type_3, row.rank_reward_count_3) })
+				{
+					if (item.Item1 == lego.GIFT_TYPE.GIFT_TYPE_SILVER) reward.wallet.silver += (ulong)item.Item2;
+					if (item.Item1 == lego.GIFT_TYPE.GIFT_TYPE_LUNA) reward.wallet.luna += (ulong)item.Item2;
+				}
+			player.wallet.silver += reward.wallet.silver;
+			player.wallet.luna += reward.wallet.luna;
+			m_Server.Players.Save();
+			m_Server.Write("mode: " + player.nickname + " clears raid map " + q.map_id + " alone: " + reward.wallet.silver + " silver, " + reward.wallet.luna + " luna");
+			r.res = lego.SoloRaidResult.SOLORAID_RESULT_PACKET_OK;
+			r.reward.Add(reward);
+			return r;
+		}
+		#endregion
+
 		sealed class Ranked
 		{
 			public PlayerState player;
@@ -1030,5 +1210,7 @@ namespace Servers
 		public ModeFight mode_fight { get; set; }
 		/// <summary>The corps day (null until the first corps request).</summary>
 		public CorpsDay corps { get; set; }
+		/// <summary>The raid map of the solo raid under way (0 when none).</summary>
+		public int solo_raid { get; set; }
 	}
 }
