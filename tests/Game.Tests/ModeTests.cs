@@ -1,5 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using Servers;
 using Xunit;
 
@@ -263,6 +266,150 @@ public class ModeTests : IClassFixture<LobbyRun>
             me.wallet.silver = silver;
             me.corps = null;
             Client.instance.SyncWallet(me.wallet);
+        }
+    }
+
+    // Another account beside the game, asking the game service over HTTP with its own session cookie.
+    private sealed class Peer
+    {
+        private static readonly ProtoBufDLL model = new ProtoBufDLL();
+        private readonly GameServer server;
+        private readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+        public PlayerState Account;
+
+        public Peer(GameServer server, string username)
+        {
+            this.server = server;
+            Post<lego.Rzenvalorlogin>(new lego.Qzenvalorlogin { username = username, sessionid = "s-" + username, gamedata_version = GameMain.instance.gameData.gamedata_version });
+            Account = server.Players.Find(username);
+        }
+
+        public lego.Party Party { get { return Account.party[0]; } }
+
+        public T Post<T>(object request)
+        {
+            using (MemoryStream body = new MemoryStream())
+            {
+                model.Serialize(body, request);
+                HttpResponseMessage reply = http.PostAsync(server.GameUrl + request.GetType().Name, new ByteArrayContent(body.ToArray())).Result;
+                using (Stream stream = reply.Content.ReadAsStreamAsync().Result)
+                    return (T)model.Deserialize(stream, null, typeof(T));
+            }
+        }
+    }
+
+    private static ModeRecord Week(PlayerState player, string mode) { return player.mode_records.Single(x => x.mode == mode && x.season == Season(0)); }
+
+    // A PvP score this week (1000 before the first fight).
+    private static int ForceScore(PlayerState player) { return player.mode_records.Where(x => x.mode == "force" && x.season == Season(0)).Select(x => x.score).DefaultIfEmpty(1000).Single(); }
+
+    // E2 rules (direct requests): each floor's score may grow the run by at most the floor's max_score and must be the
+    // run's floor; the end keeps the week's best run (its floor and time) and pays the cleared floors' silver; a floor
+    // is fought again for its luna once.
+    [Fact]
+    public void InfinityRunKeepsTheBestAndRefusesWrongFloors()
+    {
+        Peer peer = new Peer(run.Server, "mode-infinity");
+        ulong silver = peer.Account.wallet.silver, luna = peer.Account.wallet.luna;
+        Func<lego.EnterInfinityFightResult> enter = () => peer.Post<lego.RentInfinityFight>(new lego.QentInfinityFight { inf_fight_id = 1, party = peer.Party,
+            enter_infinity_type = lego.ENTER_WALLET_TYPE.ENTER_TICKET, wallet = new lego.Wallet { infinity_ticket = new lego.Ink { last_value = 1 } } }).res;
+        Func<int, int, lego.NextInfinityFightResult> next = (round, score) => peer.Post<lego.RnextInfinityFight>(new lego.QnextInfinityFight { inf_fight_id = 1, round_number = round, round_score = score }).res;
+        Func<int, int, lego.RresultInfinityFight> end = (round, score) => peer.Post<lego.RresultInfinityFight>(new lego.QresultInfinityFight { inf_fight_id = 1, round_number = round, round_score = score, clear_time = 90 });
+
+        Assert.Equal(lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK, enter());
+        Assert.Equal(lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_RESULT_OK, next(1, 100));
+        Assert.Equal(lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_ROUND_NUMBER_ERROR, next(1, 200));
+        Assert.Equal(lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_MAX_SCORE_OVER_ERROR, next(2, 100 + 1501));
+        Assert.Equal(lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_PACKET_RESULT_OK, next(2, 400));
+        lego.RresultInfinityFight first = end(3, 450);
+        Assert.Equal((2, 450, 450, 250), (first.clear_round, first.score, first.best_score, first.get_silver));
+        Assert.Equal(silver + 250, peer.Account.wallet.silver);
+        Assert.Equal(lego.NextInfinityFightResult.NEXT_INFINITY_FIGHT_NOT_ONGOING_ERROR, next(3, 500));
+
+        Assert.Equal(lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK, enter());
+        Func<lego.RetryInfinityFightResult> retry = () => peer.Post<lego.RretryInfinityFight>(new lego.QretryInfinityFight { inf_fight_id = 1, round_number = 1, wallet = new lego.Wallet { luna = 3 } }).res;
+        Assert.Equal(lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_PACKET_RESULT_OK, retry());
+        Assert.Equal(lego.RetryInfinityFightResult.RETRY_INFINITY_FIGHT_ALREADY_RETRY_ERROR, retry());
+        Assert.Equal(luna - 3, peer.Account.wallet.luna);
+        lego.RresultInfinityFight second = end(1, 50);
+        Assert.Equal((0, 50, 450, 500), (second.clear_round, second.score, second.best_score, second.total_score));
+        ModeRecord week = Week(peer.Account, "infinity");
+        Assert.Equal((450, 2, 90, 2), (week.score, week.best_round, week.best_time, week.enter_count));
+    }
+
+    // E3 rules: a PvP result moves both the player's and the opponent's week score by the same points (Elo, K 32),
+    // pays the teamforce fp and counts the streak, whose force_streak_info bonus multiplies a win's points; a result
+    // without a fight is refused.
+    [Fact]
+    public void PvpResultMovesBothScoresByTheSamePoints()
+    {
+        Peer peer = new Peer(run.Server, "mode-pvp");
+        Func<lego.RentForceFight> enter = () => peer.Post<lego.RentForceFight>(new lego.QentForceFight { force_fight_id = 1, party = peer.Party,
+            enter_force_type = lego.ENTER_WALLET_TYPE.ENTER_TICKET, wallet = new lego.Wallet { force_ticket = new lego.Ink { last_value = 1 } } });
+        Func<lego.ForceFightWinLoseResult, lego.RresultForceFight> end = winlose => peer.Post<lego.RresultForceFight>(new lego.QresultForceFight { force_fight_id = 1, winlose = winlose });
+        try
+        {
+            Assert.Equal(lego.ResultForceFightResult.RESULT_FORCE_FIGHT_NOT_ONGOING_ERROR, end(lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN).res);
+            ulong fp = peer.Account.wallet.fp;
+            string opponent = enter().e_nickname;
+            PlayerState them = Other(opponent);
+            lego.RresultForceFight won = end(lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN);
+            Assert.Equal((1016, 1, 1), (won.force_fight_my_info.current_score, won.force_fight_my_info.win_count, won.force_fight_my_info.current_continue_win_count));
+            Assert.Equal(984, Week(them, "force").score);
+            Assert.Equal(fp + 10, peer.Account.wallet.fp);
+
+            Week(peer.Account, "force").continue_win_count = 2;
+            them = Other(enter().e_nickname);
+            int before = Week(peer.Account, "force").score, theirs = ForceScore(them);
+            lego.RresultForceFight third = end(lego.ForceFightWinLoseResult.FORCE_FIGHT_WIN);
+            int gained = third.force_fight_my_info.current_score - before;
+            Assert.Equal((int)Math.Round(32 * (1 - 1 / (1 + Math.Pow(10, (theirs - before) / 400.0))) * 1.5), gained);
+            Assert.Equal(theirs - gained, Week(them, "force").score);
+
+            them = Other(enter().e_nickname);
+            before = Week(peer.Account, "force").score;
+            theirs = ForceScore(them);
+            lego.RresultForceFight lost = end(lego.ForceFightWinLoseResult.FORCE_FIGHT_LOSE);
+            Assert.Equal(0, lost.force_fight_my_info.current_continue_win_count);
+            Assert.Equal(before - lost.force_fight_my_info.current_score, Week(them, "force").score - theirs);
+            Assert.True(lost.force_fight_my_info.current_score < before);
+        }
+        finally
+        {
+            foreach (PlayerState p in run.Server.Players.All) p.mode_records.RemoveAll(x => x.mode == "force");
+        }
+    }
+
+    // E4 rules: a corps win earns command_win_order medals and the defender command_defence_lose_order; the defender's
+    // lost defence can be avenged once (command_revenge_win_order), the second time the history is expired; a result
+    // without a fight is refused.
+    [Fact]
+    public void CorpsResultGivesMedalsBothWaysAndARevengeOnce()
+    {
+        Peer attacker = new Peer(run.Server, "mode-corps");
+        Func<Peer, long, lego.REntCorpsFight> enter = (peer, history) => peer.Post<lego.REntCorpsFight>(new lego.QEntCorpsFight { history_id = history, party = { peer.Party } });
+        Func<Peer, lego.RResultCorpsFight> win = peer => peer.Post<lego.RResultCorpsFight>(new lego.QResultCorpsFight { result = lego.FightResult.FIGHT_WIN });
+        try
+        {
+            Assert.Equal(lego.CorpsFightResult.CORPS_FIGHT_NOT_ONGOING_ERROR, win(attacker).res);
+            Assert.Equal(lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK, enter(attacker, 0).res);
+            Peer defender = new Peer(run.Server, run.Server.Players.All.First(x => x.useruid == attacker.Account.mode_fight.opponent).username);
+            lego.RResultCorpsFight won = win(attacker);
+            Assert.Equal((10, 10, lego.CorpsHistroyStatus.NORMAL_WIN), (won.medal_change, won.corps_fight_info.today_medal, won.history.status));
+            lego.CorpsHistory attacked = defender.Post<lego.RCorpsHistory>(new lego.QCorpsHistory()).lose_history.Single();
+            Assert.Equal((lego.CorpsHistroyStatus.ATTACKED_LOSE, (int)attacker.Account.useruid), (attacked.status, attacked.enemyuid));
+
+            lego.REntCorpsFight revenge = enter(defender, attacked.history_id);
+            Assert.Equal((lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK, attacker.Account.nickname), (revenge.res, revenge.e_nickname));
+            lego.RResultCorpsFight avenged = win(defender);
+            Assert.Equal((15, lego.CorpsHistroyStatus.REVENGE_WIN), (avenged.medal_change, avenged.history.status));
+            Assert.Equal(15, Week(defender.Account, "corps").score);
+            Assert.Equal(lego.CorpsHistroyStatus.ATTACKED_LOSE, attacker.Post<lego.RCorpsHistory>(new lego.QCorpsHistory()).lose_history.Single().status);
+            Assert.Equal(lego.CorpsFightResult.CORPS_FIGHT_EXPIRED_ERROR, enter(defender, attacked.history_id).res);
+        }
+        finally
+        {
+            foreach (PlayerState p in run.Server.Players.All) { p.mode_records.RemoveAll(x => x.mode == "corps"); p.corps = null; p.mode_fight = null; }
         }
     }
 }
