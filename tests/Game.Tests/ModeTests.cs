@@ -27,6 +27,9 @@ public class ModeTests : IClassFixture<LobbyRun>
         return (int)new DateTimeOffset(monday.AddDays(7 - 7 * weeksBack), TimeSpan.Zero).ToUnixTimeSeconds();
     }
 
+    // The game's account (Me is the newest account, and the peers below make accounts of their own).
+    private PlayerState Me { get { return run.Server.Players.All.First(x => x.useruid == GameMain.instance.clientInfo.useruId); } }
+
     private PlayerState Other(string nickname) { return run.Server.Players.All.First(x => x.nickname == nickname); }
 
     private static ModeRecord Entered(PlayerState player, string mode, int season, int score)
@@ -62,7 +65,7 @@ public class ModeTests : IClassFixture<LobbyRun>
     [Fact]
     public void InfinityLobbyRanksTheAccountsAndPaysLastWeeksRewardOnce()
     {
-        PlayerState me = run.Account, aria = Other("Aria"), bran = Other("Bran");
+        PlayerState me = Me, aria = Other("Aria"), bran = Other("Bran");
         Entered(aria, "infinity", Season(0), 900);
         Entered(bran, "infinity", Season(0), 300);
         Entered(me, "infinity", Season(1), 500);
@@ -103,7 +106,7 @@ public class ModeTests : IClassFixture<LobbyRun>
     [Fact]
     public void InfinityStartSpendsATicketAndEntersTheGameRoom()
     {
-        PlayerState me = run.Account;
+        PlayerState me = Me;
         OpenInfinityReady();
         int tickets = me.wallet.infinity_ticket.last_value;
         Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
@@ -117,7 +120,7 @@ public class ModeTests : IClassFixture<LobbyRun>
     [Fact]
     public void InfinityEntryWithoutATicketIsRefusedAndShown()
     {
-        PlayerState me = run.Account;
+        PlayerState me = Me;
         OpenInfinityReady();
         int tickets = me.wallet.infinity_ticket.last_value;
         me.wallet.infinity_ticket.last_value = 0;
@@ -140,16 +143,16 @@ public class ModeTests : IClassFixture<LobbyRun>
     }
 
     // The account's PvP party (the main one), as the party screen would have set it (Client.SyncParty of a reply).
-    private void PvpParty() { Client.instance.SyncParty(run.Account.party[0], PartyType.Pvp); }
+    private void PvpParty() { Client.instance.SyncParty(Me.party[0], PartyType.Pvp); }
 
     // E3: btn_pvp enters PvPLobby, which asks QForceRanking (this week's PvP scores of the accounts); PvPReady's
     // start sends QentForceFight with the PvP party; the server spends a ticket and matches the account nearest in
-    // score, whose party the game takes as the enemy before it enters GameRoom.
+    // score (the first account at the same score), whose party the game takes as the enemy before it enters GameRoom.
     [Fact]
     public void PvpLobbyRanksTheAccountsAndStartFightsTheNearestOne()
     {
-        PlayerState me = run.Account, aria = Other("Aria"), bran = Other("Bran");
-        Entered(aria, "force", Season(0), 1100);
+        PlayerState me = Me, aria = Other("Aria"), bran = Other("Bran");
+        Entered(aria, "force", Season(0), 1000);
         Entered(bran, "force", Season(0), 800);
         PvpParty();
         int tickets = me.wallet.force_ticket.last_value;
@@ -157,7 +160,7 @@ public class ModeTests : IClassFixture<LobbyRun>
         {
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp", () => Up(GameStateTypes.PvPLobby) && run.ServerAnswered("QForceRanking")),
                 "no PvPLobby; state " + GameRun.State());
-            Assert.Equal(new[] { ("Aria", 1, 1100), ("Bran", 2, 800) }, GameMain.instance.pvpAllRanker.Select(x => (x.nickname, x.rank, x.score)));
+            Assert.Equal(new[] { ("Aria", 1, 1000), ("Bran", 2, 800) }, GameMain.instance.pvpAllRanker.Where(x => x.nickname == "Aria" || x.nickname == "Bran").Select(x => (x.nickname, x.rank, x.score)));
             Assert.Equal(0, GameMain.instance.pvpMyRankerInfo.rank);
 
             Assert.True(GameRun.TapAndRunUntil("pvp_lobby/btn_ready pvp_ready/btn_start", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
@@ -180,7 +183,7 @@ public class ModeTests : IClassFixture<LobbyRun>
     [Fact]
     public void PvpEntryWithoutATicketIsRefusedAndShown()
     {
-        PlayerState me = run.Account;
+        PlayerState me = Me;
         PvpParty();
         int tickets = me.wallet.force_ticket.last_value;
         me.wallet.force_ticket.last_value = 0;
@@ -203,35 +206,35 @@ public class ModeTests : IClassFixture<LobbyRun>
     // The account's first corps party (the main one's members), as the party screen would have set it.
     private void CorpsParty()
     {
-        lego.Party main = run.Account.party[0];
+        lego.Party main = Me.party[0];
         Client.instance.SyncParty(new lego.Party { slot = 1, lcharacteruid = main.lcharacteruid, p1characteruid = main.p1characteruid, p2characteruid = main.p2characteruid }, PartyType.Suppression);
     }
 
     // E4: btn_corps enters CorpsLobby, which asks QCorpsRank (this week's medals of the accounts) and QCorpsHistory;
     // btn_corps_ready (confirming the empty corps parties) starts the legion mode: QEntCorpsFight with the corps
-    // parties; the server spends command_silver, counts the day's entry and matches the account nearest in medals,
-    // whose party the game sets up as the enemy legion before it enters GameRoom.
+    // parties; the server spends command_silver, counts the day's entry and matches the account nearest in medals (the
+    // first account at the same medals), whose party the game sets up as the enemy legion before it enters GameRoom.
     [Fact]
     public void CorpsLobbyRanksTheAccountsAndStartFightsTheNearestOne()
     {
-        PlayerState me = run.Account, aria = Other("Aria"), bran = Other("Bran");
-        Entered(aria, "corps", Season(0), 30);
+        PlayerState me = Me, aria = Other("Aria"), bran = Other("Bran");
+        Entered(aria, "corps", Season(0), 0);
         Entered(bran, "corps", Season(0), 10);
         CorpsParty();
         ulong silver = me.wallet.silver;
         try
         {
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps", () => Up(GameStateTypes.CorpsLobby)), "no CorpsLobby; state " + GameRun.State());
-            Assert.Equal(new[] { ("Aria", 1, 30), ("Bran", 2, 10) }, GameMain.instance.corpsAllRanker.Select(x => (x.nickname, x.rank, x.score)));
+            Assert.Equal(new[] { ("Bran", 1, 10), ("Aria", 2, 0) }, GameMain.instance.corpsAllRanker.Select(x => (x.nickname, x.rank, x.score)));
             Assert.True(run.ServerAnswered("QCorpsHistory"));
 
             Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
-            Assert.Equal("Bran", GameMain.instance.currentEnemyLegionInfo.playerNickName);
-            Assert.Equal(bran.party[0].lcharacteruid, GameMain.instance.currentEnemyLegionInfo.partyinfos[0].unitInfo.Single(x => x != null && x.characteruid != 0 && x.partyIndex == 0).characteruid);
+            Assert.Equal("Aria", GameMain.instance.currentEnemyLegionInfo.playerNickName);
+            Assert.Equal(aria.party[0].lcharacteruid, GameMain.instance.currentEnemyLegionInfo.partyinfos[0].unitInfo.Single(x => x != null && x.characteruid != 0 && x.partyIndex == 0).characteruid);
             Assert.Equal(silver - 100, me.wallet.silver);
             Assert.Equal(me.wallet.silver, GameMain.instance.clientInfo.wallet.silver);
             Assert.Equal((1, 1), (me.corps.today_enter_count, GameMain.instance.corpsPlayerInfo.todayEnterCount));
-            Assert.Equal(bran.useruid, me.mode_fight.opponent);
+            Assert.Equal(aria.useruid, me.mode_fight.opponent);
         }
         finally
         {
@@ -247,7 +250,7 @@ public class ModeTests : IClassFixture<LobbyRun>
     [Fact]
     public void CorpsEntryWithoutTheSilverIsRefusedAndShown()
     {
-        PlayerState me = run.Account;
+        PlayerState me = Me;
         CorpsParty();
         ulong silver = me.wallet.silver;
         me.wallet.silver = 50;
@@ -335,6 +338,7 @@ public class ModeTests : IClassFixture<LobbyRun>
         Assert.Equal((0, 50, 450, 500), (second.clear_round, second.score, second.best_score, second.total_score));
         ModeRecord week = Week(peer.Account, "infinity");
         Assert.Equal((450, 2, 90, 2), (week.score, week.best_round, week.best_time, week.enter_count));
+        peer.Account.mode_records.Clear();
     }
 
     // E3 rules: a PvP result moves both the player's and the opponent's week score by the same points (Elo, K 32),
