@@ -35,13 +35,14 @@ public class SessionTests
 
     // A3: the login screen's id and password (GUIlogin fills them from GameMain: the dev account's) go as Qlogin; the
     // server knows the id of its dev account file and logs in that account; Rlogin marks the login done and the game loads.
+    // The game hides the login group (GUIlogin.InitLoginButton), so no tap reaches btn_login: the test presses it as its
+    // UIButtonMessage would.
     [Fact]
     public void DevLoginWithTheIdAndPasswordLogsInTheAccountOfThatId()
     {
         using (GameRun run = Run())
         {
-            Assert.True(GameRun.TapAndRunUntil("login/btn_login",
-                () => GameMain.instance.loginSuccess && Application.loadedLevelName == "LoadingScene"), "no dev login; " + run.ServerLog());
+            Assert.True(PressLogin(null, () => GameMain.instance.loginSuccess && Application.loadedLevelName == "LoadingScene"), "no dev login; " + run.ServerLog());
             Assert.Equal(run.Server.Players.Find("dorlevio").useruid, GameMain.instance.clientInfo.useruId);
         }
     }
@@ -52,12 +53,22 @@ public class SessionTests
     {
         using (GameRun run = Run())
         {
-            Assert.True(GameRun.TapAndRunUntil("login/input_pw=guess login/btn_login", () => PopupShown() != null), "no error shown; " + run.ServerLog());
+            Assert.True(PressLogin("guess", () => PopupShown() != null), "no error shown; " + run.ServerLog());
             Assert.Equal(GameMain.instance.GetResString(lego.LoginResult.LOGIN_WRONG_PASSWORD_ERROR.ToString()), PopupShown());
             Assert.Contains("login: id 'dorlevio' refused: LOGIN_WRONG_PASSWORD_ERROR", run.ServerLog());
             Assert.False(GameMain.instance.loginSuccess);
             Assert.Null(run.Server.Players.Find("dorlevio"));
         }
+    }
+
+    // The hidden login button of the login screen, pressed once the screen takes input (with that password typed).
+    private static bool PressLogin(string password, Func<bool> done)
+    {
+        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUIlogin>() != null && UnityEngine.Object.FindObjectOfType<GUIlogin>().canAcceptEvent), "no login screen");
+        GUIlogin login = UnityEngine.Object.FindObjectOfType<GUIlogin>();
+        if (password != null) login.GetObject("login/AnchorCenter/pnl_Center/grp_login/grp_pw/input_pw/Label").GetComponent<UILabel>().text = password;
+        login.OnButton_btn_login(login.GetObject("login/AnchorCenter/pnl_Center/grp_login/btn_login"));
+        return GameRun.RunUntil(done);
     }
 
     // A7: with an activation code set, a new account's login asks for it (the ACTIVATION view); a wrong code typed there
