@@ -109,7 +109,7 @@ public class ModeTests : IClassFixture<LobbyRun>
         PlayerState me = Me;
         OpenInfinityReady();
         int tickets = me.wallet.infinity_ticket.last_value;
-        Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
+        Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
         Assert.Equal(tickets - 1, me.wallet.infinity_ticket.last_value);
         Assert.Equal(me.wallet.infinity_ticket.last_value, GameMain.instance.clientInfo.wallet.infinityTicket.inklastvalue);
         Assert.Equal((1, 1, 0), (me.infinity_run.inf_fight_id, me.infinity_run.round, me.infinity_run.score));
@@ -163,7 +163,7 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(new[] { ("Aria", 1, 1000), ("Bran", 2, 800) }, GameMain.instance.pvpAllRanker.Where(x => x.nickname == "Aria" || x.nickname == "Bran").Select(x => (x.nickname, x.rank, x.score)));
             Assert.Equal(0, GameMain.instance.pvpMyRankerInfo.rank);
 
-            Assert.True(GameRun.TapAndRunUntil("pvp_lobby/btn_ready pvp_ready/btn_start", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil("pvp_lobby/btn_ready pvp_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
             Assert.Equal("Aria", GameMain.instance.pvpUserName);
             lego.Party theirs = aria.party[0];
             Assert.Equal(new[] { theirs.lcharacteruid, theirs.p1characteruid, theirs.p2characteruid }, GameMain.instance.m_PVPUserUnitDatas.Select(x => x.characteruid));
@@ -228,9 +228,11 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(new[] { ("Bran", 1, 10), ("Aria", 2, 0) }, GameMain.instance.corpsAllRanker.Select(x => (x.nickname, x.rank, x.score)));
             Assert.True(run.ServerAnswered("QCorpsHistory"));
 
-            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => GameRun.State() == GameStateTypes.GameRoom), "no GameRoom\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
             Assert.Equal("Aria", GameMain.instance.currentEnemyLegionInfo.playerNickName);
-            Assert.Equal(aria.party[0].lcharacteruid, GameMain.instance.currentEnemyLegionInfo.partyinfos[0].unitInfo.Single(x => x != null && x.characteruid != 0 && x.partyIndex == 0).characteruid);
+            lego.Party theirs = aria.party[0];
+            Assert.Equal(new[] { theirs.lcharacteruid, theirs.p1characteruid, theirs.p2characteruid }.OrderBy(x => x),
+                GameMain.instance.currentEnemyLegionInfo.partyinfos[0].unitInfo.Where(x => x != null).Select(x => x.characteruid).OrderBy(x => x));
             Assert.Equal(silver - 100, me.wallet.silver);
             Assert.Equal(me.wallet.silver, GameMain.instance.clientInfo.wallet.silver);
             Assert.Equal((1, 1), (me.corps.today_enter_count, GameMain.instance.corpsPlayerInfo.todayEnterCount));
