@@ -76,6 +76,7 @@ public partial class PacketReciever : MonoBehaviour
         GameMain.instance.clientInfo.wallet.luna = rEntSoloRaid.wallet.luna;
         // The local player's own party always fills raid slot 0; support parties are written to
         // their server-given slot further down.
+        if (null == GameMain.instance.raidUserPartyInfo[0]) GameMain.instance.raidUserPartyInfo[0] = new PartyInfo();
         GameMain.instance.raidUserPartyInfo[0].unitInfo[0] = GameMain.instance.currentPartyInfo[0];
         GameMain.instance.raidUserPartyInfo[0].unitInfo[1] = GameMain.instance.currentPartyInfo[1];
         GameMain.instance.raidUserPartyInfo[0].unitInfo[2] = GameMain.instance.currentPartyInfo[2];

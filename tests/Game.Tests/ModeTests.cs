@@ -115,6 +115,56 @@ public class ModeTests : IClassFixture<LobbyRun>
         Assert.Equal((1, 1, 0), (me.infinity_run.inf_fight_id, me.infinity_run.round, me.infinity_run.score));
     }
 
+    // The decisive blows of a fight: every living enemy unit takes its hit points as damage from the player's leader,
+    // through the unit's own damage path (its death and the round's end conditions follow as in a fight).
+    private static bool StrikeEnemies()
+    {
+        Unit leader = UnitMgr.instance.me == null ? null : UnitMgr.instance.me.Target;
+        Unit[] enemies = UnitMgr.instance.GetUnits(UnitActiveTypes.All).Where(x => x != null && x.teamType == TeamTypes.Enemy && x.isAlive && x.hp > 0).ToArray();
+        if (leader == null || enemies.Length == 0) return false;
+        foreach (Unit enemy in enemies) enemy.AcceptDamage(new DamageInfo { attacker = leader.id, damage = new SafeInt(enemy.hp) });
+        return true;
+    }
+
+    private int Answered(string reply) { return run.ServerLog().Split('\n').Count(x => x.Contains("-> " + reply + " ")); }
+
+    // E2 fight: in GameRoom each floor's monsters fall (the test strikes them); each floor cleared sends
+    // QnextInfinityFight and the next floor comes; the last one's clear sends QresultInfinityFight; the server keeps the
+    // week's best run and pays its silver; the result dialog's confirm goes back, and the lobby ranks the player.
+    [Fact]
+    public void InfinityFloorsClearedEndInTheResultAndTheBestIsKept()
+    {
+        PlayerState me = Me;
+        OpenInfinityReady();
+        ulong silver = me.wallet.silver;
+        int nexts = Answered("RnextInfinityFight");
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
+            GameRun.Tap("ingame/chb_auto_run");
+            for (int floor = 1; floor <= 3; floor++)
+            {
+                int floorNow = floor;
+                Func<bool> ended = floor < 3 ? (Func<bool>)(() => Answered("RnextInfinityFight") == nexts + floorNow) : () => run.ServerAnswered("QresultInfinityFight");
+                Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return ended(); }, 900), "floor " + floor + " never ended\n" + run.ServerLog());
+            }
+            Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_infinity_result"), 600), "no result dialog; state " + GameRun.State() + "\n" + run.ServerLog());
+            ModeRecord week = Week(me, "infinity");
+            Assert.Equal(3, week.best_round);
+            Assert.Equal(silver + 100 + 150 + 200, me.wallet.silver);
+            Assert.Equal("3", Label("ingame/AnchorCenter/dlg_infinity_result/grp_in/grp_round/lbl_round_count"));
+
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_infinity_result_confirm", () => Up(GameStateTypes.InfiniteReady)), "not back; state " + GameRun.State());
+            Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_back", () => Up(GameStateTypes.InfiniteLobby)), "no lobby; state " + GameRun.State());
+            Assert.Equal((1, week.score), (GameMain.instance.infinityMyRank.rank, GameMain.instance.infinityMyRank.score));
+        }
+        finally
+        {
+            me.mode_records.Clear();
+            me.infinity_run = null;
+        }
+    }
+
     // E2 refusal: with no ticket left on the server the entry is refused with the wallet and shown; the game takes
     // the wallet, and its next start offers the luna entry instead (consume_luna 3000) without asking the server.
     [Fact]
