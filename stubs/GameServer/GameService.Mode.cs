@@ -568,7 +568,7 @@ namespace Servers
 			r.my_rank = mine != null ? ForceRow(mine) : new lego.ForceRanker { useruid = player.useruid, nickname = player.nickname, lcharacter_id = LeaderId(player), score = ForceStartScore };
 			r.general_rank.AddRange(all.Take(RankPage).Select(ForceRow));
 			r.friend_rank.AddRange(Ranking(Force, Season(0), WithFriends(player)).Select(ForceRow));
-			if (mine != null) r.force_fight_my_info = ForceInfo(mine.record);
+			r.force_fight_my_info = ForceInfo(mine != null ? mine.record : new ModeRecord { score = ForceStartScore });
 			r.reward = RewardOwed(player, lego.RewardType.FORCE_REWARD);
 			r.res = lego.ForceRankingResult.FORCE_RANKING_PACKET_RESULT_OK;
 			return r;

@@ -137,7 +137,7 @@ public class ModeTests : IClassFixture<LobbyRun>
         PlayerState me = Me;
         OpenInfinityReady();
         ulong silver = me.wallet.silver;
-        int nexts = Answered("RnextInfinityFight");
+        int nexts = Answered("RnextInfinityFight"), results = Answered("RresultInfinityFight");
         try
         {
             Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
@@ -145,7 +145,7 @@ public class ModeTests : IClassFixture<LobbyRun>
             for (int floor = 1; floor <= 3; floor++)
             {
                 int floorNow = floor;
-                Func<bool> ended = floor < 3 ? (Func<bool>)(() => Answered("RnextInfinityFight") == nexts + floorNow) : () => run.ServerAnswered("QresultInfinityFight");
+                Func<bool> ended = floor < 3 ? (Func<bool>)(() => Answered("RnextInfinityFight") == nexts + floorNow) : () => Answered("RresultInfinityFight") > results;
                 Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return ended(); }, 900), "floor " + floor + " never ended\n" + run.ServerLog());
             }
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_infinity_result"), 600), "no result dialog; state " + GameRun.State() + "\n" + run.ServerLog());
@@ -228,6 +228,36 @@ public class ModeTests : IClassFixture<LobbyRun>
         }
     }
 
+    // E3 fight: the opponent's party falls (the test strikes it), the round's WinRound ends the game and the game sends
+    // QresultForceFight; the server moves the player's and the opponent's scores by the same points and pays the win's
+    // fp; the PvP win dialog shows the scores and its confirm goes back to the PvP ready screen.
+    [Fact]
+    public void PvpFightWonMovesBothScores()
+    {
+        PlayerState me = Me, aria = Other("Aria");
+        PvpParty();
+        ulong fp = me.wallet.fp;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp pvp_lobby/btn_ready pvp_ready/btn_start", () => Up(GameStateTypes.GameRoom)),
+                "no GameRoom\n" + run.ServerLog());
+            GameRun.Tap("ingame/chb_auto_run");
+            PlayerState them = Other(GameMain.instance.pvpUserName);
+            int results = Answered("RresultForceFight");
+            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RresultForceFight") > results; }, 900), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_pvp_win"), 300), "no win dialog; result " + GameMain.instance.pvpResult);
+            Assert.Equal((1016, 984), (Week(me, "force").score, Week(them, "force").score));
+            Assert.Equal(fp + 10, me.wallet.fp);
+            Assert.Equal("16", Label("ingame/AnchorCenter/dlg_pvp_win/grp_in/grp_get_score/lbl_score_count"));
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_pvp_win_confirm", () => Up(GameStateTypes.PvPReady)), "not back; state " + GameRun.State());
+        }
+        finally
+        {
+            foreach (PlayerState p in run.Server.Players.All) p.mode_records.RemoveAll(x => x.mode == "force");
+            me.mode_fight = null;
+        }
+    }
+
     // E3 refusal: with no PvP ticket left on the server the entry is refused; the game goes back to the PvP lobby and
     // shows the refusal.
     [Fact]
@@ -295,6 +325,33 @@ public class ModeTests : IClassFixture<LobbyRun>
             me.corps = null;
             me.wallet.silver = silver;
             Client.instance.SyncWallet(me.wallet);
+        }
+    }
+
+    // E4 fight: the legion's rounds (one a corps party) fall to the player (the test strikes the enemy legion; empty
+    // slots count as the enemy's loss); the best of three sends QResultCorpsFight; the server pays the win's medals and
+    // keeps the fight in both histories; the win dialog's confirm goes back to the corps lobby.
+    [Fact]
+    public void CorpsFightWonGivesTheMedals()
+    {
+        PlayerState me = Me;
+        CorpsParty();
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => Up(GameStateTypes.GameRoom)),
+                "no GameRoom\n" + run.ServerLog());
+            PlayerState them = Other(GameMain.instance.currentEnemyLegionInfo.playerNickName);
+            int results = Answered("RResultCorpsFight");
+            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RResultCorpsFight") > results; }, 1800), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_corps_win"), 300), "no win dialog");
+            Assert.Equal((10, 10), (me.corps.today_medal, Week(me, "corps").score));
+            Assert.Equal(lego.CorpsHistroyStatus.ATTACKED_LOSE, them.corps.history.Last().status);
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_corps_win_confirm", () => Up(GameStateTypes.CorpsLobby)), "not back; state " + GameRun.State());
+        }
+        finally
+        {
+            foreach (PlayerState p in run.Server.Players.All) { p.mode_records.RemoveAll(x => x.mode == "corps"); p.corps = null; }
+            me.mode_fight = null;
         }
     }
 
