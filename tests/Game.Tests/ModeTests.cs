@@ -525,4 +525,38 @@ public class ModeTests : IClassFixture<LobbyRun>
             foreach (PlayerState p in run.Server.Players.All) { p.mode_records.RemoveAll(x => x.mode == "corps"); p.corps = null; p.mode_fight = null; }
         }
     }
+
+    // E6: in a raid room alone, btn_ready_alone asks QSoloRaidFriendList (the other accounts' parties as helpers);
+    // a helper taken and the start send QEntSoloRaid; the server spends a raid ticket and the game enters GameRoom with
+    // the helper's party; the boss falls (the test strikes it), the round's end sends QSoloRaidResult WIN and the server
+    // pays the map's raid_reward_info silver and luna.
+    [Fact]
+    public void SoloRaidWithAHelperEndsInTheRewards()
+    {
+        PlayerState me = Me;
+        int tickets = me.wallet.raid_ticket.last_value;
+        ulong silver = me.wallet.silver;
+        int results = Answered("RSoloRaidResult");
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_raid raid_lobby/btn_fast", () => Up(GameStateTypes.RaidReady)
+                && GameMain.instance.raidUsers.Count == 1, 600), "not in a raid room; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_ready_alone", () => Shown("raid_ready/AnchorCenter/dlg_raid_help_friend")
+                && GameMain.instance.soloPartyInfos.Count > 0), "no helper dialog\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil("itm_raid_ready_dlg_raid_help_friend_list/btn_select raid_ready/btn_raid_help_friend_with", () => Up(GameStateTypes.GameRoom)),
+                "no GameRoom\n" + run.ServerLog());
+            Assert.Equal(tickets - 1, me.wallet.raid_ticket.last_value);
+            ulong helper = Assert.Single(me.support_used).Key;
+            Assert.Equal(new[] { me.useruid, helper }, GameMain.instance.raidUsers.Select(x => x.useruid));
+            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RSoloRaidResult") > results; }, 1800), "no result\n" + run.ServerLog());
+            Assert.Contains("-> RSoloRaidResult SOLORAID_RESULT_PACKET_OK", run.ServerLog());
+            Assert.True(me.wallet.silver > silver);
+        }
+        finally
+        {
+            me.wallet.raid_ticket.last_value = tickets;
+            me.support_used.Clear();
+            me.solo_raid = 0;
+        }
+    }
 }
