@@ -487,14 +487,6 @@ namespace Servers
 		/// <summary>A PvP record starts the week at this score; a fight moves both scores by the Elo rule with this factor.</summary>
 		const int ForceStartScore = 1000, ForceK = 32;
 
-		/// <summary>An int of the constant table (0 when missing or not a number).</summary>
-		int Constant(string name)
-		{
-			lego.CONSTANT row = m_Data.GameData.constant.FirstOrDefault(x => x.constant_name == name);
-			int value;
-			return row != null && int.TryParse(row.constant_value, out value) ? value : 0;
-		}
-
 		/// <summary>A record of this week in a mode, made on first use with the mode's starting score.</summary>
 		static ModeRecord WeekRecord(PlayerState player, string mode)
 		{
