@@ -513,6 +513,21 @@ namespace Servers
 			return party != null && player.characters.Any(x => x.characteruid == party.lcharacteruid) ? party : null;
 		}
 
+		/// <summary>The party an account defends with in PvP: its PvP party when it has a leader, else its first party.</summary>
+		static lego.Party ForceParty(PlayerState player)
+		{
+			lego.Party party = player.pvp_party.FirstOrDefault();
+			return party != null && player.characters.Any(x => x.characteruid == party.lcharacteruid) ? party : DefenceParty(player);
+		}
+
+		/// <summary>The legion an account defends with: its dispatch parties with a leader (slots 1-3), else its first party.</summary>
+		static List<lego.Party> CorpsParties(PlayerState player)
+		{
+			List<lego.Party> parties = player.dispatch_party.Where(x => player.characters.Any(c => c.characteruid == x.lcharacteruid)).Take(3).ToList();
+			if (parties.Count == 0) parties.Add(DefenceParty(player));
+			return parties.Select((x, i) => new lego.Party { slot = i + 1, lcharacteruid = x.lcharacteruid, p1characteruid = x.p1characteruid, p2characteruid = x.p2characteruid }).ToList();
+		}
+
 		/// <summary>The opponent for the player in a mode: the other account with a party whose score is nearest.</summary>
 		PlayerState Opponent(PlayerState player, string mode)
 		{
@@ -583,7 +598,7 @@ namespace Servers
 		/// <summary>
 		/// Enters a PvP fight: the open force_fight_info row, a party of the player's own; one PvP ticket (ENTER_TICKET) or
 		/// consume_luna 4000's price (ENTER_LUNA) with the enchants; too little is refused with the wallet. The opponent
-		/// is the other account nearest in score; its first party fights (e_*).
+		/// is the other account nearest in score; its PvP party (else its first party) fights (e_*).
 		/// </summary>
 		object EnterForceFight(Call call)
 		{
@@ -637,7 +652,7 @@ namespace Servers
 			m_Server.Players.Save();
 			m_Server.Write("mode: " + player.nickname + " fights " + opponent.nickname + " (PvP)");
 
-			lego.Party party = DefenceParty(opponent);
+			lego.Party party = ForceParty(opponent);
 			r.res = lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PACKET_RESULT_OK;
 			r.wallet = player.wallet;
 			r.e_nickname = opponent.nickname;
@@ -812,7 +827,7 @@ namespace Servers
 		/// one at least with a leader; vip_reward's add_corps_ink entries a day, more for consume_luna 7000's price
 		/// (luna_enter); command_silver (command_revenge_silver to avenge a lost defence, history_id) is spent, too little
 		/// is refused with the wallet. The opponent (the other account nearest in medals, or the one avenged) defends
-		/// with its first party.
+		/// with its dispatch parties (else its first party).
 		/// </summary>
 		object EnterCorpsFight(Call call)
 		{
@@ -883,13 +898,13 @@ namespace Servers
 			m_Server.Players.Save();
 			m_Server.Write("mode: " + player.nickname + (avenged != null ? " avenges on " : " fights ") + opponent.nickname + " (corps)");
 
-			lego.Party party = DefenceParty(opponent);
+			List<lego.Party> legion = CorpsParties(opponent);
 			r.res = lego.CorpsFightResult.CORPS_FIGHT_PACKET_RESULT_OK;
 			r.wallet = player.wallet;
 			r.today_enter_count = day.today_enter_count;
 			r.e_nickname = opponent.nickname;
-			r.e_party.Add(new lego.Party { slot = 1, lcharacteruid = party.lcharacteruid, p1characteruid = party.p1characteruid, p2characteruid = party.p2characteruid });
-			r.e_character.AddRange(opponent.characters.Where(x => x.characteruid == party.lcharacteruid || x.characteruid == party.p1characteruid || x.characteruid == party.p2characteruid));
+			r.e_party.AddRange(legion);
+			r.e_character.AddRange(opponent.characters.Where(x => legion.Any(p => x.characteruid == p.lcharacteruid || x.characteruid == p.p1characteruid || x.characteruid == p.p2characteruid)));
 			r.e_score = WeekScore(opponent, Corps);
 			return r;
 		}
