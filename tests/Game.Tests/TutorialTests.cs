@@ -187,4 +187,25 @@ public class TutorialTests
             Assert.False(GameRun.RunUntil(() => Playing() != "", 60), "a completed tutorial started again: " + Playing());
         }
     }
+
+    // The repeated run (SequenceAdventure, started by the adventure ready screen's continuity button on a stage cleared
+    // before): the stage's battle in GameRoom under the tutorial's auto_ingame screen, its win, the success countdown's
+    // "again" back to the adventure ready screen (GOTOSTATE.WORLD), where the run stops at the VIP's run count.
+    [Fact]
+    public void RepeatedRunPlaysTheStageAndStopsAtItsCount()
+    {
+        using (GameRun run = NewAccountWithout(TutorialNames.SequenceAdventure))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => GameRun.State() == GameStateTypes.Lobby, 1500));
+            run.Account.stage_clears.Add(new lego.Stage { stage_id = 1, clear_sum = 1 });
+            AdventureTests.OpenFirstStage(run);
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_adv_continuity",
+                () => Playing() == "SequenceAdventure" && GameRun.State() == GameStateTypes.GameRoom, 600), "no repeated run; state " + GameRun.State());
+            GameRun.Tap("ingame/chb_auto_run");
+            Assert.True(GameRun.RunUntil(() => Playing() == "", 1800), "the repeated run did not stop; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
+            Assert.True(run.ServerLog().Contains("QstageResult seq") && run.ServerLog().Contains("STAGE_RESULT_PACKET_RESULT_OK"), run.ServerLog());
+            Assert.DoesNotContain((int)TutorialNames.SequenceAdventure, run.Account.complete_tutorial);
+        }
+    }
 }
