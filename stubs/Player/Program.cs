@@ -51,8 +51,9 @@ namespace Player
 					case "--state": state = value; i++; break;
 					case "--complete-tutorial":
 						// "all": every tutorial the game names (TutorialNames past 0), so that none takes the lobby.
-						// The Flow* ids (the raid invite's and the timed raid's way to the raid) are no tutorials to complete.
-						if (value == "all") tutorials.AddRange(Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>().Where(x => (int)x > 0 && !x.ToString().StartsWith("Flow")).Cast<int>());
+						// The Flow* ids (the raid invite's and the timed raid's way to the raid) and SequenceAdventure (the
+						// repeated run, which stops and never completes) are no tutorials to complete.
+						if (value == "all") tutorials.AddRange(Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>().Where(x => (int)x > 0 && !x.ToString().StartsWith("Flow") && x != TutorialNames.SequenceAdventure).Cast<int>());
 						// "-ID" (after "all"): that tutorial left to play.
 						else if (value.StartsWith("-")) tutorials.Remove(-int.Parse(value));
 						else tutorials.Add(int.Parse(value));
