@@ -3,7 +3,8 @@
 // A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
 // screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
 // --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
-// field Name), a left click at a screen point, a key pressed and released. --type "screen/input_name=text" types into
+// field Name), a left click at a screen point, a key pressed and released; --touch is a finger on the battle field (a
+// unit, a point of the ground or of the screen: InputMgr's click). --type "screen/input_name=text" types into
 // that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
 // sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown. --server URL joins the server another
 // Player started (it prints its URL) instead of starting one, so that two players meet there (a raid room); either way the
@@ -24,7 +25,7 @@ namespace Player
 	public static class Program
 	{
 		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
-			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]"
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE] [--touch unit:ID|field:X,Z|X,Y]..."
 			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
 		public static int Main(string[] args)
@@ -62,7 +63,7 @@ namespace Player
 					// Typed text: taken in order with the taps, once the screen is up (screen/input_name=text).
 					case "--type": taps.Enqueue(value); i++; break;
 					case "--scene": scene = value; i++; break;
-					case "--gui": case "--click": case "--key": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
+					case "--gui": case "--click": case "--key": case "--touch": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
 					case "--pick": FileBrowser.pick = Path.GetFullPath(value); i++; break;
 					// The platform operator's switches (PlatformSettings).
 					case "--activation-code": platform.ActivationCode = value; i++; break;
@@ -240,6 +241,15 @@ namespace Player
 				string[] xy = value.Split(',');
 				Input.mousePosition = new Vector3(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture), 0f);
 			}
+			else if (kind == "touch")
+			{
+				if (s_Step == 0)
+				{
+					Vector3? point = TouchPoint(value);
+					if (point == null) return false;
+					Input.mousePosition = point.Value;
+				}
+			}
 			else key = (KeyCode)Enum.Parse(typeof(KeyCode), value, true);
 			s_Step++;
 			Input.down = s_Step == 1 ? key : KeyCode.None;
@@ -247,6 +257,27 @@ namespace Player
 			if (s_Step < 3) return false;
 			s_Step = 0;
 			return true;
+		}
+
+		// A finger on the battle field, once the battle takes input (InputMgr) in a ready round: the screen point (Camera.main)
+		// of the body of the living unit of that character id nearest the player's unit ("unit:ID"), of a point of the
+		// ground ("field:X,Z"), or a screen point ("X,Y"); null until then.
+		static Vector3? TouchPoint(string value)
+		{
+			if (InputMgr.instance == null || !InputMgr.instance.acceptInput || RoundMgr.instance == null || !RoundMgr.instance.readyRound
+				|| Camera.main == null || UnitMgr.instance.me == null || !UnitMgr.instance.me.IsAlive) return null;
+			string[] xy = value.Substring(value.IndexOf(':') + 1).Split(',');
+			if (value.StartsWith("unit:"))
+			{
+				Unit me = UnitMgr.instance.me.Target;
+				Unit unit = UnitMgr.instance.GetUnits(UnitActiveTypes.All).Where(u => u != null && u.isAlive && u.gameObject.activeInHierarchy
+					&& u.unitInfo.characterId == int.Parse(xy[0])).OrderBy(u => (u.transform.position - me.transform.position).sqrMagnitude).FirstOrDefault();
+				if (unit == null) return null;
+				Collider body = unit.GetComponent<Collider>();
+				return Camera.main.WorldToScreenPoint(body == null ? unit.transform.position : body.bounds.center);
+			}
+			float x = float.Parse(xy[0], CultureInfo.InvariantCulture), y = float.Parse(xy[1], CultureInfo.InvariantCulture);
+			return value.StartsWith("field:") ? Camera.main.WorldToScreenPoint(new Vector3(x, 0f, y)) : new Vector3(x, y, 0f);
 		}
 
 		// Where the server hands out the pushes waiting for a device (GET <PushUrl><udid>: one "title|msg|ext" line each).

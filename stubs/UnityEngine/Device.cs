@@ -263,6 +263,8 @@ namespace UnityEngine
 		static LayerMask()
 		{
 			s_Names[0] = "Default"; s_Names[1] = "TransparentFX"; s_Names[2] = "Ignore Raycast"; s_Names[4] = "Water"; s_Names[5] = "UI";
+			// The project's first user layers (InputMgr picks the battle field and the units by them: Floor 8, Character 9).
+			s_Names[8] = "Floor"; s_Names[9] = "Character";
 		}
 
 		int m_Mask;
