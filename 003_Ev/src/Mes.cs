@@ -299,10 +299,10 @@ public abstract class Mes : MonoBehaviour
 			return;
 		}
 		// The idle action is restored only for a live owner and only if this effect had set an
-		// action.
+		// action; the action it set ends with it (a freeze or stun refuses every other action).
 		if( FSMStateActionTypes.None != mesInfo.actionTypes && null != owner && true == owner.IsAlive && true == owner.Target.isAlive )
 		{
-			owner.Target.fsm.SetAction(FSMStateActionTypes.BattleIdleAction);
+			owner.Target.fsm.SetAction(FSMStateActionTypes.BattleIdleAction, false, owner.Target.fsm.currentState.currentAction.actionType == mesInfo.actionTypes);
 		}
 			
 		// note : Freezing 빙결, Stun 기절
