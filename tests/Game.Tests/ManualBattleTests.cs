@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Servers;
 using UnityEngine;
@@ -136,5 +138,44 @@ public class ManualBattleTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.RunUntil(() => Action(leader) != FSMStateActionTypes.BattleMesAction, 300), "the leader never thawed");
         Assert.True(freeze.playTime >= freeze.duration, "thawed before the freeze's time");
         Assert.True(GameRun.RunUntil(() => attacker.curHP < attacker.curMaxHP, 300), "the leader never hit back; leader " + Action(leader));
+    }
+
+    // Two Players in one raid room (issue 23): this one opens a room (btn_fast); a second Player process given this
+    // server (--server) joins it and readies; this chief starts; each touches the boss, their leaders fight it (the
+    // chief's client reports the hits), NGameClear; each goes back by the result and the room to the lobby (QRaidOut).
+    [Fact]
+    public void TwoPlayersClearTheRaidByTouchingTheBoss()
+    {
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_raid raid_lobby/btn_fast", () => GameRun.State() == GameStateTypes.RaidReady, 300),
+            "no raid room; state " + GameRun.State() + "\n" + run.ServerLog());
+        ProcessStartInfo start = new ProcessStartInfo("dotnet") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+        foreach (string arg in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--server", run.Server.BaseUrl, "--data", Path.Combine(run.Folder, "second"),
+            "--tap", "waiting/btn_touch_screen", "--tap", "lobby/btn_battle", "--tap", "battle_ready/btn_raid", "--tap", "raid_lobby/btn_fast", "--tap", "raid_ready/btn_ready",
+            "--touch", "unit:9101", "--tap", "ingame/btn_raid_result_waiting_room", "--tap", "raid_ready/btn_lobby", "--frames", "3000" }) start.ArgumentList.Add(arg);
+        List<string> second = new List<string>();
+        Func<string> printed = () => { lock (second) return string.Join("\n", second); };
+        Func<string, int> logged = text => run.ServerLog().Split('\n').Count(x => x.StartsWith("raid: ") && x.Contains(text));
+        using (Process other = Process.Start(start))
+        {
+            other.OutputDataReceived += (s, e) => { if (e.Data != null) lock (second) second.Add(e.Data); };
+            other.ErrorDataReceived += (s, e) => { };
+            other.BeginOutputReadLine();
+            other.BeginErrorReadLine();
+            try
+            {
+                int cleared = logged(" cleared"), left = logged(" leaves room");
+                Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_raid_start", () => GameRun.State() == GameStateTypes.GameRoom, 3000),
+                    "the room never started; state " + GameRun.State() + "\n" + run.ServerLog() + "\n" + printed());
+                Assert.True(GameRun.TapAndRunUntil("touch:unit:9101", () => Target(Leader()) == UnitMgr.instance.GetBoss(), 900), "the touch never sent the leader at the boss");
+                Assert.True(GameRun.RunUntil(() => logged(" cleared") > cleared, 3000), "the raid was never cleared\n" + run.ServerLog() + "\n" + printed());
+                Assert.True(GameRun.TapAndRunUntil("ingame/btn_raid_result_waiting_room raid_ready/btn_lobby", () => GameRun.State() == GameStateTypes.Lobby && logged(" leaves room") >= left + 2, 3000),
+                    "both did not leave the room; state " + GameRun.State() + "\n" + run.ServerLog() + "\n" + printed());
+                Assert.True(GameRun.RunUntil(() => printed().Split('\n').Count(x => x.EndsWith("state Lobby")) == 2, 900), "the second Player never came back to its lobby\n" + printed());
+            }
+            finally
+            {
+                if (!other.HasExited) other.Kill();
+            }
+        }
     }
 }
