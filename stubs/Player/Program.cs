@@ -4,7 +4,8 @@
 // screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
 // --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
 // field Name), a left click at a screen point, a key pressed and released; --touch is a finger on the battle field (a
-// unit, a point of the ground or of the screen: InputMgr's click). --type "screen/input_name=text" types into
+// unit, a point of the ground or of the screen: InputMgr's click); --pinch DELTA spreads two fingers DELTA pixels in the
+// battle, --long-press screen/btn_name holds a finger on that button (FingerGestures' recognizers). --type "screen/input_name=text" types into
 // that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
 // sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown. --server URL joins the server another
 // Player started (it prints its URL) instead of starting one, so that two players meet there (a raid room); either way the
@@ -25,7 +26,7 @@ namespace Player
 	public static class Program
 	{
 		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
-			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE] [--touch unit:ID|field:X,Z|X,Y]..."
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE] [--touch unit:ID|field:X,Z|X,Y]... [--pinch DELTA]... [--long-press screen/btn_name]..."
 			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
 		public static int Main(string[] args)
@@ -63,7 +64,7 @@ namespace Player
 					// Typed text: taken in order with the taps, once the screen is up (screen/input_name=text).
 					case "--type": taps.Enqueue(value); i++; break;
 					case "--scene": scene = value; i++; break;
-					case "--gui": case "--click": case "--key": case "--touch": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
+					case "--gui": case "--click": case "--key": case "--touch": case "--pinch": case "--long-press": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
 					case "--pick": FileBrowser.pick = Path.GetFullPath(value); i++; break;
 					// The platform operator's switches (PlatformSettings).
 					case "--activation-code": platform.ActivationCode = value; i++; break;
@@ -235,6 +236,7 @@ namespace Player
 				s_Step = GUI.pressed == null ? 0 : 1;
 				return s_Step == 0;
 			}
+			if (kind == "pinch" || kind == "long-press") return Fingers(kind, value);
 			KeyCode key = KeyCode.Mouse0;
 			if (kind == "click")
 			{
@@ -262,10 +264,15 @@ namespace Player
 		// A finger on the battle field, once the battle takes input (InputMgr) in a ready round: the screen point (Camera.main)
 		// of the body of the living unit of that character id nearest the player's unit ("unit:ID"), of a point of the
 		// ground ("field:X,Z"), or a screen point ("X,Y"); null until then.
+		static bool BattleTakesInput()
+		{
+			return InputMgr.instance != null && InputMgr.instance.acceptInput && RoundMgr.instance != null && RoundMgr.instance.readyRound
+				&& Camera.main != null && UnitMgr.instance.me != null && UnitMgr.instance.me.IsAlive;
+		}
+
 		static Vector3? TouchPoint(string value)
 		{
-			if (InputMgr.instance == null || !InputMgr.instance.acceptInput || RoundMgr.instance == null || !RoundMgr.instance.readyRound
-				|| Camera.main == null || UnitMgr.instance.me == null || !UnitMgr.instance.me.IsAlive) return null;
+			if (!BattleTakesInput()) return null;
 			string[] xy = value.Substring(value.IndexOf(':') + 1).Split(',');
 			if (value.StartsWith("unit:"))
 			{
@@ -278,6 +285,38 @@ namespace Player
 			}
 			float x = float.Parse(xy[0], CultureInfo.InvariantCulture), y = float.Parse(xy[1], CultureInfo.InvariantCulture);
 			return value.StartsWith("field:") ? Camera.main.WorldToScreenPoint(new Vector3(x, 0f, y)) : new Vector3(x, y, 0f);
+		}
+
+		// Fingers on the screen (Input.touches) once the battle takes input: a pinch puts two fingers 200 pixels apart about
+		// the middle, then DELTA pixels further apart, then lifts them; a long press holds one finger on the button (its
+		// screen's camera's view of it) for the screen's LongPressRecognizer time and lifts it, and NGUI sends the button's
+		// click on the release (OnButton_btn_name).
+		static bool Fingers(string kind, string value)
+		{
+			if (s_Step == 0 && !BattleTakesInput()) return false;
+			if (kind == "pinch")
+			{
+				float gap = 200f + (s_Step == 0 ? 0f : float.Parse(value, CultureInfo.InvariantCulture));
+				Vector2 middle = new Vector2(Screen.width / 2f, Screen.height / 2f), half = new Vector2(gap / 2f, 0f);
+				Input.touches = s_Step < 2 ? new[] { new Touch { fingerId = 0, position = middle - half }, new Touch { fingerId = 1, position = middle + half } } : new Touch[0];
+				if (++s_Step < 3) return false;
+				s_Step = 0;
+				return true;
+			}
+			int slash = value.IndexOf('/');
+			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == value.Substring(0, slash) && r.canAcceptEvent);
+			Transform button = root == null ? null : root.transform.GetComponentsInChildren<Transform>().FirstOrDefault(t => t.name == value.Substring(slash + 1));
+			Camera camera = root == null ? null : root.GetComponent<Camera>();
+			if (button == null || camera == null) { Input.touches = new Touch[0]; s_Step = 0; return false; }
+			LongPressRecognizer recognizer = root.GetComponent<LongPressRecognizer>();
+			int frames = (int)Math.Ceiling((recognizer == null ? 1f : recognizer.Duration) * 30f) + 2;
+			Collider body = button.GetComponent<Collider>();
+			Vector3 point = camera.WorldToScreenPoint(body == null ? button.position : body.bounds.center);
+			Input.touches = s_Step < frames ? new[] { new Touch { fingerId = 0, position = new Vector2(point.x, point.y) } } : new Touch[0];
+			if (++s_Step <= frames) return false;
+			s_Step = 0;
+			root.gameObject.SendMessage("OnButton_" + button.name, button.gameObject, SendMessageOptions.DontRequireReceiver);
+			return true;
 		}
 
 		// Where the server hands out the pushes waiting for a device (GET <PushUrl><udid>: one "title|msg|ext" line each).

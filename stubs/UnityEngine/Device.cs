@@ -103,8 +103,9 @@ namespace UnityEngine
 		public static KeyCode down { get { return s_Down; } set { s_Down = value; if (value != KeyCode.None) s_Held = value; } }
 		public static KeyCode up { get { return s_Up; } set { s_Up = value; if (value == s_Held) s_Held = KeyCode.None; } }
 		public static Vector3 acceleration { get { return Vector3.zero; } }
-		public static int touchCount { get { return 0; } }
-		public static Touch[] touches { get { return new Touch[0]; } }
+		// The fingers on the screen this frame (the host sets them; none by default).
+		public static Touch[] touches { get; set; } = new Touch[0];
+		public static int touchCount { get { return touches.Length; } }
 		public static bool anyKey { get { return false; } }
 		public static bool anyKeyDown { get { return false; } }
 		public static bool multiTouchEnabled { get; set; } = true;
@@ -114,7 +115,7 @@ namespace UnityEngine
 		public static Compass compass { get; } = new Compass();
 		public static LocationService location { get; } = new LocationService();
 
-		public static Touch GetTouch(int index) { throw new ArgumentOutOfRangeException("index", "There are no touches."); }
+		public static Touch GetTouch(int index) { return touches[index]; }
 		public static bool GetKey(KeyCode key) { return key != KeyCode.None && key == s_Held; }
 		public static bool GetKey(string name) { return false; }
 		public static bool GetKeyDown(KeyCode key) { return key != KeyCode.None && key == down; }
