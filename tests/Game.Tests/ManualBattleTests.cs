@@ -178,4 +178,31 @@ public class ManualBattleTests : IClassFixture<LobbyRun>
             }
         }
     }
+
+    // I5: in the battle the camera stays behind the leader at the stay preset's distance (12); two fingers pinched 100
+    // pixels closer bring it 2 nearer, a long press on btn_stay saves that as the user's stay preset
+    // (UserCameraPreset.xml), and the next battle's camera starts from it.
+    [Fact]
+    public void APinchAndALongPressOnStaySaveTheCameraPresetTheNextBattleStartsFrom()
+    {
+        string file = Path.Combine(Application.persistentDataPath, "UserCameraPreset.xml");
+        File.Delete(file);
+        EnterStage1();
+        Assert.Equal(CameraMode.Stay, CameraMgr.instance.cameraMode);
+        Assert.True(GameRun.RunUntil(() => Math.Abs(CameraDistance() - 12f) < 0.2f, 300), "the camera is not at the stay preset's distance: " + CameraDistance());
+        Assert.True(GameRun.TapAndRunUntil("pinch:-100 long-press:ingame/btn_stay", () => File.Exists(file), 300), "no preset saved");
+        System.Xml.Linq.XElement stay = System.Xml.Linq.XElement.Load(file).Element("UserPreset").Element("_" + (int)UserPresetInfoTypes.Stay);
+        Assert.Equal("False", (string)stay.Element("IsDefault").Attribute("Value"));
+        Assert.Equal(10f, float.Parse((string)stay.Element("Distance").Attribute("Value")), 2);
+        RoundMgr.instance.ReleaseCommon();
+        run.BackToLobby();
+        EnterStage1();
+        Assert.True(GameRun.RunUntil(() => Math.Abs(CameraDistance() - 10f) < 0.2f, 300), "the next battle's camera is not at the saved distance: " + CameraDistance());
+    }
+
+    private static float CameraDistance()
+    {
+        Vector3 offset = CameraMgr.instance.transform.position - Leader().transform.position;
+        return new Vector2(offset.x, offset.z).magnitude;
+    }
 }
