@@ -261,15 +261,16 @@ namespace Player
 			return true;
 		}
 
-		// A finger on the battle field, once the battle takes input (InputMgr) in a ready round: the screen point (Camera.main)
-		// of the body of the living unit of that character id nearest the player's unit ("unit:ID"), of a point of the
-		// ground ("field:X,Z"), or a screen point ("X,Y"); null until then.
+		// The battle takes input (InputMgr) in a ready round, the player's unit alive.
 		static bool BattleTakesInput()
 		{
 			return InputMgr.instance != null && InputMgr.instance.acceptInput && RoundMgr.instance != null && RoundMgr.instance.readyRound
 				&& Camera.main != null && UnitMgr.instance.me != null && UnitMgr.instance.me.IsAlive;
 		}
 
+		// A finger on the battle field, once the battle takes input: the screen point (Camera.main) of the body of the living
+		// unit of that character id nearest the player's unit ("unit:ID"), of a point of the ground ("field:X,Z"), or a
+		// screen point ("X,Y"); null until then.
 		static Vector3? TouchPoint(string value)
 		{
 			if (!BattleTakesInput()) return null;
