@@ -1,7 +1,7 @@
 // Stand-in for Unity's device, input and engine-settings classes (Unity 4.x): Screen (size from env
-// UNITY_SCREEN_WIDTH/UNITY_SCREEN_HEIGHT, default 1280x720), Input (no keys, mouse or touches), SystemInfo (this
-// machine where it is known, plain values otherwise), Handheld, Network, Physics (nothing is hit), LayerMask, Gizmos,
-// GL, lightmaps. There is no device: nothing here vibrates, draws or senses.
+// UNITY_SCREEN_WIDTH/UNITY_SCREEN_HEIGHT, default 1280x720), Input (the host's keys, clicks and touches), SystemInfo (this
+// machine where it is known, plain values otherwise), Handheld, Network, Physics (a layer-masked raycast meets the colliders), LayerMask, Gizmos,
+// GL, lightmaps. There is no device: nothing here vibrates or draws.
 using System;
 using System.Collections.Generic;
 

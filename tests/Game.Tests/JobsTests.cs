@@ -6,10 +6,11 @@ using UnityEngine;
 using Xunit;
 using static NetworkTests;
 
-// The jobs that run without a game server (flow.md §4): the option dialog (B9), the user camera preset (I5) and the
+// The jobs that run without a game server (flow.md §4): the option dialog (B9) and the
 // re-serialized reply cache (J4). Each goes through the game's components on GameObjects, driven by PlayerLoop.RunFrame,
 // with the files under a temporary persistentDataPath. (The tools I1-I4 run from the Player's scenes: ToolsTests; the
-// crash report (A15) runs in the Player's scenes against the server stand-in: GameRun.)
+// camera preset (I5) in the Player's battle: ManualBattleTests; the crash report (A15) runs in the Player's scenes
+// against the server stand-in: GameRun.)
 [Collection("game")]
 public class JobsTests
 {
@@ -159,52 +160,6 @@ public class JobsTests
                 ResponseCache.instance.Clear();
                 EndRun(folder);
             }
-        }
-    }
-
-    // I5: the battle camera loads the player's Stay preset from UserCameraPreset.xml; after a pinch, a long press on
-    // btn_stay keeps the zoom as the player's preset and saves it to the same file.
-    [Fact]
-    public void CameraPresetIsLoadedFromTheFileAndAPinchedZoomIsSavedBack()
-    {
-        PlayerLoop.Reset();
-        string folder = UsePersistentFolder();
-        try
-        {
-            string file = Path.Combine(folder, "UserCameraPreset.xml");
-            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Root><UserPreset><_0>"
-                + "<IsDefault Value=\"True\" /><Distance Value=\"4\" /><Rotation Value=\"30\" /><Height Value=\"2\" />"
-                + "<Damping Value=\"3\" /><LerpTime Value=\"0\" /><UserPresetInfoTypes Value=\"Stay\" /></_0></UserPreset></Root>");
-
-            new GameObject("GameMain").AddComponent<GameMain>();
-            new GameObject("PathMgr").AddComponent<PathMgr>();
-            new GameObject("SpawnerMgr").AddComponent<SpawnerMgr>();
-            new GameObject("GameStateMgr").AddComponent<GameStateMgr>();
-            GameObject camera = new GameObject("Main Camera");
-            camera.AddComponent<Camera>();
-            camera.AddComponent<CameraMgr>();
-            // The preset file is read through WWW; the camera's own BuildCameraInfo waits on this flag the same way.
-            FieldInfo loaded = typeof(CameraMgr).GetField("m_UserCameraLoadComplete", BindingFlags.Instance | BindingFlags.NonPublic);
-            Assert.True(RunUntil(() => (bool)loaded.GetValue(CameraMgr.instance)), "the preset file was never read");
-
-            // Auto camera in Stay mode (GUIingame), the player pinches (the recognizer's message), then long-presses btn_stay.
-            CameraMgr.instance.cameraType = CameraTypes.Auto;
-            CameraMgr.instance.cameraMode = CameraMode.Stay;
-            CameraMgr.instance.InitCameraPosition(CameraMode.Stay);
-            camera.SendMessage("OnPinch", new PinchGesture { Delta = 50f });
-            CameraMgr.instance.UserCameraPresetData(UserPresetInfoTypes.Stay);
-
-            System.Xml.Linq.XElement stay = System.Xml.Linq.XElement.Load(file).Element("UserPreset").Element("_0");
-            Assert.Equal("False", stay.Element("IsDefault").Attribute("Value").Value);
-            Assert.Equal(4f - 50f * 0.02f * 0.3f, float.Parse(stay.Element("Distance").Attribute("Value").Value), 3);
-            Assert.Equal(30f, float.Parse(stay.Element("Rotation").Attribute("Value").Value));
-            Assert.Equal(2f, float.Parse(stay.Element("Height").Attribute("Value").Value));
-            Assert.Equal(3f, float.Parse(stay.Element("Damping").Attribute("Value").Value));
-            Assert.Equal("Stay", stay.Element("UserPresetInfoTypes").Attribute("Value").Value);
-        }
-        finally
-        {
-            EndRun(folder);
         }
     }
 
