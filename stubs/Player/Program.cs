@@ -174,6 +174,8 @@ namespace Player
 		static int s_ShownFrames;
 		const int ReadingFrames = 10;
 		static string s_Seen;
+		static int s_SeenFrames;
+		const int ReactionFrames = 2;
 
 		public static bool Tap(string path)
 		{
@@ -198,9 +200,11 @@ namespace Player
 			if (target != null && !target.gameObject.activeInHierarchy) return false;
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
 			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
-			// A press comes a frame after its screen was seen taking input (the screen finishes what it shows first); a
-			// checkbox, made with its list, is drawn from the frame after it is first seen.
-			if (s_Seen != path) { s_Seen = path; return false; }
+			// A press comes two frames after its screen was seen taking input (the screen finishes what it shows first, as
+			// a list a loading end refills; a player's finger is no faster); a checkbox, made with its list, is drawn from the
+			// frame after it is first seen.
+			if (s_Seen != path) { s_Seen = path; s_SeenFrames = 0; return false; }
+			if (++s_SeenFrames < ReactionFrames) return false;
 			s_Seen = null;
 			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();
 			if (input != null)
