@@ -1,0 +1,42 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Jobs whose first tests began past the player's own way in (flow.md §4), from one run booted to the Lobby for an
+// account past every tutorial, as the Player taps them.
+[Collection("game")]
+public class LeftoverTests : IClassFixture<LobbyRun>
+{
+    private readonly LobbyRun run;
+
+    public LeftoverTests(LobbyRun run)
+    {
+        this.run = run;
+        run.BackToLobby();
+    }
+
+    private static bool Up(GameStateTypes state)
+    {
+        return GameRun.State() == state && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent;
+    }
+
+    private static string Label(string path) { return GameStateMgr.instance.currentGameState.uiRoot.GetObject(path).GetComponent<UILabel>().text; }
+
+    // B10 ticket countdown: an infinity entry spends one of the full tickets (the server starts its refill time then);
+    // back on the infinity lobby the count shows one below the VIP cap and the time to the next ticket counts down
+    // from the wallet's ticket time (one an hour); once an hour has passed the ticket is credited and the count is full.
+    [Fact]
+    public void InfinityTicketCountsDownOnceOneIsSpent()
+    {
+        const string Join = "infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_join_time/";
+        int cap = GameMain.instance.vipMgr.GetAddInfinityInk();
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_infinity infinity_lobby/btn_ready infinity_ready/btn_start",
+            () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
+        run.BackToLobby();
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_infinity", () => Up(GameStateTypes.InfiniteLobby)), "no InfiniteLobby; state " + GameRun.State());
+
+        Assert.Equal((cap - 1).ToString(), Label(Join + "grp_high_score/lbl_able_now_count"));
+        Assert.True(GameRun.RunUntil(() => Regex.IsMatch(Label(Join + "grp_charge/lbl_time"), "^59:5[0-9]$")), "ticket time " + Label(Join + "grp_charge/lbl_time"));
+        GameMain.instance.clientInfo.wallet.infinityTicket.inklastupdate -= 3600;
+        Assert.True(GameRun.RunUntil(() => Label(Join + "grp_high_score/lbl_able_now_count") == cap.ToString()), "the due ticket was not credited");
+    }
+}
