@@ -11,6 +11,8 @@ public class LeftoverTests : IClassFixture<LobbyRun>
     public LeftoverTests(LobbyRun run)
     {
         this.run = run;
+        // A battle a test left is let go as the battle's exit buttons do (ReleaseCommon), so no unit stays.
+        if (GameRun.State() == GameStateTypes.GameRoom) RoundMgr.instance.ReleaseCommon();
         run.BackToLobby();
     }
 
@@ -18,6 +20,8 @@ public class LeftoverTests : IClassFixture<LobbyRun>
     {
         return GameRun.State() == state && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent;
     }
+
+    private static bool Shown(string path) { return GameStateMgr.instance.currentGameState.uiRoot.GetObject(path).activeInHierarchy; }
 
     private static string Label(string path) { return GameStateMgr.instance.currentGameState.uiRoot.GetObject(path).GetComponent<UILabel>().text; }
 
@@ -38,5 +42,28 @@ public class LeftoverTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.RunUntil(() => Regex.IsMatch(Label(Join + "grp_charge/lbl_time"), "^59:5[0-9]$")), "ticket time " + Label(Join + "grp_charge/lbl_time"));
         GameMain.instance.clientInfo.wallet.infinityTicket.inklastupdate -= 3600;
         Assert.True(GameRun.RunUntil(() => Label(Join + "grp_high_score/lbl_able_now_count") == cap.ToString()), "the due ticket was not credited");
+    }
+
+    // B6: the lobby asks for a review once the player has been in three battles (GameRoomState counts each entry; the
+    // lobby's attendance answer, whose review flag stays on until the review is paid, then opens the dialog): before
+    // the third no dialog comes, after it the dialog's btn_go_review opens the market page and QReviewReward pays.
+    [Fact]
+    public void ReviewDialogComesAfterTheThirdBattle()
+    {
+        const string Review = "lobby/AnchorCenter/dlg_review";
+        while (GameMain.instance.reviewPopupCnt < 3)
+        {
+            Assert.True(GameRun.RunUntil(() => run.ServerAnswered("Qattendance") && Up(GameStateTypes.Lobby)), "no attendance");
+            Assert.False(Shown(Review), "a review dialog after " + GameMain.instance.reviewPopupCnt + " battles");
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_adventure itm_worldmap_1/btn_ep_1 itm_adv_dungeon_stage_list$1/btn_enter adv_adventureready/btn_start adv_adventureready/btn_adv_normal",
+                () => GameRun.State() == GameStateTypes.GameRoom, 600), "no GameRoom; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => GameMain.instance.completeIngameLoading, 600), "the battle never loaded");
+            RoundMgr.instance.ReleaseCommon();
+            run.BackToLobby();
+        }
+        Assert.True(GameRun.RunUntil(() => Shown(Review)), "no review dialog after three battles");
+        ulong luna = run.Account.wallet.luna;
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_go_review", () => GameMain.instance.canReviewReward), "no review reward");
+        Assert.Equal(luna + (ulong)run.Server.Lobby.review_reward_luna, run.Account.wallet.luna);
     }
 }
