@@ -3,7 +3,9 @@
 // A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
 // screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
 // --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
-// field Name), a left click at a screen point, a key pressed and released. --type "screen/input_name=text" types into
+// field Name), a left click at a screen point, a key pressed and released; --touch is a finger on the battle field (a
+// unit, a point of the ground or of the screen: InputMgr's click); --pinch DELTA spreads two fingers DELTA pixels in the
+// battle, --long-press screen/btn_name holds a finger on that button (FingerGestures' recognizers). --type "screen/input_name=text" types into
 // that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
 // sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown. --server URL joins the server another
 // Player started (it prints its URL) instead of starting one, so that two players meet there (a raid room); either way the
@@ -24,7 +26,7 @@ namespace Player
 	public static class Program
 	{
 		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all|-ID]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
-			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE]"
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE] [--touch unit:ID|field:X,Z|X,Y]... [--pinch DELTA]... [--long-press screen/btn_name]..."
 			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
 		public static int Main(string[] args)
@@ -65,7 +67,7 @@ namespace Player
 					// Typed text: taken in order with the taps, once the screen is up (screen/input_name=text).
 					case "--type": taps.Enqueue(value); i++; break;
 					case "--scene": scene = value; i++; break;
-					case "--gui": case "--click": case "--key": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
+					case "--gui": case "--click": case "--key": case "--touch": case "--pinch": case "--long-press": taps.Enqueue(args[i].Substring(2) + ":" + value); i++; break;
 					case "--pick": FileBrowser.pick = Path.GetFullPath(value); i++; break;
 					// The platform operator's switches (PlatformSettings).
 					case "--activation-code": platform.ActivationCode = value; i++; break;
@@ -177,6 +179,8 @@ namespace Player
 		static int s_ShownFrames;
 		const int ReadingFrames = 10;
 		static string s_Seen;
+		static int s_SeenFrames;
+		const int ReactionFrames = 2;
 
 		public static bool Tap(string path)
 		{
@@ -206,9 +210,11 @@ namespace Player
 			if (target != null && !target.gameObject.activeInHierarchy) return false;
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
 			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
-			// A press comes a frame after its screen was seen taking input (the screen finishes what it shows first); a
-			// checkbox, made with its list, is drawn from the frame after it is first seen.
-			if (s_Seen != path) { s_Seen = path; return false; }
+			// A press comes two frames after its screen was seen taking input (the screen finishes what it shows first, as
+			// a list a loading end refills; a player's finger is no faster); a checkbox, made with its list, is drawn from the
+			// frame after it is first seen.
+			if (s_Seen != path) { s_Seen = path; s_SeenFrames = 0; return false; }
+			if (++s_SeenFrames < ReactionFrames) return false;
 			s_Seen = null;
 			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();
 			if (input != null)
@@ -242,11 +248,21 @@ namespace Player
 				s_Step = GUI.pressed == null ? 0 : 1;
 				return s_Step == 0;
 			}
+			if (kind == "pinch" || kind == "long-press") return Fingers(kind, value);
 			KeyCode key = KeyCode.Mouse0;
 			if (kind == "click")
 			{
 				string[] xy = value.Split(',');
 				Input.mousePosition = new Vector3(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture), 0f);
+			}
+			else if (kind == "touch")
+			{
+				if (s_Step == 0)
+				{
+					Vector3? point = TouchPoint(value);
+					if (point == null) return false;
+					Input.mousePosition = point.Value;
+				}
 			}
 			else key = (KeyCode)Enum.Parse(typeof(KeyCode), value, true);
 			s_Step++;
@@ -254,6 +270,65 @@ namespace Player
 			Input.up = s_Step == 2 ? key : KeyCode.None;
 			if (s_Step < 3) return false;
 			s_Step = 0;
+			return true;
+		}
+
+		// The battle takes input (InputMgr) in a ready round, the player's unit alive.
+		static bool BattleTakesInput()
+		{
+			return InputMgr.instance != null && InputMgr.instance.acceptInput && RoundMgr.instance != null && RoundMgr.instance.readyRound
+				&& Camera.main != null && UnitMgr.instance.me != null && UnitMgr.instance.me.IsAlive;
+		}
+
+		// A finger on the battle field, once the battle takes input: the screen point (Camera.main) of the body of the living
+		// unit of that character id nearest the player's unit ("unit:ID"), of a point of the ground ("field:X,Z"), or a
+		// screen point ("X,Y"); null until then.
+		static Vector3? TouchPoint(string value)
+		{
+			if (!BattleTakesInput()) return null;
+			string[] xy = value.Substring(value.IndexOf(':') + 1).Split(',');
+			if (value.StartsWith("unit:"))
+			{
+				Unit me = UnitMgr.instance.me.Target;
+				Unit unit = UnitMgr.instance.GetUnits(UnitActiveTypes.All).Where(u => u != null && u.isAlive && u.gameObject.activeInHierarchy
+					&& u.unitInfo.characterId == int.Parse(xy[0])).OrderBy(u => (u.transform.position - me.transform.position).sqrMagnitude).FirstOrDefault();
+				if (unit == null) return null;
+				Collider body = unit.GetComponent<Collider>();
+				return Camera.main.WorldToScreenPoint(body == null ? unit.transform.position : body.bounds.center);
+			}
+			float x = float.Parse(xy[0], CultureInfo.InvariantCulture), y = float.Parse(xy[1], CultureInfo.InvariantCulture);
+			return value.StartsWith("field:") ? Camera.main.WorldToScreenPoint(new Vector3(x, 0f, y)) : new Vector3(x, y, 0f);
+		}
+
+		// Fingers on the screen (Input.touches) once the battle takes input: a pinch puts two fingers 200 pixels apart about
+		// the middle, then DELTA pixels further apart, then lifts them; a long press holds one finger on the button (its
+		// screen's camera's view of it) for the screen's LongPressRecognizer time and lifts it, and NGUI sends the button's
+		// click on the release (OnButton_btn_name).
+		static bool Fingers(string kind, string value)
+		{
+			if (s_Step == 0 && !BattleTakesInput()) return false;
+			if (kind == "pinch")
+			{
+				float gap = 200f + (s_Step == 0 ? 0f : float.Parse(value, CultureInfo.InvariantCulture));
+				Vector2 middle = new Vector2(Screen.width / 2f, Screen.height / 2f), half = new Vector2(gap / 2f, 0f);
+				Input.touches = s_Step < 2 ? new[] { new Touch { fingerId = 0, position = middle - half }, new Touch { fingerId = 1, position = middle + half } } : new Touch[0];
+				if (++s_Step < 3) return false;
+				s_Step = 0;
+				return true;
+			}
+			int slash = value.IndexOf('/');
+			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == value.Substring(0, slash) && r.canAcceptEvent);
+			Transform button = root == null ? null : root.transform.GetComponentsInChildren<Transform>().FirstOrDefault(t => t.name == value.Substring(slash + 1));
+			Camera camera = root == null ? null : root.GetComponent<Camera>();
+			if (button == null || camera == null) { Input.touches = new Touch[0]; s_Step = 0; return false; }
+			LongPressRecognizer recognizer = root.GetComponent<LongPressRecognizer>();
+			int frames = (int)Math.Ceiling((recognizer == null ? 1f : recognizer.Duration) * 30f) + 2;
+			Collider body = button.GetComponent<Collider>();
+			Vector3 point = camera.WorldToScreenPoint(body == null ? button.position : body.bounds.center);
+			Input.touches = s_Step < frames ? new[] { new Touch { fingerId = 0, position = new Vector2(point.x, point.y) } } : new Touch[0];
+			if (++s_Step <= frames) return false;
+			s_Step = 0;
+			root.gameObject.SendMessage("OnButton_" + button.name, button.gameObject, SendMessageOptions.DontRequireReceiver);
 			return true;
 		}
 

@@ -1,7 +1,7 @@
 // Stand-in for Unity's device, input and engine-settings classes (Unity 4.x): Screen (size from env
-// UNITY_SCREEN_WIDTH/UNITY_SCREEN_HEIGHT, default 1280x720), Input (no keys, mouse or touches), SystemInfo (this
-// machine where it is known, plain values otherwise), Handheld, Network, Physics (nothing is hit), LayerMask, Gizmos,
-// GL, lightmaps. There is no device: nothing here vibrates, draws or senses.
+// UNITY_SCREEN_WIDTH/UNITY_SCREEN_HEIGHT, default 1280x720), Input (the host's keys, clicks and touches), SystemInfo (this
+// machine where it is known, plain values otherwise), Handheld, Network, Physics (a layer-masked raycast meets the colliders), LayerMask, Gizmos,
+// GL, lightmaps. There is no device: nothing here vibrates or draws.
 using System;
 using System.Collections.Generic;
 
@@ -103,8 +103,9 @@ namespace UnityEngine
 		public static KeyCode down { get { return s_Down; } set { s_Down = value; if (value != KeyCode.None) s_Held = value; } }
 		public static KeyCode up { get { return s_Up; } set { s_Up = value; if (value == s_Held) s_Held = KeyCode.None; } }
 		public static Vector3 acceleration { get { return Vector3.zero; } }
-		public static int touchCount { get { return 0; } }
-		public static Touch[] touches { get { return new Touch[0]; } }
+		// The fingers on the screen this frame (the host sets them; none by default).
+		public static Touch[] touches { get; set; } = new Touch[0];
+		public static int touchCount { get { return touches.Length; } }
 		public static bool anyKey { get { return false; } }
 		public static bool anyKeyDown { get { return false; } }
 		public static bool multiTouchEnabled { get; set; } = true;
@@ -114,7 +115,7 @@ namespace UnityEngine
 		public static Compass compass { get; } = new Compass();
 		public static LocationService location { get; } = new LocationService();
 
-		public static Touch GetTouch(int index) { throw new ArgumentOutOfRangeException("index", "There are no touches."); }
+		public static Touch GetTouch(int index) { return touches[index]; }
 		public static bool GetKey(KeyCode key) { return key != KeyCode.None && key == s_Held; }
 		public static bool GetKey(string name) { return false; }
 		public static bool GetKeyDown(KeyCode key) { return key != KeyCode.None && key == down; }
@@ -263,6 +264,8 @@ namespace UnityEngine
 		static LayerMask()
 		{
 			s_Names[0] = "Default"; s_Names[1] = "TransparentFX"; s_Names[2] = "Ignore Raycast"; s_Names[4] = "Water"; s_Names[5] = "UI";
+			// The project's first user layers (InputMgr picks the battle field and the units by them: Floor 8, Character 9).
+			s_Names[8] = "Floor"; s_Names[9] = "Character";
 		}
 
 		int m_Mask;
