@@ -96,7 +96,7 @@ public partial class GameMain : MonoBehaviour
 		GameMain.instance.isGiveUpLegion = true;
 		
 		lego.QResultCorpsFight query = new lego.QResultCorpsFight();
-		query.result = lego.FightResult.CLOSE_DEFEAT;
+		query.result = lego.FightResult.FIGHT_LOSE; // ProtoBufDLL throws writing CLOSE_DEFEAT (only WIN, LOSE on the wire)
 		// End time and both combat powers are recorded before m_battle_info is attached to the
 		// query, so the abandon report carries final statistics.
 		GameMain.instance.AddBattleInfo(global::BattleInfo_Index.END_TIME, GameTime.GetCurrntUTCTime());

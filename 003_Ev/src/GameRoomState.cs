@@ -1444,7 +1444,7 @@ public class GameRoomState : GameState
     {
       var qSoloRaidResult = new QSoloRaidResult();
       qSoloRaidResult.map_id = GameMain.instance.currentRaidInfo.raidmap_id;
-      qSoloRaidResult.winflag = WinFlag.Normal;
+      qSoloRaidResult.winflag = WinFlag.LOSE; // ProtoBufDLL throws writing Normal (only WIN, LOSE on the wire)
       GameMain.instance.AddBattleInfo( BattleInfo_Index.END_TIME, GameTime.GetCurrntUTCTime() );
       GameMain.instance.AddBattleInfo( BattleInfo_Index.TEAM_PT, GameMain.instance.MeasureTotalCombatPower( BATTLE_TYPE.RAID, UNIT_TYPE.TEAM ) );
       qSoloRaidResult.battleinfo = GameMain.instance.m_battle_info;

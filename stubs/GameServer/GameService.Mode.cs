@@ -910,7 +910,7 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// A corps fight's end (CLOSE_DEFEAT, the give-up, counts as lost): the player earns the medals of the
+		/// A corps fight's end (a give-up comes as a loss): the player earns the medals of the
 		/// command_(revenge_)win_order or _lose_order constant, today's medals at most order_max; the defender earns
 		/// command_defence_lose_order or _win_order. Both keep the fight in their history (an avenged one is done) and
 		/// the week's score adds the medals.

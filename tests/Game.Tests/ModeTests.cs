@@ -16,6 +16,8 @@ public class ModeTests : IClassFixture<LobbyRun>
     public ModeTests(LobbyRun run)
     {
         this.run = run;
+        // A test that stops in a fight leaves it as the game's own exits do (its map and units released).
+        if (GameRun.State() == GameStateTypes.GameRoom) RoundMgr.instance.ReleaseCommon();
         run.BackToLobby();
     }
 
@@ -43,6 +45,9 @@ public class ModeTests : IClassFixture<LobbyRun>
     {
         return GameRun.State() == state && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent;
     }
+
+    // GameRoom up with its battle loaded (the title dialog gone).
+    private static bool InBattle() { return Up(GameStateTypes.GameRoom) && GameMain.instance.completeIngameLoading; }
 
     private static bool Shown(string path) { return GameStateMgr.instance.currentGameState.uiRoot.GetObject(path).activeSelf; }
 
@@ -109,7 +114,7 @@ public class ModeTests : IClassFixture<LobbyRun>
         PlayerState me = Me;
         OpenInfinityReady();
         int tickets = me.wallet.infinity_ticket.last_value;
-        Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
+        Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", InBattle, 600), "no GameRoom\n" + run.ServerLog());
         Assert.Equal(tickets - 1, me.wallet.infinity_ticket.last_value);
         Assert.Equal(me.wallet.infinity_ticket.last_value, GameMain.instance.clientInfo.wallet.infinityTicket.inklastvalue);
         Assert.Equal((1, 1, 0), (me.infinity_run.inf_fight_id, me.infinity_run.round, me.infinity_run.score));
@@ -347,6 +352,31 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal((10, 10), (me.corps.today_medal, Week(me, "corps").score));
             Assert.Equal(lego.CorpsHistroyStatus.ATTACKED_LOSE, them.corps.history.Last().status);
             Assert.True(GameRun.TapAndRunUntil("ingame/btn_corps_win_confirm", () => Up(GameStateTypes.CorpsLobby)), "not back; state " + GameRun.State());
+        }
+        finally
+        {
+            foreach (PlayerState p in run.Server.Players.All) { p.mode_records.RemoveAll(x => x.mode == "corps"); p.corps = null; }
+            me.mode_fight = null;
+        }
+    }
+
+    // E4 give-up: the give-up dialog's confirm in a corps fight sends QResultCorpsFight as lost (GameMain.GiveUpLegion);
+    // the server counts it lost (command_lose_order medals, a lost fight in the history) and the game goes back to the
+    // corps lobby.
+    [Fact]
+    public void CorpsFightGivenUpCountsAsLost()
+    {
+        PlayerState me = Me;
+        CorpsParty();
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps corps_lobby/btn_corps_ready okcancelpopup/btn_ok",
+                InBattle, 600), "no GameRoom\n" + run.ServerLog());
+            int results = Answered("RResultCorpsFight");
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_give_up ingame/btn_give_up_confirm", () => Answered("RResultCorpsFight") > results
+                && Up(GameStateTypes.CorpsLobby)), "not back in the corps lobby; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal((2, lego.CorpsHistroyStatus.NORMAL_LOSE), (me.corps.today_medal, me.corps.history.Last().status));
+            Assert.Null(me.mode_fight);
         }
         finally
         {
