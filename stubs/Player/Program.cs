@@ -14,6 +14,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Servers;
 using UnityEngine;
@@ -153,8 +154,9 @@ namespace Player
 				if (now != state && now != null) print("[player] frame " + frame + ": state " + (state = now));
 				lego.Rmyinfo info = GameMain.instance == null ? null : GameMain.instance.myInfo;
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
-				string tu = TutorialMgr.instance == null ? null : TutorialMgr.instance.currentTutorialName;
-				if (!string.IsNullOrEmpty(tu) && tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tutorial = tu));
+				string tu = TutorialMgr.instance == null || TutorialMgr.instance.currentTutorialName == "" ? null : TutorialMgr.instance.currentTutorialName;
+				if (tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tu ?? tutorial + " ends"));
+				tutorial = tu;
 				string message = Popup();
 				if (message != popup && (popup = message) != null) print("[player] frame " + frame + ": popup \"" + message + "\"");
 				if (taps.Count > 0 && Press(taps.Peek())) print("[player] frame " + frame + ": " + (taps.Peek().Contains(':') ? "" : "tap ") + taps.Dequeue());
@@ -168,6 +170,9 @@ namespace Player
 		// OnButton_btn_name(button); a checkbox gets the click. False while that screen is not up or does not take input yet: NGUI drops a press
 		// while UICamera.enableInput is off, and a state's screen drops it until its loading ends (canAcceptEvent).
 		// A screen instantiated from a prefab (the platform's web-view screens, "agree(Clone)") goes by its prefab's name.
+		static Transform s_Shown;
+		static int s_ShownFrames;
+		const int ReadingFrames = 10;
 		static string s_Seen;
 
 		public static bool Tap(string path)
@@ -179,6 +184,16 @@ namespace Player
 			if (root == null || !UICamera.enableInput || (current != null && current.uiRoot == root && !root.canAcceptEvent)) { s_Seen = null; return false; }
 			int equals = button.IndexOf('=');
 			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
+			// A tutorial's step screen shows the button of the step it waits for over the state's screen: the tap waits until
+			// that button is shown and the screen below takes input, and the player reads the step's hint for a moment.
+			if (root is UITutorial && target != null)
+			{
+				if (current != null && current.uiRoot != null && !current.uiRoot.canAcceptEvent) return false;
+				target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button && t.gameObject.activeInHierarchy);
+				if (target == null || target != s_Shown) { s_Shown = target; s_ShownFrames = 0; return false; }
+				if (++s_ShownFrames < ReadingFrames) return false;
+				s_Shown = null;
+			}
 			// A button that is hidden (not active in the hierarchy, e.g. on a closed dialog) cannot be pressed yet.
 			if (target != null && !target.gameObject.activeInHierarchy) return false;
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
@@ -195,7 +210,11 @@ namespace Player
 				return true;
 			}
 			if (equals >= 0 && target != null && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
-			if (target != null && target.GetComponent<UICheckbox>() != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
+			// A checkbox takes the click once it has started (Unity runs Start before a frame's input; before it the
+			// click would flip NGUI's unset state and send nothing).
+			UICheckbox box = target == null ? null : target.GetComponent<UICheckbox>();
+			if (box != null && !(bool)typeof(UICheckbox).GetField("mStarted", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)) return false;
+			if (box != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
 			if (button.StartsWith("chb_")) root.gameObject.SendMessage("OnCheckBox_" + button, true, SendMessageOptions.RequireReceiver);
 			else root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;

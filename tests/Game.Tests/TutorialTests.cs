@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The tutorials (flow.md §4 H1): the TutorialMgr tutorials (xml_tu_<name>: the steps; gui_tu_<prefab>: their screen)
+// and the feature overlays tu_<prefab> that a screen opens on its first visit, as the Player taps them, against the
+// server stand-in.
+[Collection("game")]
+public class TutorialTests
+{
+    static bool Up(string screen)
+    {
+        UIRootEx root = GUIMgr.instance.GetRoot(screen);
+        return root != null && root.gameObject.activeSelf;
+    }
+
+    // H1c: the lobby's overlay opens on the first visit; its touch marks it seen (PlayerPrefs "tu_lobby") and closes
+    // it, and the next visit opens none; the world map's opens on its own first visit.
+    [Fact]
+    public void FeatureOverlayOpensOnAScreensFirstVisitOnly()
+    {
+        using (LobbyRun run = new LobbyRun())
+        {
+            Assert.True(GameRun.RunUntil(() => Up("tu_lobby")), "the lobby's first visit opened no tu_lobby");
+            Assert.True(GameRun.TapAndRunUntil("tu_lobby/btn_touch_screen", () => GUIMgr.instance.GetRoot("tu_lobby") == null));
+            Assert.Equal(1, PlayerPrefs.GetInt("tu_lobby", 0));
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_adventure", () => GameRun.State() == GameStateTypes.WorldMap && Up("tu_adv_worldmap")),
+                "the world map's first visit opened no tu_adv_worldmap; state " + GameRun.State());
+            run.BackToLobby();
+            Assert.Equal(string.Empty, GameStateMgr.instance.currentGameState.tutorialPrefabName);
+            Assert.Null(GUIMgr.instance.GetRoot("tu_lobby"));
+        }
+    }
+
+    // Every tutorial done but these (TutorialNames past 0).
+    static GameRun NewAccountWithout(params TutorialNames[] open)
+    {
+        return new GameRun(server => server.NewPlayerCompleteTutorial = Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>()
+            .Where(x => x > 0 && !open.Contains(x)).Cast<int>().ToList());
+    }
+
+    static string Playing() { return TutorialMgr.instance.currentTutorialName; }
+
+    // The adventure ready screen's tutorial (its seven steps) ends with QCompleteTutorial: the server keeps it, the game
+    // writes tutorial.txt and takes the server's list; the next visit of the screen starts it no more.
+    [Fact]
+    public void ACompletedTutorialIsNotShownAgain()
+    {
+        using (GameRun run = NewAccountWithout(TutorialNames.AdventureReady))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => GameRun.State() == GameStateTypes.Lobby, 1500));
+            AdventureTests.OpenFirstStage(run);
+            Assert.Equal("AdventureReady", Playing());
+            string steps = "tu_adv_adventureready/btn_next" + string.Concat(Enumerable.Range(1, 6).Select(i => " tu_adv_adventureready/btn_grp_28_" + i));
+            Assert.True(GameRun.TapAndRunUntil(steps, () => Playing() == "" && run.ServerAnswered("QCompleteTutorial")),
+                "the tutorial did not end; playing " + Playing() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.AdventureReady, run.Account.complete_tutorial);
+            Assert.Equal("AdventureReady\n", File.ReadAllText(Path.Combine(run.Folder, "tutorial.txt")));
+            Assert.False(TutorialMgr.instance.CheckCompleteTutorial("AdventureReady"));
+            Assert.Null(GUIMgr.instance.GetRoot("tu_adv_adventureready"));
+
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_back", () => GameRun.State() == GameStateTypes.Dungeon));
+            Assert.True(GameRun.TapAndRunUntil("itm_adv_dungeon_stage_list$1/btn_enter", () => GameRun.State() == GameStateTypes.AdventureReady
+                && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent));
+            Assert.Equal("", Playing());
+        }
+    }
+
+    // The Player's taps on a tutorial screen's step buttons, in order ("btn_next*5": five times).
+    static string Steps(string screen, string buttons)
+    {
+        return string.Join(" ", buttons.Split(' ').SelectMany(b => b.Contains('*')
+            ? Enumerable.Repeat(b.Split('*')[0], int.Parse(b.Split('*')[1])) : new[] { b }).Select(b => screen + "/" + b));
+    }
+
+    // H1b: an account past the pre-ingame tutorial meets the forced tutorials in the lobby: ChnForceTutoOne takes it to
+    // the party screen to put a third character in (Qsetparty reports it done), ChnForceTutoTwo follows there and
+    // equips a weapon (QEquipmentInstall reports it); back in the lobby ChnForceTutoThree leads through the world map,
+    // the dungeon and the adventure ready screen into the stage battle, where its battle steps show.
+    [Fact]
+    public void ForcedTutorialsRunFromTheLobby()
+    {
+        using (GameRun run = new GameRun(server => server.NewPlayerCompleteTutorial = new System.Collections.Generic.List<int> { (int)TutorialNames.PreIngameTutorial }))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => Playing() == "ChnForceTutoOne", 1500));
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_1", "btn_next btn_party btn_normal_party btn_next btn_leader btn_team_in btn_empty_ch3 btn_next"),
+                () => Playing() == "ChnForceTutoTwo", 900), "ChnForceTutoOne did not end; playing " + Playing() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.ChnForceTutoOne, run.Account.complete_tutorial);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_2", "btn_next btn_leader btn_next btn_go_weapon_info btn_next chb_select btn_next*3 btn_ch_put btn_item_back btn_close btn_next")
+                + " party/btn_back", () => Playing() == "ChnForceTutoThree", 900), "ChnForceTutoTwo did not end; playing " + Playing() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.ChnForceTutoTwo, run.Account.complete_tutorial);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_3", "btn_next btn_adventure btn_next*5 btn_ep_1 btn_next*2 btn_enter btn_next*5 btn_start btn_adv_normal"),
+                () => GameRun.State() == GameStateTypes.GameRoom && GUIMgr.instance.GetRoot("tu_step_3").GetObject("tu_step_3/AnchorBottom/pnl_Bottom/grp_19").activeInHierarchy, 1500),
+                "ChnForceTutoThree did not reach its battle steps; state " + GameRun.State() + "\n" + run.ServerLog());
+        }
+    }
+
+    // H1a: a new account (the README's first start) starts PreIngameTutorial at the waiting screen's touch: the
+    // practice stage's battle with the tutorial's three heroes, its steps taking the Player's taps up to the marked
+    // monster the leader is to attack.
+    [Fact]
+    public void NewAccountPlaysThePreIngameTutorialsBattle()
+    {
+        using (GameRun run = new GameRun())
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => Playing() == "PreIngameTutorial" && GameRun.State() == GameStateTypes.GameRoom, 1500));
+            Assert.Equal(99999, GameMain.instance.currentStage.stageID);
+            Assert.Equal(new[] { 100001, 100002, 100003 }, GameMain.instance.currentPartyInfo.Select(x => x.characterId));
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_pre_ingame", "btn_next*4 btn_3 btn_next*2") + " tu_finger_point/btn_finger",
+                () => UnitMgr.instance.me.Target.container.target.Target.id == 6, 1500), "the steps did not reach the marked monster\n" + run.ServerLog());
+        }
+    }
+}
