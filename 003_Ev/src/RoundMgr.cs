@@ -972,7 +972,7 @@ public class RoundMgr : MonoBehaviour
 					{
                         CoroutineEx.StopCoroutineEx(guiIngame, "TimeFlowNow");
 					}
-					FailedGame();
+					guiIngame.InfinityRetrySelect(); // the paid retry (QretryInfinityFight) is offered; its cancel fails the game
 				}
                 else if (GameMain.instance.gameSubType == GameSubTypes.Raid || GameMain.instance.gameSubType == GameSubTypes.RaidAuto)
 				{

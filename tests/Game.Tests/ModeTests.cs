@@ -107,9 +107,11 @@ public class ModeTests : IClassFixture<LobbyRun>
     }
 
     // E2: InfiniteReady's start sends QentInfinityFight with the party; the server spends a ticket, starts the run at
-    // round 1 and the game enters GameRoom with the wallet it answered.
+    // round 1 and the game enters GameRoom with the wallet it answered. When the party falls the die dialog offers the
+    // floor's paid retry (infinity_round_info's consume_luna); its confirm sends QretryInfinityFight, the server takes
+    // the luna and the party fights on.
     [Fact]
-    public void InfinityStartSpendsATicketAndEntersTheGameRoom()
+    public void InfinityStartSpendsATicketAndAFallenPartyBuysTheRetry()
     {
         PlayerState me = Me;
         OpenInfinityReady();
@@ -118,16 +120,23 @@ public class ModeTests : IClassFixture<LobbyRun>
         Assert.Equal(tickets - 1, me.wallet.infinity_ticket.last_value);
         Assert.Equal(me.wallet.infinity_ticket.last_value, GameMain.instance.clientInfo.wallet.infinityTicket.inklastvalue);
         Assert.Equal((1, 1, 0), (me.infinity_run.inf_fight_id, me.infinity_run.round, me.infinity_run.score));
+
+        ulong luna = me.wallet.luna;
+        Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Ally); return Shown("ingame/AnchorCenter/dlg_ingame_die"); }, 300), "no die dialog\n" + run.ServerLog());
+        Assert.Equal("3", Label("ingame/AnchorCenter/dlg_ingame_die/lbl_cost"));
+        Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_die_confirm", () => !Shown("ingame/AnchorCenter/dlg_ingame_die")), "no retry\n" + run.ServerLog());
+        Assert.Equal((luna - 3, luna - 3, 1), (me.wallet.luna, GameMain.instance.clientInfo.wallet.luna, me.infinity_run.retried_round));
+        Assert.True(GameMain.instance.currentParty[0].isAlive);
     }
 
-    // The decisive blows of a fight: every living enemy unit takes its hit points as damage from the player's leader,
+    // The decisive blows of a fight: every living unit of the team takes its hit points as damage from the player's leader,
     // through the unit's own damage path (its death and the round's end conditions follow as in a fight).
-    private static bool StrikeEnemies()
+    private static bool Strike(TeamTypes team)
     {
         Unit leader = UnitMgr.instance.me == null ? null : UnitMgr.instance.me.Target;
-        Unit[] enemies = UnitMgr.instance.GetUnits(UnitActiveTypes.All).Where(x => x != null && x.teamType == TeamTypes.Enemy && x.isAlive && x.hp > 0).ToArray();
-        if (leader == null || enemies.Length == 0) return false;
-        foreach (Unit enemy in enemies) enemy.AcceptDamage(new DamageInfo { attacker = leader.id, damage = new SafeInt(enemy.hp) });
+        Unit[] units = UnitMgr.instance.GetUnits(UnitActiveTypes.All).Where(x => x != null && x.teamType == team && x.isAlive && x.hp > 0).ToArray();
+        if (leader == null || units.Length == 0) return false;
+        foreach (Unit unit in units) unit.AcceptDamage(new DamageInfo { attacker = leader.id, damage = new SafeInt(unit.hp) });
         return true;
     }
 
@@ -151,7 +160,7 @@ public class ModeTests : IClassFixture<LobbyRun>
             {
                 int floorNow = floor;
                 Func<bool> ended = floor < 3 ? (Func<bool>)(() => Answered("RnextInfinityFight") == nexts + floorNow) : () => Answered("RresultInfinityFight") > results;
-                Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return ended(); }, 900), "floor " + floor + " never ended\n" + run.ServerLog());
+                Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return ended(); }, 900), "floor " + floor + " never ended\n" + run.ServerLog());
             }
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_infinity_result"), 600), "no result dialog; state " + GameRun.State() + "\n" + run.ServerLog());
             ModeRecord week = Week(me, "infinity");
@@ -249,7 +258,7 @@ public class ModeTests : IClassFixture<LobbyRun>
             GameRun.Tap("ingame/chb_auto_run");
             PlayerState them = Other(GameMain.instance.pvpUserName);
             int results = Answered("RresultForceFight");
-            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RresultForceFight") > results; }, 900), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RresultForceFight") > results; }, 900), "no result\n" + run.ServerLog());
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_pvp_win"), 300), "no win dialog; result " + GameMain.instance.pvpResult);
             Assert.Equal((1016, 984), (Week(me, "force").score, Week(them, "force").score));
             Assert.Equal(fp + 10, me.wallet.fp);
@@ -347,7 +356,7 @@ public class ModeTests : IClassFixture<LobbyRun>
                 "no GameRoom\n" + run.ServerLog());
             PlayerState them = Other(GameMain.instance.currentEnemyLegionInfo.playerNickName);
             int results = Answered("RResultCorpsFight");
-            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RResultCorpsFight") > results; }, 1800), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RResultCorpsFight") > results; }, 1800), "no result\n" + run.ServerLog());
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_corps_win"), 300), "no win dialog");
             Assert.Equal((10, 10), (me.corps.today_medal, Week(me, "corps").score));
             Assert.Equal(lego.CorpsHistroyStatus.ATTACKED_LOSE, them.corps.history.Last().status);
@@ -578,7 +587,7 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(tickets - 1, me.wallet.raid_ticket.last_value);
             ulong helper = Assert.Single(me.support_used).Key;
             Assert.Equal(new[] { me.useruid, helper }, GameMain.instance.raidUsers.Select(x => x.useruid));
-            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RSoloRaidResult") > results; }, 1800), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RSoloRaidResult") > results; }, 1800), "no result\n" + run.ServerLog());
             Assert.Contains("-> RSoloRaidResult SOLORAID_RESULT_PACKET_OK", run.ServerLog());
             Assert.True(me.wallet.silver > silver);
         }
