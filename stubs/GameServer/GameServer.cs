@@ -185,7 +185,7 @@ namespace Servers
 
 		readonly System.Collections.Generic.Dictionary<string, PlayerState> m_TcpTokens = new System.Collections.Generic.Dictionary<string, PlayerState>();
 
-		/// <summary>A one-use token for the chat or raid service, handed out over HTTP.</summary>
+		/// <summary>A token for the chat or raid service, handed out over HTTP; the game logs in with it again (GameMain.SendRaidLogin after a fight).</summary>
 		internal string IssueTcpToken(PlayerState player)
 		{
 			string token = Guid.NewGuid().ToString("N");
@@ -200,7 +200,6 @@ namespace Servers
 			{
 				PlayerState player;
 				if (!m_TcpTokens.TryGetValue(token, out player)) return null;
-				m_TcpTokens.Remove(token);
 				return player;
 			}
 		}

@@ -1,5 +1,5 @@
 // Part of the game-server stand-in: the raid's HTTP side. QgetRaidServer hands out the raid TCP service's address
-// and a one-use token (the rooms and the fight are RaidService.cs); QraidFriendList lists the players met in raids;
+// and a token (the rooms and the fight are RaidService.cs); QraidFriendList lists the players met in raids;
 // QInviteRaidFriend sends the invited player's device a push whose ext is "friendUid,ip,port" (the inviter, and the
 // raid server the inviter plays on). The push stands in for the platform's push service: the device (the Player
 // host, by its udid) fetches what waits for it at /push/<udid>, one "title|msg|ext" line each.

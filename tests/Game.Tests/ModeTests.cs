@@ -568,7 +568,7 @@ public class ModeTests : IClassFixture<LobbyRun>
     // E6: in a raid room alone, btn_ready_alone asks QSoloRaidFriendList (the other accounts' parties as helpers);
     // a helper taken and the start send QEntSoloRaid; the server spends a raid ticket and the game enters GameRoom with
     // the helper's party; the boss falls (the test strikes it), the round's end sends QSoloRaidResult WIN and the server
-    // pays the map's raid_reward_info silver and luna.
+    // pays the map's raid_reward_info silver and luna; the game goes back to the raid room.
     [Fact]
     public void SoloRaidWithAHelperEndsInTheRewards()
     {
@@ -590,6 +590,11 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RSoloRaidResult") > results; }, 1800), "no result\n" + run.ServerLog());
             Assert.Contains("-> RSoloRaidResult SOLORAID_RESULT_PACKET_OK", run.ServerLog());
             Assert.True(me.wallet.silver > silver);
+            // The result dialog's button goes back to the raid room, where the game logs in to the raid server again.
+            Func<int> logins = () => run.ServerLog().Split('\n').Count(x => x == "raid: login " + me.nickname);
+            int before = logins();
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_raid_result_waiting_room", () => Up(GameStateTypes.RaidReady) && logins() > before, 600),
+                "not back in the raid room\n" + run.ServerLog());
         }
         finally
         {
