@@ -394,6 +394,28 @@ public class ModeTests : IClassFixture<LobbyRun>
         }
     }
 
+    // E4 medals: the server rolls the corps day over (yesterday's medals kept), the corps lobby shows them, and btn_medal
+    // sends QCorpsFightReward with them all; the server turns each into a fame point and the lobby's popup tells it.
+    [Fact]
+    public void CorpsMedalsOfYesterdayBecomeFamePoints()
+    {
+        PlayerState me = Me;
+        me.corps = new CorpsDay { day = DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400 - 1, today_medal = 4 };
+        ulong fame = me.wallet.fame_point;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps", () => Up(GameStateTypes.CorpsLobby)
+                && GameMain.instance.corpsPlayerInfo.yesterdayMedal == 4), "no medals in the corps lobby\n" + run.ServerLog());
+            PopupInfo shown = PopupMgr.instance.currentPopupInfo;
+            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_medal", () => Shows(shown, "4 medals exchanged for 4 fame points.")), "no exchange\n" + run.ServerLog());
+            Assert.Equal((fame + 4, 0), (me.wallet.fame_point, me.corps.yesterday_medal));
+        }
+        finally
+        {
+            me.corps = null;
+        }
+    }
+
     // E4 refusal: without the command_silver the corps entry is refused; the game takes the wallet and shows it.
     [Fact]
     public void CorpsEntryWithoutTheSilverIsRefusedAndShown()
