@@ -16,6 +16,8 @@ public class ModeTests : IClassFixture<LobbyRun>
     public ModeTests(LobbyRun run)
     {
         this.run = run;
+        // A test that stops in a fight leaves it as the game's own exits do (its map and units released).
+        if (GameRun.State() == GameStateTypes.GameRoom) RoundMgr.instance.ReleaseCommon();
         run.BackToLobby();
     }
 
@@ -43,6 +45,9 @@ public class ModeTests : IClassFixture<LobbyRun>
     {
         return GameRun.State() == state && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent;
     }
+
+    // GameRoom up with its battle loaded (the title dialog gone).
+    private static bool InBattle() { return Up(GameStateTypes.GameRoom) && GameMain.instance.completeIngameLoading; }
 
     private static bool Shown(string path) { return GameStateMgr.instance.currentGameState.uiRoot.GetObject(path).activeSelf; }
 
@@ -102,27 +107,36 @@ public class ModeTests : IClassFixture<LobbyRun>
     }
 
     // E2: InfiniteReady's start sends QentInfinityFight with the party; the server spends a ticket, starts the run at
-    // round 1 and the game enters GameRoom with the wallet it answered.
+    // round 1 and the game enters GameRoom with the wallet it answered. When the party falls the die dialog offers the
+    // floor's paid retry (infinity_round_info's consume_luna); its confirm sends QretryInfinityFight, the server takes
+    // the luna and the party fights on.
     [Fact]
-    public void InfinityStartSpendsATicketAndEntersTheGameRoom()
+    public void InfinityStartSpendsATicketAndAFallenPartyBuysTheRetry()
     {
         PlayerState me = Me;
         OpenInfinityReady();
         int tickets = me.wallet.infinity_ticket.last_value;
-        Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
+        Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", InBattle, 600), "no GameRoom\n" + run.ServerLog());
         Assert.Equal(tickets - 1, me.wallet.infinity_ticket.last_value);
         Assert.Equal(me.wallet.infinity_ticket.last_value, GameMain.instance.clientInfo.wallet.infinityTicket.inklastvalue);
         Assert.Equal((1, 1, 0), (me.infinity_run.inf_fight_id, me.infinity_run.round, me.infinity_run.score));
+
+        ulong luna = me.wallet.luna;
+        Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Ally); return Shown("ingame/AnchorCenter/dlg_ingame_die"); }, 300), "no die dialog\n" + run.ServerLog());
+        Assert.Equal("3", Label("ingame/AnchorCenter/dlg_ingame_die/lbl_cost"));
+        Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_die_confirm", () => !Shown("ingame/AnchorCenter/dlg_ingame_die")), "no retry\n" + run.ServerLog());
+        Assert.Equal((luna - 3, luna - 3, 1), (me.wallet.luna, GameMain.instance.clientInfo.wallet.luna, me.infinity_run.retried_round));
+        Assert.True(GameMain.instance.currentParty[0].isAlive);
     }
 
-    // The decisive blows of a fight: every living enemy unit takes its hit points as damage from the player's leader,
+    // The decisive blows of a fight: every living unit of the team takes its hit points as damage from the player's leader,
     // through the unit's own damage path (its death and the round's end conditions follow as in a fight).
-    private static bool StrikeEnemies()
+    private static bool Strike(TeamTypes team)
     {
         Unit leader = UnitMgr.instance.me == null ? null : UnitMgr.instance.me.Target;
-        Unit[] enemies = UnitMgr.instance.GetUnits(UnitActiveTypes.All).Where(x => x != null && x.teamType == TeamTypes.Enemy && x.isAlive && x.hp > 0).ToArray();
-        if (leader == null || enemies.Length == 0) return false;
-        foreach (Unit enemy in enemies) enemy.AcceptDamage(new DamageInfo { attacker = leader.id, damage = new SafeInt(enemy.hp) });
+        Unit[] units = UnitMgr.instance.GetUnits(UnitActiveTypes.All).Where(x => x != null && x.teamType == team && x.isAlive && x.hp > 0).ToArray();
+        if (leader == null || units.Length == 0) return false;
+        foreach (Unit unit in units) unit.AcceptDamage(new DamageInfo { attacker = leader.id, damage = new SafeInt(unit.hp) });
         return true;
     }
 
@@ -146,7 +160,7 @@ public class ModeTests : IClassFixture<LobbyRun>
             {
                 int floorNow = floor;
                 Func<bool> ended = floor < 3 ? (Func<bool>)(() => Answered("RnextInfinityFight") == nexts + floorNow) : () => Answered("RresultInfinityFight") > results;
-                Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return ended(); }, 900), "floor " + floor + " never ended\n" + run.ServerLog());
+                Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return ended(); }, 900), "floor " + floor + " never ended\n" + run.ServerLog());
             }
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_infinity_result"), 600), "no result dialog; state " + GameRun.State() + "\n" + run.ServerLog());
             ModeRecord week = Week(me, "infinity");
@@ -244,7 +258,7 @@ public class ModeTests : IClassFixture<LobbyRun>
             GameRun.Tap("ingame/chb_auto_run");
             PlayerState them = Other(GameMain.instance.pvpUserName);
             int results = Answered("RresultForceFight");
-            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RresultForceFight") > results; }, 900), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RresultForceFight") > results; }, 900), "no result\n" + run.ServerLog());
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_pvp_win"), 300), "no win dialog; result " + GameMain.instance.pvpResult);
             Assert.Equal((1016, 984), (Week(me, "force").score, Week(them, "force").score));
             Assert.Equal(fp + 10, me.wallet.fp);
@@ -342,7 +356,7 @@ public class ModeTests : IClassFixture<LobbyRun>
                 "no GameRoom\n" + run.ServerLog());
             PlayerState them = Other(GameMain.instance.currentEnemyLegionInfo.playerNickName);
             int results = Answered("RResultCorpsFight");
-            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RResultCorpsFight") > results; }, 1800), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RResultCorpsFight") > results; }, 1800), "no result\n" + run.ServerLog());
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_corps_win"), 300), "no win dialog");
             Assert.Equal((10, 10), (me.corps.today_medal, Week(me, "corps").score));
             Assert.Equal(lego.CorpsHistroyStatus.ATTACKED_LOSE, them.corps.history.Last().status);
@@ -352,6 +366,53 @@ public class ModeTests : IClassFixture<LobbyRun>
         {
             foreach (PlayerState p in run.Server.Players.All) { p.mode_records.RemoveAll(x => x.mode == "corps"); p.corps = null; }
             me.mode_fight = null;
+        }
+    }
+
+    // E4 give-up: the give-up dialog's confirm in a corps fight sends QResultCorpsFight as lost (GameMain.GiveUpLegion);
+    // the server counts it lost (command_lose_order medals, a lost fight in the history) and the game goes back to the
+    // corps lobby.
+    [Fact]
+    public void CorpsFightGivenUpCountsAsLost()
+    {
+        PlayerState me = Me;
+        CorpsParty();
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps corps_lobby/btn_corps_ready okcancelpopup/btn_ok",
+                InBattle, 600), "no GameRoom\n" + run.ServerLog());
+            int results = Answered("RResultCorpsFight");
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_give_up ingame/btn_give_up_confirm", () => Answered("RResultCorpsFight") > results
+                && Up(GameStateTypes.CorpsLobby)), "not back in the corps lobby; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal((2, lego.CorpsHistroyStatus.NORMAL_LOSE), (me.corps.today_medal, me.corps.history.Last().status));
+            Assert.Null(me.mode_fight);
+        }
+        finally
+        {
+            foreach (PlayerState p in run.Server.Players.All) { p.mode_records.RemoveAll(x => x.mode == "corps"); p.corps = null; }
+            me.mode_fight = null;
+        }
+    }
+
+    // E4 medals: the server rolls the corps day over (yesterday's medals kept), the corps lobby shows them, and btn_medal
+    // sends QCorpsFightReward with them all; the server turns each into a fame point and the lobby's popup tells it.
+    [Fact]
+    public void CorpsMedalsOfYesterdayBecomeFamePoints()
+    {
+        PlayerState me = Me;
+        me.corps = new CorpsDay { day = DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400 - 1, today_medal = 4 };
+        ulong fame = me.wallet.fame_point;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps", () => Up(GameStateTypes.CorpsLobby)
+                && GameMain.instance.corpsPlayerInfo.yesterdayMedal == 4), "no medals in the corps lobby\n" + run.ServerLog());
+            PopupInfo shown = PopupMgr.instance.currentPopupInfo;
+            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_medal", () => Shows(shown, "4 medals exchanged for 4 fame points.")), "no exchange\n" + run.ServerLog());
+            Assert.Equal((fame + 4, 0), (me.wallet.fame_point, me.corps.yesterday_medal));
+        }
+        finally
+        {
+            me.corps = null;
         }
     }
 
@@ -529,7 +590,7 @@ public class ModeTests : IClassFixture<LobbyRun>
     // E6: in a raid room alone, btn_ready_alone asks QSoloRaidFriendList (the other accounts' parties as helpers);
     // a helper taken and the start send QEntSoloRaid; the server spends a raid ticket and the game enters GameRoom with
     // the helper's party; the boss falls (the test strikes it), the round's end sends QSoloRaidResult WIN and the server
-    // pays the map's raid_reward_info silver and luna.
+    // pays the map's raid_reward_info silver and luna; the game goes back to the raid room.
     [Fact]
     public void SoloRaidWithAHelperEndsInTheRewards()
     {
@@ -548,9 +609,14 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(tickets - 1, me.wallet.raid_ticket.last_value);
             ulong helper = Assert.Single(me.support_used).Key;
             Assert.Equal(new[] { me.useruid, helper }, GameMain.instance.raidUsers.Select(x => x.useruid));
-            Assert.True(GameRun.RunUntil(() => { StrikeEnemies(); return Answered("RSoloRaidResult") > results; }, 1800), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RSoloRaidResult") > results; }, 1800), "no result\n" + run.ServerLog());
             Assert.Contains("-> RSoloRaidResult SOLORAID_RESULT_PACKET_OK", run.ServerLog());
             Assert.True(me.wallet.silver > silver);
+            // The result dialog's button goes back to the raid room, where the game logs in to the raid server again.
+            Func<int> logins = () => run.ServerLog().Split('\n').Count(x => x == "raid: login " + me.nickname);
+            int before = logins();
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_raid_result_waiting_room", () => Up(GameStateTypes.RaidReady) && logins() > before, 600),
+                "not back in the raid room\n" + run.ServerLog());
         }
         finally
         {
