@@ -100,6 +100,7 @@ namespace Servers
 			{
 				lego.RaidUser speaker = Copy(member.User);
 				speaker.msg = ((lego.QRaidChat)message).msg;
+				m_Server.Write("raid: " + member.User.nickname + " says \"" + speaker.msg + "\" in room " + room.Info.roomid);
 				Notify(room, new lego.NRaidChat { res = 0, user = speaker });
 			}
 			else if (message is lego.QOpenRaidRoom) OpenRoom(room, member);

@@ -83,6 +83,41 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
         }
     }
 
+    // QRaidChat: the room's chat input, sent on Enter, reaches Aria (NRaidChat), and Aria's line shows in her slot's bubble;
+    // in the fight a quick chat button sends its line, and Aria's shows over her slot at the bottom.
+    [Fact]
+    public void RaidChatInTheRoomAndTheFight()
+    {
+        using (RaidPeer aria = new RaidPeer(run, "Aria"))
+        {
+            aria.Login();
+            aria.Send(new lego.QRaidIn { user = RaidPeer.Party(aria.Account), state = lego.JoinState.JOIN_ROOM });
+            aria.Wait<lego.NRaidIn>();
+            EnterRoomByQuickJoin(run, 2);
+            GameRun.Tap("raid_ready/input_chat=hello");
+            Assert.Equal(me.useruid, aria.Wait<lego.NRaidChat>(x => x.user.msg == "hello").user.useruid);
+            aria.Send(new lego.QRaidChat { msg = "hi" });
+            int ariasSlot = GameMain.instance.raidUsers.Single(x => x.useruid == aria.Account.useruid).slot + 1;
+            Assert.True(GameRun.RunUntil(() => Label("raid_ready", "lbl_chat_" + ariasSlot) == "hi"), "no bubble of Aria's in the room");
+
+            Assert.True(GameRun.TapAndRunUntil("raid_ready/btn_ready", () => Shown("grp_btn_ready_cancel")), "no ready\n" + run.ServerLog());
+            aria.Wait<lego.NRoomReady>(x => x.user.useruid == me.useruid);
+            int tickets = aria.Account.wallet.raid_ticket.last_value;
+            aria.Send(new lego.QRoomStart { enter_wallet = Ticket() });
+            aria.Send(new lego.QGameReady());
+            Assert.True(GameRun.RunUntil(() => GameMain.instance.readyToStart && UnitMgr.instance.GetBoss() != null, 900), "the game never started\n" + run.ServerLog());
+            GameRun.Tap("ingame/btn_macro_help");
+            Assert.Equal(Locale("7110221"), aria.Wait<lego.NRaidChat>(x => x.user.msg != "hello" && x.user.useruid == me.useruid).user.msg);
+            aria.Send(new lego.QRaidChat { msg = "coming" });
+            Assert.True(GameRun.RunUntil(() => Label("ingame", "lbl_user_1_macro_chat") == "coming"), "no bubble of Aria's in the fight");
+            aria.Send(new lego.QDamageMob { unit_id = UnitMgr.instance.GetBoss().id, attacker = 1, damage = UnitMgr.instance.GetBoss().hp });
+            aria.Wait<lego.NGameClear>();
+            // The other tests' starts have Aria's and the player's tickets back.
+            aria.Account.wallet.raid_ticket.last_value = tickets;
+            me.wallet.raid_ticket.last_value += 1;
+        }
+    }
+
     // The room's rules: a login with a bad token is refused; only the chief kicks, and the kicked member is told; the
     // chief's start while a member is not ready is refused; when the chief leaves, the next member is chief.
     [Fact]
