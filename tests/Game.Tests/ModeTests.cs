@@ -242,17 +242,40 @@ public class ModeTests : IClassFixture<LobbyRun>
         }
     }
 
-    // E3 fight: the opponent's party falls (the test strikes it), the round's WinRound ends the game and the game sends
-    // QresultForceFight; the server moves the player's and the opponent's scores by the same points and pays the win's
-    // fp; the PvP win dialog shows the scores and its confirm goes back to the PvP ready screen.
+    // The PvP party set as a player does: the lobby's party choice (btn_team_party: party slot 1), then for each member its
+    // row, btn_team_in and the slot (its empty-slot button, or its face when the slot holds one); each sends Qsetparty.
+    private void PvpPartyByTaps(ulong[] members)
+    {
+        GameRun.Tap("lobby/btn_party");
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_team_party", () => Up(GameStateTypes.Party)), "no party screen; state " + GameRun.State());
+        string[] empty = { "btn_empty_leader", "btn_empty_ch2", "btn_empty_ch3" }, face = { "btn_leader", "btn_ch_2", "btn_ch_3" };
+        for (int i = 0; i < members.Length; i++)
+        {
+            Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().Any(x => x.charUid == members[i])), "no row of " + members[i]);
+            string row = UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().First(x => x.charUid == members[i]).gameObject.name;
+            int sets = Answered("Rsetparty");
+            string slot = GameMain.instance.partyInfos[1].unitInfo[i] == null || GameMain.instance.partyInfos[1].unitInfo[i].characteruid == 0 ? empty[i] : face[i];
+            Assert.True(GameRun.TapAndRunUntil(row + "/btn_leader party/btn_team_in party/" + slot, () => Answered("Rsetparty") > sets && Up(GameStateTypes.Party)),
+                "no Qsetparty for " + row + "\n" + run.ServerLog());
+        }
+        Assert.True(GameRun.TapAndRunUntil("party/btn_lobby", () => Up(GameStateTypes.Lobby)), "not back in the lobby; state " + GameRun.State());
+    }
+
+    // E3 fight: the PvP party set on the party screen (the server keeps it); the opponent's party falls (the test strikes
+    // it), the round's WinRound ends the game and the game sends QresultForceFight; the server moves the player's and the
+    // opponent's scores by the same points and pays the win's fp; the PvP win dialog shows the scores and its confirm goes
+    // back to the PvP ready screen.
     [Fact]
     public void PvpFightWonMovesBothScores()
     {
         PlayerState me = Me, aria = Other("Aria");
-        PvpParty();
+        ulong[] members = { me.party[0].lcharacteruid, me.party[0].p1characteruid, me.party[0].p2characteruid };
         ulong fp = me.wallet.fp;
         try
         {
+            PvpPartyByTaps(members);
+            Assert.Equal(members, new[] { me.pvp_party[0].lcharacteruid, me.pvp_party[0].p1characteruid, me.pvp_party[0].p2characteruid });
+            Assert.Equal(members, GameMain.instance.partyInfos[1].unitInfo.Select(x => x.characteruid));
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp pvp_lobby/btn_ready pvp_ready/btn_start", () => Up(GameStateTypes.GameRoom)),
                 "no GameRoom\n" + run.ServerLog());
             GameRun.Tap("ingame/chb_auto_run");
@@ -269,6 +292,7 @@ public class ModeTests : IClassFixture<LobbyRun>
         {
             foreach (PlayerState p in run.Server.Players.All) p.mode_records.RemoveAll(x => x.mode == "force");
             me.mode_fight = null;
+            me.pvp_party.Clear();
         }
     }
 
