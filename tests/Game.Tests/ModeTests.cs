@@ -269,13 +269,15 @@ public class ModeTests : IClassFixture<LobbyRun>
     public void PvpFightWonMovesBothScores()
     {
         PlayerState me = Me, aria = Other("Aria");
-        ulong[] members = { me.party[0].lcharacteruid, me.party[0].p1characteruid, me.party[0].p2characteruid };
+        // Characters outside the main party, one of each kind (another test may have put the main one's in the PvP slot).
+        ulong[] main = { me.party[0].lcharacteruid, me.party[0].p1characteruid, me.party[0].p2characteruid };
+        ulong[] members = me.characters.Where(c => !main.Contains(c.characteruid)).GroupBy(c => c.character_id).Select(g => g.First().characteruid).Take(3).ToArray();
         ulong fp = me.wallet.fp;
         try
         {
             PvpPartyByTaps(members);
-            Assert.Equal(members, new[] { me.pvp_party[0].lcharacteruid, me.pvp_party[0].p1characteruid, me.pvp_party[0].p2characteruid });
-            Assert.Equal(members, GameMain.instance.partyInfos[1].unitInfo.Select(x => x.characteruid));
+            Assert.Equal(members, new[] { me.pvp_party[0].lcharacteruid, me.pvp_party[0].p1characteruid, me.pvp_party[0].p2characteruid }.Take(members.Length));
+            Assert.Equal(members, GameMain.instance.partyInfos[1].unitInfo.Take(members.Length).Select(x => x.characteruid));
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp pvp_lobby/btn_ready pvp_ready/btn_start", () => Up(GameStateTypes.GameRoom)),
                 "no GameRoom\n" + run.ServerLog());
             GameRun.Tap("ingame/chb_auto_run");
