@@ -98,8 +98,9 @@ public class TutorialTests
     }
 
     // H1a: a new account (the README's first start) starts PreIngameTutorial at the waiting screen's touch: the
-    // practice stage's battle with the tutorial's three heroes, its steps taking the Player's taps up to the marked
-    // monster the leader is to attack.
+    // practice stage's battle with the tutorial's three heroes, its steps taking the Player's taps: the leader fights
+    // the marked monster and the other two, the boss round's warning moves the steps on, the skill button's skill hits
+    // the boss, and the striker step shows its button.
     [Fact]
     public void NewAccountPlaysThePreIngameTutorialsBattle()
     {
@@ -110,6 +111,11 @@ public class TutorialTests
             Assert.Equal(new[] { 100001, 100002, 100003 }, GameMain.instance.currentPartyInfo.Select(x => x.characterId));
             Assert.True(GameRun.TapAndRunUntil(Steps("tu_pre_ingame", "btn_next*4 btn_3 btn_next*2") + " tu_finger_point/btn_finger",
                 () => UnitMgr.instance.me.Target.container.target.Target.id == 6, 1500), "the steps did not reach the marked monster\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_pre_ingame", "btn_next*3 btn_Skill1 btn_next*2"), () => GUIMgr.instance.GetRoot("tu_pre_ingame")
+                .GetObject("tu_pre_ingame/AnchorBottomRight/pnl_BottomRight/grp_6").activeInHierarchy, 1500), "the steps did not reach the striker\n" + run.ServerLog());
+            Unit boss = UnitMgr.instance.GetBoss();
+            Assert.Equal(9004, boss.unitInfo.characterId);
+            Assert.True(boss.curHP < boss.curMaxHP, "the skill did not hit the boss");
         }
     }
 
