@@ -1143,18 +1143,19 @@ public class SkillMgr : MonoBehaviour
             return false;
         }
 
+        // Resets the leader to its unit attack material unless it is already mid-skill, before the
+        // striker sets the leader idle (whose AI would otherwise play this striker again).
+        if (leader.fsm.currentState.currentAction.actionType != FSMStateActionTypes.BattleSkillAction)
+        {
+            leader.attackMaterial = AttackMaterial.Create(leader.unitInfo);
+        }
+
 		striker.Initialize(strikerInfo);
 
         if (null == strikerInfo.owner)
         {
         	DebugFileLogger.LogError("m_StrikerInfo.owner == null");
             return false;
-        }
-
-        // Resets the leader to its unit attack material unless it is already mid-skill.
-        if (leader.fsm.currentState.currentAction.actionType != FSMStateActionTypes.BattleSkillAction)
-        {
-            leader.attackMaterial = AttackMaterial.Create(leader.unitInfo);
         }
 
         return true;

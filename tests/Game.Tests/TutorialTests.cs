@@ -100,7 +100,8 @@ public class TutorialTests
     // H1a: a new account (the README's first start) starts PreIngameTutorial at the waiting screen's touch: the
     // practice stage's battle with the tutorial's three heroes, its steps taking the Player's taps: the leader fights
     // the marked monster and the other two, the boss round's warning moves the steps on, the skill button's skill hits
-    // the boss, and the striker step shows its button.
+    // the boss, the striker (the first bench hero) comes in, strikes and goes, the swap puts the second bench hero in
+    // as the leader, and the team skill step shows its button.
     [Fact]
     public void NewAccountPlaysThePreIngameTutorialsBattle()
     {
@@ -116,6 +117,12 @@ public class TutorialTests
             Unit boss = UnitMgr.instance.GetBoss();
             Assert.Equal(9004, boss.unitInfo.characterId);
             Assert.True(boss.curHP < boss.curMaxHP, "the skill did not hit the boss");
+            Unit striker = GameMain.instance.currentParty[(int)PartyIndex.Bench1];
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_pre_ingame", "btn_StrikerSkill1 btn_next*3 btn_st_2 btn_next"), () => GUIMgr.instance.GetRoot("tu_pre_ingame")
+                .GetObject("tu_pre_ingame/AnchorBottomRight/pnl_BottomRight/grp_8").activeInHierarchy, 1500), "the steps did not reach the team skill\n" + run.ServerLog());
+            Assert.Equal(100002, striker.unitInfo.characterId);
+            Assert.False(striker.gameObject.activeSelf);
+            Assert.Equal(100003, UnitMgr.instance.me.Target.unitInfo.characterId);
         }
     }
 
