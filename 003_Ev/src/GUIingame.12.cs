@@ -63,12 +63,12 @@ public partial class GUIingame : UIRootEx
         }
 
         // A leader without a team skill entry keeps the count at zero.
-        if (GameMain.instance.currentParty[(int)PartyIndex.Leader].privateSkillIinfo.skillInfo[(int)SkillGroupIndex.TeamSkill] == null)
+        if (GameMain.instance.currentParty[(int)PartyIndex.Leader].privateSkillIinfo.skillInfo[(int)PrivateSkillIndex.TeamSkill] == null)
         {
             yield break;
         }
 
-        GameMain.instance.teamSkillPossibleCount = GameMain.instance.currentParty[(int)PartyIndex.Leader].privateSkillIinfo.skillInfo[(int)SkillGroupIndex.TeamSkill].teamSkillCount;
+        GameMain.instance.teamSkillPossibleCount = GameMain.instance.currentParty[(int)PartyIndex.Leader].privateSkillIinfo.skillInfo[(int)PrivateSkillIndex.TeamSkill].teamSkillCount;
     }
 
     /// <summary>

@@ -101,7 +101,8 @@ public class TutorialTests
     // practice stage's battle with the tutorial's three heroes, its steps taking the Player's taps: the leader fights
     // the marked monster and the other two, the boss round's warning moves the steps on, the skill button's skill hits
     // the boss, the striker (the first bench hero) comes in, strikes and goes, the swap puts the second bench hero in
-    // as the leader, and the team skill step shows its button.
+    // as the leader, its team skill plays, the boss falls; the last steps end the tutorial (QCompleteTutorial, which the
+    // server keeps) and the lobby follows, where the first forced tutorial starts.
     [Fact]
     public void NewAccountPlaysThePreIngameTutorialsBattle()
     {
@@ -123,6 +124,9 @@ public class TutorialTests
             Assert.Equal(100002, striker.unitInfo.characterId);
             Assert.False(striker.gameObject.activeSelf);
             Assert.Equal(100003, UnitMgr.instance.me.Target.unitInfo.characterId);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_pre_ingame", "btn_TeamSkill btn_next*3"), () => GameRun.State() == GameStateTypes.Lobby && Playing() == "ChnForceTutoOne", 1500),
+                "the tutorial did not end in the lobby; playing " + Playing() + " state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.PreIngameTutorial, run.Account.complete_tutorial);
         }
     }
 
