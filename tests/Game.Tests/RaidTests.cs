@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading;
 using Servers;
@@ -338,38 +337,25 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
         }
     }
 
-    // Another player's client: HTTP requests as the game sends them (the session cookie of its login), and the raid TCP
+    // Another player's client: HTTP requests as the game sends them (SocialTests.OtherClient), and the raid TCP
     // frames (4-byte big-endian length, 4-byte big-endian lego.OPCODE, the ProtoBufDLL body) both ways.
     private sealed class RaidPeer : IDisposable
     {
         private static readonly ProtoBufDLL model = new ProtoBufDLL();
-        private readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
-        private readonly string url;
+        private readonly SocialTests.OtherClient web;
         private readonly List<object> received = new List<object>();
         private TcpClient tcp;
         public readonly PlayerState Account;
 
         public RaidPeer(GameRun run, string nickname)
         {
-            url = run.Server.GameUrl;
             Account = run.Server.Players.All.Single(x => x.nickname == nickname);
-            lego.Rzenvalorlogin login = Call<lego.Rzenvalorlogin>(new lego.Qzenvalorlogin
-            {
-                username = Account.username, sessionid = "raid-peer", gamedata_version = GameMain.instance.gameData.gamedata_version,
-            });
-            Assert.Equal(Account.useruid, login.useruid);
+            web = new SocialTests.OtherClient(run.Server, Account);
         }
 
         public T Call<T>(object request) where T : class
         {
-            using (MemoryStream body = new MemoryStream())
-            {
-                model.Serialize(body, request);
-                HttpResponseMessage response = http.PostAsync(url + request.GetType().Name, new ByteArrayContent(body.ToArray())).Result;
-                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-                using (Stream reply = response.Content.ReadAsStream())
-                    return model.Deserialize(reply, null, typeof(T)) as T;
-            }
+            return web.Send<T>(request);
         }
 
         // QgetRaidServer, a new connection to the raid service and QRaidLogin with its token (or the one given).
@@ -464,7 +450,7 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
         public void Dispose()
         {
             if (tcp != null) tcp.Close();
-            http.Dispose();
+            web.Dispose();
         }
     }
 }

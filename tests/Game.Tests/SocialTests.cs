@@ -245,7 +245,7 @@ public class SocialTests : IClassFixture<LobbyRun>
 
     // Another player's game client: it logs in as that account and sends requests as the game does (POST
     // /game/<Q type>, the ProtoBufDLL body, the session cookie the login set).
-    private sealed class OtherClient : IDisposable
+    internal sealed class OtherClient : IDisposable
     {
         private static readonly ProtoBufDLL model = new ProtoBufDLL();
         private readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
