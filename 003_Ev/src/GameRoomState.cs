@@ -397,6 +397,7 @@ public class GameRoomState : GameState
           int raidNum = 0;
           GameMain.instance.raidUserParty.Each(x =>
           {
+            if (null == GameMain.instance.raidUserPartyInfo[raidNum]) { raidNum++; return; } // a slot no member of the room holds
             SetTemplerAbility(GameMain.instance.raidUserPartyInfo[raidNum].unitInfo, x.units);
             SetCoupleAbility(GameMain.instance.raidUserPartyInfo[raidNum].unitInfo, x.units);
             SetBasicTemplerAbility(GameMain.instance.raidUserPartyInfo[raidNum].unitInfo, x.units);
