@@ -219,9 +219,11 @@ public class TutorialTests
             Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_adv_continuity",
                 () => Playing() == "SequenceAdventure" && GameRun.State() == GameStateTypes.GameRoom, 600), "no repeated run; state " + GameRun.State());
             GameRun.Tap("ingame/chb_auto_run");
-            Assert.True(GameRun.RunUntil(() => Playing() == "", 1800), "the repeated run did not stop; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => Playing() == "", 2400), "the repeated run did not stop; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
             Assert.True(run.ServerLog().Contains("QstageResult seq") && run.ServerLog().Contains("STAGE_RESULT_PACKET_RESULT_OK"), run.ServerLog());
+            // As many runs as the VIP grade's consecutively_advanture (vip_reward) allows.
+            Assert.Equal(GameMain.instance.vipMgr.GetConsecutivelyAdvanture(), run.ServerLog().Split('\n').Count(x => x.Contains("-> RstageResult STAGE_RESULT_PACKET_RESULT_OK")));
             Assert.DoesNotContain((int)TutorialNames.SequenceAdventure, run.Account.complete_tutorial);
         }
     }
