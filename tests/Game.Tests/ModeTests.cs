@@ -122,10 +122,12 @@ public class ModeTests : IClassFixture<LobbyRun>
         Assert.Equal((1, 1, 0), (me.infinity_run.inf_fight_id, me.infinity_run.round, me.infinity_run.score));
 
         ulong luna = me.wallet.luna;
-        Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Ally); return Shown("ingame/AnchorCenter/dlg_ingame_die"); }, 300), "no die dialog\n" + run.ServerLog());
+        // On auto the party falls, mostly on floor 3 (its leader's hit points carry over from floor to floor).
+        GameRun.Tap("ingame/chb_auto_run");
+        Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_ingame_die"), 1200), "no die dialog\n" + run.ServerLog());
         Assert.Equal("3", Label("ingame/AnchorCenter/dlg_ingame_die/lbl_cost"));
         Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_die_confirm", () => !Shown("ingame/AnchorCenter/dlg_ingame_die")), "no retry\n" + run.ServerLog());
-        Assert.Equal((luna - 3, luna - 3, 1), (me.wallet.luna, GameMain.instance.clientInfo.wallet.luna, me.infinity_run.retried_round));
+        Assert.Equal((luna - 3, luna - 3, me.infinity_run.round), (me.wallet.luna, GameMain.instance.clientInfo.wallet.luna, me.infinity_run.retried_round));
         Assert.True(GameMain.instance.currentParty[0].isAlive);
     }
 
@@ -142,7 +144,7 @@ public class ModeTests : IClassFixture<LobbyRun>
 
     private int Answered(string reply) { return run.ServerLog().Split('\n').Count(x => x.Contains("-> " + reply + " ")); }
 
-    // E2 fight: in GameRoom each floor's monsters fall (the test strikes them); each floor cleared sends
+    // E2 fight: in GameRoom on auto each floor's monsters fall; each floor cleared sends
     // QnextInfinityFight and the next floor comes; the last one's clear sends QresultInfinityFight; the server keeps the
     // week's best run and pays its silver; the result dialog's confirm goes back, and the lobby ranks the player.
     [Fact]
@@ -156,11 +158,15 @@ public class ModeTests : IClassFixture<LobbyRun>
         {
             Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
             GameRun.Tap("ingame/chb_auto_run");
+            string die = "ingame/AnchorCenter/dlg_ingame_die";
             for (int floor = 1; floor <= 3; floor++)
             {
                 int floorNow = floor;
                 Func<bool> ended = floor < 3 ? (Func<bool>)(() => Answered("RnextInfinityFight") == nexts + floorNow) : () => Answered("RresultInfinityFight") > results;
-                Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return ended(); }, 900), "floor " + floor + " never ended\n" + run.ServerLog());
+                // On auto; where the party falls (mostly on floor 3), the die dialog's confirm buys the floor's retry.
+                for (int tries = 0; tries < 3 && !ended(); tries++)
+                    if (GameRun.RunUntil(() => ended() || Shown(die), 900) && !ended()) GameRun.TapAndRunUntil("ingame/btn_ingame_die_confirm", () => !Shown(die));
+                Assert.True(ended(), "floor " + floor + " never ended\n" + run.ServerLog());
             }
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_infinity_result"), 600), "no result dialog; state " + GameRun.State() + "\n" + run.ServerLog());
             ModeRecord week = Week(me, "infinity");
