@@ -621,7 +621,7 @@ public class ModeTests : IClassFixture<LobbyRun>
 
     // E6: in a raid room alone, btn_ready_alone asks QSoloRaidFriendList (the other accounts' parties as helpers);
     // a helper taken and the start send QEntSoloRaid; the server spends a raid ticket and the game enters GameRoom with
-    // the helper's party; the boss falls (the test strikes it), the round's end sends QSoloRaidResult WIN and the server
+    // the helper's party; the boss falls, the round's end sends QSoloRaidResult WIN and the server
     // pays the map's raid_reward_info silver and luna; the game goes back to the raid room.
     [Fact]
     public void SoloRaidWithAHelperEndsInTheRewards()
@@ -641,7 +641,8 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(tickets - 1, me.wallet.raid_ticket.last_value);
             ulong helper = Assert.Single(me.support_used).Key;
             Assert.Equal(new[] { me.useruid, helper }, GameMain.instance.raidUsers.Select(x => x.useruid));
-            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RSoloRaidResult") > results; }, 1800), "no result\n" + run.ServerLog());
+            // The solo raid (GameSubTypes.RaidAuto) plays itself: the party and the helper's bring the boss down.
+            Assert.True(GameRun.RunUntil(() => Answered("RSoloRaidResult") > results, 900), "no result\n" + run.ServerLog());
             Assert.Contains("-> RSoloRaidResult SOLORAID_RESULT_PACKET_OK", run.ServerLog());
             Assert.True(me.wallet.silver > silver);
             // The result dialog's button goes back to the raid room, where the game logs in to the raid server again.
