@@ -7,7 +7,8 @@
 // unit, a point of the ground or of the screen: InputMgr's click); --pinch DELTA spreads two fingers DELTA pixels in the
 // battle, --long-press screen/btn_name holds a finger on that button (FingerGestures' recognizers). --type "screen/input_name=text" types into
 // that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
-// sends when ticked: OnCheckBox_chb_name(true)). It also prints the message of each popup shown. --server URL joins the server another
+// sends when ticked: OnCheckBox_chb_name(true)); --pause sends the app to the background and back (the scripts'
+// OnApplicationFocus and OnApplicationPause). It also prints the message of each popup shown. --server URL joins the server another
 // Player started (it prints its URL) instead of starting one, so that two players meet there (a raid room); either way the
 // Player fetches the pushes the server sends its device and hands them to the SDK stand-in, as a phone's push service does.
 using System;
@@ -26,7 +27,7 @@ namespace Player
 	public static class Program
 	{
 		const string Usage = "usage: Player [--frames N] [--data DIR] [--server-data DIR] [--state FILE] [--complete-tutorial ID|all|-ID]... [--last-clear-stage N] [--server URL] [--tap screen/btn_name]... [--type screen/input_name=text]... [--log]"
-			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE] [--touch unit:ID|field:X,Z|X,Y]... [--pinch DELTA]... [--long-press screen/btn_name]..."
+			+ " [--scene NAME] [--gui TEXT]... [--click X,Y]... [--key KEY]... [--pick FILE] [--touch unit:ID|field:X,Z|X,Y]... [--pinch DELTA]... [--long-press screen/btn_name]... [--pause]..."
 			+ " [--ask-nickname] [--activation-code CODE] [--maintenance 1|2] [--update 2] [--ban REASON] [--heartbeat SECONDS]";
 
 		public static int Main(string[] args)
@@ -44,6 +45,8 @@ namespace Player
 				string value = i + 1 < args.Length ? args[i + 1] : null;
 				if (args[i] == "--log") { log = true; continue; }
 				if (args[i] == "--ask-nickname") { askNickname = true; continue; }
+				// --pause: the app goes to the background and comes back, in order with the taps.
+				if (args[i] == "--pause") { taps.Enqueue("pause:"); continue; }
 				if (value == null) { Console.Error.WriteLine(Usage); return 2; }
 				switch (args[i])
 				{
@@ -249,6 +252,14 @@ namespace Player
 				return s_Step == 0;
 			}
 			if (kind == "pinch" || kind == "long-press") return Fingers(kind, value);
+			// Once the game takes input again (no request in flight), the app is paused and resumed (no frame runs between).
+			if (kind == "pause")
+			{
+				if (!UICamera.enableInput) return false;
+				PlayerLoop.ApplicationPause(true);
+				PlayerLoop.ApplicationPause(false);
+				return true;
+			}
 			KeyCode key = KeyCode.Mouse0;
 			if (kind == "click")
 			{

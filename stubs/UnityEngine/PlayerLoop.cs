@@ -144,6 +144,25 @@ namespace UnityEngine
 			}
 		}
 
+		// The app going to the background (true) or coming back (false), as the host asks: each awake script gets
+		// OnApplicationFocus(false) and OnApplicationPause(true), or OnApplicationPause(false) and OnApplicationFocus(true),
+		// as the player sends them.
+		public static void ApplicationPause(bool paused)
+		{
+			if (paused) SendAll("OnApplicationFocus", false);
+			SendAll("OnApplicationPause", paused);
+			if (!paused) SendAll("OnApplicationFocus", true);
+		}
+
+		static void SendAll(string message, bool value)
+		{
+			foreach (MonoBehaviour mb in Scene.s_Behaviours.ToArray())
+			{
+				System.Reflection.MethodInfo m = mb.m_Awoken && !mb.m_Destroyed ? Messages.Pick(mb.GetType(), message, value, true) : null;
+				if (m != null) Messages.Call(mb, m, value);
+			}
+		}
+
 		// Runs frames until Application.Quit() or maxFrames; returns the number of frames run.
 		public static int Run(int maxFrames)
 		{

@@ -46,7 +46,8 @@ public class LeftoverTests : IClassFixture<LobbyRun>
 
     // B6: the lobby asks for a review once the player has been in three battles (GameRoomState counts each entry; the
     // lobby's attendance answer, whose review flag stays on until the review is paid, then opens the dialog): before
-    // the third no dialog comes, after it the dialog's btn_go_review opens the market page and QReviewReward pays.
+    // the third no dialog comes, after it the dialog's btn_go_review opens the market page and QReviewReward pays; the
+    // app's resume then shows the review's done dialog.
     [Fact]
     public void ReviewDialogComesAfterTheThirdBattle()
     {
@@ -65,5 +66,8 @@ public class LeftoverTests : IClassFixture<LobbyRun>
         ulong luna = run.Account.wallet.luna;
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_go_review", () => GameMain.instance.canReviewReward), "no review reward");
         Assert.Equal(luna + (ulong)run.Server.Lobby.review_reward_luna, run.Account.wallet.luna);
+        // Back from the market page (the Player's --pause: OnApplicationPause true, then false) the "done" dialog opens.
+        GameRun.Tap("pause:");
+        Assert.True(Shown("lobby/AnchorCenter/dlg_review_fin") && !GameMain.instance.canReviewReward, "no review done dialog");
     }
 }
