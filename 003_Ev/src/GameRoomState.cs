@@ -1888,10 +1888,16 @@ public class GameRoomState : GameState
 
       UnitMgr.instance.me.Target = GameMain.instance.currentParty[0];
       CameraMgr.instance.ChangeTarget(GameMain.instance.currentParty[0]);
+      // As in SwapCharacter: the incoming character enters with skill 9999 (BattleSkillAction), which hands it on to its AI.
+      GameMain.instance.currentParty[0].attackMaterial = AttackMaterial.Create(SkillMgr.instance.GetSkillInfo(9999), 9999);
+      GameMain.instance.currentParty[0].fsm.SetAction(FSMStateActionTypes.BattleSkillAction);
 
       GameMain.instance.currentParty[partyIndex] = prevMe;
       GameMain.instance.currentParty[partyIndex].canSwap = false;
       GameMain.instance.currentParty[partyIndex].autoBattle = true;
+      // The spawners take their units' new slots, as partyIds do: RoundMgr marks a death in the slot of the unit's spawner.
+      GameMain.instance.currentParty[0].mySpawner.Target.partyIndex = PartyIndex.Leader;
+      prevMe.mySpawner.Target.partyIndex = (PartyIndex)partyIndex;
 
       guiIngame.StartCoroutineEx("PartySetting");
     }
@@ -1928,17 +1934,19 @@ public class GameRoomState : GameState
       GameMain.instance.enemyPlayerParty[0].shadowObjet.SetActive(true);
 
 
-      if (GameMain.instance.currentParty[0].mySpawner != null &&
-          GameMain.instance.currentParty[0].mySpawner.IsAlive)
+      if (GameMain.instance.enemyPlayerParty[0].mySpawner != null &&
+          GameMain.instance.enemyPlayerParty[0].mySpawner.IsAlive)
       {
-        GameMain.instance.currentParty[0].mySpawner.Target.OnUnitApear(GameMain.instance.currentParty[0]);
+        GameMain.instance.enemyPlayerParty[0].mySpawner.Target.OnUnitApear(GameMain.instance.enemyPlayerParty[0]);
       }
 
-      AIMgr.instance.OnUnitAppear(GameMain.instance.currentParty[0]);
+      AIMgr.instance.OnUnitAppear(GameMain.instance.enemyPlayerParty[0]);
       AIMgr.instance.OnUnitDisappear(prevMe);
 
       GameMain.instance.enemyPlayerParty[partyIndex] = prevMe;
       GameMain.instance.enemyPlayerParty[partyIndex].canSwap = false;
+      GameMain.instance.enemyPlayerParty[0].mySpawner.Target.partyIndex = PartyIndex.Leader;
+      prevMe.mySpawner.Target.partyIndex = (PartyIndex)partyIndex;
 
       // The outgoing enemy's info is set to hp 0 before the infos trade places, so the info stored
       // in its new slot reads as dead.

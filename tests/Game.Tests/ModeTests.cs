@@ -261,12 +261,13 @@ public class ModeTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.TapAndRunUntil("party/btn_lobby", () => Up(GameStateTypes.Lobby)), "not back in the lobby; state " + GameRun.State());
     }
 
-    // E3 fight: the PvP party set on the party screen (the server keeps it); the opponent's party falls (the test strikes
-    // it), the round's WinRound ends the game and the game sends QresultForceFight; the server moves the player's and the
-    // opponent's scores by the same points and pays the win's fp; the PvP win dialog shows the scores and its confirm goes
-    // back to the PvP ready screen.
+    // E3 fight: the PvP party set on the party screen (the server keeps it); on auto the leaders fight and each one fallen
+    // is followed by the next of its party (the round's ContinueRound) until one party has fallen; WinRound or LoseRound
+    // ends the game and the game sends QresultForceFight; the server moves the player's and the opponent's scores by the
+    // same points and pays the win's or the loss's fp; the PvP result dialog shows the scores and its confirm goes back to
+    // the PvP ready screen.
     [Fact]
-    public void PvpFightWonMovesBothScores()
+    public void PvpFightOnAutoMovesBothScores()
     {
         PlayerState me = Me, aria = Other("Aria");
         // Characters outside the main party, one of each kind (another test may have put the main one's in the PvP slot).
@@ -283,12 +284,16 @@ public class ModeTests : IClassFixture<LobbyRun>
             GameRun.Tap("ingame/chb_auto_run");
             PlayerState them = Other(GameMain.instance.pvpUserName);
             int results = Answered("RresultForceFight");
-            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RresultForceFight") > results; }, 900), "no result\n" + run.ServerLog());
-            Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_pvp_win"), 300), "no win dialog; result " + GameMain.instance.pvpResult);
-            Assert.Equal((1016, 984), (Week(me, "force").score, Week(them, "force").score));
-            Assert.Equal(fp + 10, me.wallet.fp);
-            Assert.Equal("16", Label("ingame/AnchorCenter/dlg_pvp_win/grp_in/grp_get_score/lbl_score_count"));
-            Assert.True(GameRun.TapAndRunUntil("ingame/btn_pvp_win_confirm", () => Up(GameStateTypes.PvPReady)), "not back; state " + GameRun.State());
+            Assert.True(GameRun.RunUntil(() => Answered("RresultForceFight") > results, 1800), "no result\n" + run.ServerLog());
+            // The fight's end on auto: either side may fall; the score moves by the same points both ways.
+            bool won = GameMain.instance.pvpResult == PVPResult.Win;
+            string dialog = won ? "dlg_pvp_win" : "dlg_pvp_lose";
+            Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/" + dialog), 300), "no result dialog; result " + GameMain.instance.pvpResult);
+            int delta = won ? 16 : -16;
+            Assert.Equal((1000 + delta, 1000 - delta), (Week(me, "force").score, Week(them, "force").score));
+            Assert.Equal(fp + (won ? 10UL : 3UL), me.wallet.fp);
+            Assert.Equal(delta.ToString(), Label("ingame/AnchorCenter/" + dialog + "/grp_in/grp_get_score/lbl_score_count"));
+            Assert.True(GameRun.TapAndRunUntil(won ? "ingame/btn_pvp_win_confirm" : "ingame/btn_pvp_result_confirm", () => Up(GameStateTypes.PvPReady)), "not back; state " + GameRun.State());
         }
         finally
         {
