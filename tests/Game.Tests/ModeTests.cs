@@ -368,9 +368,10 @@ public class ModeTests : IClassFixture<LobbyRun>
         }
     }
 
-    // E4 fight: the legion's rounds (one a corps party) fall to the player (the test strikes the enemy legion; empty
-    // slots count as the enemy's loss); the best of three sends QResultCorpsFight; the server pays the win's medals and
-    // keeps the fight in both histories; the win dialog's confirm goes back to the corps lobby.
+    // E4 fight, played on auto: the legion's rounds, one a corps party (round 1 the corps party against the opponent's
+    // first; the second and third, empty on both sides, count as the enemy's loss); the best of three sends
+    // QResultCorpsFight; the server pays the win's medals and keeps the fight in both histories; the win dialog's
+    // confirm goes back to the corps lobby.
     [Fact]
     public void CorpsFightWonGivesTheMedals()
     {
@@ -382,8 +383,10 @@ public class ModeTests : IClassFixture<LobbyRun>
                 "no GameRoom\n" + run.ServerLog());
             PlayerState them = Other(GameMain.instance.currentEnemyLegionInfo.playerNickName);
             int results = Answered("RResultCorpsFight");
-            Assert.True(GameRun.RunUntil(() => { Strike(TeamTypes.Enemy); return Answered("RResultCorpsFight") > results; }, 1800), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil("ingame/chb_auto_run", () => Answered("RResultCorpsFight") > results, 900), "no result\n" + run.ServerLog());
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_corps_win"), 300), "no win dialog");
+            Assert.Equal(("10", "+10"), (Label("ingame/AnchorCenter/dlg_corps_win/grp_in/grp_get_score/lbl_score_count"),
+                Label("ingame/AnchorCenter/dlg_corps_win/grp_in/grp_medal/lbl_win_count")));
             Assert.Equal((10, 10), (me.corps.today_medal, Week(me, "corps").score));
             Assert.Equal(lego.CorpsHistroyStatus.ATTACKED_LOSE, them.corps.history.Last().status);
             Assert.True(GameRun.TapAndRunUntil("ingame/btn_corps_win_confirm", () => Up(GameStateTypes.CorpsLobby)), "not back; state " + GameRun.State());
