@@ -370,8 +370,8 @@ public class ModeTests : IClassFixture<LobbyRun>
 
     // E4 fight, played on auto: the legion's rounds, one a corps party (round 1 the corps party against the opponent's
     // first; the second and third, empty on both sides, count as the enemy's loss); the best of three sends
-    // QResultCorpsFight; the server pays the win's medals and keeps the fight in both histories; the win dialog's
-    // confirm goes back to the corps lobby.
+    // QResultCorpsFight; the server pays the win's medals and keeps the fight in both histories; the win dialog shows
+    // them, its confirm goes back to the corps lobby, whose battle data lists the fight.
     [Fact]
     public void CorpsFightWonGivesTheMedals()
     {
@@ -389,7 +389,12 @@ public class ModeTests : IClassFixture<LobbyRun>
                 Label("ingame/AnchorCenter/dlg_corps_win/grp_in/grp_medal/lbl_win_count")));
             Assert.Equal((10, 10), (me.corps.today_medal, Week(me, "corps").score));
             Assert.Equal(lego.CorpsHistroyStatus.ATTACKED_LOSE, them.corps.history.Last().status);
-            Assert.True(GameRun.TapAndRunUntil("ingame/btn_corps_win_confirm", () => Up(GameStateTypes.CorpsLobby)), "not back; state " + GameRun.State());
+            Func<string, string> row = path => { UnityEngine.GameObject item = UnityEngine.GameObject.Find("itm_corps_win_list$1");
+                return item == null ? null : item.transform.Find(path).GetComponent<UILabel>().text; };
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_corps_win_confirm corps_lobby/btn_battle_data",
+                () => Up(GameStateTypes.CorpsLobby) && !string.IsNullOrEmpty(row("lbl_notice"))),
+                "not back; state " + GameRun.State());
+            Assert.Equal(("You beat " + them.nickname + ".", "+10"), (row("lbl_notice"), row("grp_medal_count/lbl_medal_count")));
         }
         finally
         {
