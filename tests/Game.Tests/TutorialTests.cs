@@ -225,4 +225,40 @@ public class TutorialTests
             Assert.DoesNotContain((int)TutorialNames.SequenceAdventure, run.Account.complete_tutorial);
         }
     }
+    // H1b, ChnForceTutoFive and ChnForceTutoSeven: an account past ChnForceTutoSix (stages 1 and 2 cleared) meets Five in
+    // the lobby's popup: the dungeon, stage 2's ready screen, the party, where character 26 is reinforced with character 11
+    // (Qcharacterreinforce carries the tutorial's id; the server keeps it) and the steps end back on the ready screen. Its
+    // back button to the dungeon starts Seven: stage 3's ready screen, the party list's first character (at its max level
+    // and reinforce) combined with the first partner (Qcharactercombine carries the id), and the steps end in the lobby.
+    [Fact]
+    public void ForcedTutorialsFiveAndSevenReinforceAndCombine()
+    {
+        using (GameRun run = new GameRun(server =>
+        {
+            server.NewPlayerCompleteTutorial = Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>()
+                .Where(x => x > 0 && x != TutorialNames.ChnForceTutoFive && x != TutorialNames.ChnForceTutoSeven).Cast<int>().ToList();
+            server.NewPlayerLastClearStage = 2;
+        }))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen okcancelpopup/btn_ok", () => Playing() == "ChnForceTutoFive", 1500));
+            lego.Character reinforced = run.Account.characters.Single(x => x.character_id == 26);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_5", "btn_enter btn_party btn_leader btn_reinforce btn_reinforce_1 btn_next*5 btn_leader_1"
+                + " btn_reinforce_2 btn_ok btn_ok_combine btn_next*2 btn_back btn_close btn_back_1"), () => Playing() == "", 1200),
+                "ChnForceTutoFive did not end; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
+            Assert.Contains((int)TutorialNames.ChnForceTutoFive, run.Account.complete_tutorial);
+            Assert.False(TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoFive.ToString()));
+            Assert.Equal(1, reinforced.reinforce);
+            Assert.DoesNotContain(run.Account.characters, x => x.character_id == 11);
+
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_back", () => Playing() == "ChnForceTutoSeven", 600));
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_7", "btn_enter btn_party btn_leader btn_combine btn_next*4 btn_leader_1 btn_combine_1 btn_ok"
+                + " btn_ok_combine btn_next btn_back btn_next*2"), () => Playing() == "" && GameRun.State() == GameStateTypes.Lobby, 1200),
+                "ChnForceTutoSeven did not end in the lobby; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.ChnForceTutoSeven, run.Account.complete_tutorial);
+            Assert.DoesNotContain(run.Account.characters, x => x.character_id == 2005);
+            Assert.Contains(run.Account.characters, x => x.character_id == 2003);
+            Assert.False(GameRun.RunUntil(() => Playing() != "", 60), "a forced tutorial started again: " + Playing());
+        }
+    }
 }
