@@ -20,7 +20,7 @@ public class TUSGameSuccessInForceTutoSix : TutorialState
     public override IEnumerator Loop()
     {
         yield return new Ev.WaitForCondition(() => GameStateMgr.instance.currentGameState.uiRoot != null);
-        // Hints are held back while this tutorial is already recorded as complete.
+        // Hints are held back until the stage result has recorded this tutorial as complete.
         yield return new Ev.WaitForCondition(() => !TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoSix.ToString()));
 
         // Each group is hidden before the next one is shown, so only one hint is visible at a

@@ -20,7 +20,7 @@ public class TUSGameSuccessInForceTutoThree : TutorialState
     public override IEnumerator Loop()
     {
         yield return new Ev.WaitForCondition(() => GameStateMgr.instance.currentGameState.uiRoot != null);
-        // Hints are held back while this tutorial is already recorded as complete.
+        // Hints are held back until the stage result has recorded this tutorial as complete.
         yield return new Ev.WaitForCondition(() => !TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoThree.ToString()));
 
         m_Tutorial.root.OnOffSet("tu_step_3/AnchorBottom/pnl_Bottom/grp_25", true, false, false);

@@ -22,7 +22,8 @@ namespace Servers
 		/// The result of the stage the player entered. A win pays the silver the party picked up (at most the stage's
 		/// reward_max_silver), the stage's rewards that come up by their prob, one draw of its reward pot, and its
 		/// clear_exp to each party character (levels and stats by character_exp and character_grow); the stage counts
-		/// as cleared once more. A loss pays nothing. Either way the entry is over.
+		/// as cleared once more. A loss pays nothing. Either way the entry is over, and the forced tutorial the client
+		/// names (complete_tutorial_id) is kept done.
 		/// </summary>
 		object StageResult(Call call)
 		{
@@ -39,6 +40,11 @@ namespace Servers
 			player.stage_entry = null;
 			r.res = lego.stageResult.STAGE_RESULT_PACKET_RESULT_OK;
 			r.last_clear_stage_id = player.last_clear_stage_id;
+			if (q.complete_tutorial_id != 0 && !player.complete_tutorial.Contains(q.complete_tutorial_id))
+			{
+				player.complete_tutorial.Add(q.complete_tutorial_id);
+				r.complete_tutorial.AddRange(player.complete_tutorial);
+			}
 			if (q.win != 1)
 			{
 				m_Server.Players.Save();
