@@ -78,7 +78,9 @@ public class TutorialTests
     // H1b: an account past the pre-ingame tutorial meets the forced tutorials in the lobby: ChnForceTutoOne takes it to
     // the party screen to put a third character in (Qsetparty reports it done), ChnForceTutoTwo follows there and
     // equips a weapon (QEquipmentInstall reports it); back in the lobby ChnForceTutoThree leads through the world map,
-    // the dungeon and the adventure ready screen into the stage battle, where its battle steps show.
+    // the dungeon and the adventure ready screen into the stage battle, where its battle steps show; the Player sends the
+    // leader at the slime, the stage result keeps ChnForceTutoThree done, the success steps follow the reward card and
+    // their confirm goes to the dungeon, where ChnForceTutoFive starts.
     [Fact]
     public void ForcedTutorialsRunFromTheLobby()
     {
@@ -94,6 +96,37 @@ public class TutorialTests
             Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_3", "btn_next btn_adventure btn_next*5 btn_ep_1 btn_next*2 btn_enter btn_next*5 btn_start btn_adv_normal"),
                 () => GameRun.State() == GameStateTypes.GameRoom && GUIMgr.instance.GetRoot("tu_step_3").GetObject("tu_step_3/AnchorBottom/pnl_Bottom/grp_19").activeInHierarchy, 1500),
                 "ChnForceTutoThree did not reach its battle steps; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_3", "btn_next*6") + " touch:unit:9001 touch:unit:9001 dlg_card_1/btn_card_1 dlg_card_1/btn_card_ok",
+                () => GUIMgr.instance.GetRoot("tu_step_3").GetObject("tu_step_3/AnchorBottom/pnl_Bottom/grp_25").activeInHierarchy, 1500),
+                "ChnForceTutoThree's success steps did not show; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.ChnForceTutoThree, run.Account.complete_tutorial);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_3", "btn_next*2 btn_ingame_sueeess_confirm"),
+                () => GameRun.State() == GameStateTypes.Dungeon && Playing() == "ChnForceTutoFive", 300), "ChnForceTutoThree did not end; playing " + Playing());
+        }
+    }
+
+    // H1b: an account as ChnForceTutoThree and Five leave it (stage 1 cleared) gets the lobby's popup to stage 2's adventure
+    // ready screen, where ChnForceTutoSix starts; its steps start the stage and explain the battle, the stage result keeps
+    // it done, its success steps follow the reward card, and their confirm goes to the dungeon, where ChnForceTutoSeven starts.
+    [Fact]
+    public void ForcedTutorialSixPlaysStageTwoToItsEnd()
+    {
+        using (GameRun run = new GameRun(server =>
+        {
+            server.NewPlayerCompleteTutorial = new[] { TutorialNames.PreIngameTutorial, TutorialNames.ChnForceTutoOne, TutorialNames.ChnForceTutoTwo,
+                TutorialNames.ChnForceTutoThree, TutorialNames.ChnForceTutoFive }.Cast<int>().ToList();
+            server.NewPlayerLastClearStage = 1;
+        }))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen okcancelpopup/btn_ok", () => Playing() == "ChnForceTutoSix", 1500), "no ChnForceTutoSix; state " + GameRun.State());
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_6", "btn_start btn_adv_normal btn_next*5") + " dlg_card_1/btn_card_1 dlg_card_1/btn_card_ok",
+                () => GUIMgr.instance.GetRoot("tu_step_6").GetObject("tu_step_6/AnchorCenter/pnl_Center/grp_3").activeInHierarchy, 1500),
+                "ChnForceTutoSix's success steps did not show; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal(2, GameMain.instance.currentStage.stageID);
+            Assert.Contains((int)TutorialNames.ChnForceTutoSix, run.Account.complete_tutorial);
+            Assert.Contains(run.Account.stage_clears, x => x.stage_id == 2);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_6", "btn_next*3 btn_ingame_sueeess_confirm"),
+                () => GameRun.State() == GameStateTypes.Dungeon && Playing() == "ChnForceTutoSeven", 300), "ChnForceTutoSix did not end; playing " + Playing());
         }
     }
 
