@@ -28,11 +28,11 @@ namespace Servers
 			return m_Data.GameData.dungeon_info.Where(x => x.dungeon_id == dungeonId).OrderBy(x => x.stage_id);
 		}
 
-		/// <summary>A stage is open when it is its dungeon's first or the stage before it is cleared.</summary>
+		/// <summary>A stage is open when it is its dungeon's first or the stage before it is cleared (or within last_clear_stage_id).</summary>
 		bool StageOpen(PlayerState player, lego.DUNGEON_INFO stage)
 		{
 			lego.DUNGEON_INFO previous = DungeonStages(stage.dungeon_id).LastOrDefault(x => x.stage_id < stage.stage_id);
-			return previous == null || player.stage_clears.Any(x => x.stage_id == previous.stage_id);
+			return previous == null || player.stage_clears.Any(x => x.stage_id == previous.stage_id) || previous.stage_id <= player.last_clear_stage_id;
 		}
 
 		/// <summary>

@@ -133,7 +133,6 @@ namespace Servers
 					raid_ticket = new lego.Ink { last_value = info.raid_ticket, last_update = (int)now },
 				};
 				player.complete_tutorial.AddRange(NewPlayerCompleteTutorial ?? info.complete_tutorial);
-				for (int stageId = 1; stageId <= NewPlayerLastClearStage; stageId++) player.stage_clears.Add(new lego.Stage { stage_id = stageId, clear_sum = 1 });
 				List<ulong> partyUids = new List<ulong>();
 				foreach (int characterId in info.party)
 				{
