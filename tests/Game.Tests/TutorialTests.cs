@@ -78,7 +78,9 @@ public class TutorialTests
     // H1b: an account past the pre-ingame tutorial meets the forced tutorials in the lobby: ChnForceTutoOne takes it to
     // the party screen to put a third character in (Qsetparty reports it done), ChnForceTutoTwo follows there and
     // equips a weapon (QEquipmentInstall reports it); back in the lobby ChnForceTutoThree leads through the world map,
-    // the dungeon and the adventure ready screen into the stage battle, where its battle steps show.
+    // the dungeon and the adventure ready screen into the stage battle, where its battle steps show; the Player sends the
+    // leader at the slime, the stage result keeps ChnForceTutoThree done, the success steps follow the reward card and
+    // their confirm goes to the dungeon, where ChnForceTutoFive starts.
     [Fact]
     public void ForcedTutorialsRunFromTheLobby()
     {
@@ -94,6 +96,37 @@ public class TutorialTests
             Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_3", "btn_next btn_adventure btn_next*5 btn_ep_1 btn_next*2 btn_enter btn_next*5 btn_start btn_adv_normal"),
                 () => GameRun.State() == GameStateTypes.GameRoom && GUIMgr.instance.GetRoot("tu_step_3").GetObject("tu_step_3/AnchorBottom/pnl_Bottom/grp_19").activeInHierarchy, 1500),
                 "ChnForceTutoThree did not reach its battle steps; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_3", "btn_next*6") + " touch:unit:9001 touch:unit:9001 dlg_card_1/btn_card_1 dlg_card_1/btn_card_ok",
+                () => GUIMgr.instance.GetRoot("tu_step_3").GetObject("tu_step_3/AnchorBottom/pnl_Bottom/grp_25").activeInHierarchy, 1500),
+                "ChnForceTutoThree's success steps did not show; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.ChnForceTutoThree, run.Account.complete_tutorial);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_3", "btn_next*2 btn_ingame_sueeess_confirm"),
+                () => GameRun.State() == GameStateTypes.Dungeon && Playing() == "ChnForceTutoFive", 300), "ChnForceTutoThree did not end; playing " + Playing());
+        }
+    }
+
+    // H1b: an account as ChnForceTutoThree and Five leave it (stage 1 cleared) gets the lobby's popup to stage 2's adventure
+    // ready screen, where ChnForceTutoSix starts; its steps start the stage and explain the battle, the stage result keeps
+    // it done, its success steps follow the reward card, and their confirm goes to the dungeon, where ChnForceTutoSeven starts.
+    [Fact]
+    public void ForcedTutorialSixPlaysStageTwoToItsEnd()
+    {
+        using (GameRun run = new GameRun(server =>
+        {
+            server.NewPlayerCompleteTutorial = new[] { TutorialNames.PreIngameTutorial, TutorialNames.ChnForceTutoOne, TutorialNames.ChnForceTutoTwo,
+                TutorialNames.ChnForceTutoThree, TutorialNames.ChnForceTutoFive }.Cast<int>().ToList();
+            server.NewPlayerLastClearStage = 1;
+        }))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen okcancelpopup/btn_ok", () => Playing() == "ChnForceTutoSix", 1500), "no ChnForceTutoSix; state " + GameRun.State());
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_6", "btn_start btn_adv_normal btn_next*5") + " dlg_card_1/btn_card_1 dlg_card_1/btn_card_ok",
+                () => GUIMgr.instance.GetRoot("tu_step_6").GetObject("tu_step_6/AnchorCenter/pnl_Center/grp_3").activeInHierarchy, 1500),
+                "ChnForceTutoSix's success steps did not show; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal(2, GameMain.instance.currentStage.stageID);
+            Assert.Contains((int)TutorialNames.ChnForceTutoSix, run.Account.complete_tutorial);
+            Assert.Contains(run.Account.stage_clears, x => x.stage_id == 2);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_6", "btn_next*3 btn_ingame_sueeess_confirm"),
+                () => GameRun.State() == GameStateTypes.Dungeon && Playing() == "ChnForceTutoSeven", 300), "ChnForceTutoSix did not end; playing " + Playing());
         }
     }
 
@@ -225,6 +258,42 @@ public class TutorialTests
             // As many runs as the VIP grade's consecutively_advanture (vip_reward) allows.
             Assert.Equal(GameMain.instance.vipMgr.GetConsecutivelyAdvanture(), run.ServerLog().Split('\n').Count(x => x.Contains("-> RstageResult STAGE_RESULT_PACKET_RESULT_OK")));
             Assert.DoesNotContain((int)TutorialNames.SequenceAdventure, run.Account.complete_tutorial);
+        }
+    }
+    // H1b, ChnForceTutoFive and ChnForceTutoSeven: an account past ChnForceTutoSix (stages 1 and 2 cleared) meets Five in
+    // the lobby's popup: the dungeon, stage 2's ready screen, the party, where character 26 is reinforced with character 11
+    // (Qcharacterreinforce carries the tutorial's id; the server keeps it) and the steps end back on the ready screen. Its
+    // back button to the dungeon starts Seven: stage 3's ready screen, the party list's first character (at its max level
+    // and reinforce) combined with the first partner (Qcharactercombine carries the id), and the steps end in the lobby.
+    [Fact]
+    public void ForcedTutorialsFiveAndSevenReinforceAndCombine()
+    {
+        using (GameRun run = new GameRun(server =>
+        {
+            server.NewPlayerCompleteTutorial = Enum.GetValues(typeof(TutorialNames)).Cast<TutorialNames>()
+                .Where(x => x > 0 && x != TutorialNames.ChnForceTutoFive && x != TutorialNames.ChnForceTutoSeven).Cast<int>().ToList();
+            server.NewPlayerLastClearStage = 2;
+        }))
+        {
+            Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen okcancelpopup/btn_ok", () => Playing() == "ChnForceTutoFive", 1500));
+            lego.Character reinforced = run.Account.characters.Single(x => x.character_id == 26);
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_5", "btn_enter btn_party btn_leader btn_reinforce btn_reinforce_1 btn_next*5 btn_leader_1"
+                + " btn_reinforce_2 btn_ok btn_ok_combine btn_next*2 btn_back btn_close btn_back_1"), () => Playing() == "", 1200),
+                "ChnForceTutoFive did not end; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
+            Assert.Contains((int)TutorialNames.ChnForceTutoFive, run.Account.complete_tutorial);
+            Assert.False(TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoFive.ToString()));
+            Assert.Equal(1, reinforced.reinforce);
+            Assert.DoesNotContain(run.Account.characters, x => x.character_id == 11);
+
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_back", () => Playing() == "ChnForceTutoSeven", 600));
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_7", "btn_enter btn_party btn_leader btn_combine btn_next*4 btn_leader_1 btn_combine_1 btn_ok"
+                + " btn_ok_combine btn_next btn_back btn_next*2"), () => Playing() == "" && GameRun.State() == GameStateTypes.Lobby, 1200),
+                "ChnForceTutoSeven did not end in the lobby; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.Contains((int)TutorialNames.ChnForceTutoSeven, run.Account.complete_tutorial);
+            Assert.DoesNotContain(run.Account.characters, x => x.character_id == 2005);
+            Assert.Contains(run.Account.characters, x => x.character_id == 2003);
+            Assert.False(GameRun.RunUntil(() => Playing() != "", 60), "a forced tutorial started again: " + Playing());
         }
     }
 }
