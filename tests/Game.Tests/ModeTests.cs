@@ -131,17 +131,6 @@ public class ModeTests : IClassFixture<LobbyRun>
         Assert.True(GameMain.instance.currentParty[0].isAlive);
     }
 
-    // The decisive blows of a fight: every living unit of the team takes its hit points as damage from the player's leader,
-    // through the unit's own damage path (its death and the round's end conditions follow as in a fight).
-    private static bool Strike(TeamTypes team)
-    {
-        Unit leader = UnitMgr.instance.me == null ? null : UnitMgr.instance.me.Target;
-        Unit[] units = UnitMgr.instance.GetUnits(UnitActiveTypes.All).Where(x => x != null && x.teamType == team && x.isAlive && x.hp > 0).ToArray();
-        if (leader == null || units.Length == 0) return false;
-        foreach (Unit unit in units) unit.AcceptDamage(new DamageInfo { attacker = leader.id, damage = new SafeInt(unit.hp) });
-        return true;
-    }
-
     private int Answered(string reply) { return run.ServerLog().Split('\n').Count(x => x.Contains("-> " + reply + " ")); }
 
     // E2 fight: in GameRoom on auto each floor's monsters fall; each floor cleared sends
