@@ -244,6 +244,7 @@ public class BattleChasingAction : FSMStateAction {
 
             if (false == enemyUnit.isAlive) {
                 me.container.target = null;
+                me.ClearMovement();
                 state.fsm.SetAction(FSMStateActionTypes.BattleIdleAction);
                 yield break;
             }
