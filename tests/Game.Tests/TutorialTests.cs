@@ -240,7 +240,7 @@ public class TutorialTests
 
     // The repeated run (SequenceAdventure, started by the adventure ready screen's continuity button on a stage cleared
     // before): the stage's battle in GameRoom under the tutorial's auto_ingame screen, its win, the success countdown's
-    // "again" back to the adventure ready screen (GOTOSTATE.WORLD), where the run stops at the VIP's run count.
+    // "again" back to the adventure ready screen (GOTOSTATE.WORLD), where the run stops at the VIP grade's run count.
     [Fact]
     public void RepeatedRunPlaysTheStageAndStopsAtItsCount()
     {
@@ -248,11 +248,16 @@ public class TutorialTests
         {
             Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => GameRun.State() == GameStateTypes.Lobby, 1500));
             run.Account.stage_clears.Add(new lego.Stage { stage_id = 1, clear_sum = 1 });
+            // A repeated run needs VIP grade 1 (grade 0 hides the button): 100 luna bought, the store's order paid by the test.
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_shop shop/btn_luna_add itm_shop_list$1/btn_sell_icon shop/btn_really_confirm", () => run.Account.orders.Count == 1), "no order");
+            BrivoRix.Unity3d.SdkU3d.setOrderPaid(run.Account.orders[0].order_id, "receipt-" + run.Account.orders[0].order_id);
+            Assert.True(GameRun.RunUntil(() => GameMain.instance.vipMgr.GetVIPGrade() == 1), "no VIP grade 1\n" + run.ServerLog());
+            GameRun.Tap("shop/btn_lobby");
             AdventureTests.OpenFirstStage(run);
             Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_adv_continuity",
                 () => Playing() == "SequenceAdventure" && GameRun.State() == GameStateTypes.GameRoom, 600), "no repeated run; state " + GameRun.State());
             GameRun.Tap("ingame/chb_auto_run");
-            Assert.True(GameRun.RunUntil(() => Playing() == "", 2400), "the repeated run did not stop; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => Playing() == "", 3000), "the repeated run did not stop; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
             Assert.True(run.ServerLog().Contains("QstageResult seq") && run.ServerLog().Contains("STAGE_RESULT_PACKET_RESULT_OK"), run.ServerLog());
             // As many runs as the VIP grade's consecutively_advanture (vip_reward) allows.
