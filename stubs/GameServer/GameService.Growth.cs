@@ -815,7 +815,9 @@ namespace Servers
 
 		/// <summary>
 		/// What a new account gets besides its party (new_player.json "growth"): spare characters, equipment, elements and
-		/// scrolls for the growth screens.
+		/// scrolls for the growth screens, and the characters a forced tutorial's steps point at (by tutorial id, for an
+		/// account made with that tutorial still ahead: ChnForceTutoFive reinforces character 26 with 11, ChnForceTutoSeven
+		/// combines the first character of the party screen's level order, at its max level and reinforce).
 		/// </summary>
 		void GiveGrowthStart(PlayerState player)
 		{
@@ -828,6 +830,9 @@ namespace Servers
 					AddEquipment(player, e.id, e.reinforce);
 			player.elements.AddRange(start.element.Select(x => new lego.Element { element_id = x.id, count = x.count }));
 			player.scroll.AddRange(start.scroll.Select(x => new lego.Scroll { scroll_id = x.id, amount = x.count }));
+			foreach (KeyValuePair<int, List<GrowthStart.Item>> tutorial in start.tutorial_characters)
+				if (!player.complete_tutorial.Contains(tutorial.Key))
+					foreach (GrowthStart.Item c in tutorial.Value) AddCharacter(player, c.id, Math.Max(1, c.level), c.reinforce, c.awaken);
 		}
 
 		sealed class GrowthStart
@@ -845,6 +850,7 @@ namespace Servers
 			public List<Item> equipment { get; set; } = new List<Item>();
 			public List<Item> element { get; set; } = new List<Item>();
 			public List<Item> scroll { get; set; } = new List<Item>();
+			public Dictionary<int, List<Item>> tutorial_characters { get; set; } = new Dictionary<int, List<Item>>();
 
 			sealed class File { public GrowthStart growth { get; set; } }
 

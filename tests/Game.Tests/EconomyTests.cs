@@ -45,7 +45,7 @@ public class EconomyTests : IClassFixture<LobbyRun>
     }
 
     // The shop, on the tab that the tap shows, then the purchase of its row N confirmed.
-    private static void Buy(string tab, int row, Func<bool> done)
+    internal static void Buy(string tab, int row, Func<bool> done)
     {
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_shop " + tab, () => GameObject.Find("itm_shop_list$" + row) != null), "no shop row " + row + " after " + tab);
         Assert.True(GameRun.TapAndRunUntil("itm_shop_list$" + row + "/btn_sell_icon shop/btn_really_confirm", done), "the purchase of row " + row + " after " + tab + " never ended; popup " + Popup);

@@ -249,7 +249,7 @@ public class TutorialTests
             Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => GameRun.State() == GameStateTypes.Lobby, 1500));
             run.Account.stage_clears.Add(new lego.Stage { stage_id = 1, clear_sum = 1 });
             // A repeated run needs VIP grade 1 (grade 0 hides the button): 100 luna bought, the store's order paid by the test.
-            Assert.True(GameRun.TapAndRunUntil("lobby/btn_shop shop/btn_luna_add itm_shop_list$1/btn_sell_icon shop/btn_really_confirm", () => run.Account.orders.Count == 1), "no order");
+            EconomyTests.Buy("shop/btn_luna_add", 1, () => run.Account.orders.Count == 1);
             BrivoRix.Unity3d.SdkU3d.setOrderPaid(run.Account.orders[0].order_id, "receipt-" + run.Account.orders[0].order_id);
             Assert.True(GameRun.RunUntil(() => GameMain.instance.vipMgr.GetVIPGrade() == 1), "no VIP grade 1\n" + run.ServerLog());
             GameRun.Tap("shop/btn_lobby");
