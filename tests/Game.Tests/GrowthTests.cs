@@ -41,15 +41,13 @@ public class GrowthTests : IClassFixture<LobbyRun>
         return UnityEngine.Object.FindObjectsOfType<ITEMitm_party_dlg_item_have_list>().First(x => x.equipmentUid == equipmentuid).gameObject.name;
     }
 
-    // A piece chosen in the character popup's list: its chb_select clicked (again, when the click took a check left from
-    // an earlier visit off).
+    // A piece chosen in the character popup's list: its chb_select clicked until it is the chosen piece (a click takes a
+    // check left from an earlier visit off; the row is looked up again for each click, as the list may be rebuilt).
     private static void ChooseEquipment(ulong equipmentuid)
     {
-        string row = EquipmentRow(equipmentuid);
-        Assert.True(GameRun.TapAndRunUntil(row + "/chb_select", () => true, 900), row + " never took the click");
-        if (GameMain.instance.currentInvenEquipment == null || GameMain.instance.currentInvenEquipment.equipmentUid != equipmentuid)
-            GameRun.Tap(row + "/chb_select");
-        Assert.Equal(equipmentuid, GameMain.instance.currentInvenEquipment.equipmentUid);
+        for (int i = 0; i < 4 && (GameMain.instance.currentInvenEquipment == null || GameMain.instance.currentInvenEquipment.equipmentUid != equipmentuid); i++)
+            Assert.True(GameRun.TapAndRunUntil(EquipmentRow(equipmentuid) + "/chb_select", () => true, 900), "the row of " + equipmentuid + " never took the click");
+        Assert.Equal(equipmentuid, GameMain.instance.currentInvenEquipment == null ? 0 : GameMain.instance.currentInvenEquipment.equipmentUid);
     }
 
     private bool Answered(string request, int before)
