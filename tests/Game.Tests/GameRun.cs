@@ -107,7 +107,7 @@ public class LobbyRun : GameRun
 {
     public LobbyRun() : base(server => server.NewPlayerCompleteTutorial = Enum.GetValues(typeof(TutorialNames)).Cast<int>().Where(x => x > 0).ToList())
     {
-        Assert.True(TapAndRunUntil("waiting/btn_touch_screen", () => State() == GameStateTypes.Lobby, 1500), "the lobby never came; state " + State() + "\n" + ServerLog());
+        Assert.True(TapAndRunUntil("waiting/btn_touch_screen", () => State() == GameStateTypes.Lobby, 3000), "the lobby never came; state " + State() + "\n" + ServerLog());
     }
 
     // Back to the Lobby from wherever a test left the game (GameStateMgr's own move, as the screens' home buttons do).

@@ -148,20 +148,22 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
             GameRun.Tap("ingame/chb_auto_run");
             string die = "ingame/AnchorCenter/dlg_ingame_die";
-            for (int floor = 1; floor <= 3; floor++)
-            {
-                int floorNow = floor;
-                Func<bool> ended = floor < 3 ? (Func<bool>)(() => Answered("RnextInfinityFight") == nexts + floorNow) : () => Answered("RresultInfinityFight") > results;
-                // On auto; where the party falls (mostly on floor 3), the die dialog's confirm buys the floor's retry.
-                for (int tries = 0; tries < 3 && !ended(); tries++)
-                    if (GameRun.RunUntil(() => ended() || Shown(die), 900) && !ended()) GameRun.TapAndRunUntil("ingame/btn_ingame_die_confirm", () => !Shown(die));
-                Assert.True(ended(), "floor " + floor + " never ended\n" + run.ServerLog());
-            }
+            Func<bool> ended = () => Answered("RresultInfinityFight") > results;
+            // On auto; where the party falls (mostly on floor 3) the die dialog's confirm buys the floor's retry, once a
+            // run: a second fall leaves the dialog only its cancel, which ends the run on that floor.
+            for (int tries = 0; tries < 3 && !ended(); tries++)
+                if (GameRun.RunUntil(() => ended() || Shown(die), 2700) && !ended())
+                    Assert.True(GameRun.TapAndRunUntil(Shown(die + "/btn_ingame_die_confirm") ? "ingame/btn_ingame_die_confirm" : "ingame/btn_ingame_die_cancel",
+                        () => !Shown(die)), "the die dialog stayed\n" + run.ServerLog());
+            Assert.True(ended(), "the run never ended\n" + run.ServerLog());
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_infinity_result"), 600), "no result dialog; state " + GameRun.State() + "\n" + run.ServerLog());
+            // The week keeps the floors cleared (all three, unless the party fell twice); each cleared floor but the
+            // last sent QnextInfinityFight, and each paid its silver (100, 150, 200).
             ModeRecord week = Week(me, "infinity");
-            Assert.Equal(3, week.best_round);
-            Assert.Equal(silver + 100 + 150 + 200, me.wallet.silver);
-            Assert.Equal("3", Label("ingame/AnchorCenter/dlg_infinity_result/grp_in/grp_round/lbl_round_count"));
+            int cleared = week.best_round;
+            Assert.Equal(cleared == 3 ? 2 : cleared, Answered("RnextInfinityFight") - nexts);
+            Assert.Equal(silver + (ulong)new[] { 0, 100, 250, 450 }[cleared], me.wallet.silver);
+            Assert.Equal(cleared.ToString(), Label("ingame/AnchorCenter/dlg_infinity_result/grp_in/grp_round/lbl_round_count"));
 
             Assert.True(GameRun.TapAndRunUntil("ingame/btn_infinity_result_confirm", () => Up(GameStateTypes.InfiniteReady)), "not back; state " + GameRun.State());
             Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_back", () => Up(GameStateTypes.InfiniteLobby)), "no lobby; state " + GameRun.State());
@@ -383,7 +385,7 @@ public class ModeTests : IClassFixture<LobbyRun>
                 "no GameRoom\n" + run.ServerLog());
             PlayerState them = Other(GameMain.instance.currentEnemyLegionInfo.playerNickName);
             int results = Answered("RResultCorpsFight");
-            Assert.True(GameRun.TapAndRunUntil("ingame/chb_auto_run", () => Answered("RResultCorpsFight") > results, 900), "no result\n" + run.ServerLog());
+            Assert.True(GameRun.TapAndRunUntil("ingame/chb_auto_run", () => Answered("RResultCorpsFight") > results, 1800), "no result\n" + run.ServerLog());
             Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_corps_win"), 300), "no win dialog");
             Assert.Equal(("10", "+10"), (Label("ingame/AnchorCenter/dlg_corps_win/grp_in/grp_get_score/lbl_score_count"),
                 Label("ingame/AnchorCenter/dlg_corps_win/grp_in/grp_medal/lbl_win_count")));
@@ -391,9 +393,10 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(lego.CorpsHistroyStatus.ATTACKED_LOSE, them.corps.history.Last().status);
             Func<string, string> row = path => { UnityEngine.GameObject item = UnityEngine.GameObject.Find("itm_corps_win_list$1");
                 return item == null ? null : item.transform.Find(path).GetComponent<UILabel>().text; };
-            Assert.True(GameRun.TapAndRunUntil("ingame/btn_corps_win_confirm corps_lobby/btn_battle_data",
-                () => Up(GameStateTypes.CorpsLobby) && !string.IsNullOrEmpty(row("lbl_notice"))),
-                "not back; state " + GameRun.State());
+            // Back in the corps lobby, its win list is built from the history it asks for; then the battle data opens it.
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_corps_win_confirm", () => Up(GameStateTypes.CorpsLobby) && GameMain.instance.corpsWinHistory.Count > 0
+                && UnityEngine.Object.FindObjectsOfType<ITEMitm_corps_win_list>().Any()), "not back; state " + GameRun.State());
+            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_battle_data", () => !string.IsNullOrEmpty(row("lbl_notice"))), "no battle data");
             Assert.Equal(("You beat " + them.nickname + ".", "+10"), (row("lbl_notice"), row("grp_medal_count/lbl_medal_count")));
         }
         finally

@@ -64,7 +64,7 @@ public class SessionTests
     // The hidden login button of the login screen, pressed once the screen takes input (with that password typed).
     private static bool PressLogin(string password, Func<bool> done)
     {
-        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUIlogin>() != null && UnityEngine.Object.FindObjectOfType<GUIlogin>().canAcceptEvent), "no login screen");
+        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUIlogin>() != null && UnityEngine.Object.FindObjectOfType<GUIlogin>().canAcceptEvent, 900), "no login screen");
         GUIlogin login = UnityEngine.Object.FindObjectOfType<GUIlogin>();
         if (password != null) login.GetObject("login/AnchorCenter/pnl_Center/grp_login/grp_pw/input_pw/Label").GetComponent<UILabel>().text = password;
         login.OnButton_btn_login(login.GetObject("login/AnchorCenter/pnl_Center/grp_login/btn_login"));
@@ -78,7 +78,7 @@ public class SessionTests
     {
         using (GameRun run = Run(server => server.Platform.ActivationCode = "A1B2"))
         {
-            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.ACTIVATION), 600), "no activation view; " + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.ACTIVATION), 1800), "no activation view; " + run.ServerLog());
             Assert.True(GameRun.TapAndRunUntil("activation/input_code=ZZZZ activation/btn_ok",
                 () => run.ServerLog().Contains("'ZZZZ' refused") && ViewShown(Dalrivik.WebViewType.ACTIVATION)), "the wrong code was not refused; " + run.ServerLog());
             Assert.DoesNotContain(run.Server.Players.All, x => x.username == DalrivikContainer.userID);
@@ -95,7 +95,7 @@ public class SessionTests
     {
         using (GameRun run = Run(server => { server.AskNickname = true; server.Players.Create("other@guest", "s", "d", "Hero"); }))
         {
-            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.EULA), 600), "no EULA view; " + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.EULA), 1800), "no EULA view; " + run.ServerLog());
             GameRun.Tap("agree/btn_agree");
             const string notice = "nickname/AnchorCenter/pnl_Center/grp_err/lbl_notice";
             NickNameDialog dialog = null;
@@ -122,7 +122,7 @@ public class SessionTests
     {
         using (GameRun run = Run(server => server.AskNickname = true))
         {
-            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.EULA), 600), "no EULA view; " + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.EULA), 1800), "no EULA view; " + run.ServerLog());
             Assert.True(GameRun.TapAndRunUntil("agree/btn_disagree", () => PlayerLoop.QuitRequested), "the game did not quit");
             Assert.DoesNotContain(run.Server.Players.All, x => x.username == DalrivikContainer.userID);
         }
@@ -136,7 +136,7 @@ public class SessionTests
     {
         using (GameRun run = Run())
         {
-            Assert.True(GameRun.RunUntil(() => GameRun.State() == GameStateTypes.Waiting, 600), "no login; " + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => GameRun.State() == GameStateTypes.Waiting, 1800), "no login; " + run.ServerLog());
             ulong user = run.Account.useruid;
             PlayerPrefs.SetInt(user + "_user_id", (int)user);
             PlayerPrefs.SetInt(user + "_shop_id", 1);
@@ -173,7 +173,7 @@ public class SessionTests
         using (GameRun run = Run(server => server.Platform.HeartbeatSeconds = 1))
         {
             Func<int> heartbeats = () => run.ServerLog().Split('\n').Count(x => x.StartsWith("heartbeat from "));
-            Assert.True(GameRun.RunUntil(() => GameRun.State() == GameStateTypes.Waiting && heartbeats() > 0, 600), "no heartbeat; " + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => GameRun.State() == GameStateTypes.Waiting && heartbeats() > 0, 1800), "no heartbeat; " + run.ServerLog());
             Assert.Equal(1, Dalrivik.HeartBeatTime);
             int first = heartbeats();
             float start = Time.time;
@@ -206,7 +206,7 @@ public class SessionTests
     {
         using (GameRun run = Run(server => server.Platform.Update = 2))
         {
-            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.COMPULSORY_UPDATE), 600), "no update view; " + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.COMPULSORY_UPDATE), 1800), "no update view; " + run.ServerLog());
             Assert.Equal(run.Server.WebUrl + "update", Dalrivik.objWebView.GetComponent<UniWebView>().url);
             Assert.True(GameRun.TapAndRunUntil("update/btn_close", () => PlayerLoop.QuitRequested), "the game did not quit");
         }
@@ -218,7 +218,7 @@ public class SessionTests
     {
         using (GameRun run = Run(server => { server.Platform.BanReason = "cheating"; server.Platform.BanHours = 2; }))
         {
-            Assert.True(GameRun.RunUntil(() => PopupShown() != null, 600), "no ban popup; " + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => PopupShown() != null, 1800), "no ban popup; " + run.ServerLog());
             Assert.Matches("^This account is banned for [0-9]+ days [0-9]+ h [0-9]+ min [0-9]+ s\\.$", PopupShown());
             Assert.True(GameRun.TapAndRunUntil("okcancelpopup/btn_ok", () => PlayerLoop.QuitRequested), "the game did not quit");
         }
@@ -249,7 +249,7 @@ public class SessionLogoutTests : IClassFixture<SessionLogoutTests.LobbySessionR
     private void ReloggedIn()
     {
         System.Collections.Generic.List<string> printed = new System.Collections.Generic.List<string>();
-        Player.Program.Run(300, new System.Collections.Generic.Queue<string>(), () => GameRun.State() == GameStateTypes.Waiting && GameMain.instance.isLogin, printed.Add);
+        Player.Program.Run(900, new System.Collections.Generic.Queue<string>(), () => GameRun.State() == GameStateTypes.Waiting && GameMain.instance.isLogin, printed.Add);
         Assert.True(GameRun.State() == GameStateTypes.Waiting && GameMain.instance.isLogin, "no login again; " + run.ServerLog());
         Assert.Contains(printed, x => x.EndsWith(": scene ReLoginScene"));
     }

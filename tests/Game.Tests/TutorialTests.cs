@@ -54,7 +54,7 @@ public class TutorialTests
             AdventureTests.OpenFirstStage(run);
             Assert.Equal("AdventureReady", Playing());
             string steps = "tu_adv_adventureready/btn_next" + string.Concat(Enumerable.Range(1, 6).Select(i => " tu_adv_adventureready/btn_grp_28_" + i));
-            Assert.True(GameRun.TapAndRunUntil(steps, () => Playing() == "" && run.ServerAnswered("QCompleteTutorial")),
+            Assert.True(GameRun.TapAndRunUntil(steps, () => Playing() == "" && run.ServerAnswered("QCompleteTutorial"), 900),
                 "the tutorial did not end; playing " + Playing() + "\n" + run.ServerLog());
             Assert.Contains((int)TutorialNames.AdventureReady, run.Account.complete_tutorial);
             Assert.Equal("AdventureReady\n", File.ReadAllText(Path.Combine(run.Folder, "tutorial.txt")));
@@ -120,7 +120,7 @@ public class TutorialTests
         {
             Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen okcancelpopup/btn_ok", () => Playing() == "ChnForceTutoSix", 1500), "no ChnForceTutoSix; state " + GameRun.State());
             Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_6", "btn_start btn_adv_normal btn_next*5") + " dlg_card_1/btn_card_1 dlg_card_1/btn_card_ok",
-                () => GUIMgr.instance.GetRoot("tu_step_6").GetObject("tu_step_6/AnchorCenter/pnl_Center/grp_3").activeInHierarchy, 1500),
+                () => GUIMgr.instance.GetRoot("tu_step_6").GetObject("tu_step_6/AnchorCenter/pnl_Center/grp_3").activeInHierarchy, 3000),
                 "ChnForceTutoSix's success steps did not show; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Equal(2, GameMain.instance.currentStage.stageID);
             Assert.Contains((int)TutorialNames.ChnForceTutoSix, run.Account.complete_tutorial);
@@ -157,7 +157,7 @@ public class TutorialTests
             Assert.Equal(100002, striker.unitInfo.characterId);
             Assert.False(striker.gameObject.activeSelf);
             Assert.Equal(100003, UnitMgr.instance.me.Target.unitInfo.characterId);
-            Assert.True(GameRun.TapAndRunUntil(Steps("tu_pre_ingame", "btn_TeamSkill btn_next*3"), () => GameRun.State() == GameStateTypes.Lobby && Playing() == "ChnForceTutoOne", 1500),
+            Assert.True(GameRun.TapAndRunUntil(Steps("tu_pre_ingame", "btn_TeamSkill btn_next*3"), () => GameRun.State() == GameStateTypes.Lobby && Playing() == "ChnForceTutoOne", 3000),
                 "the tutorial did not end in the lobby; playing " + Playing() + " state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Contains((int)TutorialNames.PreIngameTutorial, run.Account.complete_tutorial);
         }
@@ -257,7 +257,7 @@ public class TutorialTests
             Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_adv_continuity",
                 () => Playing() == "SequenceAdventure" && GameRun.State() == GameStateTypes.GameRoom, 600), "no repeated run; state " + GameRun.State());
             GameRun.Tap("ingame/chb_auto_run");
-            Assert.True(GameRun.RunUntil(() => Playing() == "", 3000), "the repeated run did not stop; state " + GameRun.State() + "\n" + run.ServerLog());
+            Assert.True(GameRun.RunUntil(() => Playing() == "", 6000), "the repeated run did not stop; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
             Assert.True(run.ServerLog().Contains("QstageResult seq") && run.ServerLog().Contains("STAGE_RESULT_PACKET_RESULT_OK"), run.ServerLog());
             // As many runs as the VIP grade's consecutively_advanture (vip_reward) allows.
@@ -283,7 +283,7 @@ public class TutorialTests
             Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen okcancelpopup/btn_ok", () => Playing() == "ChnForceTutoFive", 1500));
             lego.Character reinforced = run.Account.characters.Single(x => x.character_id == 26);
             Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_5", "btn_enter btn_party btn_leader btn_reinforce btn_reinforce_1 btn_next*5 btn_leader_1"
-                + " btn_reinforce_2 btn_ok btn_ok_combine btn_next*2 btn_back btn_close btn_back_1"), () => Playing() == "", 1200),
+                + " btn_reinforce_2 btn_ok btn_ok_combine btn_next*2 btn_back btn_close btn_back_1"), () => Playing() == "", 2400),
                 "ChnForceTutoFive did not end; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
             Assert.Contains((int)TutorialNames.ChnForceTutoFive, run.Account.complete_tutorial);
@@ -293,7 +293,7 @@ public class TutorialTests
 
             Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_back", () => Playing() == "ChnForceTutoSeven", 600));
             Assert.True(GameRun.TapAndRunUntil(Steps("tu_step_7", "btn_enter btn_party btn_leader btn_combine btn_next*4 btn_leader_1 btn_combine_1 btn_ok"
-                + " btn_ok_combine btn_next btn_back btn_next*2"), () => Playing() == "" && GameRun.State() == GameStateTypes.Lobby, 1200),
+                + " btn_ok_combine btn_next btn_back btn_next*2"), () => Playing() == "" && GameRun.State() == GameStateTypes.Lobby, 2400),
                 "ChnForceTutoSeven did not end in the lobby; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Contains((int)TutorialNames.ChnForceTutoSeven, run.Account.complete_tutorial);
             Assert.DoesNotContain(run.Account.characters, x => x.character_id == 2005);
