@@ -57,7 +57,6 @@ namespace Servers
 			AddRaidHandlers();
 			AddSocialHandlers();
 			AddEconomyHandlers();
-			AddTutorialHandlers();
 		}
 
 		partial void AddSessionHandlers();
@@ -69,7 +68,6 @@ namespace Servers
 		partial void AddRaidHandlers();
 		partial void AddSocialHandlers();
 		partial void AddEconomyHandlers();
-		partial void AddTutorialHandlers();
 
 		public Reply Handle(string typeName, byte[] body, HttpListenerRequest request)
 		{
