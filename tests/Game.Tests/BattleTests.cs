@@ -178,6 +178,7 @@ public class BattleTests : IClassFixture<LobbyRun>
     public void ABuffLastsItsDuration()
     {
         EnterStage(1);
+        Assert.True(GameRun.RunUntil(() => Leader() != null), "no leader");
         Unit leader = Leader();
         int ap = leader.curAttackPower;
         BuffInfo.Buff info = BuffMgr.instance.GetBuffInfo("attack_up");
