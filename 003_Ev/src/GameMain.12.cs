@@ -96,11 +96,9 @@ public partial class GameMain : MonoBehaviour
 	/// </summary>
 	public void SettingDlgPrefab()
 	{
-		// Before the login the bundles and the wallet these dialogs read are not there yet; after
-		// a logout they are unloaded and asked for again at the next login.
+		// Before the login the bundles and the wallet these dialogs read are not there yet.
 		if (false == isLogin)
 		{
-			m_SharedDlgRequested = false;
 			return;
 		}
 
@@ -117,8 +115,11 @@ public partial class GameMain : MonoBehaviour
 		}
 		else if (false == m_TopMenuRequested)
 		{
-			// While it loads, a later state entry only updates m_DlgPrefabStateType.
+			// While it loads, a later state entry only updates m_DlgPrefabStateType. A logout unloads
+			// the shared dialogs with the top menu: they are asked for again with it (a load skips
+			// those still there).
 			m_TopMenuRequested = true;
+			m_SharedDlgRequested = false;
 			LoadTopMenu(() =>
 			{
 				m_TopMenuRequested = false;

@@ -145,7 +145,8 @@ namespace Ev
                 }
                 catch (Exception e)
                 {
-                    DebugFileLogger.LogError("CoroutineEx " + this.m_FunctionName + " : " + e);
+                    // As Unity logs an exception that escapes a coroutine: to the log callback (LogMgr).
+                    UnityEngine.Debug.LogException(e);
                     this.Finish(false);
                     break;
                 }
