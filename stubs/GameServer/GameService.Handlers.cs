@@ -61,7 +61,9 @@ namespace Servers
 				}
 				else if (AskNickname)
 				{
+					// The account-to-be's uid, as the login reply gives it (the client starts the heartbeat with it).
 					r.res = lego.zenvalorloginError.ZENVALORLOGIN_RESULT_CREATE_NICKNAME;
+					r.serveruid = q.username;
 					return r;
 				}
 				player = m_Server.Players.Create(q.username, q.sessionid, q.udid, q.nickname);
