@@ -22,7 +22,9 @@ public partial class GameMain : MonoBehaviour {
         kakaoManageRecommandList = new List<KakaoFriend>();
         currentFriendNickname = string.Empty;
         friendUserInfo = new PartyInfo[5];
-        for (int i = 0; i < friendUserInfo.Length; i++) friendUserInfo[i] = new PartyInfo();
+        // Each place starts blank (id 0: no unit), as an empty one of the player's own parties; OnRUserInfo and the
+        // friend lobby's team buttons read them so.
+        for (int i = 0; i < friendUserInfo.Length; i++) friendUserInfo[i] = new PartyInfo { unitInfo = new[] { new UnitInfo(), new UnitInfo(), new UnitInfo() } };
         canEnterFriendsLobby = true;
         frinedsInven = new List<FrinedsInven>();
         inviteFriendInfo = new List<InviteFriendInfo>();

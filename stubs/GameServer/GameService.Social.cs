@@ -273,7 +273,10 @@ namespace Servers
 			return character == null ? null : new lego.CharacterInfo { character = character };
 		}
 
-		/// <summary>An account's parties (slot 1 and up), as its lobby shows them to a visitor.</summary>
+		/// <summary>
+		/// An account's parties, as its lobby shows them to a visitor: slot 1 and up in the order the client keeps its own
+		/// (PartySlots: the main party, the PvP one, the three dispatch ones); a place no character holds is left out.
+		/// </summary>
 		object UserInfo(Call call)
 		{
 			lego.QuserInfo q = (lego.QuserInfo)call.Request;
@@ -285,14 +288,19 @@ namespace Servers
 				return r;
 			}
 			r.res = lego.UserInfoResult.USERINFO_PACKET_RESULT_OK;
-			foreach (lego.Party party in other.party)
+			List<lego.Party> parties = new List<lego.Party> { other.party.FirstOrDefault(), other.pvp_party.FirstOrDefault() };
+			parties.AddRange(Enumerable.Range(0, 3).Select(i => other.dispatch_party.ElementAtOrDefault(i)));
+			for (int i = 0; i < parties.Count; i++)
+			{
+				lego.Party party = parties[i] ?? new lego.Party();
 				r.dungeon_user_info.Add(new lego.UserInfo
 				{
-					slot = party.slot,
+					slot = i + 1,
 					lcharacter = CharacterInfo(other, party.lcharacteruid),
 					p1character = CharacterInfo(other, party.p1characteruid),
 					p2character = CharacterInfo(other, party.p2characteruid),
 				});
+			}
 			return r;
 		}
 

@@ -156,21 +156,43 @@ public class SocialTests : IClassFixture<LobbyRun>
         Assert.Equal(before + (ulong)social.friend_point, aria.wallet.fp);
     }
 
-    // F2: the info button of a friend's row (QuserInfo) opens that friend's lobby with the friend's party; the lobby
-    // asks for the friend's characters (QuserInven), and its friend point button (QsendFriendPoint) pays the friend.
+    // F2: the info button of a friend's row (QuserInfo) opens that friend's lobby with the friend's party; its second
+    // team button shows the friend's second party (the PvP one: two of the main one's, the other way round), the third
+    // (no party) is refused.
+    // The lobby asks for the friend's characters (QuserInven), and its friend point button (QsendFriendPoint) pays the friend.
     [Fact]
-    public void FriendsLobbyShowsTheFriendsPartyAndSendsFriendPoints()
+    public void FriendsLobbyShowsTheFriendsTeamsAndSendsFriendPoints()
     {
         MakeFriends(me, bran);
         ulong before = bran.wallet.fp;
-        OpenFriends();
-        Assert.True(GameRun.TapAndRunUntil("itm_game_friend_list$1/btn_game_friend_list_info", () => GameRun.State() == GameStateTypes.FriendLobby
-            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no friend lobby; state " + GameRun.State());
         lego.Party party = bran.party[0];
-        Assert.Equal(new[] { party.lcharacteruid, party.p1characteruid, party.p2characteruid }, GameMain.instance.friendUserInfo[0].unitInfo.Select(x => x.characteruid));
-        Assert.True(GameRun.RunUntil(() => GameMain.instance.frinedsInven.Count == bran.characters.Count), "the friend's characters never came");
+        ulong[] main = { party.lcharacteruid, party.p1characteruid, party.p2characteruid };
+        lego.Character[] second = new[] { party.p2characteruid, party.p1characteruid }.Select(x => bran.characters.Single(c => c.characteruid == x)).ToArray();
+        bran.pvp_party.Add(new lego.Party { slot = 1, lcharacteruid = second[0].characteruid, p1characteruid = second[1].characteruid });
+        try
+        {
+            OpenFriends();
+            Assert.True(GameRun.TapAndRunUntil("itm_game_friend_list$1/btn_game_friend_list_info", () => GameRun.State() == GameStateTypes.FriendLobby
+                && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no friend lobby; state " + GameRun.State());
+            Assert.Equal(main, GameMain.instance.friendUserInfo[0].unitInfo.Select(x => x.characteruid));
+            Assert.True(GameRun.RunUntil(() => GameMain.instance.frinedsInven.Count == bran.characters.Count), "the friend's characters never came");
 
-        Assert.True(GameRun.TapAndRunUntil("friend_lobby/btn_fp", () => bran.wallet.fp == before + (ulong)social.friend_point), "no friend point from the friend's lobby");
+            FriendLobbyState lobby = (FriendLobbyState)GameStateMgr.instance.currentGameState;
+            Assert.True(GameRun.TapAndRunUntil("friend_lobby/btn_team_2", () => lobby.partySlot == 1), "the second team was not shown");
+            UIRootEx screen = lobby.uiRoot;
+            Func<lego.Character, string> name = c => GameMain.instance.characterMaster.First(x => x.character_id == c.character_id).character_name_locale;
+            Assert.Equal(name(second[0]), screen.GetObject("friend_lobby/AnchorCenter/pnl_Center/grp_leader/lbl_name").GetComponent<UILabel>().text);
+            Assert.Equal(name(second[1]), screen.GetObject("friend_lobby/AnchorCenter/pnl_Center/grp_ch_2/lbl_name").GetComponent<UILabel>().text);
+            Assert.False(screen.GetObject("friend_lobby/AnchorCenter/pnl_Center/grp_ch_3").activeSelf);
+            GameRun.Tap("friend_lobby/btn_team_3");
+            Assert.Equal(1, lobby.partySlot);
+
+            Assert.True(GameRun.TapAndRunUntil("friend_lobby/btn_fp", () => bran.wallet.fp == before + (ulong)social.friend_point), "no friend point from the friend's lobby");
+        }
+        finally
+        {
+            bran.pvp_party.Clear();
+        }
     }
 
     // F2: a player found by nickname is not a friend: the lobby visited from the search row offers a friend request
