@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -42,6 +43,29 @@ public class LeftoverTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.RunUntil(() => Regex.IsMatch(Label(Join + "grp_charge/lbl_time"), "^59:5[0-9]$")), "ticket time " + Label(Join + "grp_charge/lbl_time"));
         GameMain.instance.clientInfo.wallet.infinityTicket.inklastupdate -= 3600;
         Assert.True(GameRun.RunUntil(() => Label(Join + "grp_high_score/lbl_able_now_count") == cap.ToString()), "the due ticket was not credited");
+    }
+
+    // A15: an exception that escapes a routine started by CoroutineEx is logged as Unity logs one escaping a coroutine,
+    // so the crash report gets it: a pending gift purchase whose receiver is no number throws on the lobby's entry (in
+    // WaitingLoadComplete's CheckBuyCashExceptional), and the server gets it as Qlogerror.
+    [Fact]
+    public void ExceptionInARoutineIsReportedToTheServer()
+    {
+        ulong user = run.Account.useruid;
+        UnityEngine.PlayerPrefs.SetInt(user + "_user_id", (int)user);
+        UnityEngine.PlayerPrefs.SetInt(user + "_buy_cash_target", (int)BuyCashTarget.QbuyGiftCash);
+        UnityEngine.PlayerPrefs.SetString(user + "_receive_useruid", "nobody");
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_friend", () => Up(GameStateTypes.Friend)), "no friend screen; state " + GameRun.State());
+            run.BackToLobby();
+            Assert.True(GameRun.RunUntil(() => run.ServerLog().Split('\n').Any(x => x.StartsWith("logerror from " + user + " (")
+                && x.EndsWith("): FormatException: The input string 'nobody' was not in a correct format."))), "no Qlogerror; " + run.ServerLog());
+        }
+        finally
+        {
+            UnityEngine.PlayerPrefs.DeleteKey(user + "_receive_useruid");
+        }
     }
 
     // B6: the lobby asks for a review once the player has been in three battles (GameRoomState counts each entry; the

@@ -255,9 +255,10 @@ public class SessionLogoutTests : IClassFixture<SessionLogoutTests.LobbySessionR
     }
 
     // A11: the option dialog's logout and the popup's OK log out of the SDK and the game (GameLogOut): ReLoginScene,
-    // where ReentranceState signs in again and the same account comes back to Waiting.
+    // where ReentranceState signs in again and the same account comes back to Waiting. Its lobby has again the top menu
+    // and the chat (B8) that the logout unloaded: a line typed there reaches the chat server.
     [Fact]
-    public void LogoutReturnsThroughReLoginToTheSameAccount()
+    public void LogoutReturnsThroughReLoginToTheSameAccountWithTheLobbysChat()
     {
         PlayerState account = run.Account;
         GameRun.TapAndRunUntil("lobby/btn_setting dlg_option/btn_option_logout okcancelpopup/btn_ok", () => true);
@@ -265,6 +266,11 @@ public class SessionLogoutTests : IClassFixture<SessionLogoutTests.LobbySessionR
         Assert.Same(account, run.Account);
         Assert.Equal(account.useruid, GameMain.instance.myInfo.user.useruid);
         Assert.True(GameRun.TapAndRunUntil("waiting/btn_touch_screen", () => GameRun.State() == GameStateTypes.Lobby), "no lobby again");
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_chat dlg_chat/input_chat=back",
+            () => run.ServerLog().Split('\n').Any(x => x.StartsWith("chat: " + account.nickname + " in channel ") && x.EndsWith(": back"))),
+            "no chat after the logout; " + run.ServerLog());
+        Assert.True(GameMain.instance.loadTopMenu != null && GameMain.instance.loadTopMenu.activeInHierarchy, "no top menu after the logout");
+        GameRun.Tap("dlg_chat/btn_chat_close");
     }
 
     // A12: the SDK reports the player's unregister (nothing in the game's screens starts one: see the README);
