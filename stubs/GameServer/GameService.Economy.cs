@@ -646,7 +646,7 @@ namespace Servers
 				giftboxuid = receiver.next_uid++,
 				wuseruid = player.useruid,
 				wnickname = player.nickname,
-				title = item.shopitem_locale,
+				title = item.shopitem_locale.TrimStart('@'),
 				atype = (int)lego.GIFT_TYPE.GIFT_TYPE_LUNA,
 				aqty = item.item_cnt,
 				gettime = (int)Now(),

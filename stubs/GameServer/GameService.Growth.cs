@@ -315,7 +315,7 @@ namespace Servers
 		/// <summary>
 		/// Normal: the materials' points (reinforce_prob R_CHARACTER_ADDPOINT at their rarity and reinforce) go to the base's rpoint, which
 		/// buys reinforce levels at the base's R_CHARACTER_NEEDPOINT need; each point costs the constant character_reinforce_cost.
-		/// Upper: one material of rarity 6 or more gives one level. Materials: the player's, out of any party, wearing
+		/// Upper: one material of rarity 6 or more gives one level, up to the top level of the base's reinforce rows. Materials: the player's, out of any party, wearing
 		/// nothing, of no higher rarity than the base. OK when a level was reached, FAILED when only points were added.
 		/// </summary>
 		object CharacterReinforce(Call call)
@@ -332,7 +332,7 @@ namespace Servers
 			}
 			bool upper = q.reinforce_type == lego.ReinforceType.REINFORCE_TYPE_UPPER;
 			int rarity = Master(character).rarity;
-			if (character.reinforce >= ReinforceMax)
+			if (character.reinforce >= (upper ? m_Data.GameData.reinforce.Where(x => x.reinforce_id == Master(character).reinforce_pattern).Select(x => x.r_level).DefaultIfEmpty().Max() : ReinforceMax))
 				r.res = lego.characterreinforceResult.CHARACTERREINFORCE_REINFORCE_FIGURE_MAX_ERROR;
 			else if (offers.Any(x => x.status != 0))
 				r.res = lego.characterreinforceResult.CHARACTERREINFORCE_OFFERCHARACTER_STATUS_NOT_NORMAL_ERROR;

@@ -362,7 +362,7 @@ namespace Player
 			}
 		}
 
-		// The message of the popup PopupMgr shows (its OK or OK/Cancel dialog); null while none is up.
+		// The message of the popup PopupMgr shows (its OK or OK/Cancel dialog), else the screen's own notice; null while none is up.
 		static string Popup()
 		{
 			if (PopupMgr.instance == null) return null;
@@ -371,6 +371,16 @@ namespace Player
 				Transform label = PopupMgr.instance.transform.Find(dialog + "/AnchorCenter/pnl_Center/lbl_notice");
 				if (label != null && label.gameObject.activeInHierarchy) return label.GetComponent<UILabel>().text;
 			}
+			// The screen's own notices: a dlg_* under its AnchorCenter with a lbl_notice (the shop's and the point shop's
+			// dlg_no_btn, the party's dlg_error_btn, the reinforce screens' dlg_go_shop_btn, ...).
+			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
+			Transform center = current == null || current.uiRoot == null ? null : current.uiRoot.transform.Find("AnchorCenter");
+			if (center != null)
+				foreach (Transform dialog in center)
+				{
+					Transform label = dialog.name.StartsWith("dlg_") ? dialog.Find("lbl_notice") : null;
+					if (label != null && label.gameObject.activeInHierarchy && label.GetComponent<UILabel>().text != "") return label.GetComponent<UILabel>().text;
+				}
 			return null;
 		}
 

@@ -465,7 +465,7 @@ public class ModeTests : IClassFixture<LobbyRun>
         {
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps", () => Up(GameStateTypes.CorpsLobby)), "no CorpsLobby");
             PopupInfo shown = PopupMgr.instance.currentPopupInfo;
-            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => Shows(shown, "CORPS_FIGHT_COST_NOT_ENOUGH_ERROR")),
+            Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => Shows(shown, GameMain.instance.GetLocaleString("CORPS_FIGHT_COST_NOT_ENOUGH_ERROR"))),
                 "no refusal shown; popup " + Popup + "\n" + run.ServerLog());
             Assert.Equal(50UL, GameMain.instance.clientInfo.wallet.silver);
             Assert.Equal(GameStateTypes.CorpsLobby, GameRun.State());
