@@ -124,7 +124,7 @@ public class EconomyTests : IClassFixture<LobbyRun>
         Assert.Equal(silver - (ulong)draw.price, Wallet.silver);
         GUIshop shop = (GUIshop)GameStateMgr.instance.currentGameState.uiRoot;
         Assert.True(shop.GetObject("shop/AnchorCenter/dlg_select_gacha").activeSelf);
-        Assert.Equal(GameMain.instance.unitGachaDatas[0].unitName, shop.GetObject("shop/AnchorCenter/dlg_select_gacha/grp_ch/lbl_ch_name").GetComponent<UILabel>().text);
+        Assert.Equal(GameMain.instance.getLocaleToId(GameMain.instance.unitGachaDatas[0].unitName), shop.GetObject("shop/AnchorCenter/dlg_select_gacha/grp_ch/lbl_ch_name").GetComponent<UILabel>().text);
 
         Assert.True(GameRun.TapAndRunUntil("shop/btn_ch_gacha_ok itm_shop_list$3/btn_sell_icon shop/btn_really_confirm", () => GameMain.instance.equipmentGachaDatas.Count == 1), "no equipment drawn");
         Assert.Equal(account.equipment.Last().equipmentuid, GameMain.instance.equipmentGachaDatas[0].equipmentUid);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -210,5 +211,74 @@ public class JobsTests
         PlayerLoop.Reset();
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
         try { Directory.Delete(folder, true); } catch (IOException) { }
+    }
+}
+
+// The texts of the refusals (issue 33), one of each kind, from the party screen of the lobby's account as the Player
+// reaches it: the server's refusal shown by its result name (selling the leader: SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR
+// through GameMain.GetNetworkLocale), a LocalizingTextIndex member that was filled in (upper reinforce on a 1-star
+// character: ReinforceUpperLowRarityMessage) and a client notice of the screen (putting on with nothing chosen: 7020215
+// in the party's dlg_error_btn). Each shows a text of its own, not an empty one nor the generic packet text.
+[Collection("game")]
+public class RefusalTextTests : IClassFixture<LobbyRun>
+{
+    private readonly LobbyRun run;
+
+    public RefusalTextTests(LobbyRun run)
+    {
+        this.run = run;
+        run.BackToLobby();
+    }
+
+    [Fact]
+    public void EachKindOfRefusalShowsATextOfItsOwn()
+    {
+        string generic = GameMain.instance.GetLocaleString(LocalizingTextIndex.HTTPERROR_PACKET_MAYBE_RUNNING.ToString());
+        string leader = LeaderRow();
+
+        GameRun.Tap(leader + "/btn_leader");
+        GameRun.Tap("party/btn_ch_sell");
+        string sold = Refusal("party/btn_sell_btn_confirm");
+        Assert.Contains("game: QsellCharacter seq ", run.ServerLog());
+        Assert.Equal(GameMain.instance.GetResString(lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR.ToString()), sold);
+
+        GameRun.Tap("party/btn_reinforce");
+        string upper = Refusal("dlg_reinforce_ready/btn_plus_reinforce");
+        Assert.Equal(GameMain.instance.GetLocaleString(LocalizingTextIndex.ReinforceUpperLowRarityMessage), upper);
+
+        run.BackToLobby();
+        GameRun.Tap(LeaderRow() + "/btn_leader");
+        GameRun.Tap("party/btn_go_weapon_info");
+        GameRun.Tap("party/btn_ch_put");
+        UILabel notice = ((UIRootEx)GameStateMgr.instance.currentGameState.uiRoot).GetObject("party/AnchorCenter/dlg_error_btn/lbl_notice").GetComponent<UILabel>();
+        Assert.Equal(GameMain.instance.GetLocaleString(7020215), notice.text);
+
+        foreach (string text in new[] { sold, upper, notice.text })
+        {
+            Assert.False(string.IsNullOrEmpty(text));
+            Assert.NotEqual(generic, text);
+        }
+        Assert.Equal(3, new[] { sold, upper, notice.text }.Distinct().Count());
+    }
+
+    // The party screen of the lobby's party choice, and the row of the party's leader.
+    private string LeaderRow()
+    {
+        GameRun.Tap("lobby/btn_party");
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_normal_party", () => GameRun.State() == GameStateTypes.Party
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no party screen; state " + GameRun.State());
+        ulong uid = run.Account.party[0].lcharacteruid;
+        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().Any(x => x.charUid == uid)), "no row of the leader");
+        return UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().First(x => x.charUid == uid).gameObject.name;
+    }
+
+    // The message of the popup the tap brings (PopupMgr's dialog), closed with its OK button.
+    private static string Refusal(string tap)
+    {
+        PopupInfo before = PopupMgr.instance.currentPopupInfo;
+        Assert.True(GameRun.TapAndRunUntil(tap, () => PopupMgr.instance.currentPopupInfo != null && PopupMgr.instance.currentPopupInfo != before), "no popup after " + tap);
+        string message = PopupMgr.instance.currentPopupInfo.message;
+        GameRun.Tap((UnityEngine.Object.FindObjectsOfType<UIRootEx>().Any(x => x.gameObject.name == "okpopup") ? "okpopup" : "okcancelpopup") + "/btn_ok");
+        return message;
     }
 }
