@@ -180,7 +180,7 @@ public class SocialTests : IClassFixture<LobbyRun>
             FriendLobbyState lobby = (FriendLobbyState)GameStateMgr.instance.currentGameState;
             Assert.True(GameRun.TapAndRunUntil("friend_lobby/btn_team_2", () => lobby.partySlot == 1), "the second team was not shown");
             UIRootEx screen = lobby.uiRoot;
-            Func<lego.Character, string> name = c => GameMain.instance.characterMaster.First(x => x.character_id == c.character_id).character_name_locale;
+            Func<lego.Character, string> name = c => GameMain.instance.getLocaleToId(GameMain.instance.characterMaster.First(x => x.character_id == c.character_id).character_name_locale);
             Assert.Equal(name(second[0]), screen.GetObject("friend_lobby/AnchorCenter/pnl_Center/grp_leader/lbl_name").GetComponent<UILabel>().text);
             Assert.Equal(name(second[1]), screen.GetObject("friend_lobby/AnchorCenter/pnl_Center/grp_ch_2/lbl_name").GetComponent<UILabel>().text);
             Assert.False(screen.GetObject("friend_lobby/AnchorCenter/pnl_Center/grp_ch_3").activeSelf);
