@@ -105,4 +105,52 @@ public class AdventureTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.TapAndRunUntil("sub_worldmap/btn_subjugate_ready_cancel itm_sub_worldmap/btn_pointshop", () => GameRun.State() == GameStateTypes.PointShop),
             "no PointShop after the map's point shop entry; state " + GameRun.State());
     }
+
+    // D5 two parties out on one boss: the ready dialog sends the first suppression party (auto-selected) and the second
+    // (its checkbox) with the start dialog's ok (QSuppressionEnter); the map shows both parties, each with its "complete
+    // now" button, whose luna confirm brings that party back (QSuppressionReward): each deals its damage and is paid the
+    // join reward and bonus, and the game shows each reward.
+    [Fact]
+    public void TwoPartiesSentToABossAreEachBroughtBackWithTheirRewards()
+    {
+        PlayerState account = run.Account;
+        lego.Party main = account.party[0];
+        lego.SUPPRESSION_INFO map = Assert.Single(GameMain.instance.gameData.suppression_info);
+        Client.instance.SyncParty(new lego.Party { slot = 1, lcharacteruid = main.lcharacteruid }, PartyType.Suppression);
+        Client.instance.SyncParty(new lego.Party { slot = 2, lcharacteruid = main.p1characteruid }, PartyType.Suppression);
+        ulong silver = account.wallet.silver, luna = account.wallet.luna, fame = account.wallet.fame_point;
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("lobby/btn_subjugate itm_sub_worldmap/btn_boss_1", () => GameRun.State() == GameStateTypes.SuppressionWorldMap
+                && GameStateMgr.instance.currentGameState.uiRoot.GetObject("sub_worldmap/AnchorCenter/dlg_subjugate_ready").activeSelf), "the boss's ready dialog never opened");
+            UIRootEx screen = GameStateMgr.instance.currentGameState.uiRoot;
+            Assert.True(GameRun.TapAndRunUntil("sub_worldmap/chb_select_party2 sub_worldmap/btn_subjugate_ready_enter sub_worldmap/btn_subjugate_start_ok",
+                () => account.suppressions.Count == 2 && GameMain.instance.suppressionDatas.Count == 2), "the two parties were not sent\n" + run.ServerLog());
+            string party = "sub_worldmap/AnchorCenter/pnl_Center/itm_sub_worldmap/grp_1/grp_subjugate_party/grp_party";
+            UIRootEx item = UnityEngine.Object.FindObjectsOfType<ITEMitm_sub_worldmap>().Single();
+            Assert.True(GameRun.RunUntil(() => item.GetObject(party + "1").activeSelf && item.GetObject(party + "2").activeSelf), "the map does not show both parties");
+            int hp = map.boss_hp;
+            foreach (int n in new[] { 1, 2 })
+            {
+                int left = account.suppressions.Count;
+                Assert.True(GameRun.TapAndRunUntil("itm_sub_worldmap/btn_ing_party" + n + " sub_worldmap/btn_completion sub_worldmap/btn_subjugate_completion_ok",
+                    () => account.suppressions.Count == left - 1 && screen.GetObject("sub_worldmap/AnchorCenter/dlg_subjugate_success").activeSelf),
+                    "party " + n + " was not brought back with its reward\n" + run.ServerLog());
+                Assert.True(account.suppression_boss_hp[map.combat_id] < hp);
+                hp = account.suppression_boss_hp[map.combat_id];
+                Assert.Equal(hp, Assert.Single(GameMain.instance.suppressionDungeon).bossHp);
+                Assert.True(GameRun.TapAndRunUntil("sub_worldmap/btn_subjugate_success_ok", () => !screen.GetObject("sub_worldmap/AnchorCenter/dlg_subjugate_success").activeSelf));
+            }
+            Assert.True(hp > 0);
+            Assert.Equal((silver + 1000, luna - 20, fame + 20), (account.wallet.silver, account.wallet.luna, account.wallet.fame_point));
+            Assert.Equal(account.wallet.silver, GameMain.instance.clientInfo.wallet.silver);
+        }
+        finally
+        {
+            account.suppressions.Clear();
+            account.suppression_boss_hp.Clear();
+            Client.instance.SyncParty(new lego.Party { slot = 1 }, PartyType.Suppression);
+            Client.instance.SyncParty(new lego.Party { slot = 2 }, PartyType.Suppression);
+        }
+    }
 }

@@ -33,6 +33,30 @@ public class LobbyJobsTests : IClassFixture<LobbyRun>
         Assert.True(GameMain.instance.firestAttendance);
     }
 
+    // B1 the party panel: the lobby shows the main party's leader and its two others, each with its character's name (a
+    // locale id marked '@' is shown as its text), level and stars.
+    [Fact]
+    public void LobbyHomeShowsThePartysNamesLevelsAndStars()
+    {
+        PlayerState account = run.Account;
+        UIRootEx lobby = GameStateMgr.instance.currentGameState.uiRoot;
+        lego.Party main = account.party[0];
+        ulong[] uids = { main.lcharacteruid, main.p1characteruid, main.p2characteruid };
+        string[] groups = { "grp_leader", "grp_ch_2", "grp_ch_3" };
+        Assert.True(GameRun.RunUntil(() => lobby.GetObject("lobby/AnchorCenter/pnl_Center/grp_ch_3/lbl_name").GetComponent<UILabel>().text.Length > 0), "the party panel was never filled");
+        for (int i = 0; i < 3; i++)
+        {
+            string path = "lobby/AnchorCenter/pnl_Center/" + groups[i];
+            lego.Character character = account.characters.Single(x => x.characteruid == uids[i]);
+            lego.CHARACTER_MASTER master = GameMain.instance.gameData.character_master.First(x => x.character_id == character.character_id);
+            string name = master.character_name_locale;
+            Assert.True(lobby.GetObject(path).activeSelf);
+            Assert.Equal(name.StartsWith("@") ? GameMain.instance.getLocaleToId(name) : name, lobby.GetObject(path + "/lbl_name").GetComponent<UILabel>().text);
+            Assert.Equal(character.level.ToString(), lobby.GetObject(path + "/grp_lv/lbl_count").GetComponent<UILabel>().text);
+            Assert.True(lobby.GetObject(path + "/grp_rank_star/grp_rank" + master.rarity).activeSelf);
+        }
+    }
+
     // D1: btn_adventure sends QworldMapList; the reply's handler keeps the dungeons open to the player and enters
     // WorldMap. A new account, with no stage cleared, has the world map's first dungeon open.
     [Fact]
