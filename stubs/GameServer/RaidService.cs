@@ -533,13 +533,15 @@ namespace Servers
 			notice.health = (int)room.BossHp;
 			Notify(room, notice);
 			if (room.BossHp > 0) return;
-			// The members by damage dealt, rank 1 first; RAID_INGAME_CLEAR_FAILURE (1) is the value whose handler shows the result.
+			// The members by damage dealt, rank 1 first, each with its percent of the room's damage; RAID_INGAME_CLEAR_FAILURE
+			// (1) is the value whose handler shows the result.
 			lego.NGameClear clear = new lego.NGameClear { res = lego.RaidInGameResult.RAID_INGAME_CLEAR_FAILURE };
-			int rank = 0;
+			int rank = 0, total = room.Members.Sum(x => x.Damage);
 			foreach (Member m in room.Members.OrderByDescending(x => x.Damage))
 			{
 				m.User.rank = ++rank;
 				m.User.total_damage = m.Damage;
+				m.User.ratio = total > 0 ? 100f * m.Damage / total : 0f;
 				m.User.reward = Reward(room.Info.map_id, m.User.rank, m.Player);
 				clear.user.Add(m.User);
 			}

@@ -206,7 +206,7 @@ public class ModeTests : IClassFixture<LobbyRun>
     // The account's PvP party (the main one), as the party screen would have set it (Client.SyncParty of a reply).
     private void PvpParty() { Client.instance.SyncParty(Me.party[0], PartyType.Pvp); }
 
-    // E3: btn_pvp enters PvPLobby, which asks QForceRanking (this week's PvP scores of the accounts); PvPReady's
+    // E3: btn_pvp enters PvPLobby, which asks QForceRanking (this week's PvP scores of the accounts, its board); PvPReady's
     // start sends QentForceFight with the PvP party; the server spends a ticket and matches the account nearest in
     // score (the first account at the same score), whose party the game takes as the enemy before it enters GameRoom.
     [Fact]
@@ -223,6 +223,15 @@ public class ModeTests : IClassFixture<LobbyRun>
                 "no PvPLobby; state " + GameRun.State());
             Assert.Equal(new[] { ("Aria", 1, 1000), ("Bran", 2, 800) }, GameMain.instance.pvpAllRanker.Where(x => x.nickname == "Aria" || x.nickname == "Bran").Select(x => (x.nickname, x.rank, x.score)));
             Assert.Equal(0, GameMain.instance.pvpMyRankerInfo.rank);
+            // The board (the newest: an earlier visit's stays loaded) shows a slot, with a copy of the ranker's model, for each
+            // ranked account: the podium's first two.
+            Func<string, bool> board = slot =>
+            {
+                UnityEngine.Transform item = GUIMgr.instance.transform.Cast<UnityEngine.Transform>().LastOrDefault(x => x.name == "itm_pvp_lobby_all_rank_list");
+                return item != null && item.Find(slot).gameObject.activeSelf;
+            };
+            Assert.True(GameRun.RunUntil(() => board("first_rank") && board("second_rank")), "no PvP board");
+            Assert.False(board("third_rank"));
 
             Assert.True(GameRun.TapAndRunUntil("pvp_lobby/btn_ready pvp_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
             Assert.Equal("Aria", GameMain.instance.pvpUserName);

@@ -30,7 +30,8 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
     // E5: Aria's open room; lobby btn_battle -> battle_ready btn_raid (QgetRaidServer) -> raid lobby btn_fast (TCP login,
     // QRaidIn) into it -> ready (a raid ticket) -> Aria, the chief, starts -> GameRoom -> both loaded (QGameReady,
     // NGameStart) -> the fight: Aria's moves reach the player's screen, Aria's client (the master's, which reports the
-    // hits on the boss) brings the boss to 0 -> NGameClear -> the result's way back to the room -> btn_lobby (QRaidOut) -> Lobby.
+    // hits on the boss) brings the boss to 0 -> NGameClear, whose result dialog shows the ranks and the reward -> its way
+    // back to the room -> btn_lobby (QRaidOut) -> Lobby.
     [Fact]
     public void RaidFromBtnRaidToTheClearAndTheLobby()
     {
@@ -68,10 +69,21 @@ public class RaidTests : IClassFixture<RaidTests.RaidRun>
             Assert.True(GameRun.RunUntil(() => boss.hp <= hp - hp / 3), "the boss took no hit");
             aria.Send(new lego.QDamageMob { unit_id = boss.id, attacker = myLeader, damage = hp });
             lego.NGameClear clear = aria.Wait<lego.NGameClear>();
-            Assert.True(GameRun.TapAndRunUntil("ingame/btn_raid_result_waiting_room", () => GameRun.State() == GameStateTypes.RaidReady, 900),
-                "no way back to the room; state " + GameRun.State() + "\n" + run.ServerLog());
             lego.RaidUser mine = clear.user.Single(x => x.useruid == me.useruid);
             Assert.Equal(1, mine.rank);
+            // The result dialog ranks the members by their share of the damage (the player's hp against Aria's hp / 3) and
+            // shows the player's silver.
+            Func<string, string> result = path =>
+            {
+                GameObject label = GameStateMgr.instance.currentGameState.uiRoot.GetObject("ingame/AnchorCenter/dlg_raid_success/" + path);
+                return label != null && label.activeInHierarchy ? label.GetComponent<UILabel>().text : null;
+            };
+            Assert.True(GameRun.RunUntil(() => result("grp_reward/grp_bottom/grp_silver/lbl_silver_count") == mine.reward.wallet.silver.ToString(), 900),
+                "no raid result; state " + GameRun.State());
+            Assert.Equal(new[] { me.nickname, string.Format("{0:F2}%", 75f), "Aria", string.Format("{0:F2}%", 25f) },
+                new[] { 1, 2 }.SelectMany(n => new[] { "lbl_id", "lbl_exp_count" }.Select(x => result("grp_exp/grp_ch_list/grp_ranking_" + n + "/" + x))));
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_raid_result_waiting_room", () => GameRun.State() == GameStateTypes.RaidReady, 900),
+                "no way back to the room; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Equal(silver + mine.reward.wallet.silver, me.wallet.silver);
 
             Func<int> leaves = () => run.ServerLog().Split('\n').Count(x => x.StartsWith("raid: " + me.nickname + " leaves room"));
