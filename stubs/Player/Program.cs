@@ -1,16 +1,17 @@
 // Stands in for the Unity player executable: starts the server stand-in on loopback, points the scenes' addresses at
 // it, loads scene 0 and runs the player loop at the wall clock's pace, printing each scene and state change.
-// A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button: it sends OnButton_btn_name to the
-// screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool, DumpViewer) instead of scene 0; --gui,
-// --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
+// A tap on "screen/btn_name" does what NGUI's UIButtonMessage does on that button, once it is on the screen and shown:
+// it sends OnButton_btn_name to the screen's UIRootEx. --scene starts a development scene (MapTool, PreSetTool,
+// DumpViewer) instead of scene 0; --gui, --click and --key are queued with the taps: a click on an IMGUI control by its text ("Name=text" types into the
 // field Name), a left click at a screen point, a key pressed and released; --touch is a finger on the battle field (a
 // unit, a point of the ground or of the screen: InputMgr's click); --pinch DELTA spreads two fingers DELTA pixels in the
 // battle, --long-press screen/btn_name holds a finger on that button (FingerGestures' recognizers). --type "screen/input_name=text" types into
-// that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (a screen with no such object gets what UICheckbox
+// that screen's NGUI input; a tap on a checkbox (chb_*) clicks it (one with no UICheckbox gets what UICheckbox
 // sends when ticked: OnCheckBox_chb_name(true)); --pause sends the app to the background and back (the scripts'
 // OnApplicationFocus and OnApplicationPause). It also prints the message of each popup shown. --server URL joins the server another
 // Player started (it prints its URL) instead of starting one, so that two players meet there (a raid room); either way the
-// Player fetches the pushes the server sends its device and hands them to the SDK stand-in, as a phone's push service does.
+// Player fetches the pushes the server sends its device and hands them to the SDK stand-in, as a phone's push service does
+// (before the game listens for them, it keeps one in raidinvite.txt, as the phone's push activity does).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -189,14 +190,20 @@ namespace Player
 		{
 			int slash = path.IndexOf('/');
 			string screen = path.Substring(0, slash), button = path.Substring(slash + 1);
-			UIRootEx root = UnityEngine.Object.FindObjectsOfType<UIRootEx>().FirstOrDefault(r => r.gameObject.name == screen || r.gameObject.name == screen + "(Clone)");
+			UIRootEx root = FindScreen(screen);
 			GameState current = GameStateMgr.instance == null ? null : GameStateMgr.instance.currentGameState;
 			if (root == null || !UICamera.enableInput || (current != null && current.uiRoot == root && !root.canAcceptEvent)) { s_Seen = null; return false; }
+			// The battle's screen drops its buttons until the battle has loaded (completeIngameLoading): a player sees it first.
+			if (root is GUIingame && !GameMain.instance.completeIngameLoading) { s_Seen = null; return false; }
 			int equals = button.IndexOf('=');
-			Transform target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == (equals < 0 ? button : button.Substring(0, equals)));
+			// The shown one where the screen has several of that name (a dialog's, hidden, and the screen's own).
+			Transform[] named = root.transform.GetComponentsInChildren<Transform>(true).Where(t => t.name == (equals < 0 ? button : button.Substring(0, equals))).ToArray();
+			Transform target = named.FirstOrDefault(t => t.gameObject.activeInHierarchy) ?? named.FirstOrDefault();
+			// A button (checkbox, input) that is not on the screen cannot be pressed: the tap waits, as for a hidden one.
+			if (target == null) { s_Seen = null; return false; }
 			// A tutorial's step screen shows the button of the step it waits for over the state's screen: the tap waits until
 			// that button is shown and the screen below takes input, and the player reads the step's hint for a moment.
-			if (root is UITutorial && target != null)
+			if (root is UITutorial)
 			{
 				if (current != null && current.uiRoot != null && !current.uiRoot.canAcceptEvent) return false;
 				target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button && t.gameObject.activeInHierarchy);
@@ -210,7 +217,7 @@ namespace Player
 			int at = tu == null || tu.m_keyStrings == null ? -1 : tu.m_keyStrings.IndexOf(tu.currentStateName);
 			if (!(root is UITutorial) && at >= 0 && tu.m_ValueTutorialState[at].tutorial == null) return false;
 			// A button that is hidden (not active in the hierarchy, e.g. on a closed dialog) cannot be pressed yet.
-			if (target != null && !target.gameObject.activeInHierarchy) return false;
+			if (!target.gameObject.activeInHierarchy) return false;
 			// Typed text goes into the input (or label) of that name; an input that sends its text on Enter (its
 			// functionName, as the chat's do) gets the Enter too. A checkbox (chb_*) gets NGUI's click.
 			// A press comes two frames after its screen was seen taking input (the screen finishes what it shows first, as
@@ -219,22 +226,33 @@ namespace Player
 			if (s_Seen != path) { s_Seen = path; s_SeenFrames = 0; return false; }
 			if (++s_SeenFrames < ReactionFrames) return false;
 			s_Seen = null;
-			UIInput input = equals < 0 || target == null ? null : target.GetComponent<UIInput>();
+			UIInput input = equals < 0 ? null : target.GetComponent<UIInput>();
 			if (input != null)
 			{
 				input.text = button.Substring(equals + 1);
 				if (!string.IsNullOrEmpty(input.functionName)) { input.selected = true; input.SendMessage("OnInput", "\n"); }
 				return true;
 			}
-			if (equals >= 0 && target != null && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
+			if (equals >= 0 && target.GetComponent<UILabel>() != null) { target.GetComponent<UILabel>().text = button.Substring(equals + 1); return true; }
 			// A checkbox takes the click once it has started (Unity runs Start before a frame's input; before it the
 			// click would flip NGUI's unset state and send nothing).
-			UICheckbox box = target == null ? null : target.GetComponent<UICheckbox>();
+			UICheckbox box = target.GetComponent<UICheckbox>();
 			if (box != null && !(bool)typeof(UICheckbox).GetField("mStarted", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)) return false;
 			if (box != null) { target.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); return true; }
 			if (button.StartsWith("chb_")) root.gameObject.SendMessage("OnCheckBox_" + button, true, SendMessageOptions.RequireReceiver);
-			else root.gameObject.SendMessage("OnButton_" + button, target == null ? null : target.gameObject, SendMessageOptions.RequireReceiver);
+			else root.gameObject.SendMessage("OnButton_" + button, target.gameObject, SendMessageOptions.RequireReceiver);
 			return true;
+		}
+
+		// The screen (or list row) of that name that is up; a row named "name$N" that no row's key names is the Nth row named
+		// "name", in the order they were made (a grid whose rows all keep one name, as the point shop's itm_pointshop_list).
+		static UIRootEx FindScreen(string name)
+		{
+			UIRootEx[] roots = UnityEngine.Object.FindObjectsOfType<UIRootEx>();
+			UIRootEx root = roots.FirstOrDefault(r => r.gameObject.name == name || r.gameObject.name == name + "(Clone)");
+			int dollar = name.LastIndexOf('$'), n;
+			if (root != null || dollar < 0 || !int.TryParse(name.Substring(dollar + 1), out n) || n < 1) return root;
+			return roots.Where(r => r.gameObject.name == name.Substring(0, dollar)).ElementAtOrDefault(n - 1);
 		}
 
 		// One step of a queued input; true once it is done. "gui:TEXT": GUI.pressed is set, and done once a control took it;
@@ -347,7 +365,12 @@ namespace Player
 		public static string PushUrl;
 		static readonly System.Net.Http.HttpClient s_Http = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(5) };
 
-		// Fetches this device's pushes and hands each to the SDK, which delivers it to the game's push listener.
+		// Fetches this device's pushes and hands each to the SDK, which delivers it to the game's push listener. One that comes
+		// while the game has no push listener yet (a push waiting from before the start, or the game still booting) is kept,
+		// as the phone's push activity keeps it, in the file AndNotification.StartNotification gives that activity
+		// (SetRaidInviteMsgDir: raidinvite.txt in persistentDataPath) in the form RaidInviteDialog reads ("msg$$ext"); the
+		// lobby shows it on entry.
+		static readonly FieldInfo s_PushListener = typeof(DranoRix.Dalrivik).GetField("pushListener", BindingFlags.Static | BindingFlags.NonPublic);
 		static void Pushes(int frame, Action<string> print)
 		{
 			string text;
@@ -357,8 +380,10 @@ namespace Player
 			{
 				string[] parts = line.Split('|', 3);
 				if (parts.Length < 3) continue;
-				print("[player] frame " + frame + ": push \"" + parts[1] + "\" (" + parts[2] + ")");
-				BrivoRix.Unity3d.SdkU3d.receivePush(parts[0], parts[1], parts[2]);
+				bool kept = s_PushListener.GetValue(null) == null;
+				print("[player] frame " + frame + ": push \"" + parts[1] + "\" (" + parts[2] + ")" + (kept ? " kept in raidinvite.txt" : ""));
+				if (kept) File.WriteAllText(Application.persistentDataPath + "/raidinvite.txt", parts[1] + "$$" + parts[2]);
+				else BrivoRix.Unity3d.SdkU3d.receivePush(parts[0], parts[1], parts[2]);
 			}
 		}
 
