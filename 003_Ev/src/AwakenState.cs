@@ -404,7 +404,7 @@ public class AwakenState : GameState
 		// upgradeEffectName sees this effect.
 		GameMain.instance.upgradeEffectName = "eff_upgrade_2";
 		
-		var requestEffect = new RequestEffectInfo{source=GameMain.instance.upgradeEffectName}; 
+		var requestEffect = new RequestEffectInfo{source=GameMain.instance.upgradeEffectName, attachType = EffectAttachTypes.World}; 
 		EffectMgr.instance.PlayEffect(requestEffect
 									  , null
 									  , x=>
@@ -417,7 +417,7 @@ public class AwakenState : GameState
 	
 	public void SuccessEffectPlay()
 	{
-		var requestEffect = new RequestEffectInfo{source=GameMain.instance.successEffectName}; 
+		var requestEffect = new RequestEffectInfo{source=GameMain.instance.successEffectName, attachType = EffectAttachTypes.World}; 
 		EffectMgr.instance.PlayEffect(requestEffect
 									  , null
 									  , x=>

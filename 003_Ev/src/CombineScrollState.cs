@@ -1049,7 +1049,7 @@ public class CombineScrollState : GameState
 		// The effect name is stored on GameMain before playing, so other code reads the same
 		// effect name.
 		GameMain.instance.upgradeEffectName = "eff_upgrade_4";
-		RequestEffectInfo info = new RequestEffectInfo();
+		RequestEffectInfo info = new RequestEffectInfo { attachType = EffectAttachTypes.World };
 		info.source = GameMain.instance.upgradeEffectName;
 
 		EffectMgr.instance.PlayEffect(info, null, x => OnUpgradeEffectLoad(x));

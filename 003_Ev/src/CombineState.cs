@@ -675,6 +675,7 @@ public class CombineState : GameState
 		var info = new RequestEffectInfo()
 		{
 			source = GameMain.instance.successEffectName,
+			attachType = EffectAttachTypes.World,
 		};
 		
 		EffectMgr.instance.PlayEffect(info, null, x => OnSuccessEffectLoad(x));

@@ -312,14 +312,14 @@ public class EquipmentCombineState : GameState
 	{
 
 		GameMain.instance.upgradeEffectName = "eff_upgrade_1";
-		RequestEffectInfo effInfo = new RequestEffectInfo();
+		RequestEffectInfo effInfo = new RequestEffectInfo { attachType = EffectAttachTypes.World };
 		effInfo.source = GameMain.instance.upgradeEffectName;
 		EffectMgr.instance.PlayEffect( effInfo, null, x => OnUpgradeEffectLoad(x));
 	}
 
 	public void SuccessEffectPlay()
 	{
-		RequestEffectInfo effInfo = new RequestEffectInfo();
+		RequestEffectInfo effInfo = new RequestEffectInfo { attachType = EffectAttachTypes.World };
 		effInfo.playType = EffectPlayTypes.Loop;
 		effInfo.source = GameMain.instance.successEffectName;
 		effInfo.duration= 3000f;

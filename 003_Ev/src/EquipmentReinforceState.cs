@@ -453,7 +453,7 @@ public class EquipmentReinforceState : GameState
     private IEnumerator StartSuccessEffect(EquipmentTypes equipType, bool result, float delayTime)
     {
         GameMain.instance.upgradeEffectName = "eff_upgrade_1";
-        RequestEffectInfo upgradeEffectInfo = new RequestEffectInfo() { source = GameMain.instance.upgradeEffectName };
+        RequestEffectInfo upgradeEffectInfo = new RequestEffectInfo() { source = GameMain.instance.upgradeEffectName, attachType = EffectAttachTypes.World };
 
         EffectMgr.instance.PlayEffect(upgradeEffectInfo, null, (Effect x) =>
             {

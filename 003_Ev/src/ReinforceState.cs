@@ -980,7 +980,7 @@ public class ReinforceState : GameState
 		
 		GameMain.instance.upgradeEffectName = GameMain.instance.reinforceSubType == ReinforceSubTypes.Normal ? "eff_upgrade_3" : "eff_upgrade_4";
 		
-		RequestEffectInfo upgradeEffectInfo = new RequestEffectInfo { source = GameMain.instance.upgradeEffectName };
+		RequestEffectInfo upgradeEffectInfo = new RequestEffectInfo { source = GameMain.instance.upgradeEffectName, attachType = EffectAttachTypes.World };
 		
 		EffectMgr.instance.PlayEffect(upgradeEffectInfo, null, x => OnEffectLoad(x));
 		
@@ -995,7 +995,7 @@ public class ReinforceState : GameState
 		guireinforce.OnOffSet("reinforce/AnchorCenter/dlg_ch_reinforce/grp_result/grp_success", true);
 		guireinforce.SetLabel("reinforce/AnchorCenter/dlg_ch_reinforce/grp_result/lbl_ing", " ");
 
-		RequestEffectInfo successEffectInfo = new RequestEffectInfo { source = GameMain.instance.successEffectName, duration = 3000 };
+		RequestEffectInfo successEffectInfo = new RequestEffectInfo { source = GameMain.instance.successEffectName, duration = 3000, attachType = EffectAttachTypes.World };
 		EffectMgr.instance.PlayEffect(successEffectInfo, null, x => OnEffectLoad(x));
 		
 		CoroutineEx.StartCoroutineEx(this, "LoadCharacter", new object[] { prevcharacter, true }, null, null);

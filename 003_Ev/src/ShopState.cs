@@ -1001,7 +1001,7 @@ public class ShopState : GameState
 		// used is stored on GameMain.
 		GameMain.instance.upgradeEffectName = string.IsNullOrEmpty(effectName) ? "eff_upgrade_1" : effectName;
 		RequestEffectInfo requestEffectInfo = new RequestEffectInfo() {
-			source = GameMain.instance.upgradeEffectName,};
+			source = GameMain.instance.upgradeEffectName, attachType = EffectAttachTypes.World };
 		
 		EffectMgr.instance.PlayEffect(requestEffectInfo, null, x => OnUpgradeEffectLoad(x, equipment));
 	}
@@ -1012,7 +1012,7 @@ public class ShopState : GameState
 			GameMain.instance.successEffectName : effectName;
 		// The success effect loops. If no name is given, it uses GameMain.successEffectName.
 		RequestEffectInfo requestEffectInfo = new RequestEffectInfo() { playType = EffectPlayTypes.Loop,
-			source = _effectName };
+			source = _effectName, attachType = EffectAttachTypes.World };
 		
 		EffectMgr.instance.PlayEffect(requestEffectInfo, null, x => OnSuccessEffectLoad(x, equipment));
 		

@@ -131,6 +131,21 @@ public class EconomyTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.TapAndRunUntil("dlg_item_info/btn_item_gacha_ok", () => PopupMgr.instance.customDialog == null), "the equipment's view never closed");
     }
 
+    // G3: after a premium character draw, once the drawn character stands in the shop's character camera, the gacha
+    // view offers to draw again; its button opens the same purchase, and the second draw is another character.
+    [Fact]
+    public void PremiumCharacterDrawOffersToDrawAgain()
+    {
+        int units = GameMain.instance.m_UnitDatas.Count;
+        Buy("shop/chb_gacha", 2, () => GameMain.instance.m_UnitDatas.Count == units + 1);
+        GUIshop shop = (GUIshop)GameStateMgr.instance.currentGameState.uiRoot;
+        Assert.True(GameRun.RunUntil(() => shop.GetObject("shop/AnchorCenter/dlg_select_gacha/grp_gacha_btn/btn_ch_again").activeInHierarchy),
+            "no draw-again button after the premium draw");
+        Assert.False(shop.GetObject("shop/AnchorCenter/dlg_really").activeSelf);
+        Assert.True(GameRun.TapAndRunUntil("shop/btn_ch_again shop/btn_really_confirm", () => GameMain.instance.m_UnitDatas.Count == units + 2),
+            "the second draw gave no character; popup " + Popup);
+    }
+
     // G3: potions (the etc tab) and silver (the silver tab) are paid for and paid out (QbuyPotion, QbuyWallet); silver
     // that costs more luna than the player has is refused by the server, and the game says so.
     [Fact]
