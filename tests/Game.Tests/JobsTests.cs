@@ -214,8 +214,8 @@ public class JobsTests
     }
 }
 
-// The texts of the refusals (issue 33), one of each kind, from the party screen of the lobby's account as the Player
-// reaches it: the server's refusal shown by its result name (selling the leader: SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR
+// The texts of the refusals (issue 33), one of each kind, as the Player reaches them from the lobby's account: the
+// server's refusal shown by its result name (the PvP entry with no PvP party: ENTER_FORCE_FIGHT_PARTY_NOT_MATCH_ERROR
 // through GameMain.GetNetworkLocale), a LocalizingTextIndex member that was filled in (upper reinforce on a 1-star
 // character: ReinforceUpperLowRarityMessage) and a client notice of the screen (putting on with nothing chosen: 7020215
 // in the party's dlg_error_btn). Each shows a text of its own, not an empty one nor the generic packet text.
@@ -234,14 +234,14 @@ public class RefusalTextTests : IClassFixture<LobbyRun>
     public void EachKindOfRefusalShowsATextOfItsOwn()
     {
         string generic = GameMain.instance.GetLocaleString(LocalizingTextIndex.HTTPERROR_PACKET_MAYBE_RUNNING.ToString());
-        string leader = LeaderRow();
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp pvp_lobby/btn_ready", () => GameRun.State() == GameStateTypes.PvPReady
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no PvPReady; state " + GameRun.State());
+        string refused = Refusal("pvp_ready/btn_start");
+        Assert.Contains("game: QentForceFight seq ", run.ServerLog());
+        Assert.Equal(GameMain.instance.GetResString(lego.EnterForceFightResult.ENTER_FORCE_FIGHT_PARTY_NOT_MATCH_ERROR.ToString()), refused);
 
-        GameRun.Tap(leader + "/btn_leader");
-        GameRun.Tap("party/btn_ch_sell");
-        string sold = Refusal("party/btn_sell_btn_confirm");
-        Assert.Contains("game: QsellCharacter seq ", run.ServerLog());
-        Assert.Equal(GameMain.instance.GetResString(lego.sellResult.SELL_CHARACTER_STATUS_NOT_NORMAL_ERROR.ToString()), sold);
-
+        run.BackToLobby();
+        GameRun.Tap(LeaderRow() + "/btn_leader");
         GameRun.Tap("party/btn_reinforce");
         string upper = Refusal("dlg_reinforce_ready/btn_plus_reinforce");
         Assert.Equal(GameMain.instance.GetLocaleString(LocalizingTextIndex.ReinforceUpperLowRarityMessage), upper);
@@ -253,12 +253,12 @@ public class RefusalTextTests : IClassFixture<LobbyRun>
         UILabel notice = ((UIRootEx)GameStateMgr.instance.currentGameState.uiRoot).GetObject("party/AnchorCenter/dlg_error_btn/lbl_notice").GetComponent<UILabel>();
         Assert.Equal(GameMain.instance.GetLocaleString(7020215), notice.text);
 
-        foreach (string text in new[] { sold, upper, notice.text })
+        foreach (string text in new[] { refused, upper, notice.text })
         {
             Assert.False(string.IsNullOrEmpty(text));
             Assert.NotEqual(generic, text);
         }
-        Assert.Equal(3, new[] { sold, upper, notice.text }.Distinct().Count());
+        Assert.Equal(3, new[] { refused, upper, notice.text }.Distinct().Count());
     }
 
     // The party screen of the lobby's party choice, and the row of the party's leader.
