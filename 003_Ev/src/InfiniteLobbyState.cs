@@ -163,17 +163,18 @@ public class InfiniteLobbyState : GameState
 		if (allRanker == null)
 			allRanker = allRankItem;
 
-		// Newly loaded items are parked at x = -800, off view, until their layout coroutine has
-		// placed their contents.
+		// Newly loaded items are parked at x = -800, off view, and shown (a loaded item starts hidden,
+		// and the layout reads its labels) until their layout coroutine has placed their contents.
 		allRankItem.gameObject.transform.position = new Vector3(-800.0f, 0f, 0f);
+		allRankItem.gameObject.SetActive(true);
 		CoroutineEx.StartCoroutineEx(this, "WaitingAllRankList", new object[] { allRankItem });
 	}
 
 	private IEnumerator WaitingAllRankList(UIRootEx allRankItem)
 	{
 		// The first branch runs only when a previous pass left a handoff. It reloads the item
-		// under the saved name and hides it at scale zero. Otherwise, every '$'-separated part of
-		// the current name must parse as an int, or int.Parse throws.
+		// under the saved name and hides it at scale zero. Otherwise, each '$'-separated part after
+		// the item's own name is a character id whose prefab name is added.
 		if(true)
 		{
 			if (null != m_TempPath && null != m_TempName)
@@ -192,7 +193,7 @@ public class InfiniteLobbyState : GameState
 				StringBuilder csb = new StringBuilder();
 				csb.Append("itm_infinity_lobby_all_rank_list");
 
-				for(int i = 0; i < arrString.Length; i++)
+				for(int i = 1; i < arrString.Length; i++)
 				{
 					csb.Append("_");
 					csb.Append(ModelUtil.CharacterIDToName(int.Parse(arrString[i])));
@@ -727,6 +728,7 @@ public class InfiniteLobbyState : GameState
 		}
 
 		friendsRankItem.gameObject.transform.position = new Vector3(-800.0f, 0f, 0f);
+		friendsRankItem.gameObject.SetActive(true);
 		CoroutineEx.StartCoroutineEx(this, "WaitingFriendsRankList", new object[] { friendsRankItem });
 	}
 
@@ -751,7 +753,7 @@ public class InfiniteLobbyState : GameState
 				StringBuilder csb = new StringBuilder();
 				csb.Append("itm_infinity_lobby_friend_rank_list");
 
-				for (int i = 0; i < arrString.Length; i++)
+				for (int i = 1; i < arrString.Length; i++)
 				{
 					csb.Append("_");
 					csb.Append(ModelUtil.CharacterIDToName(int.Parse(arrString[i])));

@@ -84,6 +84,10 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(new[] { ("Aria", 1, 900), ("Bran", 2, 300) }, GameMain.instance.infinityGeneralRank.Select(x => (x.nickname, x.rank, x.score)));
             Assert.Equal(new[] { "Bran" }, GameMain.instance.infinityFriendRank.Select(x => x.nickname));
             Assert.Equal(0, GameMain.instance.infinityMyRank.rank);
+            // The board shows first and second place by name in their slots.
+            Func<string, bool> board = slot => GUIMgr.instance.GetComponentsInChildren<UILabel>(true).Any(x => x.name == "name" && x.transform.parent.name == slot
+                && x.text == (slot.EndsWith("1") ? "Aria" : "Bran"));
+            Assert.True(GameRun.RunUntil(() => board("infinity_lobby_all_rank_list_r_1") && board("infinity_lobby_all_rank_list_r_2"), 100), "no board");
             Assert.Equal(lego.DoseNotReward.HAVE_REWARD, GameMain.instance.isGetReward);
             Assert.True(Shown("infinity_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get"));
 
