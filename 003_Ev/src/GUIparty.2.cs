@@ -41,7 +41,7 @@ public partial class GUIparty : UIRootEx
 			if (GameMain.instance.partyInfos[currentPartySlot].unitInfo[i] == null || GameMain.instance.partyInfos[currentPartySlot].unitInfo[i].unitInfoId == 0)
 			{
 				OnOffSet(string.Format("party/AnchorCenter/pnl_Center/grp_left/grp_party/grp_ch_{0}", m_PartyIndex), false);
-				OnOffSet(string.Format("party/AnchorCenter/pnl_bg/btn_empty_ch{0}", m_PartyIndex), true);
+				OnOffSet(i == 0 ? "party/AnchorCenter/pnl_bg/btn_empty_leader" : string.Format("party/AnchorCenter/pnl_bg/btn_empty_ch{0}", m_PartyIndex), true);
 			}
 			else 
 			{
