@@ -441,6 +441,7 @@ public class FriendState : GameState
 			case 1 :
 				QuserInfo userInfoPacket = new QuserInfo();
 				userInfoPacket.req_useruid = GameMain.instance.friendsList[index].useruId;
+				GameMain.instance.currentFriendNickname = GameMain.instance.friendsList[index].nickName;
 				Client.Send(userInfoPacket);
 				break;
 				
