@@ -34,15 +34,20 @@ public class GrowthTests : IClassFixture<LobbyRun>
         return UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().First(x => x.charUid == characteruid).gameObject.name;
     }
 
-    // The character popup's equipment row of a piece (a click on its chb_select chooses it).
+    // The character popup's equipment row of a piece (a click on its chb_select chooses it), once the list shows the rows it
+    // is built from (receiveEquipmentDatas, set as the popup asks for its row prefab): until the prefab has come, the rows
+    // of an earlier visit are still shown under their old keys, which the rebuilt list gives to other pieces.
     private static string EquipmentRow(ulong equipmentuid)
     {
-        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectsOfType<ITEMitm_party_dlg_item_have_list>().Any(x => x.equipmentUid == equipmentuid)), "no row of equipment " + equipmentuid);
-        return UnityEngine.Object.FindObjectsOfType<ITEMitm_party_dlg_item_have_list>().First(x => x.equipmentUid == equipmentuid).gameObject.name;
+        Func<ITEMitm_party_dlg_item_have_list[]> rows = () => UnityEngine.Object.FindObjectsOfType<ITEMitm_party_dlg_item_have_list>();
+        Assert.True(GameRun.RunUntil(() => rows().Select(x => x.equipmentUid).OrderBy(x => x).SequenceEqual(GameMain.instance.receiveEquipmentDatas.Select(x => x.equipmentUid).OrderBy(x => x))
+            && rows().All(x => x.gameObject.name.EndsWith("$" + (GameMain.instance.receiveEquipmentDatas.FindIndex(e => e.equipmentUid == x.equipmentUid) + 1)))
+            && rows().Any(x => x.equipmentUid == equipmentuid)), "no row of equipment " + equipmentuid);
+        return rows().First(x => x.equipmentUid == equipmentuid).gameObject.name;
     }
 
     // A piece chosen in the character popup's list: its chb_select clicked until it is the chosen piece (a click takes a
-    // check left from an earlier visit off; the row is looked up again for each click, as the list may be rebuilt).
+    // check left from an earlier visit off; the row is looked up again for each click).
     private static void ChooseEquipment(ulong equipmentuid)
     {
         for (int i = 0; i < 4 && (GameMain.instance.currentInvenEquipment == null || GameMain.instance.currentInvenEquipment.equipmentUid != equipmentuid); i++)
