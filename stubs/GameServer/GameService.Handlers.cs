@@ -12,6 +12,8 @@ namespace Servers
 		public bool AskNickname;
 		/// <summary>Attendance days in a month (the attendance_info rows of one month).</summary>
 		const int AttendanceDays = 28;
+		/// <summary>The attendance gift's title in the gift box (attendance_info has no locale of its own): this locale id's text.</summary>
+		const int AttendanceGiftTitle = 7140001;
 		/// <summary>Players whose attendance was counted at their latest login and not yet reported by Qattendance.</summary>
 		readonly HashSet<ulong> m_AttendancePending = new HashSet<ulong>();
 
@@ -97,6 +99,7 @@ namespace Servers
 					{
 						giftboxuid = player.next_uid++,
 						wuseruid = 0,
+						title = AttendanceGiftTitle.ToString(),
 						atype = (int)reward.gift_type,
 						aqty = reward.gift_amount,
 						id = reward.gift_object_id,

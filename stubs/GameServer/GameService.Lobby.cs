@@ -87,12 +87,13 @@ namespace Servers
 			m_Handlers["QCoupon"] = Coupon;
 		}
 
-		/// <summary>A reward into the player's gift box.</summary>
-		void GiveGift(PlayerState player, lego.GIFT_TYPE type, int amount, int objectId)
+		/// <summary>A reward into the player's gift box; its title is what the gift box shows (a locale id, or plain text).</summary>
+		void GiveGift(PlayerState player, lego.GIFT_TYPE type, int amount, int objectId, string title)
 		{
 			player.gifts.Add(new lego.Gift
 			{
 				giftboxuid = player.next_uid++,
+				title = title,
 				atype = (int)type,
 				aqty = amount,
 				id = objectId,
@@ -137,7 +138,7 @@ namespace Servers
 			foreach (var tree in grown)
 			{
 				lego.GOLD_TREE row = m_Data.GameData.gold_tree.First(x => x.gold_tree_id == tree.item.gold_tree_id);
-				GiveGift(player, row.gold_tree_item_type, tree.value * row.gold_tree_item_cnt, row.gold_tree_item_id);
+				GiveGift(player, row.gold_tree_item_type, tree.value * row.gold_tree_item_cnt, row.gold_tree_item_id, row.gold_tree_locale.TrimStart('@'));
 				tree.item.last_update_value = 0;
 				tree.item.last_update_time = now;
 			}
@@ -206,9 +207,9 @@ namespace Servers
 						lego.GIFT_TYPE type = (lego.GIFT_TYPE)Enum.Parse(typeof(lego.GIFT_TYPE), reward.Name);
 						if (reward.Value.ValueKind == JsonValueKind.Array)
 							foreach (JsonElement pair in reward.Value.EnumerateArray())
-								GiveGift(player, type, pair[1].GetInt32(), pair[0].GetInt32());
+								GiveGift(player, type, pair[1].GetInt32(), pair[0].GetInt32(), row.package_mail_locale.TrimStart('@'));
 						else
-							GiveGift(player, type, reward.Value.GetInt32(), 0);
+							GiveGift(player, type, reward.Value.GetInt32(), 0, row.package_mail_locale.TrimStart('@'));
 					}
 				player.taken_packages.Add(row.package_id);
 				m_Server.Players.Save();
@@ -270,7 +271,7 @@ namespace Servers
 				r.res = lego.CouponResult.COUPON_ALREADY_USED;
 			else
 			{
-				foreach (LobbyReward reward in coupon.rewards) GiveGift(player, reward.gift_type, reward.amount, reward.object_id);
+				foreach (LobbyReward reward in coupon.rewards) GiveGift(player, reward.gift_type, reward.amount, reward.object_id, coupon.key);
 				player.used_coupons.Add(key);
 				m_Server.Players.Save();
 				r.res = lego.CouponResult.COUPON_RESULT_OK;
