@@ -186,6 +186,7 @@ public class RaidReadyState : GameState
         unitInfo.hp = characterGrow.hp + charReinforce.plus_hp;
         unitInfo.maxHP = unitInfo.hp;
         unitInfo.characteruid = friendInfo.characteruid;
+        unitInfo.level = friendInfo.level;
     }
 
     private float GetPt(UnitInfo[] unitInfo)
