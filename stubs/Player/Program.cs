@@ -206,8 +206,8 @@ namespace Player
 			if (root is UITutorial)
 			{
 				if (current != null && current.uiRoot != null && !current.uiRoot.canAcceptEvent) return false;
-				target = root.transform.GetComponentsInChildren<Transform>(true).FirstOrDefault(t => t.name == button && t.gameObject.activeInHierarchy);
-				if (target == null || target != s_Shown) { s_Shown = target; s_ShownFrames = 0; return false; }
+				Transform shown = target.gameObject.activeInHierarchy ? target : null;
+				if (shown == null || shown != s_Shown) { s_Shown = shown; s_ShownFrames = 0; return false; }
 				if (++s_ShownFrames < ReadingFrames) return false;
 				s_Shown = null;
 			}

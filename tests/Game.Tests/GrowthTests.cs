@@ -20,7 +20,7 @@ public class GrowthTests : IClassFixture<LobbyRun>
     }
 
     // The lobby's party choice, then the main party's screen.
-    private static void OpenParty()
+    internal static void OpenParty()
     {
         GameRun.Tap("lobby/btn_party");
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_normal_party", () => GameRun.State() == GameStateTypes.Party
@@ -28,7 +28,7 @@ public class GrowthTests : IClassFixture<LobbyRun>
     }
 
     // The party screen's row of a character (its character popup opens on btn_leader).
-    private static string CharacterRow(ulong characteruid)
+    internal static string CharacterRow(ulong characteruid)
     {
         Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().Any(x => x.charUid == characteruid)), "no row of character " + characteruid);
         return UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().First(x => x.charUid == characteruid).gameObject.name;
@@ -80,7 +80,7 @@ public class GrowthTests : IClassFixture<LobbyRun>
     }
 
     // The refusal the game shows (PopupMgr's popup), closed with its OK button.
-    private static PopupInfo Refusal()
+    internal static PopupInfo Refusal()
     {
         Assert.True(GameRun.RunUntil(() => PopupMgr.instance.currentPopupInfo != null), "the game showed no refusal");
         PopupInfo shown = PopupMgr.instance.currentPopupInfo;

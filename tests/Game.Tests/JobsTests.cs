@@ -264,12 +264,8 @@ public class RefusalTextTests : IClassFixture<LobbyRun>
     // The party screen of the lobby's party choice, and the row of the party's leader.
     private string LeaderRow()
     {
-        GameRun.Tap("lobby/btn_party");
-        Assert.True(GameRun.TapAndRunUntil("lobby/btn_normal_party", () => GameRun.State() == GameStateTypes.Party
-            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), "no party screen; state " + GameRun.State());
-        ulong uid = run.Account.party[0].lcharacteruid;
-        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().Any(x => x.charUid == uid)), "no row of the leader");
-        return UnityEngine.Object.FindObjectsOfType<ITEMitm_party_ch_list>().First(x => x.charUid == uid).gameObject.name;
+        GrowthTests.OpenParty();
+        return GrowthTests.CharacterRow(run.Account.party[0].lcharacteruid);
     }
 
     // The message of the popup the tap brings (PopupMgr's dialog), closed with its OK button.
@@ -277,8 +273,6 @@ public class RefusalTextTests : IClassFixture<LobbyRun>
     {
         PopupInfo before = PopupMgr.instance.currentPopupInfo;
         Assert.True(GameRun.TapAndRunUntil(tap, () => PopupMgr.instance.currentPopupInfo != null && PopupMgr.instance.currentPopupInfo != before), "no popup after " + tap);
-        string message = PopupMgr.instance.currentPopupInfo.message;
-        GameRun.Tap((UnityEngine.Object.FindObjectsOfType<UIRootEx>().Any(x => x.gameObject.name == "okpopup") ? "okpopup" : "okcancelpopup") + "/btn_ok");
-        return message;
+        return GrowthTests.Refusal().message;
     }
 }
