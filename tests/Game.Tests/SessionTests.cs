@@ -273,6 +273,25 @@ public class SessionLogoutTests : IClassFixture<SessionLogoutTests.LobbySessionR
         GameRun.Tap("dlg_chat/btn_chat_close");
     }
 
+    // A11 declined: the logout's popup answered with okcancelpopup's btn_cancel runs its cancel, not its OK (the SDK's
+    // logout): no ReLoginScene, the game stays in the lobby, logged in to the SDK and the game; the option dialog closes.
+    [Fact]
+    public void DeclinedLogoutStaysLoggedInInTheLobby()
+    {
+        System.Collections.Generic.List<string> printed = new System.Collections.Generic.List<string>();
+        System.Collections.Generic.Queue<string> taps = new System.Collections.Generic.Queue<string>(
+            new[] { "lobby/btn_setting", "dlg_option/btn_option_logout", "okcancelpopup/btn_cancel" });
+        Func<bool> popupUp = () => GameObject.Find("okcancelpopup") != null && GameObject.Find("okcancelpopup").activeInHierarchy;
+        Player.Program.Run(300, taps, () => taps.Count == 0 && !popupUp(), printed.Add);
+        Assert.Contains(printed, x => x.EndsWith(": popup \"Log out of this account?\""));
+        Assert.True(taps.Count == 0 && !popupUp(), "the popup did not close on btn_cancel");
+        Player.Program.Run(300, new System.Collections.Generic.Queue<string>(), () => false, printed.Add);
+        Assert.DoesNotContain(printed, x => x.EndsWith(": scene ReLoginScene"));
+        Assert.Equal(GameStateTypes.Lobby, GameRun.State());
+        Assert.True(GameMain.instance.isLogin && Dalrivik.isSdkLogin, "logged out after the declined logout");
+        Assert.True(GameRun.TapAndRunUntil("dlg_option/btn_option_confirm", () => GameMain.instance.Current_PopupState == PopState.NO_USE_POPUP), "the option dialog did not close");
+    }
+
     // A12: the SDK reports the player's unregister (nothing in the game's screens starts one: see the README);
     // UnregisterListener sends QUserWithdraw, the server drops the account, and the game logs out to ReLoginScene,
     // where the next login of the same SDK user is a new account.
