@@ -53,8 +53,31 @@ public partial class GameMain : MonoBehaviour
 		get { return (null == gameData) ? null : gameData.item_master; }
 	}
 
-	public PvPRankReward[] pvpRankRewards;
-	public PvPRankRewardBoxInfo[] pvpRankRewardBoxInfo;
+	/// <summary>
+	/// The PvP rank rewards of the loaded game data (force_rank_reward), one a row: the item box the reward gives, the
+	/// item master row of the reward's place (item_box_id counts from 1).
+	/// </summary>
+	public PvPRankReward[] pvpRankRewards
+	{
+		get { return (null == gameData) ? null : gameData.force_rank_reward.Select(x => new PvPRankReward { item_box_id = x.force_rank_reward_id }).ToArray(); }
+	}
+
+	/// <summary>
+	/// What the PvP lobby's reward lists show of the PvP join rewards of the loaded game data (force_join_reward), one a
+	/// row: the reward's name as its one box, and the number of fights that earns it.
+	/// </summary>
+	public PvPRankRewardBoxInfo[] pvpRankRewardBoxInfo
+	{
+		get
+		{
+			return (null == gameData) ? null : gameData.force_join_reward.Select(x => new PvPRankRewardBoxInfo
+			{
+				box = new PvPRankRewardBox[] { new PvPRankRewardBox { itembox_item_name = GetLocaleString(x.force_join_reward_locale) } },
+				boxCount = 1,
+				item_BonusCount = x.join_num_list.FirstOrDefault(),
+			}).ToArray();
+		}
+	}
 
 	/// <summary>
 	/// The character master table of the loaded game data.

@@ -39,8 +39,8 @@ public class InfiniteLobbyState : GameState
 	/// <summary>
 	/// m_TempPath and m_TempName carry a handoff from one pass of a rank-list coroutine to the
 	/// next. A pass that finds the top player's character stores the item's name and renames the
-	/// item to "name$prefab". The next pass reloads under the stored name and clears both fields.
-	/// The overall and friends lists share these two fields.
+	/// item to "name$id" (the character's id). The next pass reloads under the stored name and
+	/// clears both fields. The overall and friends lists share these two fields.
 	/// </summary>
 	private string m_TempPath;
 	private string m_TempName;
@@ -301,7 +301,7 @@ public class InfiniteLobbyState : GameState
 					StringBuilder csb = new StringBuilder();
 					csb.Append(allRankItem.gameObject.name);
 					csb.Append("$");
-					csb.Append(characterMaster.prefabname);
+					csb.Append(characterMaster.character_id);
 					m_TempPath = csb.ToString();
 					m_TempName = allRankItem.gameObject.name;
 					allRankItem.gameObject.name = m_TempPath;
@@ -852,7 +852,7 @@ public class InfiniteLobbyState : GameState
 					StringBuilder csb = new StringBuilder();
 					csb.Append(friendsRankItem.gameObject.name);
 					csb.Append("$");
-					csb.Append(characterMaster.prefabname);
+					csb.Append(characterMaster.character_id);
 					m_TempPath = csb.ToString();
 					m_TempName = friendsRankItem.gameObject.name;
 					friendsRankItem.gameObject.name = m_TempPath;

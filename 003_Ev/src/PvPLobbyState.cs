@@ -832,6 +832,9 @@ public class PvPLobbyState : GameState
 			yield return null;
 		}
 
+		if (m_GUIPVPJoinReward == null)
+			m_GUIPVPJoinReward = joinRewardItem;
+
 		DebugFileLogger.Log("PvPLobbyState : GameMain.instance.pvpRankRewardBoxInfo.Length => " + GameMain.instance.pvpRankRewardBoxInfo.Length);
 		DebugFileLogger.Log("PvPLobbyState : slot.Count => " + slot.Count);
 

@@ -4,7 +4,9 @@
 // rewards of the week before are paid into the gift box once. Every reply comes from the player's state and the data.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 
 namespace Servers
 {
@@ -74,6 +76,56 @@ namespace Servers
 		List<PlayerState> WithFriends(PlayerState player)
 		{
 			return m_Server.Players.All.Where(x => x.useruid == player.useruid || player.friends.Contains(x.useruid)).ToList();
+		}
+
+		/// <summary>server/social.json's listed players as the modes read them: the infinity record each enters every week with.</summary>
+		sealed class ListedRecords
+		{
+			public List<Listed> players { get; set; } = new List<Listed>();
+
+			public sealed class Listed
+			{
+				public string username { get; set; }
+				public ModeRecord infinity { get; set; }
+			}
+		}
+
+		ListedRecords Listed
+		{
+			get
+			{
+				if (m_Listed == null)
+				{
+					string path = Path.Combine(m_Data.Folder ?? string.Empty, "server", "social.json");
+					m_Listed = File.Exists(path) ? JsonSerializer.Deserialize<ListedRecords>(File.ReadAllText(path), GameDataStore.JsonOptions) ?? new ListedRecords() : new ListedRecords();
+				}
+				return m_Listed;
+			}
+		}
+		ListedRecords m_Listed;
+
+		/// <summary>
+		/// The listed players with an infinity record in social.json (as the helpers every account is offered): each gets
+		/// that record in the season asked, unless it has one there already.
+		/// </summary>
+		List<PlayerState> ListedInfinityPlayers(int season)
+		{
+			List<PlayerState> players = new List<PlayerState>();
+			foreach (ListedRecords.Listed listed in Listed.players.Where(x => x.infinity != null))
+			{
+				PlayerState player = m_Server.Players.Find(listed.username);
+				if (player == null) continue;
+				if (Record(player, Infinity, season, false) == null)
+				{
+					ModeRecord record = Record(player, Infinity, season, true);
+					record.score = record.total_score = listed.infinity.score;
+					record.best_round = listed.infinity.best_round;
+					record.best_time = listed.infinity.best_time;
+					record.enter_count = 1;
+				}
+				players.Add(player);
+			}
+			return players;
 		}
 
 		/// <summary>The character id of an account's first party leader (0 when none).</summary>
@@ -235,7 +287,7 @@ namespace Servers
 
 		/// <summary>
 		/// The infinity rankings of this season: the player's rank (rank 0 when not entered), the friends' ranking (with
-		/// the player), the first page of all, the player's record and whether a rank reward of last season is owed.
+		/// the player and the listed players, the helpers every account is offered), the first page of all, the player's record and whether a rank reward of last season is owed.
 		/// </summary>
 		object InfinityRanking(Call call)
 		{
@@ -247,11 +299,12 @@ namespace Servers
 				return r;
 			}
 			int season = Season(0);
+			List<PlayerState> listed = ListedInfinityPlayers(season);
 			List<Ranked> all = Ranking(Infinity, season);
 			Ranked mine = all.FirstOrDefault(x => x.player.useruid == player.useruid);
 			r.my_rank = mine != null ? InfinityRow(mine) : new lego.InfinityRanker { useruid = player.useruid, nickname = player.nickname, lcharacter_id = LeaderId(player) };
 			r.general_rank.AddRange(all.Take(RankPage).Select(InfinityRow));
-			r.friend_rank.AddRange(Ranking(Infinity, season, WithFriends(player)).Select(InfinityRow));
+			r.friend_rank.AddRange(Ranking(Infinity, season, WithFriends(player).Concat(listed.Where(x => x.useruid != player.useruid && !player.friends.Contains(x.useruid)))).Select(InfinityRow));
 			ModeRecord record = Record(player, Infinity, season, false);
 			if (record != null)
 				r.infinity_fight_my_info = new lego.InfinityFightInfo
@@ -274,6 +327,7 @@ namespace Servers
 				r.res = lego.InfinityRankingResult.INFINITY_RANKING_UNKNOWN_ERROR;
 				return r;
 			}
+			ListedInfinityPlayers(Season(0));
 			r.general_rank.AddRange(Ranking(Infinity, Season(0)).Skip(Math.Max(0, q.page_num - 1) * RankPage).Take(RankPage).Select(InfinityRow));
 			r.res = lego.InfinityRankingResult.INFINITY_RANKING_PACKET_RESULT_OK;
 			return r;
