@@ -1023,13 +1023,13 @@ public class InfiniteLobbyState : GameState
 		// AllRank
 		if(null != GUIMgr.instance)
 		{
-			GUIMgr.instance.UnLoadItem(m_GUIInfinityAllRank, "itm_infinity_lobby_all_rank_list");
+			GUIMgr.instance.UnLoadItem(allRanker, "itm_infinity_lobby_all_rank_list");
 		}
 
 		// FriendRank
 		if (null != GUIMgr.instance)
 		{
-			GUIMgr.instance.UnLoadItem(m_GUIInfinityFrinedsRank, "itm_infinity_lobby_friend_rank_list");
+			GUIMgr.instance.UnLoadItem(friendRanker, "itm_infinity_lobby_friend_rank_list");
 		}
 
 		// BattleReady 또는 Lobby로 이동하는 경우 서브타입을 해제한다
@@ -1039,8 +1039,8 @@ public class InfiniteLobbyState : GameState
 			GameMain.instance.gameSubType = GameSubTypes.None;
 		}
 
-		m_GUIInfinityAllRank = null;
-		m_GUIInfinityFrinedsRank = null;
+		allRanker = null;
+		friendRanker = null;
 		if(m_InfinityAllCharacterList != null)
 		{
 			m_InfinityAllCharacterList.Each(x => 
