@@ -65,14 +65,13 @@ public class ModeTests : IClassFixture<LobbyRun>
     }
 
     // E1: btn_infinity enters InfiniteLobby, which asks QInfinityRanking; the server ranks this week's records of its
-    // accounts (all, and the player's friends) and owes the player last week's rank reward; QgetReward pays it into the
-    // gift box and the reward dialog shows it; back in the lobby again the server owes nothing more.
+    // accounts (all, and the player's friends with the listed players, whose records of social.json enter every week)
+    // and owes the player last week's rank reward; QgetReward pays it into the gift box and the reward dialog shows it;
+    // back in the lobby again the server owes nothing more.
     [Fact]
     public void InfinityLobbyRanksTheAccountsAndPaysLastWeeksRewardOnce()
     {
         PlayerState me = Me, aria = Other("Aria"), bran = Other("Bran");
-        Entered(aria, "infinity", Season(0), 900);
-        Entered(bran, "infinity", Season(0), 300);
         Entered(me, "infinity", Season(1), 500);
         Entered(aria, "infinity", Season(1), 400);
         me.friends.Add(bran.useruid);
@@ -82,7 +81,7 @@ public class ModeTests : IClassFixture<LobbyRun>
         {
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_infinity", () => Up(GameStateTypes.InfiniteLobby)), "no InfiniteLobby; state " + GameRun.State());
             Assert.Equal(new[] { ("Aria", 1, 900), ("Bran", 2, 300) }, GameMain.instance.infinityGeneralRank.Select(x => (x.nickname, x.rank, x.score)));
-            Assert.Equal(new[] { "Bran" }, GameMain.instance.infinityFriendRank.Select(x => x.nickname));
+            Assert.Equal(new[] { "Aria", "Bran" }, GameMain.instance.infinityFriendRank.Select(x => x.nickname));
             Assert.Equal(0, GameMain.instance.infinityMyRank.rank);
             // The board shows first and second place by name in their slots.
             Func<string, bool> board = slot => GUIMgr.instance.GetComponentsInChildren<UILabel>(true).Any(x => x.name == "name" && x.transform.parent.name == slot
@@ -137,9 +136,23 @@ public class ModeTests : IClassFixture<LobbyRun>
 
     private int Answered(string reply) { return run.ServerLog().Split('\n').Count(x => x.Contains("-> " + reply + " ")); }
 
+    // The infinity lobby's boards (the newest of each) show the ranking's first two places by name in their slots.
+    private static bool InfinityBoards()
+    {
+        Func<string, string, bool> place = (slot, nickname) => GUIMgr.instance.GetComponentsInChildren<UILabel>(true)
+            .LastOrDefault(x => x.name == "name" && x.transform.parent.name == slot) is UILabel label && label.text == nickname;
+        return place("infinity_lobby_all_rank_list_r_1", GameMain.instance.infinityGeneralRank[0].nickname)
+            && place("infinity_lobby_all_rank_list_r_2", GameMain.instance.infinityGeneralRank[1].nickname)
+            && place("infinity_lobby_friends_rank_list_r_1", GameMain.instance.infinityFriendRank[0].nickname)
+            && place("infinity_lobby_friends_rank_list_r_2", GameMain.instance.infinityFriendRank[1].nickname);
+    }
+
+    private int LoggedErrors() { return run.ServerLog().Split('\n').Count(x => x.StartsWith("logerror from ")); }
+
     // E2 fight: in GameRoom on auto each floor's monsters fall; each floor cleared sends
     // QnextInfinityFight and the next floor comes; the last one's clear sends QresultInfinityFight; the server keeps the
-    // week's best run and pays its silver; the result dialog's confirm goes back, and the lobby ranks the player.
+    // week's best run and pays its silver; the result dialog's confirm goes back, and the lobby ranks the player and
+    // shows its boards again (the first visit's board items were left behind and laid out again), with no exception.
     [Fact]
     public void InfinityFloorsClearedEndInTheResultAndTheBestIsKept()
     {
@@ -170,8 +183,11 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(cleared.ToString(), Label("ingame/AnchorCenter/dlg_infinity_result/grp_in/grp_round/lbl_round_count"));
 
             Assert.True(GameRun.TapAndRunUntil("ingame/btn_infinity_result_confirm", () => Up(GameStateTypes.InfiniteReady)), "not back; state " + GameRun.State());
-            Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_back", () => Up(GameStateTypes.InfiniteLobby)), "no lobby; state " + GameRun.State());
-            Assert.Equal((1, week.score), (GameMain.instance.infinityMyRank.rank, GameMain.instance.infinityMyRank.score));
+            int errors = LoggedErrors();
+            Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_back", () => Up(GameStateTypes.InfiniteLobby) && InfinityBoards()), "no lobby or boards; state " + GameRun.State());
+            Assert.Equal((GameMain.instance.infinityGeneralRank.FindIndex(x => x.useruid == me.useruid) + 1, week.score),
+                (GameMain.instance.infinityMyRank.rank, GameMain.instance.infinityMyRank.score));
+            Assert.False(GameRun.RunUntil(() => LoggedErrors() > errors, 60), "an exception back in the lobby\n" + run.ServerLog());
         }
         finally
         {
@@ -250,6 +266,25 @@ public class ModeTests : IClassFixture<LobbyRun>
             foreach (PlayerState p in new[] { me, aria, bran }) p.mode_records.Clear();
             me.mode_fight = null;
         }
+    }
+
+    // E3 rewards: the PvP lobby builds a reward row for each row of the PvP tables (force_rank_reward on the ranking tab,
+    // force_join_reward on the join tab) from GameMain's PvP reward lists; btn_reward opens the dialog on the ranking tab,
+    // chb_join shows the join rewards, btn_close closes it.
+    [Fact]
+    public void PvpLobbyRewardDialogHasARowForEachReward()
+    {
+        Func<PvPLobbyState> lobby = () => GameStateMgr.instance.currentGameState as PvPLobbyState;
+        Func<UIRootEx, int> rows = list => list == null ? 0 : list.subRoots.Count(x => x != null && x != list && x.GetType() == list.GetType());
+        string dialog = "pvp_lobby/AnchorCenter/dlg_reward";
+        lego.GameData data = GameMain.instance.gameData;
+        Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_pvp", () => Up(GameStateTypes.PvPLobby) && lobby() != null
+            && rows(lobby().m_GUIPVPRankReward) == data.force_rank_reward.Count && rows(lobby().m_GUIPVPJoinReward) == data.force_join_reward.Count),
+            "no reward rows; state " + GameRun.State());
+        Assert.True(GameRun.TapAndRunUntil("pvp_lobby/btn_reward", () => Shown(dialog) && Shown(dialog + "/grp_rank_reward_list")), "no reward dialog");
+        Assert.False(Shown(dialog + "/grp_join_reward_list"));
+        Assert.True(GameRun.TapAndRunUntil("pvp_lobby/chb_join", () => Shown(dialog + "/grp_join_reward_list") && !Shown(dialog + "/grp_rank_reward_list")), "no join tab");
+        Assert.True(GameRun.TapAndRunUntil("pvp_lobby/btn_close", () => !Shown(dialog)), "the dialog stayed");
     }
 
     // The PvP party set as a player does: the lobby's party choice (btn_team_party: party slot 1), then for each member its
