@@ -767,14 +767,17 @@ namespace Servers
 			e.critpower = row.critpower + (plus != null ? plus.plus_critpower : 0);
 		}
 
+		/// <summary>A character at a level, with the exp that level starts at (its character_exp row's levelup_exp).</summary>
 		lego.Character AddCharacter(PlayerState player, int characterId, int level, int reinforce, int awaken)
 		{
 			lego.CHARACTER_MASTER master = Master(characterId);
+			lego.CHARACTER_EXP exp = m_Data.GameData.character_exp.FirstOrDefault(x => x.exp_id == master.exp_pattern && x.level == level);
 			lego.Character c = new lego.Character
 			{
 				characteruid = player.next_uid++,
 				character_id = characterId,
 				level = level,
+				exp = exp != null ? exp.levelup_exp : 0,
 				max_level = master.max_level,
 				reinforce = reinforce,
 				awaken = awaken,
