@@ -117,7 +117,7 @@ namespace Servers
 			lego.CHARACTER_MASTER master = m_Data.GameData.character_master.FirstOrDefault(x => x.character_id == character.character_id);
 			if (master == null || exp <= 0) return;
 			character.exp += exp;
-			int level = 1 + m_Data.GameData.character_exp.Count(x => x.exp_id == master.exp_pattern && x.levelup_exp <= character.exp);
+			int level = m_Data.GameData.character_exp.Count(x => x.exp_id == master.exp_pattern && x.levelup_exp <= character.exp);
 			level = Math.Min(level, Math.Max(character.max_level, 1));
 			if (level <= character.level) return;
 			character.level = level;
