@@ -421,8 +421,9 @@ public partial class GUIparty : UIRootEx
         // 파견 월드 예약 효과 끄기
         HideDispatchEffect();
 
-        // The focused unit's weapon is restored before the dialog is deactivated.
-        ItemMgr.instance.RestoreWeapon(GameMain.instance.focusingUnit.weapon);
+        // A focused unit's weapon is restored before the dialog is deactivated (UnloadCharacter above has released it).
+        if (null != GameMain.instance.focusingUnit && null != GameMain.instance.focusingUnit.weapon)
+            ItemMgr.instance.RestoreWeapon(GameMain.instance.focusingUnit.weapon);
 
         m_DlgPartyObject.SetActive(false);
 
