@@ -75,7 +75,7 @@ public partial class GUIingame : UIRootEx
 				}
 				if (array[2] != null && array[2].unitInfoId != 0 && unit.unitInfo.characteruid == GameMain.instance.currentParty[2].unitInfo.characteruid)
 				{
-					gameObject = ((GameMain.instance.gameSubType != GameSubTypes.PVP) ? GetObject("ingame/AnchorTopLeft/pnl_TopLeft/grp_st_2/prb_st_2_hp/Foreground") : GetObject("ingame/AnchorTopLeft/pnl_TopLeft/grp_pvp_mine/grp_st_2/prb_st_1_hp/Foreground"));
+					gameObject = ((GameMain.instance.gameSubType != GameSubTypes.PVP) ? GetObject("ingame/AnchorTopLeft/pnl_TopLeft/grp_st_2/prb_st_2_hp/Foreground") : GetObject("ingame/AnchorTopLeft/pnl_TopLeft/grp_pvp_mine/grp_st_2/prb_st_2_hp/Foreground"));
 					if (GameMain.instance.gameSubType == GameSubTypes.Legion)
 					{
 						m_FullPath = "ingame/AnchorTopLeft/pnl_TopLeft/grp_corps_mine/grp_st_2/grp_hp/lbl_hp_now";

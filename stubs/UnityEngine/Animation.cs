@@ -112,7 +112,11 @@ namespace UnityEngine
 			get
 			{
 				foreach (AnimationState s in m_States) if (s.name == name) return s;
-				return null;
+				// The default clip is one of the animation's clips, as in Unity, also in a copy (Instantiate copies no states).
+				if (clip == null || clip.name != name) return null;
+				AnimationState state = new AnimationState(this, clip, name);
+				m_States.Add(state);
+				return state;
 			}
 		}
 
