@@ -164,7 +164,9 @@ namespace Player
 				lego.Rmyinfo info = GameMain.instance == null ? null : GameMain.instance.myInfo;
 				if (info != null && info != shown) print("[player] frame " + frame + ": " + MyInfo(shown = info));
 				string tu = TutorialMgr.instance == null || TutorialMgr.instance.currentTutorialName == "" ? null : TutorialMgr.instance.currentTutorialName;
-				if (tu != tutorial) print("[player] frame " + frame + ": tutorial " + (tu ?? tutorial + " ends"));
+				// One tutorial's end and the next one's start can fall in the same frame (its step starts the next): both are printed.
+				if (tu != tutorial && tutorial != null) print("[player] frame " + frame + ": tutorial " + tutorial + " ends");
+				if (tu != tutorial && tu != null) print("[player] frame " + frame + ": tutorial " + tu);
 				tutorial = tu;
 				string message = Popup();
 				if (message != popup && (popup = message) != null) print("[player] frame " + frame + ": popup \"" + message + "\"");
