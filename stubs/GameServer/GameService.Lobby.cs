@@ -151,7 +151,7 @@ namespace Servers
 
 		/// <summary>
 		/// Each package's status for the player: 2 taken, 1 its condition is met (package_period_type: LEVEL = a
-		/// character's level, STAGE = the last cleared stage, MONTH = this month), 0 not yet.
+		/// character's level, STAGE = the last cleared stage, MONTH = this month, VIP = the player's VIP grade), 0 not yet.
 		/// </summary>
 		internal List<lego.PackageReward> PackageStatus(PlayerState player)
 		{
@@ -164,7 +164,7 @@ namespace Servers
 			return list;
 		}
 
-		static bool PackageConditionMet(PlayerState player, lego.PACKAGE_REWARD row)
+		bool PackageConditionMet(PlayerState player, lego.PACKAGE_REWARD row)
 		{
 			if (string.IsNullOrEmpty(row.package_period_type)) return false;
 			using (JsonDocument doc = JsonDocument.Parse(row.package_period_type))
@@ -175,6 +175,7 @@ namespace Servers
 					int value = condition.Value.GetInt32();
 					bool met = condition.Name == "LEVEL" ? player.characters.Any(x => x.level >= value)
 						: condition.Name == "STAGE" ? player.last_clear_stage_id >= value
+						: condition.Name == "VIP" ? (int)VipGrade(player) >= value
 						: condition.Name == "MONTH" && DateTime.UtcNow.Month == value;
 					if (!met) return false;
 					any = true;
