@@ -4,9 +4,7 @@
 // rewards of the week before are paid into the gift box once. Every reply comes from the player's state and the data.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 
 namespace Servers
 {
@@ -78,32 +76,6 @@ namespace Servers
 			return m_Server.Players.All.Where(x => x.useruid == player.useruid || player.friends.Contains(x.useruid)).ToList();
 		}
 
-		/// <summary>server/social.json's listed players as the modes read them: the infinity record each enters every week with.</summary>
-		sealed class ListedRecords
-		{
-			public List<Listed> players { get; set; } = new List<Listed>();
-
-			public sealed class Listed
-			{
-				public string username { get; set; }
-				public ModeRecord infinity { get; set; }
-			}
-		}
-
-		ListedRecords Listed
-		{
-			get
-			{
-				if (m_Listed == null)
-				{
-					string path = Path.Combine(m_Data.Folder ?? string.Empty, "server", "social.json");
-					m_Listed = File.Exists(path) ? JsonSerializer.Deserialize<ListedRecords>(File.ReadAllText(path), GameDataStore.JsonOptions) ?? new ListedRecords() : new ListedRecords();
-				}
-				return m_Listed;
-			}
-		}
-		ListedRecords m_Listed;
-
 		/// <summary>
 		/// The listed players with an infinity record in social.json (as the helpers every account is offered): each gets
 		/// that record in the season asked, unless it has one there already.
@@ -111,7 +83,7 @@ namespace Servers
 		List<PlayerState> ListedInfinityPlayers(int season)
 		{
 			List<PlayerState> players = new List<PlayerState>();
-			foreach (ListedRecords.Listed listed in Listed.players.Where(x => x.infinity != null))
+			foreach (SocialInfo.ListedPlayer listed in Social.players.Where(x => x.infinity != null))
 			{
 				PlayerState player = m_Server.Players.Find(listed.username);
 				if (player == null) continue;

@@ -410,6 +410,8 @@ namespace Servers
 		{
 			public string username { get; set; }
 			public string nickname { get; set; }
+			/// <summary>The infinity record it enters every week with (GameService.Mode), if any.</summary>
+			public ModeRecord infinity { get; set; }
 		}
 
 		public static SocialInfo Load(string dataFolder)
