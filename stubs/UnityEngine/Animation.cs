@@ -167,13 +167,7 @@ namespace UnityEngine
 
 		AnimationState StateFor(string name)
 		{
-			if (name == null)
-			{
-				if (clip == null) return null;
-				AnimationState s = this[clip.name];
-				if (s == null) { AddClip(clip, clip.name); s = this[clip.name]; }
-				return s;
-			}
+			if (name == null) return clip == null ? null : this[clip.name];
 			return this[name];
 		}
 
