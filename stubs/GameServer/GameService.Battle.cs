@@ -22,7 +22,8 @@ namespace Servers
 		/// The result of the stage the player entered. A win pays the silver the party picked up (at most the stage's
 		/// reward_max_silver), the stage's rewards that come up by their prob, one draw of its reward pot, and its
 		/// clear_exp to each party character (levels and stats by character_exp and character_grow); the stage counts
-		/// as cleared once more. A loss pays nothing. Either way the entry is over, and the forced tutorial the client
+		/// as cleared once more. A loss pays nothing. Either way the answer carries the party's characters (after a loss
+		/// as they stand; the result dialogs show their levels), the entry is over, and the forced tutorial the client
 		/// names (complete_tutorial_id) is kept done.
 		/// </summary>
 		object StageResult(Call call)
@@ -45,6 +46,15 @@ namespace Servers
 				player.complete_tutorial.Add(q.complete_tutorial_id);
 				r.complete_tutorial.AddRange(player.complete_tutorial);
 			}
+			lego.Party party = player.party.FirstOrDefault();
+			foreach (ulong uid in party == null ? new ulong[0] : new[] { party.lcharacteruid, party.p1characteruid, party.p2characteruid })
+			{
+				lego.Character character = player.characters.FirstOrDefault(x => x.characteruid == uid);
+				if (character == null) continue;
+				if (q.win == 1) GainExp(character, stage.clear_exp);
+				r.character.Add(character);
+			}
+
 			if (q.win != 1)
 			{
 				m_Server.Players.Save();
@@ -65,15 +75,6 @@ namespace Servers
 			player.pot_drawn = pot > 0 ? new List<int> { pot } : new List<int>();
 			player.pot_stage_uid = stage.stage_uid;
 			player.wallet.silver += (ulong)(r.silver + r.reward_silver + r.pot_reward_silver);
-
-			lego.Party party = player.party.FirstOrDefault();
-			foreach (ulong uid in party == null ? new ulong[0] : new[] { party.lcharacteruid, party.p1characteruid, party.p2characteruid })
-			{
-				lego.Character character = player.characters.FirstOrDefault(x => x.characteruid == uid);
-				if (character == null) continue;
-				GainExp(character, stage.clear_exp);
-				r.character.Add(character);
-			}
 
 			lego.Stage clear = player.stage_clears.FirstOrDefault(x => x.stage_id == stage.stage_id);
 			if (clear == null) player.stage_clears.Add(clear = new lego.Stage { stage_id = stage.stage_id });

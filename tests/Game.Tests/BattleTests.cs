@@ -218,7 +218,9 @@ public class BattleTests : IClassFixture<LobbyRun>
 
     // The fail path: the golem fells the party; the die dialog offers a continue: its confirm sends QretryEntStage,
     // the server takes the luna, the party stands again; felled again, the cancel gives up: QstageResult with a loss,
-    // the fail dialog, and its confirm goes back to the dungeon. The stage is not cleared.
+    // the fail dialog with each party character's level (the loss's answer carries the party's characters; the levels
+    // an earlier stage's answer left are cleared, as at a fresh start), and its confirm goes back to the dungeon. The
+    // stage is not cleared.
     [Fact]
     public void AFallenPartyContinuesForLunaOrFails()
     {
@@ -235,8 +237,13 @@ public class BattleTests : IClassFixture<LobbyRun>
         Assert.Equal(account.wallet.luna, GameMain.instance.clientInfo.wallet.luna);
 
         Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_ingame_die"), 1500), "not felled again");
+        Array.Clear(GameMain.instance.prevLv);
         Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_die_cancel", () => Result(false) && Shown("ingame/AnchorCenter/dlg_ingame_fail"), 900), "no fail dialog");
         Assert.Equal("RstageResult STAGE_RESULT_PACKET_RESULT_OK", LastAnswer("QstageResult"));
+        lego.Party party = account.party.First();
+        Assert.Equal(new[] { party.lcharacteruid, party.p1characteruid, party.p2characteruid }.Select(uid => "Lv." + account.characters.First(c => c.characteruid == uid).level),
+            new[] { "grp_ch_leader", "grp_ch_2", "grp_ch_3" }.Select(g => GameStateMgr.instance.currentGameState.uiRoot
+                .GetObject("ingame/AnchorCenter/dlg_ingame_fail/grp_exp/grp_ch_list/" + g + "/lbl_lv").GetComponent<UILabel>().text));
         Assert.False(GameMain.instance.gameResultInfo.isClear);
         Assert.DoesNotContain(account.stage_clears, x => x.stage_id == 3);
         Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_fail_confirm", () => InDungeon(), 600),
