@@ -447,6 +447,14 @@ public class GrowthTests : IClassFixture<LobbyRun>
         ITEMitm_equipment_album[] rows = UnityEngine.Object.FindObjectsOfType<ITEMitm_equipment_album>().Where(x => x.gameObject.name.Contains("$") && x.gameObject.activeInHierarchy).ToArray();
         Assert.Equal(weapons.Length, rows.Length);
         Assert.Equal(weapons.Count(id => account.item_album.Contains(id)), rows.Count(x => !x.transform.Find("grp_item_card/dspr_dark").gameObject.activeSelf));
+        // The armor and accessory tabs: a row per piece of that type, the first one chosen and its name shown.
+        foreach (var tab in new[] { ("btn_album_club", lego.EQUIPMENT_TYPE.ARMOR), ("btn_album_special", lego.EQUIPMENT_TYPE.ACCESSORY) })
+        {
+            GameRun.Tap("equipment_album/" + tab.Item1);
+            string[] names = GameMain.instance.equipAlbumMap.Keys.Select(id => GameMain.instance.gameData.equipment.First(e => e.equipment_id == id)).Where(e => e.equipment_type == tab.Item2).Select(e => GameMain.instance.getLocaleToId(e.equipment_locale)).ToArray();
+            Assert.Contains(GameStateMgr.instance.currentGameState.uiRoot.GetObject("equipment_album/AnchorCenter/pnl_Center/grp_item_info/lbl_item_name").GetComponent<UILabel>().text, names);
+            Assert.Equal(names.Length, UnityEngine.Object.FindObjectsOfType<ITEMitm_equipment_album>().Count(x => x.gameObject.name.Contains("$") && x.gameObject.activeInHierarchy));
+        }
 
         run.BackToLobby();
         Assert.True(GameRun.RunUntil(() => GameMain.instance.attendance.NewItemAlbumCheck == AttendanceNewCheck.Normal), "the album still has new equipment");
