@@ -79,6 +79,13 @@ public class LobbyJobsTests : IClassFixture<LobbyRun>
         Assert.Equal(account.characters.Select(c => c.character_id).Distinct().OrderBy(x => x),
             GameMain.instance.albumMap.Where(x => x.Value.new_check == lego.NewCheck.NEW_CHECK_NORMAL).Select(x => x.Key).OrderBy(x => x));
         Assert.Equal(account.scroll.Select(x => (x.scroll_id, x.amount)), GameMain.instance.m_ScrollInfo.Select(x => (x.scroll_id, x.amount)));
+        // The club tab's water clubs (couple_info): a row each, with its name.
+        GameRun.Tap("album/btn_album_club");
+        GameRun.Tap("album/chb_blue");
+        string[] clubs = GameMain.instance.gameData.couple_info.Where(x => x.couple_sub_category == lego.CHARACTER_PROPERTY.WATER).Select(x => GameMain.instance.getLocaleToId(x.couple_locale)).ToArray();
+        Assert.NotEmpty(clubs);
+        Assert.Equal(clubs, UnityEngine.Object.FindObjectsOfType<ITEMitm_couple_list>().Where(x => x.gameObject.name.Contains("$") && x.gameObject.activeInHierarchy)
+            .OrderBy(x => x.index).Select(x => x.transform.Find("lbl_club_name").GetComponent<UILabel>().text));
     }
 
     // B4: btn_gold_tree sends QgoldTree; the reply's handler has the lobby show the tree, which takes one item per
