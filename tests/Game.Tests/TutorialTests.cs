@@ -17,7 +17,8 @@ public class TutorialTests
     }
 
     // H1c: the lobby's overlay opens on the first visit; its touch marks it seen (PlayerPrefs "tu_lobby") and closes
-    // it, and the next visit opens none; the world map's opens on its own first visit.
+    // it, and the next visit opens none; the world map's opens on its own first visit; the party's, the combine's and
+    // the gift box's close on their touch as the lobby's does.
     [Fact]
     public void FeatureOverlayOpensOnAScreensFirstVisitOnly()
     {
@@ -31,7 +32,20 @@ public class TutorialTests
             run.BackToLobby();
             Assert.Equal(string.Empty, GameStateMgr.instance.currentGameState.tutorialPrefabName);
             Assert.Null(GUIMgr.instance.GetRoot("tu_lobby"));
+            OpensAndCloses("lobby/btn_party lobby/btn_normal_party", "tu_party");
+            OpensAndCloses("itm_party_ch_list$3/btn_leader party/btn_combine", "tu_combine");
+            run.BackToLobby();
+            OpensAndCloses("lobby/btn_giftbox", "tu_giftbox");
         }
+    }
+
+    // The overlay closes on its touch and the screen below takes input.
+    static void OpensAndCloses(string taps, string overlay)
+    {
+        Assert.True(GameRun.TapAndRunUntil(taps, () => Up(overlay)), "no " + overlay + "; state " + GameRun.State());
+        Assert.True(GameRun.TapAndRunUntil(overlay + "/btn_touch_screen", () => GUIMgr.instance.GetRoot(overlay) == null
+            && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent), overlay + " did not close");
+        Assert.Equal(1, PlayerPrefs.GetInt(overlay, 0));
     }
 
     // Every tutorial done but these (TutorialNames past 0).
