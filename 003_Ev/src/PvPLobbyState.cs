@@ -169,8 +169,11 @@ public class PvPLobbyState : GameState
 			m_PVPJoinRewardList = null;
 		}
 
-		// Unlike the reward items above, this call does not check GUIMgr.instance for null.
+		// Unlike the reward items above, these calls do not check GUIMgr.instance for null.
+		GUIMgr.instance.UnLoadItem(m_GUIPVPAllRank, "itm_pvp_lobby_all_rank_list");
 		GUIMgr.instance.UnLoadItem(m_GUIPVPFrinedsRank, "itm_pvp_lobby_friend_rank_list");
+		m_GUIPVPAllRank = null;
+		m_GUIPVPFrinedsRank = null;
 
 		Release_items();
 	}
@@ -247,10 +250,13 @@ public class PvPLobbyState : GameState
 			return;
 		}
 
-		// Places the item at x = -800, the same offset used for the other loaded items in this
-		// state.
-		allRankItem.gameObject.transform.position = new Vector3(-800f, 0f, 0f);
+		if (m_GUIPVPAllRank == null)
+			m_GUIPVPAllRank = allRankItem;
 
+		// Places the item at x = -800, the same offset used for the other loaded items in this
+		// state, and shows it (a loaded item starts hidden).
+		allRankItem.gameObject.transform.position = new Vector3(-800f, 0f, 0f);
+		allRankItem.gameObject.SetActive(true);
 
 		CoroutineEx.StartCoroutineEx(this, "WaitingAllRankList", allRankItem);
 	}
@@ -411,7 +417,11 @@ public class PvPLobbyState : GameState
 			return;
 		}
 
+		if (m_GUIPVPFrinedsRank == null)
+			m_GUIPVPFrinedsRank = friendsRankItem;
+
 		friendsRankItem.gameObject.transform.position = new Vector3(-800f, 0f, 0f);
+		friendsRankItem.gameObject.SetActive(true);
 
 		CoroutineEx.StartCoroutineEx(this, "WaitingFriendsRankList", friendsRankItem);
 	}

@@ -149,10 +149,13 @@ public class ModeTests : IClassFixture<LobbyRun>
 
     private int LoggedErrors() { return run.ServerLog().Split('\n').Count(x => x.StartsWith("logerror from ")); }
 
+    // The character models GUIMgr holds with the UIRootEx root its loader needs (the infinity boards' places 3-5).
+    private static int Models() { return GUIMgr.instance.transform.Cast<UnityEngine.Transform>().Count(x => x.GetComponent<UIRootEx>() != null && GameMain.instance.gameData.character_master.Any(c => c.prefabname == x.name)); }
+
     // E2 fight: in GameRoom on auto each floor's monsters fall; each floor cleared sends
     // QnextInfinityFight and the next floor comes; the last one's clear sends QresultInfinityFight; the server keeps the
     // week's best run and pays its silver; the result dialog's confirm goes back, and the lobby ranks the player and
-    // shows its boards again (the first visit's board items were left behind and laid out again), with no exception.
+    // shows its boards again, with their places 3-5's models, with no exception.
     [Fact]
     public void InfinityFloorsClearedEndInTheResultAndTheBestIsKept()
     {
@@ -183,8 +186,10 @@ public class ModeTests : IClassFixture<LobbyRun>
             Assert.Equal(cleared.ToString(), Label("ingame/AnchorCenter/dlg_infinity_result/grp_in/grp_round/lbl_round_count"));
 
             Assert.True(GameRun.TapAndRunUntil("ingame/btn_infinity_result_confirm", () => Up(GameStateTypes.InfiniteReady)), "not back; state " + GameRun.State());
-            int errors = LoggedErrors();
+            int errors = LoggedErrors(), models = Models();
             Assert.True(GameRun.TapAndRunUntil("infinity_ready/btn_back", () => Up(GameStateTypes.InfiniteLobby) && InfinityBoards()), "no lobby or boards; state " + GameRun.State());
+            int places = Math.Max(0, Math.Min(5, GameMain.instance.infinityGeneralRank.Count) - 2) + Math.Max(0, Math.Min(5, GameMain.instance.infinityFriendRank.Count) - 2);
+            Assert.True(places > 0 && GameRun.RunUntil(() => Models() >= models + places, 60), "places 3-5 got no model");
             Assert.Equal((GameMain.instance.infinityGeneralRank.FindIndex(x => x.useruid == me.useruid) + 1, week.score),
                 (GameMain.instance.infinityMyRank.rank, GameMain.instance.infinityMyRank.score));
             Assert.False(GameRun.RunUntil(() => LoggedErrors() > errors, 60), "an exception back in the lobby\n" + run.ServerLog());
@@ -243,18 +248,16 @@ public class ModeTests : IClassFixture<LobbyRun>
                 "no PvPLobby; state " + GameRun.State());
             Assert.Equal(new[] { ("Aria", 1, 1000), ("Bran", 2, 800) }, GameMain.instance.pvpAllRanker.Where(x => x.nickname == "Aria" || x.nickname == "Bran").Select(x => (x.nickname, x.rank, x.score)));
             Assert.Equal(0, GameMain.instance.pvpMyRankerInfo.rank);
-            // The board (the newest: an earlier visit's stays loaded) shows a slot, with a copy of the ranker's model, for each
-            // ranked account: the podium's first two.
-            Func<string, bool> board = slot =>
-            {
-                UnityEngine.Transform item = GUIMgr.instance.transform.Cast<UnityEngine.Transform>().LastOrDefault(x => x.name == "itm_pvp_lobby_all_rank_list");
-                return item != null && item.Find(slot).gameObject.activeSelf;
-            };
+            // The lobby keeps its board, which shows a slot, with a copy of the ranker's model, for each ranked account: the
+            // podium's first two; its leaving unloads the board.
+            Func<UnityEngine.Transform[]> boards = () => GUIMgr.instance.transform.Cast<UnityEngine.Transform>().Where(x => x.name == "itm_pvp_lobby_all_rank_list").ToArray();
+            Func<string, bool> board = slot => boards().Length == 1 && boards()[0].Find(slot).gameObject.activeInHierarchy;
             Assert.True(GameRun.RunUntil(() => board("first_rank") && board("second_rank")), "no PvP board");
             Assert.False(board("third_rank"));
 
             Assert.True(GameRun.TapAndRunUntil("pvp_lobby/btn_ready pvp_ready/btn_start", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
             Assert.Equal("Aria", GameMain.instance.pvpUserName);
+            Assert.Empty(boards());
             lego.Party theirs = aria.party[0];
             Assert.Equal(new[] { theirs.lcharacteruid, theirs.p1characteruid, theirs.p2characteruid }, GameMain.instance.m_PVPUserUnitDatas.Select(x => x.characteruid));
             Assert.Equal(tickets - 1, me.wallet.force_ticket.last_value);
