@@ -24,9 +24,7 @@ public class TutorialTests
     {
         using (LobbyRun run = new LobbyRun())
         {
-            Assert.True(GameRun.RunUntil(() => Up("tu_lobby")), "the lobby's first visit opened no tu_lobby");
-            Assert.True(GameRun.TapAndRunUntil("tu_lobby/btn_touch_screen", () => GUIMgr.instance.GetRoot("tu_lobby") == null));
-            Assert.Equal(1, PlayerPrefs.GetInt("tu_lobby", 0));
+            OpensAndCloses("", "tu_lobby");
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_adventure", () => GameRun.State() == GameStateTypes.WorldMap && Up("tu_adv_worldmap")),
                 "the world map's first visit opened no tu_adv_worldmap; state " + GameRun.State());
             run.BackToLobby();
@@ -39,7 +37,8 @@ public class TutorialTests
         }
     }
 
-    // The overlay closes on its touch and the screen below takes input.
+    // The overlay opens after the taps (none: on the screen that is up), closes on its touch, is marked seen and the
+    // screen below takes input.
     static void OpensAndCloses(string taps, string overlay)
     {
         Assert.True(GameRun.TapAndRunUntil(taps, () => Up(overlay)), "no " + overlay + "; state " + GameRun.State());
