@@ -86,6 +86,12 @@ public class LobbyJobsTests : IClassFixture<LobbyRun>
         Assert.NotEmpty(clubs);
         Assert.Equal(clubs, UnityEngine.Object.FindObjectsOfType<ITEMitm_couple_list>().Where(x => x.gameObject.name.Contains("$") && x.gameObject.activeInHierarchy)
             .OrderBy(x => x.index).Select(x => x.transform.Find("lbl_club_name").GetComponent<UILabel>().text));
+        // The basics tab's sub-tabs are one radio group: a tap on another checks it, a tap back checks the first again.
+        GameRun.Tap("album/btn_album_basics");
+        GameRun.Tap("album/chb_speciality");
+        GameRun.Tap("album/chb_rarity");
+        string basics = "album/AnchorCenter/pnl_Center/grp_right/grp_radio_basics_btn/";
+        Assert.Equal(new[] { true, false }, new[] { "chb_rarity", "chb_speciality" }.Select(x => GameStateMgr.instance.currentGameState.uiRoot.GetObject(basics + x).GetComponent<UICheckbox>().isChecked));
     }
 
     // B4: btn_gold_tree sends QgoldTree; the reply's handler has the lobby show the tree, which takes one item per
