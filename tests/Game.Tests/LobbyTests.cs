@@ -179,6 +179,8 @@ public class LobbyTests : IClassFixture<LobbyRun>
         lego.PACKAGE_REWARD met = GameMain.instance.gameData.package_reward.Single(x => x.package_id == 101);
         int gifts = me.gifts.Count;
         Assert.True(GameRun.TapAndRunUntil("lobby/btn_event", () => Shown(Row + "/spr_icon_clear", "itm_user_event_list$1")), "the package list shows no claimable package");
+        // The tabs are a radio group: tapping the event tab after the VIP tab shows the event group again.
+        Assert.True(GameRun.TapAndRunUntil("dlg_user_event/chb_vip dlg_user_event/chb_event", () => Shown("dlg_user_event/grp_event") && !Shown("dlg_user_event/grp_vip")), "the event tab left the VIP group shown");
         Assert.True(GameRun.TapAndRunUntil("dlg_user_event/btn_package_get", () => me.taken_packages.Contains(met.package_id) && Shown(Row + "/dspr_clear", "itm_user_event_list$1")), "the package was not paid");
         Assert.Equal(new[] { (int)lego.GIFT_TYPE.GIFT_TYPE_SILVER, (int)lego.GIFT_TYPE.GIFT_TYPE_LUNA }, me.gifts.Skip(gifts).Select(x => x.atype));
         Assert.Equal(new[] { 500, 10 }, me.gifts.Skip(gifts).Select(x => x.aqty));
