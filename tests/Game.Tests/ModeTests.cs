@@ -399,6 +399,8 @@ public class ModeTests : IClassFixture<LobbyRun>
         {
             Assert.True(GameRun.TapAndRunUntil("lobby/btn_battle battle_ready/btn_corps", () => Up(GameStateTypes.CorpsLobby)), "no CorpsLobby; state " + GameRun.State());
             Assert.Equal(new[] { ("Bran", 1, 10), ("Aria", 2, 0) }, GameMain.instance.corpsAllRanker.Select(x => (x.nickname, x.rank, x.score)));
+            // The lobby opens on its all tab (chb_all starts checked): the all board shown, the friends board hidden.
+            Assert.Equal((true, false), (Shown("corps_lobby/AnchorCenter/pnl_Center/grp_left/grp_all_rank"), Shown("corps_lobby/AnchorCenter/pnl_Center/grp_left/grp_friend_rank")));
             Assert.True(run.ServerAnswered("QCorpsHistory"));
 
             Assert.True(GameRun.TapAndRunUntil("corps_lobby/btn_corps_ready okcancelpopup/btn_ok", () => Up(GameStateTypes.GameRoom)), "no GameRoom\n" + run.ServerLog());
