@@ -349,10 +349,10 @@ public class InfiniteLobbyState : GameState
 		tempx *= 0.9f;
 
 		// infinity_lobby_all_rank_list_r_5 삭제
-		UnityEngine.GameObject go1 = uipanel.transform.FindChild("infinity_lobby_all_rank_list_r_5").gameObject;
+		Transform go1 = uipanel.transform.FindChild("infinity_lobby_all_rank_list_r_5");
 		// Unity's Destroy takes effect at the end of the frame, so the r_5 slot can still be found
-		// and laid out by the loop below in this pass.
-		GameObject.Destroy(go1);
+		// and laid out by the loop below in this pass; a later layout (a tab switch) finds it gone.
+		if (go1 != null) GameObject.Destroy(go1.gameObject);
 
 		// 3 ~ 5위 목록 채운다
 		for (int i = 3; i <= 5; ++i)
@@ -895,8 +895,8 @@ public class InfiniteLobbyState : GameState
 		tempx *= 0.9f;
 
 		// infinity_lobby_friends_rank_list_r_5 삭제
-		UnityEngine.GameObject go1 = uipanel.transform.FindChild("infinity_lobby_friends_rank_list_r_5").gameObject;
-		GameObject.Destroy(go1);
+		Transform go1 = uipanel.transform.FindChild("infinity_lobby_friends_rank_list_r_5");
+		if (go1 != null) GameObject.Destroy(go1.gameObject);
 
 		// When fewer than three friends are ranked, the friend count itself is compared against
 		// character ids. The name of the first matching character's prefab is given to

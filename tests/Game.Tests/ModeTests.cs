@@ -87,6 +87,13 @@ public class ModeTests : IClassFixture<LobbyRun>
             Func<string, bool> board = slot => GUIMgr.instance.GetComponentsInChildren<UILabel>(true).Any(x => x.name == "name" && x.transform.parent.name == slot
                 && x.text == (slot.EndsWith("1") ? "Aria" : "Bran"));
             Assert.True(GameRun.RunUntil(() => board("infinity_lobby_all_rank_list_r_1") && board("infinity_lobby_all_rank_list_r_2"), 100), "no board");
+            // The tabs are a radio pair: friends, then all, each tap shows its group and lays its board out again.
+            int errors = LoggedErrors();
+            Func<string, bool> only = group => Shown("infinity_lobby/AnchorCenter/pnl_Center/grp_left/" + group)
+                && !Shown("infinity_lobby/AnchorCenter/pnl_Center/grp_left/" + (group == "grp_all_rank" ? "grp_friend_rank" : "grp_all_rank"));
+            Assert.True(GameRun.TapAndRunUntil("infinity_lobby/chb_friend", () => only("grp_friend_rank")), "no friends board");
+            Assert.True(GameRun.TapAndRunUntil("infinity_lobby/chb_all", () => only("grp_all_rank") && InfinityBoards()), "no all board");
+            Assert.False(GameRun.RunUntil(() => LoggedErrors() > errors, 60), "an exception on a tab\n" + run.ServerLog());
             Assert.Equal(lego.DoseNotReward.HAVE_REWARD, GameMain.instance.isGetReward);
             Assert.True(Shown("infinity_lobby/AnchorCenter/pnl_Center/grp_right/btn_reward_get"));
 
