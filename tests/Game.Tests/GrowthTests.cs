@@ -168,6 +168,17 @@ public class GrowthTests : IClassFixture<LobbyRun>
         TapUntilAnswered("party/btn_remove", "QEquipmentClear");
         Assert.Equal((0UL, 0UL, 0), (wearer.weaponuid, weapon.characteruid, weapon.status));
         Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenCharacter.weapon == 0), "the game did not take the weapon off");
+
+        // One tap on a tab lists its pieces: the armor tab's piece goes on the armor slot (and off), then the weapon tab again.
+        lego.Equipment armor = account.equipment.First(e => e.characteruid == 0 && e.equipment_type == (int)lego.EQUIPMENT_TYPE.ARMOR);
+        GameRun.Tap("party/chb_armor");
+        ChooseEquipment(armor.equipmentuid);
+        TapUntilAnswered("party/btn_ch_put", "QEquipmentInstall");
+        Assert.Equal((armor.equipmentuid, wearer.characteruid), (wearer.armoruid, armor.characteruid));
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.currentInvenCharacter.armor == armor.equipmentuid), "the game did not put the armor on");
+        TapUntilAnswered("party/btn_remove", "QEquipmentClear");
+        GameRun.Tap("party/chb_weapon");
+        Assert.True(GameRun.RunUntil(() => GameMain.instance.receiveEquipmentDatas.Count > 0 && GameMain.instance.receiveEquipmentDatas.All(x => x.equipmentType == 1)), "the weapon tab did not list the weapons");
     }
 
     // C1: a piece chosen in the weapon list, btn_sell and the confirmation send QsellEquipment: the server pays its
