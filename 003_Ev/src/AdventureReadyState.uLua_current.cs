@@ -1213,11 +1213,14 @@ public class AdventureReadyState : GameState
 			return;
 		}
 
-		// Count() runs the Where filter; an empty group returns before anything is cloned, and if
-		// the Scroll group is empty the finish action never runs, so the grid is not repositioned
-		// and the template stays loaded.
+		// Count() runs the Where filter; an empty group returns before anything is cloned, but
+		// the finish action still runs, so the grid is repositioned and the template unloaded.
 		if (0 >= rewardInfos.Count())
 		{
+			if (null != finishAction)
+			{
+				finishAction(rewardGrid);
+			}
 			return;
 		}
 
