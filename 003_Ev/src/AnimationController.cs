@@ -496,8 +496,13 @@ public class AnimationController : MonoBehaviour
 
 	public void Pause()
 	{
-		// Each state's current speed is queued before being frozen; pausing twice queues the zero
-		// speeds from the first pause as well.
+		// Each state's current speed is queued before being frozen; pausing again before Resume
+		// leaves the queue as it is.
+		if (m_Pause)
+		{
+			return;
+		}
+
 		foreach (AnimationState animationState in animation)
 		{
 			m_PauseAnimationInfos.Push(new PauseAnimationInfo(){animationName = animationState.clip.name,speed = animationState.speed});
