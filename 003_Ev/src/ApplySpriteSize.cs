@@ -29,8 +29,8 @@ public class ApplySpriteSize : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The scale is recalculated every frame from the current localScale.
-        fMyScaleX = transform.localScale.x;
+        // The scale is recalculated every frame from the unscaled base of the current localScale.
+        fMyScaleX = transform.localScale.x / GameScaleRateX;
         int Lcm = GetLCM(GameScreenWidth, GameScreenHeight);
         int WidthGap = GameScreenWidth / Lcm;
         int HeightGap = GameScreenHeight / Lcm;
