@@ -150,8 +150,11 @@ public class AssetBundleMgr : MonoBehaviour
 			return( false );
 		}
 
-		// Indexed without a ContainsKey check, so a name never loaded throws KeyNotFoundException
-		// instead of returning false.
+		// A name never loaded, or already unloaded, returns false.
+		if( m_AssetBundles.ContainsKey( assetBundleName ) == false ) {
+			return( false );
+		}
+
 		return m_AssetBundles[assetBundleName].IsReadyAsset();
 	}
 
