@@ -139,7 +139,7 @@ public class BattleDashAction : FSMStateAction
         state.fsm.owenrUnit.Target.dashLastTime = Time.time;
 
         // With no target there is nothing to dash to, so the state falls straight back to idle.
-        if(container.target == null)
+        if(container.target == null || container.target.Target == null)
         {
             state.fsm.SetAction(FSMStateActionTypes.BattleIdleAction, true, true, false);
             return;
