@@ -57,12 +57,11 @@ public class BattleReturnAction : FSMStateAction
         if (null == container) { DebugFileLogger.LogError("null == container"); return; }
         
         state.fsm.owenrUnit.Target.RequestMove(state.fsm.owenrUnit.Target.bornPosition);
-        // This is the squared distance. The next line squares it again, so the estimated time
-        // grows with distance to the fourth power. For example, a distance of 2 gives len 4 and,
-        // at speed 4, a duration of 16 / 4 = 4.
-        float len = Vector3.SqrMagnitude(state.fsm.owenrUnit.Target.transform.position - state.fsm.owenrUnit.Target.bornPosition);
+        // This is the distance to the spawn point, so the estimated time is distance over speed.
+        // For example, a distance of 2 at speed 4 gives a duration of 2 / 4 = 0.5.
+        float len = Vector3.Distance(state.fsm.owenrUnit.Target.transform.position, state.fsm.owenrUnit.Target.bornPosition);
         // A movingSpeed of zero would make this division infinite or NaN.
-        float duration = (len * len) / state.fsm.owenrUnit.Target.movingSpeed;
+        float duration = len / state.fsm.owenrUnit.Target.movingSpeed;
         if (state.fsm.owenrUnit.Target.unitInfo.canUseReturnBuff)
         {
             BuffInfo.Buff buff = BuffMgr.instance.GetBuffInfo("returnHealBuff");
