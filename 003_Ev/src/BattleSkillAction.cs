@@ -258,7 +258,8 @@ public class BattleSkillAction : FSMStateAction
         if (nextActionType != FSMStateActionTypes.BattleSkillAction)
             state.fsm.owenrUnit.Target.attackMaterial = AttackMaterial.Create(state.fsm.owenrUnit.Target.unitInfo);
         state.fsm.owenrUnit.Target.ClearMovement();
-        state.fsm.owenrUnit.Target.animationGuider.isRunning = false;
+        if (state.fsm.owenrUnit.Target.animationGuider != null)
+            state.fsm.owenrUnit.Target.animationGuider.isRunning = false;
 
         // A short coloured outline marks a skill being chained into another.
         if (nextActionType == FSMStateActionTypes.BattleSkillAction)
@@ -286,7 +287,8 @@ public class BattleSkillAction : FSMStateAction
         m_Skill = null;
         state.fsm.owenrUnit.Target.attackMaterial = AttackMaterial.Create(state.fsm.owenrUnit.Target.unitInfo);
         state.fsm.owenrUnit.Target.ClearMovement();
-        state.fsm.owenrUnit.Target.animationGuider.isRunning = false;
+        if (state.fsm.owenrUnit.Target.animationGuider != null)
+            state.fsm.owenrUnit.Target.animationGuider.isRunning = false;
     }
 
     public override bool CanAcceptAction(FSMStateActionTypes actionType)
