@@ -18,6 +18,11 @@ public class BuffController : MonoBehaviour
     private System.Collections.Generic.List<Buff> m_ActiveBuffs = new System.Collections.Generic.List<Buff>();
 
     /// <summary>
+    /// Buffs whose delay has passed and whose stats have been applied by Play.
+    /// </summary>
+    private System.Collections.Generic.HashSet<Buff> m_PlayedBuffs = new System.Collections.Generic.HashSet<Buff>();
+
+    /// <summary>
     /// Keyed by effect name with a reference count, so buffs sharing an effect play it once and it
     /// is removed only when the last one ends.
     /// </summary>
@@ -78,16 +83,18 @@ public class BuffController : MonoBehaviour
         m_ActiveBuffEffects.Clear();
 
 
-        // Each buff is reversed before it is released so its stat change is undone before the
+        // Each played buff is reversed before it is released so its stat change is undone before the
         // object goes back to the pool.
         m_ActiveBuffs.Each(x =>
             {
-                x.Reverse();
+                if (m_PlayedBuffs.Contains(x))
+                    x.Reverse();
                 x.Release();
             }
         );
 
         m_ActiveBuffs.Clear();
+        m_PlayedBuffs.Clear();
 
         // Coroutines are stopped last, so no pending WaitForBuff can later reverse or release a
         // buff that was already released here.
@@ -167,13 +174,20 @@ public class BuffController : MonoBehaviour
     {
         yield return new WaitForSeccond(delay);
 
+        if (false == m_ActiveBuffs.Contains(buff))
+            yield break;
+
         buff.Play();
+        m_PlayedBuffs.Add(buff);
         // Position is set before parenting so the buff object sits on this unit when it becomes
         // its child.
         buff.transform.position = this.transform.position;
         buff.transform.parent = this.transform;
 
         yield return new WaitForSeccond(duration);
+
+        if (false == m_PlayedBuffs.Remove(buff))
+            yield break;
 
         // 버프의 마무리.
         buff.Reverse();
@@ -187,12 +201,13 @@ public class BuffController : MonoBehaviour
 
     /// <summary>
     /// Ends a buff early with the same steps as the end of WaitForBuff; the running coroutine for
-    /// it is not stopped here.
+    /// it ends on its own once it finds the buff gone.
     /// </summary>
     public void CancelTargetBuff(Buff buff)
     {
         // 버프의 마무리.
-        buff.Reverse();
+        if (m_PlayedBuffs.Remove(buff))
+            buff.Reverse();
 
         DelActiveEffect(buff.durationEffectName);
 
