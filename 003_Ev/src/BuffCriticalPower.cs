@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public class BuffCriticalPower : Buff
 {
+    private int appliedBonus;
+
     public override void Play()
     {
         //------------------------------------
@@ -29,9 +31,9 @@ public class BuffCriticalPower : Buff
         }
         //------------------------------------
         {
-            // The bonus is not stored, so Reverse works it out again from the value the stat has
-            // then.
-            owner.Target.buffCriticalPower += (int)(owner.Target.curCriticalPower * buffValue / 100f);
+            // The bonus is stored, so Reverse takes off exactly the amount added here.
+            appliedBonus = (int)(owner.Target.curCriticalPower * buffValue / 100f);
+            owner.Target.buffCriticalPower += appliedBonus;
         }
     }
 
@@ -66,9 +68,9 @@ public class BuffCriticalPower : Buff
         }
         //------------------------------------
         {
-            // Because curCriticalPower may already include this bonus, the amount taken off here
-            // can differ from the amount added in Play.
-            owner.Target.buffCriticalPower -= (int)(owner.Target.curCriticalPower * buffValue / 100f);
+            // Takes off the same amount that was added in Play.
+            owner.Target.buffCriticalPower -= appliedBonus;
+            appliedBonus = 0;
         }
     }
 
