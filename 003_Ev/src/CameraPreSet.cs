@@ -400,9 +400,9 @@ public class CameraPreSet : MonoBehaviour
 		var nextRot = new Vector3(x, y, z);
 		transform.position = nextPos;
 		transform.localEulerAngles = nextRot;
-		// After Clamp01 the value is at most 1, so 1 - value is never both above zero and below
-		// float.Epsilon; this branch is reached only if that arithmetic says otherwise.
-		if(1.0f - m_CameraLerpValue > 0f && 1.0f - m_CameraLerpValue < float.Epsilon)
+		// After Clamp01 the value is at most 1, so the blend ends once 1 - value drops below
+		// float.Epsilon, that is when the value has reached 1.
+		if(1.0f - m_CameraLerpValue < float.Epsilon)
 		{
 			m_CameraInputMode = CameraInputMode.Free;
 			SetDynamicInfo();
