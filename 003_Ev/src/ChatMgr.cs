@@ -103,8 +103,8 @@ public class ChatMgr : MonoBehaviour
 
 		showDisconnectPopup = false;
 
-		// The monitor is restarted only from the popup's OK action. If the chatting dialog is not
-		// active, this coroutine ends and nothing else watches the flag.
+		// With the chatting dialog active, the monitor is restarted from the popup's OK action.
+		// Otherwise it is restarted at once so the flag stays watched.
 		if (GameMain.instance.IsActiveChattingDialog)
 		{
 			PopupMgr.instance.Push(new PopupInfo {
@@ -115,6 +115,10 @@ public class ChatMgr : MonoBehaviour
 					Release();
 					this.StartCoroutineEx("MonitoringDisconnect");
 				}});
+		}
+		else
+		{
+			this.StartCoroutineEx("MonitoringDisconnect");
 		}
 	}
 
