@@ -72,6 +72,7 @@ public class SafeInt
     /// </summary> 
     public SafeInt()
     {
+        Set(0);
     }
 
     /// <summary> 
@@ -189,6 +190,7 @@ public class SafeSingle
     /// </summary> 
     public SafeSingle()
     {
+        Set(0f);
     }
 
     public SafeSingle(float single)
@@ -256,6 +258,7 @@ public class SafeULong
 
     public SafeULong()
     {
+        Set(0UL);
     }
 
     public SafeULong(UInt64 value)
@@ -359,6 +362,7 @@ public class Safebytes
     byte[] arr2 = null;
 
     /// <summary> 원본 배열의 개수</summary> 
+    [SerializeField]
     private int byteSize;
 
     #region Constructor/Destructors
