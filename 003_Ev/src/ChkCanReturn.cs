@@ -39,7 +39,7 @@ public class ChkCanReturn : ExCondition
 		}
 		
         // 리턴 범위 검사.
-        if (3.0f < dest * dest)
+        if (3.0f * 3.0f < dest)
 			return true;
 
 		return false;
