@@ -30,9 +30,8 @@ public class ChkContinueRound : ExCondition
 			{
 				DebugFileLogger.LogError("GameMain.instance.currentParty[(int)PartyIndex.Leader] == null");
 			}
-			// Index access follows the null log without returning, so a missing leader still
-			// throws here.
-			if(false == GameMain.instance.currentParty[(int)PartyIndex.Leader].isAlive)
+			// A missing leader is logged above and then counted as not alive here.
+			if(null == GameMain.instance.currentParty[(int)PartyIndex.Leader] || false == GameMain.instance.currentParty[(int)PartyIndex.Leader].isAlive)
 			{
 				// A side stays in play while its leader lives, or otherwise while its pet or guest
 				// lives.
@@ -54,7 +53,7 @@ public class ChkContinueRound : ExCondition
 			{
 				DebugFileLogger.LogError("GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader] == null");
 			}
-			if(false == GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader].isAlive)
+			if(null == GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader] || false == GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader].isAlive)
 			{
 				if(null != GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench1] && GameMain.instance.enemyPlayerParty[(int)PartyIndex.Bench1].isAlive)
 				{
