@@ -53,7 +53,7 @@ public class ChkLoseRound : ExCondition
 				{
 					DebugFileLogger.LogError("GameMain.instance.currentParty[(int)PartyIndex.Leader] == null");
 				}
-				if(false == GameMain.instance.currentParty[(int)PartyIndex.Leader].isAlive)
+				if(null == GameMain.instance.currentParty[(int)PartyIndex.Leader] || false == GameMain.instance.currentParty[(int)PartyIndex.Leader].isAlive)
 				{
 					if(null != GameMain.instance.currentParty[(int)PartyIndex.Bench1] && GameMain.instance.currentParty[(int)PartyIndex.Bench1].isAlive == true)
 					{
