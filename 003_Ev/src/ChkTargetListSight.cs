@@ -64,7 +64,7 @@ public class ChkTargetListSight : ExCondition
 			// The squared range is the same on every pass. Null entries are skipped, and one entry
 			// in range is enough to succeed.
 			m_TempSightRange			= m_TempMeUnit.unitInfo.sightRange * m_TempMeUnit.unitInfo.sightRange;
-			if(null != x)
+			if(null != x && null != x.Target)
 			{
 				if((x.Target.transform.position - m_TempMeUnit.transform.position).sqrMagnitude < m_TempSightRange)
 				{
