@@ -49,8 +49,8 @@ public class ChkWinRound : Ev.ExCondition
                     DebugFileLogger.LogError("GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader] == null");
                 }
                 // The leader in slot 0 dying is the trigger; slots 1 and 2 then only block the win
-                // while alive, and empty slots count as dead.
-                if (!GameMain.instance.enemyPlayerParty[0].isAlive)
+                // while alive, and empty slots, slot 0 included, count as dead.
+                if (GameMain.instance.enemyPlayerParty[0] == null || !GameMain.instance.enemyPlayerParty[0].isAlive)
                 {
                     if (GameMain.instance.enemyPlayerParty[1] != null)
                     {
