@@ -57,7 +57,7 @@ public class CombineScrollState : GameState
 	{
         // The grid is cleared through m_GUIcombineScroll before base.OnLeave, while both
         // references are still set.
-        m_GUIcombineScroll.ClearObjectInGrid(m_CombineGrid);
+        if (null != m_GUIcombineScroll) { m_GUIcombineScroll.ClearObjectInGrid(m_CombineGrid); }
 
 		base.OnLeave(nextState);
 		ReSetCameraPostion();
@@ -513,6 +513,7 @@ public class CombineScrollState : GameState
 		UnLoadCharacter(unitInfo, unit, isSame,
 			delegate
 				{
+					if(selectType == ScrollCombineSelect.InvenCharacter) { m_InvenUnit = null; } else { m_OfferUnit = null; }
 					// The combine button is enabled only while both slots hold a model. Once both
 					// are empty the chosen scroll is dropped and the scroll count is refreshed.
 					m_GUIcombineScroll.SettingCombineButton(m_OfferUnit != null && m_InvenUnit != null);
