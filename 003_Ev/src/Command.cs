@@ -116,13 +116,14 @@ public class SkillCommand : Command
 	}
 }
 /// <summary>
-/// The round commands below leave commandType as None, so they never reach the round handlers.
+/// The round commands below set their own commandType so they reach the round handlers.
 /// </summary>
 [Serializable]
 public class StartRoundCommand : Command
 {
 	public StartRoundCommand()
 	{
+		commandType = CommandTypes.StartRound;
 	}
 }
 [Serializable]
@@ -130,6 +131,7 @@ public class NextRoundCommand : Command
 {
 	public NextRoundCommand()
 	{
+		commandType = CommandTypes.NextRound;
 	}
 }
 [Serializable]
@@ -137,6 +139,7 @@ public class CancelRoundCommand : Command
 {
 	public CancelRoundCommand()
 	{
+		commandType = CommandTypes.CancelRound;
 	}
 }
 [Serializable]
@@ -144,5 +147,6 @@ public class EndRoundCommand : Command
 {
 	public EndRoundCommand()
 	{
+		commandType = CommandTypes.EndRound;
 	}
 }
