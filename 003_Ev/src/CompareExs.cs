@@ -14,9 +14,9 @@ public static class CompareExs
             case CompareTypes.LessEqual:
                 return f <= rhs;
             case CompareTypes.Equal:
-                // float.Epsilon is the smallest positive float, so this passes only when the
-                // difference rounds to exactly zero.
-                return Mathf.Abs(f - rhs) < float.Epsilon;
+                // Mathf.Approximately tolerates small rounding differences relative to the
+                // magnitude of the operands.
+                return Mathf.Approximately(f, rhs);
             case CompareTypes.Greater:
                 return f > rhs;
             case CompareTypes.GreaterEqual:
