@@ -432,6 +432,7 @@ public class CorpsLobbyState : GameState {
 				}
 				else
 				{
+					uiListItemRoot.OnOffSet(string.Format("corps_lobby/AnchorCenter/pnl_Center/grp_left/grp_all_rank/grp_rank_list/grp_grid/itm_corps_lobby_all_rank_list${0}/btn_go_friend_lobby", (i + 1).ToString()), true);
 					uiListItemRoot.OnOffSet(string.Format("corps_lobby/AnchorCenter/pnl_Center/grp_left/grp_all_rank/grp_rank_list/grp_grid/itm_corps_lobby_all_rank_list${0}/grp_mine", (i + 1).ToString()), false);
 					uiListItemRoot.OnOffSet(string.Format("corps_lobby/AnchorCenter/pnl_Center/grp_left/grp_all_rank/grp_rank_list/grp_grid/itm_corps_lobby_all_rank_list${0}/dspr_me", (i + 1).ToString()), false);
 				}
