@@ -589,7 +589,7 @@ public class DalrivikContainer : MonoBehaviour
 				Dalrivik.LaunchWebView (Dalrivik.WebViewType.REGULAR_MAINTENACE, model.message);
 				break;
 			case Dalrivik.SystemMonitor.MAINTENANCE_URGENT:
-				Dalrivik.LaunchWebView (Dalrivik.WebViewType.COMPULSORY_UPDATE, model.message);
+				Dalrivik.LaunchWebView (Dalrivik.WebViewType.URGENT_MAINTENANCE, model.message);
 					break;
 			case Dalrivik.SystemMonitor.UPDATE_OPTIONAL:
 					Dalrivik.LaunchWebView (Dalrivik.WebViewType.OPTIONAL_UPDATE, model.message);
