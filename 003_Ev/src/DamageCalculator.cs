@@ -136,7 +136,7 @@ public class DamageCalculator
 
 		if(bCri)
 		{
-			absorbRate *= attacker.curCriticalPower / 100;
+			absorbRate = (int)((float)absorbRate * attacker.curCriticalPower / 100f);
 		}
 
 		DamageInfo dmginfo = new DamageInfo();
