@@ -128,6 +128,10 @@ namespace DranoRix
 		public static bool onRConfig = false;
 
 		public static bool onStopSystem = false;
+
+		private static bool initFailReported = false;
+
+		private static int initCalls = 0;
 		
 		////////////////////////////////////////////////////
 		/////
@@ -494,9 +498,11 @@ namespace DranoRix
 
 			// Two coroutines share one callback: the success path fires as soon as configinfo has
 			// any entry, and the failure path fires after 10 seconds only if init has not
-			// succeeded. If config arrives after the timeout, the callback can be invoked twice,
-			// first with failure and then with success.
-			instance.StartFibraCoroutine(WaitInitialize(callback));
+			// succeeded. If config arrives after the timeout, only the failure is reported, and only the
+			// latest call reports success.
+			initFailReported = false;
+			++initCalls;
+			instance.StartFibraCoroutine(WaitInitialize(callback, initCalls));
 			instance.StartFibraCoroutine(WaitFailInitialize(callback));
 		}
 
@@ -513,11 +519,12 @@ namespace DranoRix
 				                         "\n#isFaceBookInitialize : " + isFaceBookInitialize +
 				                         "\n#isFBAPIInitialize : " + isFBAPIInitialize +
 				                         "\n#isDeviceManagerInitialize : " + isDeviceManagerInitialize);
+				initFailReported = true;
 				callback.Invoke(new ReturnModel((int)ErrCode.IE_INITIALIZE, "Initialize Fail"));
 			}
 		}
 
-		public static IEnumerator WaitInitialize(IReturnModelCallback callback)
+		public static IEnumerator WaitInitialize(IReturnModelCallback callback, int call)
 		{
 			// Success only means at least one config entry exists; no specific key is checked.
 			yield return new FiWaitForCondition(() => 
@@ -525,7 +532,8 @@ namespace DranoRix
 			                                    );
 
 			isDalrivikInit = true;
-			callback.Invoke(new ReturnModel((int)ErrCode.E_OK, "Initialize Success"));
+			if(!initFailReported && call == initCalls)
+				callback.Invoke(new ReturnModel((int)ErrCode.E_OK, "Initialize Success"));
 		}
 
 		////////////////////////////////////////////////////
