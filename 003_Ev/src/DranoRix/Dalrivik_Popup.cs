@@ -12,6 +12,7 @@ namespace DranoRix
 		private static Dalrivik_Popup _instance;
 		private Texture2D popupTexture;
 		private bool onLoad;
+		private bool retried;
 		public bool isOn;
 		public Dalrivik.IReturnModelCallback callback;
 		private float SW = Screen.width;
@@ -40,6 +41,7 @@ namespace DranoRix
 		/// </summary>
 		public void Load(string url){
 			if(popupTexture == null){
+				retried = false;
 				LoadImage (url, MyImageCallback);
 			}else{
 				onLoad = true;
@@ -67,13 +69,15 @@ namespace DranoRix
 		}
 		public delegate void LoadImageCallback (Texture2D texture);
 		/// <summary>
-		/// A null texture retries with Dalrivik.popupURL rather than the url first passed to Load, with
-		/// no limit on attempts.
+		/// A null texture retries once with Dalrivik.popupURL rather than the url first passed to Load.
 		/// </summary>
 		public void MyImageCallback (Texture2D texture){
 			if (texture == null) {
 				DebugFileLogger.LogError ("PopUp Texture is null");
-				LoadImage (Dalrivik.popupURL, MyImageCallback);
+				if (!retried) {
+					retried = true;
+					LoadImage (Dalrivik.popupURL, MyImageCallback);
+				}
 				return;
 			} else {
 				popupTexture = texture;
