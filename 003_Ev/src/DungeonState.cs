@@ -380,7 +380,7 @@ public class DungeonState : GameState
 	
 	private void ReleaseItems()
 	{
-		if(null == this.guiDungeon.stageList)
+		if(null == this.guiDungeon || null == this.guiDungeon.stageList)
 		{
 			DebugFileLogger.LogError("null == guiDungeon.stageList");
 			return;
@@ -438,8 +438,8 @@ public class DungeonState : GameState
 	
 	/// <summary>
 	/// Waits for the UI root, the unit manager and a completed unit load, then hides the character
-	/// camera while the boss asset bundle is fetched. The camera is shown again only in
-	/// SetCharacterPosition.
+	/// camera while the boss asset bundle is fetched. The camera is shown again in
+	/// SetCharacterPosition, or directly when the same model is already shown.
 	/// </summary>
 	public IEnumerator LoadCharacter(CHARACTER_MASTER unit)
 	{	
@@ -510,12 +510,17 @@ public class DungeonState : GameState
 		
 		GameObject obj = AssetBundleMgr.instance.GetAsset(unitAssetName, unitAssetName, typeof(GameObject)) as GameObject;
 		
+		bool isSameUnit = null != obj && null != m_UnitObject && m_UnitObject.name == obj.name;
 		//이부분에서 오브젝트를 불러오고 이프리팹을 이제 카메라에 넣어줌
 		Unit loadUnit = LoadCharacterComplete(obj, unit);
 		// A null result also covers the case where the same model is already shown. The camera
-		// then stays hidden, because SetCharacterPosition is not reached.
+		// is then shown again directly, because SetCharacterPosition is not reached.
 		if(null == loadUnit)
 		{
+			if(isSameUnit)
+			{
+				camera3D.gameObject.SetActive(true);
+			}
 			yield break;
 		}
 		
