@@ -250,6 +250,8 @@ public class Effect : MonoBehaviour
         m_LoopTime = 0.0f;
         m_RequestEffectInfo = null;
 
+        DeleteScriptBindMovement();
+        DeleteScriptBindRotation();
         m_BindMovement = null;
         m_BindRotation = null;
     }
@@ -434,7 +436,7 @@ public class Effect : MonoBehaviour
         yield return new Ev.WaitForSeccond(m_RequestEffectInfo.delay);
         if (-0.0f > m_RequestEffectInfo.duration)
         {
-            yield return "break";
+            yield break;
         }
 
         yield return new Ev.WaitForSeccond(m_RequestEffectInfo.duration);
