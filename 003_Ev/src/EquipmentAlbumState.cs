@@ -159,8 +159,8 @@ public class EquipmentAlbumState : GameState
 	{
 		// At this point m_select_item is the row at m_select_index, which Set_Itm_Info set while
 		// building the grid. If the list is empty no row is built, m_select_item stays null, and
-		// ClickItemObject reads itmobject.index on a null reference.
-		ClickItemObject(m_select_item);
+		// no row is selected.
+		if (m_select_item != null) ClickItemObject(m_select_item);
 		
 		EndLoading();
 		
