@@ -424,7 +424,7 @@ public class EquipmentReinforceState : GameState
             new PopupInfo()
             {
                 taskName = GameMain.instance.GetLocaleString(8000339),
-                message = GameMain.instance.GetLocaleString(message)
+                message = message
             });
 
             Reainforce_Reset();
