@@ -122,10 +122,9 @@ namespace Ev
         /// </summary>
         public AttackerInfo GetMaxAggroAttackerInfoIgnoreTarget()
         {
-            if (this.target != null)
+            if (this.target != null && this.target.IsAlive)
             {
-                // target.Target is read without an IsAlive check, so a collected target throws
-                // here.
+                // target.Target is read only after the IsAlive check above.
                 if (this.target.Target.isAlive)
                 {
                     var otherAttackers = this.attackerList.Where(x =>
