@@ -438,12 +438,12 @@ public class FSM : MonoBehaviour
 
     public bool SetState(FSMStateTypes fsmStateType, bool ignoreStateLayer = false)
     {
-        // Asking for the current type again is a no-op that returns true. ignoreStateLayer is not
-        // forwarded to the overload.
+        // Asking for the current type again is a no-op that returns true. ignoreStateLayer is
+        // passed on to the overload.
         if (null != m_CurrentState && m_CurrentState.stateType == fsmStateType)
             return true;
 
-        return SetState(GetState(fsmStateType));
+        return SetState(GetState(fsmStateType), ignoreStateLayer);
     }
 
     public bool SetState(FSMState state, bool ignoreStateLayer = false)
@@ -468,9 +468,8 @@ public class FSM : MonoBehaviour
             // A leaving state is replaced only when layers allow it: a layer of -1 on either side
             // lets any switch through, otherwise the incoming state needs a layer at least as
             // high. Example: current layer 2, incoming layer 1 returns false; incoming layer 2 or
-            // 3 switches. The incoming layer is read from m_TempState, which GetAction or
-            // CanAcceptAction last set, not from the state argument.
-            if (ignoreStateLayer || -1 == m_TempState.layer || -1 == m_CurrentState.layer || m_CurrentState.layer <= m_TempState.layer)
+            // 3 switches. The incoming layer is read from the state argument.
+            if (ignoreStateLayer || -1 == state.layer || -1 == m_CurrentState.layer || m_CurrentState.layer <= state.layer)
             {
                 m_CurrentState.OnLeave();
                 m_CurrentState.gameObject.SetActive(false);
