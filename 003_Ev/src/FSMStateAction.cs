@@ -271,13 +271,7 @@ public abstract class FSMStateAction : MonoBehaviour
         }
 
         TrailObject trailObject = state.fsm.owenrUnit.Target.trailObject;
-        if (null == trailObject)
-        {
-            // Without a trail object, the cancel-animation handling below is also skipped.
-            return;
-        }
-
-        if (trailObject.IsPlay())
+        if (null != trailObject && trailObject.IsPlay())
         {
             trailObject.Stop();
         }
