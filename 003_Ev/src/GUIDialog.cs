@@ -62,6 +62,7 @@ public class Dialog : MonoBehaviour
 			// Keeps the dragged window inside the screen.
 			area.x = Mathf.Clamp(area.x, 0, Screen.width - area.width);
 			area.y = Mathf.Clamp(area.y, 0, Screen.height - area.height);
+			areaInfo.rcArea = area;
 		}
 		else
 		{
@@ -109,7 +110,7 @@ public class Dialog : MonoBehaviour
 		dialog.func				= createDialogInfo.func;
 		dialog.dialogID = dialogCount++;
 		
-		// rcArea copies the starting area and does not follow later dragging.
+		// rcArea starts as the initial area and follows later dragging.
 		dialog.areaInfo.rcArea	= createDialogInfo.area;
 		dialog.areaInfo.Owner	= dialog.gameObject;
 		// Until this is set, AddArea does nothing.
