@@ -365,7 +365,7 @@ public class GUIMgr : MonoBehaviour {
 			int index = m_Restored.FindIndex(x=> { return x.name == guiName; });
 			if ( index != -1 ) {
 			
-				DestroyImmediate(m_Restored[index]);
+				DestroyImmediate(m_Restored[index].gameObject);
 			
 				m_Restored.RemoveAt(index);
 			}
@@ -386,7 +386,7 @@ public class GUIMgr : MonoBehaviour {
 	public void UnLoadAll() {
 
 		foreach (var restored in m_Restored) {
-			DestroyImmediate(restored);
+			DestroyImmediate(restored.gameObject);
 		}
 		m_Restored.Clear();
 
