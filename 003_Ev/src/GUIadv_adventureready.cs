@@ -91,7 +91,7 @@ public class GUIadv_adventureready : UIRootEx
 
 		// This shows the result of the last repeated run, but only when that result was reserved.
 		// The reservation is cleared on display, so it shows once.
-		ShowSequenceResult();
+		CoroutineEx.StartCoroutineEx(this, "ShowSequenceResultWhenReady");
 
 		// The pot-reward checkbox is cleared on entry unless a repeated run is in progress, so the
 		// choice carries over only between repeated runs.
@@ -193,6 +193,23 @@ public class GUIadv_adventureready : UIRootEx
 
         //clear reservation
         GameMain.instance.sequenceRewardWindowInfo.reservedShowWindow = false;
+    }
+
+    /// <summary>
+    /// Waits until the adventure ready state exists, then shows the reserved result.
+    /// </summary>
+    private IEnumerator ShowSequenceResultWhenReady()
+    {
+        yield return new Ev.WaitForCondition
+        (
+            delegate()
+            {
+                return GameStateMgr.instance.currentGameState is AdventureReadyState;
+            }
+        );
+
+        advReadyState = GameStateMgr.instance.currentGameState as AdventureReadyState;
+        ShowSequenceResult();
     }
 
 
@@ -1957,6 +1974,7 @@ public class GUIadv_adventureready : UIRootEx
 		}
 
 		GROUP_INFO groupInfo = UnitMgr.instance.GetTempler(unitInfo);
+		m_GroupInfo = groupInfo;
 		
 		if (null == groupInfo)
 		{
