@@ -486,6 +486,12 @@ public class GUIadv_dungeon : UIRootEx
 			return;
 		}
 		
+		if(missionInfo == null)
+		{
+			DebugFileLogger.LogError("missionInfo == null");
+			return;
+		}
+		
 		// 클리어한 미션인지 체크한다. 
 		m_IsClear = GameMain.instance.m_Missions.Where(x => x.missionId == missionInfo.mission_uid).Select(x => x.statas).FirstOrDefault() == MissionStats.Clear ? true : false;
 		
