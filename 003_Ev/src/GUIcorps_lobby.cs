@@ -187,7 +187,7 @@ public class GUIcorps_lobby : UIRootEx
             CorpsRanker ranker = Enumerable.Where<CorpsRanker>(GameMain.instance.corpsFriendsRanker, delegate(CorpsRanker x) {
                 return x.useruid == GameMain.instance.myCorpsRankerInfo.useruid;
             }).FirstOrDefault<CorpsRanker>();
-            if (ranker.rank == 0)
+            if (ranker == null || ranker.rank == 0)
             {
                 base.SetLabel("corps_lobby/AnchorCenter/pnl_Center/grp_left/grp_my_rank/grp_rank/lbl_rank_count", " - ");
                 base.SetLabel("corps_lobby/AnchorCenter/pnl_Center/grp_left/grp_my_rank/grp_score/lbl_score_count", " - ");
