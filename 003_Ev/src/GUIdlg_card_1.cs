@@ -25,6 +25,8 @@ public class GUIdlg_card_1 : UIRootEx
 
 	private bool m_IsSelect;
 
+	private bool m_IsExiting;
+
 	// 표시 속도 (사라질때)
 	private float m_DisappearFrame = 90;
 
@@ -546,10 +548,11 @@ public class GUIdlg_card_1 : UIRootEx
 
 	public void OnButton_btn_card_again()
 	{
-		if(!this.m_IsSelect)
+		if(!this.m_IsSelect || m_IsExiting)
 		{
 			return;
 		}
+		m_IsExiting = true;
 
 		int money = GameMain.instance.gameData.consume_luna.Where(x => x.consumeluna_id == 100).Select(x => x.price).FirstOrDefault();
 		money = GameMain.instance.vipMgr.GetFreePotPull() == -1 ? 0 : money;
@@ -582,7 +585,7 @@ public class GUIdlg_card_1 : UIRootEx
 
 	public void OnButton_btn_card_ok()
 	{
-		if(!this.m_IsSelect)
+		if(!this.m_IsSelect || m_IsExiting)
 		{
 			return;
 		}
@@ -593,6 +596,7 @@ public class GUIdlg_card_1 : UIRootEx
 			return;
 		}
 
+		m_IsExiting = true;
 		RequestSelectCardEffectOff();
 		RequestLoopingEffectOff();
 		this.StartCoroutineEx("RewardDisappear", new object[] { false });
