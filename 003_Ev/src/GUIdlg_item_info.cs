@@ -95,9 +95,9 @@ public class GUIdlg_item_info : UIRootEx
             OnOffSet(string.Format("dlg_item_info/grp_result/grp_set_item/grp_{0}/grp_item_card/grp_item_info/lbl_upgrade", setNum), false, false);
             OnOffSet(string.Format("dlg_item_info/grp_result/grp_set_item/grp_{0}/grp_item_card/grp_item_info", setNum), true, false);
         }
-        // Slot 0 is shown first without checking it, so a set whose weapon slot is empty throws
-        // here.
-        SetEquipInfo(SetItemNumber._1);
+        // Slot 0 is shown first, but only when the weapon slot holds equipment data.
+        if (setItemState.equips.Count() > 0 && setItemState.equips[0] != null && setItemState.equips[0].equipData != null)
+            SetEquipInfo(SetItemNumber._1);
     }
     #endregion
     #region Callback
