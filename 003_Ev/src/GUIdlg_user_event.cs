@@ -164,7 +164,7 @@ public class GUIdlg_user_event : UIRootEx
     void LoadMenuItem()
     {
         // The three loads may finish in any order; only the list item load starts building the
-        // menus, and it waits for the VIP reward template in WaitingMenuList.
+        // menus, and it waits for both reward templates in WaitingMenuList.
         GUIMgr.instance.LoadItem("itm_user_event_list", (UIRootEx x) => { OnLoadCompleteVipItem(x); });
         GUIMgr.instance.LoadItem("itm_event_reward_list", (UIRootEx x) => { OnLoadCompleteRewardItem(x); });
         GUIMgr.instance.LoadItem("itm_vip_reward_list", (UIRootEx x) => { OnLoadCompleteVipRewardItem(x); });
@@ -190,9 +190,9 @@ public class GUIdlg_user_event : UIRootEx
 
     IEnumerator WaitingMenuList(UIRootEx vipItem)
     {
-        // Only m_Item_Vip_Reward is awaited; m_Item_Reward is used later, when a pack entry is
-        // selected.
-        while (m_Item_Vip_Reward == null)
+        // Both reward templates are awaited; StartSetting below selects a pack entry, which uses
+        // m_Item_Reward.
+        while (m_Item_Vip_Reward == null || m_Item_Reward == null)
         {
             yield return new WaitForFrameCount(1); //m_Item_Vip_Reward null 일 시 프레임이 넘어갈 때 까지 대기
         }
