@@ -704,10 +704,15 @@ public class GUIinfinity_lobby : UIRootEx
 				OnOffSet("infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_my_info/grp_high_score/lbl_high_score_count", true);
 			}
 			
-			// This branch only checks infinityMyInfo, but it reads infinityMyRank as well, so that
-			// field must also be set whenever infinityMyInfo is set. A rank_ratio of exactly zero
+			// This branch only checks infinityMyInfo, so a missing infinityMyRank is shown as
+			// " - ". A rank_ratio of exactly zero
 			// means the absolute rank is shown; any other value shows the ratio itself.
-			if(GameMain.instance.infinityMyRank.rank_ratio == 0)
+			if(GameMain.instance.infinityMyRank == null)
+			{
+				SetLabel("infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_my_info/grp_score/lbl_score_count", " - ");
+				OnOffSet("infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_my_info/grp_score/lbl_score_count", true);
+			}
+			else if(GameMain.instance.infinityMyRank.rank_ratio == 0)
 			{
 				SetLabel("infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_my_info/grp_score/lbl_score_count", string.Format(GameMain.instance.GetLocaleString((int)LocalizingTextIndex.RANK_NUMBER1), GameMain.instance.infinityMyRank.rank.ToString()));
 				OnOffSet("infinity_lobby/AnchorCenter/pnl_Center/grp_right/grp_rank/grp_my_info/grp_score/lbl_score_count", true);
