@@ -870,6 +870,8 @@ public class GUIinfinity_ready : UIRootEx
 			return;
 		}
 
+		m_CandidateParty = new lego.Party ();
+
 		// The request uses 1-based slots, so slot index 0 is sent as 1.
 		m_CandidateParty.slot = GameMain.instance.currentPartySlot+1;
 		// The leader is assumed present here. A null leader entry throws. Bench members are
