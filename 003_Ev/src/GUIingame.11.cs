@@ -416,7 +416,7 @@ public partial class GUIingame : UIRootEx {
 		user.Clear();
 		user = null;
 
-		SettingClearTime();
+		SettingClearTime(isSuccess);
 
 		RewardSetting(reward, isSuccess);
 	}
@@ -444,7 +444,7 @@ public partial class GUIingame : UIRootEx {
 
 		UserSettingForRaidResult(raidusers, success);
 
-		SettingClearTime();
+		SettingClearTime(success);
 
 		// Rewards are shown only for the local player's own entry in the result list.
 		RaidUser owner = raidusers.FirstOrDefault(x => x.useruid == GameMain.instance.clientInfo.useruId);
