@@ -447,6 +447,11 @@ public partial class GUIingame : UIRootEx
 			if(beforeDungeon == null)
 			{
 				DebugFileLogger.Log("This is First Dungeon && First Stage");
+				if(_currentDungeon.stage_id == GameMain.instance.currentDungeon.stageId)
+				{
+					GameMain.instance.selectDungeonIndex++;
+					GameMain.instance.currentDungeonId++;
+				}
 				return;
 			}
 		}
@@ -473,10 +478,10 @@ public partial class GUIingame : UIRootEx
 		
 		GameMain.instance.currentDungeon = dungeonInfo;
 		
-		// Matches on stage_uid, while the next-stage path matches on stage_id. First() throws if
+		// Matches on stage_id, like the next-stage path. First() throws if
 		// nothing matches, so the null check below does not cover an empty result.
 		IEnumerable<STAGE_INFO> query = GameMain.instance.gameData.stage_info
-			.Where(x=>x.stage_uid == GameMain.instance.currentStage.stageID - 1);
+			.Where(x=>x.stage_id == GameMain.instance.currentStage.stageID - 1);
 		
 		//이전 전투 정보 stage로 세이브
 		STAGE_INFO beforeStage = query.First() as STAGE_INFO;
