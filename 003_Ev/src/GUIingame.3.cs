@@ -606,7 +606,7 @@ public partial class GUIingame : UIRootEx
         }
         AIMgr.instance.OnUnitAppear( GameMain.instance.currentParty[ (int)PartyIndex.Leader ] );
 
-        var leader = UnitMgr.instance.me.Target;
+        var leader = GameMain.instance.currentParty[ (int)PartyIndex.Leader ];
         // Skill id 9999 is used as the leader's attack material before the skill action starts.
         leader.attackMaterial = AttackMaterial.Create(SkillMgr.instance.GetSkillInfo(9999), 9999 );
         leader.fsm.SetAction( FSMStateActionTypes.BattleSkillAction, true, true, false  );
