@@ -586,20 +586,20 @@ public partial class GUIingame : UIRootEx
         ChangeColor(path + "/grp_element/dspr_job", GameMain.instance.GetCharacterPropertyColor(charProperty));
         
 
-        // Both branches do the same thing: speciality is always read from the enemy party,
-        // whichever team was asked for, and is skipped when that enemy slot is empty.
+        // Both branches do the same thing: speciality is read from the party of the team that
+        // was asked for, and is skipped when that slot is empty.
         if ((int)partyIndex == (int)PartyIndex.Leader)
         {
-            if (GameMain.instance.enemyPlayerParty[(int)partyIndex] != null)
+            if (units[(int)partyIndex] != null)
             {
-                SpecialitySetting(GameMain.instance.enemyPlayerParty[(int)partyIndex].unitInfo.speciality, path + "/grp_element");
+                SpecialitySetting(units[(int)partyIndex].unitInfo.speciality, path + "/grp_element");
             }
         }
         else
         {
-            if (GameMain.instance.enemyPlayerParty[(int)partyIndex] != null)
+            if (units[(int)partyIndex] != null)
             {
-                SpecialitySetting(GameMain.instance.enemyPlayerParty[(int)partyIndex].unitInfo.speciality, path + "/grp_element");
+                SpecialitySetting(units[(int)partyIndex].unitInfo.speciality, path + "/grp_element");
             }
         }
 
