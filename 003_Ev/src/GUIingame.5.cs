@@ -172,12 +172,12 @@ public partial class GUIingame : UIRootEx
         if (tempUnitInfos[1] != null && tempUnitInfos[1].unitInfoId != 0)
         {
             //デフォルト中衛キャラクターデータがロードされるまで
-            yield return new Ev.WaitForCondition(() => GameMain.instance.currentParty[1].id != 0);
+            yield return new Ev.WaitForCondition(() => null != GameMain.instance.currentParty[1] && GameMain.instance.currentParty[1].id != 0);
         }
         if (tempUnitInfos[2] != null && tempUnitInfos[2].unitInfoId != 0)
         {
             //デフォルト後衛キャラクターデータがロードされるまで
-            yield return new Ev.WaitForCondition(() => GameMain.instance.currentParty[2].id != 0);
+            yield return new Ev.WaitForCondition(() => null != GameMain.instance.currentParty[2] && GameMain.instance.currentParty[2].id != 0);
         }
 
         // スキルグループ情報の取得
