@@ -221,8 +221,7 @@ public class GUIitem_combine : UIRootEx
 			DebugFileLogger.LogError("null == GameMain.instance.combineOfferEquipment");
 			return;
 		}
-		// Rarity 6 shows the max-rarity popup but does not return, so the request below is still
-		// sent.
+		// Rarity 6 shows the max-rarity popup and returns, so no request is sent.
 		if (GameMain.instance.currentInvenEquipment.rarity == 6)
 		{
 			PopupInfo p = new PopupInfo
@@ -231,6 +230,7 @@ public class GUIitem_combine : UIRootEx
 				message = GameMain.instance.GetLocaleString(LocalizingTextIndex.EquipmentCombineMaxRarity.ToString())
 			};
 			PopupMgr.instance.Push(p, null);
+			return;
 		}
 		EQUIPMENT baseEquipment = LinqEx.FirstOrDefault<EQUIPMENT>(GameMain.instance.gameData.m_safe_equipment.GetEquipmentData((EQUIPMENT x) => x.equipment_id == GameMain.instance.currentInvenEquipment.equipmentId));
 		if (baseEquipment == null)
