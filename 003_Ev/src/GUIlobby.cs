@@ -2289,7 +2289,7 @@ public class GUIlobby : UIRootEx {
 
         // Row i of goldTreeItm corresponds to entry i of m_GoldTreeItemList. Only rows flagged
         // bCanReceive by GoldTreeUpdate are added to the request.
-        for(int i = 0; i < goldTreeItm.Length; i++)
+        for(int i = 0; i < goldTreeItm.Length && i < GameMain.instance.m_GoldTreeItemList.Count; i++)
         {
             if (goldTreeItm[i] == null)
                 continue;
