@@ -440,7 +440,7 @@ public partial class GUIparty : UIRootEx
         if (partyState == null)
         {
             DebugFileLogger.LogError("partyState == null");
-            partyState.UnloadCharacter();
+            return;
         }
 
         ChangeItemPopupInDispatch();
@@ -455,7 +455,7 @@ public partial class GUIparty : UIRootEx
         if (partyState == null)
         {
             DebugFileLogger.LogError("partyState == null");
-            partyState.UnloadCharacter();
+            return;
         }
 
         ChangeItemPopupInDispatch();
@@ -470,7 +470,7 @@ public partial class GUIparty : UIRootEx
         if (partyState == null)
         {
             DebugFileLogger.LogError("partyState == null");
-            partyState.UnloadCharacter();
+            return;
         }
 
         ChangeItemPopupInDispatch();
@@ -485,7 +485,7 @@ public partial class GUIparty : UIRootEx
         if (partyState == null)
         {
             DebugFileLogger.LogError("partyState == null");
-            partyState.UnloadCharacter();
+            return;
         }
 
         ChangeItemPopupInDispatch();
