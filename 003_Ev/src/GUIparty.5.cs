@@ -353,17 +353,16 @@ public partial class GUIparty : UIRootEx
                 break;
         }
 
-        // An empty slot may hold null here. The characterId read on the following lines would then
-        // throw before the null check below is reached.
+        // An empty slot may hold null here. The characterId is only read after the null check below.
         GameMain.instance.currentInvenCharacter = GameMain.instance.partyInfos[currentPartySlot].unitInfo[(int)index];
 
         TeamInState();
 
-        GameMain.instance.currentInvenCharacterId = GameMain.instance.currentInvenCharacter.characterId;
-        GameMain.instance.currentInvenCharacterUid = GameMain.instance.currentInvenCharacter.characteruid;
-
         if (GameMain.instance.currentInvenCharacter != null)
         {
+            GameMain.instance.currentInvenCharacterId = GameMain.instance.currentInvenCharacter.characterId;
+            GameMain.instance.currentInvenCharacterUid = GameMain.instance.currentInvenCharacter.characteruid;
+
             // Input stays blocked until the popup coroutine re-enables it, so a second tap cannot
             // open a second dialog.
             canAcceptEvent = false;
@@ -596,9 +595,10 @@ public partial class GUIparty : UIRootEx
         // The displaced occupant takes over the mover's old partyIndex before that index is
         // overwritten on the next lines. The order of the next four statements is required.
         m_TempUniinfo = GameMain.instance.partyInfos[currentPartySlot].unitInfo[(int)partyindex] == null ? new UnitInfo() : GameMain.instance.partyInfos[currentPartySlot].unitInfo[(int)partyindex]; 
-        // This assigns the same partySlot list object, not a copy, so the moved and displaced
-        // units share one list afterwards.
-        m_TempUniinfo.partySlot = GameMain.instance.currentInvenCharacter.partySlot;
+        // An empty placeholder gets a copy of the mover's partySlot list. A displaced occupant
+        // keeps its own list.
+        if (GameMain.instance.partyInfos[currentPartySlot].unitInfo[(int)partyindex] == null)
+            m_TempUniinfo.partySlot = GameMain.instance.currentInvenCharacter.partySlot.ToList();
         m_TempUniinfo.partyIndex = GameMain.instance.currentInvenCharacter.partyIndex;
         GameMain.instance.currentInvenCharacter.partyIndex = (int)partyindex;
         GameMain.instance.partyInfos[currentPartySlot].unitInfo[(int)partyindex] = GameMain.instance.currentInvenCharacter;
