@@ -102,6 +102,9 @@ public partial class GUIparty : UIRootEx {
         UnitInfo tempInfo = GameMain.instance.partyInfos[currentPartySlot].unitInfo[firstIndex];
         GameMain.instance.partyInfos[currentPartySlot].unitInfo[firstIndex] = GameMain.instance.partyInfos[partyslot].unitInfo[secondIndex];
         GameMain.instance.partyInfos[partyslot].unitInfo[secondIndex] = tempInfo;
+        if (GameMain.instance.partyInfos[currentPartySlot].unitInfo[firstIndex] != null) {
+            GameMain.instance.partyInfos[currentPartySlot].unitInfo[firstIndex].partyIndex = firstIndex;
+        }
         if (GameMain.instance.currentInvenCharacter == null) {
             DebugFileLogger.Break();
         }
