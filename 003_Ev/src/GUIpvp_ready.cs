@@ -444,11 +444,12 @@ public partial class GUIpvp_ready : UIRootEx
             return;
         }
 
-        // The enchant flag is switched on before the wallet is checked. The popup below returns
-        // without clearing it or unchecking the box.
+        // The enchant flag is switched on before the wallet is checked. When the wallet falls
+        // short, the box is unticked before the popup, which clears the flag and the stored choice.
         GameMain.instance.enchantOnOff[(int)EnchantIndex.One - 1] = true;
         if (!GameMain.instance.CheckMyWalletForEnChant((int)EnchantIndex.One - 1))
         {
+            SetCheckBox("pvp_ready/AnchorCenter/pnl_Center/grp_enchant/grp_enchant_select/grp_enchant_1/chb_select_1", false);
             PopupMgr.instance.Push(new PopupInfo()
             {
                 taskName = GameMain.instance.GetLocaleString(7120005),
@@ -506,6 +507,7 @@ public partial class GUIpvp_ready : UIRootEx
         GameMain.instance.enchantOnOff[(int)EnchantIndex.Two - 1] = true;
         if (!GameMain.instance.CheckMyWalletForEnChant((int)EnchantIndex.Two - 1))
         {
+            SetCheckBox("pvp_ready/AnchorCenter/pnl_Center/grp_enchant/grp_enchant_select/grp_enchant_2/chb_select_2", false);
             PopupMgr.instance.Push(new PopupInfo()
             {
                 taskName = GameMain.instance.GetLocaleString(7120005),
@@ -573,6 +575,7 @@ public partial class GUIpvp_ready : UIRootEx
         GameMain.instance.enchantOnOff[(int)EnchantIndex.Rand - 1] = true;
         if (!GameMain.instance.CheckMyWalletForEnChant((int)EnchantIndex.Rand - 1))
         {
+            SetCheckBox("pvp_ready/AnchorCenter/pnl_Center/grp_enchant/grp_enchant_select/grp_enchant_4/chb_select_4", false);
             PopupMgr.instance.Push(new PopupInfo()
             {
                 taskName = GameMain.instance.GetLocaleString(7120005),
@@ -1005,15 +1008,23 @@ public partial class GUIpvp_ready : UIRootEx
 		m_TempParty.slot = GameMain.instance.currentPartySlot + 1;
 
 		m_TempParty.lcharacteruid = GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.Leader].characteruid;
-		// An empty bench place leaves the earlier uid in m_TempParty untouched, because the same
-		// object is reused across calls.
+		// The same object is reused across calls, so an empty bench place resets its uid to the
+		// default value of a fresh Party.
 		if (GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.Bench1] != null)
 		{
 			m_TempParty.p1characteruid = GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.Bench1].characteruid;
 		}
+		else
+		{
+			m_TempParty.p1characteruid = new lego.Party().p1characteruid;
+		}
 		if (GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.Bench2] != null)
 		{
 			m_TempParty.p2characteruid = GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[(int)PartyIndex.Bench2].characteruid;
+		}
+		else
+		{
+			m_TempParty.p2characteruid = new lego.Party().p2characteruid;
 		}
 	}
 
@@ -1113,6 +1124,7 @@ public partial class GUIpvp_ready : UIRootEx
             return;
         }
 
+        m_SkillInfo = teamSkillInfo;
         OnOffSet(m_ClubSkillPath, true);
         SetSprite(string.Format("{0}/icon_skill", m_ClubSkillPath), teamSkillInfo.skill_icon);
         SetLabel(string.Format("{0}/lbl_title", m_ClubSkillPath), teamSkillInfo.skill_name_locale);
