@@ -1086,7 +1086,7 @@ public class GUIraid_ready : UIRootEx
                     {
                         CoroutineEx.StartCoroutineEx(this.m_RaidReadyState, "WaitForForceRaidOut", new object[] { true });
                     }
-                    else
+                    else if (GameMain.instance.raidUsers.Count() < 3)
                     {
                         this.m_RaidReadyState.StopWaitForForceRaidOut();
                     }
