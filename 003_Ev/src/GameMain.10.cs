@@ -334,16 +334,16 @@ public partial class GameMain : MonoBehaviour {
         }
 
         // The adjusted copy carries only move speed, attack speed and critical rate, so the
-        // set-item speed and critical labels below read the new object's fields, which this
-        // overload does not fill.
+        // set-item speed and critical labels below scale the source's set-item fields with the
+        // same percent rule.
         EquipmentData adjustData = AdjustRateToPercentage(equip);
                  
         uiRoot.SetLabel(basePath + "lbl_atk_count", (equip.setItemAttackPower == 0) ? " - " : equip.setItemAttackPower.ToString());
-        uiRoot.SetLabel(basePath + "lbl_atkspd_count", (equip.setItemAttackSpeed == 0) ? " - " : adjustData.setItemAttackSpeed.ToString() + '%');
-        uiRoot.SetLabel(basePath + "lbl_critical_count", (equip.setItemCriticalRate == 0) ? " - " : adjustData.setItemCriticalRate.ToString() + '%');
+        uiRoot.SetLabel(basePath + "lbl_atkspd_count", (equip.setItemAttackSpeed == 0) ? " - " : (((int)equip.setItemAttackSpeed <= 0) ? equip.setItemAttackSpeed * 100f : equip.setItemAttackSpeed).ToString() + '%');
+        uiRoot.SetLabel(basePath + "lbl_critical_count", (equip.setItemCriticalRate == 0) ? " - " : ((equip.setItemCriticalRate <= 0) ? equip.setItemCriticalRate * 100 : equip.setItemCriticalRate).ToString() + '%');
         uiRoot.SetLabel(basePath + "lbl_def_count", (equip.setItemDefencePoint == 0) ? " - " : equip.setItemDefencePoint.ToString());
         uiRoot.SetLabel(basePath + "lbl_hp_count", (equip.setItemMaxHealthPoint == 0) ? " - " : equip.setItemMaxHealthPoint.ToString());
-        uiRoot.SetLabel(basePath + "lbl_spd_count", (equip.setItemMoveSpeed == 0) ? " - " : adjustData.setItemMoveSpeed.ToString() + '%');
+        uiRoot.SetLabel(basePath + "lbl_spd_count", (equip.setItemMoveSpeed == 0) ? " - " : (((int)equip.setItemMoveSpeed <= 0) ? equip.setItemMoveSpeed * 100f : equip.setItemMoveSpeed).ToString() + '%');
 
         // The set counts as incomplete when any occupied slot still has state None; only a
         // complete set tints the bonus labels.
