@@ -498,6 +498,9 @@ public partial class GameMain : MonoBehaviour {
                 if (null == (GameStateMgr.instance.currentGameState as LobbyState))
                 {
                     DebugFileLogger.LogError(@"GameStateMgr.instance.currentGameState is null :: OnApplicationPause in GameMain");
+                    if (GUIMgr.instance != null) {
+                        GUIMgr.instance.OnPause(pause);
+                    }
                     return;
                 }
 
@@ -506,6 +509,9 @@ public partial class GameMain : MonoBehaviour {
                 if (null == lobbyUI)
                 {
                     DebugFileLogger.LogError(@"uiRoot is null :: OnApplicationPause in GameMain");
+                    if (GUIMgr.instance != null) {
+                        GUIMgr.instance.OnPause(pause);
+                    }
                     return;
                 }
 
@@ -526,7 +532,7 @@ public partial class GameMain : MonoBehaviour {
         // jira#13749, fmod sound pause/resume로 인하여 AudioListener.pause가 true로 설정되면 다시 스테이지 시작시 false 설정되지 않는 경우 발생하여 추가된 코드 입니다.
         if (GUIMgr.instance != null) {
             // This is reached on both pause and resume unless the review branch returned early, in
-            // which case GUIMgr does not receive the resume.
+            // which case GUIMgr receives the resume before that return.
             GUIMgr.instance.OnPause(pause);
         }
     }
