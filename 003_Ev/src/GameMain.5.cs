@@ -653,7 +653,7 @@ public partial class GameMain : MonoBehaviour
 
     private bool CheckAnyCrossPromotion()
     {
-        if (null == TnkMgr.instance.waitingPromotionList)
+        if (null == TnkMgr.instance || null == TnkMgr.instance.waitingPromotionList)
             return false;
 
         var targetPromotion = instance.gameData.constant.FirstOrDefault(x => x.constant_name == ConstantValues.KOR_CrossPromotion.ToString());
