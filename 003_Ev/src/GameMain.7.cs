@@ -196,7 +196,7 @@ public partial class GameMain : MonoBehaviour {
 			// GIFT_TYPE_MESSAGE.
 			if(jsonData.objectList[i].Key.Equals("CHARACTER") || jsonData.objectList[i].Key.Equals("EQUIPMENT"))
 			{
-				giftList.Add(ConvertToGiftType(jsonData.objectList[i].Key));
+				giftList.Add(jsonData.objectList[i].Key.Equals("CHARACTER") ? lego.GIFT_TYPE.GIFT_TYPE_CHARACTER : lego.GIFT_TYPE.GIFT_TYPE_EQUIPMENT);
 			}
 			else
 			{
