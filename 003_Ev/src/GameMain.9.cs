@@ -424,7 +424,7 @@ public partial class GameMain : MonoBehaviour
 
 	public void HideUserEventDialog()
 	{
-		loadusereventdialog.SetActive(true);
+		loadusereventdialog.SetActive(false);
 	}
 
 	public void LoadUserEventDialog()
@@ -453,7 +453,7 @@ public partial class GameMain : MonoBehaviour
 	}
 	public bool CanUserEventDialog()
 	{
-		return loadOptionDialog != null;
+		return loadusereventdialog != null;
 	}
 	void OnCompleteLoadOptionDialog(UIRootEx rootex)
 	{
