@@ -155,6 +155,10 @@ public class GridClipping : MonoBehaviour
         {
 			StopCoroutine("Co_SetGridList");
 			StopCoroutine("StartClipping");
+			Top_Index = 0;
+			Bottom_Index = Screen_Count;
+			transform.parent.GetComponent<UIPanel>().clipRange = Clipping_Position;
+			transform.parent.localPosition = Grid_Position;
 			for ( int i = Top_Index ; i < Bottom_Index ; i++ )
 			{
 				if ( i >= listcount )
