@@ -35,7 +35,7 @@ public class HideObject : MonoBehaviour
 	void Start()
 	{
 		// Ignore Get WorldMapObject
-		m_layertoignore = ~(1 << (LayerMask.NameToLayer("WorldMapObject") - 1));
+		m_layertoignore = ~(1 << LayerMask.NameToLayer("WorldMapObject"));
 
 		m_CustomOutlineShader = Shader.Find("Toon/Lighted Outline");
 		if (null == m_CustomOutlineShader)
