@@ -254,12 +254,14 @@ public class HpObject : MonoBehaviour
             m_PrbObject.SetActive(true);
         }
 
-        // This check runs after the alive check and overrides it, so an active but dead unit still
-        // shows its bar.
-        if (m_Target.Target.gameObject.activeSelf == false)
+        // This check runs after the alive check and also keeps the bar hidden for a dead unit.
+        if (m_Target.Target.gameObject.activeSelf == false || !m_Target.Target.isAlive)
             m_PrbObject.SetActive(false);
         else
             m_PrbObject.SetActive(true);
+
+        if (!m_Target.Target.isAlive)
+            return;
 
         m_CurrentTick += GameTime.delta;
         // m_UpdateTick is never set here, so it stays 0 and placement runs every frame unless it
