@@ -208,12 +208,14 @@ public class HttpWebRequestUnit : HTTPUnit
             // error.
             if (receiveSeq != this.sendSeq)
             {
+                rs.repStream.EndRead(ar);
+                rs.repStream.Close();
                 return;
             }
 
             Stream os = rs.repStream;
-            // EndRead is only reached for the current request; stale replies return before it and
-            // leave the stream open.
+            // EndRead here is only reached for the current request; stale replies end the read and
+            // close the stream above.
             int read = os.EndRead(ar);
             // A positive count means more data may follow; zero marks the end of the body.
             if (read > 0)
