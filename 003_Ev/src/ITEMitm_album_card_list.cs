@@ -54,11 +54,12 @@ public class ITEMitm_album_card_list : UIRootEx
 		if(false == anotherObjects.Where(x => x.transform.FindChild("spr_check_mark")).Any())
 		{
 			DebugFileLogger.LogError("!anotherObjects.Where(x => x.transform.FindChild(spr_check_mark)).Any()");
-			return;
 		}
-
+		else
+		{
         // Throws if a sibling has no spr_check_mark child.
         anotherObjects.Each(x => x.transform.FindChild("spr_check_mark").gameObject.SetActive(false));
+		}
 
 		// Character loading runs on the current Album state, which reads currentAlbumCharacter set
 		// above.
