@@ -405,7 +405,7 @@ public class ITEMitm_gift_box_list : UIRootEx
 
 	/// <summary>
 	/// This checks whether the incoming amount plus the current balance stays within each
-	/// currency's cap. Types with no cap listed here, "element" among them, always pass.
+	/// currency's cap. Element uses the element cap. Types with no cap listed here always pass.
 	/// </summary>
 	private bool NotFullMyWallet( string giftType )
 	{
@@ -446,6 +446,11 @@ public class ITEMitm_gift_box_list : UIRootEx
 		else if(giftType.Contains( "famepoint" ))
 		{
 			if(giftInfo.aqty + (int)wallet.famePoint > 9999999)
+				return false;
+		}
+		else if(giftType.Contains( "element" ))
+		{
+			if(NotFullMyElement() == false)
 				return false;
 		}
 		return true;
