@@ -143,7 +143,7 @@ public class ITEMitm_quest_list : UIRootEx
 
         for (var count = 0; count < iconCount; count++)
         {
-            if (iconInfoDic[keyList[count]] == "silver" && (int)GameMain.instance.clientInfo.wallet.silver + int.Parse(iconInfoDic[keyList[count]]) > 9999999)
+            if (keyList[count] == "icon_silver" && (int)GameMain.instance.clientInfo.wallet.silver + int.Parse(iconInfoDic[keyList[count]]) > 9999999)
             {
                 var popupInfo = new PopupInfo()
                 {
@@ -155,7 +155,7 @@ public class ITEMitm_quest_list : UIRootEx
                 return false;
             }
 
-            if (iconInfoDic[keyList[count]] == "luna" && (int)GameMain.instance.clientInfo.wallet.luna + int.Parse(iconInfoDic[keyList[count]]) > 99999)
+            if (keyList[count] == "icon_luna" && (int)GameMain.instance.clientInfo.wallet.luna + int.Parse(iconInfoDic[keyList[count]]) > 99999)
             {
                 var popupInfo = new PopupInfo()
                 {
