@@ -73,7 +73,7 @@ public class ITEMitm_raid_ready_friend_invite_list : UIRootEx
 	{
 		// A request is sent only when no cooldown is pending. The five-second cooldown and the
 		// block are still applied on every tap.
-		if (FriendInvite.Invitecooltime == 0)
+		if (FriendInvite.Invitecooltime == 0 || FriendInvite.Invitecooltime <= GameTime.GetUnixTime(DateTime.UtcNow))
 		{
 			SendQInviteRaidFriend(FriendInvite.useruId);
 		}
