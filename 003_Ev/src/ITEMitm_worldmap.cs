@@ -539,9 +539,14 @@ public class ITEMitm_worldmap : UIRootEx
             OnOffSet("itm_worldmap_1/grp_event_lock", false);
             OnOffSet("itm_worldmap_1/grp_event", true);
             
-            // FirstOrDefault gives null when the event id has no worldmap_info entry, and the next
-            // line then throws.
+            // FirstOrDefault gives null when the event id has no worldmap_info entry, and then the
+            // icon and label are left as they are.
             WORLDMAP_INFO eventInfo = GameMain.instance.gameData.worldmap_info.FirstOrDefault(x => x.dungeon_id == GameMain.instance.main_event_dungeon);
+            if (null == eventInfo)
+            {
+                DebugFileLogger.LogError("null == eventInfo");
+                return;
+            }
             SetSprite("itm_worldmap_1/grp_event/grp_world/spr_world", eventInfo.icon_name);
             SetLabel("itm_worldmap_1/grp_event/btn_ep_evt/lbl_text_map_event", eventInfo.dungeon_locale);
         }
