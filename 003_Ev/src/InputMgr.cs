@@ -271,8 +271,8 @@ public class InputMgr : MonoBehaviour
 								// chase state is not reset and no duplicate packet is sent.
 								if(me.Target.container.target != null)
 								{
-									if(	me.Target.container.target.IsAlive == true
-									   &&  me.Target.container.target.Target.id != target.Target.id )
+									if(	me.Target.container.target.IsAlive == false
+									   ||  me.Target.container.target.Target.id != target.Target.id )
 									{
 										
 										doChasing = true;
