@@ -661,9 +661,9 @@ public class ItemMgr : MonoBehaviour
 		CoroutineEx.StartCoroutineEx( this, "LoadEquipment", new object[] { unit, weaponuId },
 			() =>
 			{
-				// GetWeapon is passed the original weaponuid, not the fallback, so a zero uid
-				// reaches GetWeapon(ulong) and is looked up as-is.
-				AttachWeapon( unit, GetWeapon( weaponuid ), complete );
+				// A given uid is looked up as an owned weapon; with no uid, the base weapon id is
+				// looked up through GetWeapon(int).
+				AttachWeapon( unit, weaponuid > 0 ? GetWeapon( weaponuid ) : GetWeapon( unit.unitInfo.baseWeaponId ), complete );
 			}, null );
 	}
 
@@ -1018,7 +1018,7 @@ public class ItemMgr : MonoBehaviour
 					{
 						// A pooled weapon's bundle is unloaded only when no live unit still holds
 						// a weapon with the same id.
-						if ( !weapons.Any( w => w.id == x.id ) )
+						if ( !weapons.Any( w => null != w && w.id == x.id ) )
 						{
 							var fullName = "cha_wpn_" + x.gameObject.name;
 							AssetBundleMgr.instance.UnLoad( fullName );
@@ -1443,9 +1443,9 @@ public class ItemMgr : MonoBehaviour
 		targetUnit.specialCriticalRate = 0;
 		targetUnit.specialMaxHealthPoint = 0;
 
-		// Here the candidate set ids come from the PVP equipment list while the worn items come
-		// from the player's own list; a set counts only if an id appears in both.
-		ids = GameMain.instance.m_PVPEquipmentDatas.Select( x => x.equipmentId );
+		// Here the candidate set ids come from the player's own equipment list, as do the worn
+		// items.
+		ids = GameMain.instance.m_EquipmentDatas.Select( x => x.equipmentId );
 
 		weared = GameMain.instance.m_EquipmentDatas
 			.Where( y => y.equipmentUid == targetUnit.weapon || y.equipmentUid == targetUnit.armor ||
