@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.Globalization;
 using Ev;
 
 /// <summary>
@@ -27,8 +28,8 @@ public class MapEvent : MonoBehaviour
 	IEnumerator Looping()
 	{
 		// Times are stored as strings and parsed here.
-		var delayTime = float.Parse(mapEventInfo.mapEventTimeProperty.delayTime);
-		var playTime = float.Parse(mapEventInfo.mapEventTimeProperty.playTime);
+		var delayTime = float.Parse(mapEventInfo.mapEventTimeProperty.delayTime, CultureInfo.InvariantCulture);
+		var playTime = float.Parse(mapEventInfo.mapEventTimeProperty.playTime, CultureInfo.InvariantCulture);
 		
 		// A delay of zero or less fires the first event in the same frame.
 		if (delayTime > float.Epsilon) { yield return new WaitForSeccond(delayTime); }
@@ -42,6 +43,7 @@ public class MapEvent : MonoBehaviour
 				// A looping event with playTime of zero or less fires again on the next frame
 				// without waiting.
 				if (playTime > float.Epsilon) { yield return new WaitForSeccond(playTime); }
+				else { yield return null; }
 			}
 			else
 			{
