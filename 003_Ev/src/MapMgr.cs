@@ -228,7 +228,7 @@ public class MapMgr : MonoBehaviour
             {
                 // Materials that use the outline shader are swapped for the copy found in Awake.
                 // Reading renderer.material gives each renderer its own material instance.
-                if (null != x && null != x.renderer && null != x.renderer.material && null != x.renderer.material.shader && x.renderer.material.shader.name == "Toon/Lighted Outline")
+                if (null != this.m_CustomOutlineShader && null != x && null != x.renderer && null != x.renderer.material && null != x.renderer.material.shader && x.renderer.material.shader.name == "Toon/Lighted Outline")
                 {
                     x.renderer.material.shader = this.m_CustomOutlineShader;
                 }
@@ -269,7 +269,7 @@ public class MapMgr : MonoBehaviour
         {
             string prevMapName = m_CurrentMap.name;
 
-            DestroyImmediate(m_CurrentMap);
+            DestroyImmediate(m_CurrentMap.gameObject);
             AssetBundleMgr.instance.UnLoad("map_asd_" + prevMapName);
             AssetBundleMgr.instance.UnLoad("map_" + prevMapName);
             AssetBundleMgr.instance.UnLoad("map_lim_" + prevMapName);
