@@ -144,8 +144,8 @@ public class MapPattern : MonoBehaviour
 			return;
 		}
 
-		// The lists are emptied, but id, name and startCameraPoint keep their current values.
-		m_PatternInfo.Clear();
+		// The given object is stored by reference, as with the patternInfo setter.
+		m_PatternInfo = patternInfo;
 	}
 
 	/**
