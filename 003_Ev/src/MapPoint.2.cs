@@ -840,9 +840,8 @@ public class MapPoint : TreeNode
 		if (null != m_EffectObject)
 		{
 			m_EffectObject.transform.parent = null;
-			// Destroying with allowDestroyingAssets set is needed because m_EffectObject can still
-			// reference the loaded prefab asset itself if cloning stopped early.
-			DestroyImmediate(m_EffectObject, true);
+			// Only the instantiated clone is destroyed; the loaded prefab asset is never destroyed.
+			DestroyImmediate(m_EffectObject);
 			m_EffectObject = null;
 		}
 		
@@ -871,18 +870,13 @@ public class MapPoint : TreeNode
 			return;
 		}
 		
-		// A prefab with no children is left as a stray root clone, and m_EffectObject keeps
-		// pointing at the bundle asset.
-		if (newEffect.transform.childCount == 0)
-		{
-			return;
-		}
+		// A prefab with no children carries its particle system on the root, which
+		// GetComponentsInChildren below also returns.
 		
 		ParticleSystem[] newEffectParticles = new ParticleSystem[newEffect.transform.childCount];
 		newEffectParticles = newEffect.GetComponentsInChildren<ParticleSystem>();		
-		// Iterates by direct child count while indexing an array of all nested particle systems,
-		// so the two counts must line up.
-		for (int i = 0; i < newEffect.transform.childCount; i++)
+		// Iterates over every particle system found on the clone and its nested children.
+		for (int i = 0; i < newEffectParticles.Length; i++)
 		{
 			newEffectParticles[i].loop = mapEffectInfo.loop;
 			newEffectParticles[i].gameObject.layer = LayerMask.NameToLayer("Effect");
