@@ -1004,9 +1004,9 @@ public class MapTool : MonoBehaviour
             return;
         }
 
-        // Modifier-free selection with ClearAndAdd is kept as a toggle. Only Add mode clears the
-        // selection first.
-        if (NodeAddMode.Add == m_NodeAddMode)
+        // Modifier-free selection with ClearAndAdd clears the selection first. Add mode keeps it
+        // and toggles against it.
+        if (NodeAddMode.Add != m_NodeAddMode)
         {
             ClearSelectionPoint();
         }
@@ -1688,8 +1688,8 @@ public class MapTool : MonoBehaviour
             DebugFileLogger.Log("New Group " + groupName);
         }
 
-        // Any group a selected point is already in is destroyed first. Its other, unselected
-        // members are left without a group in the tree while their groupId still points to it.
+        // Any group a selected point is already in gives up that point first. A group left with
+        // no points is destroyed.
         m_SelectedPoints.Each(x =>
         {
             if (0 != x.groupId)
@@ -1697,9 +1697,13 @@ public class MapTool : MonoBehaviour
                 if (m_MapGroups.ContainsKey(x.groupId))
                 {
                     MapGroup originalMapGroup = m_MapGroups[x.groupId];
-                    m_MapGroups.Remove(x.groupId);
-                    root.RemoveChild(originalMapGroup);
-                    Destroy(originalMapGroup.gameObject);
+                    originalMapGroup.RemoveChild(x);
+                    if (originalMapGroup.Count == 0)
+                    {
+                        m_MapGroups.Remove(originalMapGroup.groupId);
+                        root.RemoveChild(originalMapGroup);
+                        Destroy(originalMapGroup.gameObject);
+                    }
                 }
             }
         });
@@ -2067,6 +2071,11 @@ public class MapTool : MonoBehaviour
             mapPoint.mapSpawnInfo.keepSpawnCount = x.mapSpawnInfo.keepSpawnCount;
             mapPoint.mapSpawnInfo.delayTime = x.mapSpawnInfo.delayTime;
             mapPoint.mapSpawnInfo.resenTime = x.mapSpawnInfo.resenTime;
+            mapPoint.mapSpawnInfo.level = x.mapSpawnInfo.level;
+            mapPoint.mapSpawnInfo.lookType = x.mapSpawnInfo.lookType;
+            mapPoint.mapSpawnInfo.presetName = x.mapSpawnInfo.presetName;
+            mapPoint.mapSpawnInfo.lerpDelayTime = x.mapSpawnInfo.lerpDelayTime;
+            mapPoint.mapSpawnInfo.lerpMoveTime = x.mapSpawnInfo.lerpMoveTime;
 
             mapPoint.mapEventInfo.eventType = x.mapEventInfo.eventType;
             mapPoint.mapEventInfo.mapEventEventProperty.eventName = x.mapEventInfo.mapEventEventProperty.eventName;
