@@ -28,7 +28,7 @@ public class MapToolCamera : MonoBehaviour
 	/// world Z.
 	/// </summary>
 	private Vector2[] m_KeyVelocity = new Vector2[] {
-		new Vector2(+1, 0), new Vector2(-1, 0), new Vector2(0, +1), new Vector2(0, -1) };
+		new Vector2(-1, 0), new Vector2(+1, 0), new Vector2(0, +1), new Vector2(0, -1) };
 	
 	public bool m_UseAccelation = true;
 	/// <summary>
