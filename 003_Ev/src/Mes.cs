@@ -233,7 +233,7 @@ public abstract class Mes : MonoBehaviour
 			}
 			
 			// note : 이 결과 값을 int 형로 형변환하여 int 값 반환
-			m_TempAttackPower = int.Parse(m_TempResult.ToString().Split(new char[]{'.'})[0]);
+			m_TempAttackPower = (int)Convert.ToDouble(m_TempResult, System.Globalization.CultureInfo.InvariantCulture);
 			DebugFileLogger.Log("m_TempAttackPower = " + m_TempAttackPower);
 		}
 		return m_TempAttackPower;
@@ -340,14 +340,14 @@ public abstract class Mes : MonoBehaviour
 				if( mesInfo.slowValue < newMesInfo.slowValue )
 				{
 					m_SlowValue		= newMesInfo.slowValue;
-					m_Duration		= newMesInfo.duration;
+					m_Duration		= m_PlayTime + newMesInfo.duration;
 				}
 				break;
 			case MesEffectExtendTypes.Add:
 				m_SlowValue		+= newMesInfo.slowValue;
 
 				int new_DotDamageValue = 0;
-				new_DotDamageValue = ChangeExpressionToDamage( newMesInfo.dotDamageValue );
+				new_DotDamageValue = string.IsNullOrEmpty( newMesInfo.dotDamageValue ) ? 0 : ChangeExpressionToDamage( newMesInfo.dotDamageValue );
 				int temp_dotDamageValue = 0;
 				// note : DotDamageValue 가 없을 때 결과는 0 , 여러번 중첩 적용시 임시로 결괏값 반환
 				temp_dotDamageValue = ChangeExpressionToDamage();
