@@ -161,6 +161,12 @@ public class MesController : MonoBehaviour
 							// note : 스킬 실행 중지(스킬 이펙트 중지) 
 							x.Release();
 							CancelMes(x);
+							if( !( GamePlayTypes.Battle == GameMain.instance.gamePlayType && 
+							       GameSubTypes.Raid == GameMain.instance.gameSubType ) )
+							{
+								EndEffectActive(x);
+								m_ActiveMess.Remove(x);
+							}
 						}
 						);
 				}
@@ -277,8 +283,11 @@ public class MesController : MonoBehaviour
 		{
 			DamageInfo damageInfo = new DamageInfo();
 			
-			// Needs a non-null attacker that is still alive; the burn is given to that attacker.
-			damageInfo.attacker = attacker.Target.id;
+			// The burn is given to the attacker when one is still referenced.
+			if( null != attacker && true == attacker.IsAlive )
+			{
+				damageInfo.attacker = attacker.Target.id;
+			}
 			damageInfo.damage.Set( mes.dotDamage );
 			damageInfo.ignoreComboCount = false;
 			
