@@ -262,7 +262,10 @@ public class MesMgr : MonoBehaviour
 			m_RestoredMesText.Clear();
 		}
 
-		m_MesTextNum = 0;
+		if (null == m_PlayMesText || 0 == m_PlayMesText.Count)
+		{
+			m_MesTextNum = 0;
+		}
 	}
 	
     /// <summary>
@@ -416,12 +419,15 @@ public class MesMgr : MonoBehaviour
 				break;
 
 			default:
+				mes = null;
 				break;
 			}
 			
 			if (null == mes)
 			{
 				DebugFileLogger.LogError("null == mes");
+				DestroyObject(child);
+				continue;
 			}
 
 			mes.Init(mesInfo.Value, null);
