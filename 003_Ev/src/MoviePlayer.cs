@@ -114,7 +114,7 @@ public class MoviePlayer
       m_Movie.Cancel();
 
       // Cancel, and so Skip, clears the flag, so Initialize must run again before the next Play.
-      initialize = false;
+      Release();
     }
 
     public static void Release()
