@@ -127,7 +127,7 @@ public class NickNameDialog : UIRootEx
 			DebugFileLogger.LogError("null == nickNameLabel");
 			return;
 		}
-		// Length and filter checks use the trimmed text, but the untrimmed label text is what gets
+		// Length and filter checks use the trimmed text, and the trimmed text is what gets
 		// stored as the nickname.
 		string str = component.text.Trim();
 		DebugFileLogger.Log(string.Concat("nickName = ", str));
@@ -148,8 +148,8 @@ public class NickNameDialog : UIRootEx
 			this.ShowErrorMessage(LocalizingTextIndex.CHNImproperNickName);
 			return;
 		}
-		DebugFileLogger.Log(string.Concat("Nickname : ", component.text));
-		GameMain.instance.nickname = component.text;
+		DebugFileLogger.Log(string.Concat("Nickname : ", str));
+		GameMain.instance.nickname = str;
 		// A reentry scene uses its own login request path.
 		if (GameMain.instance.currentSceneName == GameStateTypes.ReentranceState.ToString())
 		{
