@@ -82,20 +82,20 @@ public partial class PacketReciever : MonoBehaviour
 
         if (protoRGifytTake.box.element != null)
         {
-            // An element id missing from m_ElementDatas ends the handler here. The character,
-            // equipment, scroll and quest updates are then skipped, and so are the loading end and
-            // the screen refresh.
+            // An element id missing from m_ElementDatas is logged and only its count update is
+            // skipped. The other rewards, the loading end and the screen refresh still run.
             var elementData = GameMain.instance.m_ElementDatas.FirstOrDefault(y => y.elementid == protoRGifytTake.box.element.element_id);
             if (elementData == null)
             {
                 DebugFileLogger.LogError("null == element");
-                return;
             }
-
-            // FindIndex always succeeds here because elementData came from the same list. The
-            // count is overwritten with the server total, not added to.
-            var elementIdx = GameMain.instance.m_ElementDatas.FindIndex(x => x.elementid == elementData.elementid);
-            GameMain.instance.m_ElementDatas[elementIdx].count = protoRGifytTake.box.element.count;
+            else
+            {
+                // FindIndex always succeeds here because elementData came from the same list. The
+                // count is overwritten with the server total, not added to.
+                var elementIdx = GameMain.instance.m_ElementDatas.FindIndex(x => x.elementid == elementData.elementid);
+                GameMain.instance.m_ElementDatas[elementIdx].count = protoRGifytTake.box.element.count;
+            }
         }
 
         var seq = GachaSequence.None;
