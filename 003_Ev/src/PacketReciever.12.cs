@@ -153,7 +153,10 @@ public partial class PacketReciever : MonoBehaviour
 			                              return x.elementid == rewardPotElement.element_id;
 			                            }
 			                          );
-			    GameMain.instance.m_ElementDatas[index].count++;
+			    if (index < 0)
+			        GameMain.instance.m_ElementDatas.Add(data);
+			    else
+			        GameMain.instance.m_ElementDatas[index].count++;
 			    
 				RewardPotInfo temp = new RewardPotInfo();
 				temp.iconName = GameMain.instance.gameData.element
@@ -667,6 +670,7 @@ public partial class PacketReciever : MonoBehaviour
 			DebugFileLogger.LogError("rdispatch.res != 0 : " + rdispatch.res );
 			
 			DefaultResHandle(rdispatch.res.ToString(), rdispatch.res, false);
+			return;
 		}
 				
 		// The server, patch, game data and help URLs and the slang data version from dispatch are
