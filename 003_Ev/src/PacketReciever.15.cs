@@ -114,11 +114,16 @@ public partial class PacketReciever : MonoBehaviour
             DefaultResHandle(rGetOrder.res.ToString(), rGetOrder.res);
         }
 
-        // This runs even when res is negative, because the earlier error branch has no return, so
-        // the waiting state receives failed replies as well. The cast yields null when the current
-        // state is not a WaitingState.
+        // Failed replies reach the waiting state as well, which then loads the lobby and keeps the
+        // pending orders. The cast yields null when the current state is not a WaitingState.
         var waitingState = GameStateMgr.instance.currentGameState
                             as WaitingState;
+
+        if (null == waitingState)
+        {
+            DebugFileLogger.LogError("null == waitingState");
+            return;
+        }
 
         waitingState.ReciveCheckCash(rGetOrder);
     }
@@ -640,9 +645,11 @@ public partial class PacketReciever : MonoBehaviour
     {
         int index = GameMain.instance.m_ElementDatas.FindIndex(y => y.elementid == x.element_id);
 
-        // The index is used without checking for -1, so an element id absent from m_ElementDatas
-        // throws here instead of being skipped.
-        GameMain.instance.m_ElementDatas[index].count = x.count;
+        // An element id absent from m_ElementDatas is skipped.
+        if (index > -1)
+        {
+            GameMain.instance.m_ElementDatas[index].count = x.count;
+        }
     }
 
     private static lego.CHARACTER_PROPERTY GetAwakenCharacterProperty(lego.CHARACTER_MASTER x)
