@@ -140,7 +140,8 @@ public partial class PacketReciever : MonoBehaviour
 					m_TempUnitInfo.defencePoint = response.character[2].dp;
 					m_TempUnitInfo.criticalPower = response.character[2].critpower;
 					GameMain.instance.partyInfos[GameMain.instance.currentPartySlot].unitInfo[2] = m_TempUnitInfo;
-				} else if(response.character[1].characteruid == m_TempUnitInfo.characteruid) {
+				} else if(1 < characterNum && 
+				          response.character[1].characteruid == m_TempUnitInfo.characteruid) {
 					GameMain.instance.prevExp[2] = m_TempUnitInfo.exp;
 					GameMain.instance.prevLv[2] = m_TempUnitInfo.level;
 					m_TempUnitInfo.exp = response.character[1].exp;
@@ -264,12 +265,12 @@ public partial class PacketReciever : MonoBehaviour
 			var eleList = response.reward_element;
 			if(eleList.Count != 0) {
 				eleList.Each(x => {
-					if(currentElementCount < 0) {
+					if(currentElementCount < GameMain.instance.clientInfo.maxelement) {
 						var elementIndex = GameMain.instance.m_ElementDatas.FindIndex(y => y.elementid == x.element_id);
 						GameMain.instance.m_ElementDatas[elementIndex].count++;
 						GameMain.instance.rewardItemsId.Add(x.element_id);
 						GameMain.instance.rewardItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_ELEMENT);
-						GameMain.instance.rewardItemsName.Add(GameMain.instance.gameData.element.Where(y => y.element_id == y.element_id).Select(y => y.element_locale).FirstOrDefault());
+						GameMain.instance.rewardItemsName.Add(GameMain.instance.gameData.element.Where(y => y.element_id == x.element_id).Select(y => y.element_icon_name).FirstOrDefault());
 					}
 				});
 			}
