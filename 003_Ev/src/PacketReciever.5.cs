@@ -137,9 +137,8 @@ public partial class PacketReciever : MonoBehaviour
 			GameMain.instance.awakenResultCharacter.awaken = rAwaken.character.awaken;
 			GameMain.instance.awakenResultCharacter.weapon = rAwaken.character.weaponuid;
 			GameMain.instance.awakenResultCharacter.weaponId = rAwaken.character.weapon_id;
-			// Takes the equipment uid, not weapon_id, cast down to int; uids wider than int lose
-			// their high bits in this cast.
-			GameMain.instance.awakenResultCharacter.baseWeaponId = (int)rAwaken.character.weaponuid;
+			// Takes the base weapon from the character master, as UnitInfo.Create does.
+			GameMain.instance.awakenResultCharacter.baseWeaponId = charData.base_weapon_id;
 			GameMain.instance.awakenResultCharacter.armor = rAwaken.character.armoruid;
 			GameMain.instance.awakenResultCharacter.armorId = rAwaken.character.armor_id;
 			GameMain.instance.awakenResultCharacter.skillNormal1 = charData.skill_normal1;
@@ -462,8 +461,8 @@ public partial class PacketReciever : MonoBehaviour
 	#endregion
 	#region OnEquipmentReinforce
 	/// <summary>
-	/// Handles an equipment reinforce. The state and its screen are assumed to be current, and
-	/// there is no null check before the cast.
+	/// Handles an equipment reinforce. The reply is dropped when the reinforce state is not
+	/// current.
 	/// </summary>
 	private void OnRequipmentReinforce(byte[] arg)
 	{
@@ -471,6 +470,11 @@ public partial class PacketReciever : MonoBehaviour
 			DebugFileLogger.Log("OnREquipmentReinforce");
 		lego.REquipmentReinforce protoBuf = GetProtoBuf<lego.REquipmentReinforce>(arg);
         EquipmentReinforceState gameState = GameStateMgr.instance.currentGameState as EquipmentReinforceState;
+		if(null == gameState)
+		{
+			DebugFileLogger.LogError("null == gameState");
+			return;
+		}
 		GUIitem_reinforce uiRoot = ( GUIitem_reinforce )gameState.uiRoot;
 		protoBuf.quest.Each(x =>
 		{
