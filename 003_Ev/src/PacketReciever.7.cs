@@ -65,9 +65,9 @@ public partial class PacketReciever : MonoBehaviour
             GameMain.instance.clientInfo.wallet.ink.inklastupdate = rEntSoloRaid.wallet.ink.last_update;
         }
 
-        if (null != GameMain.instance.clientInfo.wallet.raidTicket)
+        if (null != GameMain.instance.clientInfo.wallet.raidTicket && null != rEntSoloRaid.wallet.raid_ticket)
         {
-            // raid_ticket on the server wallet is not null-checked; only the client side is.
+            // raid_ticket is copied only when both the server and the client side have it.
             GameMain.instance.clientInfo.wallet.raidTicket.inklastvalue = rEntSoloRaid.wallet.raid_ticket.last_value;
             GameMain.instance.clientInfo.wallet.raidTicket.inklastupdate = rEntSoloRaid.wallet.raid_ticket.last_update;
         }
@@ -312,7 +312,7 @@ public partial class PacketReciever : MonoBehaviour
             GameMain.instance.clientInfo.wallet.ink.inklastupdate = nRoomStart.wallet.ink.last_update;
         }
 
-        if (null != GameMain.instance.clientInfo.wallet.raidTicket)
+        if (null != GameMain.instance.clientInfo.wallet.raidTicket && null != nRoomStart.wallet.raid_ticket)
         {
             GameMain.instance.clientInfo.wallet.raidTicket.inklastvalue = nRoomStart.wallet.raid_ticket.last_value;
             GameMain.instance.clientInfo.wallet.raidTicket.inklastupdate = nRoomStart.wallet.raid_ticket.last_update;
@@ -326,8 +326,9 @@ public partial class PacketReciever : MonoBehaviour
         nRoomStart.user.Each(x =>
         {
             DebugFileLogger.Log("x ? " + x.bless_id);
-            // lcharacter is read here before the null check further down.
-            DebugFileLogger.Log("defencepoint : " + x.lcharacter.character_dp);
+            // lcharacter is logged here only when present; it is checked again further down.
+            if (null != x.lcharacter)
+                DebugFileLogger.Log("defencepoint : " + x.lcharacter.character_dp);
             if (x.useruid != meUId)
             {
                 PartyInfo partyInfo = new PartyInfo();
@@ -376,7 +377,6 @@ public partial class PacketReciever : MonoBehaviour
                         partyInfo.unitInfo[1].partySlot.Add(0);
                         partyInfo.unitInfo[1].partyIndex = 1;
                         partyInfo.unitInfo[1].blessId = x.bless_id;
-                        partyInfo.unitInfo[1].enchantIds = x.enchant_id.ToArray();
                         if (null != x.enchant_id)
                             partyInfo.unitInfo[1].enchantIds = x.enchant_id.ToArray();
                         else
@@ -400,7 +400,6 @@ public partial class PacketReciever : MonoBehaviour
                         partyInfo.unitInfo[2].partySlot.Add(0);
                         partyInfo.unitInfo[2].partyIndex = 2;
                         partyInfo.unitInfo[2].blessId = x.bless_id;
-                        partyInfo.unitInfo[2].enchantIds = x.enchant_id.ToArray();
                         if (null != x.enchant_id)
                             partyInfo.unitInfo[2].enchantIds = x.enchant_id.ToArray();
                         else
@@ -416,8 +415,11 @@ public partial class PacketReciever : MonoBehaviour
                 {
                     DebugFileLogger.Log(y.prefabName + " : bless_id_" + x.bless_id);
                     y.blessId = x.bless_id;
-                    DebugFileLogger.Log(x.enchant_id.Count().ToString());
-                    y.enchantIds = x.enchant_id.ToArray();
+                    if (null != x.enchant_id)
+                    {
+                        DebugFileLogger.Log(x.enchant_id.Count().ToString());
+                        y.enchantIds = x.enchant_id.ToArray();
+                    }
                 });
                 // The local slot shares the currentPartyInfo array itself, so later changes to
                 // either are seen by both.
