@@ -91,7 +91,6 @@ public partial class PacketReciever
 					raidUser.p1character.character_dp = GameMain.instance.currentPartyInfo[1].defencePoint + GameMain.instance.currentPartyInfo[1].itemDefencePoint + GameMain.instance.currentPartyInfo[1].specialDefencePoint;
 					raidUser.p1character.character_hp = GameMain.instance.currentPartyInfo[1].hp + GameMain.instance.currentPartyInfo[1].itemMaxHealthPoint + GameMain.instance.currentPartyInfo[1].specialMaxHealthPoint;
 					raidUser.p1character.character_critical = GameMain.instance.currentPartyInfo[1].criticalPower + GameMain.instance.currentPartyInfo[1].itemCriticalPower + GameMain.instance.currentPartyInfo[1].specialCriticalPower;
-					raidUser.p1character.character_critical = GameMain.instance.currentPartyInfo[1].criticalPower;
 					raidUser.p1character.character_id = GameMain.instance.currentPartyInfo[1].characterId;
 					raidUser.p1character.character_reinforce = GameMain.instance.currentPartyInfo[1].reinforce;
 					raidUser.p1character.character_transcendence = GameMain.instance.currentPartyInfo[1].transcendence;
@@ -124,7 +123,6 @@ public partial class PacketReciever
 					raidUser.p2character.character_dp = GameMain.instance.currentPartyInfo[2].defencePoint + GameMain.instance.currentPartyInfo[2].itemDefencePoint + GameMain.instance.currentPartyInfo[2].specialDefencePoint;
 					raidUser.p2character.character_hp = GameMain.instance.currentPartyInfo[2].hp + GameMain.instance.currentPartyInfo[2].itemMaxHealthPoint + GameMain.instance.currentPartyInfo[2].specialMaxHealthPoint;
 					raidUser.p2character.character_critical = GameMain.instance.currentPartyInfo[2].criticalPower + GameMain.instance.currentPartyInfo[2].itemCriticalPower + GameMain.instance.currentPartyInfo[2].specialCriticalPower;
-					raidUser.p2character.character_critical = GameMain.instance.currentPartyInfo[2].criticalPower;
 					raidUser.p2character.character_id = GameMain.instance.currentPartyInfo[2].characterId;
 					raidUser.p2character.character_reinforce = GameMain.instance.currentPartyInfo[2].reinforce;
 					raidUser.p2character.character_transcendence = GameMain.instance.currentPartyInfo[2].transcendence;
@@ -659,9 +657,9 @@ public partial class PacketReciever
 					else
 					{
 						gUIingame.FriendDieCheckForRaid(nDie.useruid);
-						// Here the party id comes from the user's list index, not their slot. For
-						// example, index 1 gives 4.
-						int partyId = num * 3 + 1;
+						// Here the party id comes from the user's slot, as in OnNRaidOut. For
+						// example, slot 1 gives 4.
+						int partyId = GameMain.instance.raidUsers[num].slot * 3 + 1;
 						Unit unit = UnitMgr.instance.GetUnit(partyId, UnitActiveTypes.All);
 						if (!(null == unit))
 						{
