@@ -676,7 +676,7 @@ public partial class PacketReciever : MonoBehaviour
             status = global::SuppressionStatusTypes.Join;
         }
         // A join bonus gift takes precedence over a clear bonus gift. The amount passed below
-        // checks the clear bonus first and falls back to -1 when neither exists.
+        // follows the same order and falls back to -1 when neither exists.
         GiftType giftType = (rSuppressionReward.join_bonus_reward != null && rSuppressionReward.join_bonus_reward.gift != lego.GiftType.GIFT_TYPE_NONE) ? rSuppressionReward.join_bonus_reward.gift : ((rSuppressionReward.clear_bonus_reward == null || rSuppressionReward.clear_bonus_reward.gift == lego.GiftType.GIFT_TYPE_NONE) ? lego.GiftType.GIFT_TYPE_NONE : rSuppressionReward.clear_bonus_reward.gift);
         // With no bonus gift the reward is not shown. Wallet, boss hp, cancelled parties and
         // quests are already updated by this point.
@@ -685,7 +685,7 @@ public partial class PacketReciever : MonoBehaviour
             DebugFileLogger.LogError("bonusWallet == null");
             return;
         }
-        suppressionWorldMapState.RecieveSuppressionReward(rSuppressionReward.boss_hp, giftType, rSuppressionReward.suppression_id, status, (rSuppressionReward.clear_bonus_reward != null) ? rSuppressionReward.clear_bonus_reward.amount : ((rSuppressionReward.join_bonus_reward != null) ? rSuppressionReward.join_bonus_reward.amount : -1));
+        suppressionWorldMapState.RecieveSuppressionReward(rSuppressionReward.boss_hp, giftType, rSuppressionReward.suppression_id, status, (rSuppressionReward.join_bonus_reward != null && rSuppressionReward.join_bonus_reward.gift != lego.GiftType.GIFT_TYPE_NONE) ? rSuppressionReward.join_bonus_reward.amount : ((rSuppressionReward.clear_bonus_reward != null) ? rSuppressionReward.clear_bonus_reward.amount : -1));
         if (DebugMessage)
         {
             if (rSuppressionReward.res == lego.SuppressionResult.SUPPRESSION_PACKET_RESULT_OK)
