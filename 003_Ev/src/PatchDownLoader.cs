@@ -209,9 +209,9 @@ public class PatchDownLoader : IDisposable
             DebugFileLogger.LogError(e.Error.Message);
         }
 
-        // A file download that stops short of 100 percent, including one that failed, asks the
-        // player to retry or quit; a retry starts again with the same header.
-        if (m_Progress < 100)
+        // A file download that failed or was cancelled asks the player to retry or quit; a retry
+        // starts again with the same header.
+        if (null != e.Error || e.Cancelled)
         {
             string popupText = GameMain.instance.GetLocaleString(8000411);
 
@@ -234,6 +234,13 @@ public class PatchDownLoader : IDisposable
 
     void OnCompleteDownloadData(object sender, DownloadDataCompletedEventArgs e)
     {
+        if (null != e.Error)
+        {
+            m_Error = e.Error.Message;
+            DebugFileLogger.LogError(m_Error);
+            m_CompleteDownload = true;
+            return;
+        }
         result = e.Result;
         if (null == result)
         {
@@ -257,6 +264,18 @@ public class PatchDownLoader : IDisposable
     void OnFailedDownloadWWWData(string error)
     {
         m_Error = error;
+        if (null != m_PatchDownLoaderWWWUnit)
+        {
+            m_PatchDownLoaderWWWUnit.Release();
+            GameObject.Destroy(m_PatchDownLoaderWWWUnit.gameObject);
+            m_PatchDownLoaderWWWUnit = null;
+        }
+
+        if (null != m_WWW)
+        {
+            m_WWW.Dispose();
+            m_WWW = null;
+        }
         // A failed WWW download is started again with the same header, with no limit on retries.
         Start(m_PatchHeaderInfo);
     }
