@@ -384,9 +384,9 @@ public class PopupMgr : MonoBehaviour
 
         if (m_ChangeLockInput)
         {
-            DebugFileLogger.Log("HidePopup :: UICamera.enableInput = true");
+            DebugFileLogger.Log("HidePopup :: UICamera.enableInput = false");
             m_ChangeLockInput = false;
-            UICamera.enableInput = true;
+            UICamera.enableInput = false;
         }
 
         if (m_CurrentPopupInfo.popupType == PopupTypes.OK && null != m_OkDialog)
@@ -499,8 +499,9 @@ public class PopupMgr : MonoBehaviour
 	}
 
     /// <summary>
-    /// Removes only the first queued entry whose taskName matches and returns; only when none
-    /// matches is a child with that name destroyed.
+    /// Removes only the first queued entry whose taskName matches and returns; when that entry is
+    /// the one shown on top, it is closed (a custom one released). Only when none matches is a
+    /// child with that name destroyed.
     /// </summary>
     public void ClosePopup(string popupname)
     {
@@ -514,6 +515,14 @@ public class PopupMgr : MonoBehaviour
         {
             if (popupname == m_PopupInfos[i].taskName)
             {
+                if (i == m_PopupInfos.Count - 1 && m_PopupInfos[i] == m_CurrentPopupInfo)
+                {
+                    if (m_CurrentPopupInfo.popupType == PopupTypes.CUSTOM)
+                        ReleaseCustomPopup();
+                    else
+                        NextPopup();
+                    return;
+                }
                 m_PopupInfos.RemoveAt(i);
                 return;
             }
