@@ -416,11 +416,15 @@ public class PreSetTool : MonoBehaviour
 			// rule, so with a modifier held the child is added to the selection.
 			if (0 < list.Count)
 			{
-				SelectPoint(list[0] as PresetPoint);
+				presetPoint = list[0] as PresetPoint;
+				SelectPoint(presetPoint);
 			}
 		}
 		
-		UpdateLerpCamera(presetPoint);
+		if (null != presetPoint)
+		{
+			UpdateLerpCamera(presetPoint);
+		}
 	}
 	
 	public void UpdateLerpCamera(PresetPoint presetPoint)
@@ -511,12 +515,12 @@ public class PreSetTool : MonoBehaviour
                     writer.WriteAttributeString("Value", info.gameObject.name);
                     writer.WriteEndElement();
                     writer.WriteStartElement("Position", "");
-                    // "{0:f}" writes two decimals in the current culture, so (1.2345, 0, -3) is
+                    // "{0:f}" writes two decimals in the invariant culture, so (1.2345, 0, -3) is
                     // stored as "1.23,0.00,-3.00". The precision beyond that is lost on save.
-                    writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", info.position.x, info.position.y, info.position.z));
+                    writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", info.position.x, info.position.y, info.position.z));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Rotation", "");
-                    writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", info.rotation.x, info.rotation.y, info.rotation.z));
+                    writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", info.rotation.x, info.rotation.y, info.rotation.z));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Direction", "");
                     writer.WriteAttributeString("Value", info.directionTypes.ToString());
