@@ -97,6 +97,11 @@ public class ProtoBufEx : MonoBehaviour
     /// </summary>
     public void Initialize(byte[] key, byte[] vi)
     {
+        if (null == this.m_Crypto)
+        {
+            this.m_Crypto = new Crypto();
+        }
+
         this.m_Crypto.Initialize(key, vi, true);
 
 		{
