@@ -831,13 +831,13 @@ public class QuestState : GameState
 				return GameMain.instance.dailyQuestList;
 
             case QuestInfoTypes.WEEKLY:
-				return GameMain.instance.dailyQuestList;
+				return GameMain.instance.weeklyQuestList;
 
             case QuestInfoTypes.ACHIEVE:
-				return GameMain.instance.dailyQuestList;
+				return GameMain.instance.achieveQuestList;
                 
             case QuestInfoTypes.TUTORIAL:
-				return GameMain.instance.dailyQuestList;
+				return GameMain.instance.mainQuestList;
 
         }
 		return null;
