@@ -5,9 +5,9 @@ public class RaidSocketDisconnectadapter : SocketDisconnectadapter
 	public override void Run()
 	{
 		DebugFileLogger.Log((object)("RaidSocketDisconnectadapter run(), GameStateMgr.instance.currentGameState.gameStateType = " + GameStateMgr.instance.currentGameState.gameStateType.ToString()));
-		// The popup is skipped in the lobby, team-battle lobby, game room and ready states, so a
+		// The popup is skipped in the lobby, team-battle lobby and ready states, so a
 		// dropped link there passes silently.
-		if (GameStateMgr.instance.currentGameState.gameStateType != GameStateTypes.RaidLobby && GameStateMgr.instance.currentGameState.gameStateType != GameStateTypes.Lobby && GameStateMgr.instance.currentGameState.gameStateType != GameStateTypes.GameRoom && GameStateMgr.instance.currentGameState.gameStateType != GameStateTypes.RaidReady)
+		if (GameStateMgr.instance.currentGameState.gameStateType != GameStateTypes.RaidLobby && GameStateMgr.instance.currentGameState.gameStateType != GameStateTypes.Lobby && GameStateMgr.instance.currentGameState.gameStateType != GameStateTypes.RaidReady)
 		{
 			PopupMgr.instance.Push(new PopupInfo
 			{
