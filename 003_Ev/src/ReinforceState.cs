@@ -327,10 +327,10 @@ public class ReinforceState : GameState
 				SetUnitInfoGUI("reinforce/AnchorCenter/pnl_Center/grp_left/grp_party/grp_ch_material" , m_OffetUnitList[0]);
 				
 				// The price comes from the transcendence row for the next level (current + 1). If
-				// no row matches, FirstOrDefault returns null and the next line throws.
+				// no row matches, FirstOrDefault returns null and the price is shown as 0.
 				TRANSCENDENCE transcendence = GameMain.instance.gameData.transcendence.Where(x => x.transcendence_add == GameMain.instance.currentInvenCharacter.transcendence + 1).FirstOrDefault();
 				
-				Reinforce_Price = transcendence.transcendence_price;
+				Reinforce_Price = transcendence != null ? transcendence.transcendence_price : 0;
 			}
 			else
 			{
@@ -629,9 +629,9 @@ public class ReinforceState : GameState
 	public void CheckReinforce()
 	{
 		
-		// The silver check uses Reinforce_Price for every mode. For transcendence paid in luna,
-		// the price is checked again against the right currency in SendPacketForReinforce.
-		if((ulong)Reinforce_Price > GameMain.instance.clientInfo.wallet.silver)
+		// The silver check uses Reinforce_Price for the normal and upper modes. Transcendence is
+		// checked against the right currency in SendPacketForReinforce.
+		if(GameMain.instance.reinforceSubType != ReinforceSubTypes.Transcendence && (ulong)Reinforce_Price > GameMain.instance.clientInfo.wallet.silver)
 		{
 			guireinforce.OnOffSet("reinforce/AnchorCenter/dlg_go_shop_btn" , true );
 			
