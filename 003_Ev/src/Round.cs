@@ -369,8 +369,8 @@ public class Round : MonoBehaviour
         isPlaying = false;
         playingTime = 0;
         m_IsLoadMap = false;
-        // Per-round state is reset here. m_RoundEndInfos is not cleared, so entering again appends
-        // another set of Expressions to it.
+        // Per-round state is reset here. SetExpresions replaces any earlier set of Expressions in
+        // m_RoundEndInfos.
         m_RoundOverCheckList.Clear();
         // 라운드 입장시 조작 할 수 없게 한다.
         InputMgr.instance.acceptInput = false;
@@ -485,6 +485,12 @@ public class Round : MonoBehaviour
             DebugFileLogger.LogError("null == roundInfo");
             return;
         }
+        foreach (Expression oldExpresion in m_RoundEndInfos)
+        {
+            if (null != oldExpresion)
+                Destroy(oldExpresion.gameObject);
+        }
+        m_RoundEndInfos.Clear();
         Expression tempExpresion = null;
         roundInfo.roundEndInfos.Each(x =>
         {
@@ -1435,11 +1441,14 @@ public class Round : MonoBehaviour
         // Raid and RaidAuto never slow time.
         if (GameMain.instance.gameSubType == GameSubTypes.Raid || GameMain.instance.gameSubType == GameSubTypes.RaidAuto)
             return;
-        // CoroutineEx.StopAllCoroutineEx stops every coroutine this component started through
-        // CoroutineEx, not only an earlier slow event. Start actions, map loading and the
-        // round-start wait all run through it.
-        if (CoroutineEx.IsCoroutineEx(this))
-            CoroutineEx.StopAllCoroutineEx(this);
+        // Only an earlier slow event and its time-scale coroutines are stopped. Start actions, map
+        // loading and the round-start wait keep running.
+        if (CoroutineEx.IsCoroutineEx(this, "SlowEventNow"))
+            CoroutineEx.StopCoroutineEx(this, "SlowEventNow");
+        if (CoroutineEx.IsCoroutineEx(this, "AdjustTimeScale"))
+            CoroutineEx.StopCoroutineEx(this, "AdjustTimeScale");
+        if (CoroutineEx.IsCoroutineEx(this, "WaitTicTime"))
+            CoroutineEx.StopCoroutineEx(this, "WaitTicTime");
         CoroutineEx.StartCoroutineEx(this, "SlowEventNow", 3f, target);
     }
     /// <summary>
@@ -1456,10 +1465,9 @@ public class Round : MonoBehaviour
         m_TempTicTime = 0.25f * ticTime;
         CoroutineEx.StartCoroutineEx(this, "AdjustTimeScale", increaseScale, 0f);
         CoroutineEx.StartCoroutineEx(this, "WaitTicTime", m_TempTicTime);
-        // Waits until this component has exactly one CoroutineEx coroutine running. The extra
-        // count would belong to AdjustTimeScale or WaitTicTime, so this waits for the first phase
-        // to finish.
-        yield return new WaitForCondition(() => CoroutineEx.IsCoroutineCount(this, 1));
+        // Waits until neither AdjustTimeScale nor WaitTicTime is running, so this waits for the
+        // first phase to finish.
+        yield return new WaitForCondition(() => CoroutineEx.IsCoroutineEx(this, "AdjustTimeScale") == false && CoroutineEx.IsCoroutineEx(this, "WaitTicTime") == false);
         increaseScale = -increaseScale;
         CoroutineEx.StartCoroutineEx(this, "AdjustTimeScale", increaseScale, 1f);
         CoroutineEx.StartCoroutineEx(this, "WaitTicTime", m_TempTicTime);
@@ -1497,8 +1505,8 @@ public class Round : MonoBehaviour
     #endregion
 
     /// <summary>
-    /// Rebuilds the end-condition Expressions after an asset reload. They are appended to
-    /// m_RoundEndInfos rather than replacing the existing ones.
+    /// Rebuilds the end-condition Expressions after an asset reload. They replace the existing
+    /// ones in m_RoundEndInfos.
     /// </summary>
     void Event_ReloadAssets()
     {
