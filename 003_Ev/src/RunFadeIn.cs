@@ -19,12 +19,12 @@ public class RunFadeIn : Ev.ExBehaviour
 
     IEnumerator RunFadeInNow()
     {
-        // FindObjectOfType returns the component, so the as-cast to GameObject always gives null.
-        // The plane path is always taken.
-        GameObject uiRootEx = GameObject.FindObjectOfType(typeof(UIRootEx)) as GameObject;
+        // FindObjectOfType returns the component, so it is cast to UIRootEx.
+        // The plane path is taken when none exists.
+        UIRootEx uiRootEx = GameObject.FindObjectOfType(typeof(UIRootEx)) as UIRootEx;
         if (uiRootEx != null)
         {
-            this.m_TempUIRootEx = uiRootEx.GetComponent<UIRootEx>();
+            this.m_TempUIRootEx = uiRootEx;
         }
 
         GameObject fadeIn = null;
