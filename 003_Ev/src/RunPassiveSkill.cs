@@ -55,7 +55,7 @@ public class RunPassiveSkill : ExBehaviour
         this.targetAbleType = behave.targetAbleType;
         this.addHp = behave.addHp;
         this.addAp = behave.addAp;
-        this.addWalkingSpeed = behave.addRunningSpeed;
+        this.addWalkingSpeed = behave.addWalkingSpeed;
         this.addRunningSpeed = behave.addRunningSpeed;
         this.addDp = behave.addDp;
         this.addDashSpeed = behave.addDashSpeed;
