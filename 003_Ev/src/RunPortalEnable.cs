@@ -35,7 +35,7 @@ public class RunPortalEnable : ExBehaviour
 		IEnumerable<GameObject> effects = MapMgr.instance.GetEffectObjects()
 			.Where(x => x.GetComponent<MapPoint>() != null)
 			.Where(x => x.GetComponent<MapPoint>().mapPointType == MapPointTypes.EffectPoint)
-			.Where(x => x.GetComponent<MapPoint>().effectObject.name == portalName);
+			.Where(x => x.GetComponent<MapPoint>().effectObject != null && x.GetComponent<MapPoint>().effectObject.name == portalName);
 
 		effects.Each(x =>
 		{
