@@ -27,12 +27,10 @@ public class RunPrevEnemyUnload : ExBehaviour
 		{
 			if (x.spawnInfo.teamType == TeamTypes.Enemy)
 			{
-				GameMain.instance.currentParty.Each(y =>
 				{
 					// prefabName must parse as an integer character id or int.Parse throws. The
-					// name is added when any party member has a different id, so one party member
-					// of another id is enough.
-					if (y.unitInfo.characterId != int.Parse(x.spawnInfo.prefabName))
+					// name is added only when no party member has the same id.
+					if (!GameMain.instance.currentParty.Any(y => y.unitInfo.characterId == int.Parse(x.spawnInfo.prefabName)))
 					{
 						m_TempCharName =
 							GameMain.instance.gameData.character_master.Where(z => z.character_id == int.Parse(x.spawnInfo.prefabName))
@@ -44,7 +42,7 @@ public class RunPrevEnemyUnload : ExBehaviour
 							chaName.Add(m_TempCharName);
 						}
 					}
-				});
+				}
 			}
 		});
 
