@@ -48,9 +48,9 @@ public class SelectionPoint : MonoBehaviour
 
 		// Other code may reassign the point's material, so the selection material is reapplied
 		// every frame while selected.
-		if( m_MapPoint.gameObject.renderer.material != m_SelectMaterial )
+		if( m_MapPoint.gameObject.renderer.sharedMaterial != m_SelectMaterial )
 		{
-			m_MapPoint.gameObject.renderer.material = m_SelectMaterial;
+			m_MapPoint.gameObject.renderer.sharedMaterial = m_SelectMaterial;
 		}
 	}
 
