@@ -117,12 +117,12 @@ public class SequenceAnimation : MonoBehaviour
                 // and row 1 gets y = 0.
                 m_CurrentOffset.y = 1.0f - m_CurrentSize.y - m_vIndex * m_CurrentSize.y;
 
-                // An offset reaching 1 means the index ran past the last cell, so playback wraps
+                // An index past the last cell means playback wraps
                 // to frame 0.
-                if (Mathf.Abs(1.0f - m_CurrentOffset.x) < float.Epsilon || Mathf.Abs(1.0f - m_CurrentOffset.y) < float.Epsilon)
+                if (m_CurrentIndex >= uvX * uvY)
                 {
                     m_CurrentOffset.x = 0.0f;
-                    m_CurrentOffset.y = 0.0f;
+                    m_CurrentOffset.y = 1.0f - m_CurrentSize.y;
 
                     m_CurrentIndex = 0;
                     
