@@ -251,7 +251,7 @@ public class ShaderController : MonoBehaviour
         m_ShaderDatas.Remove(shaderData);
 
         // 직전 테이터가 있다면 해당 셰이더로 진행.
-        ShaderData prevShaderData = m_ShaderDatas[m_ShaderDatas.Count - 1];
+        ShaderData prevShaderData = m_ShaderDatas.Count > 0 ? m_ShaderDatas[m_ShaderDatas.Count - 1] : null;
 
         if (null != prevShaderData)
         {
