@@ -38,14 +38,15 @@ public class ShareColliderEvent : MonoBehaviour
     public bool DebugMessage = false;
 
     /// <summary>
-    /// Only editor-set info is bound here, and it always takes the parent as owenr, overwriting any
-    /// value set in the Inspector; a root object with no parent throws.
+    /// Only editor-set info is bound here, and it takes the parent as owenr only when none is
+    /// set in the Inspector; a root object with no parent and no owenr throws.
     /// </summary>
     void Start()
     {
         if (null != m_ShareColliderEventInfo && m_UseEditorValue == true)
         {
-            m_ShareColliderEventInfo.owenr = transform.parent.gameObject; // 파라메터에 owner 값이 없을 경우, 부모 객체가 owenr가 된다.
+            if (null == m_ShareColliderEventInfo.owenr)
+                m_ShareColliderEventInfo.owenr = transform.parent.gameObject; // 파라메터에 owner 값이 없을 경우, 부모 객체가 owenr가 된다.
             
             BindingShaderCollider(m_ShareColliderEventInfo);
         }
