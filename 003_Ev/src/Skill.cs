@@ -481,22 +481,24 @@ public class Skill : MonoBehaviour
             int frame = int.Parse(temp[2]);
             SkillImpactInfo skillImpactInfo = null;
 
-            // Only the first child seen for a frame is registered; later children sharing that
-            // frame are reset but not added to the dictionary.
+            // Every child is registered under its frame; a child already listed there is not
+            // added twice.
             if (false == m_ImpactInfos.TryGetValue(frame, out skillImpactInfo))
             {
                 skillImpactInfo = new SkillImpactInfo();
                 m_ImpactInfos.Add(frame, skillImpactInfo);
                 skillImpactInfo.frame = frame;
+            }
 
-                if ("UseExpression" == temp[1])
-                {
+            if ("UseExpression" == temp[1])
+            {
+                if (false == skillImpactInfo.useExpression.Contains(m_TempExpression))
                     skillImpactInfo.useExpression.Add(m_TempExpression);
-                }
-                else if ("TargetExpression" == temp[1])
-                {
+            }
+            else if ("TargetExpression" == temp[1])
+            {
+                if (false == skillImpactInfo.targetExpression.Contains(m_TempExpression))
                     skillImpactInfo.targetExpression.Add(m_TempExpression);
-                }
             }
         }
     }
