@@ -1337,7 +1337,7 @@ public class SkillMgr : MonoBehaviour
 		if (coolTimeIndex == (int)PrivateSkillIndex.TeamSkill)
 		{
 			//스킬을 사용한 모든 파티원에 대한 쿨타임 체크
-			GameMain.instance.currentParty.Each(x =>
+			(unit.teamType == TeamTypes.Ally ? GameMain.instance.currentParty : GameMain.instance.enemyPlayerParty).Each(x =>
 				{
                     DebugFileLogger.Log("teamskill : " + x.prefabName);
 					// Each party member gets its own coroutine, so their cooldowns run
@@ -1849,10 +1849,10 @@ public class SkillMgr : MonoBehaviour
 			return false;
 		}
 
-		// Uses > rather than >=, so an index equal to the count reaches the array access below.
-		if ((int)skillIndex > unit.privateSkillIinfo.coolTimeInfo.Count())
+		// Uses >= so an index equal to the count is refused before the array access below.
+		if ((int)skillIndex >= unit.privateSkillIinfo.coolTimeInfo.Count())
 		{
-			DebugFileLogger.LogError("(int)skillIndex > unit.privateSkillIinfo.coolTimeInfo.Count()");
+			DebugFileLogger.LogError("(int)skillIndex >= unit.privateSkillIinfo.coolTimeInfo.Count()");
 			return false;
 		}
 
