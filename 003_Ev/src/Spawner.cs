@@ -642,7 +642,7 @@ public class Spawner : MonoBehaviour
 		m_TempKeepSpawnCount = int.Parse( m_SpawnInfo.keepSpawnCount );
 
 		// maxSpawn accumulates across calls on the same spawner rather than being reset, and the
-		// loop below compares the running spawn count against this call's max only.
+		// loop below compares the running spawn count against that total.
 		m_UnitSpawningInfo.maxSpawn += m_TempMaxSpawnCount;
 
 		if ( m_TempDelayTime > float.Epsilon )
@@ -1148,10 +1148,9 @@ public class Spawner : MonoBehaviour
 
 			m_TempUnit = null;
 
-			// The count is checked against maxSpawn summed over every call, while the limit
-			// compared here is only this call's value. A repeated Spawnning call therefore adds to
-			// the total it is measured against.
-			if ( m_UnitSpawningInfo.spawn >= m_TempMaxSpawnCount )
+			// The count is checked against maxSpawn summed over every call, so a repeated
+			// Spawnning call adds its own max to the total it is measured against.
+			if ( m_UnitSpawningInfo.spawn >= m_UnitSpawningInfo.maxSpawn )
 				break;
 
 			// A resenTime of zero or less ends the loop after a single spawn, whatever
