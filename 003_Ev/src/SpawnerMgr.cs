@@ -646,7 +646,7 @@ public class SpawnerMgr : MonoBehaviour
 						MapPoint	mapPoint = startPoints.FirstOrDefault(x => x.name == "e" + (i+1).ToString());
 						if(null != mapPoint)
 						{
-							SetOneCharacterSpawn(pattern, isFirstSpawning, mapPoint, GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo[i], (PartyIndex)i, true, (10 + (3 *(int)GameMain.instance.currentLegionSlot)), GameMain.instance.currentLegionSlot);
+							SetOneCharacterSpawn(pattern, isFirstSpawning, mapPoint, GameMain.instance.currentEnemyLegionInfo.partyinfos[(int)GameMain.instance.currentLegionSlot].unitInfo[i], (PartyIndex)i, false, (10 + (3 *(int)GameMain.instance.currentLegionSlot)), GameMain.instance.currentLegionSlot);
 						}
 					}
 				}
