@@ -107,10 +107,6 @@ public class Striker : MonoBehaviour
         m_StrikerInfo = strikerInfo;
 
         leader = strikerInfo.leader;
-        // The owner's own unbeatable flag is saved before it is forced to true, so Release and
-        // Clear can put it back.
-        m_Unbeatable = me.unbeatable;
-        me.unbeatable = true;
 
         if (leader.container == null)
         {
@@ -134,7 +130,7 @@ public class Striker : MonoBehaviour
             m_StartPosition = nInfo.clampedPosition;
             me.transform.position = m_StartPosition;
 
-            UpdateDirection(me.transform, leader.transform.position);
+            UpdateDirection(me.transform, leader.transform.position - me.transform.position);
         }
         else
         {
@@ -203,7 +199,7 @@ public class Striker : MonoBehaviour
                 return;
             }
 
-            UpdateDirection(me.transform, me.container.target.Target.transform.position);
+            UpdateDirection(me.transform, me.container.target.Target.transform.position - me.transform.position);
         }
 
         if (leader.fsm == null)
@@ -223,6 +219,10 @@ public class Striker : MonoBehaviour
             DestroyImmediate(this);
             return;
         }
+        // The owner's own unbeatable flag is saved before it is forced to true, so Release and
+        // Clear can put it back.
+        m_Unbeatable = me.unbeatable;
+        me.unbeatable = true;
         me.shadowObjet.SetActive(true);
 
         PlayEffect(StrikerStateTypes.Appear);
@@ -299,10 +299,11 @@ public class Striker : MonoBehaviour
             if (null == m_StrikerInfo.owner.animation[m_AnimationName])
             {
                 DebugFileLogger.LogError("null == m_StrikerInfo.owner.animation[m_AnimationName]");
-                return;
             }
-
-            m_StrikerInfo.owner.animation[m_AnimationName].speed = m_PrevAnimationSpeed;
+            else
+            {
+                m_StrikerInfo.owner.animation[m_AnimationName].speed = m_PrevAnimationSpeed;
+            }
 
             m_StrikerInfo = null;
         }
