@@ -17,15 +17,22 @@ public static class StringEx
         if (str.Contains("."))
         {
             string assemblyName = str.Substring(0, str.IndexOf('.'));
-            // Assembly.Load throws when that assembly can't be found, so this null check never
-            // stops a failed load.
-            Assembly assembly = Assembly.Load(assemblyName);
-            if (assembly == null)
-                return null;
-
-            type = assembly.GetType(str);
-            if (type != null)
-                return type;
+            // Assembly.Load throws when that assembly can't be found, so a failed load is caught
+            // and the search goes on through the referenced assemblies.
+            Assembly assembly = null;
+            try
+            {
+                assembly = Assembly.Load(assemblyName);
+            }
+            catch (Exception)
+            {
+            }
+            if (assembly != null)
+            {
+                type = assembly.GetType(str);
+                if (type != null)
+                    return type;
+            }
         }
 
         Assembly curAssembly = Assembly.GetExecutingAssembly();
