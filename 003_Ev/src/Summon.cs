@@ -70,12 +70,6 @@ public class Summon : MonoBehaviour
         m_SummonInfo = summonInfo;
 
         Unit me = summonInfo.owner;
-        // canTarget and unbeatable are saved first, then forced, so Release and Clear can restore
-        // the originals.
-        m_CanTarget = me.canTarget;
-        me.canTarget = false; 
-        m_Unbeatable = me.unbeatable;
-        me.unbeatable = true;
 
         if (UnitMgr.instance == null)
         {
@@ -164,6 +158,13 @@ public class Summon : MonoBehaviour
             DestroyImmediate(this);
             return;
         }
+
+        // canTarget and unbeatable are saved, then forced, so Release and Clear can restore
+        // the originals.
+        m_CanTarget = me.canTarget;
+        me.canTarget = false; 
+        m_Unbeatable = me.unbeatable;
+        me.unbeatable = true;
 
         PlayEffect(SummonStateTypes.Appear);
 
