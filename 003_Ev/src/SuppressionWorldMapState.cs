@@ -280,9 +280,9 @@ public class SuppressionWorldMapState : GameState
             enter.party.Add(new lego.Party()
             {
                 slot = x - 1,
-                lcharacteruid = GameMain.instance.partyInfos[x].unitInfo[0].characteruid,
-                p1characteruid = GameMain.instance.partyInfos[x].unitInfo[1].characteruid,
-                p2characteruid = GameMain.instance.partyInfos[x].unitInfo[2].characteruid,
+                lcharacteruid = (ulong)(GameMain.instance.partyInfos[x].unitInfo[0] == null ? 0 : GameMain.instance.partyInfos[x].unitInfo[0].characteruid),
+                p1characteruid = (ulong)(GameMain.instance.partyInfos[x].unitInfo[1] == null ? 0 : GameMain.instance.partyInfos[x].unitInfo[1].characteruid),
+                p2characteruid = (ulong)(GameMain.instance.partyInfos[x].unitInfo[2] == null ? 0 : GameMain.instance.partyInfos[x].unitInfo[2].characteruid),
             });
         });
 
