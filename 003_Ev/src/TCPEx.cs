@@ -456,6 +456,12 @@ public class TcpEx : MonoBehaviour
                     continue;
                 }
                 DebugFileLogger.Log("Socket Error: " + err.ErrorCode);
+                if (null != m_SocketDisconnectadapter)
+                {
+                    DebugFileLogger.LogError("Run disconnect adapter");
+                    m_SocketDisconnectadapter.Run();
+                }
+                break;
             }
         }
 
@@ -464,7 +470,7 @@ public class TcpEx : MonoBehaviour
         if (null != m_ByteBuffer && m_ByteBuffer.Count > 0)
         {
             m_ByteBuffer.Clear();
-            m_ByteBuffer = null;
+            m_ByteBuffer = new List<byte>();
         }
 
         m_Socket = null;
