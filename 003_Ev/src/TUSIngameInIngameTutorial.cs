@@ -64,6 +64,7 @@ public class TUSIngameInIngameTutorial : TutorialState
             var me = UnitMgr.instance.me;
             if (     null == me
                   || false == me.IsAlive
+                  || null == me.Target
                   || me.Target.container == null )
             {
                 yield return "break;";
@@ -125,6 +126,10 @@ public class TUSIngameInIngameTutorial : TutorialState
         // The finger's asset bundle is unloaded on leave, balancing the load made in
         // LoadFingerPoint.
         AssetBundleMgr.instance.UnLoad("gui_tu_finger_point");
+        if ( null != m_FingerPoint )
+        {
+            GameObject.Destroy( m_FingerPoint );
+        }
         m_FingerPoint = null;
     }
 
@@ -177,7 +182,7 @@ public class TUSIngameInIngameTutorial : TutorialState
 		}
 
         // 등장시 아틀라스 참조가 끊기기 때문에 불러와서 붙여줌
-        yield return new Ev.WaitForLoadAssetBundle("gui_atl_ingame_ui", "ingame_ui", typeof(GameObject));
+        yield return new Ev.WaitForLoadAssetBundle("gui_atl_tutorial", "tutorial", typeof(GameObject));
         var atlasObj = AssetBundleMgr.instance.GetAsset("gui_atl_tutorial", "tutorial", typeof(GameObject)) as GameObject;
         if (null == atlasObj)
         {
