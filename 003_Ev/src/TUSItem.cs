@@ -46,9 +46,9 @@ public class TUSItem : TutorialState
 
 		m_Tutorial.root.OnOffSet("tu_party_35/AnchorCenter/pnl_Center/grp_notice", false, false, false);
 		m_Tutorial.root.OnOffSet("tu_party_35/AnchorCenter/pnl_Center/grp_35_4", false, false, false );
-		// grp_35_4 is hidden and then shown again, and the wait that follows repeats step 4, which
+		// grp_35_4 stays hidden, and the wait that follows repeats step 4, which
 		// has already been reached, so the code moves straight on.
-		m_Tutorial.root.OnOffSet("tu_party_35/AnchorCenter/pnl_Center/grp_35_4", true, false, false );
+		m_Tutorial.root.OnOffSet("tu_party_35/AnchorCenter/pnl_Center/grp_35_4", false, false, false );
         yield return new Ev.WaitForCondition( () => this.step >= 4 );
 
         m_Tutorial.NextState();
