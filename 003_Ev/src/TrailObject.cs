@@ -71,6 +71,8 @@ public class TrailObject : MonoBehaviour {
 		// from the info given to the latest Play.
 		yield return new WaitForAnimationFrame(owner.Target.gameObject, m_TrailObjectInfo.animationName, m_TrailObjectInfo.startFrame);
 		
+		if (null == m_TrailRenderer) { isplay = false; yield break; }
+		
 		m_TrailRenderer.time = m_TrailObjectInfo.aliveTime;
 		m_TrailRenderer.startWidth = m_TrailObjectInfo.startWidth;
 		m_TrailRenderer.endWidth = m_TrailObjectInfo.endWidth;
