@@ -76,9 +76,9 @@ public static class TransformEx
 
     public static void ActivateChildren(this Transform t)
     {
-        // GetComponentsInChildren skips inactive objects by default, so inactive descendants are
-        // not activated.
-        var childTransforms = t.GetComponentsInChildren<Transform>().Except(new Transform[] { t });
+        // GetComponentsInChildren is asked to include inactive objects, so inactive descendants are
+        // activated too.
+        var childTransforms = t.GetComponentsInChildren<Transform>(true).Except(new Transform[] { t });
         foreach (var childTransform in childTransforms)
         {
             childTransform.gameObject.SetActive(true);
