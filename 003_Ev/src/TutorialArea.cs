@@ -253,7 +253,7 @@ public class TutorialMgr : UnityEngine.MonoBehaviour
             DestroyImmediate( m_Tutorial.gameObject );
             m_Tutorial = null;
 
-            AssetBundleMgr.instance.UnLoad( "xml_" + m_CurrentTutorialName );
+            AssetBundleMgr.instance.UnLoad( "xml_tu_" + m_CurrentTutorialName );
         }
 
         m_CurrentTutorialName = string.Empty;
