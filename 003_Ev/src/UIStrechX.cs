@@ -16,10 +16,6 @@ public class UIStrechX : MonoBehaviour
     {
         fMyScaleX = transform.localScale.x;
 
-        GameScreenWidth = Screen.width;
-
-        GameScreenHeight = Screen.height;
-
         // 유니티 게임 내 스케일 로직에 사용되는 수치
         // 1280 * 720 은 16:9 이므로
         // GameScreenWidth / W = 16
