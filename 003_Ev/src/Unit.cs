@@ -1570,8 +1570,8 @@ public class Unit : MonoBehaviour
 		m_HPRecovery	= m_UnitInfo.hpRecovery;
 
 		// Enchants are rebuilt only if at least one slot is set. Raid modes allow 2 slots, others
-		// 3. A source array of length ≤ count is cut to length-1: with length 3 outside raid, only
-		// 2 slots are read. Each used slot i takes the skill of enchant_info whose enchant_id
+		// 3. A source array of length ≤ count limits count to its length: with length 3 outside
+		// raid, all 3 slots are read. Each used slot i takes the skill of enchant_info whose enchant_id
 		// equals i, not the stored value.
 		if (m_UnitInfo.enchantIds != null)
 		{
@@ -1581,7 +1581,7 @@ public class Unit : MonoBehaviour
 				int count = GameMain.instance.gameSubType == GameSubTypes.Raid || GameMain.instance.gameSubType == GameSubTypes.RaidAuto ? 2 : 3;
 				if (m_UnitInfo.enchantIds.Length <= count)
 				{
-					count = m_UnitInfo.enchantIds.Length - 1;
+					count = m_UnitInfo.enchantIds.Length;
 				}
 				for (int i = 1; i <= count; i++)
 				{
