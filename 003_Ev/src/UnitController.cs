@@ -405,9 +405,9 @@ public class UnitController : MonoBehaviour {
 	public void AddForce(Vector3 force) {
 		// This moves the transform directly, bypassing the CharacterController and the walkability
 		// check.
-		Vector3 pos = transform.position;
+		Vector3 pos = m_Unit.transform.position;
 		pos += force;
-		transform.position = pos;
+		m_Unit.transform.position = pos;
 	}
 
 	// 주어진 위치까지 이동하는 경로를 만든다 
@@ -598,7 +598,7 @@ public class UnitController : MonoBehaviour {
 			// The path is claimed so the pool keeps it. The previous claim is released below, and
 			// it is released at once when gizmos are off.
 			p.Claim(this);
-			this.lastCompletedVectorPath = p.vectorPath;
+			this.lastCompletedVectorPath = new List<Vector3>(p.vectorPath);
 
 			if (this.lastCompletedVectorPath.Count > 1) {
 				// The first waypoint is replaced by the current position, so the first segment in
