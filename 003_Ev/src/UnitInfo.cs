@@ -1672,6 +1672,11 @@ public class UnitInfo
         // Only the fields listed here are copied. Every other field keeps its constructor default
         // in the copy: blessId is -1, the speeds are 1.0f, and the resistances are false.
         copy.characteruid           = unitInfo.characteruid;    // キャラユニークID
+        copy.characterId            = unitInfo.characterId;
+        copy.weaponId               = unitInfo.weaponId;
+        copy.armorId                = unitInfo.armorId;
+        copy.MaxLevel               = unitInfo.MaxLevel;
+        copy.transcendence          = unitInfo.transcendence;
         copy.prefabName             = unitInfo.prefabName;      // プレハブ名
         copy.charFsmId              = unitInfo.charFsmId;
         copy.unitInfoId             = unitInfo.unitInfoId;      // ユニットID、CHARACTERID
