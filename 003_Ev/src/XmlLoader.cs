@@ -108,11 +108,13 @@ public class XmlLoader
 		// GetFields with no flags returns only public fields, so private fields and properties are
 		// never filled.
 		var fs = cur.GetType().GetFields();
+		XElement root = element;
 		foreach ( var sf in fs )
 		{
 			var attrs = sf.GetCustomAttributes( false );
 			foreach ( var attr in attrs )
 			{
+				element = root;
 				if ( attr is XmlOperator.XmlValueSet )
 				{
 					var setAttr = attr as XmlOperator.XmlValueSet;
