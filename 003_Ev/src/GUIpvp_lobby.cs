@@ -529,13 +529,13 @@ public class GUIpvp_lobby : UIRootEx
 
             // An entry with rank -1 logs an error and returns before the score label is updated,
             // so that label keeps its previous text.
-            if(item.rank == -1)
+            if(item != null && item.rank == -1)
             {
                 DebugFileLogger.LogError("userRank == -1");
                 return;
             }
 
-            if(item.rank == 0)
+            if(item == null || item.rank == 0)
             {
                 SetLabel("pvp_lobby/AnchorCenter/pnl_Center/grp_left/grp_my_rank/grp_rank/lbl_rank_count", " - ");
             }
