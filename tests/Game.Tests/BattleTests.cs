@@ -250,6 +250,26 @@ public class BattleTests : IClassFixture<LobbyRun>
             "not back in the dungeon; state " + GameRun.State());
     }
 
+    // The fail dialog after stage 3 is lost: its grow-stronger help (a custom popup) closes with its own button and
+    // opens again after that; its earlier-stage button goes to stage 2's ready screen.
+    [Fact]
+    public void TheFailDialogsHelpClosesAndItsEarlierStageButtonGoesBack()
+    {
+        EnterStage(3);
+        Assert.True(GameRun.RunUntil(() => Shown("ingame/AnchorCenter/dlg_ingame_die"), 1500), "no die dialog");
+        Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_die_cancel", () => Result(false) && Shown("ingame/AnchorCenter/dlg_ingame_fail/btn_ingame_fail_before"), 900), "no fail dialog");
+        Func<bool> help = () => PopupMgr.instance.customDialog != null && PopupMgr.instance.customDialog.gameObject.activeInHierarchy;
+        for (int i = 0; i < 2; i++)
+        {
+            Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_fail_grow_strong", help), "the help did not open");
+            Assert.True(GameRun.TapAndRunUntil("dlg_grow_strong/btn_grow_strong_close", () => !help()), "the help did not close");
+        }
+        Assert.True(GameRun.TapAndRunUntil("ingame/btn_ingame_fail_before", () => GameRun.State() == GameStateTypes.AdventureReady
+            && GameStateMgr.instance.currentGameState.uiRoot != null && GameStateMgr.instance.currentGameState.uiRoot.canAcceptEvent, 600),
+            "not at the earlier stage's ready screen; state " + GameRun.State());
+        Assert.Equal(2, GameMain.instance.currentStage.stageID);
+    }
+
     // Ends a won stage by its dialogs, back to the dungeon.
     private static void FinishWin()
     {
