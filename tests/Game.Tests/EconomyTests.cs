@@ -105,6 +105,19 @@ public class EconomyTests : IClassFixture<LobbyRun>
         Assert.Equal(run.Account.wallet.silver, Wallet.silver);
     }
 
+    // G1: an element gift past the element cap stays in the box, and the box says the elements are full.
+    [Fact]
+    public void ElementGiftPastTheCapIsKeptAndShown()
+    {
+        lego.Gift gift = AddGift(lego.GIFT_TYPE.GIFT_TYPE_ELEMENT, GameMain.instance.clientInfo.maxelement + 1, 1);
+        OpenGiftBox(gift);
+        UIRootEx box = GameStateMgr.instance.currentGameState.uiRoot;
+        bool shown = GameRun.TapAndRunUntil("itm_gift_box_list$" + gift.giftboxuid + "/btn_gift", () => box.GetObject("giftbox/AnchorCenter/dlg_no_btn").activeInHierarchy);
+        bool kept = run.Account.gifts.Remove(gift);
+        Assert.True(shown && kept, "the gift was taken past the element cap");
+        Assert.Equal(GameMain.instance.GetLocaleString(7090014), box.GetObject("giftbox/AnchorCenter/dlg_no_btn/lbl_notice").GetComponent<UILabel>().text);
+    }
+
     // G3: a draw of the character gacha takes its price and gives a character that a draw over the gacha tables'
     // weights picked, new in the player's state and the game's, shown in the gacha view; the equipment gacha gives
     // new equipment the same way.

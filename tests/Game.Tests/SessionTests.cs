@@ -116,6 +116,21 @@ public class SessionTests
         }
     }
 
+    // A8: a nickname typed with spaces around it logs in with the name the checks passed, without the spaces.
+    [Fact]
+    public void NicknameTypedWithSpacesAroundLogsInWithoutThem()
+    {
+        using (GameRun run = Run(server => server.AskNickname = true))
+        {
+            Assert.True(GameRun.RunUntil(() => ViewShown(Dalrivik.WebViewType.EULA), 1800), "no EULA view; " + run.ServerLog());
+            GameRun.Tap("agree/btn_agree");
+            var taps = new System.Collections.Generic.Queue<string>(new[] { "nickname/input_nick= Rookie ", "nickname/btn_ok" });
+            Player.Program.Run(300, taps, () => taps.Count == 0 && GameRun.State() == GameStateTypes.Waiting, s => { });
+            Assert.True(GameRun.State() == GameStateTypes.Waiting, "no login; " + run.ServerLog());
+            Assert.Equal("Rookie", run.Account.nickname);
+        }
+    }
+
     // A8: disagreeing with the EULA quits the game; no account is made.
     [Fact]
     public void DisagreeingWithTheEulaQuits()
