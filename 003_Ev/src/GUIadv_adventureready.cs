@@ -1794,10 +1794,12 @@ public class GUIadv_adventureready : UIRootEx
 
     /// <summary>
     /// Party slots are 1-based on the wire, so slot 0 is sent as 1. Bench uids are copied only when
-    /// positive, so empty bench positions keep their earlier values.
+    /// positive into a fresh party, so empty bench positions stay empty.
     /// </summary>
     public void PartyUnitSetting()
     {
+        m_TempParty = new Party();
+
         m_TempParty.slot = ((byte)(GameMain.instance.currentPartySlot+ 1));//0index보정
 
         // The leader must be set. Unlike the benches, it is not null-checked.
