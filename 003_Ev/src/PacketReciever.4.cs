@@ -511,7 +511,6 @@ public partial class PacketReciever : MonoBehaviour
             GameMain.instance.combineResultCharacter.awaken = rCombinras.character.awaken;
             GameMain.instance.combineResultCharacter.weapon = rCombinras.character.weaponuid;
             GameMain.instance.combineResultCharacter.weaponId = rCombinras.character.weapon_id;
-            GameMain.instance.combineResultCharacter.baseWeaponId = (int)rCombinras.character.weaponuid;
             GameMain.instance.combineResultCharacter.armor = rCombinras.character.armoruid;
             GameMain.instance.combineResultCharacter.armorId = rCombinras.character.armor_id;
             GameMain.instance.combineResultCharacter.accessory1 = rCombinras.character.accessoryuid1;
@@ -534,6 +533,7 @@ public partial class PacketReciever : MonoBehaviour
                 return;
             }
             
+            GameMain.instance.combineResultCharacter.baseWeaponId = charMaster.base_weapon_id;
             GameMain.instance.combineResultCharacter.skillNormal1 = charMaster.skill_normal1;
             GameMain.instance.combineResultCharacter.skillNormal2 = charMaster.skill_normal2;
             GameMain.instance.combineResultCharacter.skillNormal3 = charMaster.skill_normal3;
