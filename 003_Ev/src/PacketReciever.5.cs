@@ -105,10 +105,12 @@ public partial class PacketReciever : MonoBehaviour
 
 			rAwaken.element.Each(x =>
 			{
-				// FindIndex returns -1 when the element id is unknown, and indexing with -1
-				// throws; every element in the reply is expected to exist locally already.
+				// An element id absent from m_ElementDatas is skipped.
 				var index = GameMain.instance.m_ElementDatas.FindIndex(y => y.elementid == x.element_id);
-				GameMain.instance.m_ElementDatas[index].count = x.count;
+				if (index > -1)
+				{
+					GameMain.instance.m_ElementDatas[index].count = x.count;
+				}
 			});
 
 
