@@ -267,7 +267,10 @@ public partial class PacketReciever : MonoBehaviour
 				eleList.Each(x => {
 					if(currentElementCount < GameMain.instance.clientInfo.maxelement) {
 						var elementIndex = GameMain.instance.m_ElementDatas.FindIndex(y => y.elementid == x.element_id);
-						GameMain.instance.m_ElementDatas[elementIndex].count++;
+						if (elementIndex < 0)
+							GameMain.instance.m_ElementDatas.Add(new ElementData { elementid = x.element_id, count = 1 });
+						else
+							GameMain.instance.m_ElementDatas[elementIndex].count++;
 						GameMain.instance.rewardItemsId.Add(x.element_id);
 						GameMain.instance.rewardItemsType.Add(lego.GIFT_TYPE.GIFT_TYPE_ELEMENT);
 						GameMain.instance.rewardItemsName.Add(GameMain.instance.gameData.element.Where(y => y.element_id == x.element_id).Select(y => y.element_icon_name).FirstOrDefault());
@@ -372,9 +375,11 @@ public partial class PacketReciever : MonoBehaviour
 			// count reaches maxelement.
 			if(currentElementCount < GameMain.instance.clientInfo.maxelement) {
 				var elementIndex = GameMain.instance.m_ElementDatas.FindIndex(x => x.elementid == eleData.element_id);
-				// FindIndex returns -1 when the player holds no entry for this element; the index
-				// is used as is.
-				GameMain.instance.m_ElementDatas[elementIndex].count++;
+				// An element the player holds no entry for is added.
+				if (elementIndex < 0)
+					GameMain.instance.m_ElementDatas.Add(new ElementData { elementid = eleData.element_id, count = eleData.count });
+				else
+					GameMain.instance.m_ElementDatas[elementIndex].count++;
 				GameMain.instance.rewardPot = new RewardPot
 				{
 					id = eleData.element_id,
