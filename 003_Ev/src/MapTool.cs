@@ -2677,29 +2677,29 @@ public class MapTool : MonoBehaviour
         writer.WriteEndElement();
 
         writer.WriteStartElement("Position", string.Empty);
-        // "{0:f}" writes two decimals in the current culture, for example 1.234 becomes "1.23".
+        // "{0:f}" writes two decimals in the invariant culture, for example 1.234 becomes "1.23".
         // Precision past two places is lost on save and not restored on load.
-        writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", mapValues.position.x, mapValues.position.y, mapValues.position.z));
+        writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", mapValues.position.x, mapValues.position.y, mapValues.position.z));
         writer.WriteEndElement();
 
         writer.WriteStartElement("Scale", string.Empty);
-        writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", mapValues.localScale.x, mapValues.localScale.y, mapValues.localScale.z));
+        writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", mapValues.localScale.x, mapValues.localScale.y, mapValues.localScale.z));
         writer.WriteEndElement();
 
         writer.WriteStartElement("Rotation", string.Empty);
-        writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", mapValues.localEulerAngles.x, mapValues.localEulerAngles.y, mapValues.localEulerAngles.z));
+        writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", mapValues.localEulerAngles.x, mapValues.localEulerAngles.y, mapValues.localEulerAngles.z));
         writer.WriteEndElement();
 
         writer.WriteStartElement("Depth", string.Empty);
-        writer.WriteAttributeString("Value", string.Format("{0:f}", pickingPlane.transform.position.z));
+        writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f}", pickingPlane.transform.position.z));
         writer.WriteEndElement();
 
         writer.WriteStartElement("Min", string.Empty);
-        writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", mapSize[(int)MinMax.Min].x, mapSize[(int)MinMax.Min].y, mapSize[(int)MinMax.Min].z));
+        writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", mapSize[(int)MinMax.Min].x, mapSize[(int)MinMax.Min].y, mapSize[(int)MinMax.Min].z));
         writer.WriteEndElement();
 
         writer.WriteStartElement("Max", string.Empty);
-        writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", mapSize[(int)MinMax.Max].x, mapSize[(int)MinMax.Max].y, mapSize[(int)MinMax.Max].z));
+        writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", mapSize[(int)MinMax.Max].x, mapSize[(int)MinMax.Max].y, mapSize[(int)MinMax.Max].z));
         writer.WriteEndElement();
 
         writer.WriteEndElement();
@@ -2711,11 +2711,11 @@ public class MapTool : MonoBehaviour
         Transform value = m_Camera.transform;
 
         writer.WriteStartElement("Position", string.Empty);
-        writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", value.position.x, value.position.y, value.position.z));
+        writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", value.position.x, value.position.y, value.position.z));
         writer.WriteEndElement();
 
         writer.WriteStartElement("Rotation", string.Empty);
-        writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", value.localEulerAngles.x, value.localEulerAngles.y, value.localEulerAngles.z));
+        writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", value.localEulerAngles.x, value.localEulerAngles.y, value.localEulerAngles.z));
         writer.WriteEndElement();
 
         writer.WriteEndElement();
@@ -2758,11 +2758,11 @@ public class MapTool : MonoBehaviour
             writer.WriteEndElement();
 
             writer.WriteStartElement("Position", string.Empty);
-            writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", value2.transform.position.x, value2.transform.position.y, value2.transform.position.z));
+            writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", value2.transform.position.x, value2.transform.position.y, value2.transform.position.z));
             writer.WriteEndElement();
 
             writer.WriteStartElement("Scale", string.Empty);
-            writer.WriteAttributeString("Value", string.Format("{0:f},{1:f},{2:f}", value2.transform.localScale.x, value2.transform.localScale.y, value2.transform.localScale.z));
+            writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f},{1:f},{2:f}", value2.transform.localScale.x, value2.transform.localScale.y, value2.transform.localScale.z));
             writer.WriteEndElement();
 
             writer.WriteStartElement("MapPointType", string.Empty);
@@ -2982,7 +2982,7 @@ public class MapTool : MonoBehaviour
             writer.WriteStartElement("Offset", string.Empty);
             // This format puts a space after each comma, unlike the map and point vectors. The
             // reader must accept both forms.
-            writer.WriteAttributeString("Value", string.Format("{0:f}, {1:f}, {2:f}", value2.mapDecalInfo.offset.x, value2.mapDecalInfo.offset.y, value2.mapDecalInfo.offset.z));
+            writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f}, {1:f}, {2:f}", value2.mapDecalInfo.offset.x, value2.mapDecalInfo.offset.y, value2.mapDecalInfo.offset.z));
             writer.WriteEndElement();
 
             writer.WriteStartElement("LookType", string.Empty);
@@ -3008,11 +3008,11 @@ public class MapTool : MonoBehaviour
             writer.WriteEndElement();
 
             writer.WriteStartElement("Offset", string.Empty);
-            writer.WriteAttributeString("Value", string.Format("{0:f}, {1:f}, {2:f}", value2.mapEffectInfo.offset.x, value2.mapEffectInfo.offset.y, value2.mapEffectInfo.offset.z));
+            writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f}, {1:f}, {2:f}", value2.mapEffectInfo.offset.x, value2.mapEffectInfo.offset.y, value2.mapEffectInfo.offset.z));
             writer.WriteEndElement();
 
             writer.WriteStartElement("Scale", string.Empty);
-            writer.WriteAttributeString("Value", string.Format("{0:f}, {1:f}, {2:f}", value2.mapEffectInfo.scale.x, value2.mapEffectInfo.scale.y, value2.mapEffectInfo.scale.z));
+            writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f}, {1:f}, {2:f}", value2.mapEffectInfo.scale.x, value2.mapEffectInfo.scale.y, value2.mapEffectInfo.scale.z));
             writer.WriteEndElement();
 
             writer.WriteStartElement("LookType", string.Empty);
@@ -3042,11 +3042,11 @@ public class MapTool : MonoBehaviour
             writer.WriteEndElement();
 
             writer.WriteStartElement("Offset", string.Empty);
-            writer.WriteAttributeString("Value", string.Format("{0:f}, {1:f}, {2:f}", value2.mapObjectInfo.offset.x, value2.mapObjectInfo.offset.y, value2.mapObjectInfo.offset.z));
+            writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f}, {1:f}, {2:f}", value2.mapObjectInfo.offset.x, value2.mapObjectInfo.offset.y, value2.mapObjectInfo.offset.z));
             writer.WriteEndElement();
 
             writer.WriteStartElement("Scale", string.Empty);
-            writer.WriteAttributeString("Value", string.Format("{0:f}, {1:f}, {2:f}", value2.mapObjectInfo.scale.x, value2.mapObjectInfo.scale.y, value2.mapObjectInfo.scale.z));
+            writer.WriteAttributeString("Value", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f}, {1:f}, {2:f}", value2.mapObjectInfo.scale.x, value2.mapObjectInfo.scale.y, value2.mapObjectInfo.scale.z));
             writer.WriteEndElement();
 
             writer.WriteStartElement("LookType", string.Empty);
