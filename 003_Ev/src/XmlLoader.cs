@@ -287,14 +287,14 @@ public class XmlLoader
             // Parentheses are stripped, so "(1, 2, 3)" becomes 1, 2 and 3. Extra numbers are
             // ignored.
             cur = reg.Replace(cur, "$1");
-            var numbers = cur.Split(',').Select(v => Convert.ToSingle(v)).ToArray();
+            var numbers = cur.Split(',').Select(v => Convert.ToSingle(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
             return new UnityEngine.Vector3(numbers[0],numbers[1],numbers[2]);
         }
         else if(targetType == typeof(UnityEngine.Color))
         {
             var colorReg = new System.Text.RegularExpressions.Regex(@"\(([^)]*)\)");
             cur = colorReg.Replace(cur, "$1");
-            var colorValueList = cur.Split(',').Select(v => Convert.ToSingle(v)).ToArray();
+            var colorValueList = cur.Split(',').Select(v => Convert.ToSingle(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
             // A colour needs exactly four parts (r, g, b, a). Any other count gives null.
             if(colorValueList.Length != 4)
             {
