@@ -214,7 +214,7 @@ public class JobsTests
     }
 }
 
-// The texts of the refusals (issue 33), one of each kind, as the Player reaches them from the lobby's account: the
+// The texts of the refusals, one of each kind, as the Player reaches them from the lobby's account: the
 // server's refusal shown by its result name (the PvP entry with no PvP party: ENTER_FORCE_FIGHT_PARTY_NOT_MATCH_ERROR
 // through GameMain.GetNetworkLocale), a LocalizingTextIndex member that was filled in (upper reinforce on a 1-star
 // character: ReinforceUpperLowRarityMessage) and a client notice of the screen (putting on with nothing chosen: 7020215

@@ -140,7 +140,7 @@ public class ManualBattleTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.RunUntil(() => attacker.curHP < attacker.curMaxHP, 300), "the leader never hit back; leader " + Action(leader));
     }
 
-    // Two Players in one raid room (issue 23): this one opens a room (btn_fast); a second Player process given this
+    // Two Players in one raid room: this one opens a room (btn_fast); a second Player process given this
     // server (--server) joins it and readies; this chief starts; each touches the boss, their leaders fight it (the
     // chief's client reports the hits), NGameClear; each goes back by the result and the room to the lobby (QRaidOut).
     [Fact]
