@@ -29,7 +29,7 @@ public class RaidLobbyState : GameState
 			Client.SendTCP(raidOut);
 			Client.EndTCP();
 		}
-		((MonoBehaviour)this).StartCoroutineEx("WaitForLoadUIRoot", (System.Action)null, (System.Action)null);
+		this.StartCoroutineEx("WaitForLoadUIRoot", (System.Action)null, (System.Action)null);
 		// The kick countdown restarts at 30 on every entry.
 		GameMain.instance.remainTimeForKick = 30;
 		TutorialMgr.instance.StartTutorial(TutorialNames.RaidReady.ToString());
@@ -39,9 +39,9 @@ public class RaidLobbyState : GameState
 	{
 		base.OnLeave(nextState);
 		GUIMgr.instance.UnLoad("raid_lobby");
-		if ((Object)null != (Object)uiRoot)
+		if (null != uiRoot)
 		{
-			Object.DestroyImmediate((Object)((Component)uiRoot).gameObject);
+			Object.DestroyImmediate(uiRoot.gameObject);
 		}
 	}
 
@@ -49,11 +49,11 @@ public class RaidLobbyState : GameState
 	{
 		// The lobby screen loads asynchronously, so the screen handle is read only after uiRoot is
 		// set.
-		yield return new WaitForCondition((System.Func<bool>)(() => (Object)uiRoot != (Object)null));
-		m_GUIraidlobby = (object)uiRoot as GUIraid_lobby;
-		if ((Object)null == (Object)m_GUIraidlobby)
+		yield return new WaitForCondition(() => uiRoot != null);
+		m_GUIraidlobby = uiRoot as GUIraid_lobby;
+		if (null == m_GUIraidlobby)
 		{
-			DebugFileLogger.LogError((object)"null == m_GUIraidlobby");
+			DebugFileLogger.LogError("null == m_GUIraidlobby");
 			yield break;
 		}
 		if (GameMain.instance.isKick)
@@ -70,11 +70,11 @@ public class RaidLobbyState : GameState
 	{
 		if (string.IsNullOrEmpty(GameMain.instance.raidServerIP))
 		{
-			DebugFileLogger.LogError((object)"Not Set Raid Server IP");
+			DebugFileLogger.LogError("Not Set Raid Server IP");
 		}
 		else if (string.IsNullOrEmpty(GameMain.instance.raidToken))
 		{
-			DebugFileLogger.LogError((object)"Not Set Raid Token");
+			DebugFileLogger.LogError("Not Set Raid Token");
 		}
 	}
 
@@ -86,7 +86,7 @@ public class RaidLobbyState : GameState
 			bool connected = Client.instance.StartTCP(GameMain.instance.raidServerIP, GameMain.instance.raidServerPort, new RaidSocketDisconnectadapter());
 			if (!connected)
 			{
-				DebugFileLogger.LogError((object)"Failed Connect to Raid Server");
+				DebugFileLogger.LogError("Failed Connect to Raid Server");
 				return;
 			}
 		}
@@ -97,18 +97,18 @@ public class RaidLobbyState : GameState
 
 	public void RaidInviteLogIn()
 	{
-		((MonoBehaviour)this).StartCoroutineEx("WaitForRaidInviteLogIn", (System.Action)null, (System.Action)null);
+		this.StartCoroutineEx("WaitForRaidInviteLogIn", (System.Action)null, (System.Action)null);
 	}
 
 	private IEnumerator WaitForRaidInviteLogIn()
 	{
 		// Invitation login waits for the same screen as entry, so it may run before or after
 		// WaitForLoadUIRoot finishes.
-		yield return new WaitForCondition((System.Func<bool>)(() => (Object)uiRoot != (Object)null));
-		m_GUIraidlobby = (object)uiRoot as GUIraid_lobby;
-		if ((Object)null == (Object)m_GUIraidlobby)
+		yield return new WaitForCondition(() => uiRoot != null);
+		m_GUIraidlobby = uiRoot as GUIraid_lobby;
+		if (null == m_GUIraidlobby)
 		{
-			DebugFileLogger.LogError((object)"null == m_GUIraidlobby");
+			DebugFileLogger.LogError("null == m_GUIraidlobby");
 			yield break;
 		}
 		m_GUIraidlobby.RaidInviteLogIn();
