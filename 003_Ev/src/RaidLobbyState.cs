@@ -13,11 +13,11 @@ public class RaidLobbyState : GameState
 	{
 		base.OnEnter(prevState);
 		GameMain.instance.PartySlotChangeOnly(0);
-		GameMain.instance.raidEnterType = (JoinState)1;
-		GameMain.instance.raidRoomInfo.state = (RoomState)1;
+		GameMain.instance.raidEnterType = JoinState.MAKE_ROOM;
+		GameMain.instance.raidRoomInfo.state = RoomState.ROOM_CLOSE;
 		GameMain.instance.readyToStart = false;
 		// Auto mode takes sub type 10, manual takes 6.
-		GameMain.instance.gameSubType = (GameSubTypes)(GameMain.instance.isRaidAuto ? 10 : 6);
+		GameMain.instance.gameSubType = GameMain.instance.isRaidAuto ? GameSubTypes.RaidAuto : GameSubTypes.Raid;
 		GameMain.instance.canStartRaid = false;
 		GameMain.instance.isReadyRaid = false;
 		// Any open battle-server link is closed on entry: ping stops first, then the leave message
