@@ -13,19 +13,19 @@ public class BitPack
     /// </summary>
     public void Add(int index)
     {
-        int i = ((int)2 << index);
+        int i = (2 << index);
         m_Value |= i;
     }
 
     public void Remove(int index)
     {
-        int i = ((int)2 << index);
+        int i = (2 << index);
         m_Value &= ~i;
     }
 
     public bool Is(int index)
     {
-        int i = ((int)2 << index);
+        int i = (2 << index);
         return (m_Value & i) > 0 ? true : false;
     }
 

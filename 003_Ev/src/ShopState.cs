@@ -78,7 +78,7 @@ public class ShopState : GameState
 		if(vipGrade == 10)
 		{
 			guiShop.GetObject("shop/AnchorCenter/pnl_Center/grp_vip_info/prb_vip_bar/Foreground").GetComponent<UISprite>().fillAmount 
-				= (float)1;
+				= 1f;
 			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/prb_vip_bar/lbl_vip_point", "Max");
 
 			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/lbl_vip_info", GameMain.instance.GetLocaleString((int)LocalizingTextIndex.VIPCOLLECTION_HELPTEXT));

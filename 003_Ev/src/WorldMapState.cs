@@ -198,7 +198,7 @@ public class WorldMapState : GameState
 
 			GUIMgr.instance.LoadItem(worldItemName.ToString(), x => OnLoadCompleteWorldMapItem (x));	
 			
-			worldItmeNum += (int)1;
+			worldItmeNum += 1;
 		}
 	}
 	

@@ -25,7 +25,7 @@ namespace Ev
                     a.Add(o);
 
             a.Add(n);
-            return (object)a.ToArray(type) as object[];
+            return a.ToArray(type) as object[];
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Ev
                     a.Add(o);
 
             a.RemoveAt(index);
-            return (object)a.ToArray(type) as object[];
+            return a.ToArray(type) as object[];
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Ev
                     a.Add(o);
 
             a.Remove(n);
-            return (object)a.ToArray(type) as object[];
+            return a.ToArray(type) as object[];
         }
 
         /// <summary>
