@@ -27,19 +27,19 @@ public class RaidInviteDialog : UIRootEx
 			DebugFileLogger.LogError("assetBundlePath is null or empty");
 			return;
 		}
-		string str = string.Format("{0}raidinvite.txt", assetBundlePath);
-		if (string.IsNullOrEmpty(str))
+		string raidInviteFilePath = string.Format("{0}raidinvite.txt", assetBundlePath);
+		if (string.IsNullOrEmpty(raidInviteFilePath))
 		{
 			DebugFileLogger.LogError("raidInviteFilePath is null or empty");
 			return;
 		}
-		FileInfo fileInfo = new FileInfo(str);
+		FileInfo fileInfo = new FileInfo(raidInviteFilePath);
 		if (!fileInfo.Exists)
 		{
 			DebugFileLogger.Log("false == assetBundlePathFileInfo.Exists");
 			return;
 		}
-		File.Delete(str);
+		File.Delete(raidInviteFilePath);
 	}
 
 	public override void Initialize()
@@ -65,13 +65,13 @@ public class RaidInviteDialog : UIRootEx
 			DebugFileLogger.LogError("assetBundlePath is null or empty");
 			return false;
 		}
-		string str = string.Format("{0}raidinvite.txt", assetBundlePath);
-		if (string.IsNullOrEmpty(str))
+		string raidInviteFilePath = string.Format("{0}raidinvite.txt", assetBundlePath);
+		if (string.IsNullOrEmpty(raidInviteFilePath))
 		{
 			DebugFileLogger.Log("raidinviteFilePath is null or empty");
 			return false;
 		}
-		FileInfo fileInfo = new FileInfo(str);
+		FileInfo fileInfo = new FileInfo(raidInviteFilePath);
 		if (!fileInfo.Exists)
 		{
 			return false;
@@ -81,48 +81,48 @@ public class RaidInviteDialog : UIRootEx
 		{
 			return false;
 		}
-		FileStream fileStream = new FileStream(str, FileMode.Open, FileAccess.Read);
-		byte[] numArray = new byte[fileStream.Length];
-		fileStream.Read(numArray, 0, (int)fileStream.Length);
+		FileStream fileStream = new FileStream(raidInviteFilePath, FileMode.Open, FileAccess.Read);
+		byte[] bytes = new byte[fileStream.Length];
+		fileStream.Read(bytes, 0, (int)fileStream.Length);
 		fileStream.Close();
-		string str1 = System.Text.Encoding.UTF8.GetString(numArray);
-		if (string.IsNullOrEmpty(str1))
+		string raidInviteString = System.Text.Encoding.UTF8.GetString(bytes);
+		if (string.IsNullOrEmpty(raidInviteString))
 		{
 			DebugFileLogger.Log("raidInviteString is null or empty");
 			return false;
 		}
 		// A file without the separator is deleted so it is not read again.
-		if (!str1.Contains("$$"))
+		if (!raidInviteString.Contains("$$"))
 		{
 			DebugFileLogger.Log("!message.Contains($$)");
 			this.DeleteFile();
 			return false;
 		}
 		this.raidInviteMessage = string.Empty;
-		string[] strArrays = str1.Split(new string[] { "$$" }, StringSplitOptions.None);
-		DebugFileLogger.Log(string.Format("splitStr0 = {0}", strArrays[0]));
-		DebugFileLogger.Log(string.Format("splitStr1 = {0}", strArrays[1]));
-		if (strArrays == null || strArrays.Count<string>() == 0)
+		string[] splitStr = raidInviteString.Split(new string[] { "$$" }, StringSplitOptions.None);
+		DebugFileLogger.Log(string.Format("splitStr0 = {0}", splitStr[0]));
+		DebugFileLogger.Log(string.Format("splitStr1 = {0}", splitStr[1]));
+		if (splitStr == null || splitStr.Count<string>() == 0)
 		{
 			DebugFileLogger.LogError("splitStr == null || splitStr.Count() == 0");
 			return false;
 		}
 		GameMain.instance.raidInviteCondition = false;
-		string[] strArrays1 = strArrays[1].Split(new char[] { ',' });
-		if (strArrays1 == null || strArrays1.Count<string>() == 0)
+		string[] raidInfo = splitStr[1].Split(new char[] { ',' });
+		if (raidInfo == null || raidInfo.Count<string>() == 0)
 		{
 			DebugFileLogger.LogError("raidIngo == null || raidIngo.Count() == 0");
 			return false;
 		}
-		this.raidInviteMessage = strArrays[0];
+		this.raidInviteMessage = splitStr[0];
 		// Fields are reset first, so a parse exception leaves them zero or empty instead of
 		// holding an older invite.
 		GameMain.instance.raidInviteInfo.friendUid = 0UL;
 		GameMain.instance.raidInviteInfo.ip = string.Empty;
 		GameMain.instance.raidInviteInfo.port = 0;
-		GameMain.instance.raidInviteInfo.friendUid = ulong.Parse(strArrays1[0]);
-		GameMain.instance.raidInviteInfo.ip = strArrays1[1];
-		GameMain.instance.raidInviteInfo.port = int.Parse(strArrays1[2]);
+		GameMain.instance.raidInviteInfo.friendUid = ulong.Parse(raidInfo[0]);
+		GameMain.instance.raidInviteInfo.ip = raidInfo[1];
+		GameMain.instance.raidInviteInfo.port = int.Parse(raidInfo[2]);
 		DebugFileLogger.Log(string.Format("friendUid = {0} ip = {1} port = {2}", GameMain.instance.raidInviteInfo.friendUid.ToString(), GameMain.instance.raidInviteInfo.ip, GameMain.instance.raidInviteInfo.port.ToString()));
 		return true;
 	}
@@ -165,10 +165,10 @@ public class RaidInviteDialog : UIRootEx
 	{
 		// Local clock changes can shift this age; a file time in the future gives a negative span
 		// and passes.
-		TimeSpan utcNow = DateTime.UtcNow - dt_last_modified;
-		DebugFileLogger.Log(string.Concat("endTime.Minutes : ", utcNow.Minutes));
+		TimeSpan age = DateTime.UtcNow - dt_last_modified;
+		DebugFileLogger.Log(string.Concat("endTime.Minutes : ", age.Minutes));
 		// TotalMinutes is compared, not Minutes, so a file an hour old is still rejected.
-		if (utcNow.TotalMinutes >= 5)
+		if (age.TotalMinutes >= 5)
 		{
 			return false;
 		}
