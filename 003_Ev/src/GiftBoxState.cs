@@ -193,12 +193,12 @@ public class GiftBoxState : GameState
         // List.Sort is unstable.
         GameMain.instance.giftInfoList.Sort((GiftInfo lhs, GiftInfo rhs) =>
         {
-            int num = lhs.gettime.CompareTo(rhs.gettime);
-            if (num != 0)
+            int order = lhs.gettime.CompareTo(rhs.gettime);
+            if (order != 0)
             {
-                return -num;
+                return -order;
             }
-            return num;
+            return order;
         }
         );
         this.CompleteGiftList();
@@ -255,12 +255,12 @@ public class GiftBoxState : GameState
         // already lost "(Clone)", so its name is left as it is.
         itm_object.name = itm_object.name.Replace("(Clone)", "$" + giftInfo.giftboxuid.ToString());
         UIRootEx component = itm_object.GetComponent<UIRootEx>();
-        UIPanel component2 = itm_object.GetComponent<UIPanel>();
-        if (component2 != null)
+        UIPanel panel = itm_object.GetComponent<UIPanel>();
+        if (panel != null)
         {
             // Each item's own UIPanel is removed so the item draws under the grid's clipped panel
             // instead of as a separate panel.
-            UnityEngine.Object.DestroyImmediate(component2);
+            UnityEngine.Object.DestroyImmediate(panel);
         }
         if (null != component)
         {
@@ -509,11 +509,11 @@ public class GiftBoxState : GameState
         }
         else
         {
-            int num = Enumerable.Count<GameObject>(this.selectObject);
-            for (int i = 0; i < num; i++)
+            int count = Enumerable.Count<GameObject>(this.selectObject);
+            for (int i = 0; i < count; i++)
             {
                 // The objects are destroyed but their list slots stay, so the count check never
-                // breaks out early and all num entries are visited.
+                // breaks out early and all count entries are visited.
                 UnityEngine.Object.DestroyImmediate(this.selectObject[i]);
                 if (this.selectObject.Count == 0)
                 {
