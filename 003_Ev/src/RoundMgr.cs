@@ -471,13 +471,13 @@ public class RoundMgr : MonoBehaviour
 		GameRoomState gameRoomState = GameStateMgr.instance.currentGameState as GameRoomState;
 		if(gameRoomState != null)
 		{
-			GUIingame gUIIngame = (GUIingame)gameRoomState.uiRoot;
+			GUIingame guiIngame = (GUIingame)gameRoomState.uiRoot;
 	        
-			if(gUIIngame != null)
+			if(guiIngame != null)
 			{
-				if(CoroutineEx.IsCoroutineEx(gUIIngame, "ChangeCooltimeNow"))
+				if(CoroutineEx.IsCoroutineEx(guiIngame, "ChangeCooltimeNow"))
 				{
-                    CoroutineEx.StopCoroutineEx(gUIIngame, "ChangeCooltimeNow");
+                    CoroutineEx.StopCoroutineEx(guiIngame, "ChangeCooltimeNow");
 				}
 			}
 		}
