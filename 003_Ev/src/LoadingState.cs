@@ -203,7 +203,7 @@ public class LoadingState : GameState
 		
 		// Balance types: 1 normal, 2 infinity, 3 PvP, 4 legion. A missing row leaves the previous
 		// value on GameMain untouched.
-		var tempBalance = GameMain.instance.gameData.balance_adjustment.FirstOrDefault(x => x.balance_type == 1);
+		var tempBalance = GameMain.instance.gameData.balance_adjustment.FirstOrDefault(x => x.balance_type == (int)BalanceTypes.Normal);
 		if( tempBalance != null )
 		{
 			GameMain.instance.normalData = new BalanceData() { 
@@ -214,7 +214,7 @@ public class LoadingState : GameState
 			};
 		}
 		
-		tempBalance = GameMain.instance.gameData.balance_adjustment.FirstOrDefault(x => x.balance_type == 3);
+		tempBalance = GameMain.instance.gameData.balance_adjustment.FirstOrDefault(x => x.balance_type == (int)BalanceTypes.Pvp);
 		if( tempBalance != null )
 		{
 			GameMain.instance.PvpData = new BalanceData() { 
@@ -225,7 +225,7 @@ public class LoadingState : GameState
 			};
 		}
 		
-		tempBalance = GameMain.instance.gameData.balance_adjustment.FirstOrDefault(x => x.balance_type == 2);
+		tempBalance = GameMain.instance.gameData.balance_adjustment.FirstOrDefault(x => x.balance_type == (int)BalanceTypes.Infinity);
 		if( tempBalance != null )
 		{
 			GameMain.instance.InfinityData = new BalanceData() { 
@@ -236,7 +236,7 @@ public class LoadingState : GameState
 			};
 		}
 		
-		tempBalance = GameMain.instance.gameData.balance_adjustment.FirstOrDefault(x => x.balance_type == 4);
+		tempBalance = GameMain.instance.gameData.balance_adjustment.FirstOrDefault(x => x.balance_type == (int)BalanceTypes.Legion);
 		if( tempBalance != null )
 		{
 			GameMain.instance.legionData = new BalanceData() { 
