@@ -536,7 +536,7 @@ public class GUIawaken : UIRootEx
 
 		// The model load runs on the state object, which lets the back and lobby buttons detect it
 		// through IsCoroutineEx.
-		CoroutineEx.StartCoroutineEx(m_State as MonoBehaviour, "LoadCharacter", changeUnitInfo);
+		CoroutineEx.StartCoroutineEx(m_State, "LoadCharacter", changeUnitInfo);
 
 		OnOffSet("awaken/AnchorCenter/pnl_Center/grp_left/grp_party/grp_ch_change/lbl_ch_level", false);
 
@@ -1045,7 +1045,7 @@ public class GUIawaken : UIRootEx
 			yield break;
 		}
 
-		CoroutineEx.StartCoroutineEx(m_State as MonoBehaviour, "LoadCharacter", unitInfo);
+		CoroutineEx.StartCoroutineEx(m_State, "LoadCharacter", unitInfo);
 
 		// Success content stays hidden while the model loads in the background and during the
 		// wait.

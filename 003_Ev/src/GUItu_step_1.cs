@@ -38,7 +38,7 @@ public class GUItu_step_1 : UITutorial {
 		PartyState partyState = currentState as PartyState;
 
 		GameStateMgr.instance.OnStartNetworkLoading ();
-		(partyState.m_PartyCharacterList[1] as UIRootEx).SendMessage ("OnButton_btn_leader", btnObject);
+		partyState.m_PartyCharacterList[1].SendMessage ("OnButton_btn_leader", btnObject);
 		TutorialMgr.instance.currentTutorial.NextStep();
 		GameStateMgr.instance.OnEndNetworkdLoading ();
 	}

@@ -20,7 +20,7 @@ public class GUItu_step_2 : UITutorial {
 	
 
 		GameStateMgr.instance.OnStartNetworkLoading ();
-		(partyState.m_PartyCharacterList[1] as UIRootEx).SendMessage ("OnButton_btn_leader", btnObject);
+		partyState.m_PartyCharacterList[1].SendMessage ("OnButton_btn_leader", btnObject);
 		TutorialMgr.instance.currentTutorial.NextStep();
 		GameStateMgr.instance.OnEndNetworkdLoading ();
 	}
@@ -44,7 +44,7 @@ public class GUItu_step_2 : UITutorial {
 		PartyState partyState = currentState as PartyState;
 		
 		GameStateMgr.instance.OnStartNetworkLoading ();
-		(partyState.m_EquipmentList[0] as UIRootEx).SendMessage("OnCheckBox_chb_select", true);
+		partyState.m_EquipmentList[0].SendMessage("OnCheckBox_chb_select", true);
 		TutorialMgr.instance.currentTutorial.NextStep();
 		GameStateMgr.instance.OnEndNetworkdLoading ();
 	}

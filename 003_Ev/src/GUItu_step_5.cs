@@ -38,7 +38,7 @@ public class GUItu_step_5 : UITutorial {
 		// being in the party.
 		int idx = partyState.GetPartyIndex (26);
 
-		(partyState.m_PartyCharacterList[idx] as UIRootEx).SendMessage ("OnButton_btn_leader", btnObject);
+		partyState.m_PartyCharacterList[idx].SendMessage ("OnButton_btn_leader", btnObject);
 		TutorialMgr.instance.currentTutorial.NextStep();
 		GameStateMgr.instance.OnEndNetworkdLoading ();
 	}

@@ -54,7 +54,7 @@ public class ITEMitm_adv_dungeon_stage_list : UIRootEx
 
 		// Rejects numbers past the end of stageList; a parsed 0 or a negative number still passes
 		// and makes index-1 negative.
-		if(GameMain.instance.stageList.Count <= (int)(index-1))
+		if(GameMain.instance.stageList.Count <= (index-1))
 		{
 			DebugFileLogger.LogError("GameMain.instance.stageList.Count <= index-1 ");
 			return;
@@ -128,7 +128,7 @@ public class ITEMitm_adv_dungeon_stage_list : UIRootEx
 			return;
 		}
 		
-		if(GameMain.instance.stageList.Count <= (int)(index-1))
+		if(GameMain.instance.stageList.Count <= (index-1))
 		{
 			DebugFileLogger.LogError("GameMain.instance.stageList.Count <= index-1 ");
 			return;
@@ -240,7 +240,7 @@ public class ITEMitm_adv_dungeon_stage_list : UIRootEx
 			return -1;
 		}
 		
-		if(GameMain.instance.stageList.Count <= (int)(index-1))
+		if(GameMain.instance.stageList.Count <= (index-1))
 		{
 			DebugFileLogger.LogError("GameMain.instance.stageList.Count <= index-1 ");
 			return -1;

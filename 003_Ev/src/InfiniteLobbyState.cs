@@ -210,7 +210,7 @@ public class InfiniteLobbyState : GameState
 			yield return "break";
 		}
 
-		UIPanel uipanel = (UIPanel)allRankItem.FindUIWidget<UIPanel>("infinity_lobby_all_rank_list");
+		UIPanel uipanel = allRankItem.FindUIWidget<UIPanel>("infinity_lobby_all_rank_list");
 
 		if (null == uipanel)
 		{
@@ -451,7 +451,7 @@ public class InfiniteLobbyState : GameState
 			yield return "break";
 		}
 
-		UIPanel uipanel = (UIPanel)rankRewardItem.FindUIWidget<UIPanel>("AnchorAllstar/pnl_rig/pnl_rig/grp_reward_all/rig_reward_all");
+		UIPanel uipanel = rankRewardItem.FindUIWidget<UIPanel>("AnchorAllstar/pnl_rig/pnl_rig/grp_reward_all/rig_reward_all");
 
 		if (null == uipanel)
 		{
@@ -567,7 +567,7 @@ public class InfiniteLobbyState : GameState
 			yield return "break";
 		}
 
-		UIPanel uipanel = (UIPanel)joinRewardItem.FindUIWidget<UIPanel>("AnchorAllstar/pnl_rig/pnl_rig/grp_reward_all/rig_reward_all");
+		UIPanel uipanel = joinRewardItem.FindUIWidget<UIPanel>("AnchorAllstar/pnl_rig/pnl_rig/grp_reward_all/rig_reward_all");
 
 		if (null == uipanel)
 		{
@@ -770,7 +770,7 @@ public class InfiniteLobbyState : GameState
 			yield return "break";
 		}
 
-		UIPanel uipanel = (UIPanel)friendsRankItem.FindUIWidget<UIPanel>("infinity_lobby_friend_rank_list");
+		UIPanel uipanel = friendsRankItem.FindUIWidget<UIPanel>("infinity_lobby_friend_rank_list");
 
 		if (null == uipanel)
 		{

@@ -29,6 +29,6 @@ public class Party
 			return 0;
 		}
 
-		return (ulong)party.units[index].unitInfo.characteruid;
+		return party.units[index].unitInfo.characteruid;
 	}
 }

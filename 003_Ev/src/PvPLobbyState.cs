@@ -278,28 +278,28 @@ public class PvPLobbyState : GameState
 			UIRootEx rootEx = null;
 			// Converts a slot index into an overall rank, at 5 entries per page. For example, i =
 			// 2 on page 3 gives 3 + 10 = 13.
-			int displayRanker = (i + 1) + (int)((guiPVPlobby.pageCount - 1) * 5);
+			int displayRanker = (i + 1) + ((guiPVPlobby.pageCount - 1) * 5);
 
 			// Only ranks 1 to 3 use the special podium slots. Every other rank uses the numbered
 			// anchor that matches its position on the page.
 			if(displayRanker == 1)
-				rootEx = allRankItem.FindCtrl("first_rank") as UIRootEx;
+				rootEx = allRankItem.FindCtrl("first_rank");
 			else if(displayRanker == 2)
-				rootEx = allRankItem.FindCtrl("second_rank") as UIRootEx;
+				rootEx = allRankItem.FindCtrl("second_rank");
 			else if(displayRanker == 3)
-				rootEx = allRankItem.FindCtrl("third_rank") as UIRootEx;
+				rootEx = allRankItem.FindCtrl("third_rank");
 			else
 			{
 				if(1 == i + 1)
-					rootEx = allRankItem.FindCtrl("num_01_anchor") as UIRootEx;
+					rootEx = allRankItem.FindCtrl("num_01_anchor");
 				else if(2 == i + 1)
-					rootEx = allRankItem.FindCtrl("num_02_anchor") as UIRootEx;
+					rootEx = allRankItem.FindCtrl("num_02_anchor");
 				else if (3 == i + 1)
-					rootEx = allRankItem.FindCtrl("num_03_anchor") as UIRootEx;
+					rootEx = allRankItem.FindCtrl("num_03_anchor");
 				else if (4 == i + 1)
-					rootEx = allRankItem.FindCtrl("num_04_anchor") as UIRootEx;
+					rootEx = allRankItem.FindCtrl("num_04_anchor");
 				else if (5 == i + 1)
-					rootEx = allRankItem.FindCtrl("num_05_anchor") as UIRootEx;
+					rootEx = allRankItem.FindCtrl("num_05_anchor");
 			}
 
 			slot.Add(rootEx);
@@ -347,7 +347,7 @@ public class PvPLobbyState : GameState
 			UIRootEx itemRoot = new UIRootEx();
 			GameObject go = null;
 			{
-				UIRootEx rootPrefab = allRankItem.FindCtrl("itm_pvp_ally_model") as UIRootEx;
+				UIRootEx rootPrefab = allRankItem.FindCtrl("itm_pvp_ally_model");
 				Transform anchor = rootPrefab.transform.FindChild("model");
 
 				go = anchor.GetChild(0).gameObject;
@@ -436,26 +436,26 @@ public class PvPLobbyState : GameState
 		for (int i = 0; i < GameMain.instance.pvpFriendsRanker.Count; ++i)
 		{
 			UIRootEx rootEx = null;
-			int displayRanker = (i + 1) + (int)((guiPVPlobby.pageCount - 1) * 5);
+			int displayRanker = (i + 1) + ((guiPVPlobby.pageCount - 1) * 5);
 
 			if(displayRanker == 1)
-				rootEx = friendsRankItem.FindCtrl("first_rank") as UIRootEx;
+				rootEx = friendsRankItem.FindCtrl("first_rank");
 			else if(displayRanker == 2)
-				rootEx = friendsRankItem.FindCtrl("second_rank") as UIRootEx;
+				rootEx = friendsRankItem.FindCtrl("second_rank");
 			else if(displayRanker == 3)
-				rootEx = friendsRankItem.FindCtrl("third_rank") as UIRootEx;
+				rootEx = friendsRankItem.FindCtrl("third_rank");
 			else
 			{
 				if(1 == i + 1)
-					rootEx = friendsRankItem.FindCtrl("num_01_anchor") as UIRootEx;
+					rootEx = friendsRankItem.FindCtrl("num_01_anchor");
 				else if(2 == i + 1)
-					rootEx = friendsRankItem.FindCtrl("num_02_anchor") as UIRootEx;
+					rootEx = friendsRankItem.FindCtrl("num_02_anchor");
 				else if (3 == i + 1)
-					rootEx = friendsRankItem.FindCtrl("num_03_anchor") as UIRootEx;
+					rootEx = friendsRankItem.FindCtrl("num_03_anchor");
 				else if (4 == i + 1)
-					rootEx = friendsRankItem.FindCtrl("num_04_anchor") as UIRootEx;
+					rootEx = friendsRankItem.FindCtrl("num_04_anchor");
 				else if (5 == i + 1)
-					rootEx = friendsRankItem.FindCtrl("num_05_anchor") as UIRootEx;
+					rootEx = friendsRankItem.FindCtrl("num_05_anchor");
 			}
 
 			slot.Add(rootEx);
@@ -501,7 +501,7 @@ public class PvPLobbyState : GameState
 			UIRootEx itemRoot = new UIRootEx();
 			GameObject go = null;
 			{
-				UIRootEx rootPrefab = friendsRankItem.FindCtrl("itm_pvp_ally_model") as UIRootEx;
+				UIRootEx rootPrefab = friendsRankItem.FindCtrl("itm_pvp_ally_model");
 				Transform anchor = rootPrefab.transform.FindChild("model");
 
 				go = anchor.GetChild(0).gameObject;
@@ -647,7 +647,7 @@ public class PvPLobbyState : GameState
         List<UIRootEx> slot = new List<UIRootEx>();
 		for (int i = 0; i < GameMain.instance.pvpRankRewardBoxInfo.Length; ++i)
 		{
-			var rootEx = rankRewardItem.FindCtrl("tab1_pvp_rank_reward_itembox") as UIRootEx;
+			var rootEx = rankRewardItem.FindCtrl("tab1_pvp_rank_reward_itembox");
 			slot.Add(rootEx);
 		}
 
@@ -825,7 +825,7 @@ public class PvPLobbyState : GameState
         List<UIRootEx> slot = new List<UIRootEx>();
 		for (int i = 0; i < GameMain.instance.pvpRankRewardBoxInfo.Length; ++i)
 		{
-			var rootEx = joinRewardItem.FindCtrl("tab2_pvp_join_reward_itembox") as UIRootEx;
+			var rootEx = joinRewardItem.FindCtrl("tab2_pvp_join_reward_itembox");
 			slot.Add(rootEx);
 		}
 

@@ -46,7 +46,7 @@ public class RunNextRound : ExBehaviour
 		// the round locally.
 		if(GameMain.instance.gameSubType == GameSubTypes.Infinite)
 		{
-			var gameRoomState = (GameRoomState)(GameStateMgr.instance.currentGameState as GameRoomState);
+			var gameRoomState = GameStateMgr.instance.currentGameState as GameRoomState;
 			
 			if(gameRoomState == null)
 			{

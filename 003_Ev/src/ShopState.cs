@@ -88,7 +88,7 @@ public class ShopState : GameState
 			// The bar fill is current VIP exp over the luna_terms of the next grade. For example,
 			// 300 exp toward 500 gives 0.6, shows "300/500", and the text reports 200 more points
 			// needed for grade vipGrade+1.
-			int nextVipExp = ((lego.VIP_REWARD)GameMain.instance.gameData.vip_reward.FirstOrDefault(x => x.grade == nextvip)).luna_terms;
+			int nextVipExp = GameMain.instance.gameData.vip_reward.FirstOrDefault(x => x.grade == nextvip).luna_terms;
 			guiShop.GetObject("shop/AnchorCenter/pnl_Center/grp_vip_info/prb_vip_bar/Foreground").GetComponent<UISprite>().fillAmount 
 				= (float)myExp / (float)nextVipExp;
 			guiShop.SetLabel("shop/AnchorCenter/pnl_Center/grp_vip_info/prb_vip_bar/lbl_vip_point", string.Format("{0}/{1}", myExp, nextVipExp));

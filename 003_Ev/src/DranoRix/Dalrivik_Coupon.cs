@@ -39,7 +39,7 @@ namespace DranoRix
 				{
 					GameObject game = new GameObject("Dalrivik Coupon");
 					game.transform.parent = Dalrivik.Dalrivik_GameObject.transform;
-					_instance = game.AddComponent<Dalrivik_Coupon>() as Dalrivik_Coupon;
+					_instance = game.AddComponent<Dalrivik_Coupon>();
 				}
 				return _instance;
 			}
