@@ -142,7 +142,7 @@ public class DisappearAction : FSMStateAction
         yield return new Ev.WaitForSeccond(m_WaitingTime);
 
         // A nextActionType of 0 means unset and falls back to RestoreAction.
-        FSMStateActionTypes nextAction = info.nextActionType != 0 ? info.nextActionType : FSMStateActionTypes.RestoreAction;
+        FSMStateActionTypes nextAction = info.nextActionType != FSMStateActionTypes.None ? info.nextActionType : FSMStateActionTypes.RestoreAction;
 
         // With no animation, the action switches to the next one at once. Otherwise Next makes the
         // switch once the animation has been played.

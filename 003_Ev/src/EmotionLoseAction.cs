@@ -96,7 +96,7 @@ public class EmotionLoseAction : FSMStateAction
 
         // Next is queued even without an animation. A nextActionType of 0 falls back to
         // IdleAction.
-        CoroutineEx.StartCoroutineEx(this, "Next", info, info.nextActionType != 0 ? info.nextActionType : FSMStateActionTypes.IdleAction);
+        CoroutineEx.StartCoroutineEx(this, "Next", info, info.nextActionType != FSMStateActionTypes.None ? info.nextActionType : FSMStateActionTypes.IdleAction);
 
         if (!string.IsNullOrEmpty(info.soundInfo.source))
         {

@@ -95,7 +95,7 @@ public class EmotionWinAction : FSMStateAction
 
         // Unlike the lose emote, a nextActionType of 0 falls back to BattleIdleAction, not
         // IdleAction.
-        CoroutineEx.StartCoroutineEx(this, "Next", info, info.nextActionType != 0 ? info.nextActionType : FSMStateActionTypes.BattleIdleAction);
+        CoroutineEx.StartCoroutineEx(this, "Next", info, info.nextActionType != FSMStateActionTypes.None ? info.nextActionType : FSMStateActionTypes.BattleIdleAction);
 
         if (!string.IsNullOrEmpty(info.soundInfo.source))
         {

@@ -497,7 +497,7 @@ public class ShopState : GameState
 			m_TempName = GameMain.instance.kakaoFriendList[i].kkURL;
 			// Friends with no profile URL, or with profileFlag 0, get the default face icon
 			// instead of a remote image.
-			if (string.IsNullOrEmpty(m_TempName) || (int)GameMain.instance.kakaoFriendList[i].profileFlag == 0)
+			if (string.IsNullOrEmpty(m_TempName) || GameMain.instance.kakaoFriendList[i].profileFlag == KakaoOnOff.off)
 			{
 				uiListItemRoot.ReserveSprite(string.Format("shop/AnchorCenter/dlg_gift/grp_gift_kakao_list/grp_gift_kakao_grid/itm_shop_dlg_gift_kakao_list${0}/grp_face/icon_kakao", (i+1).ToString()),
 				             DefaultImageIcon.icon_face.ToString());
