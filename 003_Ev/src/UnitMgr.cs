@@ -3365,18 +3365,18 @@ public class UnitMgr : MonoBehaviour
 								// at 15 gives 149.
 								addInfo.addHp = (int)(y.hp * info.addHp * 0.01f);
 								addInfo.addAp = (int)(y.attackPower * info.addAp * 0.01f);
-								addInfo.addAttackSpeed = (float)(y.attackSpeed * info.addAttackSpeed * 0.01f);
+								addInfo.addAttackSpeed = y.attackSpeed * info.addAttackSpeed * 0.01f;
 								// Animation speed scales by the same percentage as the matching
 								// move or attack speed. This keeps the animation in step with the
 								// changed speed.
-								addInfo.addAttackAnimationSpeed = (float)(y.attackAnimationSpeed * info.addAttackSpeed * 0.01f);
-								addInfo.addRunningSpeed	= (float)(y.runSpeed * info.addRunningSpeed * 0.01f);
-								addInfo.addRunningAnimationSpeed	= (float)(y.runAnimationSpeed * info.addRunningSpeed * 0.01f);
-								addInfo.addWalkingSpeed = (float)(y.walkingSpeed * info.addWalkingSpeed * 0.01f);
-								addInfo.addWalkingAnimationSpeed = (float)(y.walkingAnimationSpeed * info.addWalkingSpeed * 0.01f);
+								addInfo.addAttackAnimationSpeed = y.attackAnimationSpeed * info.addAttackSpeed * 0.01f;
+								addInfo.addRunningSpeed	= y.runSpeed * info.addRunningSpeed * 0.01f;
+								addInfo.addRunningAnimationSpeed	= y.runAnimationSpeed * info.addRunningSpeed * 0.01f;
+								addInfo.addWalkingSpeed = y.walkingSpeed * info.addWalkingSpeed * 0.01f;
+								addInfo.addWalkingAnimationSpeed = y.walkingAnimationSpeed * info.addWalkingSpeed * 0.01f;
 								
-								addInfo.addDashSpeed = (float)(y.dashSpeed * info.addDashSpeed * 0.01f);
-								addInfo.additionalDashAnimationSpeed = (float)(y.dashAnimationSpeed * info.addDashSpeed * 0.01f);
+								addInfo.addDashSpeed = y.dashSpeed * info.addDashSpeed * 0.01f;
+								addInfo.additionalDashAnimationSpeed = y.dashAnimationSpeed * info.addDashSpeed * 0.01f;
 								
 								addInfo.addDefencePoint = (int)(y.defencePoint * info.addDp * 0.01f);
 			
@@ -3470,15 +3470,15 @@ public class UnitMgr : MonoBehaviour
 								
 									addInfo.addHp = (int)(x.hp * couplePassiveInfo.addHp * 0.01f);
 									addInfo.addAp = (int)(x.attackPower * couplePassiveInfo.addAp * 0.01f);
-									addInfo.addAttackSpeed = (float)(x.attackSpeed * couplePassiveInfo.addAttackSpeed * 0.01f);
-									addInfo.addAttackAnimationSpeed = (float)(x.attackAnimationSpeed * couplePassiveInfo.addAttackSpeed * 0.01f);
-									addInfo.addRunningSpeed	= (float)(x.runSpeed * couplePassiveInfo.addRunningSpeed * 0.01f);
-									addInfo.addRunningAnimationSpeed	= (float)(x.runAnimationSpeed * couplePassiveInfo.addRunningSpeed * 0.01f);
-									addInfo.addWalkingSpeed = (float)(x.walkingSpeed * couplePassiveInfo.addWalkingSpeed * 0.01f);
-									addInfo.addWalkingAnimationSpeed = (float)(x.walkingAnimationSpeed * couplePassiveInfo.addWalkingSpeed * 0.01f);
+									addInfo.addAttackSpeed = x.attackSpeed * couplePassiveInfo.addAttackSpeed * 0.01f;
+									addInfo.addAttackAnimationSpeed = x.attackAnimationSpeed * couplePassiveInfo.addAttackSpeed * 0.01f;
+									addInfo.addRunningSpeed	= x.runSpeed * couplePassiveInfo.addRunningSpeed * 0.01f;
+									addInfo.addRunningAnimationSpeed	= x.runAnimationSpeed * couplePassiveInfo.addRunningSpeed * 0.01f;
+									addInfo.addWalkingSpeed = x.walkingSpeed * couplePassiveInfo.addWalkingSpeed * 0.01f;
+									addInfo.addWalkingAnimationSpeed = x.walkingAnimationSpeed * couplePassiveInfo.addWalkingSpeed * 0.01f;
 									
-									addInfo.addDashSpeed = (float)(x.dashSpeed * couplePassiveInfo.addDashSpeed * 0.01f);
-									addInfo.additionalDashAnimationSpeed = (float)(x.dashAnimationSpeed * couplePassiveInfo.addDashSpeed * 0.01f);
+									addInfo.addDashSpeed = x.dashSpeed * couplePassiveInfo.addDashSpeed * 0.01f;
+									addInfo.additionalDashAnimationSpeed = x.dashAnimationSpeed * couplePassiveInfo.addDashSpeed * 0.01f;
 									
 									addInfo.addDefencePoint = (int)(x.defencePoint * couplePassiveInfo.addDp * 0.01f);
 									
