@@ -97,8 +97,8 @@ public class AdventureReadyState : GameState
 					return uiRoot != null;
 				});
 
-		if (!TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoFive.ToString()) &&
-			TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoSix.ToString()))
+		if (!TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoFive.ToString()) &&
+			TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoSix.ToString()))
 		{
 			TutorialMgr.instance.StartTutorial(TutorialNames.ChnForceTutoSix.ToString());
 		}
@@ -531,7 +531,7 @@ public class AdventureReadyState : GameState
 	private bool EntDungeonTutorialCheck()
 	{
 		// 튜토리얼 해금 전에는 체크 하지 않음
-		if (false == TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoSeven.ToString()))
+		if (false == TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoSeven.ToString()))
 		{
 			return true;
 		}

@@ -94,15 +94,15 @@ public class DungeonState : GameState
 		
 		
 		//튜토리얼 씬에 돌아왔을시 다음 스텝으로 넘긴다
-		if (!TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoThree.ToString()) &&
-			TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoFive.ToString()))
+		if (!TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoThree.ToString()) &&
+			TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoFive.ToString()))
 		{
 			//↑에서 플레이한 튜토리얼의 다음 화를 플레이
 			TutorialMgr.instance.StartTutorial(TutorialNames.ChnForceTutoFive.ToString());
 		}
 		
-		if (!TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoSix.ToString()) &&
-			TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoSeven.ToString()))
+		if (!TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoSix.ToString()) &&
+			TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoSeven.ToString()))
 		{
 			//↑에서 플레이한 튜토리얼의 다음 화를 플레이
 			TutorialMgr.instance.StartTutorial(TutorialNames.ChnForceTutoSeven.ToString());

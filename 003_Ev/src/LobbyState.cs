@@ -90,11 +90,11 @@ public class LobbyState : GameState
     {
         // Only the first matching tutorial branch runs, checked in the order One, Two, Three,
         // Five, Six, Seven.
-        if (TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoOne.ToString()) == true)
+        if (TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoOne.ToString()) == true)
         {
             TutorialMgr.instance.StartTutorial( TutorialNames.ChnForceTutoOne.ToString() );
         }
-        else if (TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoTwo.ToString()) == true)
+        else if (TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoTwo.ToString()) == true)
         {
             // Pushing a popup needs the UI root, so popup branches wait for it. The StartTutorial
             // branches do not.
@@ -106,11 +106,11 @@ public class LobbyState : GameState
                 okAction = delegate() { GameStateMgr.instance.SetState(GameStateTypes.Party, true); },
             });
         }
-        else if (TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoThree.ToString()) == true)
+        else if (TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoThree.ToString()) == true)
         {
             TutorialMgr.instance.StartTutorial(TutorialNames.ChnForceTutoThree.ToString());
         }
-        else if (TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoFive.ToString()) == true)
+        else if (TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoFive.ToString()) == true)
         {
             yield return new Ev.WaitForCondition(delegate() { return uiRoot != null; });
             PopupMgr.instance.Push(new PopupInfo()
@@ -127,7 +127,7 @@ public class LobbyState : GameState
                 }
             });
         }
-		else if (TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoSix.ToString()) == true)
+		else if (TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoSix.ToString()) == true)
 		{
 			yield return new Ev.WaitForCondition(delegate() { return uiRoot != null; });
 			PopupMgr.instance.Push(new PopupInfo()
@@ -141,7 +141,7 @@ public class LobbyState : GameState
 				}
 			});
 		}
-		else if (TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoSeven.ToString()) == true)
+		else if (TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoSeven.ToString()) == true)
 		{
 			yield return new Ev.WaitForCondition(delegate() { return uiRoot != null; });
 			PopupMgr.instance.Push(new PopupInfo()
@@ -672,7 +672,7 @@ public class LobbyState : GameState
             yield return "break";
 		}
 
-		if ( TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.RaidReady.ToString()) == false )
+		if ( TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.RaidReady.ToString()) == false )
 			guiLobby.SetGUIOpenTimeRaidInfo();
 
 		if (GameMain.instance.activeReviewPopup == true)

@@ -185,7 +185,7 @@ public class PartyState : GameState
         TutorialMgr.instance.StopTutorial();
         
         yield return new WaitForCondition(() => { return TutorialMgr.instance.currentTutorialName == string.Empty; });
-        yield return new WaitForCondition(() => { return !TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoOne.ToString()); });
+        yield return new WaitForCondition(() => { return !TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoOne.ToString()); });
 
         GameMain.instance.HideNetworkdLoadingScreen();
         UICamera.enableInput = true;
@@ -421,9 +421,10 @@ public class PartyState : GameState
             GameMain.instance.needShowInfoPopup = false;
         }
 
-        // Resumes the second forced tutorial only while the first one is still incomplete.
-        if (!TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoOne.ToString())
-           && TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoTwo.ToString()))
+        // Resumes the second forced tutorial once the first one is complete and while the second
+        // is still playable.
+        if (!TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoOne.ToString())
+           && TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoTwo.ToString()))
         {
             TutorialMgr.instance.StartTutorial(TutorialNames.ChnForceTutoTwo.ToString());
         }

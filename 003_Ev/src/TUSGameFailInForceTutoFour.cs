@@ -19,9 +19,8 @@ public class TUSGameFailInForceTutoFour : TutorialState
         // The hint panels belong to the in-game UI, so this waits until the current game state has
         // a UI root.
         yield return new WaitForCondition(() => GameStateMgr.instance.currentGameState.uiRoot != null);
-        // Only continues while this tutorial is not yet recorded as complete; if it already is,
-        // the coroutine waits here and shows nothing.
-        yield return new WaitForCondition(() => TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoFour.ToString()) == false);
+        // Waits here, showing nothing, until this tutorial is recorded as complete.
+        yield return new WaitForCondition(() => TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoFour.ToString()) == false);
 
         this.m_Tutorial.root.OnOffSet("tu_step_4/AnchorBottom/pnl_Bottom/grp_10", true);
 

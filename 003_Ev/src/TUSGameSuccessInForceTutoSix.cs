@@ -21,7 +21,7 @@ public class TUSGameSuccessInForceTutoSix : TutorialState
     {
         yield return new Ev.WaitForCondition(() => GameStateMgr.instance.currentGameState.uiRoot != null);
         // Hints are held back until the stage result has recorded this tutorial as complete.
-        yield return new Ev.WaitForCondition(() => !TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoSix.ToString()));
+        yield return new Ev.WaitForCondition(() => !TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoSix.ToString()));
 
         // Each group is hidden before the next one is shown, so only one hint is visible at a
         // time.

@@ -21,7 +21,7 @@ public class TUSGameSuccessInForceTutoThree : TutorialState
     {
         yield return new Ev.WaitForCondition(() => GameStateMgr.instance.currentGameState.uiRoot != null);
         // Hints are held back until the stage result has recorded this tutorial as complete.
-        yield return new Ev.WaitForCondition(() => !TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoThree.ToString()));
+        yield return new Ev.WaitForCondition(() => !TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoThree.ToString()));
 
         m_Tutorial.root.OnOffSet("tu_step_3/AnchorBottom/pnl_Bottom/grp_25", true, false, false);
         yield return new Ev.WaitForCondition(() => this.step >= 1);

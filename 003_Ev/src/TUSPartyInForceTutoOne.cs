@@ -83,9 +83,9 @@ public class TUSPartyInForceTutoOne : TutorialState
         yield return new Ev.WaitForCondition(
                 () =>
                 {
-                    // Continues only while this tutorial is not marked complete; the equip
-                    // tutorial is then started on the party screen.
-                    return !TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoOne.ToString());
+                    // Waits until ChnForceTutoOne is no longer playable, that is complete; the
+                    // equip tutorial is then started on the party screen.
+                    return !TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoOne.ToString());
                 }
          );
 

@@ -122,7 +122,7 @@ public class TUSPartyInForceTutoTwo : TutorialState
             yield return new Ev.WaitForCondition(
                   () =>
                   {
-                      return !TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoTwo.ToString());
+                      return !TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoTwo.ToString());
                   }
             );
 

@@ -55,7 +55,7 @@ public class TutorialMgr : UnityEngine.MonoBehaviour
     System.Action m_CompleteEvnet = null;
 
     /// <summary>
-    /// IDs received through SetCompleteList or ReflashCompleteList. CheckCompleteTutorial reads
+    /// IDs received through SetCompleteList or ReflashCompleteList. CheckPlayableTutorial reads
     /// only this list, so the server's list decides whether a tutorial may start.
     /// </summary>
     [UnityEngine.SerializeField]
@@ -156,7 +156,7 @@ public class TutorialMgr : UnityEngine.MonoBehaviour
             return;
         }
 
-        if( false == CheckCompleteTutorial( tutorialName ) ) {
+        if( false == CheckPlayableTutorial( tutorialName ) ) {
             return;
         }
 
@@ -276,11 +276,11 @@ public class TutorialMgr : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// Despite its name, this returns true when the tutorial is still playable. It returns false if
+    /// Returns true when the tutorial is still playable. It returns false if
     /// the name is empty, is not in TutorialNames, or its ID is already in the server's complete
     /// list.
     /// </summary>
-    public bool CheckCompleteTutorial( string tutorialName )
+    public bool CheckPlayableTutorial( string tutorialName )
     {
         if( string.IsNullOrEmpty( tutorialName ) ) {
             DebugFileLogger.LogError( "tutorialName is null or empty" );
@@ -600,11 +600,11 @@ public class TutorialMgr : UnityEngine.MonoBehaviour
     /// </summary>
     public bool NeedForceTutorial()
     {
-        return CheckCompleteTutorial( TutorialNames.ChnForceTutoOne.ToString() ) ||
-            CheckCompleteTutorial( TutorialNames.ChnForceTutoTwo.ToString() ) ||
-            CheckCompleteTutorial( TutorialNames.ChnForceTutoThree.ToString() ) ||
-            CheckCompleteTutorial( TutorialNames.ChnForceTutoFive.ToString() ) ||
-            CheckCompleteTutorial( TutorialNames.ChnForceTutoSix.ToString() ) ||
-            CheckCompleteTutorial( TutorialNames.ChnForceTutoSeven.ToString() );
+        return CheckPlayableTutorial( TutorialNames.ChnForceTutoOne.ToString() ) ||
+            CheckPlayableTutorial( TutorialNames.ChnForceTutoTwo.ToString() ) ||
+            CheckPlayableTutorial( TutorialNames.ChnForceTutoThree.ToString() ) ||
+            CheckPlayableTutorial( TutorialNames.ChnForceTutoFive.ToString() ) ||
+            CheckPlayableTutorial( TutorialNames.ChnForceTutoSix.ToString() ) ||
+            CheckPlayableTutorial( TutorialNames.ChnForceTutoSeven.ToString() );
     }
 }

@@ -71,7 +71,7 @@ public class TutorialTests
                 "the tutorial did not end; playing " + Playing() + "\n" + run.ServerLog());
             Assert.Contains((int)TutorialNames.AdventureReady, run.Account.complete_tutorial);
             Assert.Equal("AdventureReady\n", File.ReadAllText(Path.Combine(run.Folder, "tutorial.txt")));
-            Assert.False(TutorialMgr.instance.CheckCompleteTutorial("AdventureReady"));
+            Assert.False(TutorialMgr.instance.CheckPlayableTutorial("AdventureReady"));
             Assert.Null(GUIMgr.instance.GetRoot("tu_adv_adventureready"));
 
             Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_back", () => GameRun.State() == GameStateTypes.Dungeon));
@@ -300,7 +300,7 @@ public class TutorialTests
                 "ChnForceTutoFive did not end; state " + GameRun.State() + "\n" + run.ServerLog());
             Assert.Equal(GameStateTypes.AdventureReady, GameRun.State());
             Assert.Contains((int)TutorialNames.ChnForceTutoFive, run.Account.complete_tutorial);
-            Assert.False(TutorialMgr.instance.CheckCompleteTutorial(TutorialNames.ChnForceTutoFive.ToString()));
+            Assert.False(TutorialMgr.instance.CheckPlayableTutorial(TutorialNames.ChnForceTutoFive.ToString()));
             Assert.Equal(1, reinforced.reinforce);
             Assert.DoesNotContain(run.Account.characters, x => x.character_id == 11);
 
