@@ -200,7 +200,7 @@ public abstract class FSMStateAction : MonoBehaviour
         if(null != state.fsm.owenrUnit && state.fsm.owenrUnit.IsAlive)
         {
             // An owner whose unit has no HP left goes straight to death, except for actions that
-            // must run at zero HP. The death switch is forced as a completion, so it cannot be
+            // must run at zero HP. The death switch ignores both layer checks, so it cannot be
             // refused by layer.
             if(state.fsm.owenrUnit.Target.curHP <= 0 && actionType != FSMStateActionTypes.DeathAction
                     && actionType != FSMStateActionTypes.RestoreAction && actionType != FSMStateActionTypes.DisappearAction

@@ -65,8 +65,8 @@ public class RunNextCharacter : ExBehaviour
 						// past the party is read.
 						if(x.partyIndex != PartyIndex.Bench2)
 						{
-							// The postfix ++ reads the next slot: a spawner at index 0 moves to 1
-							// and takes the unit of party[1].
+							// The postfix ++ reads the current slot, then moves on: a spawner at
+							// index 0 takes the unit of party[0] and moves to 1.
 							x.unitId = (int)GameMain.instance.currentParty[(int)x.partyIndex++].unitInfo.characteruid;
 						}
 					}

@@ -143,7 +143,7 @@ namespace Servers
 				}
 				player.party.Add(new lego.Party
 				{
-					slot = 1, // the client numbers the parties it sends from 1 (GameMain.6.cs, PartyState)
+					slot = 1, // the client numbers the parties it sends from 1 (GameMain.Locale.cs, PartyState)
 					lcharacteruid = partyUids.ElementAtOrDefault(0),
 					p1characteruid = partyUids.ElementAtOrDefault(1),
 					p2characteruid = partyUids.ElementAtOrDefault(2),
