@@ -583,8 +583,7 @@ namespace lego
 	}
 	
 	/// <summary>
-	/// The failure codes run from -1 to -13 in the same style as the other enter results. The entry
-	/// at Value 14 is positive, so a sign test does not classify it with them.
+	/// The failure codes run from -1 to -14 in the same style as the other enter results.
 	/// </summary>
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"EnterInfinityFightResult")]
 	public enum EnterInfinityFightResult
@@ -632,8 +631,8 @@ namespace lego
 		[global::ProtoBuf.ProtoEnum(Name=@"ENTER_INFINITY_FIGHT_CASH_BLOCK_ERROR", Value=-13)]
 		ENTER_INFINITY_FIGHT_CASH_BLOCK_ERROR = -13,
 			
-		[global::ProtoBuf.ProtoEnum(Name=@"ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR", Value=14)]
-		ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR = 14
+		[global::ProtoBuf.ProtoEnum(Name=@"ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR", Value=-14)]
+		ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR = -14
 	}
 	
 }

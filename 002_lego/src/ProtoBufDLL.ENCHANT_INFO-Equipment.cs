@@ -157,9 +157,8 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         int raw = (int)value;
-        // The accepted set is -13 to 0 plus 14, and 1 to 13 are rejected; widen this check and the
-        // one in the matching Read together.
-        if (raw == 14 || (raw >= -13 && raw <= 0))
+        // The accepted set is -14 to 0; widen this check and the one in the matching Read together.
+        if (raw >= -14 && raw <= 0)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(raw, writer);
         }
@@ -172,7 +171,7 @@ public sealed partial class ProtoBufDLL : global::ProtoBuf.Meta.TypeModel
     private static lego.EnterInfinityFightResult Read(lego.EnterInfinityFightResult value, global::ProtoBuf.ProtoReader reader)
     {
         int raw = reader.ReadInt32();
-        if (raw == 14 || (raw >= -13 && raw <= 0))
+        if (raw >= -14 && raw <= 0)
         {
             return (lego.EnterInfinityFightResult)raw;
         }

@@ -657,7 +657,7 @@ public sealed partial class ProtoBufDLL : ProtoBuf.Meta.TypeModel
 					ProtoBuf.ProtoWriter.WriteInt32(-13, writer);
 					break;
 				case global::lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR:
-					ProtoBuf.ProtoWriter.WriteInt32(14, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(-14, writer);
 					break;
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(writer, res);

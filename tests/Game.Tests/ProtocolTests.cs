@@ -151,6 +151,19 @@ public class ProtocolTests
     }
 
     [Fact]
+    public void InfinityEntryWithoutAFreePassComesBackAsAnError()
+    {
+        lego.RentInfinityFight sent = new lego.RentInfinityFight();
+        sent.res = lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR;
+
+        lego.RentInfinityFight got = RoundTrip(sent);
+
+        // OnREntInfinityFight takes a result below OK as a refusal.
+        Assert.Equal(lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_NOT_FREE_PASS_ERROR, got.res);
+        Assert.True(got.res < lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK);
+    }
+
+    [Fact]
     public void UnlistedEnumValueOnTheWireFails()
     {
         // Field 1 (res) as a varint holding 99, a code no MyinfoResult member has.
