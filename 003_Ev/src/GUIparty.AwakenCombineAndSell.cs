@@ -673,8 +673,8 @@ public partial class GUIparty : UIRootEx
 
     /// <summary>
     /// This resets the character camera to depth 0 with the normal viewport and resets its
-    /// position. The transform is moved afterwards even when partyCharacterCamereaTr is null, which
-    /// would fault there.
+    /// position. Without partyCharacterCamereaTr the camera is left alone and the lobby character
+    /// is still refreshed.
     /// </summary>
     public void normalPartyCamSet()
     {
@@ -703,8 +703,8 @@ public partial class GUIparty : UIRootEx
                 charCam.gameObject.camera.rect = GameMain.instance.partyStateNormalRect;
                 charCam.ResetPostion();
             }
+            partyState.partyCharacterCamereaTr.transform.position = GameMain.instance.normalCharacterTr;
         }
-        partyState.partyCharacterCamereaTr.transform.position = GameMain.instance.normalCharacterTr;
 
         // The lobby character and environment are refreshed only when the party is not on
         // dispatch.
