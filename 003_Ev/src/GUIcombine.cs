@@ -31,8 +31,7 @@ public class GUIcombine : UIRootEx
 		
 	/// <summary>
 	/// Initialize reads the state right away and also starts WaitForUIGameState, which reads it
-	/// again once a state exists. If the state is not a CombineState here, the method returns early
-	/// and the grid and card references stay unset.
+	/// again once a state exists. The dialogs, grid and card references are cached either way.
 	/// </summary>
 	public override void Initialize()
 	{
@@ -43,7 +42,6 @@ public class GUIcombine : UIRootEx
 		if ( m_State == null )
 		{
 			DebugFileLogger.LogError ( "m_State == null" );
-			return;
 		}
 		
 		CoroutineEx.StartCoroutineEx ( this , "WaitForUIGameState" );
