@@ -713,7 +713,7 @@ public partial class GameMain : MonoBehaviour
                 if( mainQuestInfo == null )
                 {
                     DebugFileLogger.LogError( "null == mainQuestInfo" );
-                    yield return 0;
+                    yield break;
                 }
 
                 mainQuestList.Clear();
