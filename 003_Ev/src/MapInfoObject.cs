@@ -301,14 +301,15 @@ public class MapInfoObject : MonoBehaviour
 				continue;
 			}
 
+			// Every group gathers its children, so children added under an existing group are
+			// collected too; only new groups are added.
+			groupInfoObject.Initialize();
+
 			if (true == m_MapInfo.info.groups.ContainsKey(groupID))
 			{
 				continue;
 			}
 
-			// Only newly added groups are initialized here, so children added under an existing
-			// group are not collected by this pass.
-			groupInfoObject.Initialize();
 			m_MapInfo.info.groups.Add(groupID, groupInfoObject.grouInfo);
 		}
 
@@ -337,12 +338,13 @@ public class MapInfoObject : MonoBehaviour
 				continue;
 			}
 
+			patternInfoObject.Initialize();
+
 			if (true == m_MapInfo.info.patterns.ContainsKey(patternID))
 			{
 				continue;
 			}
 
-			patternInfoObject.Initialize();
 			m_MapInfo.info.patterns.Add(patternID, patternInfoObject.patternInfo);
 		}
 	}
