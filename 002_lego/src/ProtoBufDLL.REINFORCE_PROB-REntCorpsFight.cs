@@ -586,8 +586,9 @@ public sealed partial class ProtoBufDLL : TypeModel {
 			ThrowUnexpectedSubtype(typeof(lego.REntCorpsFight), obj.GetType());
 		}
 		lego.CorpsFightResult res = obj.res;
-		// WIN is wire 1 and is the value left out, while LOSE (wire 0) is written explicitly. A
-		// reader seeing no field 1 must start from WIN for the round trip to hold.
+		// MATCHING_FAILED is wire 1 and is the value left out, while PACKET_RESULT_OK (wire 0) is
+		// written explicitly. A reader seeing no field 1 must start from MATCHING_FAILED for the
+		// round trip to hold.
 		if (res != global::lego.CorpsFightResult.CORPS_FIGHT_MATCHING_FAILED) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// Error results are the negatives -1 to -17. Each maps one to one and must match the

@@ -41,9 +41,9 @@ public partial class GameMain : MonoBehaviour
 		lego.QEntCorpsFight query = new lego.QEntCorpsFight();
 		
 		
-		// GetAddCorpsInk returning -1 marks a non-VIP player; only then is vip_pass set, otherwise
-		// the message keeps its default.
-		if (GameMain.instance.vipMgr.GetAddCorpsInk() == -1)	// Non VIP
+		// GetAddCorpsInk returning -1 marks unlimited legion ink, so only then is the free pass
+		// set, as the infinity and force fight entries do; otherwise the message keeps its default.
+		if (GameMain.instance.vipMgr.GetAddCorpsInk() == -1)
 			query.vip_pass = lego.VIP_PASS.FREE_PASS;
 		query.party.AddRange(parties);
 		// A historyId of 0 means a normal fight; any other value is sent as the history to fight
