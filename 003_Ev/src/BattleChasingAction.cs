@@ -86,9 +86,8 @@ public class BattleChasingAction : FSMStateAction {
         // keeps the enum default.
         state.fsm.owenrUnit.Target.movingMode = m_PrevMoveMode;
 
-        // Assumes at least one info exists; unlike the other states, an empty list is not guarded
-        // here.
-        FSMData.FSMInfo.State.StateAction.Info info = actionInfo.infos[0];
+        // An empty list plays no animation, sound or effect; the chase below still starts.
+        FSMData.FSMInfo.State.StateAction.Info info = actionInfo.infos.Count > 0 ? actionInfo.infos[0] : new FSMData.FSMInfo.State.StateAction.Info();
         if (null == info) {
             DebugFileLogger.LogError("info == null");
             return;
@@ -252,15 +251,15 @@ public class BattleChasingAction : FSMStateAction {
             Vector3 diff = enemyUnit.transform.position - state.fsm.owenrUnit.Target.transform.position;
             float distance = diff.magnitude;
 
-            float minimum = state.fsm.owenrUnit.Target.attackMaterial.attackDistance;
-            // The attack band runs from attackDistance to attackDistance plus attackRange.
-            // Distance 2 with range 1.5 accepts 2.0 to 3.5.
-            float maximum = minimum + state.fsm.owenrUnit.Target.attackMaterial.attackRange;
-
             if (null == state.fsm.owenrUnit.Target.attackMaterial) {
                 state.fsm.SetAction(FSMStateActionTypes.BattleIdleAction);
                 yield break;
             }
+
+            float minimum = state.fsm.owenrUnit.Target.attackMaterial.attackDistance;
+            // The attack band runs from attackDistance to attackDistance plus attackRange.
+            // Distance 2 with range 1.5 accepts 2.0 to 3.5.
+            float maximum = minimum + state.fsm.owenrUnit.Target.attackMaterial.attackRange;
 
             if (-1 == state.fsm.owenrUnit.Target.attackMaterial.skillIndex) {
                 state.fsm.SetAction(FSMStateActionTypes.BattleIdleAction);
