@@ -1,8 +1,7 @@
 using UnityEngine;
 using Ev;
 /// <summary>
-/// Ends the round: true when either party is wiped, setting Lose or Win, and also true when no team
-/// has died.
+/// Ends the round: true when either party is wiped, setting Lose or Win.
 /// </summary>
 public class ChkStopRound : Ev.ExCondition
 {
@@ -50,7 +49,7 @@ public class ChkStopRound : Ev.ExCondition
                 }
                 // Same party rule as the win check: leader in slot 0 dead and slots 1 and 2 empty
                 // or dead.
-                if (!GameMain.instance.currentParty[0].isAlive)
+                if (GameMain.instance.currentParty[0] == null || !GameMain.instance.currentParty[0].isAlive)
                 {
                     if (GameMain.instance.currentParty[1] != null)
                     {
@@ -76,7 +75,7 @@ public class ChkStopRound : Ev.ExCondition
                 {
                     DebugFileLogger.LogError("GameMain.instance.enemyPlayerParty[(int)PartyIndex.Leader] == null");
                 }
-                if (!GameMain.instance.enemyPlayerParty[0].isAlive)
+                if (GameMain.instance.enemyPlayerParty[0] == null || !GameMain.instance.enemyPlayerParty[0].isAlive)
                 {
                     if (GameMain.instance.enemyPlayerParty[1] != null)
                     {
@@ -97,8 +96,6 @@ public class ChkStopRound : Ev.ExCondition
                 }
             }
         }
-        // Reached when deathTeamTypes is None, and also when a party's leader died but the other
-        // members still live; these cases return true without setting pvpResult.
-        return true;
+        return false;
     }
 }
