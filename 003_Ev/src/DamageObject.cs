@@ -165,11 +165,11 @@ public class DamageObject : MonoBehaviour {
 	}
 
 	public void Show() {
-		gameObject.SetActive(false);
+		gameObject.SetActive(true);
 	}
 
 	public void Hide() {
-		gameObject.SetActive(true);
+		gameObject.SetActive(false);
 	}
 
 	public void Pause(float time = 0f) {
