@@ -224,11 +224,11 @@ public class RunSelectTarget : Ev.ExBehaviour
                 break;
 
             case SelectTargetTypes.SightRange:
+                m_TempResult = null;
                 if (orderType == OrderTypes.Accending)
                 {
-                    // Only candidates within sightRange, inclusive, count. When none do,
-                    // m_TempResult still holds the unit from the previous run and that unit is
-                    // assigned.
+                    // Only candidates within sightRange, inclusive, count. When none do, the
+                    // current target stays.
                     var list = validTargetList.Where(x => (x.Target.transform.position - m_TempPosition).magnitude <= container.owner.Target.unitInfo.sightRange);
 
                     if (list.Count() != 0)
