@@ -276,9 +276,14 @@ public class Striker : MonoBehaviour
         tr.rotation = qua;
     }
 
-    void OnDestory()
+    void OnDestroy()
     {
-        Release();
+        // Release and Clear empty m_StrikerInfo before they destroy this component, so the owner
+        // is restored here only when another path destroys it.
+        if (null != m_StrikerInfo && null != m_StrikerInfo.owner)
+        {
+            Release();
+        }
     }
 
     /// <summary>
