@@ -176,12 +176,14 @@ public partial class GUIingame : UIRootEx
 				{
 					targetObject.SetActive(false);
 					OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/grp_teamskill", false, false);
+					continue;
 				}
 
 				if (null == UnitMgr.instance.GetTempler(GameMain.instance.currentPartyInfo))
 				{
 					targetObject.SetActive(false);
 					OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/grp_teamskill", false, false);
+					continue;
 				}
 
 				// When a friend was played, the "empty" text is shown and the team group is
@@ -210,6 +212,7 @@ public partial class GUIingame : UIRootEx
 				{
 					targetObject.SetActive(false);
 					OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/grp_teamskill", false, false);
+					continue;
 				}
 				
 				OnOffSet("ingame/AnchorBottomRight/pnl_BottomRight/grp_teamskill/spr_text_empty", false, false);
