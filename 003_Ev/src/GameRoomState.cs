@@ -348,10 +348,9 @@ public class GameRoomState : GameState
 
           enchantSkill = SkillMgr.instance.GetSkill(skillIndex);
 
-          DebugFileLogger.Log(enchantSkill.id);
-
           if (enchantSkill != null)
           {
+            DebugFileLogger.Log(enchantSkill.id);
             DebugFileLogger.Log("target : " + y.prefabName + "enchant : " + (i + 1));
 
             enchantSkill.Initialize(y);
@@ -1138,8 +1137,8 @@ public class GameRoomState : GameState
       skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[4].characteruid = skillData2fuid;
       skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[5].id = currentPartyInfo[(int)PartyIndex.Bench1].skillTeam;
       skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[5].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
-      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[6].id = currentPartyInfo[(int)PartyIndex.Leader].skillNormal4;
-      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[6].characteruid = currentPartyInfo[(int)PartyIndex.Leader].characteruid;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[6].id = currentPartyInfo[(int)PartyIndex.Bench1].skillNormal4;
+      skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[6].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
       skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[7].id = currentPartyInfo[(int)PartyIndex.Bench1].skillNormal5;
       skillGroupInfos[(int)PartyIndex.Bench1].coolTimeInfo[7].characteruid = currentPartyInfo[(int)PartyIndex.Bench1].characteruid;
     }
@@ -1166,7 +1165,7 @@ public class GameRoomState : GameState
       skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[5].characteruid = currentPartyInfo[(int)PartyIndex.Bench2].characteruid;
       skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[6].id = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].skillNormal4 : 0;
       skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[6].characteruid = currentPartyInfo[(int)PartyIndex.Bench2].characteruid;
-      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[7].id = currentPartyInfo[(int)PartyIndex.Bench1] != null ? currentPartyInfo[(int)PartyIndex.Bench1].skillNormal5 : -1;
+      skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[7].id = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].skillNormal5 : -1;
       skillGroupInfos[(int)PartyIndex.Bench2].coolTimeInfo[7].characteruid = currentPartyInfo[(int)PartyIndex.Bench2] != null ? currentPartyInfo[(int)PartyIndex.Bench2].characteruid : 0L;
     }
 
