@@ -62,7 +62,8 @@ public class TUSGameRoomInMainTutorial : TutorialState
         this.m_Tutorial.root.speakText.text = GameMain.instance.GetLocaleString(6200064);
 
         yield return new Ev.WaitForCondition(() => this.step >= 4);
-        // The parent grp_18 is hidden together with its sibling panels once step 4 is reached.
+        // The parent grp_18 is hidden together with its sibling panels at step 4; steps 5 to 7 show
+        // it again for their hints.
         this.m_Tutorial.root.OnOffSet("tu_main/AnchorBottomRight/pnl_BottomRight/grp_18", false);
         this.m_Tutorial.root.OnOffSet("tu_main/AnchorBottomLeft/pnl_BottomLeft/grp_18_2", false);
         this.m_Tutorial.root.OnOffSet("tu_main/AnchorBottomRight/pnl_BottomRight/grp_18_34", false);
@@ -71,6 +72,7 @@ public class TUSGameRoomInMainTutorial : TutorialState
         yield return new Ev.WaitForCondition(() => this.step >= 5);
         this.m_Tutorial.root.OnOffSet("tu_main/AnchorTopLeft/pnl_TopLeft/grp_18_5", false);
         this.m_Tutorial.root.OnOffSet("tu_main/AnchorBottomRight/pnl_BottomRight/grp_18_6", true);
+        this.m_Tutorial.root.OnOffSet("tu_main/AnchorBottomRight/pnl_BottomRight/grp_18", true);
 
         this.m_Tutorial.root.speakText.text = GameMain.instance.GetLocaleString(6200066);
         yield return new Ev.WaitForCondition(() => this.step >= 6);
@@ -93,6 +95,7 @@ public class TUSGameRoomInMainTutorial : TutorialState
         this.m_Tutorial.root.speakText.text = GameMain.instance.GetLocaleString(6200069);
         yield return new Ev.WaitForCondition(() => this.step >= 8);
         this.m_Tutorial.root.OnOffSet("tu_main/AnchorBottomLeft/pnl_BottomLeft/grp_18_7_2", false);
+        this.m_Tutorial.root.OnOffSet("tu_main/AnchorBottomRight/pnl_BottomRight/grp_18", false);
         // A bottom-anchored grp_18_8 is shown and labelled directly; a separate bottom-right
         // grp_18_8 was turned on at the previous step and is left on.
         this.m_Tutorial.root.OnOffSet("tu_main/AnchorBottom/pnl_Bottom/grp_18_8", true);
