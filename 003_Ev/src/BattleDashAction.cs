@@ -100,9 +100,8 @@ public class BattleDashAction : FSMStateAction
     {
         base.OnStartAction();
 
-        // Assumes infos has at least one entry; an empty list throws here, unlike the idle action
-        // which checks the count first.
-        FSMData.FSMInfo.State.StateAction.Info info = actionInfo.infos[0];
+        // An empty list plays no animation, sound or effect; the dash below still starts.
+        FSMData.FSMInfo.State.StateAction.Info info = actionInfo.infos.Count > 0 ? actionInfo.infos[0] : new FSMData.FSMInfo.State.StateAction.Info();
         if(info == null)
         {
             DebugFileLogger.LogError("info == null");
