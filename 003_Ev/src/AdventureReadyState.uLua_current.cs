@@ -477,7 +477,7 @@ public class AdventureReadyState : GameState
 
 					if (currentEnchantIndex == 3)
 					{
-						qEntStage.bless_type			= Bless_type.Random;
+						qEntStage.bless_type			= Bless_type.NORMAL_BLESS;
 
 						// Bless price and currency come from the first bless_info row only,
 						// whatever the row count.
