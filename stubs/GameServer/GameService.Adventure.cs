@@ -119,10 +119,11 @@ namespace Servers
 		}
 
 		/// <summary>
-		/// Enters a stage: it must be open and the party the player's own; the stage's entry cost (dungeon_info) is spent
-		/// from the wallet, too little is refused with the wallet; a helper must be another account's leader not used in
-		/// the last 12 hours. Answers the stage_info row drawn by its prob (the round, rewards and experience the client
-		/// reads from it), the wallet after the cost and the helper.
+		/// Enters a stage: it must be open and the party the player's own; the stage's entry cost (dungeon_info) and the
+		/// ticked boosts' and blessing's silver and fp (enchant_info, bless_info; a price other than the data's is refused)
+		/// are spent from the wallet, too little is refused with the wallet; a helper must be another account's leader not
+		/// used in the last 12 hours. Answers the stage_info row drawn by its prob (the round, rewards and experience the
+		/// client reads from it), the wallet after the cost, the helper and the blessing given.
 		/// </summary>
 		object EnterStage(Call call)
 		{
@@ -154,9 +155,15 @@ namespace Servers
 				r.party = player.party.FirstOrDefault();
 				return r;
 			}
+			lego.Wallet extras = ExtrasCost(q.enchant_id, q.enchant_wallet, q.bless_type, q.bless_wallet);
+			if (extras == null)
+			{
+				r.res = lego.entStageResult.ENTER_STAGE_COST_NOTMATCH_ERROR;
+				return r;
+			}
 			lego.Ink ink = CurrentInk(player);
-			if (ink.last_value < stage.entry_ink || player.wallet.silver < (ulong)stage.entry_silver || player.wallet.luna < (ulong)stage.entry_luna
-			    || player.wallet.fp < (ulong)stage.entry_fp)
+			if (ink.last_value < stage.entry_ink || player.wallet.silver < (ulong)stage.entry_silver + extras.silver || player.wallet.luna < (ulong)stage.entry_luna
+			    || player.wallet.fp < (ulong)stage.entry_fp + extras.fp)
 			{
 				r.res = lego.entStageResult.ENTER_STAGE_COST_NOT_ENOUGH_ERROR;
 				r.wallet = player.wallet;
@@ -182,9 +189,9 @@ namespace Servers
 			}
 
 			SpendInk(player, stage.entry_ink);
-			player.wallet.silver -= (ulong)stage.entry_silver;
+			player.wallet.silver -= (ulong)stage.entry_silver + extras.silver;
 			player.wallet.luna -= (ulong)stage.entry_luna;
-			player.wallet.fp -= (ulong)stage.entry_fp;
+			player.wallet.fp -= (ulong)stage.entry_fp + extras.fp;
 			lego.STAGE_INFO row = Draw(rows);
 			player.stage_entry = new StageEntry { dungeon_id = stage.dungeon_id, stage_id = stage.stage_id, stage_uid = row.stage_uid };
 			m_Server.Players.Save();
@@ -196,6 +203,7 @@ namespace Servers
 			r.fever = Fever();
 			r.exp_potion_count = player.exp_potion;
 			r.party = party;
+			r.bless_id = q.bless_type != lego.Bless_type.NONE_BLESS && m_Data.GameData.bless_info.Count > 0 ? m_Data.GameData.bless_info[0].bless_id : 0;
 			return r;
 		}
 

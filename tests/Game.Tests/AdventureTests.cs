@@ -37,20 +37,34 @@ public class AdventureTests : IClassFixture<LobbyRun>
         Assert.Equal((1, first), (GameMain.instance.currentDungeon.dungeonId, GameMain.instance.currentDungeon.stageId));
     }
 
-    // D3: the start button and the helper dialog's "alone" send QentStage; the server spends the stage's ink and
-    // answers the stage it drew; the game keeps the wallet and the stage and enters GameRoom.
+    // D3: the first boost and the blessing ticked, the start button and the helper dialog's "alone" send QentStage;
+    // the server spends the stage's ink and the boost's and blessing's silver and answers the stage it drew and the
+    // blessing; the game keeps the wallet and the stage and enters GameRoom with the boost and the blessing.
     [Fact]
     public void StartButtonSpendsTheStagesInkAndEntersTheGameRoom()
     {
         PlayerState account = run.Account;
         OpenFirstStage(run);
         int ink = account.wallet.ink.last_value;
+        ulong silver = account.wallet.silver;
         lego.DUNGEON_INFO stage = GameMain.instance.gameData.dungeon_info.First(x => x.stage_id == GameMain.instance.currentDungeon.stageId);
-        Assert.True(GameRun.TapAndRunUntil("adv_adventureready/btn_start adv_adventureready/btn_adv_normal", () => GameRun.State() == GameStateTypes.GameRoom, 600),
-            "no GameRoom after the start button; state " + GameRun.State() + "\n" + run.ServerLog());
+        lego.BLESS_INFO bless = GameMain.instance.gameData.bless_info.First();
+        try
+        {
+            Assert.True(GameRun.TapAndRunUntil("adv_adventureready/chb_select_1 adv_adventureready/chb_select_4 adv_adventureready/btn_start adv_adventureready/btn_adv_normal",
+                () => GameRun.State() == GameStateTypes.GameRoom, 600), "no GameRoom after the start button; state " + GameRun.State() + "\n" + run.ServerLog());
+        }
+        finally
+        {
+            GameMain.instance.isAdvEnchantChecked = new bool[4];
+        }
         Assert.True(run.ServerAnswered("QfriendSupportList"));
         Assert.Equal(ink - stage.entry_ink, account.wallet.ink.last_value);
         Assert.Equal(account.wallet.ink.last_value, GameMain.instance.clientInfo.wallet.ink.inklastvalue);
+        Assert.Equal(silver - (ulong)(stage.entry_silver + GameMain.instance.gameData.enchant_info.First(x => x.enchant_id == 1).price + bless.price), account.wallet.silver);
+        Assert.Equal(account.wallet.silver, GameMain.instance.clientInfo.wallet.silver);
+        Assert.Equal(new[] { 1 }, GameMain.instance.m_battle_info.enchant_id);
+        Assert.Equal(bless.bless_id, GameMain.instance.m_battle_info.bless_id);
         Assert.Equal(stage.stage_id, GameMain.instance.currentStage.stageID);
         Assert.Equal(account.stage_entry.stage_uid, GameMain.instance.currentStage.stageUid);
     }
