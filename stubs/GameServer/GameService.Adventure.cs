@@ -203,7 +203,7 @@ namespace Servers
 			r.fever = Fever();
 			r.exp_potion_count = player.exp_potion;
 			r.party = party;
-			r.bless_id = q.bless_type != lego.Bless_type.NONE_BLESS && m_Data.GameData.bless_info.Count > 0 ? m_Data.GameData.bless_info[0].bless_id : 0;
+			r.bless_id = BlessGiven(q.bless_type);
 			return r;
 		}
 

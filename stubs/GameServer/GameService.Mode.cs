@@ -341,6 +341,14 @@ namespace Servers
 		}
 
 		/// <summary>
+		/// The blessing an entry gets: the first bless_info row when one is asked for, else 0.
+		/// </summary>
+		int BlessGiven(lego.Bless_type bless)
+		{
+			return bless != lego.Bless_type.NONE_BLESS && m_Data.GameData.bless_info.Count > 0 ? m_Data.GameData.bless_info[0].bless_id : 0;
+		}
+
+		/// <summary>
 		/// Enters the open infinity dungeon: the player's own party; one ticket (ENTER_TICKET) or consume_luna 3000's price
 		/// (ENTER_LUNA), with the enchants' and blessing's silver and fp; too little is refused with the wallet. The run
 		/// starts at round 1 with no score.
@@ -392,7 +400,7 @@ namespace Servers
 			m_Server.Players.Save();
 			r.res = lego.EnterInfinityFightResult.ENTER_INFINITY_FIGHT_PACKET_RESULT_OK;
 			r.wallet = player.wallet;
-			r.bless_id = q.bless_type != lego.Bless_type.NONE_BLESS && m_Data.GameData.bless_info.Count > 0 ? m_Data.GameData.bless_info[0].bless_id : 0;
+			r.bless_id = BlessGiven(q.bless_type);
 			return r;
 		}
 
@@ -1125,7 +1133,7 @@ namespace Servers
 			m_Server.Write("mode: " + player.nickname + " raids map " + map.raidmap_id + " alone with " + helpers.Count + " helpers");
 			r.res = lego.EntSoloRaidResult.ENTER_SOLORAID_PACKET_RESULT_OK;
 			r.wallet = player.wallet;
-			r.bless_id = q.bless_type != lego.Bless_type.NONE_BLESS && m_Data.GameData.bless_info.Count > 0 ? m_Data.GameData.bless_info[0].bless_id : 0;
+			r.bless_id = BlessGiven(q.bless_type);
 			return r;
 		}
 
