@@ -61,10 +61,12 @@ public class SessionTests
         }
     }
 
-    // The hidden login button of the login screen, pressed once the screen takes input (with that password typed).
+    // The hidden login button of the login screen, pressed once the screen takes input and the login's texts are loaded
+    // (they come after the platform config; a refusal before them has no text to show), with that password typed.
     private static bool PressLogin(string password, Func<bool> done)
     {
-        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUIlogin>() != null && UnityEngine.Object.FindObjectOfType<GUIlogin>().canAcceptEvent, 900), "no login screen");
+        Assert.True(GameRun.RunUntil(() => UnityEngine.Object.FindObjectOfType<GUIlogin>() != null && UnityEngine.Object.FindObjectOfType<GUIlogin>().canAcceptEvent
+            && !string.IsNullOrEmpty(GameMain.instance.GetResString(lego.LoginResult.LOGIN_WRONG_PASSWORD_ERROR.ToString())), 900), "no login screen");
         GUIlogin login = UnityEngine.Object.FindObjectOfType<GUIlogin>();
         if (password != null) login.GetObject("login/AnchorCenter/pnl_Center/grp_login/grp_pw/input_pw/Label").GetComponent<UILabel>().text = password;
         login.OnButton_btn_login(login.GetObject("login/AnchorCenter/pnl_Center/grp_login/btn_login"));
