@@ -3,7 +3,7 @@ using UnityEngine;
 using System.Linq;
 
 /// <summary>
-/// Hides object points whose decal object is named objectName.
+/// Hides object points whose object is named objectName.
 /// </summary>
 public class RunHideWorldObject : ExBehaviour
 {
@@ -17,10 +17,10 @@ public class RunHideWorldObject : ExBehaviour
 		}
 
 		var worldObjects = 
-			MapMgr.instance.GetDecalObjects()
+			MapMgr.instance.GetWorldObjects()
 				.Where(x => x.GetComponent<MapPoint>() != null)
 				.Where(x => x.GetComponent<MapPoint>().mapPointType == MapPointTypes.ObjectPoint)
-				.Where(x => x.GetComponent<MapPoint>().decalObject.name == objectName);
+				.Where(x => x.GetComponent<MapPoint>().prbObject.name == objectName);
 
 		worldObjects.Each(x => x.SetActive(false));
 	}

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Linq;
 
 /// <summary>
-/// Activates every map object point whose decal object has the configured name; all matches are
+/// Activates every map object point whose object has the configured name; all matches are
 /// shown, not just the first.
 /// </summary>
 public class RunShowWorldObject : Ev.ExBehaviour
@@ -24,8 +24,8 @@ public class RunShowWorldObject : Ev.ExBehaviour
 
         // The MapPoint filter runs first so the later lambdas can read MapPoint fields without
         // null checks.
-        var querid = MapMgr.instance.GetDecalObjects().Where(x => x.GetComponent<MapPoint>() != null).Where(x => x.GetComponent<MapPoint>().mapPointType == MapPointTypes.ObjectPoint)
-                                .Where(x => x.GetComponent<MapPoint>().decalObject.name == objectName);
+        var querid = MapMgr.instance.GetWorldObjects().Where(x => x.GetComponent<MapPoint>() != null).Where(x => x.GetComponent<MapPoint>().mapPointType == MapPointTypes.ObjectPoint)
+                                .Where(x => x.GetComponent<MapPoint>().prbObject.name == objectName);
 
         // Zero matches is not an error; nothing is activated and nothing is logged.
         querid.Each(x => x.SetActive(true));

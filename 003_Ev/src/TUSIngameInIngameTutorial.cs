@@ -107,9 +107,9 @@ public class TUSIngameInIngameTutorial : TutorialState
         }
 
         // 3d좌표를 2d 좌표로 바꿈.
-        Vector3 fingerPosition = uiCamera.WorldToScreenPoint( UnitMgr.instance.me.Target.container.owner.Target.transform.position );
-        // The finger is positioned in screen space, at the point where the camera projects the
-        // target.
+        Vector3 fingerPosition = uiCamera.ViewportToWorldPoint( Camera.main.WorldToViewportPoint( UnitMgr.instance.me.Target.container.owner.Target.transform.position ) );
+        // The finger is placed in the UI camera's space, at the point where the main camera
+        // shows the target.
         m_FingerPoint.transform.position = new Vector3( fingerPosition.x, fingerPosition.y, fingerPosition.z );
         m_FingerPoint.SetActive( true );
 
