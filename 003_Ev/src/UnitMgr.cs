@@ -2724,13 +2724,13 @@ public class UnitMgr : MonoBehaviour
 		switch (groupInfo.property)
 		{
 			case GROUP_PROPERTY.Snone:
-				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.speciality == Speciality.SS));
-				break;
-			case GROUP_PROPERTY.PROPERTY_S:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.speciality == Speciality.SSS));
 				break;
-			case GROUP_PROPERTY.SS:
+			case GROUP_PROPERTY.PROPERTY_S:
 				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.speciality == Speciality.S));
+				break;
+			case GROUP_PROPERTY.SS:
+				temp = unitInfos.Where(x => (null != x) && (x.characterId > 0) && (x.characteruid > 0) && (x.speciality == Speciality.SS));
 				break;
 			default:
 				{
