@@ -149,6 +149,8 @@ public class DamageObject : MonoBehaviour {
 		ispuase = false;
 		isstop = false;
 
+		prevScale = transform.localScale;
+
 		Pos3Dto2D();
 	}
 

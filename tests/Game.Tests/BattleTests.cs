@@ -270,6 +270,32 @@ public class BattleTests : IClassFixture<LobbyRun>
         Assert.Equal(2, GameMain.instance.currentStage.stageID);
     }
 
+    // A heal number keeps its size: a hurt leader benched and brought back is healed each second for 5 s (the swap's
+    // recovery), and a heal that takes a damage number made fresh for it scales from that object's own size, not from
+    // nothing, and leaves it at that size in the pool for the numbers that reuse it. Benched and back three times, the
+    // leader gets three recoveries at once, more numbers than the pool holds. The battle is then given up.
+    [Fact]
+    public void AHealNumberKeepsItsSize()
+    {
+        EnterStage(1);
+        Assert.True(GameRun.RunUntil(() => Leader() != null && Leader().curHP < Leader().curMaxHP, 900), "the leader was never hit");
+        for (int i = 0; i < 6; i++) GameRun.Tap("ingame/btn_st_2");
+        bool healed = false, shrunk = false;
+        GameRun.RunUntil(() =>
+        {
+            foreach (DamageObject number in UnityEngine.Object.FindObjectsOfType<DamageObject>())
+            {
+                healed |= number.GetComponentsInChildren<UISprite>().Any(x => x.color.r == 0f && x.color.g == 1f && x.color.b == 0f);
+                shrunk |= number.transform.localScale.x <= 0f;
+            }
+            return shrunk;
+        }, 150);
+        Assert.True(healed, "no heal number");
+        Assert.False(shrunk, "a number at zero size");
+        Assert.True(GameRun.TapAndRunUntil("ingame/btn_pause ingame/btn_ingame_pause_giveup okcancelpopup/btn_ok", () => InDungeon(), 900),
+            "not back in the dungeon; state " + GameRun.State());
+    }
+
     // Ends a won stage by its dialogs, back to the dungeon.
     private static void FinishWin()
     {
