@@ -624,6 +624,9 @@ public class GUIMgr : MonoBehaviour {
 			if (m_UIs.ContainsKey (prefabName)) 
 			{
 				DebugFileLogger.LogError ("Alreay included prefab name. check it out this " + prefabName);
+				// The copy already active stays: this one is dropped unless complete has taken it, and its bundle unloaded.
+				if (complete == null) DestroyImmediate(newObj);
+				AssetBundleMgr.instance.UnLoad("gui_" + prefabName, false);
 				yield return "break";
 			}
 			

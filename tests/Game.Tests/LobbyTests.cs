@@ -78,6 +78,16 @@ public class LobbyTests : IClassFixture<LobbyRun>
         Assert.True(GameRun.RunUntil(() => DranoRix.Dalrivik.objWebView == null), "the web view stayed open");
     }
 
+    // B1: the lobby's overlay (tu_lobby), not yet touched, is still up when the lobby is entered again, which loads it
+    // once more; that load leaves no second copy, so the overlay's touch closes it.
+    [Fact]
+    public void LobbyEnteredAgainKeepsOneOverlayThatItsTouchCloses()
+    {
+        Assert.True(GameRun.RunUntil(() => Root("tu_lobby") != null), "no tu_lobby");
+        ReenterLobby();
+        Assert.True(GameRun.TapAndRunUntil("tu_lobby/btn_touch_screen", () => Root("tu_lobby") == null), "tu_lobby stayed up");
+    }
+
     // B2: the first login of the day put the day's attendance reward in the gift box, and the lobby's attendance
     // popup shows the month with the day stamped; btn_daily_ok closes it. A second login the same day counts no
     // attendance and pays nothing, and the lobby entered again shows no popup.
